@@ -926,9 +926,10 @@ namespace Tests
 
         // A space truss on the squares ABCD and BEFC (3 m each, side by side along X) sharing the
         // side BC: its dock has the 6 corners, 4 + 4 - 1 = 7 sides and 2 faces of 4 sides; one
-        // sheeting over them, round the sides not shared: A, B, E, F, C, D.
+        // sheeting over them, round the sides not shared: A, B, E, F, C, D. Copied 5000 along Y,
+        // the copy's dock corners A..F stand at y + 5000, the source's where they were.
         [Fact]
-        public void SpaceTrussLaysItsDockOnItsSurfaces()
+        public void SpaceTrussLaysItsDockOnItsSurfacesAndItsCopyStandsMoved()
         {
             Vector3d a = new Vector3d(0, 0, 0), b = new Vector3d(3000, 0, 0), c = new Vector3d(3000, 3000, 0), d = new Vector3d(0, 3000, 0), e = new Vector3d(6000, 0, 0), f = new Vector3d(6000, 3000, 0);
             var truss = new SpaceTruss(new Surface4Edge(a, b, c, d), new Surface4Edge(b, e, f, c));
@@ -937,6 +938,10 @@ namespace Tests
             Assert.Equal((6, 7, 2), (dock.Points.Length, dock.Edges.Count, dock.Faces.Count));
             Assert.All(dock.Faces, face => Assert.Equal(4, face.Edges.Count));
             Assert.Equal(new[] { a, b, e, f, c, d }, Assert.Single(truss.Sheetings).Vertices);
+
+            var copy = (SpaceTruss)truss.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0)));
+            Assert.Equal(new[] { new Vector3d(0, 5000, 0), new Vector3d(3000, 5000, 0), new Vector3d(3000, 8000, 0), new Vector3d(0, 8000, 0), new Vector3d(6000, 5000, 0), new Vector3d(6000, 8000, 0) }, copy.VerticalDock.Points);
+            Assert.Equal(a, dock.Points[0]);
         }
 
         // A space beamer on the 3 x 3 square whose first side is the half circle from (0,0,0)

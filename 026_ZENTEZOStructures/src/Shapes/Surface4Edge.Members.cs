@@ -18,6 +18,8 @@ namespace ZENTEZO.Structures.Shapes
         /// </summary>
         public static Surface4Edge CreateSurface(EdgeBase[] edges) => CreateSurface(edges[0], edges[1], edges[2], edges[edges.Length - 1], out _, out _);
 
+        public Surface4Edge Clone() => (Surface4Edge)CreateCopy();
+
         /// <summary>
         /// The surface on four corners in loop order: its edges are the lines p1 to p2, p2 to p3,
         /// p3 to p4 and p4 to p1, U split along the first and V along the second.

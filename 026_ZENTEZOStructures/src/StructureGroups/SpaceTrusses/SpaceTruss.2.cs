@@ -41,10 +41,15 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         protected SectionSelector diagonalsection;
         private SpaceTrussDock verticaldock = new SpaceTrussDock();
         /// <summary>
-        /// Starts as the first shape (TopBig).
+        /// Every Alpha value starts at two thirds.
         /// </summary>
         private SpaceTrussShape shape = new SpaceTrussShape()
-        ;
+        {
+            Alpha1 = 2f / 3f,
+            Alpha2 = 2f / 3f,
+            Alpha3 = 2f / 3f,
+            Alpha4 = 2f / 3f,
+        };
 
         protected static string FrameKey = "Frames";
         protected static string SheetingKey = "Sheetings";
@@ -275,12 +280,41 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         public override MoveInfo MoveInfo => new MoveInfo(true, false);
 
         /// <summary>
-        /// Copies the shape, sections, dock, corner radii and heights; the copier fills the copy
-        /// with the copies of its members.
+        /// Copies the schema, shape, sections and dock. The shape's surfaces are rebuilt from item
+        /// clones after the shape itself is cloned. The copy's dock corners are moved by the copy,
+        /// and the corner radii and heights are copied too.
         /// </summary>
         public override StructureGroup CreateCopy(CopyData data)
         {
-            var g = (SpaceTruss)CreateCopyProperties();
+            SpaceTruss g = new SpaceTruss()
+            {
+                Schema = data.CreateSchemaCopy(Schema),
+            };
+            if (this.shape != null)
+            {
+                g.shape = this.shape.Clone();
+            }
+
+            // Only the top section is null-checked; bottom and diagonal are cloned together with
+            // it.
+            if (this.topsection != null)
+            {
+                g.topsection = this.topsection.Clone() as SectionSelector;
+                g.bottomsection = this.bottomsection.Clone() as SectionSelector;
+                g.diagonalsection = this.diagonalsection.Clone() as SectionSelector;
+            }
+            // Reads this.shape without the null check used above.
+            if (this.shape.Surfaces != null && this.shape.Surfaces.Count > 0)
+            {
+                g.shape.Surfaces = new List<Surface4Edge>();
+                foreach (var item in this.shape.Surfaces)
+                {
+                    Surface4Edge claddingQuadratic = item.Clone();
+                    g.shape.Surfaces.Add(claddingQuadratic);
+                }
+            }
+            g.verticaldock = this.verticaldock.Clone();
+            g.verticaldock.Points = g.verticaldock.Points.Select(data.TransformVector).ToArray();
             (g.radius1, g.radius2, g.radius3, g.radius4, g.h1, g.h2, g.h3, g.h4) = (radius1, radius2, radius3, radius4, h1, h2, h3, h4);
             (g.iscreatesheeting, g.qr) = (iscreatesheeting, qr);
             data.SetNewGroup(g);
@@ -288,13 +322,16 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         }
 
         /// <summary>
-        /// Same as CreateCopy but without the radii and heights, so the copy holds the shape,
-        /// sections and dock only.
+        /// Same as CreateCopy but without the schema or the surface list, so the copy holds
+        /// settings only.
         /// </summary>
         public override StructureGroup CreateCopyProperties()
         {
             SpaceTruss g = new();
-            g.shape = this.shape;
+            if (this.shape != null)
+            {
+                g.shape = this.shape.Clone();
+            }
 
             if (this.topsection != null)
             {
@@ -302,10 +339,9 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
                 g.bottomsection = this.bottomsection.Clone() as SectionSelector;
                 g.diagonalsection = this.diagonalsection.Clone() as SectionSelector;
             }
-            g.verticaldock = this.verticaldock;
+            g.verticaldock = this.verticaldock.Clone();
             return g;
         }
-
        
     }
 }

@@ -28,6 +28,41 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
             {
                 return Edges.Where(e => (e.Vertex1 == vertex1 && e.Vertex2 == vertex2) || (e.Vertex1 == vertex2 && e.Vertex2 == vertex1)).ToArray();
             }
+
+            /// <summary>
+            /// A dock of its own with the same corners, sides and faces.
+            /// </summary>
+            public SpaceTrussDock Clone()
+            {
+                var dock = new SpaceTrussDock { Points = (Vector3d[])Points.Clone() };
+                dock.Edges.AddRange(Edges);
+                foreach (var face in Faces)
+                {
+                    var copy = new TrussFace();
+                    copy.Edges.AddRange(face.Edges);
+                    dock.Faces.Add(copy);
+                }
+                return dock;
+            }
+        }
+
+        /// <summary>
+        /// The truss's shape: its four corner ratios and the surfaces it is laid on. (The enum
+        /// SpaceTrussShape outside names which layer is the larger.)
+        /// </summary>
+        public class SpaceTrussShape
+        {
+            public float Alpha1 { get; set; }
+
+            public float Alpha2 { get; set; }
+
+            public float Alpha3 { get; set; }
+
+            public float Alpha4 { get; set; }
+
+            public List<Surface4Edge> Surfaces { get; set; } = new List<Surface4Edge>();
+
+            public SpaceTrussShape Clone() => (SpaceTrussShape)MemberwiseClone();
         }
     }
 
@@ -120,5 +155,18 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         public override bool Equals(object obj) => obj is SheetingSide s && ((s.P1 == P1 && s.P2 == P2) || (s.P1 == P2 && s.P2 == P1));
 
         public override int GetHashCode() => P1.GetHashCode() ^ P2.GetHashCode();
+    }
+
+    public static class GroupSchemaCopies
+    {
+        /// <summary>
+        /// The schema of a group's copy: the copies the copier made of the schema's elements.
+        /// </summary>
+        public static GroupSchema CreateSchemaCopy(this CopyOperations.CopyData data, GroupSchema schema)
+        {
+            var copy = new GroupSchema();
+            copy.StructElements.AddRange(schema.StructElements.Select(e => e.CopiedElement).Where(e => e != null));
+            return copy;
+        }
     }
 }
