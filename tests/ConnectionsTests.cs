@@ -1247,7 +1247,9 @@ namespace Tests
         // flange 8), joined by a truss gusset joint: the gusset stands in their plane (X along
         // the chord, Y up) on the chord's face, z 4000 + 100 / 2 = 4050. Its top runs across the
         // vertical 3/4" = 19.05 past the face plus 0 + 2 x 6 (the weld, the thinnest wall):
-        // 31.05; its sides 50 + 100 / 4 = 75 either side of the vertical's axis, down along it.
+        // 31.05; its sides 50 + 6 (edge offset, at least the weld) + 100 / 4 = 81 either side of
+        // the vertical's axis, down along it.
+        // Made again (as reading a saved model's part settings does), it keeps that outline.
         [Fact]
         public void TrussGussetOutlineStandsOnTheChordAroundTheVertical()
         {
@@ -1258,8 +1260,9 @@ namespace Tests
             joint.CreateConnection(chord, vertical);
 
             var gusset = joint.BracePlate;
+            gusset.Create();
             Assert.Equal((2000d, 0d, 4050d), (gusset.Position.X, gusset.Position.Y, gusset.Position.Z));
-            Assert.Equal(new[] { (-75d, 0d), (-75d, 31.05), (75d, 31.05), (75d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
+            Assert.Equal(new[] { (-81d, 0d), (-81d, 31.05), (81d, 31.05), (81d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
         }
 
         // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200

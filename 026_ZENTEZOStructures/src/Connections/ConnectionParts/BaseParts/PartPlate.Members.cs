@@ -247,13 +247,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         }
 
         /// <summary>
-        /// Lines on the plate's face along the asal members, pointing towards the chord: each
-        /// member's axis projected into the plate plane.
+        /// Lines on the plate's face along the asal members, pointing towards the chord, and last
+        /// the chord's: each member's axis projected into the plate plane.
         /// </summary>
         public RayD[] GetAxes_PlateFaceWithChord(Frame chord, Frame[] asal)
         {
             var frames = asal ?? Frames.Where(t => t != chord).ToArray();
-            return frames.Where(t => t != null).Select(f =>
+            return frames.Where(t => t != null).Concat(new[] { chord }.Where(t => t != null)).Select(f =>
             {
                 var start = f.DrawStart - Normal * Normal.Dot(f.DrawStart - Position);
                 var dir = f.DirectionX - Normal * Normal.Dot(f.DirectionX);

@@ -215,8 +215,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             // The plate lies in the plane of the chord and its subs: X along the chord, Y from the
             // chord's face towards the subs, Position on the face under the first sub's node. Each
             // sub's top edge runs across it BracePosition + FrameLenght + 2 weld lengths past the
-            // face, its sides' margins beyond the sub; the outer sides go down to the face at the
-            // side angles (forced) or along the outer subs.
+            // face, its sides' margins (edge offset + side top distance) beyond the sub; the outer
+            // sides go down to the face at the side angles (forced) or along the outer subs.
+            // The edge offsets fitted to the members first, so each making gives one outline.
+            HelperX.WorkWithFramesAnglesAndEdgeoffsets(this);
             // A member along the chord crosses no face of it: it gets no gusset.
             var c = Chord1.DirectionX.Normalize();
             var subs = GetSubs().Distinct().Where(f => f.DirectionX.Normalize().Cross(c).Length > 1e-6).ToArray();
