@@ -66,7 +66,7 @@ namespace Tests
             // stand 33 outside the section (at 95 + 33 = 128 and 100 + 33 = 133), the plate's
             // edge 33 beyond them (190 + 4 x 33 = 322 by 200 + 4 x 33 = 332); the concrete block
             // is the plate rounded up to 400 x 400, 0.4 x 400 = 160 deep, with a hole of radius
-            // 150 cut under the base plate.
+            // 150 cut under the base plate; the column is cut at the plate.
             var columnbase = new ConnectionCF1 { Structure = structure };
             columnbase.SetDefaults();
             columnbase.Anchor = new AnchorFoundBasePlateBox(20, 2, 2);
@@ -77,7 +77,8 @@ namespace Tests
             var anchors = Assert.Single(columnbase.Anchors).Calculate3dBoltPositions();
             Assert.Equal(4, anchors.Length);
             Assert.All(anchors, a => Assert.Equal((128, 133, -10), (System.Math.Abs(a.X), System.Math.Abs(a.Y), a.Z)));
-            var hole = Assert.IsType<CutBaseConcreteHole>(Assert.Single(columnbase.Cuts));
+            var hole = Assert.Single(columnbase.Cuts.OfType<CutBaseConcreteHole>());
+            Assert.Same(columnbase.BasePlate, Assert.Single(columnbase.ColumnEndCuts).CutPlate);
             Assert.Same(columnbase.BasePlate, hole.BasePlate);
             Assert.Equal(300, hole.D);
         }
@@ -156,6 +157,21 @@ namespace Tests
 
     public class AutoConnectionTests
     {
+        // A space truss node: a sphere, its clone and three members on the sphere. The auto
+        // connections weld onto the clone the 1 + 3 = 4 other beams; the sphere's own detail fits
+        // no clones (none is derived from the clone) and is left out as empty.
+        [Fact]
+        public void SpaceTrussNodeWeldsItsMembersOnTheSphereClone()
+        {
+            var sphere = new SteelSphereSplice();
+            var clone = new SteelSphereSpliceClone();
+            var manager = new AutoConnectionManager(new object[] { sphere, clone }.Concat(Enumerable.Range(0, 3).Select(i => new Scatter { ConnectedElement = sphere })).ToArray());
+            manager.CreateAutoConnections(new Structure(false, true), false);
+
+            var fit = Assert.IsType<ZENTEZO.Structures.AutoDesigns.WeldedFit>(Assert.Single(Assert.Single(manager.creaters.OfType<SpaceTrussConnectionCreater>()).Details).ElementInfos.Single());
+            Assert.Equal((clone, 4), (fit.Element, fit.Welded.Length));
+        }
+
         // Column bases made automatically on a portal frame (HEA200 columns, in mm) whose left
         // column is spliced at 3000: only the two feet at ground level get a base, the upper
         // piece of the left column none. Each base is ConnectionCF1 with its default 5 x 4 M20
@@ -187,7 +203,7 @@ namespace Tests
                 var anchors = Assert.Single(b.Anchors).Calculate3dBoltPositions().Select(a => a - b.Columns[0].StartPoint).ToArray();
                 Assert.Equal(20, anchors.Length);
                 Assert.Equal((128, 133), (anchors.Max(a => System.Math.Abs(a.X)), anchors.Max(a => System.Math.Abs(a.Y))));
-                Assert.IsType<CutBaseConcreteHole>(Assert.Single(b.Cuts));
+                Assert.Single(b.Cuts.OfType<CutBaseConcreteHole>());
             });
         }
 
@@ -348,7 +364,7 @@ namespace Tests
             Assert.Equal((322f, 332f, 20f), (joint.BasePlate.Height, joint.BasePlate.Width, joint.BasePlate.Thickness));
             Assert.Equal((400f, 400f, 160f), (joint.concrete.Height, joint.concrete.Width, joint.concrete.Thickness));
             Assert.Equal(20, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
-            Assert.Equal(300, Assert.IsType<CutBaseConcreteHole>(Assert.Single(joint.Cuts)).D);
+            Assert.Equal(300, Assert.Single(joint.Cuts.OfType<CutBaseConcreteHole>()).D);
         }
 
         // The box column base the foundation menu offers, on one SHS 200x10 column, with its
@@ -774,6 +790,20 @@ namespace Tests
             Assert.Equal((95d, 120d), (x.Min(), x.Max()));
         }
 
+        // The column haunch's sample (the editor's picture): H sections of the sample's sizes
+        // (Beam1 500 deep, the column 300), the beams from the column's axis at z -50, Beam1 by
+        // (-300, 0, -90) to (-300, 0, -140); Beam1's end plate of the sample's block sizes
+        // (XDim 150 wide, YDim 400 long, ZDim 25 thick).
+        [Fact]
+        public void ColumnHaunchSampleIsMadeOfItsBlockSizes()
+        {
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn();
+            joint.CreateSampleConnection();
+            Assert.Equal((500d, 300d), (((Frame)joint.Beam1).Height, ((Frame)joint.Column).Height));
+            Assert.Equal(new Vector3d(-300, 0, -140), joint.Beam1.End);
+            Assert.Equal("PL25x150x400", joint.EndPlate1.GetSectionString());
+        }
+
         // Beams from a HEA200 column's axis: the column haunch stands Beam2's end plate on the
         // column's face (x from 190 / 2 = 95 to 95 + 20 = 115) and its haunch against the plate
         // (x from 115 to 115 + 240 = 355).
@@ -973,6 +1003,10 @@ namespace Tests
             // bottom left: beyond the other flange (-95 - 30 = -125 to -95), flush with the same
             // flange tip as the top left one (-100 + 12.5 = -87.5)
             Assert.Equal((-125d, -95d, -100d, -87.5, 0d, 40d), Box(joint.Stiffeners[4]));
+            // the builders size the top and bottom ones from the cut's width, 200: 0.15 x 200 = 30
+            // out, 0.2 x 200 = 40 high; the corner one 200 / 2 + 100 = 200 off the axis, turned -45°
+            var built = joint.GetTopBottomGussets()[0];
+            Assert.Equal((12.5, 30d, 40d, -200d, -45f), (built.Thickness, System.Math.Round(built.B, 3), System.Math.Round(built.H, 3), built.CordinatesWRTColumn.X, built.Dock.RotationZ));
             (joint.TopCenterVisible, joint.BottomLeftVisible) = (false, false);
             joint.UpdateConnection();
             Assert.Equal(10, joint.Stiffeners.Length);
@@ -981,9 +1015,9 @@ namespace Tests
 
         // The box base (ConnectionCFKutu) on an SHS 200x10 column with its default M20 anchors
         // (edge distance 1.5 x 22 = 33, plate edge 2 x 33 = 66 beyond the tube): two stiffeners
-        // on each side, as thick as the base plate (20), in line with the walls (y from 80 to
-        // 100 and -100 to -80 on the +x side), 66 out from 100 and 66 high; on each pair a chair
-        // plate 20 thick, 66 by 200, from z = 66 to 86.
+        // on each side, as thick as the wall and the weld's leg (10 + 6 = 16), in line with the
+        // walls (y from 84 to 100 and -100 to -84 on the +x side), 66 out from 100 and 66 high;
+        // on each pair a chair plate 20 thick, 66 by 200, from z = 66 to 86.
         [Fact]
         public void BoxBaseStiffenersCarryTheirTopPlates()
         {
@@ -996,7 +1030,7 @@ namespace Tests
             var stiffeners = joint.GetTopBottomGussets().Concat(joint.GetLeftRightGussets()).Select(Box).ToArray();
             var tops = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.InnerGeneralPlate>().Select(Box).ToArray();
             Assert.Equal(8, stiffeners.Length);
-            Assert.Equal(new[] { (100d, 166d, -100d, -80d, 0d, 66d), (100d, 166d, 80d, 100d, 0d, 66d) }, stiffeners.Take(2));
+            Assert.Equal(new[] { (100d, 166d, -100d, -84d, 0d, 66d), (100d, 166d, 84d, 100d, 0d, 66d) }, stiffeners.Take(2));
             Assert.Equal(4, tops.Length);
             Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
         }
@@ -1146,6 +1180,17 @@ namespace Tests
             var bound = new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(column, 0, ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.PlaneCutOptionMulti.partialrayparallel);
             new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane(new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutFrame(beam, 0, 0, default, default), bound).Create();
             Assert.Equal(14520664.4, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
+        // A weld preparation on an IPE240 beam's top flange at its end (x 4000, top 3120): the
+        // triangle x + z >= 7112 (legs 28 from (4010, 3130)) drawn across the flange takes a
+        // triangle of legs 8 off it: 3718.48 x 4000 - 8 x 8 / 2 x 120 = 14 870 080 mm³.
+        [Fact]
+        public void WeldSolidCutBevelsTheFlangesEnd()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            new ZENTEZO.Structures.Connections.ConnectionCuts.WeldSolidCut(beam, null, new Vector3d(4010, -70, 3130), new Vector3d(4010, 70, 3130), new Vector3d(-1, 0, 0), new Vector3d(0, 0, -1), 28, 28).Create();
+            Assert.Equal(14870080, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
         }
 
         // Two I 200x100 members (A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm²) crossing
