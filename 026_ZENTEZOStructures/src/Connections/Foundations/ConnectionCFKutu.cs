@@ -123,12 +123,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
             StructureElements.Frames.Frame column = Columns[columnIndex];
             
             ZENTEZO.Graphics.Vector3d zAxis = new ZENTEZO.Graphics.Vector3d(0, 0, 1), endpoint = column.EndNode.Position, startpoint = column.StartNode.Position;
-            // Angle in degrees between the z axis and the column direction (start minus end), used
-            // below to stretch the section depth onto a tilted column.
-            double angle1 = zAxis.Angle(startpoint - endpoint) * 180 / Math.PI;
+            // Angle in degrees between the column direction (start minus end) and the level plane
+            // (90 for a plumb column), used below to stretch the section depth onto a tilted column.
+            double angle1 = Math.Abs(90 - zAxis.Angle(startpoint - endpoint) * 180 / Math.PI);
 
-            // Must be nonzero. A column parallel to the z axis gives 0 here, and the divisions
-            // below then produce infinite coordinates instead of throwing.
+            // A level cut across a column tilted from plumb is its depth over this sine.
             var sin=Math.Sin(angle1/180d*Math.PI);
             // Point on the column axis at the given distance from the start node.
             var sec=ZENTEZO.Graphics.Vector3d.LineLock(column.StartNode.Position, column.EndNode.Position, distance);
