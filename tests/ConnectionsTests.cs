@@ -157,6 +157,21 @@ namespace Tests
 
     public class AutoConnectionTests
     {
+        // A space truss node: a sphere, its clone and three members on the sphere. The auto
+        // connections weld onto the clone the 1 + 3 = 4 other beams; the sphere's own detail fits
+        // no clones (none is derived from the clone) and is left out as empty.
+        [Fact]
+        public void SpaceTrussNodeWeldsItsMembersOnTheSphereClone()
+        {
+            var sphere = new SteelSphereSplice();
+            var clone = new SteelSphereSpliceClone();
+            var manager = new AutoConnectionManager(new object[] { sphere, clone }.Concat(Enumerable.Range(0, 3).Select(i => new Scatter { ConnectedElement = sphere })).ToArray());
+            manager.CreateAutoConnections(new Structure(false, true), false);
+
+            var fit = Assert.IsType<ZENTEZO.Structures.AutoDesigns.WeldedFit>(Assert.Single(Assert.Single(manager.creaters.OfType<SpaceTrussConnectionCreater>()).Details).ElementInfos.Single());
+            Assert.Equal((clone, 4), (fit.Element, fit.Welded.Length));
+        }
+
         // Column bases made automatically on a portal frame (HEA200 columns, in mm) whose left
         // column is spliced at 3000: only the two feet at ground level get a base, the upper
         // piece of the left column none. Each base is ConnectionCF1 with its default 5 x 4 M20
@@ -775,6 +790,20 @@ namespace Tests
             Assert.Equal((95d, 120d), (x.Min(), x.Max()));
         }
 
+        // The column haunch's sample (the editor's picture): H sections of the sample's sizes
+        // (Beam1 500 deep, the column 300), the beams from the column's axis at z -50, Beam1 by
+        // (-300, 0, -90) to (-300, 0, -140); Beam1's end plate of the sample's block sizes
+        // (XDim 150 wide, YDim 400 long, ZDim 25 thick).
+        [Fact]
+        public void ColumnHaunchSampleIsMadeOfItsBlockSizes()
+        {
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn();
+            joint.CreateSampleConnection();
+            Assert.Equal((500d, 300d), (((Frame)joint.Beam1).Height, ((Frame)joint.Column).Height));
+            Assert.Equal(new Vector3d(-300, 0, -140), joint.Beam1.End);
+            Assert.Equal("PL25x150x400", joint.EndPlate1.GetSectionString());
+        }
+
         // Beams from a HEA200 column's axis: the column haunch stands Beam2's end plate on the
         // column's face (x from 190 / 2 = 95 to 95 + 20 = 115) and its haunch against the plate
         // (x from 115 to 115 + 240 = 355).
@@ -1151,6 +1180,17 @@ namespace Tests
             var bound = new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(column, 0, ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.PlaneCutOptionMulti.partialrayparallel);
             new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane(new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutFrame(beam, 0, 0, default, default), bound).Create();
             Assert.Equal(14520664.4, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
+        // A weld preparation on an IPE240 beam's top flange at its end (x 4000, top 3120): the
+        // triangle x + z >= 7112 (legs 28 from (4010, 3130)) drawn across the flange takes a
+        // triangle of legs 8 off it: 3718.48 x 4000 - 8 x 8 / 2 x 120 = 14 870 080 mm³.
+        [Fact]
+        public void WeldSolidCutBevelsTheFlangesEnd()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            new ZENTEZO.Structures.Connections.ConnectionCuts.WeldSolidCut(beam, null, new Vector3d(4010, -70, 3130), new Vector3d(4010, 70, 3130), new Vector3d(-1, 0, 0), new Vector3d(0, 0, -1), 28, 28).Create();
+            Assert.Equal(14870080, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
         }
 
         // Two I 200x100 members (A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm²) crossing

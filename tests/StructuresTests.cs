@@ -749,6 +749,20 @@ namespace Tests
         }
     }
 
+    public class FrameArrayJobTests
+    {
+        // Members laid along a chord from (0,0,0) to (9000,0,0) split in 3: 9000 / 3 = 3000 a
+        // member, the second from 3000 to 6000.
+        [Fact]
+        public void ChordIsLaidInEqualMembers()
+        {
+            var chord = new ZENTEZO.Structures.FrameArray.Chord(new Vector3d(0, 0, 0), new Vector3d(9000, 0, 0)) { SplitInfo = new ZENTEZO.Structures.FrameArray.SplitInfo { N = 3 } };
+            var frames = ZENTEZO.Structures.FrameArray.FrameArrayHelper.CreateFrames(chord, null, new FrameSteelMaterial("S235"));
+            Assert.Equal(3, frames.Length);
+            Assert.Equal((new Vector3d(3000, 0, 0), new Vector3d(6000, 0, 0)), (frames[1].Start, frames[1].End));
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is
@@ -908,6 +922,36 @@ namespace Tests
             var middle = new Vector3d(1500, 1500, 250);
             Assert.Equal(4, beamer.Frames.Count(f => f.Start.DistanceTo(middle) < 1e-6 || f.End.DistanceTo(middle) < 1e-6));
             Assert.Equal(6, surface.DrawingEntity.Entities.Count());
+        }
+
+        // A space truss on the squares ABCD and BEFC (3 m each, side by side along X) sharing the
+        // side BC: its dock has the 6 corners, 4 + 4 - 1 = 7 sides and 2 faces of 4 sides; one
+        // sheeting over them, round the sides not shared: A, B, E, F, C, D.
+        [Fact]
+        public void SpaceTrussLaysItsDockOnItsSurfaces()
+        {
+            Vector3d a = new Vector3d(0, 0, 0), b = new Vector3d(3000, 0, 0), c = new Vector3d(3000, 3000, 0), d = new Vector3d(0, 3000, 0), e = new Vector3d(6000, 0, 0), f = new Vector3d(6000, 3000, 0);
+            var truss = new SpaceTruss(new Surface4Edge(a, b, c, d), new Surface4Edge(b, e, f, c));
+
+            var dock = truss.VerticalDock;
+            Assert.Equal((6, 7, 2), (dock.Points.Length, dock.Edges.Count, dock.Faces.Count));
+            Assert.All(dock.Faces, face => Assert.Equal(4, face.Edges.Count));
+            Assert.Equal(new[] { a, b, e, f, c, d }, Assert.Single(truss.Sheetings).Vertices);
+        }
+
+        // A space beamer on the 3 x 3 square whose first side is the half circle from (0,0,0)
+        // through (1.5,-1.5,0) to (3,0,0), copied 5 along Y: the copy's first side is still that
+        // arc, its middle at (1.5, -1.5 + 5, 0) = (1.5, 3.5, 0).
+        [Fact]
+        public void CopiedSpaceBeamerKeepsItsArcSide()
+        {
+            ShapePoint P(double x, double y) => new ShapePoint(new Vector3d(x, y, 0));
+            var edges = new EdgeBase[] { new EdgeArc3Points(P(0, 0), P(3, 0), P(1.5, -1.5)), new EdgeLine(P(3, 0), P(3, 3)), new EdgeLine(P(3, 3), P(0, 3)), new EdgeLine(P(0, 3), P(0, 0)) };
+            foreach (var edge in edges) edge.CreateCurve(null);
+            var beamer = new SpaceBeamer(Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _));
+
+            var arc = Assert.IsType<EdgeArc3Points>(Assert.Single(((SpaceBeamer)beamer.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)))).Regions).Edge1_1);
+            Assert.True(arc.EdgeCurve.Evaluate(0.5).DistanceTo(new Vector3d(1.5, 3.5, 0)) < 1e-9);
         }
 
         // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
@@ -1203,6 +1247,35 @@ namespace Tests
 
             var direction = slab.ConcreRebarInfo.GetRebarSurfaceInfo().Direction;
             Assert.Equal((-0.8, 0.6, 0.0), (System.Math.Round(direction.X, 9), System.Math.Round(direction.Y, 9), System.Math.Round(direction.Z, 9)));
+        }
+
+        // Choosing a 300 deep I for a channel-on-I section remakes its 200 x 75 channel (tw 6, tf 8)
+        // to the I: web 300 - 20 (the gap) = 280 deep, flange 8 + 0.8 x 6 = 12.8 thick, 75 wide.
+        [Fact]
+        public void ChannelOnWideFlangeFollowsANewWideFlange()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionChannelWideFlange(new WideFlangeSection(190, 6.5f, 10, 200), new ChannelSection(200, 6, 8, 75));
+            group.SetDominantSection(new WideFlangeSection(300, 7.1f, 10.7f, 150), 0);
+
+            var channel = (ChannelSection)group.Parts[1].GeometricSection;
+            Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
+        }
+
+        // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
+        // beside its edge BC, whose edges touch AB at B, BC along it and CD at C, not DA.
+        [Fact]
+        public void SurfaceEdgesHoldTheSurfacesTheyMeet()
+        {
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(4000, 3000, 0), new Vector3d(0, 3000, 0)));
+            var beside = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            beside.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(4000, 0, 0), new Vector3d(8000, 0, 0), new Vector3d(8000, 3000, 0), new Vector3d(4000, 3000, 0)));
+
+            new ZENTEZO.Structures.ElementConnectors.ModelConnectors.FastSurfaceFrameConnector().ConnectSurfaceEdgeAndFrame(new StructureElement[] { slab, beside });
+
+            // AB, DA, BC, CD by their mid points' y, then x.
+            var edges = slab.GetSurfaceEdgeConnectivityModels().OrderBy(e => e.GlobalLine2d.Start.Y + e.GlobalLine2d.End.Y).ThenBy(e => e.GlobalLine2d.Start.X + e.GlobalLine2d.End.X);
+            Assert.Equal(new[] { 1, 0, 1, 1 }, edges.Select(e => e.connectedmembers.Count(m => m == beside)));
         }
 
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
