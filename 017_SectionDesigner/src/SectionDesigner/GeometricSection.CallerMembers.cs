@@ -109,5 +109,10 @@ namespace SectionDesigner
         public float CMZd { get; set; }
 
         public float CaMN { get; set; }
+
+        /// <summary>
+        /// A copy of the section, as a section.
+        /// </summary>
+        public new GeometricSection Clone() => (GeometricSection)base.Clone();
     }
 }

@@ -42,6 +42,19 @@ namespace ZENTEZO.Structures.FemModels
         /// The model's nodes.
         /// </summary>
         public System.Collections.Generic.List<NodeEntityInfo> Nodes { get; } = new System.Collections.Generic.List<NodeEntityInfo>();
+
+        /// <summary>
+        /// The frame members the joint is modelled by; GetFrameMember makes one between two
+        /// points.
+        /// </summary>
+        public System.Collections.Generic.List<ConnectionFemFrameMember> FrameMembers { get; } = new System.Collections.Generic.List<ConnectionFemFrameMember>();
+
+        public ConnectionFemFrameMember GetFrameMember(ZENTEZO.Graphics.Vector3d start, ZENTEZO.Graphics.Vector3d end)
+        {
+            var member = new ConnectionFemFrameMember(start, end);
+            FrameMembers.Add(member);
+            return member;
+        }
     }
 
     /// <summary>
@@ -90,5 +103,46 @@ namespace ZENTEZO.Structures.FemModels
         public StructureElements.StructureElement First { get; }
 
         public StructureElements.StructureElement Second { get; }
+    }
+}
+
+namespace ZENTEZO.Structures.FemModels
+{
+    /// <summary>
+    /// A frame member of a connection's finite-element model: its ends, how each end is held
+    /// (six degrees of freedom), the joint's points it spans, its section and its drag section,
+    /// and which of the members' results its largest shear and moments follow.
+    /// </summary>
+    public class ConnectionFemFrameMember
+    {
+        public ConnectionFemFrameMember(ZENTEZO.Graphics.Vector3d start, ZENTEZO.Graphics.Vector3d end)
+        {
+            Start = start;
+            End = end;
+        }
+
+        public ZENTEZO.Graphics.Vector3d Start { get; }
+        public ZENTEZO.Graphics.Vector3d End { get; }
+        public LoadMatrix.ConstraintType[] StartFixities { get; set; }
+        public LoadMatrix.ConstraintType[] EndFixities { get; set; }
+        public ZENTEZO.Graphics.Vector3d ConectionStartPoint { get; set; }
+        public ZENTEZO.Graphics.Vector3d ConectionEndPoint { get; set; }
+        public int MaximumShearForceDependencyIndex { get; set; }
+        public int MaximumYMomentDependencyIndex { get; set; }
+        public int MaximumXMomentDependencyIndex { get; set; }
+        public SectionDesigner.GeometricSection Section { get; set; }
+        public SectionDesigner.GeometricSection Drag { get; set; }
+    }
+
+    /// <summary>
+    /// How a member's end is held along or about an axis: fixed (the default) or free.
+    /// </summary>
+    public static class LoadMatrix
+    {
+        public enum ConstraintType
+        {
+            Fixed,
+            Free,
+        }
     }
 }

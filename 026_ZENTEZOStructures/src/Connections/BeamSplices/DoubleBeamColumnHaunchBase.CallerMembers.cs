@@ -39,3 +39,14 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
     }
 }
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    static class HaunchPointExtensions
+    {
+        /// <summary>
+        /// A copy of the point's coordinates.
+        /// </summary>
+        public static Vector3d NumericClone(this Vector3d point) => new Vector3d(point.X, point.Y, point.Z);
+    }
+}

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 {
     /// <summary>
     /// Base for connections that join two beams to one column. It holds the three members, builds
-    /// sample geometry and holds the beams rigidly on the column in the finite-element model.
+    /// sample geometry and maps the joint to one frame member for the finite-element model.
     /// </summary>
     public abstract partial class DoubleBeamColumnHaunchBase : Connection
     {
@@ -268,12 +268,32 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
         /// <summary>
-        /// The beams held rigidly on the column.
+        /// Models the whole joint as one frame member from the start of Beam1's centerline to the
+        /// end of Beam2's, the beams held rigidly on the column.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return CreateFemModelInfo(Column, false, Beam1, Beam2);
+            var info = new ConnectionFemModelInfo();
+            var femMember = info.GetFrameMember(Beam1.Centerline.From, Beam2.Centerline.To);
+
+            // Six entries each, all left at the enum's default value.
+            femMember.EndFixities = new LoadMatrix.ConstraintType[6];
+            femMember.StartFixities = new LoadMatrix.ConstraintType[6];
+
+            femMember.ConectionStartPoint = Path.From.NumericClone();
+            femMember.ConectionEndPoint = Path.To.NumericClone();
+
+            femMember.MaximumShearForceDependencyIndex = 0;
+            femMember.MaximumYMomentDependencyIndex = 0;
+            femMember.MaximumXMomentDependencyIndex = 0;
+
+            // Section and Drag both come from Beam2; Beam1's section is not used.
+            femMember.Section = Beam2.Section.Clone();
+            femMember.Drag = Beam2.Section.Clone();
+
+            info.AddFemConnectionConstarint(CreateFemModelInfo(Column, false, Beam1, Beam2).ForceConnectInfos);
+            return info;
         }
 
         /// <summary>
