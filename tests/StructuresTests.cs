@@ -1261,6 +1261,17 @@ namespace Tests
             Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
         }
 
+        // A 200 x 75 channel turned flat over a 300 deep I, 20 (the gap) clear of its top flange:
+        // its outline runs from 150 + 20 = 170 to 170 + 75 = 245 up, -100 to 100 across.
+        [Fact]
+        public void DoubleChannelWideFlangeLaysTheChannelOverTheWideFlange()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), new ChannelSection(200, 6, 8, 75));
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
+        }
+
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
         // beside its edge BC, whose edges touch AB at B, BC along it and CD at C, not DA.
         [Fact]

@@ -109,7 +109,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     // update part 1
                     WideFlange = section;
 
-                    parts[(int)ChannelWideFlangeProp2.WideFlange].GeometricSection = section.CreateCopy();
+                    parts[(int)ChannelWideFlangeProp2.WideFlange].GeometricSection = (SectionDesigner.GeometricSection)section.CreateCopy();
 
                     // update part 2
                     var aramesafe = AraMesafe;
@@ -130,7 +130,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     Channel = section;
                     // The channel geometry is side-flipped through ChannelChangeSide before it is
                     // stored in the part.
-                    parts[(int)ChannelWideFlangeProp2.Channel].GeometricSection = this.ChannelChangeSide(section.CreateCopy());
+                    parts[(int)ChannelWideFlangeProp2.Channel].GeometricSection = this.ChannelChangeSide((SectionDesigner.GeometricSection)section.CreateCopy());
 
                     // update part 1
                     baseline = section.CreateBaseLine(AraMesafe,out newsection);

@@ -93,7 +93,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                 case (int)ChannelWideFlangeProp2.WideFlange:
                     // update part 1
                     WideFlange.UpdateGeometricSection(section);
-                    parts[(int)ChannelWideFlangeProp2.WideFlange].GeometricSection = section.CreateCopy();
+                    parts[(int)ChannelWideFlangeProp2.WideFlange].GeometricSection = (SectionDesigner.GeometricSection)section.CreateCopy();
 
                     // update part 2
                     var thickness = AraMesafe + Channel.MaxY - Channel.MinY;

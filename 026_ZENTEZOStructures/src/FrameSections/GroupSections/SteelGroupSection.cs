@@ -261,6 +261,26 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             var detail = new DetailBuildUp_v2(mainframe, frames, DetailSetting);
             return new DetailBase[1] { detail };
         }
+
+        /// <summary>
+        /// The channel's mirror image about its vertical middle: its toes to the other side.
+        /// </summary>
+        protected GeometricSection ChannelChangeSide(GeometricSection channel)
+        {
+            var data = channel.GetSectionShapeData(SectionPolygonPointsType.HighQuality).CreateCopy();
+            data.FlipCenterY();
+            return GroupSectionTurns.Shaped(data, channel.SectionName);
+        }
+
+        /// <summary>
+        /// A part of the section laid from the given one, which the group holds under the part's
+        /// name.
+        /// </summary>
+        protected GroupSectionPart CreatePart(string name, GeometricSection section, GeometricSection from)
+        {
+            SetGroupSectionPart(from, name);
+            return CreatePart(name, section);
+        }
     }
 
 

@@ -40,7 +40,26 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// <summary>
         /// The section itself, for callers that take the geometric section of a part.
         /// </summary>
-        public SectionDesigner.GeometricSection GeometricSection => this;
+        public SectionDesigner.GeometricSection GeometricSection { get => turned ?? this; set => turned = value; }
+
+        /// <summary>
+        /// The channel's outline as a group turned it (null: the channel itself).
+        /// </summary>
+        private SectionDesigner.GeometricSection turned;
+
+        /// <summary>
+        /// The top and bottom of the channel's outline as a group turned it.
+        /// </summary>
+        public new float MaxY => GeometricSection.GetBound().Ymax;
+
+        public new float MinY => GeometricSection.GetBound().Ymin;
+
+        /// <summary>
+        /// The channel of that name in the section catalogue.
+        /// </summary>
+        public ChannelSection(string name) : this(FindByName(name))
+        {
+        }
 
         /// <summary>
         /// The full height, h.
