@@ -1169,6 +1169,31 @@ namespace Tests
             Assert.Equal(6390925.34, Volume(purlin.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
         }
 
+        // An IPE240 beam (A = 2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2 = 3718.48 mm²) 4000 long from
+        // a HEA200 column's axis: the element plane cut bound by the column stops it at the
+        // column's flange face its axis meets, 190 / 2 = 95 off: 3718.48 x 3905 = 14 520 664.4 mm³.
+        [Fact]
+        public void ElementPlaneCutStopsTheBeamAtTheColumnsFace()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var bound = new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(column, 0, ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.PlaneCutOptionMulti.partialrayparallel);
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane(new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutFrame(beam, 0, 0, default, default), bound).Create();
+            Assert.Equal(14520664.4, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
+        // A weld preparation on an IPE240 beam's top flange at its end (x 4000, top 3120): the
+        // triangle x + z >= 7112 (legs 28 from (4010, 3130)) drawn across the flange takes a
+        // triangle of legs 8 off it: 3718.48 x 4000 - 8 x 8 / 2 x 120 = 14 870 080 mm³.
+        [Fact]
+        public void WeldSolidCutBevelsTheFlangesEnd()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            new ZENTEZO.Structures.Connections.ConnectionCuts.WeldSolidCut(beam, null, new Vector3d(4010, -70, 3130), new Vector3d(4010, 70, 3130), new Vector3d(-1, 0, 0), new Vector3d(0, 0, -1), 28, 28).Create();
+            Assert.Equal(14870080, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
         // Two I 200x100 members (A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm²) crossing
         // at (3000, 0, 3000), a beam along x and a column along z (its depth along x): the
         // multi-frame cut takes from each what lies between the other's faces, from the beam x

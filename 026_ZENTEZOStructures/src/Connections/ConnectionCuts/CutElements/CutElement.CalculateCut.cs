@@ -97,8 +97,8 @@ namespace ZENTEZO.Structures.Models
         /// <summary>
         /// The model's bounding surfaces: where it gives none, the faces of its solid.
         /// </summary>
-        public ModelSurface GetModelSurface() => new ModelSurface(GetBoundingPlanesAll() ?? GetOuterSolid()?.Faces.Where(f => f.Bound.Points.Length >= 4)
-            .Select(f => new ConnectionSurface(f.Bound.Points) { Normal = f.Normal }).ToArray() ?? new ConnectionSurface[0]);
+        public ModelSurface GetModelSurface() => new ModelSurface(GetBoundingPlanesAll() ?? GetOuterSolid()?.Faces
+            .Select(f => new ConnectionSurface { Points = f.Bound.Points, Normal = f.Normal }).ToArray() ?? new ConnectionSurface[0]);
     }
 
     public partial class ConnectionSurface
