@@ -701,6 +701,21 @@ namespace Tests
             Assert.All(columns, c => Assert.Equal((200f, 8.5f, 11.5f, 75f), (((ChannelSection)c.FrameSection).h, ((ChannelSection)c.FrameSection).tw, ((ChannelSection)c.FrameSection).tf, ((ChannelSection)c.FrameSection).b)));
         }
 
+        // A double wide-flange crane column from (1000, 2000, 0) up 6000: two HE 300 (300 high,
+        // 300 wide, flanges 24, web 16), the second Bx = 250 along x, both turned 270°, each its
+        // own copy of the section.
+        [Fact]
+        public void DoubleWideFlangeDoubleCraneColumnStandsItsTwoWideFlanges()
+        {
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleWideFlangeDoubleCrane(new Vector3d(1000, 2000, 0), 6000);
+            group.UpdateStructureGroups();
+
+            var columns = group.Elements.OfType<Frame>().ToArray();
+            Assert.Equal(new[] { (new Vector3d(1000, 2000, 0), new Vector3d(1000, 2000, 6000), 270.0), (new Vector3d(1250, 2000, 0), new Vector3d(1250, 2000, 6000), 270.0) }, columns.Select(c => (c.StartPoint, c.EndPoint, c.ZRotate)));
+            Assert.All(columns, c => Assert.Equal((300f, 16f, 24f, 300f), (((WideFlangeSection)c.FrameSection).h, ((WideFlangeSection)c.FrameSection).tw, ((WideFlangeSection)c.FrameSection).tf, ((WideFlangeSection)c.FrameSection).b)));
+            Assert.NotSame(columns[0].FrameSection, columns[1].FrameSection);
+        }
+
         // The main window's Copy of a four-angle column group 5 m aside: a group of the same kind
         // on its base point (1000, 2000, 0) + (0, 5000, 0), with the same section, holding the
         // copy of its column, which stands 5 m aside of the column as the copy's own part does.

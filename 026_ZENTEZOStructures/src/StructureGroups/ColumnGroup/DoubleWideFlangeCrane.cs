@@ -5,6 +5,7 @@ using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.ComponentModel;
+using FrameType = ZENTEZO.Structures.StructureElements.DataStructure.FrameTypes;
 
 namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
 {
