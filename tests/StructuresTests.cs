@@ -624,6 +624,31 @@ namespace Tests
             Assert.Equal("30000@0.5 30000@0", Wheels(left));
             Assert.Equal("5000@0.5 5000@0", Wheels(right));
         }
+
+        // The crane group's own case of its two cranes (CranemakroBase.CraneLoadCase) on 6 m
+        // runways, 2 wheels a rail 3 m apart, RMax = (20000 / 2 + 50000) / 2 = 30000, Rmin =
+        // 10000 / 2 = 5000: the 14 cases stepping along, then one for each bracket (the runway's
+        // ends) with the crane centred over it, its wheels within 3 / 2 * 1.1 = 1.65 m of it:
+        // 1.5 m on, at 1500 / 6000 = 0.25 and (6000 - 1500) / 6000 = 0.75, the hook left then right.
+        [Fact]
+        public void CraneGroupCaseAddsTheCraneOverEachBracket()
+        {
+            var structure = new Structure(false, true);
+            var left = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            var right = new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            structure.AddElements(left);
+            structure.AddElements(right);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { left }, new Frame[] { right });
+            structure.AddElements(macro);
+            foreach (var crane in macro.Cranes)
+                (crane.KrenkaldırmaYükü, crane.KrenkendiAğırlığı, crane.TekerlekSayısı) = (50000, 20000, 4);
+
+            var cases = macro.CraneLoadCase().LoadCases;
+
+            Assert.Equal(18, cases.Length);
+            string Wheels(Frame beam, int i) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[i]).Select(l => l.LoadValue + "@" + l.LoadDistance));
+            Assert.Equal(new[] { "30000@0.25", "5000@0.25", "30000@0.75", "5000@0.75", "5000@0.25", "30000@0.25" }, new[] { Wheels(left, 14), Wheels(right, 14), Wheels(left, 15), Wheels(right, 15), Wheels(left, 16), Wheels(right, 16) });
+        }
     }
 
     public class ColumnGroupJobTests

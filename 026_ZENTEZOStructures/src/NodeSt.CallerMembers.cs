@@ -15,5 +15,10 @@ namespace ZENTEZO.Structures
         public SteelBeamType Type { get; set; }
 
         public bool isgridpoint { get; set; }
+
+        /// <summary>
+        /// Where the node stands.
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3d Coordinates => NodeLocation;
     }
 }

@@ -336,7 +336,7 @@ namespace ZENTEZO.Structures
 			else
 				this.SetDefaultLoadCases();
 			// Each crane group's cases, one for each place of its crane along the runway.
-			this.LoadManager.AddLoadCase(this.StructureGroups.OfType<ZENTEZO.Structures.StructureGroups.Cranes.CranemakroBase>().SelectMany(c => c.CraneLoadCase()).ToArray());
+			this.LoadManager.AddLoadCase(this.StructureGroups.OfType<ZENTEZO.Structures.StructureGroups.Cranes.CranemakroBase>().SelectMany(c => c.Cranes[0].CraneLoadCase(c.GetleftFrames(), c.GetRightFrames()).LoadCases).ToArray());
 		}
 
         public bool IsZentezo4SteelProject 

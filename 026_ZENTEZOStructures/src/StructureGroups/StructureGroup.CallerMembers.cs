@@ -52,5 +52,15 @@ namespace ZENTEZO.Structures.StructureGroups
         public float thickness { get; set; }
 
         public int trycounter { get; set; }
+
+        /// <summary>
+        /// The group's own elements.
+        /// </summary>
+        public StructureElements.StructureElement[] GetChildElements() => Elements;
+
+        /// <summary>
+        /// The group's own drawn surfaces, beside its elements'.
+        /// </summary>
+        public ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity[] Entities { get; set; }
     }
 }

@@ -125,6 +125,11 @@ namespace ZENTEZO.UnitConversionLib.UnitConvertares
             var mm = a.ToMilliMeter() + b.ToMilliMeter();
             return new Interval(a.Unit == LengthUnit.Inch ? mm / 25.4 : mm) { Unit = a.Unit };
         }
+
+        /// <summary>
+        /// The value in its unit, as the older groups read it.
+        /// </summary>
+        public float _value { get => (float)Value; set => Value = value; }
     }
 
     /// <summary>

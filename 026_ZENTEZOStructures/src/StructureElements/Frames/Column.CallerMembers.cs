@@ -6,5 +6,12 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public float B { get; set; }
 
         public bool IsScaffold { get; set; }
+
+        /// <summary>
+        /// The nodes at the column's foot and head.
+        /// </summary>
+        public NodeSt GetStartPoint() => new NodeSt { NodeLocation = StartPoint };
+
+        public NodeSt GetEndPoint() => new NodeSt { NodeLocation = EndPoint };
     }
 }

@@ -24,6 +24,29 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         {
             return create_cranesolids();
         }
+
+        /// <summary>
+        /// The crane group's case this crane leads (LoadCaseCrane of the group's two cranes).
+        /// </summary>
+        internal LoadCaseCrane LoadCase { get; set; }
+
+        /// <summary>
+        /// Its case's loads along the group's runway: this crane on the left frames, the other on
+        /// the right, stepping along them.
+        /// </summary>
+        public void ResolveLoadsToStructure(CranemakroBase group)
+        {
+            LoadCase.Resolve(group.GetleftFrames(), group.GetRightFrames());
+        }
+
+        /// <summary>
+        /// Its case's loads on the runway's brackets: the crane over each, the wheels within span
+        /// (m) of it.
+        /// </summary>
+        public void ResolveBracketLoadsToStructure(CranemakroBase group, float span)
+        {
+            LoadCase.ResolveBrackets(span);
+        }
     }
 
     /// <summary>
@@ -108,6 +131,22 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public static Vector3d ToVectorM(this Vector3d point)
         {
             return point;
+        }
+
+        /// <summary>
+        /// The point itself, as the older groups take a node's coordinates.
+        /// </summary>
+        public static Vector3d ToVector3D(this Vector3d point)
+        {
+            return point;
+        }
+
+        /// <summary>
+        /// The point moved by dy along Y.
+        /// </summary>
+        public static Vector3d DragY(this Vector3d point, float dy)
+        {
+            return new Vector3d(point.X, point.Y + dy, point.Z);
         }
     }
 }

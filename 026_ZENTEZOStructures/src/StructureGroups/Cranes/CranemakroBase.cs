@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
 {
     public abstract partial class CranemakroBase : StructureGroup
     {
-        private static readonly string cranekey = string.Empty;
+        protected static readonly string cranekey = string.Empty;
 
         public CranemakroBase() : base()
         {

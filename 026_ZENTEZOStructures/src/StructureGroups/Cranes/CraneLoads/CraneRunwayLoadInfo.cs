@@ -82,6 +82,40 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes.CraneLoads
         }
 
         /// <summary>
+        /// One case for each bracket under the runway (the first side's frames' ends, the runway's
+        /// two ends among them): the crane centred over it, its wheels within reach of it laid on
+        /// the frames about it (those off the runway left out).
+        /// </summary>
+        public LoadCaseStatic[] CreateBracketLoadCases(WheelLoadInfo firstWheelLoads, WheelLoadInfo secondWheelLoads, double reach)
+        {
+            double at = 0;
+            var brackets = new[] { 0.0 }.Concat(infos1.Select(i => at += i.Length)).ToArray();
+            var cases = new List<LoadCaseStatic>();
+            foreach (var bracket in brackets)
+            {
+                var loadCase = new LoadCaseStatic("CRANE" + (cases.Count + 1)) { CaseType = LoadCaseType.Crane, ExternalCase = false };
+                bool first = ApplyWheelLoads(loadCase, infos1, bracket + firstWheelLoads.Distances.Max() / 2, Near(firstWheelLoads, reach), false);
+                if (ApplyWheelLoads(loadCase, infos2, bracket + secondWheelLoads.Distances.Max() / 2, Near(secondWheelLoads, reach), false) | first)
+                    cases.Add(loadCase);
+            }
+            return cases.ToArray();
+        }
+
+        /// <summary>
+        /// The wheels within reach of the middle of the wheel set.
+        /// </summary>
+        static WheelLoadInfo Near(WheelLoadInfo wheels, double reach)
+        {
+            var keep = Enumerable.Range(0, wheels.Distances.Length).Where(i => Abs(wheels.Distances[i] - wheels.Distances.Max() / 2) <= reach).ToArray();
+            return new WheelLoadInfo(keep.Select(i => wheels.Distances[i]).ToArray(), keep.Select(i => wheels.VerticaLoads[i]).ToArray(), null, null);
+        }
+
+        /// <summary>
+        /// The structure's length scale (its unit to m).
+        /// </summary>
+        public double LengthScale => Frames1[0].Structure.LengthScale;
+
+        /// <summary>
         /// Lays each wheel that stands on the runway, its first wheel at position, on the frame
         /// under it: its vertical load down and, with useMaximum, its side load across the frame
         /// (local 2) and its axis load along the running direction (EN 1991-3 Table 2.2, group 1).

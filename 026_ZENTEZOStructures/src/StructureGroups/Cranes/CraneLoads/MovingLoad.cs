@@ -46,16 +46,65 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public LoadCaseCrane(Crane crane, MovingLoad left, MovingLoad right)
         {
             Crane = crane;
-            int n = crane.TekerlekSayısı / 2;
-            var distances = Enumerable.Range(0, n).Select(i => left.Spacing / left.Frames[0].Structure.LengthScale * i).ToArray();
-            var max = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.RMax, n).ToArray(), null, null);
-            var min = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.Rmin, n).ToArray(), null, null);
-            var runway = new CraneLoads.CraneRunwayLoadInfo(left.Frames, right.Frames);
-            LoadCases = runway.CreateLoadCases(max, min, false).Concat(runway.CreateLoadCases(min, max, false)).ToArray();
-            for (int i = 0; i < LoadCases.Length; i++)
-                LoadCases[i].Name = "CRANE" + (i + 1);
+            LoadCases = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic[0];
+            Resolve(left.Frames, right.Frames);
+        }
+
+        /// <summary>
+        /// The case of a crane group's two cranes, the first on the left runway line and the second
+        /// on the right, under brackets of weld struts kaynakPayandaBoyu long, kaynakPayandaAralik
+        /// apart; its cases come when the first crane resolves its loads to the group
+        /// (Crane.ResolveLoadsToStructure, ResolveBracketLoadsToStructure).
+        /// </summary>
+        public LoadCaseCrane(Crane crane, Crane other, float kaynakPayandaBoyu, float kaynakPayandaAralik)
+        {
+            Crane = crane;
+            Other = other;
+            KaynakPayandaBoyu = kaynakPayandaBoyu;
+            KaynakPayandaAralik = kaynakPayandaAralik;
+            LoadCases = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic[0];
+            crane.LoadCase = this;
         }
 
         public Crane Crane { get; }
+
+        public Crane Other { get; }
+
+        public float KaynakPayandaBoyu { get; }
+
+        public float KaynakPayandaAralik { get; }
+
+        CraneLoads.CraneRunwayLoadInfo runway;
+        CraneLoads.WheelLoadInfo max, min;
+
+        /// <summary>
+        /// The cases of the crane stepping along the runway frames of the left and right lines.
+        /// </summary>
+        internal void Resolve(Frame[] left, Frame[] right)
+        {
+            int n = Crane.TekerlekSayısı / 2;
+            var distances = Enumerable.Range(0, n).Select(i => Crane.TekerleklerArasıMesafe / left[0].Structure.LengthScale * i).ToArray();
+            max = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)Crane.WheelLoad.RMax, n).ToArray(), null, null);
+            min = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)Crane.WheelLoad.Rmin, n).ToArray(), null, null);
+            runway = new CraneLoads.CraneRunwayLoadInfo(left, right);
+            Add(runway.CreateLoadCases(max, min, false).Concat(runway.CreateLoadCases(min, max, false)));
+        }
+
+        /// <summary>
+        /// The cases of the crane standing over each bracket of the runway resolved, the wheels
+        /// within span (m) of it on the frames about it, the hook at either rail in turn.
+        /// </summary>
+        internal void ResolveBrackets(float span)
+        {
+            var reach = span / runway.LengthScale;
+            Add(runway.CreateBracketLoadCases(max, min, reach).Concat(runway.CreateBracketLoadCases(min, max, reach)));
+        }
+
+        void Add(System.Collections.Generic.IEnumerable<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic> cases)
+        {
+            LoadCases = LoadCases.Concat(cases).ToArray();
+            for (int i = 0; i < LoadCases.Length; i++)
+                LoadCases[i].Name = "CRANE" + (i + 1);
+        }
     }
 }
