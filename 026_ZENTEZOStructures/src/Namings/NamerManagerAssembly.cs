@@ -25,7 +25,7 @@ namespace ZENTEZO.Structures.Namings
                 case StructureElement element:
                     return new IDrawingPart[] { element }.Concat(element.StructureElementDetails.SelectMany(d => d.JointParts)).Distinct().ToArray();
                 case StructureGroup group:
-                    return group.GetExplodedElements().SelectMany(ExtractIdrawing_forupdate).Distinct().ToArray();
+                    return (group.GetExplodedElements() ?? new StructureBaseElement[0]).Where(e => e != group).SelectMany(ExtractIdrawing_forupdate).Distinct().ToArray();
                 case DetailBase detail:
                     return detail.JointParts;
             }

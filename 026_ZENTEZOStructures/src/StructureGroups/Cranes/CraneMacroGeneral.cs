@@ -58,6 +58,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public override StructureGroup CreateCopy(CopyData data)
         {
             var g = (CraneMacroGeneral)CreateCopyProperties();
+            g.Rails = Rails?.Select(r => (CraneRails)r.Clone()).ToArray();
             g.BeamLeft = BeamLeft?.Select(f => f.CopiedElement).OfType<Frame>().ToArray();
             g.BeamRight = BeamRight?.Select(f => f.CopiedElement).OfType<Frame>().ToArray();
             g.UpdateStructureGroups();
