@@ -803,6 +803,63 @@ namespace Tests
         }
     }
 
+    public class WindWallJobTests
+    {
+        // A wind wall from (0,0,0) to (6000,3000,5000): each truss bar runs from a given corner to
+        // the corner with that corner's X and the other's Y and Z: (0,0,0)-(0,3000,5000) and
+        // (6000,3000,5000)-(6000,0,0).
+        [Fact]
+        public void WindWallTrussBarsCrossTheWall()
+        {
+            var elements = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallCreater().CreateElements(null, null, new Vector3d(0, 0, 0), new Vector3d(6000, 3000, 5000), null, new Vector3d(0, 1, 0));
+            var bars = elements.OfType<Bar>().Select(b => (b.Start, b.End));
+            Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(0, 3000, 5000)), (new Vector3d(6000, 3000, 5000), new Vector3d(6000, 0, 0)) }, bars);
+        }
+
+        // The wall's brace template: a post from z 2700 down 2700 to z 0 and two side posts at
+        // x = 600 and -600 from z -450 up 1800 to z 1350, of the project's 100 x 100 x 4 tube.
+        [Fact]
+        public void WindWallBraceTemplateHoldsThreePosts()
+        {
+            var posts = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallBraceInfo().BraceBase.ElementList.GetAll<Frame>();
+            Assert.Equal(new[] { (2700.0, 0.0), (-450.0, 1350.0), (-450.0, 1350.0) }, posts.Select(f => (System.Math.Round(f.Start.Z, 3), System.Math.Round(f.End.Z, 3))));
+            Assert.Equal(new[] { 0.0, 600.0, -600.0 }, posts.Select(f => System.Math.Round(f.End.X, 3)));
+            Assert.All(posts, f => Assert.Equal(100, f.Section.GetBound().Height, 3));
+        }
+    }
+
+    public class StairAnalysisModelTests
+    {
+        // A stair from (0,0,0) to (4,0,0) rising 3, with its two landings, under a dead load of 4:
+        // its analysis model holds its 2 main profiles and the 2 side beams of each landing
+        // (2 + 2 + 2 = 6 members), the dead load downward (f2 = -4), and a rigid link where each
+        // of the four outer landing beams meets a main profile's end (4 links).
+        [Fact]
+        public void StairAnalysisModelHoldsItsMembersLoadAndLinks()
+        {
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3) { DeadLoad = 4 };
+            stair.SectionSelector = new ZENTEZO.Structures.FrameSections.SectionSelector(new WideFlangeSection(200, 5.6f, 8.5f, 100));
+            stair.Structure = new Structure(false, true);
+            stair.CreateFiniteElement();
+            Assert.Equal(6, stair.FinElements.FiniteElements.Count);
+            Assert.Equal(-4f, stair.FinElements.Loads.Single().f2);
+            Assert.Equal(4, stair.FinElements.Rigids.Count);
+        }
+    }
+
+    public class FrameGroupExtendTests
+    {
+        // A beam group's ends reach as far as its main frames stand off a plane: a frame from
+        // z 0 to z 3000 off the plane z = 0 gives StartExtend = EndExtend = max(0, 3000) = 3000.
+        [Fact]
+        public void ExtendReachesTheFarthestMainFramePoint()
+        {
+            var group = new ZENTEZO.Structures.StructureGroups.BeamGroup.BeamGroup { MainFrames = new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), null, null) } };
+            group.SetExtendAuto(new PlaneD(new Vector3d(0, 0, 0), new Vector3d(0, 0, 1)));
+            Assert.Equal((3000f, 3000f), (group.StartExtend, group.EndExtend));
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is
@@ -966,9 +1023,10 @@ namespace Tests
 
         // A space truss on the squares ABCD and BEFC (3 m each, side by side along X) sharing the
         // side BC: its dock has the 6 corners, 4 + 4 - 1 = 7 sides and 2 faces of 4 sides; one
-        // sheeting over them, round the sides not shared: A, B, E, F, C, D.
+        // sheeting over them, round the sides not shared: A, B, E, F, C, D. Copied 5000 along Y,
+        // the copy's dock corners A..F stand at y + 5000, the source's where they were.
         [Fact]
-        public void SpaceTrussLaysItsDockOnItsSurfaces()
+        public void SpaceTrussLaysItsDockOnItsSurfacesAndItsCopyStandsMoved()
         {
             Vector3d a = new Vector3d(0, 0, 0), b = new Vector3d(3000, 0, 0), c = new Vector3d(3000, 3000, 0), d = new Vector3d(0, 3000, 0), e = new Vector3d(6000, 0, 0), f = new Vector3d(6000, 3000, 0);
             var truss = new SpaceTruss(new Surface4Edge(a, b, c, d), new Surface4Edge(b, e, f, c));
@@ -977,6 +1035,10 @@ namespace Tests
             Assert.Equal((6, 7, 2), (dock.Points.Length, dock.Edges.Count, dock.Faces.Count));
             Assert.All(dock.Faces, face => Assert.Equal(4, face.Edges.Count));
             Assert.Equal(new[] { a, b, e, f, c, d }, Assert.Single(truss.Sheetings).Vertices);
+
+            var copy = (SpaceTruss)truss.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0)));
+            Assert.Equal(new[] { new Vector3d(0, 5000, 0), new Vector3d(3000, 5000, 0), new Vector3d(3000, 8000, 0), new Vector3d(0, 8000, 0), new Vector3d(6000, 5000, 0), new Vector3d(6000, 8000, 0) }, copy.VerticalDock.Points);
+            Assert.Equal(a, dock.Points[0]);
         }
 
         // A space beamer on the 3 x 3 square whose first side is the half circle from (0,0,0)
@@ -1299,6 +1361,17 @@ namespace Tests
 
             var channel = (ChannelSection)group.Parts[1].GeometricSection;
             Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
+        }
+
+        // A 200 x 75 channel turned flat over a 300 deep I, 20 (the gap) clear of its top flange:
+        // its outline runs from 150 + 20 = 170 to 170 + 75 = 245 up, -100 to 100 across.
+        [Fact]
+        public void DoubleChannelWideFlangeLaysTheChannelOverTheWideFlange()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), new ChannelSection(200, 6, 8, 75));
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
         }
 
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
