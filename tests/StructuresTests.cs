@@ -1272,6 +1272,17 @@ namespace Tests
             Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
         }
 
+        // The catalogue of group kinds: its channel-over-wide-flange (4th) holds both sections,
+        // the (empty) channel laid the gap, 20, over the (empty) wide flange's top at 0.
+        [Fact]
+        public void GroupSectionKindsHoldTheChannelOverTheWideFlange()
+        {
+            var group = ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSection.GetGroupSections()[3];
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((2, 20.0), (group.Parts.Length, System.Math.Round(b.Ymin, 3)));
+        }
+
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
         // beside its edge BC, whose edges touch AB at B, BC along it and CD at C, not DA.
         [Fact]

@@ -1,6 +1,7 @@
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
 using System;
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 
@@ -42,5 +43,15 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             layer = new RectangleSection((float)section.Width, (float)thickness);
             return new LineGeometry(section.CenterX, section.MaxY + thickness / 2, 0);
         }
+    }
+
+    static class GroupSectionParts
+    {
+        /// <summary>
+        /// The item of the least key (the first of them).
+        /// </summary>
+        public static T MinBy<T, K>(this T[] items, Func<T, K> key) => items.OrderBy(key).First();
+
+        public static int FindIndex<T>(this T[] items, Predicate<T> match) => Array.FindIndex(items, match);
     }
 }

@@ -3,8 +3,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     // Values the callers of SteelGroupSectionDoubleAngelsTwoSide set and read under these names.
     public partial class SteelGroupSectionDoubleAngelsTwoSide
     {
-        public bool AssingSectionProperties { get; set; }
-
         public string Name { get; set; }
     }
 }

@@ -9,5 +9,12 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             return new RectangleSection(b, h);
         }
+
+        private System.Drawing.Drawing2D.GraphicsPath shape;
+
+        /// <summary>
+        /// The section's outline as a path, kept once made (set to null to make it again).
+        /// </summary>
+        public System.Drawing.Drawing2D.GraphicsPath Shape { get => shape ?? (shape = GetGeometricPath(out _)); set => shape = value; }
     }
 }

@@ -41,6 +41,35 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float H { get; set; }
 
         /// <summary>
+        /// Disposes and clears Shape and zeroes the computed properties. IXX and WarpingConstant
+        /// keep their values.
+        /// </summary>
+        public override void AssingManuelSectionProperty()
+        {
+            if (Shape != null) Shape.Dispose();
+            Shape = null;
+
+            this.SectionPropertis.Area = 0;
+
+            this.SectionPropertis.ShearY = 0;
+            this.SectionPropertis.ShearZ = 0;
+
+            this.SectionPropertis.IYY = 0;
+            this.SectionPropertis.IZZ = 0;
+
+            this.SectionPropertis.Dy = 0;
+            this.SectionPropertis.Dz = 0;
+
+            this.SectionPropertis.PlasticModulusY = 0;
+            this.SectionPropertis.PlasticModulusZ = 0;
+            this.SectionPropertis.ElasticModulusY = 0;
+            this.SectionPropertis.ElasticModulusZ = 0;
+
+            this.SectionPropertis.Dy = 0;
+            this.SectionPropertis.Dz = 0;
+        }
+
+        /// <summary>
         /// Produces text such as "Rectangle 100x200", which is independent of SectionName ("VSH
         /// 100x200").
         /// </summary>

@@ -18,5 +18,10 @@ namespace ZENTEZO.Structures.Materials
         /// The yield stress of the thinnest band (a steel's fy).
         /// </summary>
         public double YieldStress => GetSteelAkmaGerilmesi(0);
+
+        /// <summary>
+        /// The strength in compression: the yield stress.
+        /// </summary>
+        public double Fc => YieldStress;
     }
 }
