@@ -1345,6 +1345,14 @@ namespace Tests
             Assert.Equal((2, 20.0), (group.Parts.Length, System.Math.Round(b.Ymin, 3)));
         }
 
+        // A height over corner heights 0, 10, 20, 40 at u 0.25, v 0.5: weights 0.375, 0.125,
+        // 0.125, 0.375 give 1.25 + 2.5 + 15 = 18.75.
+        [Fact]
+        public void SurfaceHeightIsBilinearInItsCorners()
+        {
+            Assert.Equal(18.75, new ZENTEZO.Structures.Shapes.SurfaceCalculater().Calculate(new double[] { 0, 10, 20, 40 }, 0.25, 0.5), 9);
+        }
+
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
         // beside its edge BC, whose edges touch AB at B, BC along it and CD at C, not DA.
         [Fact]

@@ -16,14 +16,14 @@ namespace ZENTEZO.Structures.Shapes
         public static Vector3d InterpoleFourEdges(Curve curve1u, Curve curve2u, Curve curve1v, Curve curve2v, Vector3d[] positions, double u, double v)
         {
             // Curve parameters nearest each corner anchor the u and v measurements to the corners.
-            var uvalues = new double[] { curve1u.ClosestPointTo(positions[0]), curve2u.ClosestPointTo(positions[2 ]), curve1u.ClosestPointTo(positions[1]), curve2u.ClosestPointTo(positions[3]) };
-            var vvalues = new double[] { curve1v.ClosestPointTo(positions[0]), curve2v.ClosestPointTo(positions[3 ]), curve1v.ClosestPointTo(positions[1]), curve2v.ClosestPointTo(positions[2]) };
+            var uvalues = new double[] { curve1u.ClosestParameterTo(positions[0]), curve2u.ClosestParameterTo(positions[2 ]), curve1u.ClosestParameterTo(positions[1]), curve2u.ClosestParameterTo(positions[3]) };
+            var vvalues = new double[] { curve1v.ClosestParameterTo(positions[0]), curve2v.ClosestParameterTo(positions[3 ]), curve1v.ClosestParameterTo(positions[1]), curve2v.ClosestParameterTo(positions[2]) };
             var v1 = CurvCalculater.GetValueWithParameter(curve1u, uvalues[0], u);
             var v2 = CurvCalculater.GetValueWithParameter(curve2u, uvalues[1], u);
             var v3 = CurvCalculater.GetValueWithParameter(curve1v, vvalues[0], v);
             var v4 = CurvCalculater.GetValueWithParameter(curve2v, vvalues[1], v);
-            var v7 = CurvCalculater.GetTangentwithParameter(curve1v, vvalues[0], v).Normalized();
-            var v8 = CurvCalculater.GetTangentwithParameter(curve2v, vvalues[1], v).Normalized();
+            var v7 = CurvCalculater.GetTangentwithParameter(curve1v, vvalues[0], v).Normalized;
+            var v8 = CurvCalculater.GetTangentwithParameter(curve2v, vvalues[1], v).Normalized;
 
             // Blend between the two u-curves by v; at v = 0 this is the point on curve1u, at v = 1
             // the point on curve2u.
@@ -31,10 +31,10 @@ namespace ZENTEZO.Structures.Shapes
             var V12 = Vector3d.Lerp(v7, -v8, v);
              // Offset along the normal of the two v-tangents, scaled from the v-curve gap at v = 0
              // to the u-curve gap at v = 1.
-             var V14 = Vector3d.Cross(v7, v8).Normalized() *  Vector3d.Lerp(v3.DistanceTo(v4), v1.DistanceTo(v2), v);
+             var V14 = Vector3d.Cross(v7, v8).Normalized *  ((1 - v) * v3.DistanceTo(v4) + v * v1.DistanceTo(v2));
 
              var V13 = Vector3d.Lerp(positions[0], positions[1], v) - Vector3d.Lerp(positions[3], positions[2], v) ;
-            return V11 + V14  + V12 * V13.Length();
+            return V11 + V14  + V12 * V13.Length;
         }
 
 
@@ -51,13 +51,13 @@ namespace ZENTEZO.Structures.Shapes
             var v2 = CurvCalculater.GetValueWithParameter(curve2u, uvalues[1], u);
             var v3 = CurvCalculater.GetValueWithParameter(curve1v, vvalues[0], v);
             var v4 = CurvCalculater.GetValueWithParameter(curve2v, vvalues[1], v);
-            var v7 = CurvCalculater.GetTangentwithParameter(curve1v, vvalues[0], v).Normalized();
-            var v8 = CurvCalculater.GetTangentwithParameter(curve2v, vvalues[1], v).Normalized();
+            var v7 = CurvCalculater.GetTangentwithParameter(curve1v, vvalues[0], v).Normalized;
+            var v8 = CurvCalculater.GetTangentwithParameter(curve2v, vvalues[1], v).Normalized;
 
             var V11 = Vector3d.Lerp(v1, v2, v);
             var v12 = Vector3d.Lerp(v7, v8.Negate(), v);
-            var v13 = Vector3d.Lerp(positions[0], positions[1], v) - Vector3d.Lerp(positions[3], positions[2], v);
-            var v14 = Vector3d.Cross(v7, v8).Normalized() * ((1 - v) * v3.DistanceTo(v4) + v * v1.DistanceTo(v2));
+            var v13 = (positions[0] + (positions[1] - positions[0]) * v) - (positions[3] + (positions[2] - positions[3]) * v);
+            var v14 = Vector3d.Cross(v7, v8).Normalized * ((1 - v) * v3.DistanceTo(v4) + v * v1.DistanceTo(v2));
 
 
 
