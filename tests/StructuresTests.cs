@@ -1374,6 +1374,25 @@ namespace Tests
             Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
         }
 
+        // The catalogue of group kinds: its channel-over-wide-flange (4th) holds both sections,
+        // the (empty) channel laid the gap, 20, over the (empty) wide flange's top at 0.
+        [Fact]
+        public void GroupSectionKindsHoldTheChannelOverTheWideFlange()
+        {
+            var group = ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSection.GetGroupSections()[3];
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((2, 20.0), (group.Parts.Length, System.Math.Round(b.Ymin, 3)));
+        }
+
+        // A height over corner heights 0, 10, 20, 40 at u 0.25, v 0.5: weights 0.375, 0.125,
+        // 0.125, 0.375 give 1.25 + 2.5 + 15 = 18.75.
+        [Fact]
+        public void SurfaceHeightIsBilinearInItsCorners()
+        {
+            Assert.Equal(18.75, new ZENTEZO.Structures.Shapes.SurfaceCalculater().Calculate(new double[] { 0, 10, 20, 40 }, 0.25, 0.5), 9);
+        }
+
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
         // beside its edge BC, whose edges touch AB at B, BC along it and CD at C, not DA.
         [Fact]
