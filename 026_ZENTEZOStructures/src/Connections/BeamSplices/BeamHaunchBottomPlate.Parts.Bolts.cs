@@ -11,15 +11,16 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     {
 
         /// <summary>
-        /// Builds the sample of the beam splices (two beams meeting at the origin), then makes this connection the parent of
+        /// Builds the sample without the egimli overrides, then makes this connection the parent of
         /// all four bolt groups.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CreateSampleConnection()
         {
-            base.CreateSampleConnection();
-            // Must follow the inner call, which makes the bolt groups.
-            Part.BoltBottom.ParentConnection = Part.BoltBottomPlate1.ParentConnection = Part.BoltBottomPlate2.ParentConnection = Part.BoltTop.ParentConnection = this;
+            CreateSampleConnectionInner(false);
+            // Must follow the inner call, because its SetDefaults replaces every bolt group with a
+            // new instance.
+            Part.BoltBottom.Parent = Part.BoltBottomPlate1.Parent = Part.BoltBottomPlate2.Parent = Part.BoltTop.Parent = this;
         }
 
     }

@@ -37,7 +37,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// SetPartsInner bolts this plate to the bottom plate by BoltBottomPlate2, not
+        /// SetPartsInner lists this gusset as an intersection part of BoltBottomPlate2, not
         /// BoltBottomPlate1.
         /// </summary>
         public PartGussetTriangleBottom GussetTriangleBottomPlate1
@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// SetPartsInner bolts this plate to the bottom plate by BoltBottomPlate1.
+        /// SetPartsInner lists this gusset as an intersection part of BoltBottomPlate1.
         /// </summary>
         public PartGussetTriangleBottom GussetTriangleBottomPlate2
         {
@@ -76,7 +76,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Bolts EndPlate1 on Beam1.
+        /// Intersects Beam1 and EndPlate1; SetDefaults gives it Id 3.
         /// </summary>
         public BoltFrameEndPlate BoltTop
         {
@@ -85,7 +85,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Bolts EndPlate2 on Beam2.
+        /// Intersects Beam2 and EndPlate2; SetDefaults gives it Id 4.
         /// </summary>
         public BoltFrameEndPlate BoltBottom
         {
@@ -95,7 +95,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
         /// <summary>
-        /// After SetPartsInner its Plate1 and Plate2 are the two haunches' plates.
+        /// After SetPartsInner its Gussets list holds exactly the two bottom gussets.
         /// </summary>
         public TwoGussetBottomPlatePlate BottomPlate
         {
@@ -104,7 +104,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Bolts GussetTriangleBottomPlate2 to BottomPlate.
+        /// Intersects BottomPlate and GussetTriangleBottomPlate2; Id 2.
         /// </summary>
         public BoltPlatePlate BoltBottomPlate1
         {
@@ -113,13 +113,28 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Bolts GussetTriangleBottomPlate1 to BottomPlate.
+        /// Intersects BottomPlate and GussetTriangleBottomPlate1; Id 1.
         /// </summary>
         public BoltPlatePlate BoltBottomPlate2
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get; [MethodImpl(MethodImplOptions.NoInlining)]
             set;
+        }
+
+        /// <summary>
+        /// The beam splices' sample (two beams meeting at the origin), laid; egimli gives the first
+        /// end plate the fixed sizes 150 wide, 400 long, 25 thick, and lays it again.
+        /// </summary>
+        protected void CreateSampleConnectionInner(bool egimli)
+        {
+            base.CreateSampleConnection();
+            if (!egimli)
+                return;
+            Part.EndPlate1.XDim.SetValue(150);
+            Part.EndPlate1.YDim.SetValue(400);
+            Part.EndPlate1.ZDim.SetValue(25);
+            SetParts();
         }
     }
 }

@@ -18,8 +18,9 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         public override void CreateSampleConnection()
         {
             CreateSampleConnectionInner(false);
-            // Must follow the inner call, which makes the bolt groups.
-            Part.BoltBottom.ParentConnection = Part.BoltBottomPlate1.ParentConnection = Part.BoltBottomPlate2.ParentConnection = Part.BoltTop.ParentConnection = this;
+            // Must follow the inner call, because its SetDefaults replaces every bolt group with a
+            // new instance.
+            Part.BoltBottom.Parent = Part.BoltBottomPlate1.Parent = Part.BoltBottomPlate2.Parent = Part.BoltTop.Parent = this;
         }
 
     }

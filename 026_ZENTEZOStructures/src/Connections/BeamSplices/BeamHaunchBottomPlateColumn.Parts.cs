@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// SetPartsInner bolts this plate to the bottom plate by BoltBottomPlate2, not
+        /// SetPartsInner lists this gusset as an intersection part of BoltBottomPlate2, not
         /// BoltBottomPlate1.
         /// </summary>
         public PartGussetTriangleBottom GussetTriangleBottomPlate1
@@ -36,7 +36,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// SetPartsInner bolts this plate to the bottom plate by BoltBottomPlate1.
+        /// SetPartsInner lists this gusset as an intersection part of BoltBottomPlate1.
         /// </summary>
         public PartGussetTriangleBottom GussetTriangleBottomPlate2
         {
@@ -59,7 +59,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Bolts EndPlate1 on Beam1.
+        /// Intersects Beam1 and EndPlate1; SetDefaults gives it Id 3.
         /// </summary>
         public BoltFrameEndPlate BoltTop
         {
@@ -68,7 +68,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Bolts EndPlate2 on Beam2.
+        /// Intersects Beam2 and EndPlate2; SetDefaults gives it Id 4.
         /// </summary>
         public BoltFrameEndPlate BoltBottom
         {
@@ -78,7 +78,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
         /// <summary>
-        /// After SetPartsInner its Plate1 and Plate2 are the two haunches' plates.
+        /// After SetPartsInner its Gussets list holds exactly the two bottom gussets.
         /// </summary>
         public TwoGussetBottomPlatePlate BottomPlate
         {
@@ -87,7 +87,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Bolts GussetTriangleBottomPlate2 to BottomPlate.
+        /// Intersects BottomPlate and GussetTriangleBottomPlate2; Id 2.
         /// </summary>
         public BoltPlatePlate BoltBottomPlate1
         {
@@ -96,7 +96,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Bolts GussetTriangleBottomPlate1 to BottomPlate.
+        /// Intersects BottomPlate and GussetTriangleBottomPlate1; Id 1.
         /// </summary>
         public BoltPlatePlate BoltBottomPlate2
         {

@@ -9,9 +9,9 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {
     /// <summary>
-    /// Haunched column connection: a beam on each side of the column, each with a haunch under
-    /// its end and an end plate bolted to the column; SetPartsInner builds the haunches first,
-    /// then the end plates.
+    /// Haunched column connection whose SetDefaults creates only the top and bottom end plate bolt
+    /// groups; SetPartsInner builds stiffeners first, then end plates: a beam on each side of the
+    /// column, each with a haunch under its end and an end plate bolted to the column.
     /// </summary>
     public class BeamHaunchColumn : DoubleBeamColumnHaunchBase
     {
@@ -33,10 +33,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Same part set as the bottom plate variant, minus the two BoltPlatePlate groups; their
-        /// sizes come from the beams when they are first laid (SetPartsInner), and the user's
-        /// changes to them stay when the connection is laid again. A part replaced later needs
-        /// its Consistency entry reassigned.
+        /// Same part set as the bottom plate variant, minus the two BoltPlatePlate groups. A part
+        /// replaced later needs its Consistency entry reassigned.
+        /// The parts' sizes come from the beams when they are first laid (SetPartsInner), and the
+        /// user's changes to them stay when the connection is laid again.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetDefaults()
@@ -101,8 +101,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Passes true, so the sample gets the fixed end plate sizes set in
-        /// CreateSampleConnectionInner.
+        /// Passes true, so the sample gets the fixed end plate, bottom plate and gusset sizes set
+        /// in CreateSampleConnectionInner.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CreateSampleConnection()
@@ -165,7 +165,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
         /// <summary>
         /// Lists are cleared before filling, so repeated calls leave exactly two parts in each. The
-        /// stiffeners are placed before the end plates; the parts are made once (SetDefaults).
+        /// stiffeners are placed before the end plates.
+        /// The parts are made once (SetDefaults).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()

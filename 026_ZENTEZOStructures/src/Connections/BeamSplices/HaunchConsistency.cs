@@ -26,11 +26,6 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         public Entry<Connector> BoltBottom { get; } = new Entry<Connector>();
     }
 
-    public abstract partial class DoubleBeamColumnHaunchBase
-    {
-        protected HaunchConsistency Consistency { get; } = new HaunchConsistency();
-    }
-
     public partial class BeamHaunchBottomPlate
     {
         protected HaunchConsistency Consistency { get; } = new HaunchConsistency();

@@ -27,5 +27,10 @@ namespace ZENTEZO.Structures.Connections.Connectors
                 if (item != null && !dependedonstructureelements.Contains(item))
                     dependedonstructureelements.Add(item);
         }
+
+        /// <summary>
+        /// The connection the connector belongs to.
+        /// </summary>
+        public DetailBase Parent { get => ParentConnection; set => ParentConnection = value; }
     }
 }
