@@ -1385,6 +1385,15 @@ namespace Tests
             Assert.Equal((2, 20.0), (group.Parts.Length, System.Math.Round(b.Ymin, 3)));
         }
 
+        // A group's thickest plate over its parts: the I's 10.7 flange (its web 7.1, the
+        // channel's web 6 and flanges 8 are thinner).
+        [Fact]
+        public void GroupSectionThicknessIsItsThickestPartPlate()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), new ChannelSection(200, 6, 8, 75));
+            Assert.Equal(10.7f, group.GetMaxThicknes(), 3);
+        }
+
         // A height over corner heights 0, 10, 20, 40 at u 0.25, v 0.5: weights 0.375, 0.125,
         // 0.125, 0.375 give 1.25 + 2.5 + 15 = 18.75.
         [Fact]
