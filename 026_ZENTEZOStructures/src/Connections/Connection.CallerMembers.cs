@@ -85,5 +85,57 @@ namespace ZENTEZO.Structures.Connections
         public int VerticalGage { get; set; }
 
         public int Width { get; set; }
+
+        public bool IsTopVisible { get; set; } = true;
+
+        /// <summary>
+        /// False where the connection is made only to be tried, not added to the structure.
+        /// </summary>
+        public bool IsCreateable { get; set; } = true;
+
+        public bool IsTryConnection { get; private set; }
+
+        /// <summary>
+        /// Whether the last Create made any part.
+        /// </summary>
+        public bool IsCreateSucceed { get; private set; }
+
+        /// <summary>
+        /// Marks the connection as a trial: what it makes is taken away again by
+        /// Remove_LastCreated_StructureGropContains.
+        /// </summary>
+        public void ConvertToTryConnection()
+        {
+            IsTryConnection = true;
+        }
+
+        /// <summary>
+        /// Makes the connection's parts (in the given view's camera) and notes whether any was made.
+        /// </summary>
+        public void Create(object camera)
+        {
+            SetParts();
+            IsCreateSucceed = GetAllElements().Length > 0;
+            if (IsCreateable && !IsTryConnection)
+                Structure?.AddDetails(new DetailBase[] { this });
+        }
+
+        /// <summary>
+        /// Takes what the last Create made (the connection and its parts) out of the structure.
+        /// </summary>
+        public void Remove_LastCreated_StructureGropContains()
+        {
+            Structure?.RemoveDetails(this);
+            IsCreateSucceed = false;
+        }
+
+        /// <summary>
+        /// Makes the connection with its default parts.
+        /// </summary>
+        public void BuiltDefaultConnections(bool updategraph)
+        {
+            SetDefaults();
+            ReloadConnection(updategraph);
+        }
     }
 }

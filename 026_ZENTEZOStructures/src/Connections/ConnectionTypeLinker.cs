@@ -103,6 +103,30 @@ namespace ZENTEZO.Structures.Connections
         public ConnectionElementType ElementType { get; set; }
 
         public FaceType FaceType { get; set; }
+
+        /// <summary>
+        /// A linker of a connection kind at a point where the frames meet (the last is the main one).
+        /// </summary>
+        public ConnectionTypeLinker(global::ZENTEZO.Structures.Connections.ConnectionTypes types, ZENTEZO.Graphics.Vector3d point, StructureElements.Frames.Frame[] frames) : this(null, new Type[0], null)
+        {
+            Types = types;
+            Point = point;
+            Frames = frames;
+        }
+
+        public global::ZENTEZO.Structures.Connections.ConnectionTypes Types { get; set; }
+
+        public ZENTEZO.Graphics.Vector3d Point { get; set; }
+
+        public StructureElements.Frames.Frame[] Frames { get; set; }
+
+        ConnectionProperties properties;
+
+        /// <summary>
+        /// The property set of the linker's kind, made anew when the kind changes.
+        /// </summary>
+        public ConnectionProperties Properties => properties != null && properties.Type == Types ? properties
+            : properties = Types == global::ZENTEZO.Structures.Connections.ConnectionTypes.PipeTower ? new PipeTowerProperties() : new ConnectionProperties(Types);
     }
 
     /// <summary>

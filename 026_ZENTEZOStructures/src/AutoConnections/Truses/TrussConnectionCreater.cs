@@ -171,12 +171,64 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 
         public TwoTrussMode BottomMode { get => bottommode; set => bottommode = value; }
         public TwoTrussMode TopMode { get => topmode; set => topmode = value; }
+
+        /// <summary>
+        /// The kind of connection made where two trusses' corners meet.
+        /// </summary>
+        public ConnectionTypes ConnectionType { get; set; } = ConnectionTypes.Gusset;
+
+        /// <summary>
+        /// A truss joint of the linker's frames (the last the main one): a welded pipe joint for the
+        /// welded kind, else the inner joint type.
+        /// </summary>
+        public Connection CreateConnection(ConnectionTypeLinker linker, ConnectionProperties properties)
+        {
+            var connection = linker.Types == ConnectionTypes.Welded ? new TrussConnectionPipe() : InnerConType?.Connection as Connections.Brace.ConnectionBraceBase;
+            if (connection == null)
+                return null;
+            connection.Structure = Structure;
+            connection.CreateConnection(linker.Frames.Last(), linker.Frames.Take(linker.Frames.Length - 1).ToArray());
+            return connection;
+        }
     }
 
    
 
     public partial class TrussPointCreater
     {
+        public static TrussPointInfo[] CreateInnerinfo(Frame frame, Truss truss, bool IsCreateInnerConnectionForSide)
+        {
+            List<TrussPointInfo> infos = new List<TrussPointInfo>();
+
+          return  infos.Where(r=> r.ConnectionFrameType.Any(t=> t.IsProfile)).ToArray();
+        }
+
+        Frame[] gettrusstopchords()
+        {
+
+            var all = TrussGeneralChord.GetTopFrames();
+            // A flipped truss reports its chords mirrored, so the nodes line up with the flipped
+            // geometry.
+            if (!Truss.IsFlipped)
+                return all;
+            return all.Select(t => t.AsMirror()).ToArray();
+        }
+
+        Frame[] gettrussbottomchords()
+        {
+            var all = TrussGeneralChord.GetBottomFrames();
+            if (!Truss.IsFlipped)
+                return all;
+            return all.Select(t => t.AsMirror()).ToArray();
+        }
+
+        static Frame[] GetConnectedFrames(Frame frame, Truss truss)
+        {
+            // Only frames one level below the given frame are returned, and the true flag is
+            // passed to GetChilds.
+            return truss.GetChilds(frame, 1, true).ToArray();
+        }
+
 
 
 
@@ -194,4 +246,69 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 
 
 
+}
+namespace ZENTEZO.Structures.AutoConnections.Truses
+{
+    partial class TrussConnectionCreater
+    {
+        TrussPointInfo[] GetCornerInfo(Truss trus)
+        {
+            return new TrussPointCreater(trus, IsCreteInnerConnectionForSide).CreateInfos();
+        }
+
+    }
+    partial class TrussPointCreater
+    {
+        public bool IsCreateInnerConnectionForSide;
+
+        public TrussPointCreater(Truss truss, bool iscreateinnerconnectionforside)
+        {
+            Truss = truss;
+            TrussGeneralChord = truss.GeneralBase;
+            IsCreateInnerConnectionForSide = iscreateinnerconnectionforside;
+        }
+
+        public Truss Truss { get; set; }
+
+        public TrusGeneralChord TrussGeneralChord { get; set; }
+
+        public TrussPointInfo[] CreateInfos()
+        {
+            return null;
+        }
+
+        TrussPointInfo[] CreateChordInner()
+        {
+            return null;
+        }
+
+        static int countTrusselemenets(NodeSt node, Truss truss)
+        {
+
+            return 0;
+        }
+
+        TrussPointInfo[] CreateCornerinfo()
+        {
+            return null;
+        }
+
+        static void GroupPoint(Vector3d[] nodes, Frame[] frames, out BoundingSphereD[] boundspheres, out Frame[][] boundframes)
+        {
+            boundspheres = null;
+            boundframes = null;
+        }
+
+        void GroupPoint(Vector3d node, Frame[] frames, out BoundingSphereD boundspheres, out Frame[] boundframes)
+        {
+            boundspheres = null;
+            boundframes = null;
+        }
+
+        static bool intersectbound(BoundingSphereD sp, System.Collections.Generic.IList<BoundingSphereD> list)
+        {
+            return true;
+        }
+
+    }
 }

@@ -308,8 +308,8 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 				{
 					continue;
 				}
-				var height1 = mainframe.Height;
-				var height2 = chord.Height;
+				var height1 = mainframe.LevelRange;
+				var height2 = chord.LevelRange;
 				if (Position == conn.PointInfo.Position) continue;
 				// The height midpoint is X plus half of Y, so an X of 200 and a Y of 400 give 400.
 				var ptmidle = height1.X + (0.5 * height1.Y);
@@ -354,6 +354,44 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 			}
 			return connections.FirstOrDefault();
 		}
+		/// <summary>
+		/// The frames meeting at the point, each with its kind.
+		/// </summary>
+		public TrussConnectionFrame[] ConnectionFrameType => (AllFrames ?? new Frame[0]).Select(f => new TrussConnectionFrame(f)).ToArray();
+		/// <summary>
+		/// Sorts by the Z of the axis direction: the highest becomes the top frame, the second the
+		/// bottom, and the rest the subs. Needs at least two frames, or the indexing throws.
+		/// </summary>
+		private void findtopinfo(Frame[] frames, out Frame topframe, out Frame bottomframe, out Frame[] subs)
+		{
+			var sorteds = frames.OrderByDescending(x => x.Axis1.DirectionDouble.Z).ToArray();
+			topframe = sorteds[0];
+			bottomframe = sorteds[1];
+			var list = sorteds.ToList();
+			list.RemoveAt(1);
+			list.RemoveAt(0);
+			subs = list.ToArray();
+		}
 
+	}
+}
+namespace ZENTEZO.Structures.AutoConnections.Truses
+{
+	/// <summary>
+	/// A frame meeting at a truss point.
+	/// </summary>
+	public class TrussConnectionFrame
+	{
+		public TrussConnectionFrame(ZENTEZO.Structures.StructureElements.Frames.Frame frame)
+		{
+			Frame = frame;
+		}
+
+		public ZENTEZO.Structures.StructureElements.Frames.Frame Frame { get; }
+
+		/// <summary>
+		/// Whether the frame has a section profile.
+		/// </summary>
+		public bool IsProfile => Frame.Section != null;
 	}
 }

@@ -184,6 +184,38 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             bool meets(Frame other) => new[] { DrawStart, DrawEnd }.Any(p => other.DrawStart.DistanceTo(p) < 1e-6 || other.DrawEnd.DistanceTo(p) < 1e-6);
             return others.Where(other => other != this && meets(other)).Select(other => new global::ZENTEZO.FiniteElements.RigidLink(this, other, false)).ToList();
         }
+
+        /// <summary>
+        /// The member's 1 axis (along it, from start to end).
+        /// </summary>
+        public ZENTEZO.FiniteElements.MemberAxis Axis1 => Axis.Axiss[0];
+
+        /// <summary>
+        /// The structure's other members that end on this member's axis.
+        /// </summary>
+        public Frame[] Frames => Structure?.Elements.OfType<Frame>().Where(f => f != this && (IsOnAxis(f.StartPoint) || IsOnAxis(f.EndPoint))).ToArray() ?? new Frame[0];
+
+        bool IsOnAxis(ZENTEZO.Graphics.Vector3d point)
+        {
+            var length = StartPoint.DistanceTo(EndPoint);
+            return System.Math.Abs(point.DistanceTo(StartPoint) + point.DistanceTo(EndPoint) - length) < 0.01;
+        }
+
+        /// <summary>
+        /// The level range of the member: X its lowest Z, Y the rise from there to its highest.
+        /// </summary>
+        public ZENTEZO.Graphics.Vector2d LevelRange => new ZENTEZO.Graphics.Vector2d(System.Math.Min(StartPoint.Z, EndPoint.Z), System.Math.Abs(EndPoint.Z - StartPoint.Z));
+
+        /// <summary>
+        /// A copy of the member running the other way (end to start).
+        /// </summary>
+        public Frame AsMirror()
+        {
+            var mirror = (Frame)MemberwiseClone();
+            mirror.StartPoint = EndPoint;
+            mirror.EndPoint = StartPoint;
+            return mirror;
+        }
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 {
     /// <summary>
@@ -7,5 +8,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
     public class TrusGeneralChord : GeneralTruss
     {
         public float SectionHeight { get; set; }
+
+        public Frame[] GetTopFrames() => TopChordBeams;
+
+        public Frame[] GetBottomFrames() => BottomChordBeams;
     }
 }
