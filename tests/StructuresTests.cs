@@ -624,6 +624,31 @@ namespace Tests
             Assert.Equal("30000@0.5 30000@0", Wheels(left));
             Assert.Equal("5000@0.5 5000@0", Wheels(right));
         }
+
+        // The crane group's own case of its two cranes (CranemakroBase.CraneLoadCase) on 6 m
+        // runways, 2 wheels a rail 3 m apart, RMax = (20000 / 2 + 50000) / 2 = 30000, Rmin =
+        // 10000 / 2 = 5000: the 14 cases stepping along, then one for each bracket (the runway's
+        // ends) with the crane centred over it, its wheels within 3 / 2 * 1.1 = 1.65 m of it:
+        // 1.5 m on, at 1500 / 6000 = 0.25 and (6000 - 1500) / 6000 = 0.75, the hook left then right.
+        [Fact]
+        public void CraneGroupCaseAddsTheCraneOverEachBracket()
+        {
+            var structure = new Structure(false, true);
+            var left = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            var right = new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            structure.AddElements(left);
+            structure.AddElements(right);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { left }, new Frame[] { right });
+            structure.AddElements(macro);
+            foreach (var crane in macro.Cranes)
+                (crane.KrenkaldırmaYükü, crane.KrenkendiAğırlığı, crane.TekerlekSayısı) = (50000, 20000, 4);
+
+            var cases = macro.CraneLoadCase().LoadCases;
+
+            Assert.Equal(18, cases.Length);
+            string Wheels(Frame beam, int i) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[i]).Select(l => l.LoadValue + "@" + l.LoadDistance));
+            Assert.Equal(new[] { "30000@0.25", "5000@0.25", "30000@0.75", "5000@0.75", "5000@0.25", "30000@0.25" }, new[] { Wheels(left, 14), Wheels(right, 14), Wheels(left, 15), Wheels(right, 15), Wheels(left, 16), Wheels(right, 16) });
+        }
     }
 
     public class ColumnGroupJobTests
@@ -699,6 +724,21 @@ namespace Tests
             var columns = group.Elements.OfType<Frame>().ToArray();
             Assert.Equal(new[] { (new Vector3d(1000, 2000, 0), new Vector3d(1000, 2000, 6000), 270.0), (new Vector3d(1250, 2000, 0), new Vector3d(1250, 2000, 6000), 90.0) }, columns.Select(c => (c.StartPoint, c.EndPoint, c.ZRotate)));
             Assert.All(columns, c => Assert.Equal((200f, 8.5f, 11.5f, 75f), (((ChannelSection)c.FrameSection).h, ((ChannelSection)c.FrameSection).tw, ((ChannelSection)c.FrameSection).tf, ((ChannelSection)c.FrameSection).b)));
+        }
+
+        // A double wide-flange crane column from (1000, 2000, 0) up 6000: two HE 300 (300 high,
+        // 300 wide, flanges 24, web 16), the second Bx = 250 along x, both turned 270°, each its
+        // own copy of the section.
+        [Fact]
+        public void DoubleWideFlangeDoubleCraneColumnStandsItsTwoWideFlanges()
+        {
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleWideFlangeDoubleCrane(new Vector3d(1000, 2000, 0), 6000);
+            group.UpdateStructureGroups();
+
+            var columns = group.Elements.OfType<Frame>().ToArray();
+            Assert.Equal(new[] { (new Vector3d(1000, 2000, 0), new Vector3d(1000, 2000, 6000), 270.0), (new Vector3d(1250, 2000, 0), new Vector3d(1250, 2000, 6000), 270.0) }, columns.Select(c => (c.StartPoint, c.EndPoint, c.ZRotate)));
+            Assert.All(columns, c => Assert.Equal((300f, 16f, 24f, 300f), (((WideFlangeSection)c.FrameSection).h, ((WideFlangeSection)c.FrameSection).tw, ((WideFlangeSection)c.FrameSection).tf, ((WideFlangeSection)c.FrameSection).b)));
+            Assert.NotSame(columns[0].FrameSection, columns[1].FrameSection);
         }
 
         // The main window's Copy of a four-angle column group 5 m aside: a group of the same kind
@@ -1321,6 +1361,36 @@ namespace Tests
 
             var channel = (ChannelSection)group.Parts[1].GeometricSection;
             Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
+        }
+
+        // A 200 x 75 channel turned flat over a 300 deep I, 20 (the gap) clear of its top flange:
+        // its outline runs from 150 + 20 = 170 to 170 + 75 = 245 up, -100 to 100 across.
+        [Fact]
+        public void DoubleChannelWideFlangeLaysTheChannelOverTheWideFlange()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), new ChannelSection(200, 6, 8, 75));
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
+        }
+
+        // The catalogue of group kinds: its channel-over-wide-flange (4th) holds both sections,
+        // the (empty) channel laid the gap, 20, over the (empty) wide flange's top at 0.
+        [Fact]
+        public void GroupSectionKindsHoldTheChannelOverTheWideFlange()
+        {
+            var group = ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSection.GetGroupSections()[3];
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((2, 20.0), (group.Parts.Length, System.Math.Round(b.Ymin, 3)));
+        }
+
+        // A height over corner heights 0, 10, 20, 40 at u 0.25, v 0.5: weights 0.375, 0.125,
+        // 0.125, 0.375 give 1.25 + 2.5 + 15 = 18.75.
+        [Fact]
+        public void SurfaceHeightIsBilinearInItsCorners()
+        {
+            Assert.Equal(18.75, new ZENTEZO.Structures.Shapes.SurfaceCalculater().Calculate(new double[] { 0, 10, 20, 40 }, 0.25, 0.5), 9);
         }
 
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
