@@ -728,6 +728,20 @@ namespace Tests
                 joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
+        // A HEA200 column (190 deep) 3500 high with an IPE240 beam at 3000 on either side of it,
+        // each ending 20 off its face (x = -/+ 115).
+        static (Structure, SteelColumn, SteelBeam, SteelBeam) ColumnBetweenTwoIpe240s()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            return (structure, column, beam1, beam2);
+        }
+
         // Two IPE240 beams (240 deep, 120 wide) at 3000 on either side of a HEA200 column (190
         // deep), each ending 20 off its face (x = -/+ 115), chosen as the user picks them: each
         // beam's haunch under its end, as long and as high as the beam is deep (Beam2's x from 115
@@ -737,13 +751,7 @@ namespace Tests
         [Fact]
         public void ColumnHaunchLaysAHaunchAndABoltedEndPlateOnEachBeam()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235");
-            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
-            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
-            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var (structure, column, beam1, beam2) = ColumnBetweenTwoIpe240s();
             var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
             var parameters = joint.GetConstructorparameter().Cast<ZENTEZO.Structures.Connections.ConnectionCreaterParameterElement>().ToArray();
             parameters[0].SelectedElements = new[] { column };
@@ -775,13 +783,7 @@ namespace Tests
         [Fact]
         public void ColumnHaunchKeepsTheUsersPartSizesWhenLaidAgain()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235");
-            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
-            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
-            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var (structure, column, beam1, beam2) = ColumnBetweenTwoIpe240s();
             var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
             joint.CreateConnection(column, beam1, beam2);
             joint.EndPlate2.Thickness = 25;

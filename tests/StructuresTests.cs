@@ -593,14 +593,9 @@ namespace Tests
 
     public class CraneLoadJobTests
     {
-        // A small crane of 20 kN lifting 50 kN on 4 wheels (2 a rail, 3 m apart) over runways of
-        // one 6 m beam each, 10 m apart (mm model). With the hook at a rail (EN 1991-3 Fig. 2.2,
-        // no hook approach given): Qr,max = (20 / 2 + 50) / 2 = 30 kN a wheel on that rail,
-        // Qr,min = 20 / 2 / 2 = 5 kN on the other. The first wheel steps 1.5 m from 0 to 9 m: 7
-        // places, the hook at each rail in turn: 14 cases among the model's default loads; in the third (first wheel at 3 m) the
-        // wheels stand at mid-span (0.5) and at the beam's start (0).
-        [Fact]
-        public void WheelLoadsFromCapacityAndSelfWeightStepAlongTheRunway()
+        // A crane of 20 kN lifting 50 kN on 4 wheels over two runways of one 6 m IPE300 beam
+        // each, 10 m apart (mm model).
+        static (Structure, SteelBeam, SteelBeam, ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral) SmallCraneOnTwoRunways()
         {
             var structure = new Structure(false, true);
             var left = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
@@ -615,6 +610,19 @@ namespace Tests
                 crane.KrenkendiAğırlığı = 20000;
                 crane.TekerlekSayısı = 4;
             }
+            return (structure, left, right, macro);
+        }
+
+        // A small crane of 20 kN lifting 50 kN on 4 wheels (2 a rail, 3 m apart) over runways of
+        // one 6 m beam each, 10 m apart (mm model). With the hook at a rail (EN 1991-3 Fig. 2.2,
+        // no hook approach given): Qr,max = (20 / 2 + 50) / 2 = 30 kN a wheel on that rail,
+        // Qr,min = 20 / 2 / 2 = 5 kN on the other. The first wheel steps 1.5 m from 0 to 9 m: 7
+        // places, the hook at each rail in turn: 14 cases among the model's default loads; in the third (first wheel at 3 m) the
+        // wheels stand at mid-span (0.5) and at the beam's start (0).
+        [Fact]
+        public void WheelLoadsFromCapacityAndSelfWeightStepAlongTheRunway()
+        {
+            var (structure, left, right, macro) = SmallCraneOnTwoRunways();
 
             structure.SetDefaultLoads();
             var cases = structure.LoadManager.LoadCases.OfType<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase>().Where(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Crane).ToArray();
@@ -633,15 +641,7 @@ namespace Tests
         [Fact]
         public void CraneGroupCaseAddsTheCraneOverEachBracket()
         {
-            var structure = new Structure(false, true);
-            var left = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
-            var right = new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
-            structure.AddElements(left);
-            structure.AddElements(right);
-            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { left }, new Frame[] { right });
-            structure.AddElements(macro);
-            foreach (var crane in macro.Cranes)
-                (crane.KrenkaldırmaYükü, crane.KrenkendiAğırlığı, crane.TekerlekSayısı) = (50000, 20000, 4);
+            var (structure, left, right, macro) = SmallCraneOnTwoRunways();
 
             var cases = macro.CraneLoadCase().LoadCases;
 
