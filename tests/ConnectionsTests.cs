@@ -1037,6 +1037,23 @@ namespace Tests
             Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
         }
 
+        // The cross base (ConnectionCFHac) on an HEA200 column (web 6.5, 200 wide, in mm), its
+        // side plates made 120 high: 0.8 x 6 (weld leg) = 4.8 thick, square to the web through the
+        // axis (x from -2.4 to 2.4), from the web's faces (6.5 / 2 = 3.25 off the axis) out to the
+        // flange tips (200 / 2 = 100), on the base plate's top (z from 0 to 120).
+        [Fact]
+        public void CrossBaseSidePlatesStandOnBothFacesOfTheWeb()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFHac { Structure = structure, HSidePlate = 120 };
+            joint.SetDefaults();
+            joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
+            Assert.All(joint.SidePlates, s => Assert.Contains(s, joint.Parts));
+            Assert.Equal(new[] { (-2.4, 2.4, -100d, -3.25, 0d, 120d), (-2.4, 2.4, 3.25, 100d, 0d, 120d) }, joint.SidePlates.Select(Box).OrderBy(b => b.Item3));
+        }
+
         // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
         // four anchors 100 x cos 45° = 70.711 off the axis both ways, in the 20 thick plate's mid
         // plane (z = -10); they keep their settings when the base is built again.

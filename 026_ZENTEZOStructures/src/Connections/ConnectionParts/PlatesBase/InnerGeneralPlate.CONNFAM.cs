@@ -121,6 +121,29 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
             CutInfos = cutinfos ?? new ColumnCutInfo[0];
         }
 
+        /// <summary>
+        /// A side plate (one given its cut lines, cut on its right or cut off it) stands on the
+        /// foot of its column base's column, square to the web through the column's axis: from the
+        /// web's face (the first cut line's point, off the axis across the web) out to the
+        /// section's edge, or PlateWidth out when given, PlateHeight up and PlateThickness thick;
+        /// the part cut off on the right lies on the web's other side.
+        /// </summary>
+        protected override void CreateInner()
+        {
+            var column = (ParentConnection as ConnectionCFCircleBase)?.Columns?.FirstOrDefault();
+            if (column == null || CutInfos.Length == 0 || KeepRight == null)
+                return;
+            var foot = ColumnFoot.Foot(column, out var up);
+            var face = System.Math.Abs(CutInfos[0].Bottom.Y);
+            var edge = PlateWidth > 0 ? face + PlateWidth : column.Width / 2;
+            var side = KeepRight.Value ? column.DirectionY : -column.DirectionY;
+            (Normal, MainDirection, TopDirection) = (column.DirectionZ, side, up);
+            Position = foot + side * ((face + edge) / 2) + up * (PlateHeight / 2);
+            thickness = PlateThickness;
+            var (b, h) = ((edge - face) / 2, PlateHeight / 2);
+            SetPlatePoints(new ZENTEZO.Graphics.Vector2d(-b, -h), new ZENTEZO.Graphics.Vector2d(b, -h), new ZENTEZO.Graphics.Vector2d(b, h), new ZENTEZO.Graphics.Vector2d(-b, h));
+        }
+
         private InnerGeneralPlate CopyPlate(bool? keepright)
         {
             return new InnerGeneralPlate(CutInfos.ToArray(), PlateThickness, (float)PlateHeight, (float)PlateWidth)
