@@ -1709,5 +1709,26 @@ namespace Tests
             Assert.Equal(new[] { (-195d, -95d), (3.1, 103.1), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal((50f, 45f), (joint.bolt_gövde1.Length, joint.bolt_gövde_ana1.Length));
         }
+
+        // An IPE 240-like beam (240 x 120) on the face (x = 200) of a 400 x 400 concrete column at
+        // z = 3000 by a SteelBeamConcreteHaunchConnection: end plate and the plate on the concrete
+        // (PlateBase), 20 each, so PlateBase's middle is at x = 200 + 20 / 2 = 210; the haunch
+        // 240 x 240 under the beam; the footing plate on the face under the haunch's foot,
+        // z = 3000 - 240 / 2 - 240 = 2640; the back plate on the far face, x = 210 - (400 + 20)
+        // = -210; the bottom anchors hold the footing plate and keep the top ones' back plate.
+        [Fact]
+        public void SteelBeamOnConcreteHaunchHoldsItsFootingAndBackPlates()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
+            joint.CreateConnection(column, beam);
+
+            Assert.Equal(new Vector3d(210, 0, 2640), joint.PlateFooting.Position);
+            Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
+            Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
+        }
     }
 }

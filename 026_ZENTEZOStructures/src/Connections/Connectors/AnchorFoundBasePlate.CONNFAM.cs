@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
         /// <summary>
         /// The plates the anchors go through (slot 0: the base plate).
         /// </summary>
-        public PartPlate[] Plates { get; } = new PartPlate[1];
+        public PartPlate[] Plates { get; private set; } = new PartPlate[5];
 
         /// <summary>
         /// Start offsets of the anchor group on its plate.
@@ -46,6 +46,22 @@ namespace ZENTEZO.Structures.Connections.Connectors
         public ConnectionParts.Part GetWeldPart()
         {
             return Plates[0];
+        }
+
+        /// <summary>
+        /// Thickness of the plates the anchors hold down (their grip).
+        /// </summary>
+        public float Thickness { get; set; }
+
+        /// <summary>
+        /// A copy of the anchor group (CreateCopy) going through the same plates, slot by slot.
+        /// </summary>
+        public T Clone<T>() where T : AnchorFoundBasePlate
+        {
+            var copy = (T)CreateCopy();
+            copy.Plates = (PartPlate[])Plates.Clone();
+            copy.Thickness = Thickness;
+            return copy;
         }
     }
 }

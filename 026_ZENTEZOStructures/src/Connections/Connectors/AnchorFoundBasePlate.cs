@@ -108,7 +108,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
             // A copy of the same type (a box anchor stays a box anchor) with copies of the
             // foundation and each anchor part; UpdateCopy then copies the remaining state.
             AnchorFoundBasePlate bolt = (AnchorFoundBasePlate)System.Activator.CreateInstance(GetType());
-            bolt.foundation = this.foundation.CreateCopy();
+            bolt.foundation = this.foundation?.CreateCopy();
             bolt.AncHorParts = this.AncHorParts.Select((x) => (IContainModel)x.CreateCopy()).ToArray();
             this.UpdateCopy(bolt);
             return bolt;

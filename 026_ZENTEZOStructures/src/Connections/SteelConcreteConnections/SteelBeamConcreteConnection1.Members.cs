@@ -7,16 +7,6 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
     public partial class SteelBeamConcreteConnection1
     {
         /// <summary>
-        /// The plate on the concrete element the anchors hold.
-        /// </summary>
-        public PartPlate PlateBase { get; set; }
-
-        /// <summary>
-        /// Sizes of the beam's section.
-        /// </summary>
-        public FrameProfileDetails BeamProfilDetaylar => new FrameProfileDetails(Beam?.Section);
-
-        /// <summary>
         /// The report lines of the part, one a line.
         /// </summary>
         public string SetReportParagraphPartsTest(PartPlate part)

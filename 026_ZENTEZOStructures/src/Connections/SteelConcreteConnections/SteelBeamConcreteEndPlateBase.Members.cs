@@ -26,5 +26,15 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             foreach (var p in parameters.OfType<SelectSinglePartParameter>())
                 p.Assign();
         }
+
+        /// <summary>
+        /// The plate on the concrete element the anchors hold.
+        /// </summary>
+        public ConnectionParts.BaseParts.PartPlate PlateBase { get; set; }
+
+        /// <summary>
+        /// Sizes of the beam's section.
+        /// </summary>
+        public StructureElements.Frames.FrameProfileDetails BeamProfilDetaylar => new StructureElements.Frames.FrameProfileDetails(Beam?.Section);
     }
 }

@@ -15,10 +15,12 @@ using ZENTEZO.Numerics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements;
+using XY = ZENTEZO.Graphics.Vector2d;
+using Vector = ZENTEZO.Graphics.Vector3d;
 
 namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
 {
-    public class SteelBeamConcreteHaunchConnection : SteelBeamConcreteEndPlateBase
+    public partial class SteelBeamConcreteHaunchConnection : SteelBeamConcreteEndPlateBase
     {
         // Parts
 
@@ -55,6 +57,8 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
 
             // Marks the concrete element in the report, passing true as the second argument.
             this.ConcreteElement.AddReportParagraph("Column or Coloumn-ST",true);
+
+            CreateParts();
 
 
             var platebase = PlateBase ;
@@ -150,14 +154,14 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             //senaryo 1 
             #region Beams
 
-            this.EndPlate.Thickness.Value = 0.020;
+            this.EndPlate.Thickness = 0.020f * Foundations.WD.UFloat.m;
             this.EndPlate.PlatePositions.StartHorizontal = 0.010;
             this.EndPlate.PlatePositions.StartVertical = 0.010;
             // For example, height 0.40, width 0.18 and Tf 0.012 give a long side of 0.38 and a
             // short side of 0.172.
             this.EndPlate.SetPhasesShortTop(longsize: BeamProfilDetaylar.Height - 0.020, shortsize: BeamProfilDetaylar.Width + BeamProfilDetaylar.Tf - 0.020);
 
-            this.EndPlateConcrete.Thickness.Value = 0.018;
+            this.EndPlateConcrete.Thickness = 0.018f * Foundations.WD.UFloat.m;
             this.EndPlateConcrete.PlatePositions.StartHorizontal = 0.010;
             this.EndPlateConcrete.PlatePositions.StartVertical = 0.010;
             this.EndPlateConcrete.SetPhasesShortTop(longsize: 0.8, shortsize: 0.5);
@@ -169,18 +173,18 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             // Both anchors share the same start offsets of 0.060 and 0.065.
             AnchorTop.PlatePosition.StartHorizontal = AnchorBottom.PlatePosition.StartHorizontal = 0.060;
             AnchorTop.PlatePosition.StartVertical = AnchorBottom.PlatePosition.StartVertical = 0.065;
-            AnchorTop.Position = ConnectionDirection3D.SHORTTOSHORT;
+            AnchorTop.AnchorDirection = ConnectionDirection3D.SHORTTOSHORT;
 
             AnchorTop.SetPhasesShortTop(longsize: 0.500, shortsize: 0.200);
-            AnchorTop.Thickness.Value = 0.020;
+            AnchorTop.Thickness = 0.020f * Foundations.WD.UFloat.m;
 
             AnchorBottom.SetPhasesShortTop(longsize: 0.500, shortsize: 0.200);
-            AnchorBottom.Thickness.Value = 0.020;
+            AnchorBottom.Thickness = 0.020f * Foundations.WD.UFloat.m;
 
 
             // Only AnchorBottom's slot 0 plate is resized here. The start offsets of slot 0 are
             // shared by both anchors.
-            AnchorBottom.Plates[0].Set(height: 0.15, width: 0.050, thickness: 0.08);
+            AnchorBottom.Plates[0].Set(height: 0.15 * Foundations.WD.UFloat.m, width: 0.050 * Foundations.WD.UFloat.m, thickness: 0.08 * Foundations.WD.UFloat.m);
             AnchorBottom.Plates[0].PlatePositions.StartHorizontal =
             AnchorTop.Plates[0].PlatePositions.StartHorizontal = 0.020;
 
@@ -200,8 +204,8 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             // Both gusset corners start at the same depth, -0.780.
             GussetTriangleBottomPlate.StartVertical1 = GussetTriangleBottomPlate.StartVertical2 = -0.780;
 
-            GussetTriangleBottomPlate.SetPhasesTop(size1: 0.200, size2: 0.200);
-            GussetTriangleBottomPlate.Thickness.Value = 0.030;
+            GussetTriangleBottomPlate.SetPhasesTop(size1: 0.200 * Foundations.WD.UFloat.m, size2: 0.200 * Foundations.WD.UFloat.m);
+            GussetTriangleBottomPlate.Thickness = 0.030f * Foundations.WD.UFloat.m;
 
             // Runs after the gusset sizes are set, so the plates it places see these values.
             CreateBottomHaunch();
@@ -210,10 +214,10 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             #region Stiffner
             // The punched opening runs from 300,300 to 385,420, which is 85 by 120.
             this.StiffnerTop.Plate.PunchRectangules.Add(new PlatePosition2D() { Start2D = new XY(300, 300), End2D = new XY(385, 420) });
-            this.StiffnerTop.PlatePositions.SetPhasesTop(longsize: 0.700, shortsize: 0.200);
+            this.StiffnerTop.PlatePositions.SetPhasesTop(longsize: 0.700 * Foundations.WD.UFloat.m, shortsize: 0.200 * Foundations.WD.UFloat.m);
             this.StiffnerTop.PlatePositions.Start2D = new XY(0.00, 0.00);
 
-            this.StiffnerTop.PlatePositions.Thickness.Value = 0.020;
+            this.StiffnerTop.PlatePositions.PartPlate.Thickness = 0.020f * Foundations.WD.UFloat.m;
 
             // Runs after StiffnerTop is sized and placed, because it duplicates those plate
             // positions.

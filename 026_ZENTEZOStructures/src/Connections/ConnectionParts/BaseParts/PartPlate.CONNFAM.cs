@@ -9,7 +9,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         /// <summary>
         /// Where the plate starts, horizontally and vertically, from its reference.
         /// </summary>
-        public PlatePositions PlatePositions { get; } = new PlatePositions();
+        public PlatePositions PlatePositions => platepositions ?? (platepositions = new PlatePositions(this));
+
+        PlatePositions platepositions;
 
         /// <summary>
         /// Plate height and width, and sets its thickness.
@@ -141,6 +143,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         }
     }
 
+    public partial class PartPlate
+    {
+        /// <summary>
+        /// A copy of the plate with its details beside it toward the side (PartPlateDuplicate).
+        /// </summary>
+        public PartPlateDuplicate DublicatePlateWithDetaylar(ColumnDirection direction)
+        {
+            return new PartPlateDuplicate(this, direction, default);
+        }
+    }
+
     /// <summary>
     /// Start offsets of a plate (or anchor group) from its reference.
     /// </summary>
@@ -154,5 +167,50 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         /// The start as a point in the plate's plane.
         /// </summary>
         public ZENTEZO.Graphics.Vector3d Start3D;
+
+        public PlatePositions()
+        {
+        }
+
+        public PlatePositions(PartPlate plate)
+        {
+            PartPlate = plate;
+        }
+
+        /// <summary>
+        /// The plate these are the positions of (none for an anchor group's or a splice's).
+        /// </summary>
+        public PartPlate PartPlate { get; }
+
+        /// <summary>
+        /// The start as a point in the plate's plane (X along its main direction, Y along its top
+        /// direction).
+        /// </summary>
+        public Vector2d Start2D { get; set; }
+
+        /// <summary>
+        /// The plate's long side (along its main direction) and short side.
+        /// </summary>
+        public void SetPhasesTop(double longsize, double shortsize)
+        {
+            PartPlate.PlateHeight = longsize;
+            PartPlate.PlateWidth = shortsize;
+        }
+
+        /// <summary>
+        /// A copy of the plate with its details over it (PartPlateDuplicate).
+        /// </summary>
+        public PartPlateDuplicate DublicatePlateWithDetaylar()
+        {
+            return new PartPlateDuplicate(PartPlate, null, default);
+        }
+
+        /// <summary>
+        /// The positions of a copy of the plate moved by the offset in the plate's axes.
+        /// </summary>
+        public PlatePositions DublicatePlateWithDetaylar(Vector3d offset)
+        {
+            return new PartPlateDuplicate(PartPlate, null, offset).PlatePositions;
+        }
     }
 }

@@ -74,6 +74,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             IsAtStart = isatstart;
             IsTop = istop;
         }
+
+        /// <summary>
+        /// The plates the gusset stiffens (a haunch joint's stiffener plates), slot by slot.
+        /// </summary>
+        public BaseParts.PartPlate[] Plates { get; } = new BaseParts.PartPlate[4];
     }
 
     public partial class PartGussetTriangleBottom
@@ -108,6 +113,26 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             ParentConnection = connection;
             IsAtStart = isatstart;
             IsTop = istop;
+        }
+
+        /// <summary>
+        /// The two plates the haunch's plate runs between, and the second of them (its end).
+        /// </summary>
+        public BaseParts.PartPlate[] Plates { get; } = new BaseParts.PartPlate[2];
+
+        public BaseParts.PartPlate plateNer2 { get; set; }
+
+        /// <summary>
+        /// The haunch's sizes: size1 along the beam (its gusset's working length), size2 off the
+        /// beam's flange (its height).
+        /// </summary>
+        public void SetPhasesTop(double size1, double size2)
+        {
+            Height = size2;
+            if (Web == null)
+                return;
+            Web.Working_Length = Web.WorkingLint = size1;
+            Web.Height = size2;
         }
     }
 

@@ -1,0 +1,69 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
+{
+    /// <summary>
+    /// A copy of a plate with its details (outline, thickness, material, axes), laid out again
+    /// from its source each time it is made: on the source's upper face (StartTop), past its end
+    /// along its main direction (StartRight) or over it, then moved by Offset in the source's axes
+    /// (X main direction, Y top direction, Z normal). Its own sizes (Set) stand for the source's
+    /// outline once given. One of its source's connection's parts.
+    /// </summary>
+    public class PartPlateDuplicate : PartPlate
+    {
+        public PartPlateDuplicate()
+        {
+        }
+
+        public PartPlateDuplicate(PartPlate source, ColumnDirection? direction, Vector3d offset)
+        {
+            Source = source;
+            Direction = direction;
+            Offset = offset;
+            source?.ParentConnection?.AddConnectionElementsInner(this);
+        }
+
+        public PartPlate Source { get; set; }
+
+        public ColumnDirection? Direction { get; set; }
+
+        public Vector3d Offset { get; set; }
+
+        /// <summary>
+        /// Places the copy at the point of the source's plane (X along its main direction, Y
+        /// along its top direction).
+        /// </summary>
+        public void Setgantryforother(Vector2d xy)
+        {
+            Offset = new Vector3d(xy.X, xy.Y, Offset.Z);
+        }
+
+        protected override void CreateInner()
+        {
+            var points = Source?.PlatePoints;
+            if (points == null || points.Length == 0)
+                return;
+            MainDirection = Source.MainDirection;
+            TopDirection = Source.TopDirection;
+            Normal = Source.Normal;
+            PlateMaterial = Source.PlateMaterial;
+            if (PlateHeight > 0 && PlateWidth > 0)
+                points = new[] { new Vector2d(-PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, PlateWidth / 2), new Vector2d(-PlateHeight / 2, PlateWidth / 2) };
+            else
+                Thickness = Source.Thickness;
+            var position = Source.Position;
+            if (Direction == ColumnDirection.StartTop)
+                position += Normal * ((Source.Thickness + Thickness) / 2.0);
+            else if (Direction == ColumnDirection.StartRight)
+                position += MainDirection * (Source.PlatePoints.Max(p => p.X) - Source.PlatePoints.Min(p => p.X));
+            Position = position + MainDirection * Offset.X + TopDirection * Offset.Y + Normal * Offset.Z;
+            SetPlatePoints(points);
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
+        }
+    }
+}

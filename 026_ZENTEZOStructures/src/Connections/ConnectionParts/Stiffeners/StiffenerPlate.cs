@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
+{
+    /// <summary>
+    /// A stiffener plate welded to the members it is attached to: in the web plane of the first,
+    /// standing on its top flange at the attached end, PlateHeight along the member from that end
+    /// and PlateWidth above the flange, moved by its Start2D (along the member, up); none before
+    /// it has its sizes.
+    /// </summary>
+    public class StiffenerPlate : BaseParts.PartPlate
+    {
+        /// <summary>
+        /// The plate itself (its punched openings are set through it).
+        /// </summary>
+        public StiffenerPlate Plate => this;
+
+        /// <summary>
+        /// Rectangular openings punched through the plate, in its plane.
+        /// </summary>
+        public List<BaseParts.PlatePosition2D> PunchRectangules { get; } = new List<BaseParts.PlatePosition2D>();
+
+        /// <summary>
+        /// The members the plate is welded to: each with the place among its parts (none: the
+        /// member itself) and whether at its start.
+        /// </summary>
+        public List<(Frame Frame, int? Index, bool Start)> Attachments { get; } = new List<(Frame, int?, bool)>();
+
+        public void Attach(Frame frame, int? index, bool start)
+        {
+            Attachments.Add((frame, index, start));
+        }
+
+        protected override void CreateInner()
+        {
+            if (Attachments.Count == 0 || PlateHeight <= 0 || PlateWidth <= 0)
+                return;
+            var (frame, _, start) = Attachments[0];
+            MainDirection = start ? frame.DirectionX : -frame.DirectionX;
+            TopDirection = frame.DirectionZ;
+            Normal = MainDirection.Cross(TopDirection).Normalize();
+            var start2d = PlatePositions.Start2D;
+            Position = (start ? frame.DrawStart : frame.DrawEnd) + MainDirection * (PlateHeight / 2 + start2d.X) + TopDirection * (frame.Height / 2 + PlateWidth / 2 + start2d.Y);
+            SetPlatePoints(new Vector2d(-PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, PlateWidth / 2), new Vector2d(-PlateHeight / 2, PlateWidth / 2));
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
+        }
+    }
+}
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
+{
+    /// <summary>
+    /// A rectangle in a plate's plane, from its start corner to its end corner.
+    /// </summary>
+    public class PlatePosition2D
+    {
+        public Vector2d Start2D { get; set; }
+
+        public Vector2d End2D { get; set; }
+    }
+}

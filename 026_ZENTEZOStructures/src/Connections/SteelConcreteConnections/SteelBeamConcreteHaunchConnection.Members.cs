@@ -1,0 +1,105 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
+{
+    public partial class SteelBeamConcreteHaunchConnection
+    {
+        /// <summary>
+        /// The plate on the concrete element's far face, which the top anchors reach.
+        /// </summary>
+        public PartPlate backplate { get; set; }
+
+        /// <summary>
+        /// The plate on the concrete's face under the haunch's foot, which the bottom anchors hold.
+        /// </summary>
+        public PartPlate PlateFooting { get; set; }
+
+        /// <summary>
+        /// The stiffener on the beam's top flange at the concrete.
+        /// </summary>
+        public StiffenerPlate StiffnerTop { get; set; }
+
+        /// <summary>
+        /// The layout of the shear bolts on the base plate.
+        /// </summary>
+        public ShearBoltLayout ShearBolt { get; } = new ShearBoltLayout();
+
+        /// <summary>
+        /// The joint's parts on the beam's end at the concrete, made once so the sizes SetDefaults
+        /// and the editor give them stay on a rebuild: the beam's end plate and behind it the
+        /// plate on the concrete's face (PlateBase), wider than the section by two anchor edge
+        /// distances a side, as SteelBeamConcreteConnection1's; the haunch under the beam (a
+        /// gusset in its web plane as long and as high as the beam is deep, and its sloping
+        /// plate), standing on those plates; the footing plate, a copy of PlateBase on the
+        /// concrete's face under the haunch's foot; the back plate, a copy of PlateBase on the
+        /// concrete's far face; the top stiffener on the beam's top flange.
+        /// </summary>
+        private void CreateParts()
+        {
+            var column = ConcreteElement.StructureElement as Frame;
+            if (AnchorTop == null) AnchorTop = new Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+            if (EndPlate == null)
+            {
+                EndPlate = new PartPlateFrameEndRectangle("EndPlate", Beam, Utility.ReferanceSide.H2) { OnColumnFace = column };
+                EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
+                EndPlateConcrete = new PartPlateFrameEndRectangle("EndPlateConcrete", Beam, Utility.ReferanceSide.H2) { OnColumnFace = column };
+                EndPlateConcrete.SetDefault();
+                var e = (AnchorTop as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
+                EndPlateConcrete.Lenght = (float)Beam.Height + 4 * e;
+                EndPlateConcrete.Width = (float)Beam.Width + 4 * e;
+                GussetTriangle = new PartGussetTriangle();
+                GussetTriangleBottomPlate = new PartGussetTriangleBottom();
+                StiffnerTop = new StiffenerPlate();
+                StiffnerTop.Attach(Beam, null, column == null || column.DistanceToAxis(Beam.DrawStart) <= column.DistanceToAxis(Beam.DrawEnd));
+            }
+            Parts.Add(EndPlate); Parts.Add(EndPlateConcrete);
+            PlateBase = EndPlateConcrete;
+            if (column != null)
+                GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, column, false, true, EndPlate.Thickness + EndPlateConcrete.Thickness);
+            Parts.Add(GussetTriangle); Parts.Add(GussetTriangleBottomPlate); Parts.Add(StiffnerTop);
+            // The footing plate's middle under the haunch's foot: half the beam's depth and the
+            // haunch's height under the beam's axis, along the plate's main direction (up).
+            PlateFooting = PlateBase.PlatePositions.DublicatePlateWithDetaylar(new Vector3d(-(Beam.Height / 2 + GussetTriangle.Height), 0, 0)).PartPlate;
+            var depth = column?.Height ?? ConcreteElement.GetH();
+            backplate = PlateBase.PlatePositions.DublicatePlateWithDetaylar(new Vector3d(0, 0, depth + PlateBase.Thickness)).PartPlate;
+        }
+    }
+
+    /// <summary>
+    /// Layout of shear bolts on a plate: rows and columns, the bolts' diameter, the first
+    /// column's start, the top row's distance from the plate's top and the first rows' spacing,
+    /// the least length and the depth they go into the concrete.
+    /// </summary>
+    public class ShearBoltLayout
+    {
+        public int Countrow { get; set; }
+        public int Countcolumn { get; set; }
+        public double Diameter { get; set; }
+        public double FirstColumnStart { get; set; }
+        public double VerticalTopDistance { get; set; }
+        public double FirstFirstRowDistance { get; set; }
+        public double Lmin { get; set; }
+        public double Penetration { get; set; }
+    }
+
+    public static class AncharableObjectReport
+    {
+        /// <summary>
+        /// Adds the paragraph to the element's report; once: only where the element (a member of
+        /// the model) does not hold it yet, as a joint rebuilt on it would add it again.
+        /// </summary>
+        public static void AddReportParagraph(this IAncharableObject element, string paragraph, bool once)
+        {
+            if (once && element.StructureElement?.ReportParagraphs.Contains(paragraph) == true)
+                return;
+            element.AddReportParagraph(paragraph);
+        }
+    }
+}
