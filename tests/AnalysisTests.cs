@@ -222,6 +222,21 @@ namespace Tests
             Assert.Equal(head, Math.Abs(fe.FindNode(M(column.End)).GetDisplacement(spectrum)[0]), head * 1e-6);
         }
 
+        // The same spectrum's reactions from the whole stiffness (held freedoms too) times its
+        // displacements: at the foot along X, M·Sa = 100000 / 9.81 · 2 = 20387.36 N (the sign
+        // is the mode's).
+        [Fact]
+        public void CantileverResponseSpectrumBaseReaction()
+        {
+            var fe = WeightlessCantilever(out var column);
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            var reactions = spectrum.CalculateBaseReaction(fe);
+            Assert.Equal(100000 / 9.81 * 2, Math.Abs(reactions[fe.FindNode(M(column.Start)).GetDofIdex()[0]]), 1);
+        }
+
         // Cantilever column 4 m high (four members) carrying 100 kN and pushed 1 kN along X at its
         // head, solved with its second-order (P-delta) effect: the head moves the beam-column
         // deflection H (tan kL - kL) / (P k), k = √(P / E I) (major axis).

@@ -121,5 +121,54 @@ namespace ZENTEZO.FiniteElements
         {
             return GetElementsAll().OfType<ShellFE>().FirstOrDefault(s => s.Nodes.Length == locations.Length && s.Nodes.Select((n, i) => samelocation(n.Position, locations[i])).All(x => x));
         }
+
+        public FrameFE[] Frames => GetElementsAll().OfType<FrameFE>().ToArray();
+        public LinkFE[] Links => GetElementsAll().OfType<LinkFE>().ToArray();
+        public Shell3FE[] Shell3 => GetElementsAll().OfType<Shell3FE>().ToArray();
+        public Shell4FE[] Shell4 => GetElementsAll().OfType<Shell4FE>().ToArray();
+
+        /// <summary>
+        /// The stiffness and mass matrices of the free degrees of freedom (the equations).
+        /// </summary>
+        public void ExtractKM_Free(out SparseMatrix stiffness, out SparseMatrix mass)
+        {
+            stiffness = Solvers.Solver.Assemble(GetElementsAll(), bilinmeyensayısı, e => e.GetStiffnesMatrix(null, 1));
+            mass = MassMatrix;
+        }
+
+        /// <summary>
+        /// The elements' stiffness over all six degrees of freedom of every node, held ones too
+        /// (NodeFE.GetDofIdex): its rows at the supports give the reactions.
+        /// </summary>
+        public SparseMatrix ExtractK_All()
+        {
+            var rows = Solvers.Solver.NewRows(Nodes.Length * 6);
+            foreach (var element in GetElementsAll())
+                Solvers.Solver.InsertMatrix(element.GetStiffnesMatrix(null, 1), rows, element.Nodes.SelectMany(n => n.GetDofIdex()).ToArray());
+            return Solvers.Solver.ToSparse(rows);
+        }
+
+        /// <summary>
+        /// Loads, displacements and reactions of the case last worked out, six values a node
+        /// (NodeFE.GetDofIdex).
+        /// </summary>
+        public double[] ForceLoadVector { get; set; }
+        public double[] Displacementvector { get; set; }
+        public double[] ReactionForces { get; set; }
+
+        /// <summary>
+        /// The six masses of each node.
+        /// </summary>
+        public double[][] NodalMass => Nodes.Select(n => n.Mass).ToArray();
+
+        /// <summary>
+        /// The ground: a node whose base assignment holds the supported nodes (held or on springs).
+        /// </summary>
+        public NodeFE Foundation => new NodeFE { NodeId = -1, BaseAssigment = new BaseAssignment { Nodes = Nodes.Where(n => n.index.Any(i => i < 0) || n.IsContainSpring()).ToArray() } };
+
+        /// <summary>
+        /// Number of the model among the branches (sub-models) of one structure.
+        /// </summary>
+        public int BranchID { get; set; }
     }
 }

@@ -63,4 +63,54 @@ namespace ZENTEZO.FiniteElements
             else resultmapping[symbol] = result;
         }
     }
+
+    public abstract partial class FiniteElement
+    {
+        /// <summary>
+        /// Number of the element in the structure (ID).
+        /// </summary>
+        public int GlobalElementNumber => ID;
+
+        /// <summary>
+        /// Number (GlobalNodeNumber) of the element's first node.
+        /// </summary>
+        public int NodeA_ID => Nodes[0].GlobalNodeNumber;
+
+        /// <summary>
+        /// The element's end forces (global axes) under a response spectrum: for each of the
+        /// twelve, no static part then one value a mode (LoadCaseResponseSpectrum.CalculateLoadVector).
+        /// </summary>
+        public double[][] ElementStateStructuralForces;
+    }
+
+    public partial class FrameFE
+    {
+        /// <summary>
+        /// Place of the frame among the structure's frames.
+        /// </summary>
+        internal int _internalID => System.Array.IndexOf(Parent.Frames, this);
+
+        /// <summary>
+        /// The local axes, one a row.
+        /// </summary>
+        public Matrix LocalAxis => LocalAxes();
+    }
+
+    public partial class LinkFE
+    {
+        /// <summary>
+        /// Place of the link among the structure's links.
+        /// </summary>
+        internal int _internalID => System.Array.IndexOf(Parent.Links, this);
+
+        /// <summary>
+        /// The local axes, one a row.
+        /// </summary>
+        public Matrix LocalAxis => CalculateAxis().Cosines;
+    }
+
+    public abstract partial class ShellFE
+    {
+        public int n_Nodes => NodeCount;
+    }
 }

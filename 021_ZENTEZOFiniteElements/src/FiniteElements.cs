@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace ZENTEZO.FiniteElements
 {
@@ -426,6 +427,14 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// </summary>
         public double[] Mesafeler;
         public double[] Results;
+
+        /// <summary>
+        /// Adds the forces of one more cut after those held.
+        /// </summary>
+        public void AddForce(double[] force)
+        {
+            Results = (Results ?? new double[0]).Concat(force).ToArray();
+        }
     }
 
     /// <summary>

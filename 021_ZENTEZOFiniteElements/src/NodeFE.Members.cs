@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
@@ -69,5 +70,30 @@ namespace ZENTEZO.FiniteElements
             foreach (var load in loads)
                 load.CalculateLoadGlobalAndInsertGlobal(this, results);
         }
+
+        /// <summary>
+        /// Number of the node in the structure (FeStructure.CreateNodeConnectedElements, from 0).
+        /// </summary>
+        public int GlobalNodeNumber => NodeId;
+
+        /// <summary>
+        /// The node's six places (Dx .. Rz) in vectors of six values a node.
+        /// </summary>
+        public int[] GetDofIdex() => Enumerable.Range(GlobalNodeNumber * 6, 6).ToArray();
+
+        /// <summary>
+        /// The node's equations, -1 where held.
+        /// </summary>
+        public int[] GetDisplacementeIndex() => index;
+
+        /// <summary>
+        /// On the foundation node (FeStructure.Foundation): the nodes standing on it.
+        /// </summary>
+        public BaseAssignment BaseAssigment { get; set; }
+    }
+
+    public class BaseAssignment
+    {
+        public NodeFE[] Nodes;
     }
 }

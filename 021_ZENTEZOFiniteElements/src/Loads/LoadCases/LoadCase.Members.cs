@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Threading;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
@@ -129,5 +130,23 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 disp[i] = DisplacementResult[displacementindex[i]];
             return disp;
         }
+
+        /// <summary>
+        /// The modes as loads, each numbered (CQCID) by its place.
+        /// </summary>
+        public System.Collections.Generic.List<ModalCaseResult> Loads
+        {
+            get
+            {
+                var modes = Results ?? new ModalCaseResult[0];
+                for (int i = 0; i < modes.Length; i++) modes[i].CQCID = i;
+                return modes.ToList();
+            }
+        }
+
+        /// <summary>
+        /// The spectrum case along X last worked out on this modal case.
+        /// </summary>
+        public LoadCaseResponseSpectrum SpecX { get; set; }
     }
 }

@@ -41,6 +41,29 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         double[] modeomegas;
 
         /// <summary>
+        /// Stiffness of all six degrees of freedom of every node (FeStructure.ExtractK_All).
+        /// </summary>
+        ZENTEZO.MKL.SparseMatrix stiffness;
+
+        /// <summary>
+        /// The nodes of the structure the case was worked out on, and its combined displacements,
+        /// six a node (NodeFE.GetDofIdex).
+        /// </summary>
+        public NodeFE[] Nodes { get; private set; }
+        public double[] Displacementvector { get; private set; }
+
+        /// <summary>
+        /// The sign load's forces of the three- and four-node shells (ShellFE.CalculateForces), 18
+        /// and 24 a shell from GlobalElementNumber times 18 and 24.
+        /// </summary>
+        double[] Shell3, Shell4;
+
+        /// <summary>
+        /// The effective mass of the modes combined, in the case's direction.
+        /// </summary>
+        public double dualmass;
+
+        /// <summary>
         /// refrence to modal analys case
         /// </summary>
         LoadCaseModal modalcase;
@@ -233,6 +256,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             var responses = new LoadCase[modes.Length];
             modeomegas = modes.Select(m => m.AngularFrequency).ToArray();
             double dominant = -1;
+            dualmass = 0;
             for (int j = 0; j < modes.Length; j++)
             {
                 var phi = modes[j].e_vectors;
@@ -242,6 +266,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 response.Name = Name + " " + modes[j].Name;
                 response.e_vectors = phi.Select(x => x * gamma * GetSpectralAcceleration(modes[j].Period) / (w * w)).ToArray();
                 responses[j] = response;
+                dualmass += l * l / m;
                 if (l * l / m > dominant) { dominant = l * l / m; SignLoad = response; }
             }
             ModeResponses = responses;
@@ -251,6 +276,32 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 Isaretayarla(new Numerics.LinearAlgebra.Vector(SignLoad.GetDisplacment()), new Numerics.LinearAlgebra.Vector { Data = combined }, combined.Length);
             SetDisplacement(combined);
             if (finalresults != null) Array.Copy(combined, finalresults, Math.Min(combined.Length, finalresults.Length));
+            // The same over six values a node, with the stiffness, the loads (K u at the free
+            // degrees of freedom) and each frame's and link's end forces in each mode, for the
+            // reactions and the modal forces (CalculateBaseReaction, CalculateResponse).
+            Nodes = yapı.Nodes;
+            Displacementvector = new double[Nodes.Length * 6];
+            foreach (var n in Nodes) for (int d = 0; d < 6; d++) if (n.index[d] >= 0) Displacementvector[n.GlobalNodeNumber * 6 + d] = combined[n.index[d]];
+            stiffness = yapı.ExtractK_All();
+            yapı.Displacementvector = Displacementvector;
+            yapı.ReactionForces = new double[Displacementvector.Length];
+            yapı.ForceLoadVector = stiffness * Displacementvector;
+            foreach (var n in Nodes) for (int d = 0; d < 6; d++) if (n.index[d] < 0) yapı.ForceLoadVector[n.GlobalNodeNumber * 6 + d] = 0;
+            foreach (var e in yapı.Frames.Cast<FiniteElement>().Concat(yapı.Links))
+            {
+                var forces = responses.Select(r => e is FrameFE frame ? frame.GetEndForcesGlobal(r) : (e.GetStiffnesMatrix(null, 1) * e.GetDisplacement(r)).Data).ToArray();
+                e.ElementStateStructuralForces = Enumerable.Range(0, 12).Select(j => new[] { 0.0 }.Concat(forces.Select(f => f[j])).ToArray()).ToArray();
+            }
+            Shell3 = ShellForces(yapı.Shell3, 18);
+            Shell4 = ShellForces(yapı.Shell4, 24);
+            if (SpectrumDirection == SpectrumDirection.X) modal.SpecX = this;
+        }
+
+        double[] ShellForces(ShellFE[] shells, int size)
+        {
+            var forces = new double[(1 + shells.Select(s => s.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * size];
+            foreach (var shell in shells) shell.CalculateForces(SignLoad).Data.CopyTo(forces, shell.GlobalElementNumber * size);
+            return forces;
         }
 
 

@@ -3,10 +3,9 @@ using System.Linq;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases
 {
-    // The response-spectrum calculation of LoadCaseResponseSpectrum, moved here from
-    // LoadCaseResponseSpectrum.2.cs. It is written against a model API no part has (per-element
-    // result arrays and ids on FeStructure, frames and shells, per-mode response objects,
-    // GetCustomMemoryManager, ZENTEZO.Geometric, ZENTEZO.Settings) and is left out of the build.
+    // The response-spectrum calculation of LoadCaseResponseSpectrum on arrays of six values a
+    // node (NodeFE.GetDofIdex) and twelve an element (GlobalElementNumber), which
+    // CalculateLoadVector (LoadCaseResponseSpectrum.2.cs) fills.
     public partial class LoadCaseResponseSpectrum
     {
         /// <summary>
@@ -460,7 +459,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         {
             var results = yapı.ReactionForces;
 
-            var doflength = yapı.Nodes.Count * 6;
+            var doflength = yapı.Nodes.Length * 6;
 
             // Negated transpose, sized for 6 DOFs per node.
             var stiffnesstransposed = this.stiffness.Multiply(-1).GetTranspose(doflength);

@@ -60,5 +60,16 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 e_vectors[i] += factor * v;
             }
         }
+
+        /// <summary>
+        /// Place of the mode among its modal case's modes (LoadCaseModal.Loads).
+        /// </summary>
+        public int CQCID { get; set; }
+
+        /// <summary>
+        /// The mode's response: its shape over the equations.
+        /// </summary>
+        public ModalCaseResult Response => this;
+        public double[] Displacement => e_vectors;
     }
 }
