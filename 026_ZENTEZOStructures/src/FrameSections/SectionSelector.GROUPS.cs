@@ -53,6 +53,31 @@ namespace ZENTEZO.Structures.FrameSections
             frame.Section = Section;
             frame.RotationAngle = RotationAngle;
         }
+
+        /// <summary>
+        /// The section's width direction in its plane (Y across the depth Z), turned by its
+        /// rotation and reversed when flipped in X.
+        /// </summary>
+        public static ZENTEZO.Graphics.Vector3d GetWidthDirection(SectionSelector selector)
+        {
+            var a = selector.RotationAngle * System.Math.PI / 180;
+            var width = new ZENTEZO.Graphics.Vector3d(0, System.Math.Cos(a), System.Math.Sin(a));
+            return selector.FlipX ? width.Negated() : width;
+        }
+
+        /// <summary>
+        /// The section's depth direction (Z) in its plane, turned by its rotation and reversed
+        /// when flipped in Y.
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3d Normal
+        {
+            get
+            {
+                var a = RotationAngle * System.Math.PI / 180;
+                var normal = new ZENTEZO.Graphics.Vector3d(0, -System.Math.Sin(a), System.Math.Cos(a));
+                return FlipY ? normal.Negated() : normal;
+            }
+        }
     }
 }
 

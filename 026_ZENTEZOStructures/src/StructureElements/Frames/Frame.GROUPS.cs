@@ -216,6 +216,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             mirror.EndPoint = StartPoint;
             return mirror;
         }
+
+        /// <summary>
+        /// The member's line from its start (PointA) to its end (PointB), with its axes.
+        /// </summary>
+        public StructureGroups.BeamGroup.FrameInterval Interval => new StructureGroups.BeamGroup.FrameInterval(this);
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.CopyOperations;
@@ -35,6 +36,28 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// The group's elements.
         /// </summary>
         public StructureElements.StructureElement[] Frames => ElementList?.GetAll() ?? new StructureElements.StructureElement[0];
+
+        /// <summary>
+        /// The group's grip points: the ends of its main frames.
+        /// </summary>
+        public Graphics.Vector3d[] Points => MainFrames?.SelectMany(f => f.Points).ToArray() ?? new Graphics.Vector3d[0];
+
+        /// <summary>
+        /// The side each part of the main frames faces (the local Z axis of the part's first
+        /// frame).
+        /// </summary>
+        Graphics.Vector3d[] CreateMeshFramesNormal()
+        {
+            return GetFramesParted(MainFrames).Select(part => part[0].LocalCoordinateSystem.ZAxis).ToArray();
+        }
+
+        /// <summary>
+        /// The member between two points: a steel beam of the group's section and material.
+        /// </summary>
+        StructureElements.StructureElement[] GetMeshElements(Graphics.Vector3d a, Graphics.Vector3d b, int index, int count, Graphics.Vector3d dir1, Graphics.Vector3d dir2)
+        {
+            return new StructureElements.StructureElement[] { new SteelBeam(a, b, SectionSelector?.Section, Material) };
+        }
     }
 
     /// <summary>
@@ -57,6 +80,19 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public static bool IsExcistOtherThan(this Graphics.Vector3d point, Graphics.Vector3d[] points)
         {
             return points.All(p => p.DistanceTo(point) > 1e-6);
+        }
+
+        /// <summary>
+        /// Whether the vector is the zero vector (within a millionth).
+        /// </summary>
+        public static bool IsZero(this Graphics.Vector3d vector) => vector.Length < 1e-6;
+
+        /// <summary>
+        /// Whether the point lies on the frame (between its ends).
+        /// </summary>
+        public static bool IsExcistIn(this Graphics.Vector3d point, Frame frame)
+        {
+            return Math.Abs(point.DistanceTo(frame.Start) + point.DistanceTo(frame.End) - frame.Length) < 0.01;
         }
     }
 }

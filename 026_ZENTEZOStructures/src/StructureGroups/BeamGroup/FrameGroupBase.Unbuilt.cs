@@ -582,27 +582,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
 
         /// <summary>
-        /// innerdir1 and innerdir2 are the raw width directions, and dirofset1 and dirofset2 are
-        /// their normalized opposites. These must match the values computed in
-        /// CreatePointsFromFrames.
-        /// </summary>
-        internal void CalculateDirs(out Vector3d dirofset1,out Vector3d dirofset2,out Vector3d innerdir1,out Vector3d innerdir2)
-        {
-
-            var sectionselector = this.SectionSelector;
-            var selectwidthdirection = SectionSelector.GetWidthDirection(sectionselector);
-            var normal = MainFrame1.Interval.LocalCoordinateSystem.ZAxis.Negated();
-            bool isrotate = (SectionSelector.Normal.Negated() - normal).IsZero();
-            var localcoordinatesystem = new Vector3d(isrotate ? selectwidthdirection.Negated().Negated() : selectwidthdirection);
-            var localcoordinatesystem2 = new Vector3d(isrotate ? selectwidthdirection.Negated() : selectwidthdirection.Negated().Negated());
-
-             dirofset1 = localcoordinatesystem.Negated().Normalized();
-             dirofset2 = localcoordinatesystem2.Negated().Normalized();
-             innerdir1 = localcoordinatesystem;
-             innerdir2 = localcoordinatesystem2;
-        }
-
-        /// <summary>
         /// Chooses MainFrame1 and MainFrame2 by where each aligner plane cuts a reference plane
         /// through MainFrames[0]'s start. At least two main frames are required.
         /// </summary>
@@ -710,64 +689,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             }
         }
 
-        internal StructureElement[] CreateMeshFrames(Func<Vector3d, Vector3d, int, int, Vector3d, Vector3d, StructureElement[]> createfunct = null)
-        {
-            
-            
-
-
-            var frames = this.GetFramesParted(this.MainFrames);
-            int count = frames.Length;
-            var normals = CreateMeshFramesNormal();
-
-
-            List<Frame[]> framearrays = new List<Frame[]>();
-            List<Vector3d[]> pointarrays = new List<Vector3d[]>();
-            // If MainFrames is null, the lifted comparison is false and no pairs are made.
-            for (int k = 0; k < this.MainFrames?.Length - 1; k++)
-            {
-
-
-                for (int p = 0; p < frames[k].Length; p++)
-                {
-                    var fi = frames[k][p];
-                    // c1 and c2 are the points whose direction to the Z axis, and to its negation,
-                    // best matches the part normal. se and ue follow from them, and the order se,
-                    // c1, c2, ue is passed unchanged.
-                    var c1 = fi.Points.OrderBy(c => c.UnitVectorTo(fi.LocalCoordinateSystem.ZAxis).DistanceTo(normals[k])).First();
-                    var se = fi.Points.Where(c => c != c1).OrderBy(c => c1.UnitVectorTo(c).DistanceTo(normals[k])).First();
-                    var c2 = fi.Points.OrderBy(c => c.UnitVectorTo(fi.LocalCoordinateSystem.ZAxis.Negated()).DistanceTo(normals[k])).First();
-                    var ue = fi.Points.Where(c => c != c2).OrderBy(c => c2.UnitVectorTo(c).DistanceTo(normals[k])).First();
-                    framearrays.Add(new[] { frames[k + 1][p], frames[k][p] });
-                    pointarrays.Add(new[] { se, c1, c2, ue });
-                }
-            }
-            
-            var func = createfunct ?? (new Func<Vector3d, Vector3d, int, int, Vector3d, Vector3d, StructureElement[]>(this.GetMeshElements));
-            var arr = MeshFrameArray.Create(framearrays.ToArray(), pointarrays.ToArray(), SectionSelector.Normal, func);
-            return (arr as StructureElement[]);
-        }
-
-        /// <summary>
-        /// Flags both group points, then clears one of them. Index 0 leaves only the
-        /// mainframe(false) point flagged; any other index leaves only the mainframe(true) point.
-        /// First throws if a point is not found.
-        /// </summary>
-        public void SetPointsForManipulation(CopyData data, int index)
-        {
-            var ping2 = this.Points.First(item => item.IsExcistIn(this.mainframe(true)));
-            var pong2 = this.Points.First(item => item.IsExcistIn(this.mainframe(false)));
-            data.ModifiedDict.Pointers.First(item => item.Equals(ping2)).IsUsedInManipulation = true;
-            data.ModifiedDict.Pointers.First(item => item.Equals(pong2)).IsUsedInManipulation = true;
-            if (index == 0)
-            {
-                data.ModifiedDict.Pointers.First(item => item.Equals(ping2)).IsUsedInManipulation = false;
-            }
-            else
-            {
-                data.ModifiedDict.Pointers.First(item => item.Equals(pong2)).IsUsedInManipulation = false;
-            }
-        }
 
         protected void CreateSheeting(bool iscreatesheting,string FrameKey,string SheetingKey, ShapeElementBase basesheting)
         {
@@ -850,9 +771,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
         }
 
-        private void CreateSheetingflat(string FrameKey, string SheetingKey, ShapeElementBase basesheting)
-        {
-        }
 
     }
 }
