@@ -858,6 +858,30 @@ namespace Tests
             group.SetExtendAuto(new PlaneD(new Vector3d(0, 0, 0), new Vector3d(0, 0, 1)));
             Assert.Equal((3000f, 3000f), (group.StartExtend, group.EndExtend));
         }
+
+        // The start grip of a purlin group on two 10 m rafters 6 m apart (5 panels) dragged 0.5 m
+        // back along the purlins: all six purlins start at y = -0.5 and are 6 + 0.5 = 6.5 m long.
+        [Fact]
+        public void DraggedStartGripLengthensThePurlins()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+            new FrameGroupExtendManipulation(purlin, true).Move(new ZENTEZO.Structures.CopyOperations.CopyData(0, -0.5, 0));
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-0.5, 6.5), (f.Start.y, System.Math.Round(f.Length, 6))));
+        }
+
+        // A purlin's grip on that group dragged 1 m along X moves the group: purlins at
+        // x = 0 + 1, 2 + 1, ..., 10 + 1.
+        [Fact]
+        public void DraggedPurlinGripMovesTheGroup()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+            new FrameGroupPointManipulation(purlin, new Vector3d(0, 0, 3), 0).Move(new ZENTEZO.Structures.CopyOperations.CopyData(1, 0, 0));
+            Assert.Equal(new[] { 1.0, 3, 5, 7, 9, 11 }, purlin.GetGroupFrames().Select(f => System.Math.Round(f.Start.x, 6)));
+        }
     }
 
     public class EditSelectedObjectsTests

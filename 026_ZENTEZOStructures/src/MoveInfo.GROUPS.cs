@@ -16,6 +16,14 @@ namespace ZENTEZO.Structures
         public object Source;
 
         /// <summary>
+        /// The grip points of a group's manipulation.
+        /// </summary>
+        public MoveInfo(object owner, Vector3d[] points) : this(owner)
+        {
+            Points = points;
+        }
+
+        /// <summary>
         /// The points the tool moves, each with the point it is shown at.
         /// </summary>
         public List<MoveLocation> Locations { get; set; }

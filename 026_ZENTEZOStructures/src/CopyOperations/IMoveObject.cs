@@ -25,5 +25,7 @@ namespace ZENTEZO.Structures.CopyOperations
         GridObject,
         MultipleGroup,
         PointMove,
+        Lenght,
+        Manipulation,
     }
 }

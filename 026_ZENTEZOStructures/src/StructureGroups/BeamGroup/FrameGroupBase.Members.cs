@@ -40,6 +40,49 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// <summary>
         /// The group's grip points: the ends of its main frames.
         /// </summary>
+        /// <summary>
+        /// The group's members as an array (none while it has no members).
+        /// </summary>
+        public FrameArrayGroup ArrayGroup => GetGroupFrames() is { Length: > 0 } members ? new FrameArrayGroup(new ArrayLine(members)) : null;
+
+        public FrameGroupData FrameGroupData => new FrameGroupData(this);
+
+        /// <summary>
+        /// Lengthens (or shortens) the members at their start or end by the move's part along
+        /// them; the group's StartExtend/EndExtend keep the total.
+        /// </summary>
+        public void Extend(Graphics.Vector3d mind, bool start)
+        {
+            var members = GetGroupFrames();
+            foreach (var member in members)
+            {
+                var dir = member.Direction.Normalized;
+                if (start)
+                    member.Start += dir * mind.Dot(dir);
+                else
+                    member.End += dir * mind.Dot(dir);
+            }
+            if (members.Length == 0)
+                return;
+            var along = (float)mind.Dot(members[0].Direction.Normalized);
+            if (start)
+                StartExtend -= along;
+            else
+                EndExtend += along;
+        }
+
+        /// <summary>
+        /// Moves the group (its main frames and members) by the vector.
+        /// </summary>
+        public void Move(Graphics.Vector3d mind)
+        {
+            foreach (var frame in (MainFrames ?? new Frame[0]).Concat(GetGroupFrames()).Distinct())
+            {
+                frame.Start += mind;
+                frame.End += mind;
+            }
+        }
+
         public Graphics.Vector3d[] Points => MainFrames?.SelectMany(f => f.Points).ToArray() ?? new Graphics.Vector3d[0];
 
         /// <summary>
