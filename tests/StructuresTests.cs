@@ -1155,6 +1155,24 @@ namespace Tests
             Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
         }
 
+        // A member's model rays: from its start node along it, or from its end node back, for its
+        // length plus the extension. A column from (1000, 0, 0) to (1000, 0, 3000) with 200 mm more:
+        // 3000 + 200 = 3200 mm, up +Z from (1000, 0, 0), down -Z from (1000, 0, 3000).
+        [Fact]
+        public void ModelRaysRunAlongTheMemberForItsLengthAndExtension()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(1000, 0, 0), new Vector3d(1000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column });
+            var model = column.GetModel(0);
+
+            var up = model.GetModelRays(true, 200).Single();
+            var down = model.GetModelRays(column.EndNode, false, 200).Single();
+
+            Assert.Equal((1000d, 0d, 0d, 0d, 0d, 1d, 3200d), (up.Origin.X, up.Origin.Y, up.Origin.Z, up.Direction.X, up.Direction.Y, up.Direction.Z, up.mLength));
+            Assert.Equal((1000d, 0d, 3000d, 0d, 0d, -1d, 3200d), (down.Origin.X, down.Origin.Y, down.Origin.Z, down.Direction.X, down.Direction.Y, down.Direction.Z, down.mLength));
+        }
+
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
         // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
         // 20 x 120 x 280 = 672 000 mm³.

@@ -22,7 +22,6 @@ namespace ZENTEZO.Structures.Models
 {
     public partial class FrameModel
     {
-        public SolidBrep BRepSolidframe { get; set; }
 
         /// <summary>
         /// Returns the first end bounding surface the ray hits with a positive result from
@@ -91,19 +90,6 @@ namespace ZENTEZO.Structures.Models
                 return BoundingPlane;
         }
 
-        public override ModelShape GetShape()
-        {
-            if (this.lastmodelshape == null)
-            {
-                lastmodelshape = new ModelShape(this);
-                // Both address triples are registered, but the active address is the one that
-                // includes the member id.
-                lastmodelshape.SettedAdresses.Add((ModelShapeAddres.StructureAddres, ModelShapeAddres.MemberAddres, ModelShapeAddres.ElementAddres));
-                lastmodelshape.SettedAdresses.Add((ModelShapeAddres.StructureAddres, ModelShapeAddres.MemberAddres, ModelShapeAddres.ElementAddresWithMemberId));
-                lastmodelshape.SetAddres(ModelShapeAddres.StructureAddres, ModelShapeAddres.MemberAddres, ModelShapeAddres.ElementAddresWithMemberId);
-            }
-            return this.lastmodelshape;
-        }
 
         /// <summary>
         /// Fills BoundingPlaneAll and BoundingPlane together, so either lazy getter triggers this
@@ -188,62 +174,6 @@ namespace ZENTEZO.Structures.Models
             var plane = new ConnectionSurface(boundsurface);
             return plane;
         }
-        /// <summary>
-        /// LeftToRight casts from the start node along the local X axis. Otherwise it casts from
-        /// the end node along the reversed axis.
-        /// </summary>
-        public override RayD[] GetModelRays(bool LeftToRight, double extendlenght)
-        {
-            ZENTEZO.Graphics.Vector3d startpoint, Startdier, endpoint;
-            if (LeftToRight)
-            {
-                startpoint = this.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix);
-                endpoint = this.EndNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-            else
-            {
-                startpoint = Frame.EndNode.Location.ToVector3d().TransformToWorld(GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix) * -1;
-                endpoint = Frame.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-
-            // Ray length is the frame length plus extendlenght, narrowed to float. For example,
-            // Length 3000 with extend 200 gives 3200.
-            var ray = new RayD(startpoint, Startdier, (float)(extendlenght + Length));
-            return new RayD[1] { ray };
-        }
-        /// <summary>
-        /// The flag must agree with the node. startnode true needs the frame's start node, false
-        /// needs its end node. Any other combination throws.
-        /// </summary>
-        public override RayD[] GetModelRays(NodeSt Node, bool startnode, double extendlenght)
-        {
-            if (Node == null)
-            {
-                throw new System.Exception("verilen uzuvun başlangıç veya bitiş düğümleriyle kesişmiyor lütfen doğru uzuv geçin");
-            }
-            ZENTEZO.Graphics.Vector3d startpoint, Startdier, endpoint;
-            if (startnode && Frame.StartNode == Node)
-            {
-                startpoint = this.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix);
-                endpoint = this.EndNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-            else if (!startnode && Frame.EndNode == Node)
-            {
-                startpoint = Frame.EndNode.Location.ToVector3d().TransformToWorld(GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix) * -1;
-                endpoint = Frame.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-            else
-            {
-                throw new System.Exception("verilen uzuvun başlangıç veya bitiş düğümleriyle kesişmiyor lütfen doğru uzuv geçin");
-            }
-            var ray = new RayD(startpoint, Startdier, (float)(extendlenght + Length));
-            return new RayD[1] { ray };
-        }
-
         #endregion
 
         #region ConnectionPlanes
@@ -315,7 +245,6 @@ namespace ZENTEZO.Structures.Models
             return this.WeldConnectionPlanes;
         }
 
-        private ZENTEZO.Structures.Models.ModelGeometry.ModelShape lastmodelshape;
 
         /// <summary>
         /// Reference points are lifted to z = 0 in local space and then moved to world space before
@@ -590,16 +519,6 @@ namespace ZENTEZO.Structures.Models
 
         #endregion
 
-        private ZENTEZO.SolidL.SolidBrep lastbrepsolid;
-        private ModelSolidOption lastoptionbrep;
-
-        /// <summary>
-        /// Returns the last built BRep without rebuilding. The option is not used here.
-        /// </summary>
-        public override SolidBrep getsolidBrep(ModelSolidOption option)
-        {
-            return this.BRepSolidframe;
-        }
 
         public SolidBrep getbrepsolidframe(ModelSolidOption option, double sectionboundofset = 0)
         {
@@ -656,26 +575,6 @@ namespace ZENTEZO.Structures.Models
             return Solid.Empty;
         }
 
-        /// <summary>
-        /// The plane passes through the extended start point, with its normal along the
-        /// world-transformed local X axis.
-        /// </summary>
-        private PlaneD GetStartPlane()
-        {
-            var point = GetStartGraphicPoint();
-            var dir = UcsOrtToYAxis.XAxis.TransformToWorld(GlobalMatrix);
-            return new PlaneD(point, dir);
-        }
-        /// <summary>
-        /// The plane passes through the extended end point and shares its normal with the start
-        /// plane.
-        /// </summary>
-        private PlaneD GetEndPlane()
-        {
-            var point = GetEndGraphicPoint();
-            var dir = UcsOrtToYAxis.XAxis.TransformToWorld(GlobalMatrix);
-            return new PlaneD(point, dir);
-        }
 
     }
 }

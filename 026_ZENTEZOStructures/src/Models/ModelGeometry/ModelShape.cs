@@ -22,5 +22,15 @@ namespace ZENTEZO.Structures.Models.ModelGeometry
         /// The shape's measure: the area a polygon shape encloses; a point or a line has none.
         /// </summary>
         public virtual double Month => 0;
+
+        /// <summary>
+        /// The addresses (structure, member, element) the shape may be named by, and the one it is
+        /// named by.
+        /// </summary>
+        public System.Collections.Generic.List<(ModelShapeAddres, ModelShapeAddres, ModelShapeAddres)> SettedAdresses { get; } = new System.Collections.Generic.List<(ModelShapeAddres, ModelShapeAddres, ModelShapeAddres)>();
+
+        public (ModelShapeAddres, ModelShapeAddres, ModelShapeAddres) Addres { get; private set; }
+
+        public void SetAddres(ModelShapeAddres structure, ModelShapeAddres member, ModelShapeAddres element) => Addres = (structure, member, element);
     }
 }
