@@ -789,6 +789,32 @@ namespace Tests
         }
     }
 
+    public class HandRailingAutoConnectionTests
+    {
+        // A railing along one side of a stair from (0,0,0) to (4,0,0) climbing 3 (landings 3 m
+        // before, 4 m after): posts on the 4 frame ends, 3 rails between their tops. Details: the
+        // 4 fixed ones (supports, the two stair ends, the members) and one weld per rail end on a
+        // post: the end posts' feet and tops 1 + 1 each, the 2 middle posts' feet 2 each (their
+        // tops meet 3 members) = 4 + 2·2 + 2·2 = 12.
+        [Fact]
+        public void RailingOnStairGetsItsPostsWelded()
+        {
+            var structure = new Structure(false, true);
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3);
+            structure.AddElements(stair);
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { H = 1 };
+            railing.CreateHandRailling(new Frame[] { stair.Sahanlık1[0], stair.Beams[0], stair.Sahanlık2[0] }, stair.Sahanlık1[0], true);
+            structure.AddElements(railing);
+
+            var manager = new ZENTEZO.Structures.AutoConnections.AutoConnectionManager(structure);
+            manager.CreateAutoConnections(structure, false);
+
+            var details = manager.creaters.OfType<ZENTEZO.Structures.AutoConnections.HandRailingAutoConnection>().Single().Details;
+            Assert.Equal(12, details.Length);
+            Assert.Equal(8, details.Count(d => d.ElementInfos.Length == 1));
+        }
+    }
+
     public class FrameArrayJobTests
     {
         // Members laid along a chord from (0,0,0) to (9000,0,0) split in 3: 9000 / 3 = 3000 a

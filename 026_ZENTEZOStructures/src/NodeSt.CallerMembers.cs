@@ -1,3 +1,5 @@
+using System.Linq;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
 
@@ -20,5 +22,16 @@ namespace ZENTEZO.Structures
         /// Where the node stands.
         /// </summary>
         public ZENTEZO.Graphics.Vector3d Coordinates => NodeLocation;
+
+        /// <summary>
+        /// The node's number in the analysis model.
+        /// </summary>
+        public int integerUid => NodeFeId;
+
+        /// <summary>
+        /// The second element at the node (the support beside the first), else the first (the
+        /// one welded there).
+        /// </summary>
+        public StructureElement SecondSupportOrWeldedFit => StructureElements.Length > 1 ? StructureElements[1] : StructureElements.FirstOrDefault();
     }
 }

@@ -74,7 +74,7 @@ namespace ZENTEZO.Structures.AutoConnections
             creaters = new AutoConnectionCreaterBase[]
             {
                 new FoundationConnectionCreater(), new ColumnConnectionCreater(), new ColumnToBeamAutoConnect(), new BraceConnectionCreater(),
-                new PurlinGirtConnectionCreater(), new BeamGrupConnectionCreater(), new Truses.TrussConnectionCreater(), new CraneConnectionCreater(), new SpaceTrussConnectionCreater(),
+                new PurlinGirtConnectionCreater(), new BeamGrupConnectionCreater(), new Truses.TrussConnectionCreater(), new CraneConnectionCreater(), new SpaceTrussConnectionCreater(), new HandRailingAutoConnection(),
             };
             set(elements);
         }

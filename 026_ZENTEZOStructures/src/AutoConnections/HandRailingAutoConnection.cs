@@ -1,8 +1,9 @@
-using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Stairs;
+using ZENTEZO.Structures.Tolerance;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -75,11 +76,11 @@ namespace ZENTEZO.Structures.AutoConnections
         public ConnectionTypeLinker ConnectionInner { get; set; }
         public ConnectionTypeLinker ConnectionTop { get; set; }
         /// <summary>
-        /// Only objects[0] is used and it is cast with "as". Anything that is not a HandRailling
-        /// becomes null, which fails on the first member access.
+        /// The details of each railing among the objects (objects[0] alone where it is one).
         /// </summary>
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
+            if (!(objects.FirstOrDefault() is HandRailling)) return objects.OfType<HandRailling>().SelectMany(createbaseconnections).ToArray();
             HandRailling korkuluk = objects[0] as HandRailling;
                 return createbaseconnections(korkuluk);
         }
@@ -92,7 +93,7 @@ namespace ZENTEZO.Structures.AutoConnections
             // Index 0 and 1 connect the end supports to the landing nodes, and 2 and 3 connect
             // them to the stair channel top nodes. All four become a single detail that uses the
             // base linker.
-            Connection[] Connections = new Connection[4];
+            ElementInfo[] Connections = new ElementInfo[4];
             Connections[0] = korkuluk.startsupfit.bfit.Connectto(korkuluk.startnodetablarling);
             Connections[1] = korkuluk.endsupfit.bfit.Connectto(korkuluk.endnodetablarling);
             Connections[2] = korkuluk.startsupfit.bfit.Connectto(korkuluk.stairstr.topnodeschanels);
@@ -127,11 +128,12 @@ namespace ZENTEZO.Structures.AutoConnections
             List<DetailBase> details = new List<DetailBase>();
             Frame main;
             Frame[] subs;
-            // guruplandır yields null main and subs when a node touches three or more frames.
-            // subs[0] then throws, so such nodes must not reach this loop.
+            // guruplandır yields null main and subs when a node touches three or more frames
+            // (a middle post's top between two rails): its welds come with the post's foot.
             foreach (var item in nodes)
             {
                 guruplandır(korkuluk.children.ToArray(), item, korkuluk, out main, out subs);
+                if (subs == null) continue;
                 DetailBase detailBase = createweldcon(main, subs[0], ConnectionInner);
                 details.Add(detailBase);
                 // An end member has only one neighbour. A middle post gets a second weld to its

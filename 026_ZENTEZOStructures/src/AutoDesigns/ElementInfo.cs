@@ -58,6 +58,24 @@ namespace ZENTEZO.Structures.AutoDesigns
         {
             return new WeldedFit(element, System.Linq.Enumerable.ToArray(others));
         }
+
+        /// <summary>
+        /// The element fitted onto the main one.
+        /// </summary>
+        public static ElementInfo FindFit(this StructureBaseElement element, StructureBaseElement main) => element.GetFit(main);
+
+        /// <summary>
+        /// The element with the other elements at the node welded on it.
+        /// </summary>
+        public static ElementInfo Connectto(this StructureBaseElement element, NodeSt node) => element.Connectto(new[] { node });
+
+        /// <summary>
+        /// The element with the other elements at the nodes welded on it.
+        /// </summary>
+        public static ElementInfo Connectto(this StructureBaseElement element, System.Collections.Generic.IEnumerable<NodeSt> nodes)
+        {
+            return element.GetFit(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Where(System.Linq.Enumerable.SelectMany(nodes, n => n?.StructureElements ?? new StructureElements.StructureElement[0]), e => e != element)));
+        }
     }
 
     /// <summary>
@@ -71,5 +89,29 @@ namespace ZENTEZO.Structures.AutoDesigns
         }
 
         public StructureBaseElement[] Welded { get; }
+    }
+
+    /// <summary>
+    /// A member's results at its joints with the members beside it.
+    /// </summary>
+    public class FrameResult
+    {
+        public FrameResult(StructureElements.Frames.Frame frame)
+        {
+            Frame = frame;
+            Results = new[] { new FrameJointResult { CriticalNodes = new[] { frame.StartNode, frame.EndNode } } };
+        }
+
+        public StructureElements.Frames.Frame Frame { get; }
+
+        public FrameJointResult[] Results { get; }
+    }
+
+    /// <summary>
+    /// The nodes where a member passes its forces on.
+    /// </summary>
+    public class FrameJointResult
+    {
+        public NodeSt[] CriticalNodes { get; set; }
     }
 }

@@ -138,6 +138,9 @@ namespace ZENTEZO.Structures.Connections
         SonoktaBitme = 1,
         Mafsallı = 2,
         Sabit = 4,
+        YanTabla = 8,
+        Yanl = 16,
+        SabitlemeNoktasi = 32,
     }
 
     /// <summary>

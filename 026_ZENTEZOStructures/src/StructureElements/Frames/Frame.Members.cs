@@ -145,6 +145,10 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             var cos = Math.Abs(a.DirectionX.Dot(b.DirectionX));
             return Math.Acos(Math.Min(1, cos));
         }
+
+        public NodeSt startNode => StartNode;
+
+        public NodeSt endNode => EndNode;
     }
 
     /// <summary>

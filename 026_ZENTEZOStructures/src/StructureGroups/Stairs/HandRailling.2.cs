@@ -6,6 +6,9 @@ using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.AutoDesigns;
 
 namespace ZENTEZO.Structures.StructureGroups.Stairs
 {
@@ -249,25 +252,38 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         /// <param name="startframe"></param>
         /// <param name="startframeisstart"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void CreateHandRailling(Frame[] frames, Frame startframe, bool startframeisstart) { }
+        public void CreateHandRailling(Frame[] frames, Frame startframe, bool startframeisstart) { (mainframes, this.startframe, startframefirst) = (frames, startframe, startframeisstart); UpdateStructureGroups(); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void UpdateStructureGroupsInner() { }
+        protected override void UpdateStructureGroupsInner() { base.UpdateStructureGroupsInner(); RebuildRailing(); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RebuildRailing() { }
+        private void RebuildRailing()
+        {
+            // Posts on the frames' joints (and at most MaxDistance apart), the top rail from post
+            // top to post top.
+            if (mainframes == null || mainframes.Length == 0 || startframe == null)
+                return;
+            lastsegments = CreateSegments();
+            CreateVerticals(lastsegments);
+            CreateChords(lastsegments);
+        }
 
         /// <summary>
         /// Declared to return a Frame array, so callers should handle a null result.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Frame[] GetVerticals() { return null; }
+        public Frame[] GetVerticals() { return ElementList?.GetElements<Frame>(keycolumns) ?? new Frame[0]; }
 
         /// <summary>
         /// </summary>
         /// <param name="segs"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void CreateVerticals(RailingSegmentInfo[] segs) { }
+        private void CreateVerticals(RailingSegmentInfo[] segs)
+        {
+            var up = new Vector3d(0, 0, 1);
+            ElementList.AddElements(RailingSegmentInfo.PostPoints(segs, verticalstartofset, verticalendofset, maxdistance).ConvertAll(p => (StructureElements.StructureElement)new animefootballer(p + up * verticalbottomofset, p + up * h, sectionselector?.Section, material)).ToArray(), keycolumns);
+        }
 
         public HandRailingAling Align
         {
@@ -312,7 +328,14 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void CreateChords(RailingSegmentInfo[] segments) { }
+        private void CreateChords(RailingSegmentInfo[] segments)
+        {
+            var posts = GetVerticals();
+            var rails = new StructureElements.StructureElement[Math.Max(0, posts.Length - 1)];
+            for (int i = 0; i < rails.Length; i++)
+                rails[i] = new animefootballer(posts[i].EndPoint, posts[i + 1].EndPoint, sectionselectortopchord?.Section, material);
+            ElementList.AddElements(rails, topbeamskey);
+        }
 
         /// <summary>
         /// Declared to return Curves3dBase, so callers should handle a null result.
@@ -330,10 +353,10 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         /// Its result has the same type as lastsegments.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private RailingSegmentInfo[] CreateSegments() { return null; }
+        private RailingSegmentInfo[] CreateSegments() { return RailingSegmentInfo.Chain(mainframes, startframe, startframefirst); }
 
         [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private Frame FindStartFrame(Frame[] frames, Vector3d startpoint) { return null; }
+        private Frame FindStartFrame(Frame[] frames, Vector3d startpoint) { return RailingSegmentInfo.FindNearest(frames, startpoint); }
 
         [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected internal override void CreateChanges() { }
@@ -379,5 +402,61 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
                 topbeamskey = "topbeams";
             }
         }
+
+        /// <summary>
+        /// The railing's members in order from its start, each post followed by the rail to the
+        /// next post.
+        /// </summary>
+        public List<Frame> children
+        {
+            get
+            {
+                var posts = GetVerticals();
+                var rails = ElementList?.GetElements<Frame>(topbeamskey) ?? new Frame[0];
+                return posts.SelectMany((post, i) => i < rails.Length ? new[] { post, rails[i] } : new[] { post }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The first and last posts, standing on the railing's end landings.
+        /// </summary>
+        public animefootballer startsupfit => GetVerticals().FirstOrDefault() as animefootballer;
+
+        public animefootballer endsupfit => GetVerticals().LastOrDefault() as animefootballer;
+
+        /// <summary>
+        /// The nodes the first and last posts stand on.
+        /// </summary>
+        public NodeSt startnodetablarling => startsupfit?.StartNode;
+
+        public NodeSt endnodetablarling => endsupfit?.StartNode;
+
+        /// <summary>
+        /// The top rail's first end (on the first post) and last end (on the last post).
+        /// </summary>
+        public NodeSt upend => children.ElementAtOrDefault(1)?.StartNode;
+
+        public NodeSt upsupport => children.ElementAtOrDefault(children.Count - 2)?.EndNode;
+
+        /// <summary>
+        /// The stairs of the model whose members the railing starts and ends on.
+        /// </summary>
+        public Stair stairstr => FindStair(lastsegments?.FirstOrDefault()?.Frame);
+
+        public Stair stairend => FindStair(lastsegments?.LastOrDefault()?.Frame);
+
+        Stair FindStair(Frame frame) => Structure?.Groups.OfType<Stair>().FirstOrDefault(s => s.Elements.Contains(frame));
+
+        /// <summary>
+        /// The members' results at their joints: each member's end nodes.
+        /// </summary>
+        public FrameResult[] GetFrameResult(Frame[] frames) => Array.ConvertAll(frames, f => new FrameResult(f));
+
+        /// <summary>
+        /// The member standing on the node (whose start is there).
+        /// </summary>
+        public Frame FindFootforHandRailing(Frame[] frames, NodeSt node) => frames.FirstOrDefault(f => f.StartNode == node);
+
+        public int FindcalculateIndexforfoot(List<Frame> frames, Frame foot) => frames.IndexOf(foot);
     }
 }

@@ -328,24 +328,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 			// after its entry to VerticalEndOfset before its exit, at most MaxDistance apart; a
 			// post on the joint of two segments stands once.
 			var up = new Vector3d(0, 0, 1);
-			var posts = new List<StructureElement>();
-			var points = new List<Vector3d>();
-			foreach (var seg in segs)
-			{
-				var dir = (seg.P2 - seg.P1).Normalize();
-				var a = seg.P1 + dir * verticalstartofset;
-				var b = seg.P2 - dir * verticalendofset;
-				double length = (b - a).Length;
-				int n = maxdistance > 0 ? Math.Max(1, (int)Math.Ceiling(length / maxdistance - 1e-9)) : 1;
-				for (int i = 0; i <= n; i++)
-				{
-					var p = a + (b - a) * ((double)i / n);
-					if (points.Exists(q => (q - p).Length < 1e-6))
-						continue;
-					points.Add(p);
-					posts.Add(new SteelBeam(p + up * verticalbottomofset, p + up * h, sectionselector?.Section, material));
-				}
-			}
+			var posts = RailingSegmentInfo.PostPoints(segs, verticalstartofset, verticalendofset, maxdistance).ConvertAll(p => (StructureElement)new SteelBeam(p + up * verticalbottomofset, p + up * h, sectionselector?.Section, material));
 			ElementList.AddElements(posts.ToArray(), keycolumns);
 		}
 
@@ -489,36 +472,13 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private RailingSegmentInfo[] CreateSegments()
 		{
-			// The main frames in railing order: the start frame entered at its start (or end),
-			// then each next frame the one touching the previous exit, entered there.
-			var rest = new List<Frame>(mainframes);
-			rest.Remove(startframe);
-			var segs = new List<RailingSegmentInfo> { new RailingSegmentInfo(startframe, startframefirst ? startframe.StartPoint : startframe.EndPoint) };
-			while (rest.Count > 0)
-			{
-				var exit = segs[segs.Count - 1].P2;
-				var next = FindStartFrame(rest.ToArray(), exit);
-				rest.Remove(next);
-				segs.Add(new RailingSegmentInfo(next, exit));
-			}
-			return segs.ToArray();
+			return RailingSegmentInfo.Chain(mainframes, startframe, startframefirst);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private Frame FindStartFrame(Frame[] frames, Vector3d startpoint)
 		{
-			Frame found = null;
-			double best = double.MaxValue;
-			foreach (var frame in frames)
-			{
-				double d = Math.Min((frame.StartPoint - startpoint).Length, (frame.EndPoint - startpoint).Length);
-				if (d < best)
-				{
-					best = d;
-					found = frame;
-				}
-			}
-			return found;
+			return RailingSegmentInfo.FindNearest(frames, startpoint);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -319,6 +319,11 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         public List<SteelBeam> Sahanlık2 => ElementList.GetElements<SteelBeam>(sahanlıkend).ToList();
 
+        /// <summary>
+        /// The nodes at the top of the flight's two main profiles.
+        /// </summary>
+        public NodeSt[] topnodeschanels => Beams.Select(b => b.EndNode).Where(n => n != null).ToArray();
+
         public override void CreateFiniteElement()
         {
             BuildFiniteElements();
