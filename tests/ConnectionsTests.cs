@@ -1054,6 +1054,25 @@ namespace Tests
             Assert.Equal(new[] { (-2.4, 2.4, -100d, -3.25, 0d, 120d), (-2.4, 2.4, 3.25, 100d, 0d, 120d) }, joint.SidePlates.Select(Box).OrderBy(b => b.Item3));
         }
 
+        // The second box base (ConnectionCFBox) on an SHS 200x10 column, given its shear frame
+        // (in mm; the base's X axis is global x, its Y the section's width axis, global -y): four
+        // gussets on the plate's top (z 0 to 10 + 6 = 16), the first two 0.8 x 12 = 9.6 square,
+        // centred 20 + 6 / sqrt 2 = 24.243 along X and 40 + 200 / 2 + 4.243 = 144.243 off the
+        // axis along Y, one each way; the other two 40 square, 20 + 40 = 60 off along X, one each
+        // way, and 40 along -Y.
+        [Fact]
+        public void SecondBoxBaseLaysItsFourGussetsOnThePlate()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFBox { Structure = structure, ShearFrame = new ZENTEZO.Structures.Connections.ConnectionParts.Others.FoundationShearFrame(null) };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
+            Assert.Equal(new[] { (19.443, 29.043, -149.043, -139.443, 0d, 16d), (19.443, 29.043, 139.443, 149.043, 0d, 16d), (40d, 80d, 20d, 60d, 0d, 16d), (-80d, -40d, 20d, 60d, 0d, 16d) }, joint.GussetPlates.Select(Box));
+        }
+
         // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
         // four anchors 100 x cos 45° = 70.711 off the axis both ways, in the 20 thick plate's mid
         // plane (z = -10); they keep their settings when the base is built again.

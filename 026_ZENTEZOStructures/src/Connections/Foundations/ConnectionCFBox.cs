@@ -5,6 +5,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.FemModels;
 using System;
+using FrameElementLinePlane = ZENTEZO.Structures.Connections.ConnectionCuts.ColumnCutPlane;
 
 namespace ZENTEZO.Structures.Connections.Foundations
 {
@@ -12,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
     /// Box column base with base plate, anchor, concrete hole, welds, shear frame and four gusset
     /// plates.
     /// </summary>
-    public class ConnectionCFBox : ConnectionCFBase
+    public partial class ConnectionCFBox : ConnectionCFBase
     {
         public FoundationShearFrame ShearFrame
         {
@@ -90,15 +91,15 @@ namespace ZENTEZO.Structures.Connections.Foundations
                 // EndNode must be a RelaNode, or colend is null and this throws. The column end
                 // flip picks the anchor position: xflip gives Location3, yflip Location2, xyflip
                 // Location4, and anything else Location1.
-                if (colend.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xflip)
+                if (colend?.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xflip)
                 {
                     ((AnchorFoundBasePlateBox)Anchor).AnchorPosition = AnchorFoundBasePlateBox.TypeAnchorPosition.Location3;
                 }
-                else if (colend.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.yflip)
+                else if (colend?.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.yflip)
                 {
                     ((AnchorFoundBasePlateBox)Anchor).AnchorPosition = AnchorFoundBasePlateBox.TypeAnchorPosition.Location2;
                 }
-                else if (colend.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xyflip)
+                else if (colend?.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xyflip)
                 {
                     ((AnchorFoundBasePlateBox)Anchor).AnchorPosition = AnchorFoundBasePlateBox.TypeAnchorPosition.Location4;
                 }

@@ -43,6 +43,15 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         /// <summary>
+        /// The point moved by dx, and by dy the other way when negativey (to the side of the X
+        /// axis below it).
+        /// </summary>
+        public Point GetTranslatedPoint(double dx, double dy, bool negativey)
+        {
+            return new Point(X + dx, Y + (negativey ? -dy : dy), Z);
+        }
+
+        /// <summary>
         /// The point moved by the step given as a point (none: no point).
         /// </summary>
         public Point GetTranslatedPoint(Point step)
@@ -107,6 +116,16 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public static Point operator *(Point a, double f) => new Point(a.X * f, a.Y * f, a.Z * f);
 
         public static Point operator *(double f, Point a) => a * f;
+    }
+
+    /// <summary>
+    /// The node a column base part is laid from, in the axes of the base.
+    /// </summary>
+    public class Node : Point
+    {
+        public Node(double x, double y, double z) : base(x, y, z)
+        {
+        }
     }
 
     /// <summary>
@@ -449,8 +468,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             if (column == null)
                 return;
             var e = (connection.Anchor as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
-            Height = (float)column.Height + 4 * e;
-            Width = (float)column.Width + 4 * e;
+            Height = (float)column.Height + 4 * e + 2 * Margin;
+            Width = (float)column.Width + 4 * e + 2 * Margin;
             Foundations.ColumnFoot.Place(this, column, CordinatesWRTColumn, Height, Width, 0);
         }
 
@@ -463,6 +482,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// The plate of the part, as its finite-element model takes it.
         /// </summary>
         public PartPlate Plate => this;
+
+        /// <summary>
+        /// How far the plate reaches beyond its anchors' edge distance on each side (0 unless
+        /// set).
+        /// </summary>
+        public float Margin { get; set; }
 
         /// <summary>
         /// The holes of the plate, as its finite-element model takes them (one a bolt of its

@@ -28,6 +28,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public float LocalCutAngle { get; set; }
 
         /// <summary>
+        /// The section's turn (degrees) about the member's axis.
+        /// </summary>
+        public float LocalZRotation => Frame?.RotationAngle ?? 0;
+
+        /// <summary>
         /// The section's points in the axes of the column base.
         /// </summary>
         public EndSectionPoints GetInfo()

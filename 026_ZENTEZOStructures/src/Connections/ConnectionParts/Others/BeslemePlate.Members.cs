@@ -94,5 +94,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// The base plate the shear frame hangs under.
         /// </summary>
         public PartPlate ParentPlate { get; set; }
+
+        /// <summary>
+        /// The frame's offsets off the column axis, as a step in the base's axes (Y the offset
+        /// along X, Z the one along Y).
+        /// </summary>
+        public Foundations.Point OfsetPosition
+        {
+            get => new Foundations.Point(0, OfsetX, OfsetY);
+            set => (OfsetX, OfsetY) = ((float)value.Y, (float)value.Z);
+        }
     }
 }
