@@ -115,18 +115,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteConnectionCfBox(ConnectionCFBox[] connections)
-        {
-         
-        }        
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionCFBox[] ReadConnectionCfBox(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTrusColumnRectangleTwoTopConnection(TrussColumnTwoRectangleTopConnection[] cons)
         {
         }

@@ -1164,6 +1164,16 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteConnectionCfBox(ConnectionCFBox[] connections)
+        {
+         
+        }        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionCFBox[] ReadConnectionCfBox(string[] datas)
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteConnectionCfCircle(ConnectionCFCircle[] connections)
         {
          

@@ -18,11 +18,6 @@ namespace ZENTEZO.Structures.Saving.Dets
     public partial class DetailSettingSavercs
     {
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteConnectionCfbox(ConnectionCFBox[] connections)
-        {
-        }
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
 		{
 		}

@@ -107,6 +107,11 @@ namespace ZENTEZO.Structures.Saving.Dets
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteConnectionCfbox(ConnectionCFBox[] connections)
+        {
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadConnectionCfbox(string[] datas)
 		{
 		}
