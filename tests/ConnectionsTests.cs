@@ -1562,6 +1562,25 @@ namespace Tests
             Assert.Equal((3000d, 50d, 3120d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
+        // An IPE120 purlin ending on an IPE240 rafter at (3000, 0, 3120): the plate joint stands
+        // its shear plate at the purlin's foot on the rafter's axis (3000, 0, 3000), its bolt group
+        // there; the plate's body is its own, so the purlin keeps its 120 depth.
+        [Fact]
+        public void PurlinPlateJointStandsItsPlateAtThePurlinsFoot()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionPlate { Structure = structure };
+            joint.CreateConnection(rafter, purlin);
+            Assert.Same(joint.ShearPlate, Assert.Single(joint.Parts));
+            Assert.Equal(new Vector3d(3000, 0, 3000), joint.ShearPlate.Position);
+            Assert.Equal(new Vector3d(3000, 0, 3000), joint.Bolt.Point);
+            Assert.Equal(120, purlin.Section.Dimensions.H);
+        }
+
         // The bolted angle joint of a 200 wide purlin (HEA200, 190 deep, web 6.5) on an IPE240
         // rafter, its end at (3000, 0, 3120): its two angles (L150x100x15) and their bolt group
         // through the purlin, two rows 20 under its top (3120 + 95 - 20 = 3195) and 200 / 2 - 20 -

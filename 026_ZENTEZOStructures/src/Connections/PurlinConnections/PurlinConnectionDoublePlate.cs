@@ -36,6 +36,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             ShearPlate.SetPart();
             BoltSub1 = new BoltFramePlate(this, ShearPlate) { BaseOnSetPoint = true, BoltLengthDecreaseValue = 1.5d };
             BoltSub2 = new BoltFramePlate(this, ShearPlate) { BaseOnSetPoint = true, BoltLengthDecreaseValue = 1.5d };
+            Parts.Add(BoltSub1);
+            Parts.Add(BoltSub2);
             EndCut = new CutFrameFrameEnd(this, null, Point3d.O, System.Math.PI / 2 - purlinAngle, FrameEnds.End);
         }
 

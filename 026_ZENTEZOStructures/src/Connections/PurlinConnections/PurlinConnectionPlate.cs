@@ -53,6 +53,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             Bolt = new BoltFramePlate(this, ShearPlate);
             Bolt.BaseOnSetPoint = true;
             Bolt.BoltLengthDecreaseValue = 1.5d;
+            Parts.Add(Bolt);
             //Kesici tip ve yeri
             Point3d x = this.SubFrame.sectionProperties.YMaxPnt;
 

@@ -105,7 +105,12 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public float[] PolybBeamRadius { get; set; }
 
-        public Vector3d Position { get; set; }
+        private Vector3d? position;
+
+        /// <summary>
+        /// Where the member stands: its start point, unless a part placed it elsewhere.
+        /// </summary>
+        public Vector3d Position { get => position ?? StartPoint; set => position = value; }
 
         public double ProfilYuksekligi { get; set; }
 
