@@ -1730,5 +1730,26 @@ namespace Tests
             Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
+        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2):
+        // it runs along the main section's width axis, y = z x x, so it joins the web; the
+        // joint's stiffener is the one its memory keeps under "Web", welded to the main beam and
+        // to the welded one's start, and a rebuild takes that same plate again.
+        [Fact]
+        public void CutWeldJointKeepsItsWebStiffenerByJoinName()
+        {
+            var structure = new Structure(false, true);
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, new FrameSteelMaterial("S235"));
+            var welded = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), ipe240, new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { main, welded });
+            var joint = new ZENTEZO.Structures.Connections.GeneralConnection.CutWeldConnection2 { Structure = structure };
+            joint.CreateConnection(main, welded);
+            var stiffener = (ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.StiffenerPlate)joint.Memory["Web"];
+            joint.SetParts();
+
+            Assert.Equal(ZENTEZO.Structures.Connections.GeneralConnection.FrameJoinType.Web, joint.Join.JoinType);
+            Assert.Equal(new (Frame, bool)[] { (main, false), (welded, true) }, stiffener.Attachments.Select(a => (a.Frame, a.Start)));
+            Assert.Same(stiffener, joint.Parts.Single());
+        }
     }
 }

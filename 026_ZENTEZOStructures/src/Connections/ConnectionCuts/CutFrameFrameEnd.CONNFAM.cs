@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             CutAngle = angle;
             CutEnd = end;
             Frame1 = frame ?? (connection as PurlinConnectionBase)?.SubFrame ?? (connection as PurlinDoubleConnectionBase)?.SubFrame1;
-            Frame2 = (connection as PurlinConnectionBase)?.MainFrame ?? (connection as PurlinDoubleConnectionBase)?.MainFrame;
+            Frame2 = (connection as PurlinConnectionBase)?.MainFrame ?? (connection as PurlinDoubleConnectionBase)?.MainFrame ?? (connection as GeneralConnection.CutWeldConnection2)?.Main;
             connection?.AddConnectionElements(this);
         }
 

@@ -5,13 +5,15 @@ using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Linq;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Connections.PurlinConnections;
 
 namespace ZENTEZO.Structures.Connections.GeneralConnection
 {
     /// <summary>
     /// Birleşim to web of main element with weld from the sub.
     /// </summary>
-    public class CutWeldConnection2 : Connection
+    public partial class CutWeldConnection2 : Connection
     {
         //Constructor
         public CutWeldConnection2() { }

@@ -29,8 +29,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         /// </summary>
         public List<(Frame Frame, int? Index, bool Start)> Attachments { get; } = new List<(Frame, int?, bool)>();
 
+        /// <summary>
+        /// Welds the plate to the member (again: its place and end given anew).
+        /// </summary>
         public void Attach(Frame frame, int? index, bool start)
         {
+            Attachments.RemoveAll(a => a.Frame == frame);
             Attachments.Add((frame, index, start));
         }
 
