@@ -789,6 +789,32 @@ namespace Tests
         }
     }
 
+    public class HandRailingAutoConnectionTests
+    {
+        // A railing along one side of a stair from (0,0,0) to (4,0,0) climbing 3 (landings 3 m
+        // before, 4 m after): posts on the 4 frame ends, 3 rails between their tops. Details: the
+        // 4 fixed ones (supports, the two stair ends, the members) and one weld per rail end on a
+        // post: the end posts' feet and tops 1 + 1 each, the 2 middle posts' feet 2 each (their
+        // tops meet 3 members) = 4 + 2·2 + 2·2 = 12.
+        [Fact]
+        public void RailingOnStairGetsItsPostsWelded()
+        {
+            var structure = new Structure(false, true);
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3);
+            structure.AddElements(stair);
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { H = 1 };
+            railing.CreateHandRailling(new Frame[] { stair.Sahanlık1[0], stair.Beams[0], stair.Sahanlık2[0] }, stair.Sahanlık1[0], true);
+            structure.AddElements(railing);
+
+            var manager = new ZENTEZO.Structures.AutoConnections.AutoConnectionManager(structure);
+            manager.CreateAutoConnections(structure, false);
+
+            var details = manager.creaters.OfType<ZENTEZO.Structures.AutoConnections.HandRailingAutoConnection>().Single().Details;
+            Assert.Equal(12, details.Length);
+            Assert.Equal(8, details.Count(d => d.ElementInfos.Length == 1));
+        }
+    }
+
     public class FrameArrayJobTests
     {
         // Members laid along a chord from (0,0,0) to (9000,0,0) split in 3: 9000 / 3 = 3000 a
@@ -857,6 +883,30 @@ namespace Tests
             var group = new ZENTEZO.Structures.StructureGroups.BeamGroup.BeamGroup { MainFrames = new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), null, null) } };
             group.SetExtendAuto(new PlaneD(new Vector3d(0, 0, 0), new Vector3d(0, 0, 1)));
             Assert.Equal((3000f, 3000f), (group.StartExtend, group.EndExtend));
+        }
+
+        // The start grip of a purlin group on two 10 m rafters 6 m apart (5 panels) dragged 0.5 m
+        // back along the purlins: all six purlins start at y = -0.5 and are 6 + 0.5 = 6.5 m long.
+        [Fact]
+        public void DraggedStartGripLengthensThePurlins()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+            new FrameGroupExtendManipulation(purlin, true).Move(new ZENTEZO.Structures.CopyOperations.CopyData(0, -0.5, 0));
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-0.5, 6.5), (f.Start.y, System.Math.Round(f.Length, 6))));
+        }
+
+        // A purlin's grip on that group dragged 1 m along X moves the group: purlins at
+        // x = 0 + 1, 2 + 1, ..., 10 + 1.
+        [Fact]
+        public void DraggedPurlinGripMovesTheGroup()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+            new FrameGroupPointManipulation(purlin, new Vector3d(0, 0, 3), 0).Move(new ZENTEZO.Structures.CopyOperations.CopyData(1, 0, 0));
+            Assert.Equal(new[] { 1.0, 3, 5, 7, 9, 11 }, purlin.GetGroupFrames().Select(f => System.Math.Round(f.Start.x, 6)));
         }
     }
 
@@ -1153,6 +1203,24 @@ namespace Tests
             new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral(beam, new PlaneD(new Vector3d(5700, 0, 3000), new Vector3d(1, 0, 1)), false).Create();
 
             Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
+        }
+
+        // A member's model rays: from its start node along it, or from its end node back, for its
+        // length plus the extension. A column from (1000, 0, 0) to (1000, 0, 3000) with 200 mm more:
+        // 3000 + 200 = 3200 mm, up +Z from (1000, 0, 0), down -Z from (1000, 0, 3000).
+        [Fact]
+        public void ModelRaysRunAlongTheMemberForItsLengthAndExtension()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(1000, 0, 0), new Vector3d(1000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column });
+            var model = column.GetModel(0);
+
+            var up = model.GetModelRays(true, 200).Single();
+            var down = model.GetModelRays(column.EndNode, false, 200).Single();
+
+            Assert.Equal((1000d, 0d, 0d, 0d, 0d, 1d, 3200d), (up.Origin.X, up.Origin.Y, up.Origin.Z, up.Direction.X, up.Direction.Y, up.Direction.Z, up.mLength));
+            Assert.Equal((1000d, 0d, 3000d, 0d, 0d, -1d, 3200d), (down.Origin.X, down.Origin.Y, down.Origin.Z, down.Direction.X, down.Direction.Y, down.Direction.Z, down.mLength));
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
