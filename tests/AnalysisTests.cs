@@ -68,6 +68,37 @@ namespace Tests
             Assert.Equal(-5 * 10000 * Math.Pow(6, 4) / (384 * E * Iy), result.CalculteDisplacementAtRelativeDistance(0.5, DisplacementType.Absolute)[2], 7);
         }
 
+        // The 6 m simply supported beam under G = 10 kN/m and Q = 5 kN/m, combined 1.4 G + 1.6 Q =
+        // 22 kN/m: at midspan 22000 · 6² / 8 = 99000 N·m, at the ends none.
+        [Fact]
+        public void SimplySupportedBeamDesignCombinationForces()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel())
+            {
+                Start_Restrain = Held(true, true, true, true, false, false),
+                End_Restrain = Held(false, true, true, false, false, false),
+            };
+            structure.AddElements(new StructureBaseElement[] { beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            structure.LoadManager.Add(live);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(live, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 5000, LoadValue2 = 5000, LoadDistance2 = 1 });
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            var combination = new LoadCombination("1.4G+1.6Q");
+            combination.AddLoadCases(dead, 1.4f);
+            combination.AddLoadCases(live, 1.6f);
+
+            var forces = new ZENTEZO.Numerics.LinearAlgebra.Vector[3];
+            new DesignCombinationMultiResult3(fe.grouplist.OfType<ZENTEZO.FiniteElements.Groups.FrameGroup>().Single(), new[] { 0f, 0.5f, 1f }).CalculateForceAtRelativeDistance(combination, forces);
+
+            Assert.Equal(99000, forces[1][4], 1);
+            Assert.Equal(0, forces[0][4], 1);
+        }
+
         // The same beam under its own weight: w = 77000 N/m³ x 0.00285 m² = 219.45 N/m, each
         // support carries wL/2 = 658.35 N.
         [Fact]

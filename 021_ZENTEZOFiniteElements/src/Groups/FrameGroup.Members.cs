@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using ZENTEZO.Graphics;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 
 namespace ZENTEZO.FiniteElements.Groups
 {
@@ -98,5 +100,35 @@ namespace ZENTEZO.FiniteElements.Groups
     public enum AnalyzeSteps
     {
         Meshing
+    }
+
+    public partial class FrameGroup
+    {
+        /// <summary>
+        /// The cases the group's results are read under.
+        /// </summary>
+        public FrameGroupResults Results => new FrameGroupResults(Frames[0].Parent);
+
+        /// <summary>
+        /// The group's forces (local axes: Fx, Fy, Fz, Mx, My, Mz) under the case at the relative
+        /// distances along it.
+        /// </summary>
+        public void GetLocalForceVector(LoadCase loadcase, float[] relativedistances, out ZENTEZO.Numerics.LinearAlgebra.Vector[] forces, bool calculateforces)
+        {
+            forces = new Results.FrameResultGroup(this, loadcase, calculateforces).CalculateForcesMultiPoint(relativedistances.Select(d => (double)d).ToArray());
+        }
+    }
+
+    public class FrameGroupResults
+    {
+        public FrameGroupResults(FeStructure structure)
+        {
+            LoadCasesCollection = structure.LoadCases.OfType<LoadCase>().Select(c => (object)new LoadCombo(c)).Concat(structure.LoadManager.LoadCombinations).ToList();
+        }
+
+        /// <summary>
+        /// The structure's cases, as the combinations take them (LoadCombo), and its combinations.
+        /// </summary>
+        public System.Collections.Generic.List<object> LoadCasesCollection { get; }
     }
 }

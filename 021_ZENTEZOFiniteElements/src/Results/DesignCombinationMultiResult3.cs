@@ -35,7 +35,7 @@ namespace ZENTEZO.FiniteElements.Results
                 {
                     var lw = (LoadCombo)item;
 
-                    resultsdict.Add(lw, new FrameResult(resultlocation.Length));
+                    resultsdict.Add(lw, new FrameResultGroup(frgroup, lw));
 
                 }
             }

@@ -1,4 +1,6 @@
+using System.Linq;
 using ZENTEZO.FiniteElements.Groups;
+using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Results
 {
@@ -64,6 +66,26 @@ namespace ZENTEZO.FiniteElements.Results
 				return Values[i];
 			double t = (relativedistance - RelativeDistances[i - 1]) / span;
 			return Values[i - 1] + (Values[i] - Values[i - 1]) * t;
+		}
+	}
+
+	public abstract partial class FrameResult
+	{
+		/// <summary>
+		/// The smallest and largest forces (Fx .. Mz) given to SetMinAndMax at each place.
+		/// </summary>
+		public Vector[] MinForces, MaxForces;
+
+		public void SetMinAndMax(Vector[] forces)
+		{
+			if (MinForces == null) MinForces = forces.Select(f => new Vector(f.Data.ToArray())).ToArray();
+			if (MaxForces == null) MaxForces = forces.Select(f => new Vector(f.Data.ToArray())).ToArray();
+			for (int i = 0; i < forces.Length; i++)
+				for (int c = 0; c < forces[i].Length; c++)
+				{
+					MinForces[i][c] = System.Math.Min(MinForces[i][c], forces[i][c]);
+					MaxForces[i][c] = System.Math.Max(MaxForces[i][c], forces[i][c]);
+				}
 		}
 	}
 }

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
@@ -78,5 +81,64 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
     {
         Addative,
         Moveable,
+    }
+
+    public partial class LoadCombination
+    {
+        /// <summary>
+        /// The combination's cases by their place in it.
+        /// </summary>
+        public Dictionary<int, LoadCase> UsedLoadCasesToDic => LoadCases.Select((c, i) => new { c, i }).ToDictionary(x => x.i, x => x.c);
+
+        /// <summary>
+        /// The combination's forces at each place CalculateResult was given.
+        /// </summary>
+        public CombinationResult[] Results { get; private set; }
+
+        /// <summary>
+        /// The forces (Fx .. Mz) of the cases' results at the relative distances, combined by the
+        /// combination's rule: scaled and added, added as sizes, or the root of the sum of squares.
+        /// </summary>
+        public void CalculateResult(float[] relativedistances, Dictionary<LoadCase, Results.FrameResult> results)
+        {
+            var cases = LoadCases;
+            var scales = LoadCasesScales;
+            Results = relativedistances.Select(d =>
+            {
+                var sum = new Vector(6);
+                for (int i = 0; i < cases.Length; i++)
+                {
+                    var force = results[cases[i]].CalculateForceAtRelativeDistance(d);
+                    for (int c = 0; c < 6; c++)
+                    {
+                        var v = scales[i] * force[c];
+                        sum[c] += Code == CombinationCodes.LinearAdd ? v : Code == CombinationCodes.AbsoluteValueAdd ? Math.Abs(v) : v * v;
+                    }
+                }
+                if (Code == CombinationCodes.SquareRootOfSumOfSquares)
+                    for (int c = 0; c < 6; c++) sum[c] = Math.Sqrt(sum[c]);
+                return new CombinationResult { results = sum };
+            }).ToArray();
+        }
+    }
+
+    public class CombinationResult
+    {
+        public Vector results;
+    }
+
+    /// <summary>
+    /// A case as the combinations take it.
+    /// </summary>
+    public class LoadCombo
+    {
+        public LoadCombo(LoadCase loadcase)
+        {
+            LoadCase = loadcase;
+        }
+
+        public LoadCase LoadCase { get; }
+
+        public static implicit operator LoadCase(LoadCombo combo) => combo.LoadCase;
     }
 }
