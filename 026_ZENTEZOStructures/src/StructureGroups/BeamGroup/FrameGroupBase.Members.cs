@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.CopyOperations;
@@ -35,6 +36,71 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// The group's elements.
         /// </summary>
         public StructureElements.StructureElement[] Frames => ElementList?.GetAll() ?? new StructureElements.StructureElement[0];
+
+        /// <summary>
+        /// The group's grip points: the ends of its main frames.
+        /// </summary>
+        /// <summary>
+        /// The group's members as an array (none while it has no members).
+        /// </summary>
+        public FrameArrayGroup ArrayGroup => GetGroupFrames() is { Length: > 0 } members ? new FrameArrayGroup(new ArrayLine(members)) : null;
+
+        public FrameGroupData FrameGroupData => new FrameGroupData(this);
+
+        /// <summary>
+        /// Lengthens (or shortens) the members at their start or end by the move's part along
+        /// them; the group's StartExtend/EndExtend keep the total.
+        /// </summary>
+        public void Extend(Graphics.Vector3d mind, bool start)
+        {
+            var members = GetGroupFrames();
+            foreach (var member in members)
+            {
+                var dir = member.Direction.Normalized;
+                if (start)
+                    member.Start += dir * mind.Dot(dir);
+                else
+                    member.End += dir * mind.Dot(dir);
+            }
+            if (members.Length == 0)
+                return;
+            var along = (float)mind.Dot(members[0].Direction.Normalized);
+            if (start)
+                StartExtend -= along;
+            else
+                EndExtend += along;
+        }
+
+        /// <summary>
+        /// Moves the group (its main frames and members) by the vector.
+        /// </summary>
+        public void Move(Graphics.Vector3d mind)
+        {
+            foreach (var frame in (MainFrames ?? new Frame[0]).Concat(GetGroupFrames()).Distinct())
+            {
+                frame.Start += mind;
+                frame.End += mind;
+            }
+        }
+
+        public Graphics.Vector3d[] Points => MainFrames?.SelectMany(f => f.Points).ToArray() ?? new Graphics.Vector3d[0];
+
+        /// <summary>
+        /// The side each part of the main frames faces (the local Z axis of the part's first
+        /// frame).
+        /// </summary>
+        Graphics.Vector3d[] CreateMeshFramesNormal()
+        {
+            return GetFramesParted(MainFrames).Select(part => part[0].LocalCoordinateSystem.ZAxis).ToArray();
+        }
+
+        /// <summary>
+        /// The member between two points: a steel beam of the group's section and material.
+        /// </summary>
+        StructureElements.StructureElement[] GetMeshElements(Graphics.Vector3d a, Graphics.Vector3d b, int index, int count, Graphics.Vector3d dir1, Graphics.Vector3d dir2)
+        {
+            return new StructureElements.StructureElement[] { new SteelBeam(a, b, SectionSelector?.Section, Material) };
+        }
     }
 
     /// <summary>
@@ -57,6 +123,19 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public static bool IsExcistOtherThan(this Graphics.Vector3d point, Graphics.Vector3d[] points)
         {
             return points.All(p => p.DistanceTo(point) > 1e-6);
+        }
+
+        /// <summary>
+        /// Whether the vector is the zero vector (within a millionth).
+        /// </summary>
+        public static bool IsZero(this Graphics.Vector3d vector) => vector.Length < 1e-6;
+
+        /// <summary>
+        /// Whether the point lies on the frame (between its ends).
+        /// </summary>
+        public static bool IsExcistIn(this Graphics.Vector3d point, Frame frame)
+        {
+            return Math.Abs(point.DistanceTo(frame.Start) + point.DistanceTo(frame.End) - frame.Length) < 0.01;
         }
     }
 }
