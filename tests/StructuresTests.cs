@@ -685,6 +685,19 @@ namespace Tests
             Assert.Equal(148881408, girt.MomentOfInertiaY, 5.0);
         }
 
+        // The top batten of a built-up column: one beam from the top of the first column part
+        // to the top of the second, both 3000 high and set 1500 apart along x, so it runs
+        // (1500, 0, 0) at the columns' top level.
+        [Fact]
+        public void TopBattenJoinsTheTopsOfTheTwoColumnParts()
+        {
+            var section = new ChannelSection(200, 6, 8, 75);
+            var column1 = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart.PartColumnDüz(0, 3000, new Vector2f(0, 0), section);
+            var column2 = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart.PartColumnDüz(0, 3000, new Vector2f(1500, 0), section);
+            var beam = Assert.Single(new ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart.ÜstDikmeBeam(column1, column2, section).CreateBeams());
+            Assert.Equal((column1.CreateColumns()[0].EndPoint, new Vector3d(1500, 0, 0)), (beam.StartPoint, beam.EndPoint - beam.StartPoint));
+        }
+
         [Fact]
         public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
         {

@@ -24,6 +24,12 @@ namespace SectionDesigner
         /// </summary>
         public Section SectionDesign => new Section(this);
 
+        /// <summary>
+        /// How finely the section's curved edges are drawn when swept into a solid (segments per
+        /// quarter turn).
+        /// </summary>
+        public int Quality { get; set; }
+
         public bool TryGetShape(out GeometricSectionShape shape)
         {
             shape = new GeometricSectionShape(this);
