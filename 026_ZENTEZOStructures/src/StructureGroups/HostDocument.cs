@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Drawing.Entities;
 using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Document
 {
@@ -201,6 +203,37 @@ namespace ZENTEZO.Structures.StructureGroups
         public static Document.GroupContainer GetCurrentProjectContainer()
         {
             return Global.DegiskenlikMerkezi.CurrentContainer;
+        }
+
+        /// <summary>
+        /// The analysis member from the first frame's start to the second's.
+        /// </summary>
+        public static Frame CreateFrameForAnalyze(CopyOperations.IMoveObject layer, Frame first, Frame second) => Frame.CreateRod(first.DrawStart, second.DrawStart);
+
+        /// <summary>
+        /// The frame carried back at its start to the ray's origin.
+        /// </summary>
+        public static Frame CreateFrameForAnalyze(CopyOperations.IMoveObject layer, Frame frame, RayD start) => Frame.CreateRod(start.Origin, frame.DrawEnd);
+
+        /// <summary>
+        /// The frame carried on at its end to the ray's origin.
+        /// </summary>
+        public static Frame CreateFrameForAnalyze(CopyOperations.IMoveObject layer, RayD end, Frame frame) => Frame.CreateRod(frame.DrawStart, end.Origin);
+
+        /// <summary>
+        /// The analysis member from the first frame's end (or the end of bfrom when given) to the
+        /// second's.
+        /// </summary>
+        public static Frame CreateFrameForAnalyze2(CopyOperations.IMoveObject layer, Frame first, Frame second, Frame bfrom = null) => Frame.CreateRod((bfrom ?? first).DrawEnd, second.DrawEnd);
+
+        /// <summary>
+        /// The analysis member along the piece, its local X the one given.
+        /// </summary>
+        public static Frame CreateFrameForAnalyzeFromLocalargsx(CopyOperations.IMoveObject layer, BeamGroup.Interval3d interval, Vector3d localx)
+        {
+            var frame = Frame.CreateRod(interval.PointA, interval.PointB);
+            frame.LocalCoordinateSystem = new FrameLocalAxes(localx, frame.DirectionY, frame.DirectionZ);
+            return frame;
         }
     }
 }

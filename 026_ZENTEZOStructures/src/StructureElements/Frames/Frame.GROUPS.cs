@@ -15,7 +15,13 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// <summary>
         /// The member's local axes (X along the member, Z the section's depth direction).
         /// </summary>
-        public FrameLocalAxes LocalCoordinateSystem => new FrameLocalAxes(DirectionX, DirectionY, DirectionZ);
+        public FrameLocalAxes LocalCoordinateSystem
+        {
+            get => localcoordinatesystem ?? new FrameLocalAxes(DirectionX, DirectionY, DirectionZ);
+            set => localcoordinatesystem = value;
+        }
+
+        FrameLocalAxes localcoordinatesystem;
 
         /// <summary>
         /// The pieces of the member (the member itself while it is not split).
@@ -220,7 +226,22 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// <summary>
         /// The member's line from its start (PointA) to its end (PointB), with its axes.
         /// </summary>
-        public StructureGroups.BeamGroup.FrameInterval Interval => new StructureGroups.BeamGroup.FrameInterval(this);
+        public StructureGroups.BeamGroup.Interval3d Interval => new StructureGroups.BeamGroup.Interval3d(this);
+
+        /// <summary>
+        /// The work (job) the member was made in.
+        /// </summary>
+        public int WorkId { get; set; }
+
+        /// <summary>
+        /// How each part of the member is held to it (none: free).
+        /// </summary>
+        public System.Func<int, StructureGroups.BeamGroup.Constraint6p?> ConstraintForParentFrame { get; set; }
+
+        /// <summary>
+        /// The container whose default property values the member takes.
+        /// </summary>
+        public Document.GroupContainer PropertyValuesContainer { get; set; }
     }
 
     /// <summary>
@@ -292,5 +313,10 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public ZENTEZO.Graphics.Vector3d YAxis { get; }
 
         public ZENTEZO.Graphics.Vector3d ZAxis { get; }
+
+        /// <summary>
+        /// The axes by number: 0 X, 1 Y, 2 Z.
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3d this[int index] => index == 0 ? XAxis : index == 1 ? YAxis : ZAxis;
     }
 }

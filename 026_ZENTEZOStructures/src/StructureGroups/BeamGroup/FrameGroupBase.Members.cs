@@ -35,7 +35,29 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// <summary>
         /// The group's elements.
         /// </summary>
-        public StructureElements.StructureElement[] Frames => ElementList?.GetAll() ?? new StructureElements.StructureElement[0];
+        public GroupFrameList Frames => new GroupFrameList(this);
+
+        /// <summary>
+        /// The side the group's members face (the first main frame's -Z, set as the members are
+        /// laid).
+        /// </summary>
+        public Graphics.Vector3d NormalVector { get; set; }
+
+        /// <summary>
+        /// What holds the group (a container or another group); none at the top.
+        /// </summary>
+        public object Parent { get; set; }
+
+        /// <summary>
+        /// The outermost holder up the Parent chain (the group itself when nothing holds it).
+        /// </summary>
+        public object GetTopmostParent()
+        {
+            object top = this;
+            while (top is FrameGroupBase group && group.Parent != null)
+                top = group.Parent;
+            return top;
+        }
 
         /// <summary>
         /// The group's grip points: the ends of its main frames.
