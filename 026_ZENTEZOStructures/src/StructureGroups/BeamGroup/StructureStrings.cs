@@ -1,7 +1,7 @@
 namespace ZENTEZO.Structures.Strings
 {
     /// <summary>
-    /// Messages and names the structure groups show.
+    /// Messages the structure groups show.
     /// </summary>
     public static class StructureStrings
     {
@@ -9,7 +9,5 @@ namespace ZENTEZO.Structures.Strings
         public const string ShouldHaveIntersection = "The lines should intersect.";
         public const string StartExtendOptionsCannotBeNull = "The start extend option cannot be empty.";
         public const string EndExtendOptionsCannotBeNull = "The end extend option cannot be empty.";
-        public const string ClumbingRoofTray = "Roof tray";
-        public const string ClumbingWallTray = "Wall tray";
     }
 }
