@@ -1037,6 +1037,23 @@ namespace Tests
             Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
         }
 
+        // The cross base (ConnectionCFHac) on an HEA200 column (web 6.5, 200 wide, in mm), its
+        // side plates made 120 high: 0.8 x 6 (weld leg) = 4.8 thick, square to the web through the
+        // axis (x from -2.4 to 2.4), from the web's faces (6.5 / 2 = 3.25 off the axis) out to the
+        // flange tips (200 / 2 = 100), on the base plate's top (z from 0 to 120).
+        [Fact]
+        public void CrossBaseSidePlatesStandOnBothFacesOfTheWeb()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFHac { Structure = structure, HSidePlate = 120 };
+            joint.SetDefaults();
+            joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
+            Assert.All(joint.SidePlates, s => Assert.Contains(s, joint.Parts));
+            Assert.Equal(new[] { (-2.4, 2.4, -100d, -3.25, 0d, 120d), (-2.4, 2.4, 3.25, 100d, 0d, 120d) }, joint.SidePlates.Select(Box).OrderBy(b => b.Item3));
+        }
+
         // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
         // four anchors 100 x cos 45° = 70.711 off the axis both ways, in the 20 thick plate's mid
         // plane (z = -10); they keep their settings when the base is built again.
@@ -1708,6 +1725,27 @@ namespace Tests
             var corners = joint.angel1left.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal(new[] { (-195d, -95d), (3.1, 103.1), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal((50f, 45f), (joint.bolt_gövde1.Length, joint.bolt_gövde_ana1.Length));
+        }
+
+        // An IPE 240-like beam (240 x 120) on the face (x = 200) of a 400 x 400 concrete column at
+        // z = 3000 by a SteelBeamConcreteHaunchConnection: end plate and the plate on the concrete
+        // (PlateBase), 20 each, so PlateBase's middle is at x = 200 + 20 / 2 = 210; the haunch
+        // 240 x 240 under the beam; the footing plate on the face under the haunch's foot,
+        // z = 3000 - 240 / 2 - 240 = 2640; the back plate on the far face, x = 210 - (400 + 20)
+        // = -210; the bottom anchors hold the footing plate and keep the top ones' back plate.
+        [Fact]
+        public void SteelBeamOnConcreteHaunchHoldsItsFootingAndBackPlates()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
+            joint.CreateConnection(column, beam);
+
+            Assert.Equal(new Vector3d(210, 0, 2640), joint.PlateFooting.Position);
+            Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
+            Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
     }
 }

@@ -802,6 +802,32 @@ namespace Tests
         }
     }
 
+    public class HandRailingAutoConnectionTests
+    {
+        // A railing along one side of a stair from (0,0,0) to (4,0,0) climbing 3 (landings 3 m
+        // before, 4 m after): posts on the 4 frame ends, 3 rails between their tops. Details: the
+        // 4 fixed ones (supports, the two stair ends, the members) and one weld per rail end on a
+        // post: the end posts' feet and tops 1 + 1 each, the 2 middle posts' feet 2 each (their
+        // tops meet 3 members) = 4 + 2·2 + 2·2 = 12.
+        [Fact]
+        public void RailingOnStairGetsItsPostsWelded()
+        {
+            var structure = new Structure(false, true);
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3);
+            structure.AddElements(stair);
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { H = 1 };
+            railing.CreateHandRailling(new Frame[] { stair.Sahanlık1[0], stair.Beams[0], stair.Sahanlık2[0] }, stair.Sahanlık1[0], true);
+            structure.AddElements(railing);
+
+            var manager = new ZENTEZO.Structures.AutoConnections.AutoConnectionManager(structure);
+            manager.CreateAutoConnections(structure, false);
+
+            var details = manager.creaters.OfType<ZENTEZO.Structures.AutoConnections.HandRailingAutoConnection>().Single().Details;
+            Assert.Equal(12, details.Length);
+            Assert.Equal(8, details.Count(d => d.ElementInfos.Length == 1));
+        }
+    }
+
     public class FrameArrayJobTests
     {
         // Members laid along a chord from (0,0,0) to (9000,0,0) split in 3: 9000 / 3 = 3000 a
@@ -1190,6 +1216,24 @@ namespace Tests
             new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral(beam, new PlaneD(new Vector3d(5700, 0, 3000), new Vector3d(1, 0, 1)), false).Create();
 
             Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
+        }
+
+        // A member's model rays: from its start node along it, or from its end node back, for its
+        // length plus the extension. A column from (1000, 0, 0) to (1000, 0, 3000) with 200 mm more:
+        // 3000 + 200 = 3200 mm, up +Z from (1000, 0, 0), down -Z from (1000, 0, 3000).
+        [Fact]
+        public void ModelRaysRunAlongTheMemberForItsLengthAndExtension()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(1000, 0, 0), new Vector3d(1000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column });
+            var model = column.GetModel(0);
+
+            var up = model.GetModelRays(true, 200).Single();
+            var down = model.GetModelRays(column.EndNode, false, 200).Single();
+
+            Assert.Equal((1000d, 0d, 0d, 0d, 0d, 1d, 3200d), (up.Origin.X, up.Origin.Y, up.Origin.Z, up.Direction.X, up.Direction.Y, up.Direction.Z, up.mLength));
+            Assert.Equal((1000d, 0d, 3000d, 0d, 0d, -1d, 3200d), (down.Origin.X, down.Origin.Y, down.Origin.Z, down.Direction.X, down.Direction.Y, down.Direction.Z, down.mLength));
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
