@@ -502,6 +502,25 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(6, 0, 5), new Vector3d(0, 0, 5) }, frames.Select(f => f.EndPoint));
             Assert.All(frames, f => Assert.Equal(7.5, f.Length, 6));
         }
+
+        // The braced bays of a V brace between two columns, its hollow-section (RCHS) members read
+        // from Tekla as "Brace": only a column meets each brace's foot, so each bay's braces are
+        // those at its main brace's apex: brace a's bay holds b, b's holds a.
+        [Fact]
+        public void BracedBaysOfAVBraceMeetAtItsApex()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rhs = new RectanglePipeSection(100, 100, 5, 0, 0);
+            var a = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 3000), rhs, steel) { InfoFromTekla = new ZENTEZO.Structures.FrameSystems.TeklaProfileInfo { ProfileCatogery = "Brace" } };
+            var b = new SteelBeam(new Vector3d(6000, 0, 0), new Vector3d(3000, 0, 3000), rhs, steel) { InfoFromTekla = a.InfoFromTekla };
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200);
+            structure.AddElements(new StructureBaseElement[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea, steel), new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), hea, steel), a, b });
+
+            var bays = new ZENTEZO.Structures.FrameSystems.BraceGroupCreator(structure).CreateBraceGroup();
+
+            Assert.Equal(new[] { (a, b), (b, a) }, bays.Select(g => (g.Beam, g.Braces.Single())));
+        }
     }
 
     public class RodJobTests

@@ -8,7 +8,10 @@ namespace ZENTEZO.Structures
     // Values the callers of NodeSt set and read under these names.
     public partial class NodeSt
     {
-        public Frame[] ConnectedFrames { get; set; }
+        /// <summary>
+        /// The members that meet at the node.
+        /// </summary>
+        public Frame[] ConnectedFrames => StructureElements.OfType<Frame>().ToArray();
 
         public bool IsFeUsed { get; set; }
 
