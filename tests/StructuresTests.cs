@@ -815,6 +815,25 @@ namespace Tests
         }
     }
 
+    public class DomeJobTests
+    {
+        // A dome's panel from its top (0,0,1.5) down to (7.2,0,0) and the base circle at 18°,
+        // repeated 20 times round 360°: 20 panels, the sixth turned 5 · 18 = 90°, its corner
+        // (7.2,0,0) at (0,7.2,0).
+        [Fact]
+        public void DomePanelsGoRoundItsTop()
+        {
+            var section = new ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection();
+            section.Sheeting = new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting(new[] { new Vector3d(0, 0, 1.5), new Vector3d(7.2, 0, 0), new Vector3d(7.2 * System.Math.Cos(System.Math.PI / 10), 7.2 * System.Math.Sin(System.Math.PI / 10), 0) }, section);
+            var dome = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome { R = 7.2f, SplitCount = 20, SheetingSection = section };
+
+            var panels = dome.GetSheting();
+
+            Assert.Equal(20, panels.Length);
+            Assert.Contains(panels[5].Wires[0].GetPoints(), p => p.DistanceTo(new Vector3d(0, 7.2, 0)) < 1e-6);
+        }
+    }
+
     public class FrameArrayJobTests
     {
         // Members laid along a chord from (0,0,0) to (9000,0,0) split in 3: 9000 / 3 = 3000 a

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.StructureElements.Sheetings
@@ -23,6 +24,24 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         public void ChangeFaceColorEventHandler(double red, double green, double blue, double alpha)
         {
             FaceColor = System.Drawing.Color.FromArgb((int)alpha, (int)red, (int)green, (int)blue);
+        }
+
+        /// <summary>
+        /// The sheeting repeated count times round the Z axis over the angle (degrees), the first
+        /// copy in its own place.
+        /// </summary>
+        public Sheeting[] GetOtherCircularPattern(int count, double angle)
+        {
+            return System.Linq.Enumerable.Range(0, count).Select(i => (Sheeting)NewDublicate(MatrixDG.RotationZ(angle * i / count * System.Math.PI / 180))).ToArray();
+        }
+
+        /// <summary>
+        /// A member of the group along each side of the sheeting's outline.
+        /// </summary>
+        public Frames.Frame[] GetFrames(StructureGroups.StructureGroup group)
+        {
+            var points = Wires[0].GetPoints();
+            return points.Select((p, i) => (Frames.Frame)new Frames.SteelBeam(p, points[(i + 1) % points.Length], null, null) { ParentGroup = group }).ToArray();
         }
     }
 }

@@ -197,5 +197,10 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         /// </summary>
         public Sheeting Sheeting { get; set; }
 
+        /// <summary>
+        /// A new sheeting on the outline of the section's sheeting.
+        /// </summary>
+        public Sheeting CreateSheeting() => Sheeting == null ? null : new Sheeting(Sheeting.Wires[0].GetPoints(), this);
+
     }
 }

@@ -131,7 +131,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         /// that gives radii of 8.6, 7.6 and 6.6. The plane heights use a literal 7.2, so they match
         /// these radii only when R is 7.2.
         /// </summary>
-        private void CreateLayerSheetings(HashSet<edgeindexs> edgelist, PlaneD plane, IcosaHedron icosa, ZENTEZO.SolidL.IcosaHedron.IcosaHedronResult shape, List<Frame> Frames, List<Sheeting> Sheetings)
+        private void CreateLayerSheetings(HashSet<edgeindexs> edgelist, PlaneD plane, IcosaHedron icosa, IcosaHedronShape shape, List<Frame> Frames, List<Sheeting> Sheetings)
         {
             PlaneD effectiveslanep2 = new PlaneD(new Vector3d(0, 0, 1), new Vector3d(0, 0, 7.2f + 1.4f));
 
@@ -143,12 +143,12 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
             // base shape is scaled here even though no sheetings are made from it in this method.
             for (int i = 0; i < shape.Nodes.Count(); i++)
             {
-                shape.Nodes.ElementAt(i).Z *= 1.07;
+                shape.Nodes[i].Z *= 1.07;
             }
 
             for (int i = 0; i < shape2.Nodes.Count(); i++)
             {
-                shape2.Nodes.ElementAt(i).Z *= 1.07;
+                shape2.Nodes[i].Z *= 1.07;
             }
 
             List<Vector3d> vertices2 = shape2.Nodes.ToList();
@@ -162,7 +162,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 
             for (int i = 0; i < shape3.Nodes.Count(); i++)
             {
-                shape3.Nodes.ElementAt(i).Z *= 1.07;
+                shape3.Nodes[i].Z *= 1.07;
             }
 
             List<Vector3d> vertices3 = shape3.Nodes.ToList();
@@ -177,7 +177,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 
             for (int i = 0; i < shape4.Nodes.Count(); i++)
             {
-                shape4.Nodes.ElementAt(i).Z *= 1.07;
+                shape4.Nodes[i].Z *= 1.07;
             }
 
             List<Vector3d> vertices4 = shape4.Nodes.ToList();
@@ -265,6 +265,85 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         }
 
         public override MoveInfo MoveInfo => base.MoveInfo;
+
+        /// <summary>
+        /// The structure the dome stands in.
+        /// </summary>
+        public Structure Parent { get => Structure; set => Structure = value; }
+
+        protected SectionSelector sectionselector;
+
+        public float DeadLoad { get; set; }
+
+        public float LiveLoad { get; set; }
+
+        /// <summary>
+        /// The copy handed to the copier, which fills it with the copies of the members.
+        /// </summary>
+        StructureGroup CloneCopyData(CopyData data)
+        {
+            data.SetNewGroup(this);
+            return this;
+        }
+
+        /// <summary>
+        /// The sample's sheeting: the first of the SplitCount panels, from the top H high over the
+        /// centre down to the base circle of radius R between 0 and 360 / SplitCount degrees.
+        /// </summary>
+        SheetingSection GetSampleSheetingSection()
+        {
+            double a = 2 * Math.PI / SplitCount;
+            var section = new SheetingSection { Name = SheetingKey };
+            section.Sheeting = new Sheeting(new[] { new Vector3d(X, Y, Z + H), new Vector3d(X + R, Y, Z), new Vector3d(X + R * Math.Cos(a), Y + R * Math.Sin(a), Z) }, section);
+            return section;
+        }
+    }
+
+    /// <summary>
+    /// The vertices of an icosahedron sphere and its triangles (indexing them).
+    /// </summary>
+    internal class IcosaHedronShape
+    {
+        public Vector3d[] Nodes;
+
+        public IcosaHedron.IcosaHedronResult[] Triangles;
+
+        /// <summary>
+        /// Its triangles' sides, each once (as vertex index pairs).
+        /// </summary>
+        public (int, int)[] Edges;
+    }
+
+    internal static class IcosaHedronDome
+    {
+        /// <summary>
+        /// The 20 triangles of the icosahedron on a sphere of the radius about the origin.
+        /// </summary>
+        public static IcosaHedronShape make_vertex_list(this IcosaHedron icosa, double radius)
+        {
+            var triangles = icosa.Create(0, radius, new Vector3d(0, 0, 0));
+            return new IcosaHedronShape { Nodes = icosa.Vertices.ToArray(), Triangles = triangles };
+        }
+
+        public static IcosaHedronShape get_edge_list(this IcosaHedron icosa, Vector3d[] nodes, IcosaHedron.IcosaHedronResult[] triangles)
+        {
+            var edges = triangles.SelectMany(t => new[] { (t.v1, t.v2), (t.v2, t.v3), (t.v3, t.v1) }).Select(e => e.Item1 < e.Item2 ? e : (e.Item2, e.Item1)).Distinct().ToArray();
+            return new IcosaHedronShape { Nodes = nodes, Triangles = triangles, Edges = edges };
+        }
+
+        /// <summary>
+        /// A sheeting of the dome's section on each triangle standing wholly above the plane, its
+        /// sides counted in the edge list.
+        /// </summary>
+        public static Sheeting[] MakeTriangles(this IcosaHedron icosa, PlaneD plane, List<Vector3d> vertices, IcosaHedron.IcosaHedronResult[] triangles, (int, int)[] edges, HashSet<edgeindexs> edgelist, Dome dome)
+        {
+            var above = triangles.Where(t => new[] { t.v1, t.v2, t.v3 }.All(v => plane.Distance(vertices[v]) >= 0)).ToArray();
+            foreach (var t in above)
+                foreach (var (a, b) in new[] { (t.v1, t.v2), (t.v2, t.v3), (t.v3, t.v1) })
+                    if (!edgelist.Contains(new edgeindexs(a, b)))
+                        edgelist.Add(new edgeindexs(a, b));
+            return above.Select(t => new Sheeting(new[] { vertices[t.v1], vertices[t.v2], vertices[t.v3] }, dome.SheetingSection)).ToArray();
+        }
     }
 
     internal class edgeindexs
