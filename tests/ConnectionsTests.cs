@@ -1343,6 +1343,30 @@ namespace Tests
             two.SetDefaults();
             Assert.Same(two.ColumnTopPlate, two.TopPlateBolt1.CreaterParameters.OfType<DataBaseParameter>().Single().RelatedElement);
         }
+
+        // A chord (HEA100, 100 deep and wide) from x 100 to 4000 at z 3000 beside an HEA200
+        // column on the origin, with a diagonal, joined to the column's side: the gusset on the
+        // chord for the diagonal, its edge plate on the column's flange face (x 190 / 2 = 95)
+        // along the column, twice the chord's depth long (z 3000 - 100 to 3000 + 100) and as wide
+        // as the chord (y -/+ 50), and one bolt group of 2 x 2 at the chord's middle (x 100 +
+        // 3900 / 2 = 2050): two plates, four bolts.
+        [Fact]
+        public void ColumnSideBoltedPipeJointHoldsGussetEdgePlateAndFourBolts()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal });
+            joint.SetParts();
+
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.BracePlate, joint.BracePlate.EdgePlate }, joint.Parts);
+            var edge = joint.BracePlate.EdgePlate;
+            var corners = edge.PlatePoints.Select(p => edge.Position + edge.MainDirection * p.X + edge.TopDirection * p.Y).ToArray();
+            Assert.Equal(new[] { (95d, 95d), (-50d, 50d), (2900d, 3100d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(Enumerable.Repeat((2050d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
+        }
     }
 }
 

@@ -220,6 +220,11 @@ namespace ZENTEZO.Structures.Connections
         {
             detail.ClearAllConnectionElement();
         }
+
+        /// <summary>
+        /// The connection's element at the index: its parts first, then its cuts and connectors.
+        /// </summary>
+        public ConnectionElement this[int index] => detail.GetAllElements()[index];
     }
 
     /// <summary>

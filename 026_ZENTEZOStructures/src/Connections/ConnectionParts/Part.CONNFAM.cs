@@ -15,11 +15,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         public ColumnSide Side { get; set; }
 
         /// <summary>
-        /// The connection that owns the part.
-        /// </summary>
-        public DetailBase Owner => ParentConnection;
-
-        /// <summary>
         /// Makes the part for the given side of the column.
         /// </summary>
         public void CreatePart(ColumnSide side)

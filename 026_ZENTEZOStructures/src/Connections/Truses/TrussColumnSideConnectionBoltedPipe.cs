@@ -2,6 +2,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
+using Point3d = ZENTEZO.Structures.Connections.PurlinConnections.Point3d;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {

@@ -90,7 +90,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public CalculatorState LinearState { get; set; }
 
-        public double LongSide { get; set; }
+        public double LongSide => Length;
 
         public float MainDirection { get; set; }
 

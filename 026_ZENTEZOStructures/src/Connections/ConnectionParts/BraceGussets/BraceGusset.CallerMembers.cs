@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
         public Interval SecondSideTopDistance { get; set; }
 
-        public float Width { get; set; }
+        public double Width { get; set; }
 
         public int sbUpperCutAngle { get; set; }
     }

@@ -27,5 +27,25 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// The colour the plate is drawn in.
         /// </summary>
         public System.Drawing.Color PlateColor { get; set; }
+
+        /// <summary>
+        /// How far the nuts of the bolts through the plate stand off its face.
+        /// </summary>
+        public double NutFacePullFromSurface { get; set; }
+
+        /// <summary>
+        /// The plate's move along its length (MainDirection) from where it was placed.
+        /// </summary>
+        public double PosiOffsetX
+        {
+            get => posioffsetx;
+            set
+            {
+                base.Position += MainDirection * (value - posioffsetx);
+                posioffsetx = value;
+            }
+        }
+
+        private double posioffsetx;
     }
 }

@@ -56,7 +56,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// </summary>
         protected override void CreateInner()
         {
-            // The plate stands on its parent (GetDependedElements), so the parent is laid first.
+            // A plate placed on a piece (a truss side joint's edge plate) has no parent: it keeps
+            // its place. Else it stands on its parent (GetDependedElements), laid first.
+            if (ParentPlate == null)
+                return;
             ParentPlate.Create();
             ChamferBreaker.ChamferChacks(C1, null);
             PlatesBase.CornersChamfer.ChamferBase[] chams = ChamferBreaker.ChamferArrange(C1, null);
@@ -67,6 +70,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
         protected override void UpdateInner()
         {
+            if (ParentPlate == null)
+                return;
             ChamferBreaker.ChamferChacks(C1, null);
             PlatesBase.CornersChamfer.ChamferBase[] chams = ChamferBreaker.ChamferArrange(C1, null);
             Createinner();
