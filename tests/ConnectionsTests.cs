@@ -1073,6 +1073,26 @@ namespace Tests
             Assert.Equal(new[] { (19.443, 29.043, -149.043, -139.443, 0d, 16d), (19.443, 29.043, 139.443, 149.043, 0d, 16d), (40d, 80d, 20d, 60d, 0d, 16d), (-80d, -40d, 20d, 60d, 0d, 16d) }, joint.GussetPlates.Select(Box));
         }
 
+        // The box base under an SHS 200x10 column leaning 1000 in 3000 (in mm) lies level: the
+        // level cut across the tube is 200 / cos(lean) = 200 x sqrt(1000² + 3000²) / 3000 =
+        // 210.819 along the lean (its section's height axis, global -x here), so the plate is
+        // 210.819 + 4 x 33 = 342.819 by 200 + 4 x 33 = 332, z from -20 to 0; the stiffeners stand
+        // plumb from the level face (105.409 off the axis) 66 out to the plate's edge (171.409)
+        // and 66 high; the column is cut level at the plate's top.
+        [Fact]
+        public void LeaningBoxColumnBaseLiesLevel()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFKutu { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            Assert.Equal((-171.409, 171.409, -166d, 166d, -20d, 0d), Box(joint.BasePlate));
+            Assert.Equal(new[] { (-171.409, -105.409, 84d, 100d, 0d, 66d), (-171.409, -105.409, -100d, -84d, 0d, 66d) }, joint.GetTopBottomGussets().Take(2).Select(Box));
+            Assert.Equal(0, System.Math.Round(column.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true }).Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z), 3));
+        }
+
         // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
         // four anchors 100 x cos 45° = 70.711 off the axis both ways, in the 20 thick plate's mid
         // plane (z = -10); they keep their settings when the base is built again.

@@ -96,14 +96,16 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// axis toward its width axis), distance off its axis: the first in line with the wall on
         /// the next quarter turn's side, the second with the other, set in by the side's offset;
         /// levhauzunluk out and as high, as thick as the tube's wall and the weld's leg (as the
-        /// wide-flange base's).
+        /// wide-flange base's). Under a leaning column the walls stand where the level cut across
+        /// it has them.
         /// </summary>
         private void ArrangeGussets(int columnIndex, float distance, ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk[] gussets, double angle)
         {
             var column = Columns[columnIndex];
             var flange = angle % 180 == 0;
             var t = column.EndSectionInfo.Web + WeldSizes.Leg;
-            var across = (float)(flange ? column.Width : column.Height) / 2 - (flange ? gussedsideofset_tb : gussedsideofset_lr) - t / 2;
+            var level = ColumnFoot.LevelSize(column);
+            var across = (flange ? level.Width : level.Height) / 2 - (flange ? gussedsideofset_tb : gussedsideofset_lr) - t / 2;
             for (int i = 0; i < gussets.Length; i++)
             {
                 (gussets[i].Thickness, gussets[i].B, gussets[i].H) = (t, (float)levhauzunluk, (float)levhauzunluk);
@@ -171,10 +173,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
             levhauzunluk = 2 * ((Anchor as AnchorFoundBasePlateBox)?.EdgeDistance ?? 0);
             ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk[] Pair() => new[] { new ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk(column, null, true), new ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk(column, null, true) };
             (gus1, gus2, gus3, gus4) = (Pair(), Pair(), Pair(), Pair());
-            ArrangeGussets(0, (float)column.Height / 2, gus1, 0);
-            ArrangeGussets(0, (float)column.Width / 2, gus2, 90);
-            ArrangeGussets(0, (float)column.Height / 2, gus3, 180);
-            ArrangeGussets(0, (float)column.Width / 2, gus4, 270);
+            var level = ColumnFoot.LevelSize(column);
+            ArrangeGussets(0, level.Height / 2, gus1, 0);
+            ArrangeGussets(0, level.Width / 2, gus2, 90);
+            ArrangeGussets(0, level.Height / 2, gus3, 180);
+            ArrangeGussets(0, level.Width / 2, gus4, 270);
             foreach (var g in gus1.Concat(gus2).Concat(gus3).Concat(gus4))
                 AddConnectionElementsInner(g, new Connectors.Welds.Weld(column, g), new Connectors.Welds.Weld(BasePlate, g));
         }
@@ -187,11 +190,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
         private void CreateTopPlates()
         {
             var column = Columns[0];
-            var foot = ColumnFoot.Foot(column, out var up);
+            var foot = ColumnFoot.Foot(column, out _);
+            var up = new Graphics.Vector3d(0, 0, 1);
             ConnectionParts.PlatesBase.InnerGeneralPlate Top(ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk[] pair)
             {
-                var a = pair[0].Dock.RotationZ * Math.PI / 180;
-                var d = column.DirectionZ * Math.Cos(a) + column.DirectionY * Math.Sin(a);
+                var d = ColumnFoot.LevelDirection(column, pair[0].Dock.RotationZ);
                 var across = pair[0].NormalOfset + pair[0].Thickness / 2;
                 var plate = new ConnectionParts.PlatesBase.InnerGeneralPlate { Thickness = BasePlate.Thickness, Normal = up, MainDirection = d, TopDirection = up.Cross(d) };
                 plate.Position = foot + d * (pair[0].Ofset + pair[0].B / 2) + up * (pair[0].H + plate.Thickness / 2);

@@ -233,18 +233,58 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         /// <summary>
-        /// Lays the plate out across the column axis under its foot, below the given depth: its
-        /// top face there, its height along the section's height, its width along the section's
-        /// width, moved by the point from the column axis.
+        /// A direction of the column's section carried along the column onto the level plane: under
+        /// a plumb column the direction itself, under a leaning one longer by as much as the level
+        /// cut across the column is wider than its section that way (1 / cos of the lean).
+        /// </summary>
+        public static Vector3d Level(Frame column, Vector3d direction)
+        {
+            var axis = column.DirectionX;
+            return direction - axis * (direction.Z / axis.Z);
+        }
+
+        /// <summary>
+        /// The direction of the column's section as seen from above the foot (a level one as it
+        /// is).
+        /// </summary>
+        public static Vector3d LevelUnit(Frame column, Vector3d direction)
+        {
+            return direction.Z == 0 ? direction : Level(column, direction).Normalize();
+        }
+
+        /// <summary>
+        /// The level direction at the angle (degrees from the section's height axis toward its
+        /// width axis) as seen from above the foot.
+        /// </summary>
+        public static Vector3d LevelDirection(Frame column, double angle)
+        {
+            var a = angle * Math.PI / 180;
+            return LevelUnit(column, column.DirectionZ * Math.Cos(a) + column.DirectionY * Math.Sin(a));
+        }
+
+        /// <summary>
+        /// The height and width of the level cut across the column at its foot (its section's
+        /// under a plumb column).
+        /// </summary>
+        public static (float Height, float Width) LevelSize(Frame column)
+        {
+            double Stretch(Vector3d direction) => direction.Z == 0 ? 1 : Level(column, direction).Length;
+            return ((float)(column.Height * Stretch(column.DirectionZ)), (float)(column.Width * Stretch(column.DirectionY)));
+        }
+
+        /// <summary>
+        /// Lays the plate out level under the column's foot, below the given depth: its top face
+        /// there, its height along the section's height and its width along the section's width
+        /// as seen from above, moved by the point from the column axis.
         /// </summary>
         public static void Place(PartPlate plate, Frame column, Point at, float height, float width, float depth)
         {
-            var up = column.DrawStart.Z <= column.DrawEnd.Z ? column.DirectionX : -column.DirectionX;
-            var foot = column.DrawStart.Z <= column.DrawEnd.Z ? column.DrawStart : column.DrawEnd;
-            plate.Normal = -up;
-            plate.MainDirection = column.DirectionZ;
-            plate.TopDirection = column.DirectionY;
-            plate.Position = foot - up * (depth + plate.Thickness / 2) + column.DirectionZ * (at?.X ?? 0) + column.DirectionY * (at?.Y ?? 0);
+            var foot = Foot(column, out _);
+            var down = new Vector3d(0, 0, -1);
+            plate.Normal = down;
+            plate.MainDirection = LevelUnit(column, column.DirectionZ);
+            plate.TopDirection = LevelUnit(column, column.DirectionY);
+            plate.Position = foot + down * (depth + plate.Thickness / 2) + plate.MainDirection * (at?.X ?? 0) + plate.TopDirection * (at?.Y ?? 0);
             plate.SetPlatePoints(new Vector2d(-height / 2, -width / 2), new Vector2d(height / 2, -width / 2), new Vector2d(height / 2, width / 2), new Vector2d(-height / 2, width / 2));
         }
     }
@@ -315,8 +355,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
         /// <summary>
         /// Lays the anchors out on the connection's base plate (a steel beam's on concrete: the
-        /// plate in slot 0 on the beam's end): the outer ones an edge distance outside the column
-        /// (beam) section, the others evenly between them.
+        /// plate in slot 0 on the beam's end): the outer ones an edge distance outside the column's
+        /// level cut (the beam's section), the others evenly between them.
         /// </summary>
         protected override void CreateInner()
         {
@@ -326,8 +366,9 @@ namespace ZENTEZO.Structures.Connections.Foundations
             if (column == null || plate == null)
                 return;
             Plates[0] = plate;
-            var span1 = (float)column.Height + 2 * EdgeDistance;
-            var span2 = (float)column.Width + 2 * EdgeDistance;
+            var level = connection != null ? ColumnFoot.LevelSize(column) : (Height: (float)column.Height, Width: (float)column.Width);
+            var span1 = level.Height + 2 * EdgeDistance;
+            var span2 = level.Width + 2 * EdgeDistance;
             Distances1 = Rows > 1 ? Enumerable.Repeat(span1 / (Rows - 1), Rows - 1).ToArray() : new float[0];
             Distances2 = Columns > 1 ? Enumerable.Repeat(span2 / (Columns - 1), Columns - 1).ToArray() : new float[0];
             Plane1 = new PlaneD(plate.Position, plate.MainDirection);
@@ -468,8 +509,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             if (column == null)
                 return;
             var e = (connection.Anchor as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
-            Height = (float)column.Height + 4 * e + 2 * Margin;
-            Width = (float)column.Width + 4 * e + 2 * Margin;
+            var level = Foundations.ColumnFoot.LevelSize(column);
+            Height = level.Height + 4 * e + 2 * Margin;
+            Width = level.Width + 4 * e + 2 * Margin;
             Foundations.ColumnFoot.Place(this, column, CordinatesWRTColumn, Height, Width, 0);
         }
 

@@ -269,7 +269,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 					return thickness;
 				}
 				// Thickness is the spread of the contour points along Normal, or the value set
-				// while the outline has none. Points at normal offsets -5 and +5 give 10.
+				// while the outline has none (a spread under a thousandth, rounding of a flat
+				// outline, is none). Points at normal offsets -5 and +5 give 10.
 				var points = _plateprofile.Contour.GetFacePoints(this);
 				var resultmin = float.MaxValue;
 				var resultmax = float.MinValue;
@@ -280,7 +281,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 					resultmin = Math.Min(resultmin, weight);
 				}
 				var dist = resultmax - resultmin;
-				return dist > 0 ? dist : thickness;
+				return dist > 1e-3 ? dist : thickness;
 			}
 			set
 			{

@@ -8,8 +8,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
     /// <summary>
     /// A gusset plate on a box column's base plate: Width along the base's X axis (the section's
-    /// height) by Height along its Y axis, 40 by 40 unless sized, centred at its point off its
-    /// node in the base's axes, lying on the base plate's top, as thick as the column's wall and
+    /// height) by Height along its Y axis (as seen from above), 40 by 40 unless sized, centred at
+    /// its point off its node in the base's axes, lying on the base plate's top, as thick as the column's wall and
     /// the weld's leg; each side (SL1 left, SR1 right, SU1 up, SD1 down) set in by its clipping
     /// edge's offset.
     /// </summary>
@@ -48,11 +48,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             var column = connection?.Columns?.FirstOrDefault();
             if (column == null)
                 return;
-            var foot = ColumnFoot.Foot(column, out var up);
+            var foot = ColumnFoot.Foot(column, out _);
             var at = Node + CordinatesWRTColumn;
             thickness = column.EndSectionInfo.Web + connection.WeldSizes.Leg;
-            (Normal, MainDirection, TopDirection) = (-up, column.DirectionZ, column.DirectionY);
-            Position = foot + up * (thickness / 2) + column.DirectionZ * at.X + column.DirectionY * at.Y;
+            (Normal, MainDirection, TopDirection) = (new Vector3d(0, 0, -1), ColumnFoot.LevelUnit(column, column.DirectionZ), ColumnFoot.LevelUnit(column, column.DirectionY));
+            Position = foot - Normal * (thickness / 2) + MainDirection * at.X + TopDirection * at.Y;
             double l = Width / 2 - ClippingEdges["SL1"].Offset, r = Width / 2 - ClippingEdges["SR1"].Offset;
             double u = Height / 2 - ClippingEdges["SU1"].Offset, d = Height / 2 - ClippingEdges["SD1"].Offset;
             SetPlatePoints(new Vector2d(-l, -d), new Vector2d(r, -d), new Vector2d(r, u), new Vector2d(-l, u));

@@ -101,21 +101,19 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         }
 
         /// <summary>
-        /// Stands the plate on the column's foot at its dock's angle (RotationZ, degrees from the
-        /// section's height axis toward its width axis): B by H, its upper outer corner cut by
-        /// ChamferOut (d1 along B, d2 down).
+        /// Stands the plate plumb on the column's foot at its dock's angle (RotationZ, degrees from
+        /// the section's height axis toward its width axis, as seen from above): B by H, its upper
+        /// outer corner cut by ChamferOut (d1 along B, d2 down).
         /// </summary>
         private void SetupPlate()
         {
             if (Column == null || Dock == null || B <= 0 || H <= 0)
                 return;
-            var a = Dock.RotationZ * System.Math.PI / 180;
-            var foot = Foundations.ColumnFoot.Foot(Column, out var up);
-            MainDirection = Column.DirectionZ * System.Math.Cos(a) + Column.DirectionY * System.Math.Sin(a);
-            TopDirection = up;
+            MainDirection = Foundations.ColumnFoot.LevelDirection(Column, Dock.RotationZ);
+            TopDirection = new Vector3d(0, 0, 1);
             Normal = MainDirection.Cross(TopDirection).Normalize();
             findcenter();
-            Position = center + (Column.DirectionY * System.Math.Cos(a) - Column.DirectionZ * System.Math.Sin(a)) * NormalOfset;
+            Position = center + Foundations.ColumnFoot.LevelDirection(Column, Dock.RotationZ + 90) * NormalOfset;
             float c1 = ChamferOut?.d1 ?? 0, c2 = ChamferOut?.d2 ?? 0;
             SetPlatePoints(new[] { new Vector2d(0, 0), new Vector2d(B, 0), new Vector2d(B, H - c2), new Vector2d(B - c1, H), new Vector2d(0, H) }.Distinct().ToArray());
         }

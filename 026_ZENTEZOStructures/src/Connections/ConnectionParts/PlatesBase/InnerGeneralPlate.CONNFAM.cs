@@ -122,7 +122,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
         }
 
         /// <summary>
-        /// A side plate (one given its cut lines, cut on its right or cut off it) stands on the
+        /// A side plate (one given its cut lines, cut on its right or cut off it) stands plumb on the
         /// foot of its column base's column, square to the web through the column's axis: from the
         /// web's face (the first cut line's point, off the axis across the web) out to the
         /// section's edge, or PlateWidth out when given, PlateHeight up and PlateThickness thick;
@@ -133,11 +133,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
             var column = (ParentConnection as ConnectionCFCircleBase)?.Columns?.FirstOrDefault();
             if (column == null || CutInfos.Length == 0 || KeepRight == null)
                 return;
-            var foot = ColumnFoot.Foot(column, out var up);
+            var foot = ColumnFoot.Foot(column, out _);
+            var up = new ZENTEZO.Graphics.Vector3d(0, 0, 1);
             var face = System.Math.Abs(CutInfos[0].Bottom.Y);
-            var edge = PlateWidth > 0 ? face + PlateWidth : column.Width / 2;
-            var side = KeepRight.Value ? column.DirectionY : -column.DirectionY;
-            (Normal, MainDirection, TopDirection) = (column.DirectionZ, side, up);
+            var edge = PlateWidth > 0 ? face + PlateWidth : ColumnFoot.LevelSize(column).Width / 2;
+            var side = ColumnFoot.LevelUnit(column, KeepRight.Value ? column.DirectionY : -column.DirectionY);
+            (Normal, MainDirection, TopDirection) = (ColumnFoot.LevelUnit(column, column.DirectionZ), side, up);
             Position = foot + side * ((face + edge) / 2) + up * (PlateHeight / 2);
             thickness = PlateThickness;
             var (b, h) = ((edge - face) / 2, PlateHeight / 2);
