@@ -139,6 +139,36 @@ namespace Tests
             Assert.Equal((1, 2), (joint2.IdNum, other.IdNum));
         }
 
+        // A steel beam (240 x 120) on a concrete column's haunch joint whose end plate is made 25
+        // thick, saved by the detail saver and read into the model opened again: the joint stands
+        // on the opened column and beam with its PL25 x 120 x (240 + 2 x 20) end plate, and its
+        // footing plate again on the face under the haunch's foot (x = 200 + 20 / 2 = 210, z =
+        // 3000 - 240 / 2 - 240 = 2640).
+        [Fact]
+        public void SteelBeamConcreteHaunchKeepsItsPartsThroughTheDetailSaver()
+        {
+            Structure Model()
+            {
+                var model = new Structure(false, true);
+                model.AddElements(new StructureBaseElement[] { new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25")), new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235")) });
+                return model;
+            }
+            var structure = Model();
+            var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
+            joint.CreateConnection((ConcreteColumn)structure.Elements[0], (Frame)structure.Elements[1]);
+            joint.EndPlate.Thickness = 25;
+            var stream = new MemoryStream();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, new StringDataWriter(stream));
+            stream.Position = 0;
+            var opened = Model();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+
+            var read = Assert.IsType<ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection>(Assert.Single(opened.Connections));
+            Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)read.ConcreteElement, (StructureBaseElement)read.Beam));
+            Assert.Equal("PL25x120x280", read.EndPlate.GetSectionString());
+            Assert.Equal(new Vector3d(210, 0, 2640), read.PlateFooting.Position);
+        }
+
         // A bolt group of 3 bolts set 60 and 80 apart, the third deleted, saved and read back: its
         // bolts stand at 0 and 60 (the third would be at 60 + 80 = 140).
         [Fact]

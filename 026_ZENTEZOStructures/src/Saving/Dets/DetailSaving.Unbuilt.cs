@@ -20,18 +20,6 @@ namespace ZENTEZO.Structures.Saving.Dets
     public partial class DetailSaving
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteGeneralWeldConnection2(GeneralConnection.CutWeldConnection2[] connections)
-        {
-         
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static GeneralConnection.CutWeldConnection2[] ReadGeneralWeldConnection2(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteColumnTopPlateDetail(ColumnTopPlateDetail[] connections)
         {
          
@@ -51,17 +39,6 @@ namespace ZENTEZO.Structures.Saving.Dets
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static TrussConnectionPipe2[] ReadTrussPipe2Connection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteSteelBeamConcreteConnectionHaunch(SteelBeamConcreteHaunchConnection[] connections)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static SteelBeamConcreteHaunchConnection[] ReadSteelBeamConcreteConnectionHaunch(string[] datas)
         {
             return null;
         }

@@ -118,6 +118,18 @@ namespace ZENTEZO.Structures.Saving.Dets
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteGeneralWeldConnection2(GeneralConnection.CutWeldConnection2[] connections)
+        {
+         
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static GeneralConnection.CutWeldConnection2[] ReadGeneralWeldConnection2(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteGeneralWeldConnection(GeneralConnection.CutWeldConnection[] connections)
         {         
         }
@@ -713,6 +725,17 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteSteelBeamConcreteConnectionHaunch(SteelBeamConcreteHaunchConnection[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static SteelBeamConcreteHaunchConnection[] ReadSteelBeamConcreteConnectionHaunch(string[] datas)
+        {
+            return null;
+        }
+
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
