@@ -14,12 +14,12 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
         /// <summary>
         /// The plate on the concrete element's far face, which the top anchors reach.
         /// </summary>
-        public PartPlate backplate { get; set; }
+        public PartPlateDuplicate backplate { get; set; }
 
         /// <summary>
         /// The plate on the concrete's face under the haunch's foot, which the bottom anchors hold.
         /// </summary>
-        public PartPlate PlateFooting { get; set; }
+        public PartPlateDuplicate PlateFooting { get; set; }
 
         /// <summary>
         /// The stiffener on the beam's top flange at the concrete.
@@ -39,7 +39,8 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
         /// gusset in its web plane as long and as high as the beam is deep, and its sloping
         /// plate), standing on those plates; the footing plate, a copy of PlateBase on the
         /// concrete's face under the haunch's foot; the back plate, a copy of PlateBase on the
-        /// concrete's far face; the top stiffener on the beam's top flange.
+        /// concrete's far face; the top stiffener on the beam's top flange. The copies follow
+        /// the base plate and the haunch on each rebuild.
         /// </summary>
         private void CreateParts()
         {
@@ -64,11 +65,17 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             if (column != null)
                 GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, column, false, true, EndPlate.Thickness + EndPlateConcrete.Thickness);
             Parts.Add(GussetTriangle); Parts.Add(GussetTriangleBottomPlate); Parts.Add(StiffnerTop);
+            if (PlateFooting == null)
+            {
+                PlateFooting = new PartPlateDuplicate(PlateBase, null, default);
+                backplate = new PartPlateDuplicate(PlateBase, null, default);
+            }
             // The footing plate's middle under the haunch's foot: half the beam's depth and the
-            // haunch's height under the beam's axis, along the plate's main direction (up).
-            PlateFooting = PlateBase.PlatePositions.DublicatePlateWithDetaylar(new Vector3d(-(Beam.Height / 2 + GussetTriangle.Height), 0, 0)).PartPlate;
-            var depth = column?.Height ?? ConcreteElement.GetH();
-            backplate = PlateBase.PlatePositions.DublicatePlateWithDetaylar(new Vector3d(0, 0, depth + PlateBase.Thickness)).PartPlate;
+            // haunch's height under the beam's axis, along the plate's main direction (up); the
+            // back plate the concrete's depth and a plate's thickness behind the base plate.
+            PlateFooting.Offset = new Vector3d(-(Beam.Height / 2 + GussetTriangle.Height), 0, 0);
+            backplate.Offset = new Vector3d(0, 0, (column?.Height ?? ConcreteElement.GetH()) + PlateBase.Thickness);
+            Parts.Add(PlateFooting); Parts.Add(backplate);
         }
     }
 

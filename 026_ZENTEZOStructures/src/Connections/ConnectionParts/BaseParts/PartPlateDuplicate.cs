@@ -8,7 +8,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
     /// from its source each time it is made: on the source's upper face (StartTop), past its end
     /// along its main direction (StartRight) or over it, then moved by Offset in the source's axes
     /// (X main direction, Y top direction, Z normal). Its own sizes (Set) stand for the source's
-    /// outline once given. One of its source's connection's parts.
+    /// outline and thickness once given, its face toward the source's normal kept where the
+    /// source's is. One of its source's connection's parts.
     /// </summary>
     public class PartPlateDuplicate : PartPlate
     {
@@ -52,10 +53,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
                 points = new[] { new Vector2d(-PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, PlateWidth / 2), new Vector2d(-PlateHeight / 2, PlateWidth / 2) };
             else
                 Thickness = Source.Thickness;
-            var position = Source.Position;
-            if (Direction == ColumnDirection.StartTop)
-                position += Normal * ((Source.Thickness + Thickness) / 2.0);
-            else if (Direction == ColumnDirection.StartRight)
+            // On the source's upper face, or (a copy of its own thickness) with the face toward
+            // the source's normal where the source's is.
+            var position = Source.Position + Normal * ((Source.Thickness + (Direction == ColumnDirection.StartTop ? Thickness : -Thickness)) / 2.0);
+            if (Direction == ColumnDirection.StartRight)
                 position += MainDirection * (Source.PlatePoints.Max(p => p.X) - Source.PlatePoints.Min(p => p.X));
             Position = position + MainDirection * Offset.X + TopDirection * Offset.Y + Normal * Offset.Z;
             SetPlatePoints(points);
