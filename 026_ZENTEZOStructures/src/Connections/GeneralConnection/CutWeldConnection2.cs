@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.CloningAndCopying;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionCuts;

@@ -27,7 +27,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     }
 }
 
-namespace ZENTEZO.Structures.Connections
+namespace ZENTEZO.Structures.CloningAndCopying
 {
     /// <summary>
     /// Copies of the objects a connection's sample is made of.
