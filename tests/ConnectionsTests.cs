@@ -1785,10 +1785,11 @@ namespace Tests
             Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
-        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2):
-        // it runs along the main section's width axis, y = z x x, so it joins the web; the
-        // joint's stiffener is the one its memory keeps under "Web", welded to the main beam and
-        // to the welded one's start, and a rebuild takes that same plate again.
+        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2),
+        // both 240 x 120, tw 6.2, tf 9.8: it runs along the main section's width axis, y = z x x,
+        // so it joins the web; the stiffener the joint's memory keeps under "Web" stands on the
+        // web's far side between the flanges, 240 - 2 x 9.8 = 220.4 by (120 - 6.2) / 2 = 56.9,
+        // its middle at y = -(6.2 / 2 + 56.9 / 2) = -31.55; a rebuild takes that same plate.
         [Fact]
         public void CutWeldJointKeepsItsWebStiffenerByJoinName()
         {
@@ -1803,7 +1804,7 @@ namespace Tests
             joint.SetParts();
 
             Assert.Equal(ZENTEZO.Structures.Connections.GeneralConnection.FrameJoinType.Web, joint.Join.JoinType);
-            Assert.Equal(new (Frame, bool)[] { (main, false), (welded, true) }, stiffener.Attachments.Select(a => (a.Frame, a.Start)));
+            Assert.Equal(new[] { 220.4, 56.9, 3000, -31.55, 3000 }, new[] { stiffener.PlateHeight, stiffener.PlateWidth, stiffener.Position.X, stiffener.Position.Y, stiffener.Position.Z }.Select(v => System.Math.Round(v, 3)));
             Assert.Same(stiffener, joint.Parts.Single());
         }
     }

@@ -6,10 +6,11 @@ using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 {
     /// <summary>
-    /// A stiffener plate welded to the members it is attached to: in the web plane of the first,
-    /// standing on its top flange at the attached end, PlateHeight along the member from that end
-    /// and PlateWidth above the flange, moved by its Start2D (along the member, up); none before
-    /// it has its sizes.
+    /// A stiffener plate welded to the members it is attached to: where a member along which it
+    /// is welded takes another member's start, across the first's web (LayAcrossWeb); else in
+    /// the web plane of the first, standing on its top flange at the attached end, PlateHeight
+    /// along the member from that end and PlateWidth above the flange, moved by its Start2D
+    /// (along the member, up); none before it has its sizes.
     /// </summary>
     public class StiffenerPlate : BaseParts.PartPlate
     {
@@ -40,6 +41,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 
         protected override void CreateInner()
         {
+            if (Attachments.Count > 1 && !Attachments[0].Start && Attachments[1].Start)
+            {
+                LayAcrossWeb(Attachments[0].Frame, Attachments[1].Frame);
+                return;
+            }
             if (Attachments.Count == 0 || PlateHeight <= 0 || PlateWidth <= 0)
                 return;
             var (frame, _, start) = Attachments[0];
@@ -54,6 +60,32 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         protected override void UpdateInner()
         {
             CreateInner();
+        }
+
+        /// <summary>
+        /// The stiffener of a member (welded along it) where another member's start is welded to
+        /// its web: on the web's far side, in the other member's vertical plane, between the
+        /// flanges (PlateHeight, the section's depth less its flanges unless given) and out to the
+        /// flanges' edge (PlateWidth, half the flange width less half the web unless given), as
+        /// thick as the other member's web unless given; none where the other member runs along
+        /// the web.
+        /// </summary>
+        private void LayAcrossWeb(Frame main, Frame welded)
+        {
+            var across = main.DirectionY.Normalize();
+            var side = welded.DirectionX.Normalize().Dot(across);
+            if (System.Math.Abs(side) < 1e-9)
+                return;
+            if (PlateHeight <= 0) PlateHeight = main.Height - 2 * main.Section.tf;
+            if (PlateWidth <= 0) PlateWidth = (main.Width - main.Section.tw) / 2;
+            if (Thickness <= 0) Thickness = (float)welded.Section.tw;
+            var x = main.DirectionX.Normalize();
+            var far = across * -System.Math.Sign(side);
+            MainDirection = main.DirectionZ.Normalize();
+            TopDirection = far;
+            Normal = MainDirection.Cross(TopDirection).Normalize();
+            Position = main.DrawStart + x * x.Dot(welded.DrawStart - main.DrawStart) + far * (main.Section.tw / 2 + PlateWidth / 2);
+            SetPlatePoints(new Vector2d(-PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, -PlateWidth / 2), new Vector2d(PlateHeight / 2, PlateWidth / 2), new Vector2d(-PlateHeight / 2, PlateWidth / 2));
         }
     }
 }
