@@ -164,7 +164,7 @@ namespace ZENTEZO.FiniteElements
         /// <summary>
         /// The ground: a node whose base assignment holds the supported nodes (held or on springs).
         /// </summary>
-        public NodeFE Foundation => new NodeFE { NodeId = -1, BaseAssigment = new BaseAssignment { Nodes = Nodes.Where(n => n.index.Any(i => i < 0) || n.IsContainSpring()).ToArray() } };
+        public NodeFE Foundation => new NodeFE { NodeId = -1, BaseAssigment = new BaseAssignment { Nodes = Nodes.Where(n => n.Restraint?.ToBoolArray().Any(held => held) == true || n.IsContainSpring()).ToArray() } };
 
         /// <summary>
         /// Number of the model among the branches (sub-models) of one structure.
