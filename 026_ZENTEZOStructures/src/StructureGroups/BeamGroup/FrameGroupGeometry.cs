@@ -448,8 +448,8 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             public PlaneD RemoveCoplanarIntersect() => new PlaneD(plane.Origin, plane.Normal.Normalized);
 
             /// <summary>
-            /// The line where the planes meet (false-free: parallel planes give the origin's line
-            /// along the first plane's X).
+            /// The line where the planes meet (for parallel planes, a line in the first plane
+            /// through its origin).
             /// </summary>
             public RayD IntersectsWith(PlaneD other, out PlaneIntersection line)
             {
