@@ -672,6 +672,24 @@ namespace Tests
             Assert.Equal(25000 * 0.3 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
+        // The FE model's wall under a column is the first wall within 0.08 of the column's foot:
+        // walls 0-1000 and 3000-4000 long, 4000 high; the foot (3500, 0, 4000) lies on the second
+        // one's top edge (distance 0) and 3500 - 1000 = 2500 from the first one's corner.
+        [Fact]
+        public void ColumnFootTakesTheWallItStandsOn()
+        {
+            ShearWall2PH Wall(double x)
+            {
+                var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+                wall.CreateWall2PH(new Vector3d(x, 0, 0), new Vector3d(x + 1000, 0, 0), 4000, 4000);
+                return wall;
+            }
+            var walls = new ShearWall[] { Wall(0), Wall(3000) };
+            var column = new SteelColumn(new Vector3d(3500, 0, 4000), new Vector3d(3500, 0, 7000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+
+            Assert.Same(walls[1], ZENTEZO.Structures.FemModels.Helper.selectelemetn(walls, false, column, out _));
+        }
+
         // A 4 m x 4 m slab 0.2 m thick (25 kN/m³) resting on four weightless beams that cross
         // at its corners and run 1 m past them to pinned ends: its weight γ t A = 80 kN reaches
         // the beams only where its shells share their nodes, and by the plan's symmetry each of
