@@ -704,6 +704,19 @@ namespace Tests
             Assert.Equal(148881408, girt.MomentOfInertiaY, 5.0);
         }
 
+        // The top batten of a built-up column: one beam from the top of the first column part
+        // to the top of the second, both 3000 high and set 1500 apart along x, so it runs
+        // (1500, 0, 0) at the columns' top level.
+        [Fact]
+        public void TopBattenJoinsTheTopsOfTheTwoColumnParts()
+        {
+            var section = new ChannelSection(200, 6, 8, 75);
+            var column1 = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart.PartColumnDüz(0, 3000, new Vector2f(0, 0), section);
+            var column2 = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart.PartColumnDüz(0, 3000, new Vector2f(1500, 0), section);
+            var beam = Assert.Single(new ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart.ÜstDikmeBeam(column1, column2, section).CreateBeams());
+            Assert.Equal((column1.CreateColumns()[0].EndPoint, new Vector3d(1500, 0, 0)), (beam.StartPoint, beam.EndPoint - beam.StartPoint));
+        }
+
         [Fact]
         public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
         {
@@ -831,6 +844,25 @@ namespace Tests
             var details = manager.creaters.OfType<ZENTEZO.Structures.AutoConnections.HandRailingAutoConnection>().Single().Details;
             Assert.Equal(12, details.Length);
             Assert.Equal(8, details.Count(d => d.ElementInfos.Length == 1));
+        }
+    }
+
+    public class DomeJobTests
+    {
+        // A dome's panel from its top (0,0,1.5) down to (7.2,0,0) and the base circle at 18°,
+        // repeated 20 times round 360°: 20 panels, the sixth turned 5 · 18 = 90°, its corner
+        // (7.2,0,0) at (0,7.2,0).
+        [Fact]
+        public void DomePanelsGoRoundItsTop()
+        {
+            var section = new ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection();
+            section.Sheeting = new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting(new[] { new Vector3d(0, 0, 1.5), new Vector3d(7.2, 0, 0), new Vector3d(7.2 * System.Math.Cos(System.Math.PI / 10), 7.2 * System.Math.Sin(System.Math.PI / 10), 0) }, section);
+            var dome = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome { R = 7.2f, SplitCount = 20, SheetingSection = section };
+
+            var panels = dome.GetSheting();
+
+            Assert.Equal(20, panels.Length);
+            Assert.Contains(panels[5].Wires[0].GetPoints(), p => p.DistanceTo(new Vector3d(0, 7.2, 0)) < 1e-6);
         }
     }
 
