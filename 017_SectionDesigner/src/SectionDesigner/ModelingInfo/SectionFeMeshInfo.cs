@@ -8,6 +8,14 @@ namespace SectionDesigner.ModelingInfo
         public float Thickness;
         public Curve2dBase Curve;
 
+        /// <summary>
+        /// The section part's FE mesh points, the model's (drawn) points, and for each mesh point
+        /// the index of the model point it stands for.
+        /// </summary>
+        public Vector2d[] MeshPoints;
+        public Vector2d[] ModelPoints;
+        public int[] IndexToPoint;
+
         public SectionFeMeshInfo(Curve2dBase curve)
         {
             Curve = curve;

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.SolidL;
@@ -110,5 +111,32 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             {
             }
         }
+
+        public GeneralFeaPlate()
+        {
+        }
+
+        /// <summary>
+        /// A member's section part as a plate between its two ends: the part's mesh and model
+        /// points at the start and end sections, with their index maps.
+        /// </summary>
+        public GeneralFeaPlate(Vector3d start, Vector3d end, Vector2d[] startmeshpoints, Vector2d[] endmeshpoints, Vector2d[] startmodelpoints, Vector2d[] endmodelpoints, int[] startindextopoint, int[] endindextopoint)
+        {
+            Start = start;
+            End = end;
+            MeshPoints = (startmeshpoints, endmeshpoints);
+            ModelPoints = (startmodelpoints, endmodelpoints);
+            IndexToPoint = (startindextopoint, endindextopoint);
+        }
+
+        public Vector3d Start { get; }
+
+        public Vector3d End { get; }
+
+        public (Vector2d[] Start, Vector2d[] End) MeshPoints { get; }
+
+        public (Vector2d[] Start, Vector2d[] End) ModelPoints { get; }
+
+        public (int[] Start, int[] End) IndexToPoint { get; }
     }
 }
