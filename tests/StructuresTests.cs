@@ -134,6 +134,19 @@ namespace Tests
             Assert.Equal(frames.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.ElementList.GetAll<Frame>().Select(f => (f.StartPoint, f.EndPoint)));
         }
 
+        // The stair's own copy 5 along Y: its two main profiles copied one by one, each at its
+        // source's ends + (0, 5, 0), the second chained after the first.
+        [Fact]
+        public void StairCopiesItsProfilesInOrder()
+        {
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), 3);
+
+            var copy = (ZENTEZO.Structures.StructureGroups.Stairs.Stair)stair.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)) });
+
+            Assert.Equal(stair.Beams.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.Beams.Select(f => (f.StartPoint, f.EndPoint)));
+            Assert.Same(copy.Beams[0], Assert.Single(copy.Beams[1].Predecessors));
+        }
+
         // The copier (Copyer.CreateCopy) run on the members and groups, 5 along Y.
         static ZENTEZO.Structures.CopyOperations.CopyResult CopyAlongY(StructureElement[] elements, params ZENTEZO.Structures.StructureGroups.StructureGroup[] groups) =>
             new ZENTEZO.Structures.CopyOperations.Copyer(new Structure(false, true), elements, groups, new ZENTEZO.Structures.Connections.DetailBase[0],

@@ -61,5 +61,15 @@ namespace ZENTEZO.Structures.CopyOperations
         public object MainObject { get; set; }
 
         public object NewObject { get; set; }
+
+        /// <summary>
+        /// The copy's transformation, in the coordinates of the work plane (Work).
+        /// </summary>
+        public MatrixDG? TranformationMatrix => Transform;
+
+        /// <summary>
+        /// The work plane the copy is made in (the global XY plane unless set).
+        /// </summary>
+        public WorkPlane Work { get; set; } = new WorkPlane();
     }
 }

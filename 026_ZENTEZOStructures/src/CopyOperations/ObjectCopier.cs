@@ -18,5 +18,20 @@ namespace ZENTEZO.Structures.CopyOperations
                     targetproperty.SetValue(target, property.GetValue(source));
             }
         }
+
+        /// <summary>
+        /// A copy of the object: an element's duplicate in its place; of anything else a new one
+        /// with its public property values (a group with its own copy of the element list).
+        /// </summary>
+        public static T Copy<T>(T source) where T : new()
+        {
+            if (source is StructureElements.StructureElement element)
+                return (T)(object)element.NewDublicate(Graphics.MatrixDG.CreateTranslateMatrix(new Graphics.Vector3d()));
+            var copy = new T();
+            Copy(source, copy);
+            if (copy is StructureGroups.StructureGroup group)
+                group.ElementList = (source as StructureGroups.StructureGroup).ElementList?.CreateCopy(group);
+            return copy;
+        }
     }
 }

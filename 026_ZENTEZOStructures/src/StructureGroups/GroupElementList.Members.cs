@@ -52,4 +52,33 @@ namespace ZENTEZO.Structures.StructureGroups
             }
         }
     }
+
+    /// <summary>
+    /// The elements of one key of a group's element list; an element added here joins the
+    /// group's list under that key too.
+    /// </summary>
+    public class GroupElementKeyList<T> : List<T> where T : StructureElement
+    {
+        readonly GroupElementList list;
+        readonly string key;
+
+        public GroupElementKeyList(GroupElementList list, string key) : base(list.GetElements<T>(key) ?? new T[0])
+        {
+            this.list = list;
+            this.key = key;
+        }
+
+        public new void Add(T element)
+        {
+            base.Add(element);
+            list.AddElements(element, key);
+        }
+
+        /// <summary>
+        /// The element is in the list (an element of another kind never is).
+        /// </summary>
+        public bool Contains(StructureElement element) => element is T item && Contains(item);
+
+        public int IndexOf(StructureElement element) => element is T item ? IndexOf(item) : -1;
+    }
 }

@@ -149,6 +149,13 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public NodeSt startNode => StartNode;
 
         public NodeSt endNode => EndNode;
+
+        /// <summary>
+        /// The members this one follows (a copy chained to the copy before it).
+        /// </summary>
+        public System.Collections.Generic.List<Frame> Predecessors { get; } = new System.Collections.Generic.List<Frame>();
+
+        public void AddPredecessor(Frame frame) => Predecessors.Add(frame);
     }
 
     /// <summary>
