@@ -828,6 +828,25 @@ namespace Tests
         }
     }
 
+    public class FormWorkJobTests
+    {
+        // Formwork of a 300 x 500 beam on main props (Ana: stand base 260) at the floor, its
+        // primary profile 50 wide: stand height 260 + 500 / 2 = 510; legs Lik = 500 + 339.25 =
+        // 839.25, Ld = 225.85 + 839.25 - 500 - 50 = 515.1.
+        [Fact]
+        public void BeamFormworkLegsFollowTheBeam()
+        {
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new RectangleSection(300, 500), null);
+            var formwork = new ZENTEZO.Structures.StructureGroups.FormWorks.BeamScaffold(beam, ZENTEZO.Structures.StructureGroups.FormWorks.DikmeTipi.Ana, 0) { KesitBirincil = new RectangleSection(50, 100) };
+
+            formwork.Calculate();
+
+            Assert.Equal(510, formwork.H, 3);
+            Assert.Equal(839.25, formwork.Lik, 2);
+            Assert.Equal(515.1, formwork.Ld, 2);
+        }
+    }
+
     public class DomeJobTests
     {
         // A dome's panel from its top (0,0,1.5) down to (7.2,0,0) and the base circle at 18°,

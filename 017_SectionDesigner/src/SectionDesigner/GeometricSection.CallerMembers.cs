@@ -114,5 +114,10 @@ namespace SectionDesigner
         /// A copy of the section, as a section.
         /// </summary>
         public new GeometricSection Clone() => (GeometricSection)base.Clone();
+
+        /// <summary>
+        /// The section's width (genişlik).
+        /// </summary>
+        public float G => (float)GetBound().Width;
     }
 }

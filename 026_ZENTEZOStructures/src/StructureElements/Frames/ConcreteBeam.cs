@@ -102,5 +102,27 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
 
         }
+
+        /// <summary>
+        /// The beam's depth (its section's height).
+        /// </summary>
+        public new float Height => (float)((Frame)this).Height;
+
+        /// <summary>
+        /// The beam's offset from its axis line.
+        /// </summary>
+        public Vector3d Offset { get; set; }
+
+        public ConcreteBeamTipi Concretebeamtipi { get; set; }
+    }
+
+    /// <summary>
+    /// The kinds of concrete beam.
+    /// </summary>
+    public enum ConcreteBeamTipi
+    {
+        Kiriş,
+        Hatıl,
+        Lento,
     }
 }

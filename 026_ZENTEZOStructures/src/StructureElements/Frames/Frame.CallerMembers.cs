@@ -132,5 +132,31 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public double WebThickness => Section?.WebThickness ?? 0;
 
         public double YDim => Height;
+
+        /// <summary>
+        /// A member along the curve (from its start to its end) of the section.
+        /// </summary>
+        public Frame(ZENTEZO.SolidL.Curves.Curves3dBase curve, SectionDesigner.GeometricSection section) : this(curve.GetMeshPoints(0, 1, 2)[0], curve.GetMeshPoints(0, 1, 2)[1], section, null)
+        {
+        }
+
+        /// <summary>
+        /// The lengths of a formwork member's parametric profile (with H1).
+        /// </summary>
+        public float X0 { get; set; }
+
+        public float H0 { get; set; }
+
+        /// <summary>
+        /// The member's offset from the line it is laid on, its ends' offsets, and the offset of
+        /// that line from the picked one.
+        /// </summary>
+        public Vector3d Offset { get; set; }
+
+        public Vector3d StartPointOffset { get; set; }
+
+        public Vector3d EndPointOffset { get; set; }
+
+        public Vector3d MouseOffset { get; set; }
     }
 }

@@ -11,5 +11,10 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         public Vector3d LocationALeft { get; set; }
 
         public Vector3d LocationSLeft { get; set; }
+
+        /// <summary>
+        /// The wall's left edge, from its foot (S) to its head (A).
+        /// </summary>
+        public Frames.AxisCurvePath AxisCurve => new Frames.AxisCurvePath(new ZENTEZO.SolidL.Curves.LineCurve(LocationSLeft, LocationALeft));
     }
 }

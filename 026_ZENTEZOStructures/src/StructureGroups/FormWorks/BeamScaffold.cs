@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using System.Windows;
+using Vec3D = ZENTEZO.Graphics.Vector3d;
 
 namespace ZENTEZO.Structures.StructureGroups.FormWorks;
 [Serializable]

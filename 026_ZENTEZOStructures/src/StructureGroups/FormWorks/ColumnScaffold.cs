@@ -229,7 +229,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         protected internal override void SetDependedElements()
         {
             // Always two entries, and one or both may be null when only one link, or none, is set.
-            _dependelements = new AssistBase[] {
+            _dependelements = new StructureElement[] {
                 ConcreteColumn,
                 ShearWall
             };

@@ -20,5 +20,24 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
             field = value;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyname));
         }
+
+        /// <summary>
+        /// The formwork's prop type (DikmeTipi).
+        /// </summary>
+        public DikmeTipi FormWorkTip { get => DikmeTipi; set => DikmeTipi = value; }
+
+        /// <summary>
+        /// A value changed since the formwork was last laid or calculated.
+        /// </summary>
+        public bool IsChanged { get; set; }
+
+        /// <summary>
+        /// Takes the prop type and lays the formwork under the element.
+        /// </summary>
+        protected void CreateFormWorkBase(StructureElements.StructureElement element, DikmeTipi tip)
+        {
+            DikmeTipi = tip;
+            UpdateStructureGroups();
+        }
     }
 }
