@@ -76,11 +76,12 @@ namespace ZENTEZO.Structures.AutoConnections
         public ConnectionTypeLinker ConnectionInner { get; set; }
         public ConnectionTypeLinker ConnectionTop { get; set; }
         /// <summary>
-        /// The details of each railing among the objects (objects[0] alone where it is one).
+        /// The details of each railing laid on stairs among the objects (objects[0] alone where it
+        /// is one).
         /// </summary>
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
-            if (!(objects.FirstOrDefault() is HandRailling)) return objects.OfType<HandRailling>().SelectMany(createbaseconnections).ToArray();
+            if (!(objects.FirstOrDefault() is HandRailling)) return objects.OfType<HandRailling>().Where(r => r.children.Count > 1 && r.stairstr != null && r.stairend != null).SelectMany(createbaseconnections).ToArray();
             HandRailling korkuluk = objects[0] as HandRailling;
                 return createbaseconnections(korkuluk);
         }
