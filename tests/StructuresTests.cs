@@ -847,6 +847,26 @@ namespace Tests
         }
     }
 
+    public class CraneMacroJobTests
+    {
+        // A crane macro on two columns of two 4 m storeys (Y up), 6 m apart, its crane beams IPE
+        // 160 (160 deep): they run between the columns' feet lifted by the first level's 4000
+        // plus 11 depths, 4000 + 11 · 160 = 5760.
+        [Fact]
+        public void CraneBeamsStandOverTheFirstLevel()
+        {
+            SteelColumn[] Line(double x) => new[] {
+                new SteelColumn(new Vector3d(x, 4000, 0), new Vector3d(x, 8000, 0), null, null),
+                new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 4000, 0), null, null) };
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2(Line(0), Line(6000), 0, section);
+
+            var beam = Assert.Single(macro.BeamLeft);
+            Assert.Equal((new Vector3d(0, 5760, 0), new Vector3d(6000, 5760, 0)), (beam.StartPoint, beam.EndPoint));
+        }
+    }
+
     public class DomeJobTests
     {
         // A dome's panel from its top (0,0,1.5) down to (7.2,0,0) and the base circle at 18°,

@@ -9,7 +9,19 @@ namespace ZENTEZO.Structures.FrameSections
 
         public float GroupLength { get; set; }
 
-        public SectionSelector IPE_160 { get; set; }
+        /// <summary>
+        /// A selector of the catalogue's IPE 160.
+        /// </summary>
+        public static SectionSelector IPE_160 => new SectionSelector(((DataBases.ArcelorSection)System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Flange").Sections, s => s.SectionName == "IPE160")).CreateShapeCopy());
+
+        /// <summary>
+        /// The section's depth, the section, and this selector set as the other one.
+        /// </summary>
+        public float GetH() => (float)Height;
+
+        public GeometricSection GetSectionObject() => Section;
+
+        public void Update(SectionSelector other) => ZENTEZO.Structures.CopyOperations.ObjectCopier.Copy(other, this);
 
         public bool IsSelected { get; set; }
 

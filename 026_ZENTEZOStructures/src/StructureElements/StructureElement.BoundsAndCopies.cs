@@ -58,5 +58,10 @@ namespace ZENTEZO.Structures.StructureElements
                 return false;
             return !mode.HasFlag(SameMode.DesignStructures) || (this as Frames.Frame)?.DesingTyper?.ToString() == (other as Frames.Frame)?.DesingTyper?.ToString();
         }
+
+        /// <summary>
+        /// The element's copy in the copy (made by the transformation where the copier made none).
+        /// </summary>
+        public StructureElement GetByDNA(CopyOperations.CopyData data) => CopiedElement ?? NewDublicate(data.Transform);
     }
 }

@@ -72,6 +72,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             if (frame is SteelBeam beam)
                 SetCopyProperty(beam);
         }
+
+        /// <summary>
+        /// A beam of the group with the section, its section selector on it (its ends set after).
+        /// </summary>
+        public SteelBeam(SectionDesigner.GeometricSection section, StructureGroups.StructureGroup group) : this(new Graphics.Vector3d(), new Graphics.Vector3d(), section, null)
+        {
+            ParentGroup = group;
+            SectionSelector = new FrameSections.SectionSelector(section);
+        }
     }
 
     /// <summary>

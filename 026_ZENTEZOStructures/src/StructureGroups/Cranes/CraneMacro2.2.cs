@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
     /// </summary>
     public partial class CraneMacro2 : CranemakroBase
     {
-        protected SectionSelector cranebeamsection = SectionSelector.IPE_160;
+        protected SectionSelector cranebeamsection = FrameSections.SectionSelector.IPE_160;
 
         /// <summary>
         /// Both column groups start null until a constructor or setter fills them.

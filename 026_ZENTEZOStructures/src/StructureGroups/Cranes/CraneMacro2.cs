@@ -100,7 +100,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             if (kapaktanahalkalar != null)
                 kapaktanahalkalar[1].ColumnGroup = ColumnGroup2;
         }
-        public SectionSelector CraneBeamSection { get; set; }
+        public SectionSelector CraneBeamSection { get => cranebeamsection; set => cranebeamsection = value; }
 
         private void create_kren_beams()
         {
@@ -146,5 +146,92 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
 
             return cr;
         }
+
+        /// <summary>
+        /// The crane beams' section.
+        /// </summary>
+        void UpdateFrameSection(GeometricSection sec) => CraneBeamSection = new SectionSelector(sec);
+
+        /// <summary>
+        /// The beams at each level of the column groups: the level's height above the first
+        /// columns' feet and the beam joining the two groups' columns' heads there.
+        /// </summary>
+        public System.Collections.Generic.List<CraneLevelBeams> BeamGroups { get; } = new System.Collections.Generic.List<CraneLevelBeams>();
+
+        void cretatebeam()
+        {
+            BeamGroups.Clear();
+            for (int i = 0; i < System.Math.Min(ColumnGroup1.Length, ColumnGroup2.Length); i++)
+                BeamGroups.Add(new CraneLevelBeams((float)(ColumnGroup1[i].EndPoint.Y - ColumnGroup1[0].StartPoint.Y), new SteelBeam(ColumnGroup1[i].EndPoint, ColumnGroup2[i].EndPoint, ColumnGroup1[i].Section, null)));
+        }
+
+        /// <summary>
+        /// The braces: the two diagonals of each level's panel between the column groups.
+        /// </summary>
+        public SteelBeam[] Braces { get; private set; }
+
+        void create_bresis()
+        {
+            Braces = Enumerable.Range(0, BeamGroups.Count).SelectMany(i => new[] {
+                new SteelBeam(ColumnGroup1[i].StartPoint, ColumnGroup2[i].EndPoint, null, null),
+                new SteelBeam(ColumnGroup2[i].StartPoint, ColumnGroup1[i].EndPoint, null, null) }).ToArray();
+        }
+
+        /// <summary>
+        /// The crane beams' ties: one across the runway at each end of the crane beams.
+        /// </summary>
+        public SteelBeam[] CraneBraces { get; private set; }
+
+        void create_kren_breisis()
+        {
+            CraneBraces = new[] {
+                new SteelBeam(beamLeft[0].StartPoint, beamRight[0].StartPoint, null, null),
+                new SteelBeam(beamLeft[0].EndPoint, beamRight[0].EndPoint, null, null) };
+        }
+
+        /// <summary>
+        /// The columns the macro stands on (null while it has none).
+        /// </summary>
+        StructureElement[] GetBoundingElements() => ColumnGroup1 == null || ColumnGroup2 == null ? null : ColumnGroup1.Concat<StructureElement>(ColumnGroup2).ToArray();
+
+        /// <summary>
+        /// The weld rings of the two column groups.
+        /// </summary>
+        CraneWeldRing[] GetKaynakHalkaları() => kaynakhalkaları ?? (kaynakhalkaları = new[] { new CraneWeldRing(), new CraneWeldRing() });
+
+        CraneWeldRing[] kaynakhalkaları;
+
+        /// <summary>
+        /// The copy takes the source's crane beam section and is handed to the copier.
+        /// </summary>
+        void GetNewStructureGroupsSingle(CraneMacro2 source, CopyData data)
+        {
+            CraneBeamSection = source.CraneBeamSection;
+            data.SetNewGroup(this);
+        }
+    }
+
+    /// <summary>
+    /// The beams at one level of a crane macro, H above its columns' feet.
+    /// </summary>
+    public class CraneLevelBeams
+    {
+        public CraneLevelBeams(float h, params SteelBeam[] beams)
+        {
+            H = h;
+            Beams = beams;
+        }
+
+        public float H { get; }
+
+        public SteelBeam[] Beams { get; }
+    }
+
+    /// <summary>
+    /// The weld ring round a column group's columns.
+    /// </summary>
+    public class CraneWeldRing
+    {
+        public SteelColumn[] ColumnGroup { get; set; }
     }
 }
