@@ -9,6 +9,10 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
     /// </summary>
     public class animefootballer : SteelBeam
     {
+        public animefootballer()
+        {
+        }
+
         public animefootballer(Vector3d start, Vector3d end, SectionDesigner.GeometricSection section, FrameSteelMaterial material) : base(start, end, section, material)
         {
         }
