@@ -270,7 +270,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         }
 
         /// <summary>
-        /// Declared to return a Frame array, so callers should handle a null result.
+        /// The posts (none before the railing is laid).
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Frame[] GetVerticals() { return ElementList?.GetElements<Frame>(keycolumns) ?? new Frame[0]; }
