@@ -1379,6 +1379,30 @@ namespace Tests
             two.SetDefaults();
             Assert.Same(two.ColumnTopPlate, two.TopPlateBolt1.CreaterParameters.OfType<DataBaseParameter>().Single().RelatedElement);
         }
+
+        // A chord (HEA100, 100 deep and wide) from x 100 to 4000 at z 3000 beside an HEA200
+        // column on the origin, with a diagonal, joined to the column's side: the gusset on the
+        // chord for the diagonal, its edge plate on the column's flange face (x 190 / 2 = 95)
+        // along the column, twice the chord's depth long (z 3000 - 100 to 3000 + 100) and as wide
+        // as the chord (y -/+ 50), and one bolt group of 2 x 2 at the chord's middle (x 100 +
+        // 3900 / 2 = 2050): two plates, four bolts.
+        [Fact]
+        public void ColumnSideBoltedPipeJointHoldsGussetEdgePlateAndFourBolts()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal });
+            joint.SetParts();
+
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.BracePlate, joint.BracePlate.EdgePlate }, joint.Parts);
+            var edge = joint.BracePlate.EdgePlate;
+            var corners = edge.PlatePoints.Select(p => edge.Position + edge.MainDirection * p.X + edge.TopDirection * p.Y).ToArray();
+            Assert.Equal(new[] { (95d, 95d), (-50d, 50d), (2900d, 3100d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(Enumerable.Repeat((2050d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
+        }
     }
 }
 
@@ -1784,6 +1808,27 @@ namespace Tests
             Assert.Equal(new Vector3d(210, 0, 2640), joint.PlateFooting.Position);
             Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
+        }
+        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2):
+        // it runs along the main section's width axis, y = z x x, so it joins the web; the
+        // joint's stiffener is the one its memory keeps under "Web", welded to the main beam and
+        // to the welded one's start, and a rebuild takes that same plate again.
+        [Fact]
+        public void CutWeldJointKeepsItsWebStiffenerByJoinName()
+        {
+            var structure = new Structure(false, true);
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, new FrameSteelMaterial("S235"));
+            var welded = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), ipe240, new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { main, welded });
+            var joint = new ZENTEZO.Structures.Connections.GeneralConnection.CutWeldConnection2 { Structure = structure };
+            joint.CreateConnection(main, welded);
+            var stiffener = (ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.StiffenerPlate)joint.Memory["Web"];
+            joint.SetParts();
+
+            Assert.Equal(ZENTEZO.Structures.Connections.GeneralConnection.FrameJoinType.Web, joint.Join.JoinType);
+            Assert.Equal(new (Frame, bool)[] { (main, false), (welded, true) }, stiffener.Attachments.Select(a => (a.Frame, a.Start)));
+            Assert.Same(stiffener, joint.Parts.Single());
         }
     }
 }
