@@ -1538,6 +1538,16 @@ namespace Tests
             Assert.Equal(new[] { 1, 0, 1, 1 }, edges.Select(e => e.connectedmembers.Count(m => m == beside)));
         }
 
+        // A point edge at (1, 2, 3) copied by the move (10, 0, 0): both its nodes stand at
+        // (11, 2, 3).
+        [Fact]
+        public void PointEdgeMovesWithItsCopy()
+        {
+            var edge = new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.EdgePoint(new ZENTEZO.SolidL.Curves.PointCurve(new Vector3d(1, 2, 3)));
+            edge.TransForm(new ZENTEZO.Structures.CopyOperations.CopyData { OffsetVector = new Vector3d(10, 0, 0) });
+            Assert.Equal(new[] { new Vector3d(11, 2, 3), new Vector3d(11, 2, 3) }, new[] { edge.StartLocation, edge.EndLocation });
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

@@ -1,7 +1,9 @@
 using System.Linq;
+using System.Collections.Generic;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
 
 namespace ZENTEZO.Structures
@@ -86,6 +88,13 @@ namespace ZENTEZO.Structures
         /// </summary>
         public bool IsZeminNode => IsConnectedFoundation() || StructureElements.OfType<StructureElements.Frames.ColumnShapeFrameBase>()
             .Any(c => c.StartNode == this ? !c.Start_Restrain.IsFree : c.EndNode == this && !c.End_Restrain.IsFree);
+
+        /// <summary>
+        /// The resultant of the loads on the node, and the surface regions it bounds.
+        /// </summary>
+        public ZENTEZO.FiniteElements.ResultantLoadForce resultant = new ZENTEZO.FiniteElements.ResultantLoadForce();
+
+        public List<SurfaceElement> regions = new List<SurfaceElement>();
     }
 
     /// <summary>

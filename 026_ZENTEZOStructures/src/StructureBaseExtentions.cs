@@ -95,5 +95,10 @@ namespace ZENTEZO.Structures
         public static float Abs(double value) => (float)Math.Abs(value);
 
         public static float Atan(double value) => (float)Math.Atan(value);
+
+        /// <summary>
+        /// The point moved by the transformation.
+        /// </summary>
+        public static Vector3d TransformPosition(this Vector3d p, MatrixDG transform) => transform.Transform(p);
     }
 }

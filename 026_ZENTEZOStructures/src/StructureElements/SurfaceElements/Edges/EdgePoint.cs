@@ -32,7 +32,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         {
             get
             {
-                return default;
+                return startnode.position;
             }
         }
 
@@ -40,7 +40,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         {
             get
             {
-                return default;
+                return endnode.position;
             }
         }
 
@@ -50,7 +50,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         /// <returns></returns>
         public override Curves3dBase CreateCurve()
         {
-            return default;
+            return new PointCurve(StartLocation);
         }
 
         public override Vector3d[] GetEdgePoints(FeMesher.MeshCreateInfo info)
@@ -92,7 +92,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 
         public override void TransForm(CopyData data)
         {
-            StartLocation.TransformPosition(data.t);
+            startnode.position = endnode.position = StartLocation.TransformPosition(data.t);
 
 
             // Results and regions from before the transform are reset, since they belong to the
@@ -103,6 +103,11 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             this.startnode.regions.Clear();
             this.endnode.regions.Clear();
             GetEdgePoints();
+        }
+    
+        internal override Edge CreateCopy()
+        {
+            return new EdgePoint(new PointCurve(StartLocation));
         }
     }
 }
