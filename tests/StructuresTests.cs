@@ -1548,6 +1548,18 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(11, 2, 3), new Vector3d(11, 2, 3) }, new[] { edge.StartLocation, edge.EndLocation });
         }
 
+        // A cylinder of height 10 on the z axis from the origin has its centre at (0, 0, 5); a copy
+        // moved by (50, 0, 0) has it at (50, 0, 5), so its four plan nodes stand at (50, 0, 0).
+        [Fact]
+        public void CylinderCopyMovesItsPlan()
+        {
+            var cylinder = new ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefineshapes.CylinderShape(new Vector3d(0, 0, 0), new Vector3d(0, 0, 20), 1, 10);
+            var copy = cylinder.CreateCopy();
+            copy.Move(new ZENTEZO.Structures.CopyOperations.CopyData { OffsetVector = new Vector3d(50, 0, 0) });
+            Assert.Equal(Enumerable.Repeat(new Vector3d(50, 0, 0), 4), copy.Shape2d.NodeShapes.Select(n => n.MainPoint));
+            Assert.False(copy.IsSame(cylinder));
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
