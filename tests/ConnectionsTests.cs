@@ -456,6 +456,24 @@ namespace Tests
             Assert.All(studs, s => Assert.Equal(100, s.h));
         }
 
+        // The top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on its top
+        // (z 3000 to 3020), flush with the section (PL20x200x190, corners 190 / 2 = 95 and
+        // 200 / 2 = 100 off the axis); the bump lip's top rectangle (the detail's end plate,
+        // 20 thick) lies on it, z 3020 to 3040.
+        [Fact]
+        public void ColumnTopPlateDetailCapsTheColumnFlushWithItsSection()
+        {
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var detail = new ZENTEZO.Structures.Details.ColumnTopPlateDetail();
+            detail.CreateDetail(column);
+
+            Assert.Equal("PL20x200x190", detail.ColumnTopPlate.GetSectionString());
+            double[] Range(ZENTEZO.Structures.Connections.ConnectionParts.Part part, System.Func<Vector3d, double> axis) { var values = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(s => s.Faces).SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(axis(p), 6)).ToArray(); return new[] { values.Min(), values.Max() }; }
+            Assert.Equal(new[] { 3000d, 3020 }, Range(detail.ColumnTopPlate, p => p.Z));
+            Assert.Equal(new[] { 95d, 100 }, new[] { Range(detail.ColumnTopPlate, p => p.X)[1], Range(detail.ColumnTopPlate, p => p.Y)[1] }.OrderBy(x => x));
+            Assert.Equal(new[] { 3020d, 3040 }, Range(detail.BasePlate, p => p.Z));
+        }
+
         // The radial top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on the
         // column's top (z from 3000 to 3020), round the column's axis, its radius half the
         // section's diagonal widened by a tenth: sqrt(190^2 + 200^2) x 1.1 / 2 = 151.724.
