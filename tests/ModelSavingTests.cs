@@ -169,6 +169,36 @@ namespace Tests
             Assert.Equal(new Vector3d(210, 0, 2640), read.PlateFooting.Position);
         }
 
+        // A fin plate joint (ConnectionFinPlate) of a secondary IPE240-like beam on a main beam's
+        // mid-span, its fin plate made 12 thick and 120 long (defaults 10 and 100), saved by the
+        // detail saver and read into the model opened again: it stands on the opened beams and
+        // its fin plate keeps the 120 x 12.
+        [Fact]
+        public void FinPlateJointKeepsItsPlateThroughTheDetailSaver()
+        {
+            Structure Model()
+            {
+                var model = new Structure(false, true);
+                var ipe = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+                model.AddElements(new StructureBaseElement[] { new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe, new FrameSteelMaterial("S235")), new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 6000, 3000), ipe, new FrameSteelMaterial("S235")) });
+                return model;
+            }
+            var structure = Model();
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.ConnectionFinPlate { Structure = structure };
+            joint.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
+            joint.ShearPlate.Thickness = 12;
+            joint.ShearPlate.B = 120;
+            var stream = new MemoryStream();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, new StringDataWriter(stream));
+            stream.Position = 0;
+            var opened = Model();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+
+            var read = Assert.IsType<ZENTEZO.Structures.Connections.BeamBeam.ConnectionFinPlate>(Assert.Single(opened.Connections));
+            Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)read.MainBeam, (StructureBaseElement)read.SubBeam));
+            Assert.Equal((120f, 12f), ((float)read.ShearPlate.B, (float)read.ShearPlate.Thickness));
+        }
+
         // A bolt group of 3 bolts set 60 and 80 apart, the third deleted, saved and read back: its
         // bolts stand at 0 and 60 (the third would be at 60 + 80 = 140).
         [Fact]

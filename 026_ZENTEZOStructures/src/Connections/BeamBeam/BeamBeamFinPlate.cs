@@ -117,4 +117,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             return createfemmodelmafsallı();
         }
     }
+    /// <summary>
+    /// The fin plate joint under the name its saver takes.
+    /// </summary>
+    public class ConnectionFinPlate : BeamBeamFinPlate { }
 }

@@ -76,4 +76,8 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             base.SetConstraint(feedback);
         }
     }
+    /// <summary>
+    /// The shear plate joint on the column's web, under the name its saver takes.
+    /// </summary>
+    public class ConnectionShearWeb : ConnectionShear { }
 }

@@ -283,4 +283,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
         }
     }
+    /// <summary>
+    /// The bolted haunched corner joint (beam on the column's top), under the name its savers take.
+    /// </summary>
+    public class ConnectionHaunchCorner : ConnectionColumnToBeamHaunch { }
 }

@@ -148,4 +148,8 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
 
 
     }
+    /// <summary>
+    /// The haunched corner joint with the bolted top plate, under the name its saver takes.
+    /// </summary>
+    public class ConnectionHaunchCornerTopBolted : ConnectionHaunchCornerTopBoltedTwoSide { }
 }

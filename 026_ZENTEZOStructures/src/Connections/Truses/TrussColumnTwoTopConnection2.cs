@@ -644,4 +644,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             };
 	    }
     }
+    /// <summary>
+    /// The two-truss column top joint on a rectangle column (beside TrussColumnTwoRectangleTopPipe).
+    /// </summary>
+    public class TrussColumnTwoRectangleTopConnection : TrussColumnTwoTopConnection2 { }
 }

@@ -36,9 +36,5 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
-        {
-        }
     }
 }

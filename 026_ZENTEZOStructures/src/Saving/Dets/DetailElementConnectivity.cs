@@ -22,6 +22,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using GeneralFramePart = ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.FramePartBase;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {
@@ -528,6 +529,11 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
+        {
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadGeneralFramePart(string[] datas)

@@ -37,11 +37,5 @@ namespace ZENTEZO.Structures.Saving.Dets
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
-        {
-      
-
-        }
     }
 }

@@ -23,6 +23,7 @@ using UnitConversionLib;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.StructureElements.Frames;
+using GeneralFramePart = ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.FramePartBase;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {
@@ -616,6 +617,13 @@ namespace ZENTEZO.Structures.Saving.Dets
             
 
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
+        {
+      
+
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadGeneralFramePart(string[] datas)
         {

@@ -44,65 +44,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteFinPlateConnection(ConnectionFinPlate[] connections)
-        {
-         
-        }        
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionFinPlate[] ReadFinPlateConnection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
-        {
-         
-        }        
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionHaunchCorner[] ReadHaunchCornerConnection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteHaunchCornerTopBoltedConnection(ConnectionHaunchCornerTopBolted[] connections)
-        {
-         
-        }        
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionHaunchCornerTopBolted[] ReadHaunchCornerTopBoltedConnection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteShearWebConnection(ConnectionShearWeb[] connections)
-        {
-         
-        }        
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionShearWeb[] ReadShearWebConnection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteTrusColumnRectangleTwoTopConnection(TrussColumnTwoRectangleTopConnection[] cons)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static TrussColumnTwoRectangleTopConnection[] ReadTrusColumnRectangleTwoTopConnection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTrusColumnSideBoltedConnectionDouble(TrussColumnSideConnectionBoltedDouble[] cons)
         {
         }

@@ -781,6 +781,18 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteFinPlateConnection(ConnectionFinPlate[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionFinPlate[] ReadFinPlateConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteHaunchConnection(ConnectionHaunch[] connections)
         {
          
@@ -791,6 +803,18 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionHaunchCorner[] ReadHaunchCornerConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteHaunchCornerWeldedConnection(ConnectionHaunchCornerWelded[] connections)
         {
          
@@ -800,6 +824,18 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteHaunchCornerTopBoltedConnection(ConnectionHaunchCornerTopBolted[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionHaunchCornerTopBolted[] ReadHaunchCornerTopBoltedConnection(string[] datas)
+        {
+            return null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteShearConnection(ConnectionShear[] connections)
         {
@@ -831,6 +867,18 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteShearWebConnection(ConnectionShearWeb[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionShearWeb[] ReadShearWebConnection(string[] datas)
+        {
+            return null;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteBeamBeamAngleMainWeldConnection(BeamBeamAngelMainWelded[] connections)
@@ -1499,6 +1547,17 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnRectangleTwoTopConnection(TrussColumnTwoRectangleTopConnection[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnTwoRectangleTopConnection[] ReadTrusColumnRectangleTwoTopConnection(string[] datas)
+        {
+            return null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTrusColumnRectangleTwoTopPipe(TrussColumnTwoRectangleTopPipe[] cons)
         {

@@ -138,6 +138,11 @@ namespace ZENTEZO.Structures.Saving.Dets
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadHaunchCornerConnection(string[] datas)
 		{
 		}
@@ -213,6 +218,11 @@ namespace ZENTEZO.Structures.Saving.Dets
 		}
 
 		//Truss Double Colum
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussDoubleRectangleColumnTopConnection(TrussColumnTwoRectangleTopConnection[] connections)
+		{
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadTrussDoubleRectangleColumnTopConnection(string[] datas)
