@@ -15,7 +15,7 @@ using System.Numerics;
 using Curves = ZENTEZO.Graphics.Curves;
 
 // Members of FrameModel that nothing built calls, written against an API no part holds (section
-// connection, bolt and weld infos of another shape, bound section models, model shapes, a B-rep
+// connection, bolt and weld infos of another shape, bound section models, a B-rep
 // sweep builder, processed end sections): left out of the build (ZENTEZO.Structures.csproj);
 // moved here unchanged from FrameModel.cs.
 namespace ZENTEZO.Structures.Models
