@@ -1560,6 +1560,17 @@ namespace Tests
             Assert.False(copy.IsSame(cylinder));
         }
 
+        // A ribbed slab laid in a 2000 x 2000 frame, ribs 100 wide with 400 between them: one rib
+        // in the middle of each 500 pitch across the 2000 width, 2000 / 500 = 4 ribs.
+        [Fact]
+        public void RibbedFloorHasOneRibPerPitch()
+        {
+            var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(2000, 0, 0), new Vector3d(2000, 2000, 0), new Vector3d(0, 2000, 0)));
+            floor.Frame = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(2000, 2000), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDişli { DişGenişliği = 100, DişLerArasıMesafe = 400, ToplamYukseklik = 300 };
+            Assert.Equal(4, section.GetBeamPoints(floor, new Vector3d(1, 0, 0)).Length);
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

@@ -6,5 +6,13 @@ namespace ZENTEZO.Structures.StructureElements.Floors
     public partial class Floor
     {
         public Vector3d StartCoordinate { get; set; }
+
+        /// <summary>
+        /// The frame the floor is laid in (its section outline bounds the floor), and the columns
+        /// standing on it.
+        /// </summary>
+        public Frames.Frame Frame { get; set; }
+
+        public Frames.Frame[] SupportingDikFrames => ConnectedDikFrames ?? new Frames.Frame[0];
     }
 }

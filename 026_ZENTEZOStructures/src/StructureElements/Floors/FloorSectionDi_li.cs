@@ -143,7 +143,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
         {
             //clip işlemi için frame alanındaki noktalar alınıyor
             Matrix4d mat=Matrix4d.BasisChange(v1, v2);
-            Vector2d[] result= frame.Calculation.Section.Region.XYBoundPointsArray.Select(x => (((Vector3d)x).Rotate(mat) - origin).V2D).ToArray();
+            Vector2d[] result= frame.Calculation.Section.Region.XYBoundPointsArray.Select(x => (((Vector3d)x).Rotate(mat) - origin).ToXY).ToArray();
             return result;
         }
 
@@ -167,28 +167,28 @@ namespace ZENTEZO.Structures.StructureElements.Floors
             var depth = Math.Max(floor.Frame.GetWidth(), floor.Frame.GetHeight() ) * 0.5f;
             points = points.Select(x => x.Translate(normal * (depth))).Concat(points.Select(x => x.Translate(normal * (-depth)))).ToArray();
             Matrix4d mat = Matrix4d.BasisChange(v1, v2);
-            Vector2d start = ((Vector3d)points[0]).Rotate(mat) - origin;
+            Vector2d start = (((Vector3d)points[0]).Rotate(mat) - origin).ToXY;
             // Index 3 assumes at least four points after doubling, that is two or more
             // perpendicular points.
-            Vector2d end = ((Vector3d)points[3]).Rotate(mat) - origin;
+            Vector2d end = (((Vector3d)points[3]).Rotate(mat) - origin).ToXY;
 
-            Vector3d dir = (Vector3d)((Vector3d)(end - start)).Normalized;
-            var points2d = points.Select(x => x.V2D);
+            Vector2d dir = ((Vector3d)(end - start)).Normalized.ToXY;
+            var points2d = points.Select(x => x.ToXY);
 
 
 
             points2d=points2d.Select(x =>
             {
-                Vector2d pp = (Vector3d)x;
+                Vector2d pp = x;
 
                 // Start and end are fixed, so the same shift is applied to every point; e.g. with
                 // width 0.2 and |start·dir| 0.05 each point moves 0.15 along dir.
-                float val = Math.Abs(Vector2d.Dot(start, dir));
+                float val = (float)Math.Abs(Vector2d.Dot(start, dir));
 
 
                 if (val < floordikframewidth)
                     pp = pp + dir * (floordikframewidth - val);
-                val = Math.Abs(Vector2d.Dot(end, dir));
+                val = (float)Math.Abs(Vector2d.Dot(end, dir));
                 if (val < floordikframewidth)
                     pp = pp - dir * (floordikframewidth - val);
 
@@ -216,23 +216,45 @@ namespace ZENTEZO.Structures.StructureElements.Floors
 
                 Vector3d divNext = curr.Lerp(next, 0.5f);
 
-                result.Add(curr.V2D);
-                result.Add(divNext.V2D);
-                result.Add(next.V2D);
+                result.Add(curr.ToXY);
+                result.Add(divNext.ToXY);
+                result.Add(next.ToXY);
             }
 
-            result.Add(edges.Last().GetPoint(0).V2D);
+            result.Add(edges.Last().GetPoint(0).ToXY);
             return result.ToArray();
         }
 
 
         /// <summary>
-        /// Always yields null outputs, so GetBeamPointsinner returns an empty array.
+        /// The start and end points of the ribs over the plane, between its holes.
         /// </summary>
         private void creategedata(Vector2d[] planepoints, Vector2d[][] holes ,out Vector2d[] edgebaş , out Vector2d[] edgeson)
         {
             edgebaş = null;
             edgeson = null;
+            // The ribs run along the local x axis, one in the middle of each rib pitch (rib width
+            // plus the gap between ribs) across the plane; each rib goes between the crossings of
+            // its line with the outline and the holes, taken in pairs.
+            double pitch = DişGenişliği + DişLerArasıMesafe;
+            if (planepoints == null || pitch <= 0)
+                return;
+            var loops = new[] { planepoints }.Concat(holes ?? new Vector2d[0][]).ToArray();
+            var starts = new List<Vector2d>();
+            var ends = new List<Vector2d>();
+            for (double y = planepoints.Min(p => p.y) + pitch / 2; y < planepoints.Max(p => p.y); y += pitch)
+            {
+                var xs = loops.SelectMany(loop => loop.Select((p, i) => (p, q: loop[(i + 1) % loop.Length])))
+                    .Where(e => (e.p.y <= y) != (e.q.y <= y))
+                    .Select(e => e.p.x + (y - e.p.y) * (e.q.x - e.p.x) / (e.q.y - e.p.y)).OrderBy(x => x).ToArray();
+                for (int i = 0; i + 1 < xs.Length; i += 2)
+                {
+                    starts.Add(new Vector2d(xs[i], y));
+                    ends.Add(new Vector2d(xs[i + 1], y));
+                }
+            }
+            edgebaş = starts.ToArray();
+            edgeson = ends.ToArray();
 
         }
 

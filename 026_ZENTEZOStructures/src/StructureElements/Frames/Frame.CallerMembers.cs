@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
@@ -137,5 +138,41 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public double WebThickness => Section?.WebThickness ?? 0;
 
         public double YDim => Height;
+
+        /// <summary>
+        /// Width and depth of the section.
+        /// </summary>
+        public float GetWidth() => (float)Width;
+
+        public float GetHeight() => (float)Height;
+
+        /// <summary>
+        /// The member's two ends moved to its left (local +y) or right side by half its width.
+        /// </summary>
+        public Vector3d[] GetLeftPerpendicularPoints() => new[] { StartPoint + DirectionY * (Width / 2), EndPoint + DirectionY * (Width / 2) };
+
+        public Vector3d[] GetRightPerpendicularPoints() => new[] { StartPoint - DirectionY * (Width / 2), EndPoint - DirectionY * (Width / 2) };
+
+        /// <summary>
+        /// The member's section placed at its start.
+        /// </summary>
+        public FrameCalculation Calculation => new FrameCalculation(this);
+    }
+
+    /// <summary>
+    /// A member's section placed at its start, across its axis: its region's outline (the
+    /// section bound's corners) in world coordinates.
+    /// </summary>
+    public class FrameCalculation
+    {
+        readonly Frame frame;
+
+        public FrameCalculation(Frame frame) => this.frame = frame;
+
+        public FrameCalculation Section => this;
+
+        public FrameCalculation Region => this;
+
+        public Vector3d[] XYBoundPointsArray => frame.Section.GetBound().GetBoundPoints().Select(p => frame.StartPoint + frame.DirectionY * p.x + frame.DirectionZ * p.y).ToArray();
     }
 }
