@@ -1571,6 +1571,20 @@ namespace Tests
             Assert.Equal(4, section.GetBeamPoints(floor, new Vector3d(1, 0, 0)).Length);
         }
 
+        // A 2000 x 1000 plane face with a 200 x 200 hole: its outer wire runs round
+        // 2 x (2000 + 1000) = 6000, its one hole wire round 4 x 200 = 800.
+        [Fact]
+        public void PlaneFaceGivesItsOuterAndHoleWires()
+        {
+            ZENTEZO.SolidL.Curves.Curves3dBase[] Loop(params Vector3d[] p) => p.Select((q, i) => (ZENTEZO.SolidL.Curves.Curves3dBase)new ZENTEZO.SolidL.Curves.LineCurve(q, p[(i + 1) % p.Length])).ToArray();
+            var face = new ZENTEZO.SolidL.SolidFaceBrep(Loop(new Vector3d(0, 0, 0), new Vector3d(2000, 0, 0), new Vector3d(2000, 1000, 0), new Vector3d(0, 1000, 0)));
+            face.innerwire.Add(new ZENTEZO.SolidL.WireBrep(Loop(new Vector3d(500, 400, 0), new Vector3d(500, 600, 0), new Vector3d(700, 600, 0), new Vector3d(700, 400, 0))));
+            var args = new object[] { face, null };
+            var outer = typeof(Structure).Assembly.GetType("ZENTEZO.Structures.StructureElements.GeneralShapeElements.GeneralShapeHelper").GetMethods().Single(m => m.GetParameters().Length == 2).Invoke(null, args);
+            double Length(object wire) => ((ZENTEZO.Structures.StructureElements.SurfaceElements.Wire)wire).EdgeList.Sum(e => e.StartLocation.DistanceTo(e.EndLocation));
+            Assert.Equal(new[] { 6000.0, 800.0 }, new[] { Length(outer), Length(((System.Array)args[1]).GetValue(0)) });
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

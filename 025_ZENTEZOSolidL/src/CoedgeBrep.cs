@@ -118,5 +118,18 @@ namespace ZENTEZO.SolidL
         { return null; }
         public CoedgeBrep CreateCopy(bool deep)
         { return null; }
+
+        /// <summary>
+        /// Positions of the start and end vertices (R1, R2), and the curve it runs along (Url).
+        /// </summary>
+        public Graphics.Vector3d StartVertexPosition() => GetStartVertex().Point;
+
+        public Graphics.Vector3d EndVertexPosition() => GetEndVertex().Point;
+
+        public Graphics.Vector3d R1 => StartVertexPosition();
+
+        public Graphics.Vector3d R2 => EndVertexPosition();
+
+        public Curves3dBase Url => CoEdgeCurve;
     }
 }

@@ -1,5 +1,17 @@
 namespace ZENTEZO.SolidL
 {
+    /// <summary>The kinds of surface a face lies on.</summary>
+    public enum STSurfaceType
+    {
+        PLANE,
+        CYLINDER,
+        SPHERE,
+        TORUS,
+        REVOLVED,
+        SPIRAL,
+        OTHER,
+    }
+
     /// <summary>Where a face lies against the other solid of a boolean operation.</summary>
     public enum FaceStatus
     {

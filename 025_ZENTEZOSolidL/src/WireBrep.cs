@@ -103,4 +103,13 @@ public class WireBrep
     {
         return coedges.Select(c => c.GetStartVertex()).ToArray();
     }
+
+    /// <summary>
+    /// The wire as a face's loop: its coedges, the plane through it, and itself as its one loop.
+    /// </summary>
+    public CoedgeBrep[] Coedges => coedges;
+
+    public PlanarSurface UnderlyingPlaneSurface() => calculatePlane();
+
+    public WireBrep[] CoedgeLoops => new[] { this };
 }

@@ -100,5 +100,18 @@ namespace ZENTEZO.Structures
         /// The point moved by the transformation.
         /// </summary>
         public static Vector3d TransformPosition(this Vector3d p, MatrixDG transform) => transform.Transform(p);
+
+        /// <summary>
+        /// The angle (radians) at this point from a to b: turned counter-clockwise in the XY plane
+        /// (0 to 2 pi) with CENTER2D, the angle between them (0 to pi) with NORMAL.
+        /// </summary>
+        public static double AngleBetween(this Vector3d vertex, Vector3d a, Vector3d b, StructureElements.GeneralShapeElements.VectorReferenceSense sense)
+        {
+            Vector3d u = a - vertex, w = b - vertex;
+            if (sense == StructureElements.GeneralShapeElements.VectorReferenceSense.NORMAL)
+                return Math.Acos(Math.Max(-1, Math.Min(1, u.Dot(w) / (u.Length * w.Length))));
+            var angle = Math.Atan2(u.x * w.y - u.y * w.x, u.x * w.x + u.y * w.y);
+            return angle < 0 ? angle + 2 * Math.PI : angle;
+        }
     }
 }

@@ -55,4 +55,11 @@ public class SolidFaceBrep
     /// <summary>The outer loops, then the inner ones.</summary>
     public SolidLoop[] Loops => outerwire.Select(w => new SolidLoop(w, LoopType.OuterLoop))
         .Concat(innerwire.Select(w => new SolidLoop(w, LoopType.InnerLoop))).ToArray();
+
+    /// <summary>
+    /// The surface the face lies on, and its loops of coedges: the outer ones first, then the holes.
+    /// </summary>
+    public SurfaceBase UnderlyingSurface => surface;
+
+    public WireBrep[] CoedgeLoops => outerwire.Concat(innerwire).ToArray();
 }

@@ -51,4 +51,9 @@ public class PlanarSurface : SurfaceBase
     protected override Vector2d UVToScaledUV(Vector2d uvcoord) => uvcoord;
 
     protected override Vector2d ScaledUVToUV(Vector2d uvcoord) => uvcoord;
+
+    /// <summary>
+    /// The plane the surface lies in.
+    /// </summary>
+    public PlaneD Plane => new PlaneD(origin, normal);
 }

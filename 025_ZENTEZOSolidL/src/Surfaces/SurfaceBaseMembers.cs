@@ -24,4 +24,16 @@ public abstract partial class SurfaceBase
     protected abstract Vector2d UVToScaledUV(Vector2d uvcoord);
 
     protected abstract Vector2d ScaledUVToUV(Vector2d uvcoord);
+
+    /// <summary>The kind of the surface.</summary>
+    public STSurfaceType Type => this switch
+    {
+        PlanarSurface => STSurfaceType.PLANE,
+        CylinderSurface => STSurfaceType.CYLINDER,
+        SphereSurface => STSurfaceType.SPHERE,
+        Torus => STSurfaceType.TORUS,
+        RevolvedSurface => STSurfaceType.REVOLVED,
+        SpiralSurface => STSurfaceType.SPIRAL,
+        _ => STSurfaceType.OTHER,
+    };
 }

@@ -4,6 +4,10 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
+using PlaneSurface = ZENTEZO.SolidL.Surfaces.PlanarSurface;
+using CurvePlane = ZENTEZO.Graphics.PlaneD;
+using SurfacePlane = ZENTEZO.Graphics.PlaneD;
+using Line = ZENTEZO.Structures.Rendering.Line;
 
 namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 {

@@ -12,5 +12,24 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public List<Edge> edges = new List<Edge>();
 
         Guid guid;
+
+        /// <summary>
+        /// An empty wire, and the wire's plane, edge list and end points as a face's loop gives them.
+        /// </summary>
+        public Wire() : this(new Edge[0])
+        {
+        }
+
+        public ZENTEZO.Graphics.PlaneD Plane { get; set; }
+
+        public List<Edge> EdgeList
+        {
+            get => edges;
+            set { edges = value; value.ForEach(e => e.parent = this); }
+        }
+
+        public ZENTEZO.Graphics.Vector3d Start { get; set; }
+
+        public ZENTEZO.Graphics.Vector3d End { get; set; }
     }
 }

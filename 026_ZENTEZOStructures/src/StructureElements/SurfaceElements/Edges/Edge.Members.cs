@@ -20,5 +20,15 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         public NodeSt EN { get => Node2; set => Node2 = value; }
 
         public NodeSt endnode { get => Node2; set => Node2 = value; }
+
+        /// <summary>
+        /// A copy of the edge running the other way.
+        /// </summary>
+        public Edge Reverse()
+        {
+            var edge = CreateCopy();
+            edge.Invert();
+            return edge;
+        }
     }
 }
