@@ -1403,6 +1403,25 @@ namespace Tests
             Assert.Equal(new[] { (95d, 95d), (-50d, 50d), (2900d, 3100d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal(Enumerable.Repeat((2050d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
         }
+
+        // Two pipe trusses' chords (114.3 x 6) on one column's top: the FE model of the two-top
+        // pipe joint rests through one spring on each of the four plates the trusses bear on,
+        // the two edge plates and the two bottom plates.
+        [Fact]
+        public void TwoTopPipeJointRestsOnOneSpringAtEachOfItsFourBearingPlates()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chords = new[] { 0, 16000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 4000), new Vector3d(8000, 0, 4000), new CirclePipeSection(114.3f, 6), steel)).ToArray();
+            var two = new TrussColumnTwoTopConnectionPipe2 { Structure = new Structure(false, true) };
+            two.BracePlate1 = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.TrussColumnTopBracePlate(chords[0], new Frame[0], null);
+            two.BracePlate2 = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.TrussColumnTopBracePlate(chords[1], new Frame[0], null);
+            two.CreateConnection(new Column[] { column }, chords[0], chords[0], new Frame[0], chords[1], chords[1], new Frame[0]);
+
+            var bounds = two.GetFeBound();
+            Assert.All(bounds, b => Assert.Equal("Spring", b.LinkType));
+            Assert.Equal(new object[] { two.EdgePlate1, two.EdgePlate2, two.TrussBottomPlate1, two.TrussBottomPlate2 }, bounds.Select(b => b.Elements.Single()));
+        }
     }
 }
 

@@ -1,3 +1,7 @@
+using System.Linq;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.StructureElements.Frames;
+
 namespace ZENTEZO.Structures.Connections.Truses
 {
     // Values the callers of TrussColumnTwoTopConnectionPipe2 set and read under these names.
@@ -17,5 +21,22 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         private TrussHeadFrame headframe1;
         private TrussHeadFrame headframe2;
+
+        /// <summary>
+        /// The head of the first column, where the haunch under the top plate stands.
+        /// </summary>
+        public TrussHeadFrame HaunchColumn1 => Column?.FirstOrDefault() is Frame column ? new TrussHeadFrame(column) : null;
+
+        /// <summary>
+        /// The colour the connection's back parts (the haunch's bottom plate) are drawn in.
+        /// </summary>
+        public System.Drawing.Color Background { get; set; } = System.Drawing.Color.White;
+
+        /// <summary>
+        /// The plates the trusses' heads bear on above their bottom plates: their edge plates.
+        /// </summary>
+        public PartPlatePlateEdgeRectanglePlate TrussTopPlate1 => EdgePlate1;
+
+        public PartPlatePlateEdgeRectanglePlate TrussTopPlate2 => EdgePlate2;
     }
 }

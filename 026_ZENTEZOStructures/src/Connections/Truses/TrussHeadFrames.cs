@@ -45,6 +45,16 @@ namespace ZENTEZO.Structures.Connections.Truses
         }
 
         /// <summary>
+        /// The placement's position: the placement itself.
+        /// </summary>
+        public PlacementFrame Position => this;
+
+        public PlacementFrame Clone()
+        {
+            return new PlacementFrame(Origin, XAxis, YAxis, ZAxis);
+        }
+
+        /// <summary>
         /// A straight piece from the placement along its X axis, of the given length ("uzat":
         /// extend); a negative length runs against X. With fromend the piece is given from its far
         /// end.
@@ -70,6 +80,22 @@ namespace ZENTEZO.Structures.Connections.Truses
         public PlacementFrame Position { get; }
 
         public double Length { get; }
+
+        /// <summary>
+        /// The placement the piece starts from.
+        /// </summary>
+        public PlacementFrame Frame => Position;
+
+        /// <summary>
+        /// The piece turned into the axes of a local member given in the piece's placement: its
+        /// start the local member's start, its X along the member, its Y and Z the member's (a
+        /// member from the origin along -X with Z down turns the piece back and down).
+        /// </summary>
+        public PlacedFrame LocalToAbsolute(Frame local)
+        {
+            Vector3d abs(Vector3d v) => Position.XAxis * v.X + Position.YAxis * v.Y + Position.ZAxis * v.Z;
+            return new PlacedFrame(new PlacementFrame(Position.Origin + abs(local.DrawStart), abs(local.DirectionX), abs(local.DirectionY), abs(local.DirectionZ)), Length);
+        }
 
         /// <summary>
         /// The piece's end point.
@@ -110,6 +136,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         public object Tag { get; }
 
         public object Section => (Tag as Frame)?.Section;
+
+        /// <summary>
+        /// The member's width.
+        /// </summary>
+        public double Width => (Tag as Frame)?.Width ?? 0;
 
         /// <summary>
         /// Thickness, length, edge thickness and largest edge distance of the edge plate, and its

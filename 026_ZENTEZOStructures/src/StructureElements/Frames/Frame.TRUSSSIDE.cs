@@ -21,6 +21,20 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         /// <summary>
+        /// A member of unit length from the start along the X axis given, its depth direction
+        /// (DirectionZ) along the Z axis given: a local system the truss heads are turned into.
+        /// </summary>
+        public Frame(Vector3d start, Vector3d xaxis, Vector3d zaxis) : this(start, start + xaxis)
+        {
+            UpVector = zaxis;
+        }
+
+        /// <summary>
+        /// The direction the member's depth is turned towards (global Z when none is given).
+        /// </summary>
+        public Vector3d? UpVector { get; set; }
+
+        /// <summary>
         /// The column the member's start stands on (a column of the structure whose axis holds
         /// it), else the member itself.
         /// </summary>

@@ -173,7 +173,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             get
             {
                 var x = DirectionX;
-                var up = new Vector3d(0, 0, 1);
+                var up = UpVector ?? new Vector3d(0, 0, 1);
                 // A vertical member takes global X as its depth direction.
                 if (System.Math.Abs(x.Dot(up)) > 0.999999)
                     up = new Vector3d(1, 0, 0);

@@ -14,12 +14,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 
         public Vector3d BaseLine { get; set; }
 
-        public System.Windows.Media.Color Color { get => color is System.Windows.Media.Color c ? c : default; set => color = value; }
-
-        /// <summary>
-        /// Color's value, held as object so the class also loads where WPF is absent.
-        /// </summary>
-        object color;
+        public System.Drawing.Color Color { get; set; }
 
 
         public bool IsVisibleByConnector { get; set; }
