@@ -1422,6 +1422,27 @@ namespace Tests
             Assert.All(bounds, b => Assert.Equal("Spring", b.LinkType));
             Assert.Equal(new object[] { two.EdgePlate1, two.EdgePlate2, two.TrussBottomPlate1, two.TrussBottomPlate2 }, bounds.Select(b => b.Elements.Single()));
         }
+
+        // A pipe brace (114.3 diameter) hanging from an IPE300 chord at x 2000, z 4000: the pipe
+        // joint 2 closes the brace with its end plate 600 wide and 532 high, square to the brace
+        // half the pipe plus the bolt distance in from its end (114.3 / 2 + 40 = 97.15: z
+        // 4000 - 97.15 = 3902.85), across it y -/+ 300 and x 2000 -/+ 266; its bolt rows hold
+        // 2 + 3 = 5 bolts; the truss bottom plate is the chord's depth + 1 = 301 wide.
+        [Fact]
+        public void PipeJoint2ClosesTheBraceWithItsEndPlateAndFiveBolts()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var chord = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var brace = new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 3000), new CirclePipeSection(57.15f, 6), steel);
+            var joint = new TrussConnectionPipe2 { Structure = new Structure(false, true) };
+            joint.BracePlate = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset(brace, chord);
+            joint.CreateConnection(chord, brace);
+
+            var plate = joint.EndPlateBottom;
+            var corners = plate.PlatePoints.Select(p => plate.Position + plate.MainDirection * p.X + plate.TopDirection * p.Y).ToArray();
+            Assert.Equal(new[] { (1734d, 2266d), (-300d, 300d), (3902.85, 3902.85) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal((5, 301f), (joint.BoltAssembly1.BoltCount, joint.TrussBottomPlate.Width));
+        }
     }
 }
 

@@ -66,5 +66,10 @@ namespace SectionDesigner
         /// Thickness of the flange on the section's right (upper) side.
         /// </summary>
         public float ThicknessOfFlangeRight => (float)section.tfs;
+
+        /// <summary>
+        /// Width of the flange on the section's right (upper) side.
+        /// </summary>
+        public double WidthOfSectionRightFlange => section.GetFlangeWidth();
     }
 }

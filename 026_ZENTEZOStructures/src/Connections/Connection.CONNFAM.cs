@@ -248,6 +248,8 @@ namespace ZENTEZO.Structures.Connections
     public class ColumnSectionStart
     {
         public float DistanceToColumnFlangeRight { get; set; }
+
+        public float DistanceToSectionFlangeBoltEnd { get; set; }
     }
 
     /// <summary>

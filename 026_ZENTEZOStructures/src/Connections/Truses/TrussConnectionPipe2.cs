@@ -1,4 +1,5 @@
 using ZENTEZO.Structures.Details;
+using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
@@ -91,7 +92,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             BracePlate.Width = width;
             TrussBottomPlate.ShapeType = TypeOfWorkingShape.CopyOfParent;
             // The bottom plate is one wider than the Beam1 section height, so 300 gives 301.
-            TrussBottomPlate.Width = Beam1.Section.SectionInfo.HeightOfSection + 1;
+            TrussBottomPlate.Width = (float)(Beam1.Section.SectionInfo.HeightOfSection + 1);
             TrussBottomPlate.Height = 500;
             TrussBottomPlate.DistanceFromColumn = 300;
 

@@ -99,5 +99,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             CutFrameStart = start;
             CutFrameEnd = end;
         }
+
+        /// <summary>
+        /// The plate's height (its size along the column), and how its shape follows its parent's.
+        /// </summary>
+        public float Height { get; set; }
+
+        public Truses.TypeOfWorkingShape ShapeType { get; set; }
     }
 }

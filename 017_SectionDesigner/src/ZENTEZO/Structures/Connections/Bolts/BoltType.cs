@@ -8,6 +8,10 @@ namespace ZENTEZO.Structures.Connections.Bolts
 		UygunBulon,
 		KabaBulon,
 		ÖngermeliUygun,
-		ÖngermeliKaba
+		ÖngermeliKaba,
+		/// <summary>
+		/// A metric (M) bolt given by its diameter, as the pipe joints set it.
+		/// </summary>
+		Mbolt
 	}
 }
