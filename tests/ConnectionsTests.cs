@@ -1443,6 +1443,32 @@ namespace Tests
             Assert.Equal(new[] { (1734d, 2266d), (-300d, 300d), (3902.85, 3902.85) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal((5, 301f), (joint.BoltAssembly1.BoltCount, joint.TrussBottomPlate.Width));
         }
+
+        // The bolted side joint of an HEA100 chord (x 100 to 4000 at z 3000) to an HEA200
+        // column on the origin: an edge plate 100 x 100 on the column's flange face (x 190 / 2 =
+        // 95), the gusset on the chord's face (z 3000 - 100 / 2 = 2950) for the column: 190 / 2
+        // + 6 = 101 either side of the column's axis, its top 5/8" = 15.875 past the face plus
+        // 2 x 6.5 (the weld, the thinnest wall) = 28.875; one bolt group, whose bolts the plate
+        // holds one M20 each way (EN 1993-1-8: 100 - 2 x 1.5 x 22 = 34 < 2.4 x 22): one bolt in
+        // the plate's middle, 30 long (grip 0 + 25, the shortest standard length over it).
+        [Fact]
+        public void ColumnSideBoltedJointHoldsEdgePlateGussetAndOneBolt()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussColumnSideConnectionBolted { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal, diagonal });
+
+            var edge = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
+            var gusset = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset>());
+            Assert.Single(joint.GetAllElements().OfType<BoltFramePlate>());
+            Assert.Equal((95d, 2950d), (edge.Position.X, gusset.Position.Z));
+            Assert.Equal(new[] { (-101d, 0d), (-101d, 28.875), (101d, 28.875), (101d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
+            var bolt = Assert.Single(edge.AttachedBolts);
+            Assert.Equal((95d, 0d, 20f, 30f), (bolt.Point.X, bolt.Point.Y, bolt.BoltDiameter, bolt.Length));
+        }
     }
 }
 

@@ -24,6 +24,9 @@ using ZENTEZO.UnitConversionLib.LengthUnit;
 using ZENTEZO.UnitConversionLib.UnitConvertares;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using Toolkit = ZENTEZO.Graphics.Vector3d;
+using ParamtricSection = SectionDesigner.GeometricSection;
+using WSection = ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {
@@ -32,7 +35,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// gusset and a bolt group. Connection slots are fixed: 0 column, 1 chord, 2 and 3 the two
     /// sub-frames.
     /// </summary>
-    public class TrussColumnSideConnectionBolted : Connection
+    public partial class TrussColumnSideConnectionBolted : Connection
     {
        
         [MethodImpl(MethodImplOptions.NoInlining)]
