@@ -456,6 +456,24 @@ namespace Tests
             Assert.All(studs, s => Assert.Equal(100, s.h));
         }
 
+        // The top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on its top
+        // (z 3000 to 3020), flush with the section (PL20x200x190, corners 190 / 2 = 95 and
+        // 200 / 2 = 100 off the axis); the bump lip's top rectangle (the detail's end plate,
+        // 20 thick) lies on it, z 3020 to 3040.
+        [Fact]
+        public void ColumnTopPlateDetailCapsTheColumnFlushWithItsSection()
+        {
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var detail = new ZENTEZO.Structures.Details.ColumnTopPlateDetail();
+            detail.CreateDetail(column);
+
+            Assert.Equal("PL20x200x190", detail.ColumnTopPlate.GetSectionString());
+            double[] Range(ZENTEZO.Structures.Connections.ConnectionParts.Part part, System.Func<Vector3d, double> axis) { var values = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(s => s.Faces).SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(axis(p), 6)).ToArray(); return new[] { values.Min(), values.Max() }; }
+            Assert.Equal(new[] { 3000d, 3020 }, Range(detail.ColumnTopPlate, p => p.Z));
+            Assert.Equal(new[] { 95d, 100 }, new[] { Range(detail.ColumnTopPlate, p => p.X)[1], Range(detail.ColumnTopPlate, p => p.Y)[1] }.OrderBy(x => x));
+            Assert.Equal(new[] { 3020d, 3040 }, Range(detail.BasePlate, p => p.Z));
+        }
+
         // The radial top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on the
         // column's top (z from 3000 to 3020), round the column's axis, its radius half the
         // section's diagonal widened by a tenth: sqrt(190^2 + 200^2) x 1.1 / 2 = 151.724.
@@ -1071,6 +1089,26 @@ namespace Tests
             joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
             Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
             Assert.Equal(new[] { (19.443, 29.043, -149.043, -139.443, 0d, 16d), (19.443, 29.043, 139.443, 149.043, 0d, 16d), (40d, 80d, 20d, 60d, 0d, 16d), (-80d, -40d, 20d, 60d, 0d, 16d) }, joint.GussetPlates.Select(Box));
+        }
+
+        // The box base under an SHS 200x10 column leaning 1000 in 3000 (in mm) lies level: the
+        // level cut across the tube is 200 / cos(lean) = 200 x sqrt(1000² + 3000²) / 3000 =
+        // 210.819 along the lean (its section's height axis, global -x here), so the plate is
+        // 210.819 + 4 x 33 = 342.819 by 200 + 4 x 33 = 332, z from -20 to 0; the stiffeners stand
+        // plumb from the level face (105.409 off the axis) 66 out to the plate's edge (171.409)
+        // and 66 high; the column is cut level at the plate's top.
+        [Fact]
+        public void LeaningBoxColumnBaseLiesLevel()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFKutu { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            Assert.Equal((-171.409, 171.409, -166d, 166d, -20d, 0d), Box(joint.BasePlate));
+            Assert.Equal(new[] { (-171.409, -105.409, 84d, 100d, 0d, 66d), (-171.409, -105.409, -100d, -84d, 0d, 66d) }, joint.GetTopBottomGussets().Take(2).Select(Box));
+            Assert.Equal(0, System.Math.Round(column.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true }).Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z), 3));
         }
 
         // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
@@ -1875,10 +1913,11 @@ namespace Tests
             Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
-        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2):
-        // it runs along the main section's width axis, y = z x x, so it joins the web; the
-        // joint's stiffener is the one its memory keeps under "Web", welded to the main beam and
-        // to the welded one's start, and a rebuild takes that same plate again.
+        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2),
+        // both 240 x 120, tw 6.2, tf 9.8: it runs along the main section's width axis, y = z x x,
+        // so it joins the web; the stiffener the joint's memory keeps under "Web" stands on the
+        // web's far side between the flanges, 240 - 2 x 9.8 = 220.4 by (120 - 6.2) / 2 = 56.9,
+        // its middle at y = -(6.2 / 2 + 56.9 / 2) = -31.55; a rebuild takes that same plate.
         [Fact]
         public void CutWeldJointKeepsItsWebStiffenerByJoinName()
         {
@@ -1893,7 +1932,7 @@ namespace Tests
             joint.SetParts();
 
             Assert.Equal(ZENTEZO.Structures.Connections.GeneralConnection.FrameJoinType.Web, joint.Join.JoinType);
-            Assert.Equal(new (Frame, bool)[] { (main, false), (welded, true) }, stiffener.Attachments.Select(a => (a.Frame, a.Start)));
+            Assert.Equal(new[] { 220.4, 56.9, 3000, -31.55, 3000 }, new[] { stiffener.PlateHeight, stiffener.PlateWidth, stiffener.Position.X, stiffener.Position.Y, stiffener.Position.Z }.Select(v => System.Math.Round(v, 3)));
             Assert.Same(stiffener, joint.Parts.Single());
         }
     }
