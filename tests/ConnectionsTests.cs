@@ -1829,6 +1829,29 @@ namespace Tests
             Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
+        // The same haunch joint given its defaults and laid out again (as made by the menu and
+        // updated): its 2 x 2 shear bolts (top row 0.09 m under the concrete's plate's top edge,
+        // rows 0.09 m apart, columns 0.08 m in from its sides, M16) on that plate (0.018 m thick:
+        // middle at x = 200 + 18 / 2 = 209, z = 3000; 240 + 4 x 33 = 372 high, 120 + 4 x 33 =
+        // 252 wide, 33 = 1.5 x (20 + 2) the anchors' edge distance): rows at z = 3000 + 372 / 2
+        // - 90 = 3096 and 3096 - 90 = 3006, columns at y = +/-(252 / 2 - 80) = +/-46; holes 16 + 2.
+        [Fact]
+        public void SteelBeamOnConcreteHaunchLaysItsShearBoltsOnThePlate()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
+            joint.CreateConnection(column, beam);
+            joint.SetDefaults();
+            joint.SetParts();
+
+            Assert.Contains(joint.ShearBolt, joint.Anchors);
+            Assert.Equal(new[] { (209d, -46d, 3006d), (209d, -46d, 3096d), (209d, 46d, 3006d), (209d, 46d, 3096d) },
+                joint.ShearBolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            Assert.Equal(18f, joint.ShearBolt.CutDiameter);
+        }
         // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2),
         // both 240 x 120, tw 6.2, tf 9.8: it runs along the main section's width axis, y = z x x,
         // so it joins the web; the stiffener the joint's memory keeps under "Web" stands on the

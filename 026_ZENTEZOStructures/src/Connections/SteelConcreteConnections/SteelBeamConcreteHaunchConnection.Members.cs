@@ -80,20 +80,62 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
     }
 
     /// <summary>
-    /// Layout of shear bolts on a plate: rows and columns, the bolts' diameter, the first
-    /// column's start, the top row's distance from the plate's top and the first rows' spacing,
-    /// the least length and the depth they go into the concrete.
+    /// The shear bolts on the joint's plate on the concrete (PlateBase), laid out as the anchors
+    /// of a steel beam on concrete: rows along the plate's main direction (the beam's depth),
+    /// the top row VerticalTopDistance under the plate's top edge and the rows
+    /// FirstFirstRowDistance apart; the columns across it, the outer ones FirstColumnStart in
+    /// from its side edges, the others evenly between them. The distances and the diameter are
+    /// in metres (as SetDefaults gives them), the least length and the depth they go into the
+    /// concrete too.
     /// </summary>
-    public class ShearBoltLayout
+    public class ShearBoltLayout : Connectors.AnchorFoundBasePlate
     {
-        public int Countrow { get; set; }
-        public int Countcolumn { get; set; }
+        public int Countrow { get => N1; set => N1 = value; }
+        public int Countcolumn { get => N2; set => N2 = value; }
         public double Diameter { get; set; }
         public double FirstColumnStart { get; set; }
         public double VerticalTopDistance { get; set; }
         public double FirstFirstRowDistance { get; set; }
         public double Lmin { get; set; }
         public double Penetration { get; set; }
+
+        /// <summary>
+        /// The bolts' holes, d0: 2 mm wider than the bolt.
+        /// </summary>
+        public override float CutDiameter => (float)(Diameter * Foundations.WD.UFloat.m) + 2;
+
+        protected override void CreateInner()
+        {
+            var plate = (ParentConnection as SteelBeamConcreteHaunchConnection)?.EndPlateConcrete;
+            if (plate == null)
+                return;
+            PartPlate at = plate;
+            Plates[0] = plate;
+            var m = Foundations.WD.UFloat.m;
+            var rowspacing = (float)(FirstFirstRowDistance * m);
+            var across = plate.Width - 2 * (float)(FirstColumnStart * m);
+            Distances1 = Enumerable.Repeat(rowspacing, System.Math.Max(Countrow - 1, 0)).ToArray();
+            Distances2 = Countcolumn > 1 ? Enumerable.Repeat(across / (Countcolumn - 1), Countcolumn - 1).ToArray() : new float[0];
+            Plane1 = new PlaneD(at.Position, at.MainDirection);
+            Plane2 = new PlaneD(at.Position, at.TopDirection);
+            Position = at.Position + at.MainDirection * (plate.Lenght / 2 - VerticalTopDistance * m - rowspacing * System.Math.Max(Countrow - 1, 0)) - at.TopDirection * (Countcolumn > 1 ? across / 2 : 0);
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
+        }
+
+        /// <summary>
+        /// A copy keeping the layout values.
+        /// </summary>
+        public override ConnectionElement CreateCopy()
+        {
+            var copy = (ShearBoltLayout)base.CreateCopy();
+            (copy.Countrow, copy.Countcolumn, copy.Diameter, copy.FirstColumnStart) = (Countrow, Countcolumn, Diameter, FirstColumnStart);
+            (copy.VerticalTopDistance, copy.FirstFirstRowDistance, copy.Lmin, copy.Penetration) = (VerticalTopDistance, FirstFirstRowDistance, Lmin, Penetration);
+            return copy;
+        }
     }
 
     public static class AncharableObjectReport
