@@ -176,6 +176,18 @@ namespace ZENTEZO.Structures.Saving.Dets
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteColumnTopPlateDetail(ColumnTopPlateDetail[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ColumnTopPlateDetail[] ReadColumnTopPlateDetail(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteBraceTwoSide2Connection(BraceConnectionTwoSide2[] connections)
         {
          
@@ -354,6 +366,18 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrussPipe2Connection(TrussConnectionPipe2[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussConnectionPipe2[] ReadTrussPipe2Connection(string[] datas)
+        {
+            return null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTrussPipeConnection(TrussConnectionPipe[] connections)
         {
@@ -1586,6 +1610,39 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnSideBoltedConnectionDouble(TrussColumnSideConnectionBoltedDouble[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnSideConnectionBoltedDouble[] ReadTrusColumnSideBoltedConnectionDouble(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnSideBoltedConnection(TrussColumnSideConnectionBolted[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnSideConnectionBolted[] ReadTrusColumnSideBoltedConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnSideBoltedPipeConnection(TrussColumnSideConnectionBoltedPipe[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnSideConnectionBoltedPipe[] ReadTrusColumnSideBoltedPipeConnection(string[] datas)
+        {
+            return null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteBraceTwoSideConnectionBase(ConnectionBraceTwoSideBase con)
         {
