@@ -384,5 +384,14 @@ namespace ZENTEZO.Graphics {
         public override bool Equals(object obj) => obj is Vector3d v && this == v;
         public override int GetHashCode() => x.GetHashCode() ^ (y.GetHashCode() * 397) ^ (z.GetHashCode() * 7919);
         public override string ToString() => x + ";" + y + ";" + z;
+        /// <summary>Foot of the perpendicular from point on the plane.</summary>
+        public static Vector3d ProjectionPointPlane(Vector3d point, PlaneD plane) => plane.ClosestPointTo(point);
+        /// <summary>Foot of the perpendicular from point on the (endless) line.</summary>
+        public static Vector3d ProjectionPointLine(Vector3d point, RayD line) => line.ClosestPointTo(point);
+        /// <summary>Where the (endless) line crosses the plane; the line's origin where it runs parallel to it.</summary>
+        public static Vector3d Intersection(PlaneD plane, RayD line) {
+            plane.IntersectLine(line.Origin, line.Origin + line.Direction, out var point);
+            return point;
+        }
     }
 }

@@ -486,6 +486,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public double Tf => section?.tfs ?? 0;
 
         public double Tw => section?.WebThickness ?? 0;
+
+        public double Hb => Height;
     }
 
     /// <summary>

@@ -132,5 +132,25 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public double WebThickness => Section?.WebThickness ?? 0;
 
         public double YDim => Height;
+
+        /// <summary>
+        /// The point at t along the member's drawn axis (0 its start, 1 its end).
+        /// </summary>
+        public Vector3d GetCurvePointCurrent(double t) => DrawStart + (DrawEnd - DrawStart) * t;
+
+        /// <summary>
+        /// The member's curves: its axis is its only one.
+        /// </summary>
+        public SolidL.Curves.Curves3dBase GetCurve(int index) => index == 0 ? Curve() : null;
+
+        /// <summary>
+        /// Whether the member is cut back at an end.
+        /// </summary>
+        public bool IsEndCut => StartPointCut != 0 || EndPointCut != 0;
+
+        /// <summary>
+        /// The member's angle in plan, from X.
+        /// </summary>
+        public ZENTEZO.Geometries.Angle AngleHorizontal => new ZENTEZO.Geometries.Angle { Radians = System.Math.Atan2(DirectionX.y, DirectionX.x) };
     }
 }

@@ -85,6 +85,42 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         /// The plate's block thickness (z) is its thickness.
         /// </summary>
         protected override BlockParameter BlockSize(int axis) => axis == 2 ? new BlockParameter(() => Thickness, v => Thickness = (float)v) : base.BlockSize(axis);
+
+        /// <summary>
+        /// The plate's height: its outline's extent along its top direction.
+        /// </summary>
+        public float H
+        {
+            get
+            {
+                CalculateSize(out _, out var height);
+                return height;
+            }
+        }
+
+        /// <summary>
+        /// The plate this one is a part of, else the plate itself.
+        /// </summary>
+        public PartPlate MainPlate => Parent.ParentPart as PartPlate ?? this;
+
+        /// <summary>
+        /// The plate's mid plane, its X axis along the plate's main direction.
+        /// </summary>
+        public ZENTEZO.Geometries.Plane WorkPlane => new ZENTEZO.Geometries.Plane(MidPlanePosition, Normal) { XVec = MainDirection };
+
+        /// <summary>
+        /// The plate's centre on its mid plane.
+        /// </summary>
+        protected Vector3d vphf => MidPlanePosition;
+
+        /// <summary>
+        /// Whether the second member's axis runs into the first's: not along it, and crossing it.
+        /// </summary>
+        protected static bool IsFramesRadial(Frame main, Frame frame)
+        {
+            var shortest = new RayD(main.DrawStart, main.DirectionX).ShortestDistanceBetweenLines(new RayD(frame.DrawStart, frame.DirectionX));
+            return main.DirectionX.Cross(frame.DirectionX).Length > 1e-6 && shortest.Direction.Length < 1e-3;
+        }
     }
 
     public enum BaseDirectionType { DirectionX, DirectionY, DirectionZ }

@@ -1,4 +1,6 @@
+using ZENTEZO.Geometries;
 using ZENTEZO.Graphics;
+using Plane = ZENTEZO.Geometries.Plane;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -23,6 +25,93 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
         public EndPartOfsetMode BottomOfsetMode { get; set; }
 
+        /// <summary>
+        /// Centre of the plate, in three cases: top offset, bottom offset, or neither. Top wins
+        /// when both conditions hold, because htop is tested first.
+        /// </summary>
+        private Vector3d FindCenter()
+        {
+            Vector3d vec;
+
+            Angle a;
+            // A zero angle keeps the rotation plane unrotated about the material direction.
+            Angle.FromDegrees(0, out a);
+            Plane rotationPlane = new Plane(MainFrame.GetCurvePointCurrent(IsBottomOfsetFix ? 0 : 1), Frame.DirectionZ, a);
+
+            var d = 0.0;
+            var flmax = MainPlate.H * 0.5;
+
+            var htop = 0.0;
+            var hbottom = 0.0;
+            var htempalate = MainXSection.Hb * 0.5;
+
+            bool top, bottom;
+            GetXYofsetPositionCondition(out top, out bottom);
+            if (top)
+            {
+                // Web mode reserves a fixed 80 for hole spacing; any other mode uses the base
+                // plate height plus 10. Only whether the result is non-zero decides the branch
+                // below.
+                htop = (TopOfsetMode == EndPartOfsetMode.Web ? 80 : base.H + 10); //Technical hole spacing
+            }
+            if (bottom)
+            {
+                hbottom = (BottomOfsetMode == EndPartOfsetMode.Web ? 80 : base.H + 10);//Technical hole spacing
+            }
+
+            Vector3d vframe, viprojection;
+            var framecuhoriz = this.Frame.GetCurve(0) as ZENTEZO.Geometries.ICurveAligmentHorizontal;
+
+
+            // IsBottomOfsetFix chooses curve parameter 0 (start end) or 1 (far end); the same
+            // choice must be kept for the main frame below.
+            vframe = this.Frame.GetCurvePointCurrent(IsBottomOfsetFix ? 0 : 1);
+            viprojection = Vector3d.ProjectionPointPlane(vframe, rotationPlane);
+            // The plane is rebuilt through the projected frame end, so later projections measure
+            // from the connected frame rather than from the main frame.
+            rotationPlane = new Plane(viprojection, Frame.DirectionZ, a);
+
+            // For radial frames the reference point moves onto the main frame end, at the same
+            // parameter as before.
+            if (IsFramesRadial(this.MainFrame, this.Frame))
+            {
+                if (IsBottomOfsetFix)
+                {
+                    vframe = this.MainFrame.GetCurvePointCurrent(0);
+                }
+                else
+                {
+                    vframe = this.MainFrame.GetCurvePointCurrent(1);
+                }
+            }
+            if (htop != 0)
+            {
+
+                // Start from the end point, shift by half the main plate height along the tangent
+                // projected into the plane, then by half the section height Hb along the work
+                // plane X direction.
+                vec = vframe + (Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                // Move by flmax - d so the centre lands half a plate height from the line through
+                // the projected vphf; when d equals flmax the point is unchanged.
+                return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
+
+            }
+            else if (hbottom != 0)
+            {
+                vec = vframe + (-(Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
+            }
+            else
+            {
+                vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                // With no offset the point is pulled back by the whole distance d, which puts it
+                // on the local line.
+                return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (-d);
+            }
+        }
 
         public bool StartNode { get; set; }
 
@@ -49,6 +138,77 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
         public ShearPlatePosition Dock { get; set; }
 
+        /// <summary>
+        /// Same three-case centre search as FindCenter, but the plane is built from the material
+        /// direction alone, with no projection of the frame end.
+        /// </summary>
+        private Vector3d FindCenterGeneral()
+        {
+            Vector3d vec;
+
+            Angle a;
+            Angle.FromDegrees(0, out a);
+            Plane rotationPlane = new Plane(MainFrame.GetCurvePointCurrent(IsBottomOfsetFix ? 0 : 1), Frame.DirectionZ, a);
+
+            var d = 0.0;
+            var flmax = MainPlate.H * 0.5;
+
+            var htop = 0.0;
+            var hbottom = 0.0;
+            var htempalate = MainXSection.Hb * 0.5;
+
+            bool top, bottom;
+            GetXYofsetPositionCondition(out top, out bottom);
+            if (top)
+            {
+                htop = (TopOfsetMode == EndPartOfsetMode.Web ? 80 : base.H + 10); //Technical hole spacing
+            }
+            if (bottom)
+            {
+                hbottom = (BottomOfsetMode == EndPartOfsetMode.Web ? 80 : base.H + 10);//Technical hole spacing
+            }
+
+            Vector3d vframe;
+            var framecuhoriz = this.Frame.GetCurve(0) as ZENTEZO.Geometries.ICurveAligmentHorizontal;
+
+
+            vframe = this.Frame.GetCurvePointCurrent(IsBottomOfsetFix ? 0 : 1);
+            // Both plane arguments are the material direction, so the plane does not pass through
+            // the frame end point.
+            rotationPlane = new Plane(Frame.DirectionZ, Frame.DirectionZ, a);
+
+            if (IsFramesRadial(this.MainFrame, this.Frame))
+            {
+                if (IsBottomOfsetFix)
+                {
+                    vframe = this.MainFrame.GetCurvePointCurrent(0);
+                }
+                else
+                {
+                    vframe = this.MainFrame.GetCurvePointCurrent(1);
+                }
+            }
+            if (htop != 0)
+            {
+
+                vec = vframe + (Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
+
+            }
+            else if (hbottom != 0)
+            {
+                vec = vframe + (-(Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
+            }
+            else
+            {
+                vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (-d);
+            }
+        }
 
 
         public bool IsAlingFrame { get; set; }
@@ -101,5 +261,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
         }
 
 
+        /// <summary>
+        /// The plate's frame axis, and the section of the main member.
+        /// </summary>
+        private RayD LocalLine => new RayD(Frame.DrawStart, Frame.DirectionX);
+
+        private FrameProfileDetails MainXSection => new FrameProfileDetails(MainFrame?.Section);
+
+        /// <summary>
+        /// Whether the plate is set off at its top and at its bottom.
+        /// </summary>
+        private void GetXYofsetPositionCondition(out bool top, out bool bottom)
+        {
+            top = BTopOfset != 0;
+            bottom = BBottomOfset != 0;
+        }
     }
 }

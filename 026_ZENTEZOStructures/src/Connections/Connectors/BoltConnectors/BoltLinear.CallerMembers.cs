@@ -19,5 +19,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public BoltSlot SlotOption { get => boltBoundData.BoltSlot; set => boltBoundData.BoltSlot = value; }
 
         public double Type { get; set; }
+
+        /// <summary>
+        /// The group's spread along its first direction: the sum of its spacings there.
+        /// </summary>
+        public float OffsetXH => System.Linq.Enumerable.Sum(Distances1);
     }
 }
