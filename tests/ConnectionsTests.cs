@@ -1330,6 +1330,30 @@ namespace Tests
             Assert.Equal(new[] { (-81d, 0d), (-81d, 31.05), (81d, 31.05), (81d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
         }
 
+        // A stiffener on that gusset (made 12 thick), on its top side (its normal, -y), its dock
+        // 10 thick, 15 across it from its centre (z 4065) along the chord: the gusset is 2 x 81 =
+        // 162 wide there, held to the vertical's 100 depth (the member the gusset is made for):
+        // x 1950 to 2050; it stands off the gusset's face (y -6) as far as the vertical's flange
+        // outstands, 100 / 2 = 50: y -56 to -6; z 4065 -/+ 5.
+        [Fact]
+        public void BraceGussetStiffenerStandsSquareOnTheGussetFace()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var chord = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(4000, 0, 4000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var vertical = new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 5000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussConnection { Structure = new Structure(false, true) };
+            joint.CreateConnection(chord, vertical);
+            var gusset = joint.BracePlate;
+            gusset.Thickness = 12;
+            gusset.Create();
+            var dock = new ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.StiffenerDock { PlateThickness = 10, DimensionOffset = 15 };
+            var stiffener = new ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffenerBracePlate(vertical, gusset, dock, ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.BraceStiffenerPosition.Top);
+            stiffener.Create();
+            Assert.Same(stiffener, Assert.Single(gusset.GussetParts));
+            var corners = stiffener.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (1950d, 2050d), (-56d, -6d), (4060d, 4070d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+        }
+
         // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
         // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
         // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate

@@ -120,6 +120,11 @@ namespace ZENTEZO.Structures
                 .Select(f => new SteelFrameInfo(f))
                 .ToArray();
         }
+
+        /// <summary>
+        /// The model's members and the connection parts on their centre lines.
+        /// </summary>
+        public StructureGeometricMap GeometricMap => new StructureGeometricMap(this);
     }
 
     /// <summary>

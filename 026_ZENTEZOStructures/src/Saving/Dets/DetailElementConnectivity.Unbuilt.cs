@@ -32,11 +32,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
-        {
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
         {
         }

@@ -464,6 +464,11 @@ namespace ZENTEZO.Structures.Saving.Dets
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadStiffenerBracePlate(string[] datas)
         {
         }

@@ -31,13 +31,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
-        {
-            
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
         {
       

@@ -540,6 +540,13 @@ namespace ZENTEZO.Structures.Saving.Dets
         
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
+        {
+            
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadStiffenerBracePlate(string[] datas)
         {
             

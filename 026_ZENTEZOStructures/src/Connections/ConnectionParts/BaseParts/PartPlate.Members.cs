@@ -266,7 +266,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         /// <summary>
         /// Tolerance of the thickness comparison in IsShapeCongruent.
         /// </summary>
-        const float MinimumTolerance = 0.01f;
+        protected const float MinimumTolerance = 0.01f;
 
         /// <summary>
         /// Smallest angle (radians) at which a direction still counts as leaving the plate plane.
@@ -285,7 +285,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
             _drawingentity = null;
         }
 
-        void NameingUpdate()
+        protected void NameingUpdate()
         {
             _drawingentity = NamingConstant.Plate + ", " + Size;
         }

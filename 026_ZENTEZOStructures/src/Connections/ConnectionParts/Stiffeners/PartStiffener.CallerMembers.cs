@@ -4,5 +4,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
     public partial class PartStiffener
     {
         public int RotationApplyValue { get; set; }
+
+        /// <summary>
+        /// A new stiffener sits on a dock of its own.
+        /// </summary>
+        protected void DefaultSetup()
+        {
+            Dock = new StiffenerDock();
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 			DefaultSetup();
 				var dock = new StiffenerDock();
 				dock.Position = Vector3d.Zero;
-				dock.Material = new FrameSteelMaterial(new MaterialAtt());
+				dock.Material = new FrameSteelMaterial();
 				Dock = dock;
 		}
 		public PartStiffenerBracePlate(Frame frame, BraceGusset gusset, StiffenerDock dock, BraceStiffenerPosition location)
