@@ -1073,6 +1073,26 @@ namespace Tests
             Assert.Equal(new[] { (19.443, 29.043, -149.043, -139.443, 0d, 16d), (19.443, 29.043, 139.443, 149.043, 0d, 16d), (40d, 80d, 20d, 60d, 0d, 16d), (-80d, -40d, 20d, 60d, 0d, 16d) }, joint.GussetPlates.Select(Box));
         }
 
+        // The box base under an SHS 200x10 column leaning 1000 in 3000 (in mm) lies level: the
+        // level cut across the tube is 200 / cos(lean) = 200 x sqrt(1000² + 3000²) / 3000 =
+        // 210.819 along the lean (its section's height axis, global -x here), so the plate is
+        // 210.819 + 4 x 33 = 342.819 by 200 + 4 x 33 = 332, z from -20 to 0; the stiffeners stand
+        // plumb from the level face (105.409 off the axis) 66 out to the plate's edge (171.409)
+        // and 66 high; the column is cut level at the plate's top.
+        [Fact]
+        public void LeaningBoxColumnBaseLiesLevel()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFKutu { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            Assert.Equal((-171.409, 171.409, -166d, 166d, -20d, 0d), Box(joint.BasePlate));
+            Assert.Equal(new[] { (-171.409, -105.409, 84d, 100d, 0d, 66d), (-171.409, -105.409, -100d, -84d, 0d, 66d) }, joint.GetTopBottomGussets().Take(2).Select(Box));
+            Assert.Equal(0, System.Math.Round(column.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true }).Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z), 3));
+        }
+
         // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
         // four anchors 100 x cos 45° = 70.711 off the axis both ways, in the 20 thick plate's mid
         // plane (z = -10); they keep their settings when the base is built again.
@@ -1402,6 +1422,30 @@ namespace Tests
             two.Beam = chords[0];
             two.SetDefaults();
             Assert.Same(two.ColumnTopPlate, two.TopPlateBolt1.CreaterParameters.OfType<DataBaseParameter>().Single().RelatedElement);
+        }
+
+        // A chord (HEA100, 100 deep and wide) from x 100 to 4000 at z 3000 beside an HEA200
+        // column on the origin, with a diagonal, joined to the column's side: the gusset on the
+        // chord for the diagonal, its edge plate on the column's flange face (x 190 / 2 = 95)
+        // along the column, twice the chord's depth long (z 3000 - 100 to 3000 + 100) and as wide
+        // as the chord (y -/+ 50), and one bolt group of 2 x 2 at the chord's middle (x 100 +
+        // 3900 / 2 = 2050): two plates, four bolts.
+        [Fact]
+        public void ColumnSideBoltedPipeJointHoldsGussetEdgePlateAndFourBolts()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal });
+            joint.SetParts();
+
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.BracePlate, joint.BracePlate.EdgePlate }, joint.Parts);
+            var edge = joint.BracePlate.EdgePlate;
+            var corners = edge.PlatePoints.Select(p => edge.Position + edge.MainDirection * p.X + edge.TopDirection * p.Y).ToArray();
+            Assert.Equal(new[] { (95d, 95d), (-50d, 50d), (2900d, 3100d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(Enumerable.Repeat((2050d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
         }
     }
 }
@@ -1809,10 +1853,11 @@ namespace Tests
             Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
-        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2):
-        // it runs along the main section's width axis, y = z x x, so it joins the web; the
-        // joint's stiffener is the one its memory keeps under "Web", welded to the main beam and
-        // to the welded one's start, and a rebuild takes that same plate again.
+        // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2),
+        // both 240 x 120, tw 6.2, tf 9.8: it runs along the main section's width axis, y = z x x,
+        // so it joins the web; the stiffener the joint's memory keeps under "Web" stands on the
+        // web's far side between the flanges, 240 - 2 x 9.8 = 220.4 by (120 - 6.2) / 2 = 56.9,
+        // its middle at y = -(6.2 / 2 + 56.9 / 2) = -31.55; a rebuild takes that same plate.
         [Fact]
         public void CutWeldJointKeepsItsWebStiffenerByJoinName()
         {
@@ -1827,7 +1872,7 @@ namespace Tests
             joint.SetParts();
 
             Assert.Equal(ZENTEZO.Structures.Connections.GeneralConnection.FrameJoinType.Web, joint.Join.JoinType);
-            Assert.Equal(new (Frame, bool)[] { (main, false), (welded, true) }, stiffener.Attachments.Select(a => (a.Frame, a.Start)));
+            Assert.Equal(new[] { 220.4, 56.9, 3000, -31.55, 3000 }, new[] { stiffener.PlateHeight, stiffener.PlateWidth, stiffener.Position.X, stiffener.Position.Y, stiffener.Position.Z }.Select(v => System.Math.Round(v, 3)));
             Assert.Same(stiffener, joint.Parts.Single());
         }
     }
