@@ -29,12 +29,5 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
            
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
-        {
-      
-
-        }
     }
 }
