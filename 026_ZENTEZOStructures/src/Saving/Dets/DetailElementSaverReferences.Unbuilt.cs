@@ -29,13 +29,5 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
            
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
-        {
-            
-
-        }
-
     }
 }
