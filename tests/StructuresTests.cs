@@ -1538,6 +1538,18 @@ namespace Tests
             Assert.Equal(new[] { 1, 0, 1, 1 }, edges.Select(e => e.connectedmembers.Count(m => m == beside)));
         }
 
+        // A welded double channel of a 200 x 75 channel (tw 6, tf 8), the channel taken twice: its AISC
+        // area is 2 x (2 x 75 x 8 + (200 - 16) x 6) = 2 x 2304 = 4608; its second shop weld runs 2.4 under the top flange's
+        // face at 200 / 2 = 100, at 97.6.
+        [Fact]
+        public void WeldedDoubleChannelGivesItsAiscAreaAndShopWelds()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.GroupSectionDoubleChannelWelded(new ChannelSection(200, 6, 8, 75));
+
+            var weld = group.GetWeldInfo()[1];
+            Assert.Equal((4608, 97.6), (System.Math.Round(group.GetAiscSectionClass(new FrameSteelMaterial("S235")).Area), System.Math.Round(weld.ParentEdge.Points[1].Y, 3)));
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

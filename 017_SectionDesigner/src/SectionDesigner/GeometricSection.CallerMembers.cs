@@ -114,5 +114,35 @@ namespace SectionDesigner
         /// A copy of the section, as a section.
         /// </summary>
         public new GeometricSection Clone() => (GeometricSection)base.Clone();
-    }
+    
+        /// <summary>
+        /// The section's values under the names the AISC values of a group section read them (its
+        /// Z-named moduli about its minor axis, its Y-named ones about its major axis).
+        /// </summary>
+        public double GetArea() => Area;
+
+        public double GetSectionModulasZ(bool isPlustic = false) => isPlustic ? PlasticModulusZ : ElasticModulusZ;
+
+        public double GetSectionModulasY(bool isPlustic = false) => isPlustic ? PlasticModulusY : ElasticModulusY;
+
+        public double GetTorsinalConstant() => TorsionConstant;
+
+        /// <summary>
+        /// The torsional shape factor: the torsion constant over the thickest plate, J / t, which
+        /// divides a torque into the largest shear stress (tau = T t / J).
+        /// </summary>
+        public double GetTorsionalShapeFactor() => TorsionConstant / GetMaxThicknes();
+
+        public double GetWarping() => WarpingConstant;
+
+        public double GetCw() => WarpingConstant;
+
+        /// <summary>
+        /// The radius of gyration about the section's x axis (its major axis, sqrt(Ix / A)) and
+        /// about its y axis.
+        /// </summary>
+        public double GetAxisXRadiusOfGyration() => RadiusOfGyrationY;
+
+        public double GetAxisYRadiusOfGyration() => RadiusOfGyrationZ;
+}
 }

@@ -19,6 +19,23 @@ namespace SectionDesigner.ModelingInfo
         {
             get => boundpoints2; set => boundpoints2 = value;
         }
+        public SectionWeldSectionInfo()
+        {
+        }
+
+        /// <summary>
+        /// The weld section along the edge: one segment between each two of its points (and back
+        /// to the first where the segment is closed), with the edge's thickness.
+        /// </summary>
+        public SectionWeldSectionInfo(SectionDesigner.SectionRegions.RegionEdgeBase edge, bool isclosedsgement)
+        {
+            Vector2d[] points = edge.GetPoints();
+            int count = isclosedsgement && points.Length > 2 ? points.Length : points.Length - 1;
+            boundpoints1 = new SectionWeldSectionInfoSegment[count];
+            for (int i = 0; i < count; i++)
+                boundpoints1[i] = new SectionWeldSectionInfoSegment(points[i], points[(i + 1) % points.Length]) { Thickness = edge.Thickness };
+        }
+
         public void Transform(in MatrixDG TransformMatrix)
         {
         }

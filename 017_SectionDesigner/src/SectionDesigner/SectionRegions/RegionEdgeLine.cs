@@ -217,5 +217,16 @@ namespace SectionDesigner.SectionRegions
 
             return döner;
         }
-    }
+    
+        /// <summary>
+        /// The line moved across itself by the distance, to its left looking from Points[0] to
+        /// Points[1] (a negative distance to its right), as thick as this one.
+        /// </summary>
+        public RegionEdgeLine GetParationLine(float distance)
+        {
+            Vector2d dir = Points[1] - Points[0];
+            Vector2d offset = new Vector2d(-dir.Y, dir.X) * (distance / dir.Length);
+            return new RegionEdgeLine(Points[0] + offset, Points[1] + offset, Thickness);
+        }
+}
 }

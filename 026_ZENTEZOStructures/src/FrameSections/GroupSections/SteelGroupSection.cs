@@ -675,6 +675,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         /// The group's values worked out as of one section: its parts' outlines as they lie.
         /// </summary>
         protected void SectionPropertiesAsSingle() => ChangeBaseSection();
+
+        /// <summary>
+        /// Whether the group's values stand worked out, as the welded double channel names it.
+        /// </summary>
+        protected bool isassignedsectionproperty => AssingSectionProperties;
     }
 
 

@@ -114,6 +114,15 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// The section as the model's members take it.
         /// </summary>
         public SectionDesigner.GeometricSection StaticZENTEZOSection => this;
+
+        /// <summary>
+        /// The outer face of the channel's top flange (Side1), from the back of its web to the
+        /// flange's toe, as thick as the flange.
+        /// </summary>
+        public SectionDesigner.SectionRegions.RegionEdgeLine GetFlangeLine(GroupSections.CXSubectionSide side)
+        {
+            return new SectionDesigner.SectionRegions.RegionEdgeLine(new ZENTEZO.Graphics.Vector2d(0, h / 2.0), new ZENTEZO.Graphics.Vector2d(b, h / 2.0), tf);
+        }
     }
 
     /// <summary>
