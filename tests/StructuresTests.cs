@@ -134,6 +134,19 @@ namespace Tests
             Assert.Equal(frames.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.ElementList.GetAll<Frame>().Select(f => (f.StartPoint, f.EndPoint)));
         }
 
+        // The stair's own copy 5 along Y: its two main profiles copied one by one, each at its
+        // source's ends + (0, 5, 0), the second chained after the first.
+        [Fact]
+        public void StairCopiesItsProfilesInOrder()
+        {
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), 3);
+
+            var copy = (ZENTEZO.Structures.StructureGroups.Stairs.Stair)stair.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)) });
+
+            Assert.Equal(stair.Beams.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.Beams.Select(f => (f.StartPoint, f.EndPoint)));
+            Assert.Same(copy.Beams[0], Assert.Single(copy.Beams[1].Predecessors));
+        }
+
         // The copier (Copyer.CreateCopy) run on the members and groups, 5 along Y.
         static ZENTEZO.Structures.CopyOperations.CopyResult CopyAlongY(StructureElement[] elements, params ZENTEZO.Structures.StructureGroups.StructureGroup[] groups) =>
             new ZENTEZO.Structures.CopyOperations.Copyer(new Structure(false, true), elements, groups, new ZENTEZO.Structures.Connections.DetailBase[0],
@@ -847,6 +860,45 @@ namespace Tests
         }
     }
 
+    public class FormWorkJobTests
+    {
+        // Formwork of a 300 x 500 beam on main props (Ana: stand base 260) at the floor, its
+        // primary profile 50 wide: stand height 260 + 500 / 2 = 510; legs Lik = 500 + 339.25 =
+        // 839.25, Ld = 225.85 + 839.25 - 500 - 50 = 515.1.
+        [Fact]
+        public void BeamFormworkLegsFollowTheBeam()
+        {
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new RectangleSection(300, 500), null);
+            var formwork = new ZENTEZO.Structures.StructureGroups.FormWorks.BeamScaffold(beam, ZENTEZO.Structures.StructureGroups.FormWorks.DikmeTipi.Ana, 0) { KesitBirincil = new RectangleSection(50, 100) };
+
+            formwork.Calculate();
+
+            Assert.Equal(510, formwork.H, 3);
+            Assert.Equal(839.25, formwork.Lik, 2);
+            Assert.Equal(515.1, formwork.Ld, 2);
+        }
+    }
+
+    public class CraneMacroJobTests
+    {
+        // A crane macro on two columns of two 4 m storeys (Y up), 6 m apart, its crane beams IPE
+        // 160 (160 deep): they run between the columns' feet lifted by the first level's 4000
+        // plus 11 depths, 4000 + 11 · 160 = 5760.
+        [Fact]
+        public void CraneBeamsStandOverTheFirstLevel()
+        {
+            SteelColumn[] Line(double x) => new[] {
+                new SteelColumn(new Vector3d(x, 4000, 0), new Vector3d(x, 8000, 0), null, null),
+                new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 4000, 0), null, null) };
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2(Line(0), Line(6000), 0, section);
+
+            var beam = Assert.Single(macro.BeamLeft);
+            Assert.Equal((new Vector3d(0, 5760, 0), new Vector3d(6000, 5760, 0)), (beam.StartPoint, beam.EndPoint));
+        }
+    }
+
     public class DomeJobTests
     {
         // A dome's panel from its top (0,0,1.5) down to (7.2,0,0) and the base circle at 18°,
@@ -1536,6 +1588,28 @@ namespace Tests
             // AB, DA, BC, CD by their mid points' y, then x.
             var edges = slab.GetSurfaceEdgeConnectivityModels().OrderBy(e => e.GlobalLine2d.Start.Y + e.GlobalLine2d.End.Y).ThenBy(e => e.GlobalLine2d.Start.X + e.GlobalLine2d.End.X);
             Assert.Equal(new[] { 1, 0, 1, 1 }, edges.Select(e => e.connectedmembers.Count(m => m == beside)));
+        }
+
+        // A point edge at (1, 2, 3) copied by the move (10, 0, 0): both its nodes stand at
+        // (11, 2, 3).
+        [Fact]
+        public void PointEdgeMovesWithItsCopy()
+        {
+            var edge = new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.EdgePoint(new ZENTEZO.SolidL.Curves.PointCurve(new Vector3d(1, 2, 3)));
+            edge.TransForm(new ZENTEZO.Structures.CopyOperations.CopyData { OffsetVector = new Vector3d(10, 0, 0) });
+            Assert.Equal(new[] { new Vector3d(11, 2, 3), new Vector3d(11, 2, 3) }, new[] { edge.StartLocation, edge.EndLocation });
+        }
+
+        // A cylinder of height 10 on the z axis from the origin has its centre at (0, 0, 5); a copy
+        // moved by (50, 0, 0) has it at (50, 0, 5), so its four plan nodes stand at (50, 0, 0).
+        [Fact]
+        public void CylinderCopyMovesItsPlan()
+        {
+            var cylinder = new ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefineshapes.CylinderShape(new Vector3d(0, 0, 0), new Vector3d(0, 0, 20), 1, 10);
+            var copy = cylinder.CreateCopy();
+            copy.Move(new ZENTEZO.Structures.CopyOperations.CopyData { OffsetVector = new Vector3d(50, 0, 0) });
+            Assert.Equal(Enumerable.Repeat(new Vector3d(50, 0, 0), 4), copy.Shape2d.NodeShapes.Select(n => n.MainPoint));
+            Assert.False(copy.IsSame(cylinder));
         }
 
         // A welded double channel of a 200 x 75 channel (tw 6, tf 8), the channel taken twice: its AISC

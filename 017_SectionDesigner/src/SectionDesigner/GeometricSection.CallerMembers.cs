@@ -114,6 +114,11 @@ namespace SectionDesigner
         /// A copy of the section, as a section.
         /// </summary>
         public new GeometricSection Clone() => (GeometricSection)base.Clone();
+
+        /// <summary>
+        /// The section's width (genişlik).
+        /// </summary>
+        public float G => (float)GetBound().Width;
     
         /// <summary>
         /// The section's values under the names the AISC values of a group section read them (its
@@ -144,5 +149,5 @@ namespace SectionDesigner
         public double GetAxisXRadiusOfGyration() => RadiusOfGyrationY;
 
         public double GetAxisYRadiusOfGyration() => RadiusOfGyrationZ;
-}
+    }
 }
