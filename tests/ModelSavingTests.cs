@@ -360,5 +360,21 @@ namespace Tests
             Assert.Equal(new[] { -117d, -53d, 53d, 117d }, read.Bolt1.AllBolts.Concat(read.Bolt2.AllBolts).Select(b => System.Math.Round(b.Point.X, 3)).Distinct().OrderBy(x => x));
             Assert.Equal(4, read.Bolt.AllBolts.Count);
         }
+
+        // Two beams, each its own assembly marked B1 and B2: the assembly saver writes the two
+        // assemblies, and a model reading them (the assemblies eighth from the end) holds B1 and
+        // B2 with the keys they were saved with.
+        [Fact]
+        public void AssemblySaverReadsBackTheAssembliesItWrote()
+        {
+            var structure = new Structure(false, true);
+            structure.AddElements(new[] { 0, 1000 }.Select(y => new SteelBeam(new Vector3d(0, y, 0), new Vector3d(6000, y, 0), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"))).ToArray());
+            var assemblies = structure.Elements.Select((e, i) => new ZENTEZO.Structures.Namings.DrawingAssembly(new ZENTEZO.Structures.Namings.IDrawingPart[] { e }) { Name = "B" + (i + 1) }).ToArray();
+            var stream = new MemoryStream();
+            NamingSaver.WriteAssemblies(structure, structure.GetProjectParts(), stream);
+            var opened = new Structure(false, true);
+            NamingSaver.ReadAssemblies(new[] { System.Text.Encoding.UTF8.GetString(stream.ToArray()), "", "", "", "", "", "", "" }, opened);
+            Assert.Equal(assemblies.Select(a => (a.Name, a.UniqueName)), opened.Assemblies.Select(a => (a.Name, a.UniqueName)));
+        }
     }
 }

@@ -47,5 +47,15 @@ namespace ZENTEZO.Structures
         {
             return GetProjectParts();
         }
+
+        /// <summary>
+        /// The parts whose namings are saved with the model (GetProjectParts).
+        /// </summary>
+        public IDrawingPart[] ValuableParts => GetProjectParts();
+
+        /// <summary>
+        /// The assemblies read with the model.
+        /// </summary>
+        public DrawingAssemblyList Assemblies { get; } = new DrawingAssemblyList();
     }
 }

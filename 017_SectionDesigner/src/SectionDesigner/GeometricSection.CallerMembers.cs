@@ -119,7 +119,7 @@ namespace SectionDesigner
         /// The section's width (genişlik).
         /// </summary>
         public float G => (float)GetBound().Width;
-    
+
         /// <summary>
         /// The section's values under the names the AISC values of a group section read them (its
         /// Z-named moduli about its minor axis, its Y-named ones about its major axis).

@@ -572,5 +572,6 @@ public abstract partial class RebarBase : IDrawableObject, ISelectable, IDrawing
     #region Naming
     NamingOption IDrawingPart.Naming { get => null; set { } }
     Connector[] IDrawingPart.DrawingPartConnectors => null;
+    DrawingAssembly IAssemblyPart.Assembly => null;
     #endregion Naming
 }

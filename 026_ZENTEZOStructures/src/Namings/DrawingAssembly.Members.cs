@@ -67,5 +67,30 @@ namespace ZENTEZO.Structures.Namings
             if (part.Naming.ParentAssembly == this)
                 part.Naming.ParentAssembly = null;
         }
+
+        /// <summary>
+        /// The assembly's own key, kept with its saved data, by which the saved parts find it
+        /// again (several assemblies may share a mark).
+        /// </summary>
+        public string UniqueName = System.Guid.NewGuid().ToString();
+
+        /// <summary>
+        /// The assembly with the values saved of it (its mark, its key), holding no parts yet.
+        /// </summary>
+        public DrawingAssembly(Saving.SaveGroupInfos info) : this()
+        {
+            info.SetTo(this);
+        }
+
+        /// <summary>
+        /// The part joins the assembly and takes it as its Naming.ParentAssembly.
+        /// </summary>
+        public void AddPart(IAssemblyPart part)
+        {
+            var drawingpart = (IDrawingPart)part;
+            partslist.Add(drawingpart);
+            if (drawingpart.Naming != null)
+                drawingpart.Naming.ParentAssembly = this;
+        }
     }
 }

@@ -80,6 +80,8 @@ namespace ZENTEZO.Structures.Namings
 
         public NamingOption Naming { get; set; }
 
+        public DrawingAssembly Assembly => Naming?.ParentAssembly;
+
         public Connector[] DrawingPartConnectors => Parts.SelectMany(p => p.DrawingPartConnectors ?? new Connector[0]).Distinct().ToArray();
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Namings
     /// solids for drawings, its naming position and option, its congruence tag, the connectors
     /// joining it to other parts and the drawing pages it is on.
     /// </summary>
-    public interface IDrawingPart
+    public interface IDrawingPart : IAssemblyPart
     {
         CongruentInfo CongruentInfoTag { get; set; }
 

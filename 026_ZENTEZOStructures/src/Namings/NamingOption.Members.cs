@@ -17,5 +17,10 @@ namespace ZENTEZO.Structures.Namings
         {
             PartName = null;
         }
+
+        /// <summary>
+        /// A deleted part's naming is left out of the saved namings.
+        /// </summary>
+        public bool IsExcluded() => ParentObject is IDrawingPart part && part.IsDeleted();
     }
 }

@@ -47,7 +47,7 @@ namespace ZENTEZO.Structures.Saving
 
 
 
-            var assemb = arrayinfos[arrayinfos.Length - 7].SearchGroupInfo<Assemblies.Assembly>(SavingInfos.F_I_Element_F1, null, null).Cast<IAssemblyPart>();
+            var assemb = arrayinfos[arrayinfos.Length - 7].SearchGroupInfo<DrawingAssembly>(SavingInfos.F_I_Element_F1, null, null).Cast<IAssemblyPart>();
             var elements = temp.SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Element_F1, null, null).Cast<IAssemblyPart>();
             var agroup = arrayinfos[arrayinfos.Length - 1].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Element_F1, null, null).Cast<IAssemblyPart>();
 
@@ -130,16 +130,16 @@ namespace ZENTEZO.Structures.Saving
         /// </summary>
         public static void ReadAssemblies(string[] arrayinfos, Structure yapı)
         {
-            var assemb = arrayinfos[arrayinfos.Length - 8].SearchGroupInfo<Assemblies.Assembly>(SavingInfos.F_I_Assemblies_F, null, null);
+            var assemb = arrayinfos[arrayinfos.Length - 8].SearchGroupInfo<DrawingAssembly>(SavingInfos.F_I_Assemblies_F, null, null);
             var elementsonsite = arrayinfos[arrayinfos.Length - 7].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Assemblies_F, null, null);
             var elements = arrayinfos[arrayinfos.Length - 6].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Assemblies_F, null, null);
 
-            var assembs = new List<ZENTEZO.Structures.Assemblies.Assembly>();
-            assembs.AddRange(assemb.OfType<ZENTEZO.Structures.Assemblies.Assembly>());
+            var assembs = new List<DrawingAssembly>();
+            assembs.AddRange(assemb.OfType<DrawingAssembly>());
             {
                 foreach (var asemb in assemb)
                 {
-                    var assembly = new ZENTEZO.Structures.Assemblies.Assembly(asemb as SaveGroupInfos);
+                    var assembly = new DrawingAssembly(asemb as SaveGroupInfos);
                     for (int j = 0; j < 2; j++)
                     {
                         var parts = (j == 0) ? elementsonsite : elements;
@@ -168,7 +168,7 @@ namespace ZENTEZO.Structures.Saving
             }
 
 
-            assembs.AddRange(assemb.OfType<Assemblies.Assembly>());
+            assembs.AddRange(assemb.OfType<DrawingAssembly>());
             yapı.Assemblies .AddRange(assembs.ToArray());
 
 

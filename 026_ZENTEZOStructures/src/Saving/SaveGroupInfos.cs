@@ -323,5 +323,9 @@ namespace ZENTEZO.Structures.Saving
         public const string F_I_edge_W = "EDGES";
         public const string G_I_Body = "BODY";
         public const string G_I_Disc = "DISC";
+        public const string F_I_Elements_F = "ELEMENTS";
+        public const string F_I_Element_F1 = "ELEMENT";
+        public const string F_I_DetailNaming_W = "DETAILNAMINGS";
+        public const string F_I_Assemblies_F = "ASSEMBLIES";
     }
 }

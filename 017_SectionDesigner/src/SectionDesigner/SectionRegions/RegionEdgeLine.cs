@@ -217,7 +217,7 @@ namespace SectionDesigner.SectionRegions
 
             return döner;
         }
-    
+
         /// <summary>
         /// The line moved across itself by the distance, to its left looking from Points[0] to
         /// Points[1] (a negative distance to its right), as thick as this one.
@@ -228,5 +228,5 @@ namespace SectionDesigner.SectionRegions
             Vector2d offset = new Vector2d(-dir.Y, dir.X) * (distance / dir.Length);
             return new RegionEdgeLine(Points[0] + offset, Points[1] + offset, Thickness);
         }
-}
+    }
 }
