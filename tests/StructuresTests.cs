@@ -1612,6 +1612,31 @@ namespace Tests
             Assert.False(copy.IsSame(cylinder));
         }
 
+        // A ribbed slab laid in a 2000 x 2000 frame, ribs 100 wide with 400 between them: one rib
+        // in the middle of each 500 pitch across the 2000 width, 2000 / 500 = 4 ribs.
+        [Fact]
+        public void RibbedFloorHasOneRibPerPitch()
+        {
+            var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(2000, 0, 0), new Vector3d(2000, 2000, 0), new Vector3d(0, 2000, 0)));
+            floor.Frame = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(2000, 2000), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDişli { DişGenişliği = 100, DişLerArasıMesafe = 400, ToplamYukseklik = 300 };
+            Assert.Equal(4, section.GetBeamPoints(floor, new Vector3d(1, 0, 0)).Length);
+        }
+
+        // A 2000 x 1000 plane face with a 200 x 200 hole: its outer wire runs round
+        // 2 x (2000 + 1000) = 6000, its one hole wire round 4 x 200 = 800.
+        [Fact]
+        public void PlaneFaceGivesItsOuterAndHoleWires()
+        {
+            ZENTEZO.SolidL.Curves.Curves3dBase[] Loop(params Vector3d[] p) => p.Select((q, i) => (ZENTEZO.SolidL.Curves.Curves3dBase)new ZENTEZO.SolidL.Curves.LineCurve(q, p[(i + 1) % p.Length])).ToArray();
+            var face = new ZENTEZO.SolidL.SolidFaceBrep(Loop(new Vector3d(0, 0, 0), new Vector3d(2000, 0, 0), new Vector3d(2000, 1000, 0), new Vector3d(0, 1000, 0)));
+            face.innerwire.Add(new ZENTEZO.SolidL.WireBrep(Loop(new Vector3d(500, 400, 0), new Vector3d(500, 600, 0), new Vector3d(700, 600, 0), new Vector3d(700, 400, 0))));
+            var args = new object[] { face, null };
+            var outer = typeof(Structure).Assembly.GetType("ZENTEZO.Structures.StructureElements.GeneralShapeElements.GeneralShapeHelper").GetMethods().Single(m => m.GetParameters().Length == 2).Invoke(null, args);
+            double Length(object wire) => ((ZENTEZO.Structures.StructureElements.SurfaceElements.Wire)wire).EdgeList.Sum(e => e.StartLocation.DistanceTo(e.EndLocation));
+            Assert.Equal(new[] { 6000.0, 800.0 }, new[] { Length(outer), Length(((System.Array)args[1]).GetValue(0)) });
+        }
+
         // A welded double channel of a 200 x 75 channel (tw 6, tf 8), the channel taken twice: its AISC
         // area is 2 x (2 x 75 x 8 + (200 - 16) x 6) = 2 x 2304 = 4608; its second shop weld runs 2.4 under the top flange's
         // face at 200 / 2 = 100, at 97.6.
