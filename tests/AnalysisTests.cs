@@ -43,18 +43,25 @@ namespace Tests
 
         static NodeRestraint Held(bool dx, bool dy, bool dz, bool rx, bool ry, bool rz) => new NodeRestraint(dx, dy, dz, rx, ry, rz);
 
-        // Simply supported beam, 6 m, under a uniform gravity load w = 10 kN/m: midspan moment
-        // wL²/8 = 45 kN·m (sagging, about the major axis 2) and deflection 5wL⁴/384EI.
-        [Fact]
-        public void SimplySupportedBeamUnderUniformLoad()
+        // A 6 m IPE beam at z 3000, pinned at its start and on a roller at its end, alone in a new structure.
+        static SteelBeam SimplySupportedBeam(out Structure structure)
         {
-            var structure = new Structure(false, true);
+            structure = new Structure(false, true);
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel())
             {
                 Start_Restrain = Held(true, true, true, true, false, false),
                 End_Restrain = Held(false, true, true, false, false, false),
             };
             structure.AddElements(new StructureBaseElement[] { beam });
+            return beam;
+        }
+
+        // Simply supported beam, 6 m, under a uniform gravity load w = 10 kN/m: midspan moment
+        // wL²/8 = 45 kN·m (sagging, about the major axis 2) and deflection 5wL⁴/384EI.
+        [Fact]
+        public void SimplySupportedBeamUnderUniformLoad()
+        {
+            var beam = SimplySupportedBeam(out var structure);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
@@ -73,13 +80,7 @@ namespace Tests
         [Fact]
         public void SimplySupportedBeamDesignCombinationForces()
         {
-            var structure = new Structure(false, true);
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel())
-            {
-                Start_Restrain = Held(true, true, true, true, false, false),
-                End_Restrain = Held(false, true, true, false, false, false),
-            };
-            structure.AddElements(new StructureBaseElement[] { beam });
+            var beam = SimplySupportedBeam(out var structure);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(dead);
@@ -104,12 +105,7 @@ namespace Tests
         [Fact]
         public void SimplySupportedBeamUnderItsOwnWeight()
         {
-            var structure = new Structure(false, true);
-            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel())
-            {
-                Start_Restrain = Held(true, true, true, true, false, false),
-                End_Restrain = Held(false, true, true, false, false, false),
-            });
+            SimplySupportedBeam(out var structure);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
             structure.LoadManager.Add(dead);

@@ -1033,6 +1033,19 @@ namespace Tests
             Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack || s.Dock == joint.BottomLeftFrontBack);
         }
 
+        // The box base (ConnectionCFKutu) with its defaults under an SHS 200x10 column from the
+        // origin to top, on a 500 high concrete block.
+        static ConnectionCFKutu BoxBase(Vector3d top)
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), top, new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFKutu { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            return joint;
+        }
+
         // The box base (ConnectionCFKutu) on an SHS 200x10 column with its default M20 anchors
         // (edge distance 1.5 x 22 = 33, plate edge 2 x 33 = 66 beyond the tube): two stiffeners
         // on each side, as thick as the wall and the weld's leg (10 + 6 = 16), in line with the
@@ -1041,12 +1054,7 @@ namespace Tests
         [Fact]
         public void BoxBaseStiffenersCarryTheirTopPlates()
         {
-            var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
-            structure.Frames.Add(column);
-            var joint = new ConnectionCFKutu { Structure = structure };
-            joint.SetDefaults();
-            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            var joint = BoxBase(new Vector3d(0, 0, 3000));
             var stiffeners = joint.GetTopBottomGussets().Concat(joint.GetLeftRightGussets()).Select(Box).ToArray();
             var tops = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.InnerGeneralPlate>().Select(Box).ToArray();
             Assert.Equal(8, stiffeners.Length);
@@ -1100,15 +1108,10 @@ namespace Tests
         [Fact]
         public void LeaningBoxColumnBaseLiesLevel()
         {
-            var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
-            structure.Frames.Add(column);
-            var joint = new ConnectionCFKutu { Structure = structure };
-            joint.SetDefaults();
-            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            var joint = BoxBase(new Vector3d(1000, 0, 3000));
             Assert.Equal((-171.409, 171.409, -166d, 166d, -20d, 0d), Box(joint.BasePlate));
             Assert.Equal(new[] { (-171.409, -105.409, 84d, 100d, 0d, 66d), (-171.409, -105.409, -100d, -84d, 0d, 66d) }, joint.GetTopBottomGussets().Take(2).Select(Box));
-            Assert.Equal(0, System.Math.Round(column.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true }).Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z), 3));
+            Assert.Equal(0, System.Math.Round(joint.Columns[0].GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true }).Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z), 3));
         }
 
         // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:

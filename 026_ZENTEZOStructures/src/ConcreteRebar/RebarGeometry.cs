@@ -105,7 +105,7 @@ namespace ZENTEZO.Mathematics
         /// </summary>
         public static double Angle(this Vector2d vector) => Math.Atan2(vector.Y, vector.X);
 
-        public static double RadToDeg(this double angle) => angle * 180 / Math.PI;
+        public static double RadToDeg(this double angle) => ZENTEZO.Structures.Connections.ConnectionGeometryExtensions.ToDeg(angle);
 
         public static double ToDouble(this double value) => value;
     }
