@@ -23,6 +23,7 @@ using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using GeneralFramePart = ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.FramePartBase;
+using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {
@@ -309,6 +310,11 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
+        {
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadBeambasePlate(string[] stringdatas)

@@ -24,6 +24,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.StructureElements.Frames;
 using GeneralFramePart = ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.FramePartBase;
+using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {
@@ -364,6 +365,12 @@ namespace ZENTEZO.Structures.Saving.Dets
             
         }
         
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
+        {
+           
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadBeambasePlate(string[] stringdatas)
         {
