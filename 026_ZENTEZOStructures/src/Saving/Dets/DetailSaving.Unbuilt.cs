@@ -20,18 +20,6 @@ namespace ZENTEZO.Structures.Saving.Dets
     public partial class DetailSaving
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteColumnTopPlateDetail(ColumnTopPlateDetail[] connections)
-        {
-         
-        }        
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ColumnTopPlateDetail[] ReadColumnTopPlateDetail(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTrussPipe2Connection(TrussConnectionPipe2[] connections)
         {
          

@@ -163,6 +163,18 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteColumnTopPlateDetail(ColumnTopPlateDetail[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ColumnTopPlateDetail[] ReadColumnTopPlateDetail(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteColumnTopPlateRadialDetail(ColumnTopPlateRadialDetail[] connections)
         {
          
