@@ -342,7 +342,7 @@ namespace Tests
             Assert.Equal((50.5f, 45f), (hac.BasePlate.Height, hac.BasePlate.Width));
             Assert.Equal((100f, 100f, 40f), (hac.concrete.Height, hac.concrete.Width, hac.concrete.Thickness));
             Assert.Equal(2, ((ConnectionCFHac)hac).SidePlates.Length);
-            Assert.Equal(4, hac.Parts.Count());
+            Assert.Equal(6, hac.Parts.Count());
         }
 
         // The angle base the foundation menu offers, on one HEA200 column (190 x 200, in mm),
@@ -1070,6 +1070,23 @@ namespace Tests
             joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
             Assert.All(joint.SidePlates, s => Assert.Contains(s, joint.Parts));
             Assert.Equal(new[] { (-2.4, 2.4, -100d, -3.25, 0d, 120d), (-2.4, 2.4, 3.25, 100d, 0d, 120d) }, joint.SidePlates.Select(Box).OrderBy(b => b.Item3));
+        }
+
+        // Its two inner gussets (the same base) are among its parts, plumb on the base plate's
+        // top against the web's faces (6.5 / 2 = 3.25 off the axis), 3 x 6 (weld leg) = 18 thick
+        // (y 3.25 to 21.25, one each side), between the flanges (190 - 2 x 10 = 170: x -85 to 85),
+        // a third of the base plate's 50.5 high (16.833).
+        [Fact]
+        public void CrossBaseInnerGussetsStandOnTheWebsFaces()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFHac { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
+            Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
+            Assert.Equal(new[] { (-85d, 85d, -21.25, -3.25, 0d, 16.833), (-85d, 85d, 3.25, 21.25, 0d, 16.833) }, joint.GussetPlates.Select(Box).OrderBy(b => b.Item3));
         }
 
         // The second box base (ConnectionCFBox) on an SHS 200x10 column, given its shear frame

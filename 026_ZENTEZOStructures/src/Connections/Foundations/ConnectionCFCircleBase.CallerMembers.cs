@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 
@@ -13,5 +14,13 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public PartGussetRectangleForPipe[] GussetPlates;
 
         public ConctraintFeedBack feedback { get; set; }
+
+        /// <summary>
+        /// The connection's elements and its gussets (the field's, made by SetPartsInner).
+        /// </summary>
+        public override ConnectionElement[] GetPropertyElements()
+        {
+            return base.GetPropertyElements().Concat((GussetPlates ?? new PartGussetRectangleForPipe[0]).Where(x => x != null)).ToArray();
+        }
     }
 }

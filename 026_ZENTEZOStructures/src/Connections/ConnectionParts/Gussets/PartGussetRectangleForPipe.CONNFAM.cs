@@ -84,5 +84,29 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             InnerCorner = corner;
             SidePlateThickness = sideplatethickness;
         }
+
+        /// <summary>
+        /// An inner gusset stands plumb on the foot of its column base's column, against the
+        /// web's face (the second one, StiffenerTleftTBott, on the web's other face), between the
+        /// flanges: its source plate's width (the section's depth less both flanges) along the
+        /// section's depth, its height up and its thickness out from the web, moved by its corner
+        /// in the base's axes (X the section's depth, Y its width).
+        /// </summary>
+        private void LayInnerGusset()
+        {
+            var column = (ParentConnection as ConnectionCFCircleBase)?.Columns?.FirstOrDefault();
+            if (column == null || SourcePlate == null)
+                return;
+            var foot = ColumnFoot.Foot(column, out _);
+            var up = new ZENTEZO.Graphics.Vector3d(0, 0, 1);
+            var across = ColumnFoot.LevelUnit(column, column.DirectionY);
+            var depth = ColumnFoot.LevelUnit(column, column.DirectionZ);
+            var side = StiffenerTleftTBott ? -1 : 1;
+            Thickness = SourcePlate.PlateThickness;
+            (Normal, MainDirection, TopDirection) = (across * side, depth, up);
+            Position = foot + depth * InnerCorner.X + across * InnerCorner.Y + Normal * (column.EndSectionInfo.Web / 2 + Thickness / 2) + up * (SourcePlate.PlateHeight / 2);
+            var (b, h) = ((double)SourcePlate.PlateWidth / 2, (double)SourcePlate.PlateHeight / 2);
+            SetPlatePoints(new ZENTEZO.Graphics.Vector2d(-b, -h), new ZENTEZO.Graphics.Vector2d(b, -h), new ZENTEZO.Graphics.Vector2d(b, h), new ZENTEZO.Graphics.Vector2d(-b, h));
+        }
     }
 }

@@ -28,11 +28,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         }
 
         /// <summary>
-        /// On its pipe the gusset stands out radially at its angle from the pipe's face at its
+        /// An inner gusset of a column base is laid as LayInnerGusset says. On its pipe the
+        /// gusset stands out radially at its angle from the pipe's face at its
         /// start: B out from the face, H up along the pipe.
         /// </summary>
         protected override void kur()
         {
+            if (IsInnerGusset)
+            {
+                LayInnerGusset();
+                return;
+            }
             var pipe = ElementFrame;
             if (pipe == null || B <= 0 || H <= 0)
                 return;
