@@ -793,6 +793,18 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteFinPlateConnection(ConnectionFinPlate[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionFinPlate[] ReadFinPlateConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteHaunchConnection(ConnectionHaunch[] connections)
         {
          
@@ -803,6 +815,18 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionHaunchCorner[] ReadHaunchCornerConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteHaunchCornerWeldedConnection(ConnectionHaunchCornerWelded[] connections)
         {
          
@@ -812,6 +836,18 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteHaunchCornerTopBoltedConnection(ConnectionHaunchCornerTopBolted[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionHaunchCornerTopBolted[] ReadHaunchCornerTopBoltedConnection(string[] datas)
+        {
+            return null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteShearConnection(ConnectionShear[] connections)
         {
@@ -843,6 +879,18 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteShearWebConnection(ConnectionShearWeb[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionShearWeb[] ReadShearWebConnection(string[] datas)
+        {
+            return null;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteBeamBeamAngleMainWeldConnection(BeamBeamAngelMainWelded[] connections)
@@ -1511,6 +1559,17 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnRectangleTwoTopConnection(TrussColumnTwoRectangleTopConnection[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnTwoRectangleTopConnection[] ReadTrusColumnRectangleTwoTopConnection(string[] datas)
+        {
+            return null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTrusColumnRectangleTwoTopPipe(TrussColumnTwoRectangleTopPipe[] cons)
         {
