@@ -1404,6 +1404,30 @@ namespace Tests
             Assert.Equal(new[] { (-81d, 0d), (-81d, 31.05), (81d, 31.05), (81d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
         }
 
+        // A stiffener on that gusset (made 12 thick), on its top side (its normal, -y), its dock
+        // 10 thick, 15 across it from its centre (z 4065) along the chord: the gusset is 2 x 81 =
+        // 162 wide there, held to the vertical's 100 depth (the member the gusset is made for):
+        // x 1950 to 2050; it stands off the gusset's face (y -6) as far as the vertical's flange
+        // outstands, 100 / 2 = 50: y -56 to -6; z 4065 -/+ 5.
+        [Fact]
+        public void BraceGussetStiffenerStandsSquareOnTheGussetFace()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var chord = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(4000, 0, 4000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var vertical = new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 5000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussConnection { Structure = new Structure(false, true) };
+            joint.CreateConnection(chord, vertical);
+            var gusset = joint.BracePlate;
+            gusset.Thickness = 12;
+            gusset.Create();
+            var dock = new ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.StiffenerDock { PlateThickness = 10, DimensionOffset = 15 };
+            var stiffener = new ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffenerBracePlate(vertical, gusset, dock, ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.BraceStiffenerPosition.Top);
+            stiffener.Create();
+            Assert.Same(stiffener, Assert.Single(gusset.GussetParts));
+            var corners = stiffener.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (1950d, 2050d), (-56d, -6d), (4060d, 4070d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+        }
+
         // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
         // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
         // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate
@@ -1929,6 +1953,29 @@ namespace Tests
             Assert.Equal(new Vector3d(210, 0, 2640), joint.PlateFooting.Position);
             Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
+        }
+        // The same haunch joint given its defaults and laid out again (as made by the menu and
+        // updated): its 2 x 2 shear bolts (top row 0.09 m under the concrete's plate's top edge,
+        // rows 0.09 m apart, columns 0.08 m in from its sides, M16) on that plate (0.018 m thick:
+        // middle at x = 200 + 18 / 2 = 209, z = 3000; 240 + 4 x 33 = 372 high, 120 + 4 x 33 =
+        // 252 wide, 33 = 1.5 x (20 + 2) the anchors' edge distance): rows at z = 3000 + 372 / 2
+        // - 90 = 3096 and 3096 - 90 = 3006, columns at y = +/-(252 / 2 - 80) = +/-46; holes 16 + 2.
+        [Fact]
+        public void SteelBeamOnConcreteHaunchLaysItsShearBoltsOnThePlate()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
+            joint.CreateConnection(column, beam);
+            joint.SetDefaults();
+            joint.SetParts();
+
+            Assert.Contains(joint.ShearBolt, joint.Anchors);
+            Assert.Equal(new[] { (209d, -46d, 3006d), (209d, -46d, 3096d), (209d, 46d, 3006d), (209d, 46d, 3096d) },
+                joint.ShearBolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            Assert.Equal(18f, joint.ShearBolt.CutDiameter);
         }
         // A beam along y welded by its start to the web of a beam along x (CutWeldConnection2),
         // both 240 x 120, tw 6.2, tf 9.8: it runs along the main section's width axis, y = z x x,

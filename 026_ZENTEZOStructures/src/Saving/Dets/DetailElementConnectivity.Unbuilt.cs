@@ -30,11 +30,5 @@ namespace ZENTEZO.Structures.Saving.Dets
         public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
         {
         }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
-        {
-        }
-
     }
 }
