@@ -9,6 +9,7 @@ using ZENTEZO.Structures.Metraj;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureGroups.FormWorks;
 
 namespace Tests
 {
@@ -876,6 +877,56 @@ namespace Tests
             Assert.Equal(510, formwork.H, 3);
             Assert.Equal(839.25, formwork.Lik, 2);
             Assert.Equal(515.1, formwork.Ld, 2);
+        }
+
+        // A slab x by y, 200 thick, at 3000 (C25: E 30250, 25 kN/m³), clamped on its edges at x = 0
+        // and x, in a structure whose dead case takes its weight.
+        static ZENTEZO.Structures.StructureElements.Floors.FloorConcrete Slab(Structure structure, double x, double y)
+        {
+            Vector3d P(double a, double b) => new Vector3d(a, b, 3000);
+            var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(P(0, 0), P(x, 0), P(x, y), P(0, y)))
+            { Material = new FrameConcreteMaterial(30250, 0, 25, 1e-5f, "C25"), Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 } };
+            foreach (var a in new[] { 0, x })
+                floor.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(P(a, 0)), new NodeSt(P(a, y))));
+            structure.AddElements(floor);
+            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("G") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+            return floor;
+        }
+
+        // Props under a 5 m x 4 m slab: g = 25 · 0.2 = 5 and q = 4 give 9 kN/m²; the shortest main
+        // prop reaching 3000 - 200 = 2800 (3500 long) carries 20 kN, a square of √(20 / 9) = 1.49,
+        // 1.45 m: ⌈5 / 1.45⌉ · ⌈4 / 1.45⌉ = 4 · 3 = 12 props.
+        [Fact]
+        public void FloorFormworkSpacesItsPropsByTheirCapacity()
+        {
+            KalıpDikme Prop(DikmeTipi tip, float length, float capacity) => new KalıpDikme { Tip = tip, Uzunluk = length, Dayanım = capacity };
+            var structure = new Structure(false, true) { DesingLoadParameter = new ZENTEZO.Structures.DesingCodes.DesignAndLoadParameter() };
+            structure.DesingLoadParameter.DikmeDayanımlar = new System.Collections.Generic.List<KalıpDikme> { Prop(DikmeTipi.Ana, 2500, 30), Prop(DikmeTipi.Ana, 3500, 20), Prop(DikmeTipi.Ara, 3500, 15) };
+            var formwork = new FloorScaffold(Slab(structure, 5000, 4000), DikmeTipi.Ana, 0);
+
+            formwork.Calculate();
+
+            Assert.Equal((9f, 20f, 1.45f, 12), (formwork.pmax, formwork.NdDikme, formwork.R, formwork.GerekliAltiskeleSayısı));
+        }
+
+        // A one-way slab 8.5 m between its clamped edges, under 1.4 G, G = 5 kN/m²: mid-span
+        // Md = 1.4 · 5 · 8.5² / 24 = 21.07 kNm/m; d = 200 - 20 = 180, 0.85 fcd = 0.85 · 25 / 1.5 =
+        // 14.17 MPa: a = d - √(d² - 2 Md / 14.17e6) = 8.46 mm, As = 14.17 · 8.46 / (420 / 1.15) =
+        // 328 mm²/m (over 0.0015 · 200 = 300).
+        [Fact]
+        public void FloorAnalyzerSizesTheMidSpanBars()
+        {
+            var structure = new Structure(false, true);
+            var analyzer = new ZENTEZO.Structures.Design.FloorAnalyzer { Floor = Slab(structure, 8500, 1000) };
+            analyzer.Floor.ConcreRebarInfo.PasPayı = 20;
+
+            analyzer.PrepareAnalyzeModel();
+            analyzer.Analyze();
+            analyzer.CalculateReinforcement();
+
+            Assert.Equal(328e-6, analyzer.RequiredAsBottom[0], 5e-6);
         }
     }
 

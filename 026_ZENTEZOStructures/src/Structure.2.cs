@@ -438,13 +438,13 @@ namespace ZENTEZO.Structures
 
 
 
-                return null;
+                return p_desgnparameter;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
             set
             {
-
+                p_desgnparameter = value;
             }
         }
 

@@ -136,11 +136,11 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return concreteinfo;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
-		{ }
+		{ concreteinfo = value as FloorConcreteInfo; }
 	}
 
 	internal FloorScaffold attachedkalıp;

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
     /// <summary>
     /// Formwork and props under a concrete floor; SurfaceElement is the floor it carries.
     /// </summary>
-    public partial class FloorScaffold : FormWorkBase
+    public class FloorScaffold : FormWorkBase
     {
         internal FloorConcrete BaseFloor;
         public FloorConcrete SurfaceElement;
@@ -28,7 +28,32 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         }
        
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FloorScaffold(
+            FloorConcrete surfaceelement, DikmeTipi tip, float bottomlocation)
+        {
+            // Create keeps the floor, tip and bottomlocation.
+            Create(surfaceelement,tip,bottomlocation);
+        }
        
+
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Create(FloorConcrete surfaceelement, DikmeTipi tip, float bottomlocation)
+        {
+            // Runs the full floor analysis and reinforcement sizing on the given floor, in this
+            // order: prepare, analyze, then reinforce; then keeps the floor and lays the formwork.
+            ZENTEZO.Structures.Design.FloorAnalyzer floorAnalyzer = new ZENTEZO.Structures.Design.FloorAnalyzer();
+            floorAnalyzer.Floor = surfaceelement;
+            floorAnalyzer.PrepareAnalyzeModel();
+            floorAnalyzer.Analyze();
+            floorAnalyzer.CalculateReinforcement();
+            SurfaceElement = surfaceelement;
+            BottomLocation = bottomlocation;
+            CreateFormWorkBase(surfaceelement, tip);
+        }
 
 
 
@@ -139,6 +164,13 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         #region Analysis
 
         #region Kaplama
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CalculateSimpleMethod()
+        {
+            // Uses the DikmeTipi property, not the tip given to the constructor.
+            var calculatesimplemethod = new FloorScaffoldSimpleMethod(SurfaceElement, DikmeTipi);
+            calculatesimplemethod.Calculate();
+        }
 
 
 
@@ -192,7 +224,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         public float p_kn => p / 1000;
 
         /// <summary>
-        /// Starts at 0 and nothing in this class raises it.
+        /// Starts at 0; Calculate sets it.
         /// </summary>
         private int _gerekliAltiskeleSayısı = 0;
 
@@ -210,6 +242,17 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
 
         #region Calculate
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Calculate()
+        {
+            // Same work as CalculateSimpleMethod; the result is copied onto this scaffold.
+            var calculatesimplemethod = new FloorScaffoldSimpleMethod(SurfaceElement,DikmeTipi);
+            calculatesimplemethod.Calculate();
+            pmax = calculatesimplemethod.Pmax;
+            NdDikme = calculatesimplemethod.Dayanım;
+            R = T = calculatesimplemethod.Aralık;
+            GerekliAltiskeleSayısı = calculatesimplemethod.DikmeSayısı;
+        }
         #endregion
 
     }
