@@ -1528,7 +1528,7 @@ namespace Tests
 
         // The bolted side joint of an HEA100 chord (x 100 to 4000 at z 3000) to an HEA200
         // column on the origin: an edge plate 100 x 100 on the column's flange face (x 190 / 2 =
-        // 95), the gusset on the chord's face (z 3000 - 100 / 2 = 2950) for the column: 190 / 2
+        // 95) at the chord's height (z 3000), the gusset on the chord's face (z 3000 - 100 / 2 = 2950) for the column: 190 / 2
         // + 6 = 101 either side of the column's axis, its top 5/8" = 15.875 past the face plus
         // 2 x 6.5 (the weld, the thinnest wall) = 28.875; one bolt group, whose bolts the plate
         // holds one M20 each way (EN 1993-1-8: 100 - 2 x 1.5 x 22 = 34 < 2.4 x 22): one bolt in
@@ -1546,10 +1546,10 @@ namespace Tests
             var edge = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
             var gusset = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset>());
             Assert.Single(joint.GetAllElements().OfType<BoltFramePlate>());
-            Assert.Equal((95d, 2950d), (edge.Position.X, gusset.Position.Z));
+            Assert.Equal((95d, 3000d, 2950d), (edge.Position.X, edge.Position.Z, gusset.Position.Z));
             Assert.Equal(new[] { (-101d, 0d), (-101d, 28.875), (101d, 28.875), (101d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
             var bolt = Assert.Single(edge.AttachedBolts);
-            Assert.Equal((95d, 0d, 20f, 30f), (bolt.Point.X, bolt.Point.Y, bolt.BoltDiameter, bolt.Length));
+            Assert.Equal((95d, 0d, 3000d, 20f, 30f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
         }
     }
 }

@@ -161,6 +161,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             // dropped. Example: edge direction (0.6, 0.8, 0) moves the plate by (-600, 0, 0).
             Vector3d ring = (edit.GetYEdgeDirectionAtCenter() * 1000).ToNumerics3d();
             edit.Transform(new Vector3d(-ring.X, 0, 0));
+            edit.Transform(this.Column.GetDirection() * (this.Chord.GetPosition() - this.Column.GetPosition()).Dot(this.Column.GetDirection()));
 
             BraceGusset gg = new BraceGusset(edit, this.Chord);
             gg.CreateGusset();
@@ -279,6 +280,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
             Vector3d ring = (edit.GetYEdgeDirectionAtCenter() * 1000).ToNumerics3d();
             edit.Transform(new Vector3d(-ring.X, 0, 0));
+            edit.Transform(this.Column.GetDirection() * (this.Chord.GetPosition() - this.Column.GetPosition()).Dot(this.Column.GetDirection()));
 
             BraceGusset gg = new BraceGusset(edit, this.Chord);
             gg.CreateGusset();
