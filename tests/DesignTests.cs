@@ -191,6 +191,25 @@ namespace Tests
             Assert.Equal(new LoadCase[] { dead, live }, combinations[1].LoadCases);
             Assert.Equal(new[] { 0.9f }, combinations[3].LoadCasesScales);
         }
+
+        // The LRFD design's AISC 360-16 checks (CalculateAisc) of a pinned column 4 m high, an IPE
+        // 200 as its plates (h 200, b 100, tw 5.6, tf 8.5 mm) of S235, under D = 50 kN, in the
+        // code's combination 1.4D: A = 2724.8 mm², iy = √(1419344.7 / 2724.8) = 22.823 mm,
+        // KL / r = 175.26 > 4.71 √(E / Fy) = 140.80, Fe = π² 210000 / 175.26² = 67.48 MPa,
+        // Fcr = 0.877 Fe = 59.18 MPa (E3), φc Pn = 0.9 × 59.18 × 2724.8 = 145.13 kN;
+        // Pu = 70 kN: ratio 0.4823, also in H1-1a with no moment.
+        [Fact]
+        public void PinnedColumnRatioIsItsElasticBucklingStrength()
+        {
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
+
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).RunDesign();
+
+            var parts = structure.SteelFrameDesignResults.Single().Members.Single().Parts;
+            Assert.Equal(0.4823, parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
+            Assert.Equal(0.4823, parts[DesignCodePartType.FlexuralDesigner].Ratio, 3);
+        }
     }
 
     public class Ec3DesignTests

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 namespace ZENTEZO.Structures.DesingCodes
@@ -26,6 +27,49 @@ namespace ZENTEZO.Structures.DesingCodes
             SpectrumCase = load;
             CaseDirection = dir;
         }
+
+        /// <summary>
+        /// The ratio of the demand to what the code allows (SafeFactor), and to the available
+        /// strength itself.
+        /// </summary>
+        public double CapacityRatio => SafeFactor;
+
+        public double OriginalCapacityRatio { get; set; }
+
+        /// <summary>
+        /// The largest ratio of the result's parts (the result's own where it has none).
+        /// </summary>
+        public double allratio => DesignParts?.Max(p => p.SafeFactor) ?? SafeFactor;
+
+        public ResultState ResultState => SafeFactor > 1 ? ResultState.Critic : ResultState.Safe;
+
+        /// <summary>
+        /// A part of the result: a result without parts is its own one part.
+        /// </summary>
+        public DesignResultPart this[int index] => DesignParts?[index] ?? new DesignResultPart { SafeFactor = SafeFactor };
+    }
+
+    public enum ResultState
+    {
+        Safe,
+        Critic,
+    }
+
+    /// <summary>
+    /// The load combinations a frame's design takes: all, only those listed, or all but those.
+    /// </summary>
+    public class DesignCriterium
+    {
+        public enum LoadCombinationSelectionState
+        {
+            All,
+            Include,
+            Exclude,
+        }
+
+        public LoadCombinationSelectionState State { get; set; }
+
+        public System.Collections.Generic.List<string> LoadCombinationsToDesign { get; } = new System.Collections.Generic.List<string>();
     }
 
     /// <summary>

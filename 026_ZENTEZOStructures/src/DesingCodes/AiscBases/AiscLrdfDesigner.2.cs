@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases {
 	/// reaches the design, earthquake and post-analysis load cases through the overrides below, and
 	/// calls SetPreAnalysisParameters before the analysis runs.
 	/// </summary>
-	public partial class AiscLrdfDesigner : SteelCodeBase
+	public partial class AiscLrdfDesigner : AISC360_16DesignCodeBase
 	{
 		public AiscScalerValues ScalarValues;
 		internal LoadCaseBase[] CreateLoadsAfterAnalysis(Structure structure, Solver solver) => null;

@@ -19,5 +19,13 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
     /// </summary>
     public class SteelCombineForces : DesignResult
     {
+        /// <summary>
+        /// The checks it combines: axial force (tension or compression), flexure about each axis
+        /// and shear.
+        /// </summary>
+        public DesignResult Axial { get; set; }
+        public SteelFrameBendingAiscBase BendingX { get; set; }
+        public SteelFrameBendingAiscBase BendingY { get; set; }
+        public SteelFrameShearAiscBase Shear { get; set; }
     }
 }

@@ -25,5 +25,24 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         public SteelFrameCompressionAiscBase Compression { get; set; }
 
         public SteelFrameShearAiscBase Shear { get; set; }
+
+        public SteelFrameAiscTestLocationResult() { }
+
+        /// <summary>
+        /// A row of the header's table: its columns (their copies) and their values and inputs
+        /// are given by the header (AddChildsTo).
+        /// </summary>
+        public SteelFrameAiscTestLocationResult(SteelFrameAISC360_16TestHeader header)
+        {
+            Header = header;
+        }
+
+        public SteelFrameAISC360_16TestHeader Header { get; }
+
+        public CodeLibResultHeaderBase[] ChildHeaders { get; set; }
+
+        public DesignResult[] ChildValues { get; set; }
+
+        public object[] ChildInputs { get; set; }
     }
 }

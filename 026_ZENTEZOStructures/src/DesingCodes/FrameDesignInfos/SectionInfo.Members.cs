@@ -8,5 +8,10 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
         /// The section (GeometricSection), under the name the code checks read it.
         /// </summary>
         public GeometricSection Section => GeometricSection;
+
+        /// <summary>
+        /// The frame the section was made for (Create).
+        /// </summary>
+        public ZENTEZO.Structures.StructureElements.Frames.Frame Frame { get; private set; }
     }
 }

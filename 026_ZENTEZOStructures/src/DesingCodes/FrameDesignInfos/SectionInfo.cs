@@ -110,6 +110,7 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
         public void Create(Frame fr, float pos, bool isconcrete)
         {
             Location = pos;
+            Frame = fr;
 
             this.setdata(fr);
             this.CalculateCompoundInfo(fr);

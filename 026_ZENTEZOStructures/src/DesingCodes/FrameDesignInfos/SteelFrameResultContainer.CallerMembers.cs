@@ -78,11 +78,43 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
         /// The code check of the container's block: the members it checks.
         /// </summary>
         public BlockCodeCheck BlokCodeCheck = new BlockCodeCheck();
+
+        /// <summary>
+        /// The table of the frame's AISC 360-16 checks (CalculateAisc): its columns hold the
+        /// governing capacities.
+        /// </summary>
+        public AiscBases.CodeLibResultHeaderBase ResultHeaders { get; set; }
+
+        /// <summary>
+        /// Whether CalculateAisc keeps every design result or only each column's governing
+        /// capacities.
+        /// </summary>
+        public ResultContainer_Options resultcontainer_OPTION { get; set; }
+
+        /// <summary>
+        /// The paths of the table's values: the frame's section, then each capacity's.
+        /// </summary>
+        public System.Collections.Generic.List<System.Tuple<string, int>> Section_CapPaths { get; set; }
+
+        /// <summary>
+        /// The column's governing capacities take those of the location's copy.
+        /// </summary>
+        private void updatecapacityvalues(AiscBases.SteelFrameAiscTestLocationResult location, AiscBases.IResultHeaderCodeLib header, AiscBases.IResultHeaderCodeLib locationheader)
+        {
+            for (int m = 0; m < header.Capacities.Length; m++)
+                header.Capacities[m].SetValue(location, locationheader.Capacities[m].Part);
+        }
     }
 }
 
 namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
 {
+    public enum ResultContainer_Options
+    {
+        AllResults,
+        OnlyMax,
+    }
+
     /// <summary>
     /// The members of a block that a code check runs on; each keeps its frame's id for saving.
     /// </summary>

@@ -203,6 +203,30 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The member's section placed at its start.
         /// </summary>
         public FrameCalculation Calculation => new FrameCalculation(this);
+
+        /// <summary>
+        /// The frame's design options: the load combinations its design takes.
+        /// </summary>
+        public FrameDesignOption DesignOption { get; } = new FrameDesignOption();
+
+        /// <summary>
+        /// The property the design's result table reads the frame's section from, and its column.
+        /// </summary>
+        public string PropertyPath => nameof(Section);
+
+        public int PropertyPath_Index => 0;
+
+        /// <summary>
+        /// The largest ratio of the frame's last design (SetMaxRatio).
+        /// </summary>
+        public float MaxRatio { get; private set; }
+
+        public void SetMaxRatio(float ratio) => MaxRatio = ratio;
+    }
+
+    public class FrameDesignOption
+    {
+        public ZENTEZO.Structures.DesingCodes.DesignCriterium DesignCriteria { get; } = new ZENTEZO.Structures.DesingCodes.DesignCriterium();
     }
 
     /// <summary>
