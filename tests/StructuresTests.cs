@@ -988,6 +988,18 @@ namespace Tests
             Assert.Equal((3000f, 3000f), (group.StartExtend, group.EndExtend));
         }
 
+        // A purlin end extended along Y from (1000, -500, 0) to a 6 m IPE160 rafter on the X axis
+        // (b 82): the near face of its section stands at y = -82 / 2 = -41, the far one at +41.
+        [Fact]
+        public void PurlinEndReachesTheRaftersBoundPlanes()
+        {
+            var rafter = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section, null);
+            var purlin = new Purlin { MainFrames = new Frame[] { rafter } };
+            Vector3d End(BeamGroupExtendOption option) => (Vector3d)typeof(FrameGroupBase).GetMethod("FindIntersect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(purlin, new object[] { rafter, new RayD(new Vector3d(1000, -500, 0), new Vector3d(0, 1, 0)), option, 6000.0, new Vector3d(1000, -500, 0) });
+            Assert.Equal((new Vector3d(1000, -41, 0), new Vector3d(1000, 41, 0)), (End(BeamGroupExtendOption.NearBoundPlane), End(BeamGroupExtendOption.FarBoundPlane)));
+        }
+
         // The start grip of a purlin group on two 10 m rafters 6 m apart (5 panels) dragged 0.5 m
         // back along the purlins: all six purlins start at y = -0.5 and are 6 + 0.5 = 6.5 m long.
         [Fact]

@@ -498,6 +498,18 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                 var res = intersectpoint.Add(dir.Multiply(ofset * ayar));
                 return this.UseGeneralAlignment ? res : mainframe.GetAlingerforCreateManupilation().GetAlingerLine().ClosestPointTo(res);
             }
+            if (option is BeamGroupExtendOption extendoption)
+            {
+                // The end goes where the ray meets the main frame's middle plane (through its axis,
+                // holding its Z), or the face of its section (half its width off that plane) that
+                // the ray meets first (near) or last (far); a manual end stays where it is, its
+                // length being the group's StartExtend/EndExtend.
+                if (extendoption == BeamGroupExtendOption.Manual) return ray.Origin;
+                var middle = new BeamGroupExtendEndWithAlignLocal().HesaplaUzama(mainframe.GetAlingerforCreateManupilation(), ray.Origin, ray.Direction, this.Normal, ofset, mainframe.LocalCoordinateSystem.ZAxis);
+                var across = Math.Abs(ray.Direction.Normalized.Dot(mainframe.LocalCoordinateSystem.YAxis));
+                if (extendoption == BeamGroupExtendOption.MiddlePlane || across < 1e-9) return middle;
+                return middle + ray.Direction.Normalized * (mainframe.Width / 2 / across * (extendoption == BeamGroupExtendOption.NearBoundPlane ? -1 : 1));
+            }
             throw new Exception(Str.NewOptionUsed);
         }
 
