@@ -1000,6 +1000,25 @@ namespace Tests
             Assert.Equal((new Vector3d(1000, -41, 0), new Vector3d(1000, 41, 0)), (End(BeamGroupExtendOption.NearBoundPlane), End(BeamGroupExtendOption.FarBoundPlane)));
         }
 
+        // Sheeting on a curved roof, the arc (-4000,0,-1000), (0,0,1000), (4000,0,-1000) (centre
+        // (0,0,-4000), radius 5000), between main frames on it, (-4000,0,-1000)-(-3000,0,0) and
+        // (4000,0,-1000)-(3000,0,0): the rows across meet the arc where they start, so the roof
+        // tray runs (-3000,0,0), (-4000,0,-1000), (4000,0,-1000), (3000,0,0): 6000 wide at the
+        // top, 8000 at the foot, 1000 high.
+        [Fact]
+        public void RoofTrayStandsBetweenTheMainFramesOnTheCurve()
+        {
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+            var frame1 = new SteelBeam(new Vector3d(-4000, 0, -1000), new Vector3d(-3000, 0, 0), section, null);
+            var frame2 = new SteelBeam(new Vector3d(4000, 0, -1000), new Vector3d(3000, 0, 0), section, null);
+            var purlin = new Purlin { MainFrames = new Frame[] { frame1, new SteelBeam(new Vector3d(-3000, 0, 0), new Vector3d(3000, 0, 0), section, null), frame2 },
+                MainFrame1 = frame1, MainFrame2 = frame2, RoofCurve = new ZENTEZO.SolidL.Curves.Arc3d(new Vector3d(-4000, 0, -1000), new Vector3d(4000, 0, -1000), new Vector3d(0, 0, 1000)) };
+            purlin.Frames.Add(frame1);
+            typeof(FrameGroupBase).GetMethod("CreateSheeting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(purlin, new object[] { true, "MainFrames", "Sheeting", new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting() });
+            Assert.Equal(new[] { (-3000.0, 0.0), (-4000, -1000), (4000, -1000), (3000, 0) }, frame1.ChildShapes["Roof tray"].Wires[0].GetPoints().Select(p => (System.Math.Round(p.x, 6), System.Math.Round(p.z, 6))));
+        }
+
         // The start grip of a purlin group on two 10 m rafters 6 m apart (5 panels) dragged 0.5 m
         // back along the purlins: all six purlins start at y = -0.5 and are 6 + 0.5 = 6.5 m long.
         [Fact]

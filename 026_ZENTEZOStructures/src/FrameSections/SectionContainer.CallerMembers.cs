@@ -6,5 +6,10 @@ namespace ZENTEZO.Structures.FrameSections
         public bool focusedanimationcomplated { get; set; }
 
         public bool isfocused { get; set; }
+
+        /// <summary>
+        /// How far the section reaches up its Z (depth) axis from the member's axis.
+        /// </summary>
+        public float UZ => GetBound().Ymax;
     }
 }

@@ -235,5 +235,15 @@ namespace ZENTEZO.Structures.StructureGroups
             frame.LocalCoordinateSystem = new FrameLocalAxes(localx, frame.DirectionY, frame.DirectionZ);
             return frame;
         }
+
+        /// <summary>
+        /// The values a report tables for a rain line (how far it falls from its first point to
+        /// its last) and its first point.
+        /// </summary>
+        public static BeamGroup.TabloDataItems GetDefaultTabloDataItems(ZENTEZO.FiniteElements.Collections.PointStorage line) => new BeamGroup.TabloDataItems
+        {
+            Items = new[] { BeamGroup.TabloDataItem.Create("Fall", line[0].z - line[line.Count - 1].z) },
+            Point = new BeamGroup.Point3d(line[0]),
+        };
     }
 }

@@ -242,6 +242,36 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The container whose default property values the member takes.
         /// </summary>
         public Document.GroupContainer PropertyValuesContainer { get; set; }
+
+        /// <summary>
+        /// The rows of the area the member carries (a group's sheeting between main frames), each
+        /// from its start point to its end point.
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3d[][] AreaPoints { get; set; }
+
+        /// <summary>
+        /// The points along the member where the shapes it carries bear on it.
+        /// </summary>
+        public System.Collections.Generic.List<ZENTEZO.Graphics.Vector3d> InnerPoints { get; } = new System.Collections.Generic.List<ZENTEZO.Graphics.Vector3d>();
+
+        /// <summary>
+        /// The shapes the member carries, each under its key.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, ShapeElementBase> ChildShapes { get; } = new System.Collections.Generic.Dictionary<string, ShapeElementBase>();
+
+        /// <summary>
+        /// A new shape carried by the member under the key, named as given and taking the flags
+        /// given (loadable, lumped mass, built in the construction sequence, affecting the axes); a shape the
+        /// key already holds is kept unless isreplace.
+        /// </summary>
+        public T CreateChildShape<T>(bool isloadable, bool islumpmass, bool isconstructionsequence, bool isaxisaffected, string key, string name, bool isreplace) where T : ShapeElementBase, new()
+        {
+            if (!isreplace && ChildShapes.TryGetValue(key, out var held) && held is T kept)
+                return kept;
+            var shape = new T { Name = name, IsLoadableElement = isloadable, IsLumpMass = islumpmass, IsConstructionSequenceElement = isconstructionsequence, ISAxisAffected = isaxisaffected };
+            ChildShapes[key] = shape;
+            return shape;
+        }
     }
 
     /// <summary>

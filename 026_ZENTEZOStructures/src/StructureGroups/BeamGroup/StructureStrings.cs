@@ -9,5 +9,7 @@ namespace ZENTEZO.Structures.Strings
         public const string ShouldHaveIntersection = "The lines should intersect.";
         public const string StartExtendOptionsCannotBeNull = "The start extend option cannot be empty.";
         public const string EndExtendOptionsCannotBeNull = "The end extend option cannot be empty.";
+        public const string ClumbingRoofTray = "Roof tray";
+        public const string ClumbingWallTray = "Wall tray";
     }
 }
