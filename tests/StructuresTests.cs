@@ -1240,6 +1240,23 @@ namespace Tests
 
             Assert.Equal(new[] { (1, 6000.0), (3, 15000.0) }, systems.Select(s => (s.Frames.Length, s.Frames.Sum(f => f.Length))));
         }
+
+        // A 3 m beam ending where a frame group of one 2 m beam starts (on one line): the frame
+        // system of the 3 m beam merges it into the group, which then runs 3 + 2 = 5 m.
+        [Fact]
+        public void FrameSystemMergesABeamIntoTheFrameGroupItMeets()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), null, null);
+            var group = new ZENTEZO.Structures.FrameSystems.FrameGroup();
+            group.Add(new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(5000, 0, 3000), null, null));
+            structure.AddElements(new StructureBaseElement[] { beam, group });
+
+            new ZENTEZO.Structures.FrameSystems.FrameSystemCreater(new ZENTEZO.Structures.FrameSystems.CreationOption()).Calculate(new StructureElement[] { beam });
+
+            Assert.Equal(2, group.Frames.Length);
+            Assert.Equal(5000, group.Length, 6);
+        }
     }
 }
 

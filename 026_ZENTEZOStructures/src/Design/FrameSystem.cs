@@ -18,17 +18,9 @@ namespace ZENTEZO.Structures.Design
         /// </summary>
         public bool[] ConnectedOtherElements;
 
-        /// <summary>
-        /// The system's members, in the order added.
-        /// </summary>
-        public Frame[] Frames => frames.ToArray();
-
-        readonly System.Collections.Generic.List<Frame> frames = new System.Collections.Generic.List<Frame>();
-
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Add(params Frame[] fr)
         {
-            frames.AddRange(fr);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Create()

@@ -1,4 +1,3 @@
-using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.Grids;
@@ -29,6 +28,7 @@ namespace ZENTEZO.Structures.FrameSystems
         public void Add(params Frame[] fr)
         {
             bufer.AddRange(fr);
+            Frames = bufer.ToArray();
         }
 
         /// <summary>
@@ -150,9 +150,7 @@ namespace ZENTEZO.Structures.FrameSystems
                                 item.Dispose();
                             }
                             bufer.Add(fr);
-                            // The index i refers to bufer, while the array is sized from the
-                            // frames snapshot.
-                            ConnectedOtherElements[i] = true;
+                            ConnectedOtherElements[Array.IndexOf(Frames, fr.Frames.Last())] = true;
                         }
                         else
                         {
@@ -227,7 +225,7 @@ namespace ZENTEZO.Structures.FrameSystems
             double h= Math.Max(df.Start.DistanceTo(df.End), 0.01);
             double hes = Math.Max(df.Start.Z - df.End.Z, 0.01);
             
-            return new FrameFE(Frames, new double[] { }, new double[] { node1index, node2index }, new double[] { 0 }, EFrameSeismicLoad.Column_Three_Elastic, hes / h);
+            return new FrameFE(df, node1.NodeFe, node2.NodeFe, df.SectionProfileModel?.FeSection, df.Material?.Fematerial, FrameAxis.XZ) { SeismicLoad = EFrameSeismicLoad.Column_Three_Elastic, SeismicLoadRatio = hes / h };
         }
     }
 }

@@ -6,7 +6,6 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics; using ZENTEZO.Numerics;
 using ZENTEZO.Structures.FrameSystems;
-using ZENTEZO.Structures.Design;
 using System.Linq;
 
 namespace ZENTEZO.Structures.FrameSystems

@@ -1,0 +1,10 @@
+namespace ZENTEZO.SolidL.Curves;
+
+/// <summary>
+/// The kind of curve an element runs along.
+/// </summary>
+public enum CurveElementType
+{
+    Line,
+    Polyline,
+}
