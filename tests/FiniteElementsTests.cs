@@ -4,6 +4,7 @@ using ZENTEZO.MKL;
 using System;
 using System.Linq;
 using Xunit;
+using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.FiniteElements.Solvers;
@@ -102,6 +103,24 @@ namespace Tests
             double D = 3e10 * 0.001 / 12;
             Assert.Equal(10000 * 4 / (2 * D), nodes[4, 1].GetDisplacement(dead)[2], 9);
             Assert.All(fe.GetElementsAll().OfType<Shell3FE>(), s => Assert.Equal(10000, Math.Abs(s.GetResults().CalculateForces(dead)[3] + s.GetResults().CalculateForces(dead)[4]), 3));
+        }
+
+        [Fact]
+        public void MeshOfSquareWithHoleKeepsItsAreaUnderTheLimit()
+        {
+            // unit square with a 0.5 x 0.5 square hole in its middle: area 1 - 0.25 = 0.75;
+            // with triangles of at most 0.05 there are at least 0.75 / 0.05 = 15 of them
+            var points = new[] { new Vector2f(0, 0), new Vector2f(1, 0), new Vector2f(1, 1), new Vector2f(0, 1),
+                new Vector2f(0.25f, 0.25f), new Vector2f(0.75f, 0.25f), new Vector2f(0.75f, 0.75f), new Vector2f(0.25f, 0.75f) };
+            var segments = Enumerable.Range(0, 8).Select(i => new FeMesher.Segment { I = i, J = i % 4 == 3 ? i - 3 : i + 1 }).ToArray();
+            var options = new FeMesher.MesherOptions();
+            options.SetAverageAreaLimit(0.05);
+            var mesh = new FeMesher.Mesh(points, segments).Generate(ref options);
+            var areas = mesh.Triangles.Select(t => t.Select(n => mesh.Nodes[n].Position).ToArray())
+                .Select(p => ((p[1][0] - p[0][0]) * (p[2][1] - p[0][1]) - (p[2][0] - p[0][0]) * (p[1][1] - p[0][1])) / 2).ToArray();
+            Assert.Equal(0.75, areas.Sum(), 9);
+            Assert.All(areas, a => Assert.InRange(a, 1e-9, 0.05));
+            Assert.True(areas.Length >= 15);
         }
     }
 }

@@ -13,6 +13,15 @@ namespace FeMesher
             Position = position;
             Id = id;
         }
+
+        public Node(ZENTEZO.Graphics.Vector3d position) : this(position.ToArray(), 0)
+        {
+        }
+
+        /// <summary>
+        /// The object the vertex stands for (a structure node).
+        /// </summary>
+        public object Tag;
     }
 
     /// <summary>
@@ -28,6 +37,19 @@ namespace FeMesher
             FirstVertex = first;
             SecondVertex = second;
         }
+
+        public Segment()
+        {
+        }
+
+        /// <summary>
+        /// Indices of the ends in the points given to the Mesh.
+        /// </summary>
+        public int I, J;
+
+        public Node A { get => FirstVertex; set => FirstVertex = value; }
+
+        public Node B { get => SecondVertex; set => SecondVertex = value; }
 
         /// <summary>
         /// True when either end has one of the given ids.
