@@ -1326,6 +1326,23 @@ namespace Tests
             Assert.Equal((1000d, 0d, 3000d, 0d, 0d, -1d, 3200d), (down.Origin.X, down.Origin.Y, down.Origin.Z, down.Direction.X, down.Direction.Y, down.Direction.Z, down.mLength));
         }
 
+        // A member's bounding planes are its section's box swept along it: an IPE240 (240 deep,
+        // 120 wide) beam along X from (0, 0, 0) to (3000, 0, 0) is bounded by its top flange at
+        // z = 240 / 2 = 120, its side at y = 120 / 2 = 60, its bottom flange at z = -120 and its
+        // other side at y = -60, each 3000 long.
+        [Fact]
+        public void FrameModelIsBoundedByItsSectionBoxAlongIt()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { beam });
+
+            var planes = beam.GetModel(0).GetBoundingPlanesAll();
+
+            Assert.Equal(new[] { (0d, 0d, 1d, 120d, 3000d), (0d, 1d, 0d, 60d, 3000d), (0d, 0d, -1d, 120d, 3000d), (0d, -1d, 0d, 60d, 3000d) },
+                planes.Select(p => (p.Normal.X, p.Normal.Y, p.Normal.Z, System.Math.Round(p.Points[0].Dot(p.Normal), 6), p.Points.Max(q => q.X) - p.Points.Min(q => q.X))));
+        }
+
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
         // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
         // 20 x 120 x 280 = 672 000 mm³.

@@ -10,6 +10,21 @@ namespace ZENTEZO.Structures.Models
         /// first layer); it has no points.
         /// </summary>
         public static ConnectionSurface L1Bottom { get; } = new ConnectionSurface();
+
+        /// <summary>
+        /// The surface bounded by the bilinear surface's boundary loop.
+        /// </summary>
+        public ConnectionSurface(ZENTEZO.SolidL.SurfaceD surface) : this(surface.Boundary)
+        {
+        }
+
+        /// <summary>
+        /// How far along the ray it meets the surface; -1 where it misses.
+        /// </summary>
+        public double Intersect(RayD ray)
+        {
+            return IntersectRay(ref ray, out var t) != null ? t : -1;
+        }
     }
 }
 

@@ -24,5 +24,27 @@ namespace ZENTEZO.Structures.Models
         /// The member's axes: XAxis along it from its start, YAxis and ZAxis its section's axes.
         /// </summary>
         public (Vector3d XAxis, Vector3d YAxis, Vector3d ZAxis) UcsOrtToYAxis => (Frame.DirectionX.Normalize(), Frame.DirectionY.Normalize(), Frame.DirectionZ.Normalize());
+
+        ConnectionSurface[] getendboundingplane() => GetBoundingPlanes();
+
+        /// <summary>
+        /// The closed bounding outline of the section at the member's start and end
+        /// (BoundingSectionModel's).
+        /// </summary>
+        public Vector2d[] StartBoundingP2D { get; set; }
+
+        public Vector2d[] EndBoundingP2D { get; set; }
+
+        public FrameBoundingSectionModel BoundingSectionModel => new FrameBoundingSectionModel(Frame);
+
+        /// <summary>
+        /// A section point (x along DirectionY, y along DirectionZ, as the member's solid draws its
+        /// section) placed at the member's extended start or end.
+        /// </summary>
+        MatrixDG StartSectionMatrix => SectionMatrix(GetStartGraphicPoint());
+
+        MatrixDG EndSectionMatrix => SectionMatrix(GetEndGraphicPoint());
+
+        MatrixDG SectionMatrix(Vector3d origin) => new MatrixDG { row0 = new Vector4d(UcsOrtToYAxis.YAxis, 0), row1 = new Vector4d(UcsOrtToYAxis.ZAxis, 0), row2 = new Vector4d(UcsOrtToYAxis.XAxis, 0), row3 = new Vector4d(origin, 1) };
     }
 }

@@ -248,5 +248,155 @@ namespace ZENTEZO.Structures.Models
             var dir = UcsOrtToYAxis.XAxis.TransformToWorld(GlobalMatrix);
             return new PlaneD(point, dir);
         }
+
+        /// <summary>
+        /// Returns the first end bounding surface the ray hits with a positive result from
+        /// Intersect, or null if none does.
+        /// </summary>
+        public ConnectionSurface IntersectEndBoundignSurface(RayD ray)
+        {
+            var bounds = this.getendboundingplane();
+            foreach (var surface in bounds)
+            {
+                if (surface.Intersect(ray) > 0)
+                    return surface;
+            }
+            return null;
+        }
+
+        #region BoundingPlane
+        private ConnectionSurface[] onlyendbound;
+        public ConnectionSurface[] BoundingPlaneAll
+        {
+            get;
+            set;
+        }
+
+        public override ConnectionSurface[] GetBoundingPlanesAll()
+        {
+            if (BoundingPlaneAll == null)
+            {
+                CreateBoundingPlanes();
+            }
+            return BoundingPlaneAll;
+        }
+
+        private ConnectionSurface[] createendboundplane()
+        {
+            var bounds = GetBoundingPlanesAll();
+            // Both slots stay null unless the full set has exactly four surfaces. Slot 0 takes
+            // index 3 and slot 1 takes index 1.
+            ConnectionSurface[] onlyend = new ConnectionSurface[2];
+            if (bounds.Length == 4)
+            {
+                var end1 = bounds[3];
+                var end2 = bounds[1];
+                onlyend[0] = end1;
+                onlyend[1] = end2;
+            }
+            return onlyend;
+        }
+
+        public ConnectionSurface[] BoundingPlane { get; set; }
+        public override ConnectionSurface[] GetBoundingPlanes()
+        {
+            if (BoundingPlane == null)
+            {
+                CreateBoundingPlanes();
+            }
+            // With rounded corners the two end planes come from the full bounding set and are
+            // cached in onlyendbound. Otherwise the plain BoundingPlane array is returned.
+            if (Frame.RoundingCorner)
+            {
+                if (onlyendbound == null)
+                    onlyendbound = createendboundplane();
+                return onlyendbound;
+            }
+            else
+                return BoundingPlane;
+        }
+
+
+        /// <summary>
+        /// Fills BoundingPlaneAll and BoundingPlane together, so either lazy getter triggers this
+        /// once for both.
+        /// </summary>
+        private void CreateBoundingPlanes()
+        {
+            StartBoundingP2D = BoundingSectionModel.StartSection.GraphicsPoints;
+            EndBoundingP2D = BoundingSectionModel.EndSection.GraphicsPoints;
+            startinsertsections = (List<Vector3d>[])BoundingSectionModel.StartSection.GetSectionCenters();
+
+            endinsertsections = (List<Vector3d>[])BoundingSectionModel.EndSection.GetSectionCenters();
+
+
+            ConnectionSurface[] onlyends = new ConnectionSurface[2];
+
+
+            // The full array holds one surface per side of the section's bounding outline.
+            ConnectionSurface[] allbounds = new ConnectionSurface[startinsertsections.Length];
+
+            // One end surface joins the first two start and end bounding points. The other joins
+            // points 2 and 3.
+            var endboundstart = this.createboundsurfacefrom_fourpoints(StartBoundingP2D[0], StartBoundingP2D[1], EndBoundingP2D[0], EndBoundingP2D[1]);
+            var endboundend = this.createboundsurfacefrom_fourpoints(StartBoundingP2D[2], StartBoundingP2D[3], EndBoundingP2D[2], EndBoundingP2D[3]);
+
+            onlyends[0] = endboundstart;
+            onlyends[1] = endboundend;
+            allbounds[0] = endboundstart;
+            allbounds[3] = endboundend;
+            // Side surfaces are built from consecutive pairs of end bounding points, one slot each.
+            for (int i = 1; i < startinsertsections.Length + 1; i++)
+            {
+                var pstart = this.EndBoundingP2D[i - 1];
+                var pend = this.EndBoundingP2D[i];
+                var boundsurface = this.createboundsurfacefrom_twopoints(pstart, pend);
+                allbounds[i - 1] = boundsurface;
+            }
+            // Side surfaces from consecutive start bounding points take the same slots.
+            for (int i = 1; i < endinsertsections.Length + 1; i++)
+            {
+                var pstart = this.StartBoundingP2D[i - 1];
+                var pend = this.StartBoundingP2D[i];
+                var boundsurface = this.createboundsurfacefrom_twopoints(pstart, pend);
+                allbounds[i - 1] = boundsurface;
+            }
+
+
+            this.BoundingPlaneAll = allbounds;
+            this.BoundingPlane =  onlyends;
+        }
+
+        /// <summary>
+        /// Each section point is placed at the member's start and at its end.
+        /// </summary>
+        private ConnectionSurface createboundsurfacefrom_twopoints(Vector2d p1, Vector2d p2)
+        {
+            var p2start = p2.ToVector3d.TransformToWorld(StartSectionMatrix);
+            var p1start = p1.ToVector3d.TransformToWorld(StartSectionMatrix);
+            var p2end = p2.ToVector3d.TransformToWorld(EndSectionMatrix);
+            var p1end = p1.ToVector3d.TransformToWorld(EndSectionMatrix);
+
+            var boundsurface = new SurfaceD(new Curves.Curve(p2start, p1start, p2end, p1end));
+            var plane = new ConnectionSurface(boundsurface);
+            return plane;
+        }
+        /// <summary>
+        /// Start points are placed at the member's start and end points at its end before the
+        /// surface curve is built.
+        /// </summary>
+        private ConnectionSurface createboundsurfacefrom_fourpoints(Vector2d p1, Vector2d p2, Vector2d p1end, Vector2d p2end)
+        {
+
+            var p2start = p2.ToVector3d.TransformToWorld(StartSectionMatrix);
+            var p1start = p1.ToVector3d.TransformToWorld(StartSectionMatrix);
+            var p2endt = p2end.ToVector3d.TransformToWorld(EndSectionMatrix);
+            var p1endt = p1end.ToVector3d.TransformToWorld(EndSectionMatrix);
+
+            var boundsurface = new SurfaceD(new Curves.Curve(p2start, p1start, p2endt, p1endt));
+            var plane = new ConnectionSurface(boundsurface);
+            return plane;
+        }
+        #endregion
     }
 }
