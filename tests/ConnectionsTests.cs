@@ -1496,8 +1496,6 @@ namespace Tests
             var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
             var chords = new[] { 0, 16000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 4000), new Vector3d(8000, 0, 4000), new CirclePipeSection(114.3f, 6), steel)).ToArray();
             var two = new TrussColumnTwoTopConnectionPipe2 { Structure = new Structure(false, true) };
-            two.BracePlate1 = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.TrussColumnTopBracePlate(chords[0], new Frame[0], null);
-            two.BracePlate2 = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.TrussColumnTopBracePlate(chords[1], new Frame[0], null);
             two.CreateConnection(new Column[] { column }, chords[0], chords[0], new Frame[0], chords[1], chords[1], new Frame[0]);
 
             var bounds = two.GetFeBound();
@@ -1509,7 +1507,8 @@ namespace Tests
         // joint 2 closes the brace with its end plate 600 wide and 532 high, square to the brace
         // half the pipe plus the bolt distance in from its end (114.3 / 2 + 40 = 97.15: z
         // 4000 - 97.15 = 3902.85), across it y -/+ 300 and x 2000 -/+ 266; its bolt rows hold
-        // 2 + 3 = 5 bolts; the truss bottom plate is the chord's depth + 1 = 301 wide.
+        // 2 + 3 = 5 bolts; the truss bottom plate is the chord's depth + 1 = 301 wide; the
+        // brace's gusset, made by the joint, as wide as the pipe (114.3).
         [Fact]
         public void PipeJoint2ClosesTheBraceWithItsEndPlateAndFiveBolts()
         {
@@ -1517,13 +1516,12 @@ namespace Tests
             var chord = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
             var brace = new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 3000), new CirclePipeSection(57.15f, 6), steel);
             var joint = new TrussConnectionPipe2 { Structure = new Structure(false, true) };
-            joint.BracePlate = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset(brace, chord);
             joint.CreateConnection(chord, brace);
 
             var plate = joint.EndPlateBottom;
             var corners = plate.PlatePoints.Select(p => plate.Position + plate.MainDirection * p.X + plate.TopDirection * p.Y).ToArray();
             Assert.Equal(new[] { (1734d, 2266d), (-300d, 300d), (3902.85, 3902.85) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
-            Assert.Equal((5, 301f), (joint.BoltAssembly1.BoltCount, joint.TrussBottomPlate.Width));
+            Assert.Equal((5, 301f, 114.3), (joint.BoltAssembly1.BoltCount, joint.TrussBottomPlate.Width, System.Math.Round(joint.BracePlate.Width, 3)));
         }
 
         // The bolted side joint of an HEA100 chord (x 100 to 4000 at z 3000) to an HEA200

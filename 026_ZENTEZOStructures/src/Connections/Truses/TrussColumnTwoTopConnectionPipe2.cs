@@ -60,7 +60,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public TrussBottomPlate TrussBottomPlate2 { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
       
 		/// <summary>
-		/// BracePlate1 and BracePlate2 must be assigned before this runs, because their GussetAngle
+		/// BracePlate1 and BracePlate2 are made first unless given, because their GussetAngle
 		/// and the plates themselves are read below. Headframe2.Section must be an IronPipe, or the
 		/// cast throws InvalidCastException.
 		/// </summary>
@@ -68,6 +68,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public override void SetPartsInner()
 		{
             
+			BracePlate1 = BracePlate1 ?? new TrussColumnTopBracePlate();
+			BracePlate2 = BracePlate2 ?? new TrussColumnTopBracePlate();
 			// Shifts the head frame along the member's Y axis by half the plate tolerance, then
 			// calls FrameUzat with the negated max edge distance. A tolerance of 2 gives a 1 unit
 			// shift.

@@ -26,6 +26,7 @@ namespace ZENTEZO.Structures.Connections.Truses
         public override void SetPartsInner()
         {
             base.SetPartsInner();
+            BracePlate = BracePlate ?? new BraceGusset(Beam3, Beam1);
             // Plates and bolts are set up before CreateCut so that cuts can reach them, and after
             // the base setup so that these fixed values replace the values it set.
             addkapatmalevhası();
