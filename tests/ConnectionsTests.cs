@@ -1588,6 +1588,20 @@ namespace Tests
             Assert.All(bolts, b => Assert.Equal((45f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == joint.EndPlate && w.WeldedPart == joint.ShearPlate);
         }
+        // Two IPE240 beams (240 deep, flanges 9.8) in line, joined at 6000 by the welded
+        // full-depth fin plate: 10 thick, the secondary beam's depth less its flanges and 10 high
+        // (240 - 2 x 9.8 - 10 = 210.4), its depth less the main beam's flange and 30 long (240 -
+        // 9.8 - 30 = 200.2), not the main beam's 6000.
+        [Fact]
+        public void FullWeldedFinPlateTakesTheSecondaryBeamsDepth()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var joint = new BeamBeamFinPlateFullWelded { Structure = new Structure(false, true) };
+            joint.CreateConnection(main, sub);
+            Assert.Equal((10f, 210.4, 200.2), (joint.ShearPlate.Thickness, System.Math.Round(joint.ShearPlate.Height, 3), System.Math.Round(joint.ShearPlate.Width, 3)));
+        }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick

@@ -26,7 +26,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         public override void SetPartsInner()
         {
             //Shear
-            ShearPlate = new PartShearPlateFullDepth("BB-ShearPlate", Base,ReferanceSide.web1_H1, true, 10, Profile2.Height-2*Profile2.Tickness-10, Base.Length-Profile1.Tickness-30, (float)Profile1.Depth+15, (float)Ofset); parts.Add(ShearPlate);
+            ShearPlate = new PartShearPlateFullDepth("BB-ShearPlate", Base,ReferanceSide.web1_H1, true, 10, Profile2.Height-2*Profile2.Tickness-10, Profile2.Height-Profile1.Tickness-30, (float)Profile1.Depth+15, (float)Ofset); parts.Add(ShearPlate);
             ShearPlate.Weld11.SetDefault();ShearPlate.Weld21.SetDefault();
             
         }
