@@ -1950,11 +1950,12 @@ namespace Tests
         }
 
         // An IPE 240-like beam (240 x 120) on the face (x = 200) of a 400 x 400 concrete column at
-        // z = 3000 by a SteelBeamConcreteHaunchConnection: end plate and the plate on the concrete
-        // (PlateBase), 20 each, so PlateBase's middle is at x = 200 + 20 / 2 = 210; the haunch
-        // 240 x 240 under the beam; the footing plate on the face under the haunch's foot,
-        // z = 3000 - 240 / 2 - 240 = 2640; the back plate on the far face, x = 210 - (400 + 20)
-        // = -210; the bottom anchors hold the footing plate and keep the top ones' back plate.
+        // z = 3000 by a SteelBeamConcreteHaunchConnection of its defaults: the plate on the
+        // concrete (PlateBase) 0.018 m thick, its middle at x = 200 + 18 / 2 = 209; the haunch
+        // 0.2 m high under the beam; the footing plate (0.08 m thick) on the face under the
+        // haunch's foot, x = 200 + 80 / 2 = 240, z = 3000 - 240 / 2 - 200 = 2680; the back plate
+        // on the far face, x = 209 - (400 + 18) = -209; the bottom anchors hold the footing plate
+        // and keep the top ones' back plate.
         [Fact]
         public void SteelBeamOnConcreteHaunchHoldsItsFootingAndBackPlates()
         {
@@ -1965,12 +1966,11 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
             joint.CreateConnection(column, beam);
 
-            Assert.Equal(new Vector3d(210, 0, 2640), joint.PlateFooting.Position);
-            Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
+            Assert.Equal(new Vector3d(240, 0, 2680), joint.PlateFooting.Position);
+            Assert.Equal(new Vector3d(-209, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
-        // The same haunch joint given its defaults and laid out again (as made by the menu and
-        // updated): its 2 x 2 shear bolts (top row 0.09 m under the concrete's plate's top edge,
+        // The same haunch joint, which takes its defaults when made: its 2 x 2 shear bolts (top row 0.09 m under the concrete's plate's top edge,
         // rows 0.09 m apart, columns 0.08 m in from its sides, M16) on that plate (0.018 m thick:
         // middle at x = 200 + 18 / 2 = 209, z = 3000; 240 + 4 x 33 = 372 high, 120 + 4 x 33 =
         // 252 wide, 33 = 1.5 x (20 + 2) the anchors' edge distance): rows at z = 3000 + 372 / 2
@@ -1984,8 +1984,6 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
             joint.CreateConnection(column, beam);
-            joint.SetDefaults();
-            joint.SetParts();
 
             Assert.Contains(joint.ShearBolt, joint.Anchors);
             Assert.Equal(new[] { (209d, -46d, 3006d), (209d, -46d, 3096d), (209d, 46d, 3006d), (209d, 46d, 3096d) },

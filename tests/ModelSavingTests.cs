@@ -142,8 +142,8 @@ namespace Tests
         // A steel beam (240 x 120) on a concrete column's haunch joint whose end plate is made 25
         // thick, saved by the detail saver and read into the model opened again: the joint stands
         // on the opened column and beam with its PL25 x 120 x (240 + 2 x 20) end plate, and its
-        // footing plate again on the face under the haunch's foot (x = 200 + 20 / 2 = 210, z =
-        // 3000 - 240 / 2 - 240 = 2640).
+        // footing plate of the defaults (0.08 m thick) again on the face under the haunch's foot
+        // (x = 200 + 80 / 2 = 240, z = 3000 - 240 / 2 - 200 = 2680, the haunch 0.2 m high).
         [Fact]
         public void SteelBeamConcreteHaunchKeepsItsPartsThroughTheDetailSaver()
         {
@@ -166,7 +166,7 @@ namespace Tests
             var read = Assert.IsType<ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection>(Assert.Single(opened.Connections));
             Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)read.ConcreteElement, (StructureBaseElement)read.Beam));
             Assert.Equal("PL25x120x280", read.EndPlate.GetSectionString());
-            Assert.Equal(new Vector3d(210, 0, 2640), read.PlateFooting.Position);
+            Assert.Equal(new Vector3d(240, 0, 2680), read.PlateFooting.Position);
         }
 
         // A fin plate joint (ConnectionFinPlate) of a secondary IPE240-like beam on a main beam's

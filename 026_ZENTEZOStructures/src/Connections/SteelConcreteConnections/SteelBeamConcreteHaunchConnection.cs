@@ -58,6 +58,7 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             // Marks the concrete element in the report, passing true as the second argument.
             this.ConcreteElement.AddReportParagraph("Column or Coloumn-ST",true);
 
+            var first = EndPlate == null;
             CreateParts();
 
 
@@ -99,6 +100,14 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             this.Cut.Position = ConnectionPosition.TOP;
             this.Cut.Proritize = 1;
             #endregion
+
+            // The defaults once, on the first parts, and the parts laid again with them, as the
+            // other haunch joints take their defaults before their parts.
+            if (first)
+            {
+                SetDefaults();
+                SetPartsInner();
+            }
 
         }
 
