@@ -459,7 +459,9 @@ namespace Tests
         // The top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on its top
         // (z 3000 to 3020), flush with the section (PL20x200x190, corners 190 / 2 = 95 and
         // 200 / 2 = 100 off the axis); the bump lip's top rectangle (the detail's end plate,
-        // 20 thick) lies on it, z 3020 to 3040.
+        // 20 thick) lies on it, z 3020 to 3040; the gussets under the top plate on the faces
+        // across the height, in the web's plane, as large as the end plate width, 100 x 100 x 20:
+        // x from 95 to 95 + 100 = 195 (and -195 to -95), y -/+ 10, z 3000 - 100 = 2900 to 3000.
         [Fact]
         public void ColumnTopPlateDetailCapsTheColumnFlushWithItsSection()
         {
@@ -472,6 +474,8 @@ namespace Tests
             Assert.Equal(new[] { 3000d, 3020 }, Range(detail.ColumnTopPlate, p => p.Z));
             Assert.Equal(new[] { 95d, 100 }, new[] { Range(detail.ColumnTopPlate, p => p.X)[1], Range(detail.ColumnTopPlate, p => p.Y)[1] }.OrderBy(x => x));
             Assert.Equal(new[] { 3020d, 3040 }, Range(detail.BasePlate, p => p.Z));
+            Assert.Equal(new[] { (95d, 195d), (-195d, -95d) }, new[] { detail.Gusset1, detail.Gusset2 }.Select(g => (Range(g, p => p.X)[0], Range(g, p => p.X)[1])));
+            Assert.All(new[] { detail.Gusset1, detail.Gusset2 }, g => Assert.Equal(new[] { -10d, 10, 2900, 3000 }, Range(g, p => p.Y).Concat(Range(g, p => p.Z))));
         }
 
         // The radial top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on the

@@ -124,6 +124,15 @@ namespace ZENTEZO.Structures.Details
             // too. It is renamed so the two names differ.
             Gusset2 = Gusset1.CopyPart(true);
             Gusset2.Name = this.LocalNameToName("Gusset2");
+            // The gussets under the top plate on the column's two faces across its height, in the
+            // web's plane, as large and thick as the lips on the other two faces.
+            foreach (var (g, side) in new[] { (Gusset1, 1), (Gusset2, -1) })
+            {
+                (g.B, g.H, g.Thickness) = (this.EndPlateWidth, this.EndPlateWidth, this.EndPlateThickness);
+                (g.MainDirection, g.TopDirection) = (-this.ParentFrame.DirectionX, this.ParentFrame.DirectionZ * side);
+                g.Normal = g.MainDirection.Cross(g.TopDirection);
+                g.center = this.ParentFrame.DrawEnd + g.TopDirection * (this.ParentFrame.Height / 2);
+            }
 
  
 
