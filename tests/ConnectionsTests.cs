@@ -1086,8 +1086,9 @@ namespace Tests
 
         // Its two inner gussets (the same base) are among its parts, plumb on the base plate's
         // top against the web's faces (6.5 / 2 = 3.25 off the axis), 3 x 6 (weld leg) = 18 thick
-        // (y 3.25 to 21.25, one each side), between the flanges (190 - 2 x 10 = 170: x -85 to 85),
-        // a third of the base plate's 50.5 high (16.833).
+        // (y 3.25 to 21.25, one each side), each between the middle side plate (4.8 thick: x
+        // 4.8 / 2 = 2.4 off the axis) and a flange (190 / 2 - 10 = 85), on either side of the
+        // side plate, a third of the base plate's 50.5 high (16.833).
         [Fact]
         public void CrossBaseInnerGussetsStandOnTheWebsFaces()
         {
@@ -1098,7 +1099,7 @@ namespace Tests
             joint.SetDefaults();
             joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
             Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
-            Assert.Equal(new[] { (-85d, 85d, -21.25, -3.25, 0d, 16.833), (-85d, 85d, 3.25, 21.25, 0d, 16.833) }, joint.GussetPlates.Select(Box).OrderBy(b => b.Item3));
+            Assert.Equal(new[] { (2.4, 85d, -21.25, -3.25, 0d, 16.833), (-85d, -2.4, 3.25, 21.25, 0d, 16.833) }, joint.GussetPlates.Select(Box).OrderBy(b => b.Item3));
         }
 
         // The second box base (ConnectionCFBox) on an SHS 200x10 column, given its shear frame

@@ -87,10 +87,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 
         /// <summary>
         /// An inner gusset stands plumb on the foot of its column base's column, against the
-        /// web's face (the second one, StiffenerTleftTBott, on the web's other face), between the
-        /// flanges: its source plate's width (the section's depth less both flanges) along the
-        /// section's depth, its height up and its thickness out from the web, moved by its corner
-        /// in the base's axes (X the section's depth, Y its width).
+        /// web's face (the second one, StiffenerTleftTBott, on the web's other face, on the other
+        /// side of the middle side plate), between the side plate and a flange: its source
+        /// plate's width (the section's depth less both flanges) less the side plate's thickness,
+        /// halved, along the section's depth, its height up and its thickness out from the web,
+        /// moved by its corner in the base's axes (X the section's depth, Y its width).
         /// </summary>
         private void LayInnerGusset()
         {
@@ -104,8 +105,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             var side = StiffenerTleftTBott ? -1 : 1;
             Thickness = SourcePlate.PlateThickness;
             (Normal, MainDirection, TopDirection) = (across * side, depth, up);
-            Position = foot + depth * InnerCorner.X + across * InnerCorner.Y + Normal * (column.EndSectionInfo.Web / 2 + Thickness / 2) + up * (SourcePlate.PlateHeight / 2);
-            var (b, h) = ((double)SourcePlate.PlateWidth / 2, (double)SourcePlate.PlateHeight / 2);
+            var (b, h) = (((double)SourcePlate.PlateWidth - SidePlateThickness) / 4, (double)SourcePlate.PlateHeight / 2);
+            Position = foot + depth * (InnerCorner.X + side * (SidePlateThickness / 2 + b)) + across * InnerCorner.Y + Normal * (column.EndSectionInfo.Web / 2 + Thickness / 2) + up * (SourcePlate.PlateHeight / 2);
             SetPlatePoints(new ZENTEZO.Graphics.Vector2d(-b, -h), new ZENTEZO.Graphics.Vector2d(b, -h), new ZENTEZO.Graphics.Vector2d(b, h), new ZENTEZO.Graphics.Vector2d(-b, h));
         }
     }
