@@ -56,10 +56,10 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// <summary>
         /// The checks of one section under the forces N (tension positive), V2, V3, T, M2 (major
         /// axis), M3 (N, N·m): axial force (D2 tension yielding, E3 flexural buckling over K L
-        /// about each axis, the frame's design parameters), flexure about the major axis (F2
-        /// yielding and lateral-torsional buckling over the member's length with Cb = 1, F3 flange
-        /// local buckling) and the minor axis (F6.1 yielding), web shear (G2.1, kv = 5.34) and
-        /// their interaction (H1.1).
+        /// about each axis, the frame's design parameters, on E7's effective area), flexure about
+        /// the major axis (F2 yielding and lateral-torsional buckling over the member's length
+        /// with Cb = 1, F3 flange local buckling) and the minor axis (F6.1 yielding), web shear
+        /// (G2.1, kv = 5.34) and their interaction (H1.1).
         /// </summary>
         private SteelCombineForces Check(SectionInfo section, double[] forces, double scale)
         {
@@ -75,9 +75,17 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
                 double slenderness = kl / r, fe = Math.PI * Math.PI * e / (slenderness * slenderness);
                 return kl <= 0 ? fy : slenderness <= 4.71 * root ? Math.Pow(0.658, fy / fe) * fy : 0.877 * fe;
             }
-            double n = forces[0];
-            double pc = n >= 0 ? factors.Available(fy * a, factors.TensionYield)
-                : factors.Available(Math.Min(fcr(frame.DesignParemters.BucklingFactor2 * l, ix), fcr(frame.DesignParemters.BucklingFactor3 * l, iy)) * a, factors.Compression);
+            // A slender element b / t > λr √(Fy / Fcr) counts with be = b (1 - c1 √(Fel / Fcr)) √(Fel / Fcr),
+            // Fel = (c2 λr / λ)² Fy (E7.1): of an I section the four flange halves (λr = 0.56 √(E / Fy),
+            // c1 = 0.22, c2 = 1.49) and the web h - 2tf (λr = 1.49 √(E / Fy), c1 = 0.18, c2 = 1.31).
+            double lost(double b, double t, double lambdar, double c1, double c2, double stress)
+            {
+                double r = Math.Sqrt(Math.Pow(c2 * lambdar * t / b, 2) * fy / stress);
+                return b / t <= lambdar * Math.Sqrt(fy / stress) ? 0 : (b - b * (1 - c1 * r) * r) * t;
+            }
+            double n = forces[0], fcrmin = Math.Min(fcr(frame.DesignParemters.BucklingFactor2 * l, ix), fcr(frame.DesignParemters.BucklingFactor3 * l, iy));
+            double ae = section.GeometricSection is WideFlangeSection i ? a - 4 * lost(i.b / 2, i.tf, 0.56 * root, 0.22, 1.49, fcrmin) - lost(i.h - 2 * i.tf, i.tw, 1.49 * root, 0.18, 1.31, fcrmin) : a;
+            double pc = n >= 0 ? factors.Available(fy * a, factors.TensionYield) : factors.Available(fcrmin * ae, factors.Compression);
             var axial = n >= 0 ? (DesignResult)new SteelFrameTensionAiscBase() : new SteelFrameCompressionAiscBase();
 
             // Major axis: Mp = Fy Zx; Lp = 1.76 ry √(E / Fy), Lr of F2-6 with c = 1, rts² = √(Iy Cw) / Sx, Cw = Iy ho² / 4.
