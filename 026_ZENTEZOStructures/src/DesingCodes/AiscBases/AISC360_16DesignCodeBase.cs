@@ -58,8 +58,8 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// axis), M3 (N, N·m): axial force (D2 tension yielding, E3 flexural buckling over K L
         /// about each axis, the frame's design parameters, on E7's effective area), flexure about
         /// the major axis (F2 yielding and lateral-torsional buckling over the member's length
-        /// with Cb = 1, F3 flange local buckling) and the minor axis (F6.1 yielding), web shear
-        /// (G2.1, kv = 5.34) and their interaction (H1.1).
+        /// with Cb = 1, F3 flange local buckling, F4 and F5 webs) and the minor axis (F6.1
+        /// yielding), web shear (G2.1, kv = 5.34) and their interaction (H1.1).
         /// </summary>
         private SteelCombineForces Check(SectionInfo section, double[] forces, double scale)
         {
@@ -101,6 +101,13 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
                 double flb = lambda <= 0.38 * root ? mp : lambda <= root ? mp - (mp - 0.7 * fy * sx) * (lambda - 0.38 * root) / (0.62 * root) : 0.9 * e * kc * sx / (lambda * lambda);
                 mnx = Math.Min(ltb, flb);
                 htw = (w.h - 2 * w.tf) / w.tw;
+                // A web beyond λpw = 3.76 √(E / Fy): noncompact to λrw = 5.70 √(E / Fy), at most
+                // Rpc Myc (F4.1); slender, Rpg = 1 - aw / (1200 + 300 aw) (hc / tw - λrw) times (F5).
+                double lpw = 3.76 * root, lrw = 5.70 * root, myc = fy * sx, rpc = Math.Min(mp, 1.6 * myc) / myc, aw = Math.Min(10, htw * w.tw * w.tw / (w.b * w.tf));
+                if (htw > lrw)
+                    mnx = Math.Min(1, 1 - aw / (1200 + 300 * aw) * (htw - lrw)) * Math.Min(mnx, myc);
+                else if (htw > lpw)
+                    mnx = Math.Min(mnx, (rpc - (rpc - 1) * (htw - lpw) / (lrw - lpw)) * myc);
             }
             double mcx = factors.Available(mnx, factors.Bending), mcy = factors.Available(Math.Min(fy * prop.Wply, 1.6 * fy * sy), factors.Bending);
             // Web shear Vn = 0.6 Fy Aw Cv1, Cv1 = 1 up to h / tw = 1.10 √(kv E / Fy) (G2.1).
