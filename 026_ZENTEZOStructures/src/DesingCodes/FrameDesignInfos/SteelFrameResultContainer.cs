@@ -115,11 +115,11 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
             hh.AddChild(new FcrFlb(typeof(LocalChecks.FlbBMoment)));
             hh.AddChild(new FcrLtb(typeof(LtbBMoment)));
             hh.AddChild(new CheckLtbBmomentHeader());
-            // The rows below also fill columns 10 to 12 with their location and read the LTB
-            // criterion from column 13.
-            hh.AddChild(new UnityCheckTestLocationHeader());
-            hh.AddChild(new UnityCheckTestLocationHeader());
-            hh.AddChild(new UnityCheckTestLocationHeader());
+            // The rows below also fill columns 10 to 12 with their location (columns of values
+            // only) and read the LTB criterion from column 13.
+            hh.AddChild(new CodeLibResultHeaderBase());
+            hh.AddChild(new CodeLibResultHeaderBase());
+            hh.AddChild(new CodeLibResultHeaderBase());
             hh.AddChild(new LtbBMoment());
             #endregion
 
