@@ -459,6 +459,27 @@ namespace Tests
             Assert.All(copy.GetGroupFrames(), f => Assert.Equal((5000.0, 11000.0, 3000.0), (f.Start.y, f.End.y, f.Start.z)));
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((0.0, 6000.0), (f.Start.y, f.End.y)));
         }
+
+        // That purlin group in the model, cleared as FrameGroupBase's rebuild clears it
+        // (Frames.Clear deletes each purlin; a purlin's end nodes are used by no other element)
+        // and laid again in 2 panels: none of the 6 old purlins stays in the model, and the 3
+        // new ones stand at x = 0, 10000 / 2 = 5000 and 10000.
+        [Fact]
+        public void ClearedPurlinGroupLeavesTheModelAndIsLaidAgain()
+        {
+            var structure = new Structure(false, true);
+            Structure.CurrentUIStructure = structure;
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(10000, 0, 3000), null, null), new SteelBeam(new Vector3d(0, 6000, 3000), new Vector3d(10000, 6000, 3000), null, null));
+            structure.AddElements(purlin);
+
+            purlin.Frames.Clear();
+            purlin.SplitInfo.N = 2;
+            purlin.UpdateStructureGroups();
+            Assert.Empty(structure.Frames);
+            Assert.Equal(new[] { 0.0, 5000, 10000 }, purlin.GetGroupFrames().Select(f => System.Math.Round(f.Start.x, 2)));
+        }
     }
 
     public class BeamGroupJobTests

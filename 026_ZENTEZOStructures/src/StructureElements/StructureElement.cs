@@ -1201,11 +1201,10 @@ namespace ZENTEZO.Structures.StructureElements
             if (Nodes != null)
             {
                 var list = Nodes.ToList();
-                // Only the first node is checked and removed when unused. An empty node list
-                // throws.
-                var ltem = list[0];
-                var ofset = this.Material.E * 0.5 / 1;
-                if (!ltem.Employed(ofset)) Workspace.RemoveRealNode(ltem);
+                // Each node no other element uses is removed.
+                var ofset = Structure.NodeTolerance;
+                foreach (var ltem in list)
+                    if (!ltem.Employed(ofset)) Workspace.RemoveRealNode(ltem);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
