@@ -1286,6 +1286,29 @@ namespace Tests
 
             Assert.Equal("PL20x150x340", endplate.EndPlate.GetSectionString());
         }
+
+        // The elements joined to a moved frame are laid again: the beam on a 190 deep column
+        // lowered from 3000 to 2500 brings its 20 thick end plate down with it; the plate's
+        // centre stays 190 / 2 + 20 / 2 = 105 off the column axis.
+        [Fact]
+        public void UpdaterElementsLaysAgainTheEndPlateOfAMovedBeam()
+        {
+            var structure = new Structure(false);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.AddElements(endplate);
+            var before = ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)endplate.EndPlate).Position;
+
+            beam.Translate(new Vector3d(0, 0, -500));
+            var updater = System.Activator.CreateInstance(typeof(Updater).Assembly.GetType("ZENTEZO.Structures.Updaters.UpdaterElements"), new object[] { new StructureBaseElement[] { beam } });
+            updater.GetType().GetMethod("Update").Invoke(updater, null);
+
+            Assert.Equal((new Vector3d(105, 0, 3000), new Vector3d(105, 0, 2500)), (before, ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)endplate.EndPlate).Position));
+        }
     }
 }
 

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Tools
     /// A named set of structure elements and connections that can be saved. The elements and
     /// connections are kept in two separate lists.
     /// </summary>
-    public class SelectionGroup : AutoSavable
+    public partial class SelectionGroup : AutoSavable
     {
         public bool IsCadLyer =false;
         string _Name;

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Updaters
     /// <summary>
     /// Updates a set of members; the HashSet drops duplicate inputs.
     /// </summary>
-    internal class UpdaterElements
+    internal partial class UpdaterElements
     {
         public UpdaterElements(StructureBaseElement[] updateobjects)
         {
@@ -84,7 +84,7 @@ namespace ZENTEZO.Structures.Updaters
         }
 
         /// <summary>
-        /// Returns the first Structure found, either an input element or an element or second
+        /// Returns the first structure found, that of an input element or of an element or second
         /// element of one of an input's details; null when there is none.
         /// </summary>
         private Structure findstructure(StructureBaseElement[] elements)
@@ -93,7 +93,7 @@ namespace ZENTEZO.Structures.Updaters
             for (int i = 0; i < elements.Length; i++)
             {
                 var eleman = elements[i];
-                if (eleman is Structure) return eleman as Structure;
+                if (eleman.Structure is Structure) return eleman.Structure;
 
                 var detailarr = eleman.CadDetermine.Detaylar;
                 for (int k = 0; k < detailarr.Length; k++)
@@ -104,8 +104,8 @@ namespace ZENTEZO.Structures.Updaters
                     {
                         var elmn = alyelmn[j];
                         var eleman1 = elmn.Element; var eleman2 = elmn.SecondElement;
-                        if (eleman1 is Structure) return result = eleman1 as Structure;
-                        if (eleman2 is Structure) return result = eleman2 as Structure;
+                        if (eleman1.Structure is Structure) return result = eleman1.Structure;
+                        if (eleman2.Structure is Structure) return result = eleman2.Structure;
                     }
                 }
             }
