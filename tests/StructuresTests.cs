@@ -1343,6 +1343,21 @@ namespace Tests
                 planes.Select(p => (p.Normal.X, p.Normal.Y, p.Normal.Z, System.Math.Round(p.Points[0].Dot(p.Normal), 6), p.Points.Max(q => q.X) - p.Points.Min(q => q.X))));
         }
 
+        // A member's B-rep sweeps its section's outline from its start to its end: an IPE240
+        // (240 deep, 120 wide, web 6.2, flanges 9.8) 3000 long encloses
+        // (2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2) x 3000 = 3718.48 x 3000 = 11 155 440 mm³.
+        [Fact]
+        public void FrameModelBrepSweepsTheSectionAlongTheMember()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { beam });
+
+            var brep = ((FrameModel)beam.GetModel(0)).getbrepsolidframe(new ModelSolidOption());
+
+            Assert.Equal(11155440, Volume(new ZENTEZO.SolidL.Solid(brep)), 0);
+        }
+
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
         // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
         // 20 x 120 x 280 = 672 000 mm³.

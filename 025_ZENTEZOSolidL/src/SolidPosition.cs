@@ -85,6 +85,11 @@ namespace ZENTEZO.SolidL
 
     public partial class Solid
     {
+        /// <summary>
+        /// A new solid with no faces.
+        /// </summary>
+        public static Solid Empty => new Solid(new SolidFace[0]);
+
         private SolidPosition solidposition;
 
         /// <summary>

@@ -17,6 +17,10 @@ namespace ZENTEZO.Structures.Models
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WeldableEdge(RegionEdgeBase parentedge, Vector3 p1, Vector3 p2, float thickness, bool iscurved, Vector3? dir = null)
         {
+            P1 = p1;
+            P2 = p2;
+            t = thickness;
+            IsCurved = iscurved;
         }
 
         public bool IsCurved;

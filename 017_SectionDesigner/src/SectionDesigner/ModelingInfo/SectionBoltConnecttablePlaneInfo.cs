@@ -9,6 +9,11 @@ namespace SectionDesigner.ModelingInfo
         public float? Pmax;
         public float? Pmin;
         public BoltConnecttablePlaneType Type;
+        /// <summary>
+        /// The two section points between which bolt holes may go, and the area they bound.
+        /// </summary>
+        public Vector2d[] SectionBoltholePoints;
+        public float area;
 
         public void Transform(in MatrixDG TransformMatrix)
         {

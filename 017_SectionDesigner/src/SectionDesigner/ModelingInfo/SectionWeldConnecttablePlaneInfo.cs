@@ -11,6 +11,10 @@ namespace SectionDesigner.ModelingInfo
         public float Pmin;
         public BoltConnecttablePlaneType Type;
         public int GroupId;
+        /// <summary>
+        /// The section points the weldable plane runs through.
+        /// </summary>
+        public Vector2d[] SectionWeldPoints;
 
         public SectionWeldConnecttablePlaneInfo(int sectionpartgroup)
         {

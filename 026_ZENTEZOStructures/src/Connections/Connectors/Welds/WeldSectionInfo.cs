@@ -83,7 +83,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         }
     }
 
-    public class WeldSectionInfoEdge
+    public partial class WeldSectionInfoEdge
     {
         public float t;
         public WeldSectionInfoEdge(Vector3d p1, Vector3d p2, Vector3d dirout, float thickness)
