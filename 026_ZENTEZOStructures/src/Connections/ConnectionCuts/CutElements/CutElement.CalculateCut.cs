@@ -95,10 +95,11 @@ namespace ZENTEZO.Structures.Models
     public abstract partial class Model
     {
         /// <summary>
-        /// The model's bounding surfaces: where it gives none, the faces of its solid.
+        /// The faces of the model's solid (a member framing into a column's web stops at the web,
+        /// not at its section box); where it has none, its bounding surfaces.
         /// </summary>
-        public ModelSurface GetModelSurface() => new ModelSurface(GetBoundingPlanesAll() ?? GetOuterSolid()?.Faces
-            .Select(f => new ConnectionSurface { Points = f.Bound.Points, Normal = f.Normal }).ToArray() ?? new ConnectionSurface[0]);
+        public ModelSurface GetModelSurface() => new ModelSurface(GetOuterSolid()?.Faces
+            .Select(f => new ConnectionSurface { Points = f.Bound.Points, Normal = f.Normal }).ToArray() ?? GetBoundingPlanesAll() ?? new ConnectionSurface[0]);
     }
 
     public partial class ConnectionSurface
