@@ -76,11 +76,11 @@ namespace ZENTEZO.Structures.Models
         }
 
         /// <summary>
-        /// The surface through the three start points and the three end points.
+        /// The curved surface through the three start points and back through the three end points.
         /// </summary>
         ConnectionSurface createconnectionplane3(Vector3d[] start, Vector3d[] end)
         {
-            return new ConnectionSurface(start[0], start[1], end[1], end[0], start[2], end[2]) { IsCurvedSurface = true };
+            return new ConnectionSurface(start[0], start[1], start[2], end[2], end[1], end[0]) { IsCurvedSurface = true };
         }
 
         /// <summary>
