@@ -1653,4 +1653,15 @@ namespace Tests
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
     }
+
+    public class SteelPlateTests
+    {
+        // A 2 m x 1 m steel plate 0.02 m thick: its drawn body is 2 x 1 x 0.02 = 0.04 m³.
+        [Fact]
+        public void SteelPlateBodyIsItsOutlineTimesItsThickness()
+        {
+            var plate = new ZENTEZO.Structures.StructureElements.Sheetings.SteelPlateNew(new[] { new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), new Vector3d(2, 1, 0), new Vector3d(0, 1, 0) }) { Thicknes = 0.02f };
+            Assert.Equal(0.04, FrameModelTests.Volume(Assert.Single(plate.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
+        }
+    }
 }

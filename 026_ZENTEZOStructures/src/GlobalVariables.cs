@@ -9,5 +9,10 @@ namespace ZENTEZO.Structures
         /// Metres in one foot.
         /// </summary>
         public const double FeetToMeter = 0.3048;
+
+        /// <summary>
+        /// Feet in one metre.
+        /// </summary>
+        public const double MeterToFeet = 1 / FeetToMeter;
     }
 }

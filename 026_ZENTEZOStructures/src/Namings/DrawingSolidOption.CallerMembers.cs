@@ -4,5 +4,10 @@ namespace ZENTEZO.Structures.Namings
     public partial class DrawingSolidOption
     {
         public bool IsEnableBrepMod { get; set; }
+
+        /// <summary>
+        /// Elements drawn as the water and electric lines they hold.
+        /// </summary>
+        public static DrawingSolidOption FillElectric { get; } = new DrawingSolidOption();
     }
 }

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
     /// MaximumLength as its thickness. The static helpers build deck profile outlines from two base
     /// points.
     /// </summary>
-    public class SheetingSection : AutoSavable
+    public partial class SheetingSection : AutoSavable
     {
         
         public SheetingSection()

@@ -7,6 +7,10 @@ using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Properties;
+using ZENTEZO.Structures.CopyOperations;
+using Drawing.Entities;
+using ZENTEZO.Structures.StructureElements.Walls;
+using ZENTEZO.Structures.StructureElements.Sheetings.Profiles;
 using System;
 using System.Linq;
 
@@ -18,7 +22,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
     /// <summary>
     /// Flat steel plate with thickness Thicknes; holes are placed by createcircleholes.
     /// </summary>
-    public class SteelPlateNew : ShapeElementBase
+    public partial class SteelPlateNew : ShapeElementBase
     {
         public static EntitiyTexture2d platetexture;
         static SteelPlateNew()
@@ -31,7 +35,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         {
 
         }
-        public SteelPlateNew(Vector3d[] floornodes) : base()
+        public SteelPlateNew(Vector3d[] floornodes) : base(floornodes)
         {
             // At least four coplanar nodes are required, or the constructor throws.
             if (floornodes.Length < 4)
@@ -227,7 +231,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
                         ust = (XDirection) * XDistance * (float)GlobalVariables.MeterToFeet;
                         if (i % 2 == 1)
                         {
-                            ust = ust + Vector3d.CreateCrossVector(Surface.CreateCyclicPossition(new[] { new Vector3d(11, 0, 3.5), new Vector3d(11.43, 0, 3.5), new Vector3d(11.33001629926286, 0, 3.5103524502767185) }, 0), Axis3d.GlobalZAxis) * XDistance * (float)GlobalVariables.MeterToFeet;
+                            ust = ust + Surface.CreateCrossVector(Surface.CreateCyclicPossition(new[] { new Vector3d(11, 0, 3.5), new Vector3d(11.43, 0, 3.5), new Vector3d(11.33001629926286, 0, 3.5103524502767185) }, 0), Axis3d.GlobalZAxis) * XDistance * (float)GlobalVariables.MeterToFeet;
                         }
                         // The step is adjusted only when its x part is below 0.077, or below 0.038
                         // in the reverse branch.
@@ -322,7 +326,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
                         ust = (XDirection) * XDistance * (float)GlobalVariables.MeterToFeet;
                         if (i % 2 == 1)
                         {
-                            ust = ust + Vector3d.CreateCrossVector(Surface.CreateCyclicPossition(new[] { new Vector3d(11, 0, 3.5), new Vector3d(11.43, 0, 3.5), new Vector3d(11.33001629926286, 0, 3.5103524502767185) }, 0), Axis3d.GlobalZAxis) * XDistance * (float)GlobalVariables.MeterToFeet;
+                            ust = ust + Surface.CreateCrossVector(Surface.CreateCyclicPossition(new[] { new Vector3d(11, 0, 3.5), new Vector3d(11.43, 0, 3.5), new Vector3d(11.33001629926286, 0, 3.5103524502767185) }, 0), Axis3d.GlobalZAxis) * XDistance * (float)GlobalVariables.MeterToFeet;
                         }
 
                         if (ii + 2 <= teksayi)
@@ -413,7 +417,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         /// </summary>
         public override ICopyObject CreateCopy(CopyOperations.CopyData data)
         {
-            var element = Clone.CreateCopy(this);
+            var element = (ICopyObject)Clone();
             return element;
         }
 

@@ -21,5 +21,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public double Prestrain { get; set; }
 
         public SurfaceElement parentelement { get; set; }
+
+        public ZENTEZO.Graphics.Vector3d[] Points => GetPoints();
     }
 }

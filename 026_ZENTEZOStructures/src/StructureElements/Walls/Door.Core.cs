@@ -20,6 +20,11 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         /// A sample opening (cut into the wall, without layers).
         /// </summary>
         public bool IsSample { get; set; }
+
+        /// <summary>
+        /// The opening's drawing solids, filled: what it cuts from the element it is in.
+        /// </summary>
+        public Solid[] CreateTechDrawingSolid() => GetTechDrawingSolid(Namings.DrawingSolidOption.FillOpenings);
     }
 
     /// <summary>

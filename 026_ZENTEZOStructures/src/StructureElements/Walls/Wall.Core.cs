@@ -81,5 +81,25 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         {
             Clear();
         }
+
+        /// <summary>
+        /// The water lines laid in the element.
+        /// </summary>
+        public List<WaterCreationLine> WaterCreationLines { get; } = new List<WaterCreationLine>();
+    }
+
+    /// <summary>
+    /// A water line laid in an element: a pipe of diameter Dia from Start to End.
+    /// </summary>
+    public class WaterCreationLine
+    {
+        public Vector3d Start;
+        public Vector3d End;
+        public double Dia;
+
+        /// <summary>
+        /// The pipe's solid.
+        /// </summary>
+        public Solid CreateEntity() => Sheetings.Profiles.Curve.Tube(Start, End, Dia / 2);
     }
 }

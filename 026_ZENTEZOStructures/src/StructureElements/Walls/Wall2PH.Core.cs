@@ -114,6 +114,10 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         public Vector3d XVector;
         public Vector3d YVector;
 
+        public static Vector3d GlobalYAxis => new Vector3d(0, 1, 0);
+
+        public static Vector3d GlobalZAxis => new Vector3d(0, 0, 1);
+
         /// <summary>
         /// Rotation by the angle about the axis through Origin along YVector.
         /// </summary>
