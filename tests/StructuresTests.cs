@@ -1663,5 +1663,15 @@ namespace Tests
             var plate = new ZENTEZO.Structures.StructureElements.Sheetings.SteelPlateNew(new[] { new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), new Vector3d(2, 1, 0), new Vector3d(0, 1, 0) }) { Thicknes = 0.02f };
             Assert.Equal(0.04, FrameModelTests.Volume(Assert.Single(plate.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
         }
+
+        // A scaffold deck plank 2 m long, 0.2 wide, 0.1 high: an I section with flanges 3 x 0.1 / 20
+        // = 0.015 and a web 0.1 / 20 = 0.005 thick, 2 x 0.2 x 0.015 + (0.1 - 0.03) x 0.005 =
+        // 0.00635 m², along 2 m = 0.0127 m³.
+        [Fact]
+        public void ScaffoldPlankBodyIsItsISectionAlongItsLength()
+        {
+            var plank = new ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası(new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), 0.2f, 0.1f);
+            Assert.Equal(0.0127, FrameModelTests.Volume(Assert.Single(plank.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
+        }
     }
 }

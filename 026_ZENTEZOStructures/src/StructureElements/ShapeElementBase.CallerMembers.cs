@@ -17,5 +17,15 @@ namespace ZENTEZO.Structures.StructureElements
         /// </summary>
         public static EntitiyTexture2d platetexture { get; set; }
 
+        /// <summary>
+        /// The shape's contents (elements carried by it, its water lines).
+        /// </summary>
+        protected Walls.IcerikCollection _icerikCollection = new Walls.IcerikCollection();
+
+        /// <summary>
+        /// The openings (doors) cut into the shape.
+        /// </summary>
+        protected System.Collections.Generic.List<Walls.Door> _openings = new System.Collections.Generic.List<Walls.Door>();
+
     }
 }

@@ -65,6 +65,24 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         }
 
         /// <summary>
+        /// The outline's points, about which its centre is taken.
+        /// </summary>
+        public Vector3d[] SurfaceCenterPoint => Points;
+
+        /// <summary>
+        /// The surface's outer wire, or its inner one (its first hole; the outer where it has none).
+        /// </summary>
+        public SolidL.Wire SearchWire(Wire.SearchWirePosition position)
+        {
+            return new SolidL.Wire(position == Wire.SearchWirePosition.Inner && Holes.Length > 0 ? Holes[0] : Points);
+        }
+
+        /// <summary>
+        /// The surface the wire bounds.
+        /// </summary>
+        public static Surface CreateSurfaceProfileEntity(Wire wire) => new Surface(wire.Points);
+
+        /// <summary>
         /// The tubes of the given radius along the holes' edges, drawn as one entity.
         /// </summary>
         public SurfaceEntity CreateTechDrawmingTube(double radius, EntitiyTexture2d texture, Vector3d textureoffset)
@@ -226,7 +244,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings.Profiles
         /// <summary>
         /// The body the profiles make: without a section, the body between the first two
         /// profiles (its ends; the others are its sides, which it takes from them); with one, the
-        /// section swept along the first profile's first edge, its depth towards the second
+        /// section swept along the first profile's first edge, its width towards the second
         /// profile.
         /// </summary>
         public static Solid[] CreateSweeP_Profiles(ProfileTypes type, SweepSetData section, int segments, params Curve[] profiles)
@@ -237,8 +255,8 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings.Profiles
                 return new[] { Solid.CreateExtrudeSolid(profiles[0].Points, depth, depth.Length) };
             }
             var path = profiles[0].Points[1] - profiles[0].Points[0];
-            var d = depth.Normalize() * (section.I * GlobalVariables.FeetToMeter / 2);
-            var w = path.Cross(depth).Normalize() * (section.H * GlobalVariables.FeetToMeter / 2);
+            var w = depth.Normalize() * (section.H * GlobalVariables.FeetToMeter / 2);
+            var d = path.Cross(depth).Normalize() * (section.I * GlobalVariables.FeetToMeter / 2);
             double web = section.U1 * GlobalVariables.FeetToMeter / (section.H * GlobalVariables.FeetToMeter), flange = 1 - 2 * section.U2 / section.I;
             var shape = new[] { (1, 1), (-1, 1), (-1, flange), (-web, flange), (-web, -flange), (-1, -flange), (-1, -1), (1, -1), (1, -flange), (web, -flange), (web, flange), (1, flange) };
             var points = shape.Select(p => profiles[0].Points[0] + w * p.Item1 + d * p.Item2).ToArray();
@@ -282,8 +300,18 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings.Profiles
         }
     }
 
+    public static class Axis
+    {
+        public static Vector3d GlobalZDirection() => new Vector3d(0, 0, 1);
+    }
+
     public static class Setting
     {
+        /// <summary>
+        /// The unit direction from the polyline's first point to its last.
+        /// </summary>
+        public static Vector3d GetDirection(Vector3d[] polyline) => (polyline[polyline.Length - 1] - polyline[0]).Normalize();
+
         /// <summary>
         /// The colour each finite element type is drawn in, by ZENTEZO.FiniteElements.ElementType.
         /// </summary>

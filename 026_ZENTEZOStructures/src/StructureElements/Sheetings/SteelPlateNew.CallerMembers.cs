@@ -3,7 +3,6 @@ using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.StructureElements.Walls;
 
 namespace ZENTEZO.Structures.StructureElements.Sheetings
 {
@@ -16,16 +15,6 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         /// The section the plate is laid with.
         /// </summary>
         public SheetingSection Officerrow { get => Section; set => Section = value; }
-
-        /// <summary>
-        /// The water lines laid in the plate.
-        /// </summary>
-        protected IcerikCollection _icerikCollection = new IcerikCollection();
-
-        /// <summary>
-        /// The openings cut through the plate.
-        /// </summary>
-        protected List<Door> _openings = new List<Door>();
 
         /// <summary>
         /// The direction of the plate's first edge, along which its holes are laid.

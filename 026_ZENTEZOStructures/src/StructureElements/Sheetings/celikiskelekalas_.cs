@@ -1,4 +1,5 @@
-using ZENTEZO.Graphics.Curves;
+using ZENTEZO.Structures.StructureElements.Walls;
+using ZENTEZO.Structures.StructureElements.Sheetings.Profiles;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
@@ -12,6 +13,7 @@ using System;
 using System.Linq;
 
 using Surface = ZENTEZO.Structures.StructureElements.SurfaceElements.Surface;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 
 namespace ZENTEZO.Structures.StructureElements.Sheetings
@@ -127,13 +129,13 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
              // Clones the corners so the wire does not share vector instances with the array it is
              // built from.
              boundvectors = new Vector3d[]{
-                boundvectors[0].Clone() as Vector3d,
-                boundvectors[1].Clone() as Vector3d,
-                 boundvectors[2].Clone() as Vector3d,
-                boundvectors[3].Clone() as Vector3d,};
+                boundvectors[0].Clone(),
+                boundvectors[1].Clone(),
+                 boundvectors[2].Clone(),
+                boundvectors[3].Clone(),};
 
 
-            Wires[0] = new Wire(boundvectors);
+            CreateWireShape(new Wire(boundvectors));
 
         }
         #endregion Update
@@ -401,7 +403,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         /// </summary>
         public override ICopyObject CreateCopy(CopyOperations.CopyData data)
         {
-            var element = Clone.CreateCopy(this);
+            var element = (ICopyObject)Clone();
             return element;
         }
 

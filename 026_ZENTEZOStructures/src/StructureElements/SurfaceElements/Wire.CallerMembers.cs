@@ -23,5 +23,11 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public SurfaceElement parentelement { get; set; }
 
         public ZENTEZO.Graphics.Vector3d[] Points => GetPoints();
+
+        public enum SearchWirePosition
+        {
+            Outer,
+            Inner,
+        }
     }
 }

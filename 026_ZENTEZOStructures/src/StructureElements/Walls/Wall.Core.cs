@@ -14,16 +14,6 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         protected List<SolidBrepControl> _solidHoles = new List<SolidBrepControl>();
 
         /// <summary>
-        /// The wall's contents (elements carried by the wall).
-        /// </summary>
-        protected IcerikCollection _icerikCollection = new IcerikCollection();
-
-        /// <summary>
-        /// The openings (doors) cut into the wall.
-        /// </summary>
-        protected List<Door> _openings = new List<Door>();
-
-        /// <summary>
         /// The wall body: the bound outline extruded by the given thickness along the normal.
         /// </summary>
         protected Solid CreateInnerSoldid(double thickness)
