@@ -257,7 +257,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings.Profiles
             var path = profiles[0].Points[1] - profiles[0].Points[0];
             var w = depth.Normalize() * (section.H * GlobalVariables.FeetToMeter / 2);
             var d = path.Cross(depth).Normalize() * (section.I * GlobalVariables.FeetToMeter / 2);
-            double web = section.U1 * GlobalVariables.FeetToMeter / (section.H * GlobalVariables.FeetToMeter), flange = 1 - 2 * section.U2 / section.I;
+            double web = section.U1 / section.H, flange = 1 - 2 * section.U2 / section.I;
             var shape = new[] { (1, 1), (-1, 1), (-1, flange), (-web, flange), (-web, -flange), (-1, -flange), (-1, -1), (1, -1), (1, -flange), (web, -flange), (web, flange), (1, flange) };
             var points = shape.Select(p => profiles[0].Points[0] + w * p.Item1 + d * p.Item2).ToArray();
             return new[] { Solid.CreateExtrudeSolid(points, path, path.Length) };
