@@ -14,16 +14,6 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         protected List<SolidBrepControl> _solidHoles = new List<SolidBrepControl>();
 
         /// <summary>
-        /// The wall's contents (elements carried by the wall).
-        /// </summary>
-        protected IcerikCollection _icerikCollection = new IcerikCollection();
-
-        /// <summary>
-        /// The openings (doors) cut into the wall.
-        /// </summary>
-        protected List<Door> _openings = new List<Door>();
-
-        /// <summary>
         /// The wall body: the bound outline extruded by the given thickness along the normal.
         /// </summary>
         protected Solid CreateInnerSoldid(double thickness)
@@ -81,5 +71,25 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         {
             Clear();
         }
+
+        /// <summary>
+        /// The water lines laid in the element.
+        /// </summary>
+        public List<WaterCreationLine> WaterCreationLines { get; } = new List<WaterCreationLine>();
+    }
+
+    /// <summary>
+    /// A water line laid in an element: a pipe of diameter Dia from Start to End.
+    /// </summary>
+    public class WaterCreationLine
+    {
+        public Vector3d Start;
+        public Vector3d End;
+        public double Dia;
+
+        /// <summary>
+        /// The pipe's solid.
+        /// </summary>
+        public Solid CreateEntity() => Sheetings.Profiles.Curve.Tube(Start, End, Dia / 2);
     }
 }
