@@ -1450,6 +1450,22 @@ namespace Tests
             Assert.Equal(11155440, Volume(new ZENTEZO.SolidL.Solid(brep)), 0);
         }
 
+        // A member's weldable edges run along it from its start to its end: an IPE240 beam 3000
+        // long along X has one at its bottom flange's inner tip, y = 120 / 2 = 60,
+        // z = -(240 / 2 - 9.8) = -110.2, from x 0 to x 3000.
+        [Fact]
+        public void FrameModelWeldableEdgesRunAlongTheMember()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { beam });
+
+            var edges = beam.GetModel(0).GetWeldableEdges(ZENTEZO.Structures.Models.WeldEdgeTip.StartEdge);
+
+            Assert.All(edges, e => Assert.Equal(3000, e.P2.X - e.P1.X, 6));
+            Assert.Contains(edges, e => e.P1.DistanceTo(new Vector3d(0, 60, -110.2)) < 1e-4);
+        }
+
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
         // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
         // 20 x 120 x 280 = 672 000 mm³.
