@@ -1787,9 +1787,12 @@ namespace Tests
             Assert.Equal((3000d, 50d, 3120d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
-        // An IPE120 purlin ending on an IPE240 rafter at (3000, 0, 3120): the plate joint stands
-        // its shear plate at the purlin's foot on the rafter's axis (3000, 0, 3000), its bolt group
-        // there; the plate's body is its own, so the purlin keeps its 120 depth.
+        // An IPE120 purlin (web 4.4) ending on an IPE240 rafter (web 6.2) at (3000, 0, 3120): the
+        // plate joint's shear plate (16 thick, 180 long, 240 high) square to the rafter beside the
+        // purlin's web (x 3000 + 4.4 / 2 + 16 / 2 = 3010.2), from the rafter's web face (y 3.1) to
+        // y 183.1, z 3000 -/+ 120; its 2 x 2 M20 bolts 1.5 x 22 = 33 in from its edges (y 36.1,
+        // 150.1; z 2913, 3087), grip 16 + 4.4 + 25 = 45.4 giving the 50 long bolt; the plate's
+        // body is its own, so the purlin keeps its 120 depth.
         [Fact]
         public void PurlinPlateJointStandsItsPlateAtThePurlinsFoot()
         {
@@ -1801,9 +1804,9 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionPlate { Structure = structure };
             joint.CreateConnection(rafter, purlin);
             Assert.Same(joint.ShearPlate, Assert.Single(joint.Parts));
-            Assert.Equal(new Vector3d(3000, 0, 3000), joint.ShearPlate.Position);
-            Assert.Equal(new Vector3d(3000, 0, 3000), joint.Bolt.Point);
             Assert.Equal(120, purlin.Section.Dimensions.H);
+            Assert.Equal(new[] { (3010.2, 36.1, 2913d), (3010.2, 36.1, 3087d), (3010.2, 150.1, 2913d), (3010.2, 150.1, 3087d) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((20f, 50f), (b.BoltDiameter, b.Length)));
         }
 
         // The bolted angle joint of a 200 wide purlin (HEA200, 190 deep, web 6.5) on an IPE240

@@ -790,7 +790,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
                 Plane.Position = new Vector3d(0, 0, 0);
                 n1 = GetDefaultL(mainframe.Direction);
                 NormalDirection = Geometry3d.VectorAlgebra.Vector3dCross(n1, n2);
-
+                SetOutline();
             }
 
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
@@ -46,7 +47,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     public partial class BoltFramePlate
     {
         /// <summary>
-        /// The bolts go through the plate from its base point.
+        /// The bolts go through the plate from its base point; on a plate with an outline they are
+        /// laid on it, through it and the web of the member it holds (those joining a gusset are
+        /// laid by their pattern, CreateWithBoltPatternAndUpdate).
         /// </summary>
         protected override void createwbolts()
         {
@@ -56,6 +59,11 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             Matrix = Plate.Matrix;
             if (Plate.BolttPoints.Length > 0)
                 Point = Plate.BolttPoints[0];
+            if (Gusset != null || Plate.PlatePoints == null || Plate.PlatePoints.Length == 0)
+                return;
+            Plate.AttachedBolts.Clear();
+            LayBoltsOnPlate(Plate, Plate.Thickness + (float)(2 * ((Frame ?? Plate.Frames.FirstOrDefault())?.GetWebHalfThickness() ?? 0)), 0);
+            AllBolts = Plate.AttachedBolts.ToList();
         }
     }
 }
