@@ -64,18 +64,20 @@ public abstract partial class Floor : SurfaceElement
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return dikconenctedframes.ToArray();
 		}
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void AddDikFrame(Frame frame)
 	{
+		dikconenctedframes.Add(frame);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void ClearDikFrame()
 	{
+		dikconenctedframes.Clear();
 	}
 
 	#region STAMA
