@@ -392,8 +392,8 @@ namespace Tests
         }
 
         // Two beams, each its own assembly marked B1 and B2: the assembly saver writes the two
-        // assemblies, and a model reading them (the assemblies eighth from the end) holds B1 and
-        // B2 with the keys they were saved with.
+        // assemblies, and a model reading them (the assemblies eighth from the end, the beams'
+        // part records seventh) holds B1 and B2 with the keys they were saved with.
         [Fact]
         public void AssemblySaverReadsBackTheAssembliesItWrote()
         {
@@ -403,7 +403,11 @@ namespace Tests
             var stream = new MemoryStream();
             NamingSaver.WriteAssemblies(structure, structure.GetProjectParts(), stream);
             var opened = new Structure(false, true);
-            NamingSaver.ReadAssemblies(new[] { System.Text.Encoding.UTF8.GetString(stream.ToArray()), "", "", "", "", "", "", "" }, opened);
+            var parts = new MemoryStream();
+            NamingSaver.WriteNamings(structure, structure.GetProjectParts(), parts);
+            var file = new[] { System.Text.Encoding.UTF8.GetString(stream.ToArray()), System.Text.Encoding.UTF8.GetString(parts.ToArray()), "", "", "", "", "", "" };
+            NamingSaver.ReadNamings(file, opened);
+            NamingSaver.ReadAssemblies(file, opened);
             Assert.Equal(assemblies.Select(a => (a.Name, a.UniqueName)), opened.Assemblies.Select(a => (a.Name, a.UniqueName)));
         }
     }

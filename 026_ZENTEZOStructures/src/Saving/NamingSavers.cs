@@ -47,9 +47,9 @@ namespace ZENTEZO.Structures.Saving
 
 
 
-            var assemb = arrayinfos[arrayinfos.Length - 7].SearchGroupInfo<DrawingAssembly>(SavingInfos.F_I_Element_F1, null, null).Cast<IAssemblyPart>();
-            var elements = temp.SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Element_F1, null, null).Cast<IAssemblyPart>();
-            var agroup = arrayinfos[arrayinfos.Length - 1].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Element_F1, null, null).Cast<IAssemblyPart>();
+            var assemb = arrayinfos[arrayinfos.Length - 7].SearchGroupInfo<DrawingAssembly>(SavingInfos.F_I_Element_F1, null, null).CreateObjects().OfType<IAssemblyPart>();
+            var elements = temp.SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Element_F1, null, null).CreateObjects().OfType<IAssemblyPart>();
+            var agroup = arrayinfos[arrayinfos.Length - 1].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Element_F1, null, null).CreateObjects().OfType<IAssemblyPart>();
 
             var els = new List<IAssemblyPart>();
             els.AddRange(assemb);
@@ -131,8 +131,8 @@ namespace ZENTEZO.Structures.Saving
         public static void ReadAssemblies(string[] arrayinfos, Structure yapı)
         {
             var assemb = arrayinfos[arrayinfos.Length - 8].SearchGroupInfo<DrawingAssembly>(SavingInfos.F_I_Assemblies_F, null, null);
-            var elementsonsite = arrayinfos[arrayinfos.Length - 7].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Assemblies_F, null, null);
-            var elements = arrayinfos[arrayinfos.Length - 6].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Assemblies_F, null, null);
+            var elementsonsite = arrayinfos[arrayinfos.Length - 7].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Assemblies_F, null, null).CreateObjects();
+            var elements = arrayinfos[arrayinfos.Length - 6].SearchGroupInfo<IAssemblyPart>(SavingInfos.F_I_Assemblies_F, null, null).CreateObjects();
 
             var assembs = new List<DrawingAssembly>();
             assembs.AddRange(assemb.OfType<DrawingAssembly>());
