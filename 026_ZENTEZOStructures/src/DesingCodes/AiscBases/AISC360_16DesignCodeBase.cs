@@ -41,12 +41,19 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
             var pieces = frame.Structure.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => f.PhysicalElement == frame)
                 .Select(f => (fe: f, start: (f.Nodes[0].Position - frame.Start * frame.Structure.LengthScale).Length)).OrderBy(pc => pc.start).ToArray();
             double scale = frame.Structure.LengthScale, length = frame.Length * scale;
-            return controlpoints.Select((c, i) =>
+            double[] forcesat(double c)
             {
                 double x = c * length;
                 var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
-                var forces = piece.fe.GetInternalForces(combination, Math.Min(x - piece.start, piece.fe.Length)).Data;
-                var result = Check(sections[i], forces, scale);
+                return piece.fe.GetInternalForces(combination, Math.Min(x - piece.start, piece.fe.Length)).Data;
+            }
+            // Cb = 12.5 Mmax / (2.5 Mmax + 3 MA + 4 MB + 3 MC) over the member (F1-1), the largest
+            // major-axis moment taken at its ends, quarter points and middle.
+            var m = new[] { 0, 0.25, 0.5, 0.75, 1 }.Select(c => Math.Abs(forcesat(c)[4])).ToArray();
+            double cb = m.Max() == 0 ? 1 : 12.5 * m.Max() / (2.5 * m.Max() + 3 * m[1] + 4 * m[2] + 3 * m[3]);
+            return controlpoints.Select((c, i) =>
+            {
+                var result = Check(sections[i], forcesat(c), scale, cb);
                 foreach (var part in new DesignResult[] { result, result.Axial, result.BendingX, result.BendingY, result.Shear })
                     part.ResultCases.Add(new AnalysisCase_NativeAIsc { RelativeDistance = c, Combination = combination });
                 return (DesignResult)result;
@@ -58,10 +65,10 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// axis), M3 (N, N·m): axial force (D2 tension yielding, E3 flexural buckling over K L
         /// about each axis, the frame's design parameters, on E7's effective area), flexure about
         /// the major axis (F2 yielding and lateral-torsional buckling over the member's length
-        /// with Cb = 1, F3 flange local buckling, F4 and F5 webs) and the minor axis (F6.1
+        /// with its Cb, F3 flange local buckling, F4 and F5 webs) and the minor axis (F6.1
         /// yielding), web shear (G2.1, kv = 5.34) and their interaction (H1.1).
         /// </summary>
-        private SteelCombineForces Check(SectionInfo section, double[] forces, double scale)
+        private SteelCombineForces Check(SectionInfo section, double[] forces, double scale, double cb)
         {
             var frame = section.Frame;
             var prop = section.GeometricSection.GetSectionProperties();
@@ -94,8 +101,8 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
             {
                 double ho = w.h - w.tf, rts = Math.Sqrt(Math.Sqrt(prop.Iy * prop.Iy * ho * ho / 4) / sx), jc = prop.J / (sx * ho);
                 double lp = 1.76 * iy * root, lr = 1.95 * rts * e / (0.7 * fy) * Math.Sqrt(jc + Math.Sqrt(jc * jc + 6.76 * Math.Pow(0.7 * fy / e, 2)));
-                double ltb = l <= lp ? mp : l <= lr ? mp - (mp - 0.7 * fy * sx) * (l - lp) / (lr - lp)
-                    : Math.PI * Math.PI * e / Math.Pow(l / rts, 2) * Math.Sqrt(1 + 0.078 * jc * Math.Pow(l / rts, 2)) * sx;
+                double ltb = Math.Min(mp, l <= lp ? mp : l <= lr ? cb * (mp - (mp - 0.7 * fy * sx) * (l - lp) / (lr - lp))
+                    : cb * Math.PI * Math.PI * e / Math.Pow(l / rts, 2) * Math.Sqrt(1 + 0.078 * jc * Math.Pow(l / rts, 2)) * sx);
                 // Flange local buckling λ = bf / 2tf: compact to 0.38 √(E / Fy), noncompact to √(E / Fy) (F3).
                 double lambda = w.b / 2 / w.tf, kc = Math.Min(0.76, Math.Max(0.35, 4 / Math.Sqrt((w.h - 2 * w.tf) / w.tw)));
                 double flb = lambda <= 0.38 * root ? mp : lambda <= root ? mp - (mp - 0.7 * fy * sx) * (lambda - 0.38 * root) / (0.62 * root) : 0.9 * e * kc * sx / (lambda * lambda);
