@@ -1052,6 +1052,21 @@ namespace Tests
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-0.5, 6.5), (f.Start.y, System.Math.Round(f.Length, 6))));
         }
 
+        // The same drag, then the group laid again in 2 panels (the editor's update): the 3 new
+        // purlins keep the group's StartExtend of 0.5, so they too start at y = -0.5, 6.5 long.
+        [Fact]
+        public void RebuiltPurlinsKeepTheDraggedStartExtend()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+            new FrameGroupExtendManipulation(purlin, true).Move(new ZENTEZO.Structures.CopyOperations.CopyData(0, -0.5, 0));
+            purlin.SplitInfo.N = 2;
+            purlin.UpdateStructureGroups();
+            Assert.Equal(3, purlin.GetGroupFrames().Length);
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-0.5, 6.5), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
+        }
+
         // A purlin's grip on that group dragged 1 m along X moves the group: purlins at
         // x = 0 + 1, 2 + 1, ..., 10 + 1.
         [Fact]

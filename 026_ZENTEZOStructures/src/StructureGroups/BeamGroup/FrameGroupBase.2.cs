@@ -144,6 +144,11 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                     continue;
                 var a = Vector3d.Lerp(MainFrame1.Start, MainFrame1.End, ratios[i]);
                 var b = Vector3d.Lerp(MainFrame2.Start, MainFrame2.End, ratios[i]);
+                // The group's StartExtend/EndExtend (typed in the editor, kept by a grip drag)
+                // lengthen each member at its start and end.
+                var along = (b - a).Normalized;
+                if (StartExtend != 0 || EndExtend != 0)
+                    (a, b) = (a - along * StartExtend, b + along * EndExtend);
                 elements.AddRange(creator(a, b, i, ratios.Length, dir1, dir2));
             }
             return elements.ToArray();
