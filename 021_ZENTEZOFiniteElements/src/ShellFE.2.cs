@@ -143,5 +143,18 @@ namespace ZENTEZO.FiniteElements
             return new ShellSection(hMembrane, hBending, name) { EğilmeRijitliğiİhmal = EğilmeRijitliğiİhmal, LocalAxisXDir = LocalAxisXDir, TransferShellLoadsToFrames = TransferShellLoadsToFrames };
         }
         #endregion
+
+        /// <summary>
+        /// A copy of the section, to mesh a surface of it with.
+        /// </summary>
+        public ShellSection(ShellSection kesit) : this(kesit.hMembrane, kesit.hBending, kesit.name)
+        {
+            NodeAdded = kesit.NodeAdded;
+        }
+
+        /// <summary>
+        /// A surface of this section takes the nodes its mesh adds as its own.
+        /// </summary>
+        public bool NodeAdded;
     }
 }

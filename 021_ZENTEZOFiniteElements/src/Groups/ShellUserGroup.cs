@@ -148,5 +148,14 @@ namespace ZENTEZO.FiniteElements.Groups
             return null;
         }
 
+        /// <summary>
+        /// The group numbered id of the shells a surface was meshed into, with the mesh's nodes.
+        /// </summary>
+        public ShellUserGroup(int id, ShellFE[] elements, NodeFE[] nodes) : base(null, null)
+        {
+            ID = id;
+            GroupElements = elements;
+            AllNodes = nodes;
+        }
     }
 }

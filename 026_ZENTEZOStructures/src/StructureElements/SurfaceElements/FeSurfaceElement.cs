@@ -26,5 +26,15 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         MaterialBase MaterialYapı { get; }
 
         NodeSt[] MeshNewNodes { get; set; }
+
+        List<SurfaceMeshCutInfo> SurfaceMeshCutList { get; }
+
+        StructureGroups.StructureGroup Group { get; }
+
+        ShellSection SProperty { get; }
+
+        FeMesher.MeshResults MeshResults { get; set; }
+
+        ShellFE[] Samvo { get; set; }
     }
 }

@@ -116,7 +116,7 @@ Vector3d nodes, bool pointinside, bool forceadd, SurfaceBase pointonsurface = nu
                     I = segs - 2,
                     J = 0
                 };
-            var mesh = new Mesh(points2d, segments);
+            var mesh = new FeMesher.Mesh(points2d, segments);
             MesherOptions options = new MesherOptions();
             // Area limit 20*20*sqrt(3)/2 = about 346.4, twice the area (about 173.2) of an
             // equilateral triangle with side 20.
@@ -135,7 +135,7 @@ Vector3d nodes, bool pointinside, bool forceadd, SurfaceBase pointonsurface = nu
             // Example: dist1 = 1 and dist2 = 3 give (3*bas + 1*son) / 4. If both distances are
             // zero the factor is infinite, since double division does not throw.
             var pos = sUm * sUm1;
-            return pos;
+            return new NodeSt(pos);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -171,7 +171,7 @@ Vector3d nodes, bool pointinside, bool forceadd, SurfaceBase pointonsurface = nu
 
             }
             var meshednodes = convert_meshto_femodel((SurfaceElement)(element as
-                FeSurfaceElement), res, new ShellSection(kesitlist), material, element, out var newfenodes, out NodeSt[] newnodes);
+                FeSurfaceElement), res, new ShellSection(kesitlist), material, element as SurfaceBase, out var newfenodes, out NodeSt[] newnodes);
             // Samvo must be set before the group is built, since the group reads it from the
             // element.
             element.Samvo = meshednodes;
