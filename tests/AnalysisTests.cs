@@ -249,6 +249,24 @@ namespace Tests
             Assert.Equal(head, Math.Abs(fe.FindNode(M(column.End)).GetDisplacement(spectrum)[0]), head * 1e-6);
         }
 
+        // The cantilever's spectrum (SRSS) end forces in its member's axes (CalculateResponse): the
+        // shear M·Sa = 100000 / 9.81 · 2 = 20387.36 N at both ends, the foot's moment M·Sa·4 m.
+        [Fact]
+        public void CantileverResponseSpectrumMemberForces()
+        {
+            var fe = WeightlessCantilever(out var column);
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.SRSS, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
+
+            var forces = spectrum.FrameForceResults.Skip(fe.Frames[0].GlobalElementNumber * 12).Take(12).ToArray();
+            double shear = 100000 / 9.81 * 2;
+            Assert.Equal(shear, forces[2], 3);
+            Assert.Equal(shear * 4, forces[4], 3);
+            Assert.Equal(shear, forces[8], 3);
+        }
+
         // The same spectrum's reactions from the whole stiffness (held freedoms too) times its
         // displacements: at the foot along X, M·Sa = 100000 / 9.81 · 2 = 20387.36 N (the sign
         // is the mode's).

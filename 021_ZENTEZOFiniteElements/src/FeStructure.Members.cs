@@ -162,9 +162,17 @@ namespace ZENTEZO.FiniteElements
         public double[][] NodalMass => Nodes.Select(n => n.Mass).ToArray();
 
         /// <summary>
-        /// The ground: a node whose base assignment holds the supported nodes (held or on springs).
+        /// The ground: a node in the place (NodeId) of the first supported node (held or on
+        /// springs), whose base assignment holds the supported nodes.
         /// </summary>
-        public NodeFE Foundation => new NodeFE { NodeId = -1, BaseAssigment = new BaseAssignment { Nodes = Nodes.Where(n => n.Restraint?.ToBoolArray().Any(held => held) == true || n.IsContainSpring()).ToArray() } };
+        public NodeFE Foundation
+        {
+            get
+            {
+                var supported = Nodes.Where(n => n.Restraint?.ToBoolArray().Any(held => held) == true || n.IsContainSpring()).ToArray();
+                return new NodeFE { NodeId = supported.First().NodeId, BaseAssigment = new BaseAssignment { Nodes = supported } };
+            }
+        }
 
         /// <summary>
         /// Number of the model among the branches (sub-models) of one structure.

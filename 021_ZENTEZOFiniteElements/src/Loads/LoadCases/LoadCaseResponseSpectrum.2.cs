@@ -280,8 +280,14 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             // degrees of freedom) and each frame's and link's end forces in each mode, for the
             // reactions and the modal forces (CalculateBaseReaction, CalculateResponse).
             Nodes = yapı.Nodes;
-            Displacementvector = new double[Nodes.Length * 6];
-            foreach (var n in Nodes) for (int d = 0; d < 6; d++) if (n.index[d] >= 0) Displacementvector[n.GlobalNodeNumber * 6 + d] = combined[n.index[d]];
+            double[] sixanode(double[] values)
+            {
+                var result = new double[Nodes.Length * 6];
+                foreach (var n in Nodes) for (int d = 0; d < 6; d++) if (n.index[d] >= 0) result[n.GlobalNodeNumber * 6 + d] = values[n.index[d]];
+                return result;
+            }
+            Displacementvector = sixanode(combined);
+            for (int j = 0; j < modes.Length; j++) modes[j].Displacement = sixanode(responses[j].GetDisplacment());
             stiffness = yapı.ExtractK_All();
             yapı.Displacementvector = Displacementvector;
             yapı.ReactionForces = new double[Displacementvector.Length];

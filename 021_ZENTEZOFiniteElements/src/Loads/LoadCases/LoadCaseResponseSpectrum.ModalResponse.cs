@@ -33,13 +33,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
             CalculateShell3Forces(yapı);
             // CalculateShell4Forces only adds into this array, so it must be allocated first.
-            // Example: largest number 9 gives 240 entries. Max throws if the structure has no
-            // Shell4 elements.
-            Shell4Forces = new double[(1 + yapı.Shell4.Max(i => i.GlobalElementNumber)) * 24];
+            // Example: largest number 9 gives 240 entries; none gives none.
+            Shell4Forces = new double[(1 + yapı.Shell4.Select(i => i.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * 24];
 
             CalculateShell4Forces(yapı);
 
-            NodeReactions = new double[1 + yapı.Nodes.Max(i => i.GlobalNodeNumber) * 6];
+            NodeReactions = new double[(1 + yapı.Nodes.Max(i => i.GlobalNodeNumber)) * 6];
             CalculateNodeReactions(modalcase.SpecX.dualmass, yapı.Foundation, yapı.NodalMass, NodeReactions);
 
         }
@@ -57,10 +56,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 var displacementindex = node.GetDofIdex();
                 for (int i = 0; i < displacementindex.Length; i++)
                 {
-                    // The where clause tests only the force, so First throws
-                    // InvalidOperationException when the force at that DOF is zero or there are no
-                    // modal loads.
-                    results[displacementindex[i]] = (from otherclass in modalcase.Loads where forces[displacementindex[i]] != 0 select otherclass.Response.Displacement[displacementindex[i]] / forces[displacementindex[i]]).First();
+                    // Zero where the force at that DOF is zero or there are no modal loads.
+                    results[displacementindex[i]] = (from otherclass in modalcase.Loads where forces[displacementindex[i]] != 0 select otherclass.Response.Displacement[displacementindex[i]] / forces[displacementindex[i]]).FirstOrDefault();
                 }
             }
         }
@@ -126,9 +123,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         {
             // Sized (1 + largest GlobalElementNumber) * 12 and indexed at GlobalElementNumber *
             // 12. Example: largest number 4 gives 60 entries, and element 4 fills 48..59. Max
-            // throws if there are no frames or no links.
+            // throws if there are no frames; no links give none.
             FrameForceResults = new double[(1 + yapı.Frames.Max(i => i.GlobalElementNumber)) * 12];//fx,fy,fz mx,my,mz; üst alt node için
-            LinkForceResults = new double[(1 + yapı.Links.Max(i => i.GlobalElementNumber)) * 12];//fx,fy,fz mx,my,mz;üst alt node için
+            LinkForceResults = new double[(1 + yapı.Links.Select(i => i.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * 12];//fx,fy,fz mx,my,mz;üst alt node için
 
             var cqcfactors = GetCqckatsayı();
 
@@ -155,7 +152,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                     for (int i = 0; i < cqcfactors.Length; i++)
                     {
                         cqcfactor[i] = new double[12];
-                        for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][xx.NodeA_ID * 6 + j] * cqcfactors[i][xx.NodeA_ID * 6 + j];
+                        for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][i] * cqcfactors[i][i];
                     }
                     cqc[xx._internalID][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactor);
                 }
@@ -169,10 +166,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                         val += frame.Multiply(j, k) * cqc[xx._internalID][k];
                     }
 
-                    // Abs before Sqrt avoids NaN when the transformed sum is negative, so every
-                    // stored value is a nonnegative magnitude. Each element writes only its own
+                    // Every stored value is a nonnegative magnitude. Each element writes only its own
                     // 12-slot range, so no lock is taken.
-                    FrameForceResults[xx.GlobalElementNumber * 12 + j] = Math.Sqrt(Math.Abs(val));
+                    FrameForceResults[xx.GlobalElementNumber * 12 + j] = Math.Abs(val);
                 }
 
 
@@ -195,7 +191,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                     for (int i = 0; i < cqcfactors.Length; i++)
                     {
                         cqcfactor[i] = new double[12];
-                        for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][xx.NodeA_ID * 6 + j] * cqcfactors[i][xx.NodeA_ID * 6 + j];
+                        for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][i] * cqcfactors[i][i];
                     }
 
                     cqc[xx._internalID + frame.Length][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactor);
@@ -208,7 +204,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                     {
                         val += link.Multiply(j, k) * cqc[xx._internalID + frame.Length][k];
                     }
-                    LinkForceResults[xx.GlobalElementNumber * 12 + j] = Math.Sqrt(Math.Abs(val));
+                    LinkForceResults[xx.GlobalElementNumber * 12 + j] = Math.Abs(val);
                 }
 
             });
@@ -216,11 +212,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         private void CalculateShell3Forces(FeStructure yapı)
         {
-            Shell3Forces = new double[(1 + yapı.Shell3.Max(i => i.GlobalElementNumber)) * 18];
+            Shell3Forces = new double[(1 + yapı.Shell3.Select(i => i.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * 18];
             var shell3 = new System.Tuple<int, int>[yapı.Shell3.Length].GetCustomMemoryManager((int)1e+7, 1);
             var cqcfactors = GetCqckatsayı();
 
-            var greatest = yapı.Shell3.Max(i => i.n_Nodes);
+            var greatest = yapı.Shell3.Select(i => i.n_Nodes).DefaultIfEmpty(0).Max();
 
             // One lock object per local node position, up to the largest n_Nodes of any Shell3.
             object[] olist1 = new object[greatest];
@@ -291,7 +287,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             var cqcfactors = GetCqckatsayı();
 
 
-            var greatest = yapı.Shell4.Max(i => i.n_Nodes);
+            var greatest = yapı.Shell4.Select(i => i.n_Nodes).DefaultIfEmpty(0).Max();
             object[] olist1 = new object[greatest];
             for (int j = 0; j < greatest; j++) olist1[j] = new object();
             int shell4totalcount = 0;
@@ -357,11 +353,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// </summary>
         private void CalculateNodeReactions(double dualmass, NodeFE node, double[][] nodalmass, double[] reactions)
         {
-            var displacementindex = node.GetDisplacementeIndex();
+            var displacementindex = node.GetDofIdex();
             var realdispindex = node.GetDofIdex();
 
-            var totalmassfx = 0.0;
-            var totalmassfy = 0.0;
+            var totalmassfx = nodalmass.Sum(m => m[0]);
+            var totalmassfy = nodalmass.Sum(m => m[1]);
 
 
             var result = (from otherclass in modalcase.Loads where totalmassfx != 0 select otherclass.Response.Displacement[realdispindex[0]] / totalmassfx).First();

@@ -67,9 +67,10 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         public int CQCID { get; set; }
 
         /// <summary>
-        /// The mode's response: its shape over the equations.
+        /// The mode's response: its displacements under the spectrum last worked out on it, six
+        /// values a node (NodeFE.GetDofIdex; LoadCaseResponseSpectrum.CalculateLoadVector).
         /// </summary>
         public ModalCaseResult Response => this;
-        public double[] Displacement => e_vectors;
+        public double[] Displacement { get; set; }
     }
 }
