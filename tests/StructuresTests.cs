@@ -988,6 +988,37 @@ namespace Tests
             Assert.Equal((3000f, 3000f), (group.StartExtend, group.EndExtend));
         }
 
+        // A purlin end extended along Y from (1000, -500, 0) to a 6 m IPE160 rafter on the X axis
+        // (b 82): the near face of its section stands at y = -82 / 2 = -41, the far one at +41.
+        [Fact]
+        public void PurlinEndReachesTheRaftersBoundPlanes()
+        {
+            var rafter = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section, null);
+            var purlin = new Purlin { MainFrames = new Frame[] { rafter } };
+            Vector3d End(BeamGroupExtendOption option) => (Vector3d)typeof(FrameGroupBase).GetMethod("FindIntersect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(purlin, new object[] { rafter, new RayD(new Vector3d(1000, -500, 0), new Vector3d(0, 1, 0)), option, 6000.0, new Vector3d(1000, -500, 0) });
+            Assert.Equal((new Vector3d(1000, -41, 0), new Vector3d(1000, 41, 0)), (End(BeamGroupExtendOption.NearBoundPlane), End(BeamGroupExtendOption.FarBoundPlane)));
+        }
+
+        // Sheeting on a curved roof, the arc (-4000,0,-1000), (0,0,1000), (4000,0,-1000) (centre
+        // (0,0,-4000), radius 5000), between main frames on it, (-4000,0,-1000)-(-3000,0,0) and
+        // (4000,0,-1000)-(3000,0,0): the rows across meet the arc where they start, so the roof
+        // tray runs (-3000,0,0), (-4000,0,-1000), (4000,0,-1000), (3000,0,0): 6000 wide at the
+        // top, 8000 at the foot, 1000 high.
+        [Fact]
+        public void RoofTrayStandsBetweenTheMainFramesOnTheCurve()
+        {
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+            var frame1 = new SteelBeam(new Vector3d(-4000, 0, -1000), new Vector3d(-3000, 0, 0), section, null);
+            var frame2 = new SteelBeam(new Vector3d(4000, 0, -1000), new Vector3d(3000, 0, 0), section, null);
+            var purlin = new Purlin { MainFrames = new Frame[] { frame1, new SteelBeam(new Vector3d(-3000, 0, 0), new Vector3d(3000, 0, 0), section, null), frame2 },
+                MainFrame1 = frame1, MainFrame2 = frame2, RoofCurve = new ZENTEZO.SolidL.Curves.Arc3d(new Vector3d(-4000, 0, -1000), new Vector3d(4000, 0, -1000), new Vector3d(0, 0, 1000)) };
+            purlin.Frames.Add(frame1);
+            typeof(FrameGroupBase).GetMethod("CreateSheeting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(purlin, new object[] { true, "MainFrames", "Sheeting", new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting() });
+            Assert.Equal(new[] { (-3000.0, 0.0), (-4000, -1000), (4000, -1000), (3000, 0) }, frame1.ChildShapes["Roof tray"].Wires[0].GetPoints().Select(p => (System.Math.Round(p.x, 6), System.Math.Round(p.z, 6))));
+        }
+
         // The start grip of a purlin group on two 10 m rafters 6 m apart (5 panels) dragged 0.5 m
         // back along the purlins: all six purlins start at y = -0.5 and are 6 + 0.5 = 6.5 m long.
         [Fact]
@@ -1240,6 +1271,23 @@ namespace Tests
 
             Assert.Equal(new[] { (1, 6000.0), (3, 15000.0) }, systems.Select(s => (s.Frames.Length, s.Frames.Sum(f => f.Length))));
         }
+
+        // A 3 m beam ending where a frame group of one 2 m beam starts (on one line): the frame
+        // system of the 3 m beam merges it into the group, which then runs 3 + 2 = 5 m.
+        [Fact]
+        public void FrameSystemMergesABeamIntoTheFrameGroupItMeets()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), null, null);
+            var group = new ZENTEZO.Structures.FrameSystems.FrameGroup();
+            group.Add(new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(5000, 0, 3000), null, null));
+            structure.AddElements(new StructureBaseElement[] { beam, group });
+
+            new ZENTEZO.Structures.FrameSystems.FrameSystemCreater(new ZENTEZO.Structures.FrameSystems.CreationOption()).Calculate(new StructureElement[] { beam });
+
+            Assert.Equal(2, group.Frames.Length);
+            Assert.Equal(5000, group.Length, 6);
+        }
     }
 }
 
@@ -1324,6 +1372,23 @@ namespace Tests
 
             Assert.Equal((1000d, 0d, 0d, 0d, 0d, 1d, 3200d), (up.Origin.X, up.Origin.Y, up.Origin.Z, up.Direction.X, up.Direction.Y, up.Direction.Z, up.mLength));
             Assert.Equal((1000d, 0d, 3000d, 0d, 0d, -1d, 3200d), (down.Origin.X, down.Origin.Y, down.Origin.Z, down.Direction.X, down.Direction.Y, down.Direction.Z, down.mLength));
+        }
+
+        // A member's bounding planes are its section's box swept along it: an IPE240 (240 deep,
+        // 120 wide) beam along X from (0, 0, 0) to (3000, 0, 0) is bounded by its top flange at
+        // z = 240 / 2 = 120, its side at y = 120 / 2 = 60, its bottom flange at z = -120 and its
+        // other side at y = -60, each 3000 long.
+        [Fact]
+        public void FrameModelIsBoundedByItsSectionBoxAlongIt()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { beam });
+
+            var planes = beam.GetModel(0).GetBoundingPlanesAll();
+
+            Assert.Equal(new[] { (0d, 0d, 1d, 120d, 3000d), (0d, 1d, 0d, 60d, 3000d), (0d, 0d, -1d, 120d, 3000d), (0d, -1d, 0d, 60d, 3000d) },
+                planes.Select(p => (p.Normal.X, p.Normal.Y, p.Normal.Z, System.Math.Round(p.Points[0].Dot(p.Normal), 6), p.Points.Max(q => q.X) - p.Points.Min(q => q.X))));
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
