@@ -459,7 +459,9 @@ namespace Tests
         // The top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on its top
         // (z 3000 to 3020), flush with the section (PL20x200x190, corners 190 / 2 = 95 and
         // 200 / 2 = 100 off the axis); the bump lip's top rectangle (the detail's end plate,
-        // 20 thick) lies on it, z 3020 to 3040.
+        // 20 thick) lies on it, z 3020 to 3040; the gussets under the top plate on the faces
+        // across the height, in the web's plane, as large as the end plate width, 100 x 100 x 20:
+        // x from 95 to 95 + 100 = 195 (and -195 to -95), y -/+ 10, z 3000 - 100 = 2900 to 3000.
         [Fact]
         public void ColumnTopPlateDetailCapsTheColumnFlushWithItsSection()
         {
@@ -472,6 +474,8 @@ namespace Tests
             Assert.Equal(new[] { 3000d, 3020 }, Range(detail.ColumnTopPlate, p => p.Z));
             Assert.Equal(new[] { 95d, 100 }, new[] { Range(detail.ColumnTopPlate, p => p.X)[1], Range(detail.ColumnTopPlate, p => p.Y)[1] }.OrderBy(x => x));
             Assert.Equal(new[] { 3020d, 3040 }, Range(detail.BasePlate, p => p.Z));
+            Assert.Equal(new[] { (95d, 195d), (-195d, -95d) }, new[] { detail.Gusset1, detail.Gusset2 }.Select(g => (Range(g, p => p.X)[0], Range(g, p => p.X)[1])));
+            Assert.All(new[] { detail.Gusset1, detail.Gusset2 }, g => Assert.Equal(new[] { -10d, 10, 2900, 3000 }, Range(g, p => p.Y).Concat(Range(g, p => p.Z))));
         }
 
         // The radial top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on the
@@ -1082,8 +1086,9 @@ namespace Tests
 
         // Its two inner gussets (the same base) are among its parts, plumb on the base plate's
         // top against the web's faces (6.5 / 2 = 3.25 off the axis), 3 x 6 (weld leg) = 18 thick
-        // (y 3.25 to 21.25, one each side), between the flanges (190 - 2 x 10 = 170: x -85 to 85),
-        // a third of the base plate's 50.5 high (16.833).
+        // (y 3.25 to 21.25, one each side), each between the middle side plate (4.8 thick: x
+        // 4.8 / 2 = 2.4 off the axis) and a flange (190 / 2 - 10 = 85), on either side of the
+        // side plate, a third of the base plate's 50.5 high (16.833).
         [Fact]
         public void CrossBaseInnerGussetsStandOnTheWebsFaces()
         {
@@ -1094,7 +1099,7 @@ namespace Tests
             joint.SetDefaults();
             joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
             Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
-            Assert.Equal(new[] { (-85d, 85d, -21.25, -3.25, 0d, 16.833), (-85d, 85d, 3.25, 21.25, 0d, 16.833) }, joint.GussetPlates.Select(Box).OrderBy(b => b.Item3));
+            Assert.Equal(new[] { (2.4, 85d, -21.25, -3.25, 0d, 16.833), (-85d, -2.4, 3.25, 21.25, 0d, 16.833) }, joint.GussetPlates.Select(Box).OrderBy(b => b.Item3));
         }
 
         // The second box base (ConnectionCFBox) on an SHS 200x10 column, given its shear frame
@@ -1496,8 +1501,6 @@ namespace Tests
             var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
             var chords = new[] { 0, 16000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 4000), new Vector3d(8000, 0, 4000), new CirclePipeSection(114.3f, 6), steel)).ToArray();
             var two = new TrussColumnTwoTopConnectionPipe2 { Structure = new Structure(false, true) };
-            two.BracePlate1 = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.TrussColumnTopBracePlate(chords[0], new Frame[0], null);
-            two.BracePlate2 = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.TrussColumnTopBracePlate(chords[1], new Frame[0], null);
             two.CreateConnection(new Column[] { column }, chords[0], chords[0], new Frame[0], chords[1], chords[1], new Frame[0]);
 
             var bounds = two.GetFeBound();
@@ -1509,7 +1512,8 @@ namespace Tests
         // joint 2 closes the brace with its end plate 600 wide and 532 high, square to the brace
         // half the pipe plus the bolt distance in from its end (114.3 / 2 + 40 = 97.15: z
         // 4000 - 97.15 = 3902.85), across it y -/+ 300 and x 2000 -/+ 266; its bolt rows hold
-        // 2 + 3 = 5 bolts; the truss bottom plate is the chord's depth + 1 = 301 wide.
+        // 2 + 3 = 5 bolts; the truss bottom plate is the chord's depth + 1 = 301 wide; the
+        // brace's gusset, made by the joint, as wide as the pipe (114.3).
         [Fact]
         public void PipeJoint2ClosesTheBraceWithItsEndPlateAndFiveBolts()
         {
@@ -1517,13 +1521,12 @@ namespace Tests
             var chord = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
             var brace = new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 3000), new CirclePipeSection(57.15f, 6), steel);
             var joint = new TrussConnectionPipe2 { Structure = new Structure(false, true) };
-            joint.BracePlate = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset(brace, chord);
             joint.CreateConnection(chord, brace);
 
             var plate = joint.EndPlateBottom;
             var corners = plate.PlatePoints.Select(p => plate.Position + plate.MainDirection * p.X + plate.TopDirection * p.Y).ToArray();
             Assert.Equal(new[] { (1734d, 2266d), (-300d, 300d), (3902.85, 3902.85) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
-            Assert.Equal((5, 301f), (joint.BoltAssembly1.BoltCount, joint.TrussBottomPlate.Width));
+            Assert.Equal((5, 301f, 114.3), (joint.BoltAssembly1.BoltCount, joint.TrussBottomPlate.Width, System.Math.Round(joint.BracePlate.Width, 3)));
         }
 
         // The bolted side joint of an HEA100 chord (x 100 to 4000 at z 3000) to an HEA200
@@ -1589,6 +1592,20 @@ namespace Tests
                 bolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(bolts, b => Assert.Equal((45f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == joint.EndPlate && w.WeldedPart == joint.ShearPlate);
+        }
+        // Two IPE240 beams (240 deep, flanges 9.8) in line, joined at 6000 by the welded
+        // full-depth fin plate: 10 thick, the secondary beam's depth less its flanges and 10 high
+        // (240 - 2 x 9.8 - 10 = 210.4), its depth less the main beam's flange and 30 long (240 -
+        // 9.8 - 30 = 200.2), not the main beam's 6000.
+        [Fact]
+        public void FullWeldedFinPlateTakesTheSecondaryBeamsDepth()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var joint = new BeamBeamFinPlateFullWelded { Structure = new Structure(false, true) };
+            joint.CreateConnection(main, sub);
+            Assert.Equal((10f, 210.4, 200.2), (joint.ShearPlate.Thickness, System.Math.Round(joint.ShearPlate.Height, 3), System.Math.Round(joint.ShearPlate.Width, 3)));
         }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
@@ -1938,11 +1955,12 @@ namespace Tests
         }
 
         // An IPE 240-like beam (240 x 120) on the face (x = 200) of a 400 x 400 concrete column at
-        // z = 3000 by a SteelBeamConcreteHaunchConnection: end plate and the plate on the concrete
-        // (PlateBase), 20 each, so PlateBase's middle is at x = 200 + 20 / 2 = 210; the haunch
-        // 240 x 240 under the beam; the footing plate on the face under the haunch's foot,
-        // z = 3000 - 240 / 2 - 240 = 2640; the back plate on the far face, x = 210 - (400 + 20)
-        // = -210; the bottom anchors hold the footing plate and keep the top ones' back plate.
+        // z = 3000 by a SteelBeamConcreteHaunchConnection of its defaults: the plate on the
+        // concrete (PlateBase) 0.018 m thick, its middle at x = 200 + 18 / 2 = 209; the haunch
+        // 0.2 m high under the beam; the footing plate (0.08 m thick) on the face under the
+        // haunch's foot, x = 200 + 80 / 2 = 240, z = 3000 - 240 / 2 - 200 = 2680; the back plate
+        // on the far face, x = 209 - (400 + 18) = -209; the bottom anchors hold the footing plate
+        // and keep the top ones' back plate.
         [Fact]
         public void SteelBeamOnConcreteHaunchHoldsItsFootingAndBackPlates()
         {
@@ -1953,12 +1971,11 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
             joint.CreateConnection(column, beam);
 
-            Assert.Equal(new Vector3d(210, 0, 2640), joint.PlateFooting.Position);
-            Assert.Equal(new Vector3d(-210, 0, 3000), joint.backplate.Position);
+            Assert.Equal(new Vector3d(240, 0, 2680), joint.PlateFooting.Position);
+            Assert.Equal(new Vector3d(-209, 0, 3000), joint.backplate.Position);
             Assert.Equal(new[] { joint.PlateFooting, joint.backplate }, new[] { joint.AnchorBottom.Plates[0], joint.AnchorBottom.Plates[2] });
         }
-        // The same haunch joint given its defaults and laid out again (as made by the menu and
-        // updated): its 2 x 2 shear bolts (top row 0.09 m under the concrete's plate's top edge,
+        // The same haunch joint, which takes its defaults when made: its 2 x 2 shear bolts (top row 0.09 m under the concrete's plate's top edge,
         // rows 0.09 m apart, columns 0.08 m in from its sides, M16) on that plate (0.018 m thick:
         // middle at x = 200 + 18 / 2 = 209, z = 3000; 240 + 4 x 33 = 372 high, 120 + 4 x 33 =
         // 252 wide, 33 = 1.5 x (20 + 2) the anchors' edge distance): rows at z = 3000 + 372 / 2
@@ -1972,8 +1989,6 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
             joint.CreateConnection(column, beam);
-            joint.SetDefaults();
-            joint.SetParts();
 
             Assert.Contains(joint.ShearBolt, joint.Anchors);
             Assert.Equal(new[] { (209d, -46d, 3006d), (209d, -46d, 3096d), (209d, 46d, 3006d), (209d, 46d, 3096d) },

@@ -459,6 +459,27 @@ namespace Tests
             Assert.All(copy.GetGroupFrames(), f => Assert.Equal((5000.0, 11000.0, 3000.0), (f.Start.y, f.End.y, f.Start.z)));
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((0.0, 6000.0), (f.Start.y, f.End.y)));
         }
+
+        // That purlin group in the model, cleared as FrameGroupBase's rebuild clears it
+        // (Frames.Clear deletes each purlin; a purlin's end nodes are used by no other element)
+        // and laid again in 2 panels: none of the 6 old purlins stays in the model, and the 3
+        // new ones stand at x = 0, 10000 / 2 = 5000 and 10000.
+        [Fact]
+        public void ClearedPurlinGroupLeavesTheModelAndIsLaidAgain()
+        {
+            var structure = new Structure(false, true);
+            Structure.CurrentUIStructure = structure;
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(10000, 0, 3000), null, null), new SteelBeam(new Vector3d(0, 6000, 3000), new Vector3d(10000, 6000, 3000), null, null));
+            structure.AddElements(purlin);
+
+            purlin.Frames.Clear();
+            purlin.SplitInfo.N = 2;
+            purlin.UpdateStructureGroups();
+            Assert.Empty(structure.Frames);
+            Assert.Equal(new[] { 0.0, 5000, 10000 }, purlin.GetGroupFrames().Select(f => System.Math.Round(f.Start.x, 2)));
+        }
     }
 
     public class BeamGroupJobTests
@@ -1317,6 +1338,29 @@ namespace Tests
 
             Assert.Equal("PL20x150x340", endplate.EndPlate.GetSectionString());
         }
+
+        // The elements joined to a moved frame are laid again: the beam on a 190 deep column
+        // lowered from 3000 to 2500 brings its 20 thick end plate down with it; the plate's
+        // centre stays 190 / 2 + 20 / 2 = 105 off the column axis.
+        [Fact]
+        public void UpdaterElementsLaysAgainTheEndPlateOfAMovedBeam()
+        {
+            var structure = new Structure(false);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.AddElements(endplate);
+            var before = ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)endplate.EndPlate).Position;
+
+            beam.Translate(new Vector3d(0, 0, -500));
+            var updater = System.Activator.CreateInstance(typeof(Updater).Assembly.GetType("ZENTEZO.Structures.Updaters.UpdaterElements"), new object[] { new StructureBaseElement[] { beam } });
+            updater.GetType().GetMethod("Update").Invoke(updater, null);
+
+            Assert.Equal((new Vector3d(105, 0, 3000), new Vector3d(105, 0, 2500)), (before, ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)endplate.EndPlate).Position));
+        }
     }
 }
 
@@ -1389,6 +1433,21 @@ namespace Tests
 
             Assert.Equal(new[] { (0d, 0d, 1d, 120d, 3000d), (0d, 1d, 0d, 60d, 3000d), (0d, 0d, -1d, 120d, 3000d), (0d, -1d, 0d, 60d, 3000d) },
                 planes.Select(p => (p.Normal.X, p.Normal.Y, p.Normal.Z, System.Math.Round(p.Points[0].Dot(p.Normal), 6), p.Points.Max(q => q.X) - p.Points.Min(q => q.X))));
+        }
+
+        // A member's B-rep sweeps its section's outline from its start to its end: an IPE240
+        // (240 deep, 120 wide, web 6.2, flanges 9.8) 3000 long encloses
+        // (2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2) x 3000 = 3718.48 x 3000 = 11 155 440 mm³.
+        [Fact]
+        public void FrameModelBrepSweepsTheSectionAlongTheMember()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { beam });
+
+            var brep = ((FrameModel)beam.GetModel(0)).getbrepsolidframe(new ModelSolidOption());
+
+            Assert.Equal(11155440, Volume(new ZENTEZO.SolidL.Solid(brep)), 0);
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
@@ -1717,5 +1776,26 @@ namespace Tests
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
+    }
+
+    public class SteelPlateTests
+    {
+        // A 2 m x 1 m steel plate 0.02 m thick: its drawn body is 2 x 1 x 0.02 = 0.04 m³.
+        [Fact]
+        public void SteelPlateBodyIsItsOutlineTimesItsThickness()
+        {
+            var plate = new ZENTEZO.Structures.StructureElements.Sheetings.SteelPlateNew(new[] { new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), new Vector3d(2, 1, 0), new Vector3d(0, 1, 0) }) { Thicknes = 0.02f };
+            Assert.Equal(0.04, FrameModelTests.Volume(Assert.Single(plate.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
+        }
+
+        // A scaffold deck plank 2 m long, 0.2 wide, 0.1 high: an I section with flanges 3 x 0.1 / 20
+        // = 0.015 and a web 0.1 / 20 = 0.005 thick, 2 x 0.2 x 0.015 + (0.1 - 0.03) x 0.005 =
+        // 0.00635 m², along 2 m = 0.0127 m³.
+        [Fact]
+        public void ScaffoldPlankBodyIsItsISectionAlongItsLength()
+        {
+            var plank = new ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası(new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), 0.2f, 0.1f);
+            Assert.Equal(0.0127, FrameModelTests.Volume(Assert.Single(plank.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
+        }
     }
 }

@@ -21,5 +21,13 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public double Prestrain { get; set; }
 
         public SurfaceElement parentelement { get; set; }
+
+        public ZENTEZO.Graphics.Vector3d[] Points => GetPoints();
+
+        public enum SearchWirePosition
+        {
+            Outer,
+            Inner,
+        }
     }
 }
