@@ -1103,6 +1103,21 @@ namespace Tests
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-0.5, 6.5), (f.Start.y, System.Math.Round(f.Length, 6))));
         }
 
+        // The same drag, then the group laid again in 2 panels (the editor's update): the 3 new
+        // purlins keep the group's StartExtend of 0.5, so they too start at y = -0.5, 6.5 long.
+        [Fact]
+        public void RebuiltPurlinsKeepTheDraggedStartExtend()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+            new FrameGroupExtendManipulation(purlin, true).Move(new ZENTEZO.Structures.CopyOperations.CopyData(0, -0.5, 0));
+            purlin.SplitInfo.N = 2;
+            purlin.UpdateStructureGroups();
+            Assert.Equal(3, purlin.GetGroupFrames().Length);
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-0.5, 6.5), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
+        }
+
         // A purlin's grip on that group dragged 1 m along X moves the group: purlins at
         // x = 0 + 1, 2 + 1, ..., 10 + 1.
         [Fact]
@@ -1499,6 +1514,22 @@ namespace Tests
             var brep = ((FrameModel)beam.GetModel(0)).getbrepsolidframe(new ModelSolidOption());
 
             Assert.Equal(11155440, Volume(new ZENTEZO.SolidL.Solid(brep)), 0);
+        }
+
+        // A member's weldable edges run along it from its start to its end: an IPE240 beam 3000
+        // long along X has one at its bottom flange's inner tip, y = 120 / 2 = 60,
+        // z = -(240 / 2 - 9.8) = -110.2, from x 0 to x 3000.
+        [Fact]
+        public void FrameModelWeldableEdgesRunAlongTheMember()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { beam });
+
+            var edges = beam.GetModel(0).GetWeldableEdges(ZENTEZO.Structures.Models.WeldEdgeTip.StartEdge);
+
+            Assert.All(edges, e => Assert.Equal(3000, e.P2.X - e.P1.X, 6));
+            Assert.Contains(edges, e => e.P1.DistanceTo(new Vector3d(0, 60, -110.2)) < 1e-4);
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
