@@ -10,6 +10,19 @@ namespace ZENTEZO.Structures
     public static class ModelCore
     {
         /// <summary>
+        /// Newell's sum of an outline: its normal times twice its area (zero for fewer than three points).
+        /// </summary>
+        public static Vector3d NewellSum(Vector3d[] p)
+        {
+            var sum = new Vector3d();
+            for (int i = 0; i < p.Length; i++)
+            {
+                sum += p[i].Cross(p[(i + 1) % p.Length]);
+            }
+            return sum;
+        }
+
+        /// <summary>
         /// The wire's plane frame: origin at its first point, v1 along its first side and v2 across
         /// it in the plane (v1, v2 and the wire's normal are right-handed).
         /// </summary>
@@ -17,11 +30,7 @@ namespace ZENTEZO.Structures
         {
             var p = wire.GetPoints();
             origin = p.Length > 0 ? p[0] : new Vector3d();
-            var normal = new Vector3d();
-            for (int i = 0; i < p.Length; i++)
-            {
-                normal += p[i].Cross(p[(i + 1) % p.Length]);
-            }
+            var normal = NewellSum(p);
             normal = normal.GetLength() > 0 ? normal.Normalize() : new Vector3d(0, 0, 1);
             var o = origin;
             var first = p.Skip(1).FirstOrDefault(x => x.DistanceTo(o) > 1e-9);

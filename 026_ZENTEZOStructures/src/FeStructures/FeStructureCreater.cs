@@ -429,7 +429,7 @@ namespace ZENTEZO.Structures.FeStructures
         /// </summary>
         List<NodeFE[]> PolygonFaces(StructureElement wall, Vector3d[] c, IEnumerable<StructureElements.SurfaceElements.Wire> holewires)
         {
-            var normal = c.Select((p, i) => p.Cross(c[(i + 1) % c.Length])).Aggregate((a, b) => a + b).Normalize();
+            var normal = ModelCore.NewellSum(c).Normalize();
             Vector3d origin = c[0], xaxis = (c[1] - c[0]).Normalize(), yaxis = normal.Cross(xaxis);
             Poly2Tri.PolygonPoint to2d(Vector3d p) => new Poly2Tri.PolygonPoint((p - origin).Dot(xaxis), (p - origin).Dot(yaxis));
             var onwall = nodes.Values.Where(x => x.OwnerElement == null || x.OwnerElement is Frame).Select(At)

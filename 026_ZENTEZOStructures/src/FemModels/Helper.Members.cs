@@ -58,7 +58,7 @@ namespace ZENTEZO.Structures.FemModels
             if (p.Length < 3) return edges;
             // Newell's normal of the outline; the foot is inside when it turns the same way round
             // every edge.
-            var normal = Enumerable.Range(0, p.Length).Aggregate(Vector3d.Zero, (s, i) => s + p[i].Cross(p[(i + 1) % p.Length])).Normalize();
+            var normal = ModelCore.NewellSum(p).Normalize();
             var height = (point - p[0]).Dot(normal);
             var foot = point - normal * height;
             var sides = Enumerable.Range(0, p.Length).Select(i => (p[(i + 1) % p.Length] - p[i]).Cross(foot - p[i]).Dot(normal)).ToArray();

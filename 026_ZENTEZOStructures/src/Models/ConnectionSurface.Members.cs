@@ -70,11 +70,7 @@ namespace Common.Models.Geometry
         public static Vector3d? RayPlaneIntersection(Vector3d origin, Vector3d direction, Vector3d[] points, out double dist)
         {
             dist = 0;
-            var normal = new Vector3d();
-            for (int i = 0; i < points.Length; i++)
-            {
-                normal += points[i].Cross(points[(i + 1) % points.Length]);
-            }
+            var normal = ZENTEZO.Structures.ModelCore.NewellSum(points);
             var dir = direction.Normalize();
             double den = normal.Dot(dir);
             if (points.Length < 3 || Math.Abs(den) < 1e-12)

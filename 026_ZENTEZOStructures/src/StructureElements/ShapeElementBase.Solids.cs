@@ -33,13 +33,7 @@ namespace ZENTEZO.Structures.StructureElements
             {
                 return 0;
             }
-            var pts = f.Bound.Points;
-            var sum = new Vector3d();
-            for (int i = 0; i < pts.Length; i++)
-            {
-                sum += pts[i].Cross(pts[(i + 1) % pts.Length]);
-            }
-            return sum.GetLength() / 2;
+            return ModelCore.NewellSum(f.Bound.Points).GetLength() / 2;
         }
 
         /// <summary>

@@ -202,11 +202,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings.Profiles
 
         internal static Vector3d LoopNormal(Vector3d[] loop)
         {
-            var n = new Vector3d();
-            for (int i = 0; i < loop.Length; i++)
-            {
-                n += loop[i].Cross(loop[(i + 1) % loop.Length]);
-            }
+            var n = ModelCore.NewellSum(loop);
             return n.Length > 0 ? n.Normalize() : n;
         }
 
