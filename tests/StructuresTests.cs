@@ -1118,6 +1118,21 @@ namespace Tests
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-0.5, 6.5), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
         }
 
+        // A purlin group laid again (the editor's update) on two IPE160 rafters (b 82) 6000 apart,
+        // both ends set to the near bound plane: the purlins stop at the inner flange faces,
+        // y = 82 / 2 = 41 to 6000 - 41 = 5959, 5918 long.
+        [Fact]
+        public void RebuiltPurlinsStopAtTheRaftersNearFaces()
+        {
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+            var r1 = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(10000, 0, 0), section, null);
+            var r2 = new SteelBeam(new Vector3d(0, 6000, 0), new Vector3d(10000, 6000, 0), section, null);
+            var purlin = new Purlin { MainFrames = new Frame[] { r1, r2 }, MainFrame1 = r1, MainFrame2 = r2, StartExtendOption = BeamGroupExtendOption.NearBoundPlane, EndExtendOption = BeamGroupExtendOption.NearBoundPlane };
+            purlin.SplitInfo.N = 2;
+            purlin.UpdateStructureGroups();
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((41.0, 5918.0), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
+        }
+
         // A purlin's grip on that group dragged 1 m along X moves the group: purlins at
         // x = 0 + 1, 2 + 1, ..., 10 + 1.
         [Fact]

@@ -144,9 +144,12 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                     continue;
                 var a = Vector3d.Lerp(MainFrame1.Start, MainFrame1.End, ratios[i]);
                 var b = Vector3d.Lerp(MainFrame2.Start, MainFrame2.End, ratios[i]);
-                // The group's StartExtend/EndExtend (typed in the editor, kept by a grip drag)
-                // lengthen each member at its start and end.
+                // Each end first goes to the plane its extend option names (the near or far face
+                // of the main frame's section, or its middle plane), then the group's
+                // StartExtend/EndExtend (typed in the editor, kept by a grip drag) lengthen it.
                 var along = (b - a).Normalized;
+                a = FindIntersect(MainFrame1, new RayD(a, along.Negated()), StartExtendOption, 0, a);
+                b = FindIntersect(MainFrame2, new RayD(b, along), EndExtendOption, 0, b);
                 if (StartExtend != 0 || EndExtend != 0)
                     (a, b) = (a - along * StartExtend, b + along * EndExtend);
                 elements.AddRange(creator(a, b, i, ratios.Length, dir1, dir2));
