@@ -393,6 +393,23 @@ namespace Tests
             Assert.All(truss.GetAllFrames(), f => Assert.Equal(("IPE80", 80f, 46f), (f.Section.SectionName, ((WideFlangeSection)f.Section).h, ((WideFlangeSection)f.Section).b)));
         }
 
+        // The joints of that truss on 8000 mm (one bottom chord; two top chord members rising
+        // 400 -> 1000 -> 400; verticals every 2000): the corners are both chords' ends, x 0 and
+        // 8000 at z 0 and 400; the joints along the chords are where the three inner verticals
+        // meet them, x 2000, 4000, 6000 at z 0 and at z 400 + 600 * x / 4000 = 700, 1000, 700.
+        [Fact]
+        public void TrussJointsStandAtItsCornersAndWhereItsVerticalsMeetItsChords()
+        {
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0));
+            var infos = new ZENTEZO.Structures.AutoConnections.Truses.TrussPointCreater(truss, false).CreateInfos();
+            (double, double)[] At(ZENTEZO.Structures.AutoConnections.Truses.TrussPointType type) =>
+                infos.Where(i => i.PointType == type).Select(i => (System.Math.Round(i.Position.x), System.Math.Round(i.Position.z))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (0.0, 0.0), (0, 400), (8000, 0), (8000, 400) }, At(ZENTEZO.Structures.AutoConnections.Truses.TrussPointType.Corner));
+            Assert.Equal(new[] { (2000.0, 0.0), (2000, 700), (4000, 0), (4000, 1000), (6000, 0), (6000, 700) }, At(ZENTEZO.Structures.AutoConnections.Truses.TrussPointType.Inner));
+            Assert.All(infos.Where(i => i.Position.z == 0), i => Assert.Same(truss.BottomChordBeams.Single(), i.MainFrame));
+        }
+
         // The main window's Copy of that truss laid from (0, 0, 3000) to (8000, 0, 3000), 5 m along
         // Y: a truss of the same kind whose bottom chord runs from (0, 5000, 3000) to
         // (8000, 5000, 3000); the source stays on y = 0.

@@ -199,6 +199,13 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
         public static TrussPointInfo[] CreateInnerinfo(Frame frame, Truss truss, bool IsCreateInnerConnectionForSide)
         {
             List<TrussPointInfo> infos = new List<TrussPointInfo>();
+            // One joint at each point of the frame's axis where other members of the truss end,
+            // the frame its main frame.
+            var members = truss.GetAllFrames();
+            var points = members.Where(f => f != frame).SelectMany(f => new[] { f.StartPoint, f.EndPoint }).Where(p => IsOnAxis(frame, p)).ToArray();
+            GroupPoint(points, members, out var spheres, out var frames);
+            for (int i = 0; i < spheres.Length; i++)
+                infos.Add(new TrussPointInfo(truss, frame, frames[i], TrussPointType.Inner, spheres[i].Center, IsCreateInnerConnectionForSide));
 
           return  infos.Where(r=> r.ConnectionFrameType.Any(t=> t.IsProfile)).ToArray();
         }
@@ -206,7 +213,7 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
         Frame[] gettrusstopchords()
         {
 
-            var all = TrussGeneralChord.GetTopFrames();
+            var all = TrussGeneralChord?.GetTopFrames() ?? Truss.TopChordBeams;
             // A flipped truss reports its chords mirrored, so the nodes line up with the flipped
             // geometry.
             if (!Truss.IsFlipped)
@@ -216,7 +223,7 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 
         Frame[] gettrussbottomchords()
         {
-            var all = TrussGeneralChord.GetBottomFrames();
+            var all = TrussGeneralChord?.GetBottomFrames() ?? Truss.BottomChordBeams;
             if (!Truss.IsFlipped)
                 return all;
             return all.Select(t => t.AsMirror()).ToArray();
@@ -272,43 +279,117 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 
         public TrusGeneralChord TrussGeneralChord { get; set; }
 
+        /// <summary>
+        /// The truss's joints: its corners, then the joints along its chords.
+        /// </summary>
         public TrussPointInfo[] CreateInfos()
         {
-            return null;
+            var corners = CreateCornerinfo();
+            return corners.Concat(CreateChordInner().Where(i => !corners.Any(c => c.Position.DistanceTo(i.Position) < Tolerance))).ToArray();
         }
 
+        /// <summary>
+        /// The joints along the chords where other members end on them (one where chord members
+        /// meet each other too); each joint once, its chord the main frame.
+        /// </summary>
         TrussPointInfo[] CreateChordInner()
         {
-            return null;
+            var infos = new List<TrussPointInfo>();
+            var chords = Truss.TopChordBeams.Concat(Truss.BottomChordBeams).ToArray();
+            foreach (var chord in chords)
+                foreach (var info in CreateInnerinfo(chord, Truss, IsCreateInnerConnectionForSide))
+                    if (!infos.Any(i => i.Position.DistanceTo(info.Position) < Tolerance) && countTrusselemenets(new NodeSt(info.Position), Truss) > chords.Count(c => IsOnAxis(c, info.Position)))
+                        infos.Add(info);
+            return infos.ToArray();
         }
 
+        /// <summary>
+        /// The members of the truss that end at the node or run through it.
+        /// </summary>
         static int countTrusselemenets(NodeSt node, Truss truss)
         {
 
-            return 0;
+            return truss.GetAllFrames().Count(f => IsOnAxis(f, node.Position));
         }
 
+        /// <summary>
+        /// The truss's corners: the two ends of its top chord and of its bottom chord (one corner
+        /// where both chords end on one point), the chord ending there the main frame.
+        /// </summary>
         TrussPointInfo[] CreateCornerinfo()
         {
-            return null;
+            var infos = new List<TrussPointInfo>();
+            foreach (var chords in new[] { gettrusstopchords(), gettrussbottomchords() })
+            {
+                var ends = chords.SelectMany(c => new[] { c.StartPoint, c.EndPoint }).ToArray();
+                if (ends.Length == 0)
+                    continue;
+                // The two ends are the chord points farthest apart.
+                var first = ends.OrderByDescending(p => p.DistanceTo(ends[0])).First();
+                var last = ends.OrderByDescending(p => p.DistanceTo(first)).First();
+                foreach (var point in new[] { first, last })
+                {
+                    GroupPoint(point, Truss.GetAllFrames(), out var sphere, out var frames);
+                    if (infos.Any(i => sphere.Intersects(new BoundingSphereD(i.Position, 0))))
+                        continue;
+                    var main = frames.FirstOrDefault(f => chords.Any(c => IsOnAxis(c, f.StartPoint) && IsOnAxis(c, f.EndPoint)));
+                    infos.Add(new TrussPointInfo(Truss, main, frames, TrussPointType.Corner, point, IsCreateInnerConnectionForSide));
+                }
+            }
+            return infos.ToArray();
         }
 
+        /// <summary>
+        /// The joints of the nodes: each node's bounding sphere (half the deepest section of the
+        /// members ending there) and the members ending in it or running through it; a node whose
+        /// sphere meets an earlier one's is taken into that joint.
+        /// </summary>
         static void GroupPoint(Vector3d[] nodes, Frame[] frames, out BoundingSphereD[] boundspheres, out Frame[][] boundframes)
         {
-            boundspheres = null;
-            boundframes = null;
+            var spheres = new List<BoundingSphereD>();
+            var groups = new List<List<Frame>>();
+            foreach (var node in nodes)
+            {
+                var atnode = frames.Where(f => IsOnAxis(f, node)).ToArray();
+                var sphere = new BoundingSphereD(node, Math.Max(Tolerance, atnode.Select(f => f.Height / 2).DefaultIfEmpty(0).Max()));
+                var members = frames.Where(f => f.StartPoint.DistanceTo(node) <= sphere.Radius || f.EndPoint.DistanceTo(node) <= sphere.Radius).Union(atnode);
+                if (intersectbound(sphere, spheres))
+                {
+                    var group = groups[spheres.FindIndex(s => s.Intersects(sphere))];
+                    group.AddRange(members.Except(group));
+                    continue;
+                }
+                spheres.Add(sphere);
+                groups.Add(members.ToList());
+            }
+            boundspheres = spheres.ToArray();
+            boundframes = groups.Select(g => g.ToArray()).ToArray();
         }
 
         void GroupPoint(Vector3d node, Frame[] frames, out BoundingSphereD boundspheres, out Frame[] boundframes)
         {
-            boundspheres = null;
-            boundframes = null;
+            GroupPoint(new[] { node }, frames, out var spheres, out var groups);
+            boundspheres = spheres[0];
+            boundframes = groups[0];
         }
 
+        /// <summary>
+        /// Whether the sphere meets any of the list.
+        /// </summary>
         static bool intersectbound(BoundingSphereD sp, System.Collections.Generic.IList<BoundingSphereD> list)
         {
-            return true;
+            return list.Any(s => s.Intersects(sp));
         }
+
+        /// <summary>
+        /// Points nearer than this (mm) are one point.
+        /// </summary>
+        const double Tolerance = 0.01;
+
+        /// <summary>
+        /// Whether the point lies on the member, between its ends.
+        /// </summary>
+        static bool IsOnAxis(Frame frame, Vector3d point) => Math.Abs(point.DistanceTo(frame.StartPoint) + point.DistanceTo(frame.EndPoint) - frame.StartPoint.DistanceTo(frame.EndPoint)) < Tolerance;
 
     }
 }

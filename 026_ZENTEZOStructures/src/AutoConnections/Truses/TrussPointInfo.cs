@@ -64,10 +64,11 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		{
 			get
 			{
-				return default;
+				return pointType;
 			}
 			set
 			{
+				pointType = value;
 			}
 		}
 

@@ -6,5 +6,9 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
     public enum TrussPointType
     {
         Corner,
+        /// <summary>
+        /// A joint along a chord, between the corners.
+        /// </summary>
+        Inner,
     }
 }
