@@ -1809,6 +1809,27 @@ namespace Tests
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((20f, 50f), (b.BoltDiameter, b.Length)));
         }
 
+        // Two IPE120 purlins (web 4.4) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y,
+        // one from -y: the double plate joint stands a shear plate for each on its side of the
+        // rafter's web, beside its web (x 3000 +/- (4.4 / 2 + 16 / 2) = 3010.2, 2989.8), and bolts
+        // each purlin through its own plate, 33 in from its edges: y +/-(3.1 + 33) = 36.1 and
+        // +/-(183.1 - 33) = 150.1, z 3000 -/+ (120 - 33) = 2913, 3087.
+        [Fact]
+        public void PurlinDoublePlateJointBoltsEachPurlinThroughItsOwnPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3120), new Vector3d(3000, -5000, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoublePlate { Structure = structure };
+            joint.CreateConnection(rafter, purlin1, purlin2);
+            (double, double, double)[] at(BoltFramePlate g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (3010.2, 36.1, 2913d), (3010.2, 36.1, 3087d), (3010.2, 150.1, 2913d), (3010.2, 150.1, 3087d) }, at(joint.BoltSub1));
+            Assert.Equal(new[] { (2989.8, -150.1, 2913d), (2989.8, -150.1, 3087d), (2989.8, -36.1, 2913d), (2989.8, -36.1, 3087d) }, at(joint.BoltSub2));
+        }
+
         // The bolted angle joint of a 200 wide purlin (HEA200, 190 deep, web 6.5) on an IPE240
         // rafter, its end at (3000, 0, 3120): its two angles (L150x100x15) and their bolt group
         // through the purlin, two rows 20 under its top (3120 + 95 - 20 = 3195) and 200 / 2 - 20 -
