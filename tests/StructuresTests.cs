@@ -760,6 +760,14 @@ namespace Tests
             Assert.Equal(17407126, half.MomentOfInertiaY, 5.0);
         }
 
+        // SHS 100 x 5 with its EN 10210-2 radii (outer 1.5 t = 7.5, inner t = 5): 100² - 90² less
+        // the corners (4 - π)(7.5² - 5²) = 1900 - 0.8584 * 31.25 = 1873.2 mm² (the table's 18.7 cm²).
+        [Fact]
+        public void RectangularTubeLosesItsRoundedCorners()
+        {
+            Assert.Equal(1873.2, new RectanglePipeSection(100, 100, 5, 7.5f, 5).Area, 0.5);
+        }
+
         // A four-angle built-up column from (1000, 2000, 0) up 3000: one part column of the group
         // section, standing from its base level 0 to 3000 and turned 90° (first dock, None), set
         // off from its point by ((0, by, 0) / 2 + (bx, 0, 0)) / 2 = (bx / 2, by / 4) of the

@@ -51,13 +51,15 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float r2 { get; set; }
 
         /// <summary>
-        /// The B x H outline with the hole inside the wall t, centred on the origin; the corner
-        /// radii are left out.
+        /// The B x H outline with the hole inside the wall t, centred on the origin; its outer
+        /// corners rounded by r1 and the hole's by r2.
         /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            var hole = RegionData.CreatePolygonEdges(RectangleSection.Rectangle(B - 2 * t, H - 2 * t), 0);
-            return new ShapeSectionGraphicsData(new RegionData(RegionData.CreatePolygonEdges(RectangleSection.Rectangle(B, H), 0), new[] { hole }));
+            bool round = type != SectionPolygonPointsType.WithoutCornerRadius;
+            int n = type == SectionPolygonPointsType.LowQuality || type == SectionPolygonPointsType.Preview ? 4 : 16;
+            var hole = RegionData.CreatePolygonEdges(RoundedRectangle(B - 2 * t, H - 2 * t, round ? r2 : 0, n), 0);
+            return new ShapeSectionGraphicsData(new RegionData(RegionData.CreatePolygonEdges(RoundedRectangle(B, H, round ? r1 : 0, n), 0), new[] { hole }));
         }
 
         public override SectionBound GetBound()
