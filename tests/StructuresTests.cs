@@ -1879,5 +1879,16 @@ namespace Tests
             var plank = new ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası(new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), 0.2f, 0.1f);
             Assert.Equal(0.0127, FrameModelTests.Volume(Assert.Single(plank.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
         }
+
+        // A trapezoid deck (a1 0.1, h 0.05) over the span (0,0,0)-(1,0,0), normal +Z, raised 0.2:
+        // local x runs from the centre (0.5,0,0) along -X, local z = x × normal = +Y; the third top
+        // corner at local ((1 - 2 x 0.1) / 2, 0, 0.05 / 2 + 0.2) = (0.4, 0, 0.225) is (0.1, 0.225, 0).
+        [Fact]
+        public void TrapezDeckTopCornerLiesAtItsRibOffsets()
+        {
+            var deck = new ZENTEZO.Structures.StructureElements.Floors.DeckSectionTrapez { a1 = 0.1f, a2 = 0.15f, h = 0.05f };
+            var top = deck.GetSectionTopPoints(new Vector3f(0, 0, 0), new Vector3f(1, 0, 0), new Vector3f(0, 0, 1), 0.2f)[2];
+            Assert.Equal((0.1, 0.225, 0.0), (System.Math.Round(top.x, 6), System.Math.Round(top.y, 6), System.Math.Round(top.z, 6)));
+        }
     }
 }

@@ -14,5 +14,10 @@ namespace ZENTEZO.Structures.StructureElements.Floors
         public Frames.Frame Frame { get; set; }
 
         public Frames.Frame[] SupportingDikFrames => ConnectedDikFrames ?? new Frames.Frame[0];
+
+        /// <summary>
+        /// The plan's turn the floors' deck sections are laid in (none unless set).
+        /// </summary>
+        public static Matrix4d TRROTATE { get; set; } = Matrix4d.Identity;
     }
 }

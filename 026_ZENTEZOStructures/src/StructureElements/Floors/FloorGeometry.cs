@@ -13,7 +13,37 @@ namespace ZENTEZO.Structures.StructureElements.Floors
     {
         public Vector3d X, Y, Z;
 
+        /// <summary>
+        /// Where the local origin stands (zero for a pure rotation).
+        /// </summary>
+        public Vector3d Origin;
+
         public static Matrix4d BasisChange(Vector3d v1, Vector3d v2) => new Matrix4d { X = v1, Y = v2, Z = v1.Cross(v2) };
+
+        public static Matrix4d Identity => new Matrix4d { X = Vector3d.I, Y = new Vector3d(0, 1, 0), Z = new Vector3d(0, 0, 1) };
+
+        /// <summary>
+        /// The local system at the origin with x along xvector and y along yvector (z = x × y),
+        /// both taken as units.
+        /// </summary>
+        public static Matrix4d LocalZeroTransform(Vector3d origin, Vector3d xvector, Vector3d yvector)
+        {
+            var m = BasisChange(xvector.Normalized, yvector.Normalized);
+            m.Origin = origin;
+            return m;
+        }
+
+        /// <summary>
+        /// The local point in global coordinates: the origin plus its coordinates along the axes.
+        /// </summary>
+        public Vector3d GetDotVector(Vector3d p) => Origin + X * p.x + Y * p.y + Z * p.z;
+
+        public Vector3f[] GetDotVector(Vector3d[] points) => points.Select(p => (Vector3f)GetDotVector(p)).ToArray();
+
+        /// <summary>
+        /// The vector turned by the axes (the origin left out).
+        /// </summary>
+        public static Vector3f operator *(Matrix4d m, Vector3d v) => (Vector3f)(m.GetDotVector(v) - m.Origin);
     }
 
     /// <summary>
@@ -21,6 +51,16 @@ namespace ZENTEZO.Structures.StructureElements.Floors
     /// </summary>
     public static class FloorGeometry
     {
+        /// <summary>
+        /// The turn by the angle in degrees, clockwise in plan (about -Z): the x axis goes to
+        /// (cos, -sin, 0). Cos and sin are rounded to 12 places, so quarter turns are exact.
+        /// </summary>
+        public static Matrix4d Conv_ToradianRounded(this float degrees)
+        {
+            double radian = degrees * Math.PI / 180, c = Math.Round(Math.Cos(radian), 12), s = Math.Round(Math.Sin(radian), 12);
+            return new Matrix4d { X = new Vector3d(c, -s, 0), Y = new Vector3d(s, c, 0), Z = new Vector3d(0, 0, 1) };
+        }
+
         /// <summary>
         /// The point's coordinates in the matrix's basis.
         /// </summary>
