@@ -1880,6 +1880,15 @@ namespace Tests
             Assert.Equal(0.0127, FrameModelTests.Volume(Assert.Single(plank.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
         }
 
+        // A 2000 x 1000 mm steel plate of a 20 mm plate section: its body is 2000 x 1000 x 20 =
+        // 4e7 mm³ (the section's thickness read by the plate).
+        [Fact]
+        public void SteelPlateOfAPlateSectionIsItsOutlineTimesTheSectionThickness()
+        {
+            var plate = new ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate(new[] { new Vector3d(0, 0, 0), new Vector3d(2000, 0, 0), new Vector3d(2000, 1000, 0), new Vector3d(0, 1000, 0) }, new ZENTEZO.Structures.StructureElements.Sheetings.SteelPlateSection("PL20", 20));
+            Assert.Equal(4e7, FrameModelTests.Volume(plate.CreateConnectivityBoundSolidInner(0)), 0);
+        }
+
         // A trapezoid deck (a1 0.1, h 0.05) over the span (0,0,0)-(1,0,0), normal +Z, raised 0.2:
         // local x runs from the centre (0.5,0,0) along -X, local z = x × normal = +Y; the third top
         // corner at local ((1 - 2 x 0.1) / 2, 0, 0.05 / 2 + 0.2) = (0.4, 0, 0.225) is (0.1, 0.225, 0).

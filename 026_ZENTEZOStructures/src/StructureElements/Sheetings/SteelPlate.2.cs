@@ -6,16 +6,20 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.Namings;
 using Drawing.Entities;
 using ZENTEZO.Structures.CopyOperations;
-using static CoreApi.Frames.SteelProfileApi;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.Materials;
+using System;
+using System.Collections.Generic;
+using ZENTEZO.Graphics.Drawing.Entities;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
+using SurfaceWires = ZENTEZO.Structures.StructureElements.SurfaceElements;
 namespace ZENTEZO.Structures.StructureElements.Sheetings;
 /// <summary>
 /// Temel Döşemeli tabani özel çelik plaka (tekla Pad Footing) nesnesidir
 /// </summary>
-public class SteelPlate : ShapeElementBase, FeSurfaceElement
+public partial class SteelPlate : ShapeElementBase, FeSurfaceElement
 {
     /// <summary>
     /// çelik plaka dokusu
@@ -43,7 +47,7 @@ public class SteelPlate : ShapeElementBase, FeSurfaceElement
     }
     internal override void CreateSampleElement()
     {
-        this.horfinitesurfaceconditions.direction = Vector3d.i;
+        this.horfinitesurfaceconditions.direction = Vector3d.I;
     }
     /// <summary>
     /// Spesifik Köşe Noktalarından SteelPlate yapili nesnesinin ilk halini olusturur
@@ -101,7 +105,7 @@ public class SteelPlate : ShapeElementBase, FeSurfaceElement
             // itself, so the next line has a wire to use.
             this.CreateEntity();
         }
-        var solid = Solid.CreateTransitionSolid(SteelPlateWireBounds, this.aligment.XYDirection, this.Normal, solidofset, Thickness);
+        var solid = CreateTransitionSolid(SteelPlateWireBounds, this.aligment.XYDirection, this.Normal, solidofset, Thickness);
         // The solid is moved by referencepoint, since moving the centroid to referencepoint plus
         // centroid is a pure translation.
         solid.move(solid.centroid, this.referencepoint + solid.centroid);
@@ -158,7 +162,7 @@ public class SteelPlate : ShapeElementBase, FeSurfaceElement
         entity.Section = this.sheetingsection;
         this.mainentity = entity;
         this.Entitites = new[] { entity };
-        this.mainentity.Color = Graphics.Color.Yellow;
+        this.mainentity.Color = System.Drawing.Color.Yellow;
     }
     /// <summary>
     /// Plaka kalinligini verir
@@ -190,7 +194,7 @@ public class SteelPlate : ShapeElementBase, FeSurfaceElement
             _ => throw new Exception("There is no direction, check and correct your points"),
         };
     }
-    public override ElementType ElementType => ElementType.ShellElement;
+    public override ElementType ElementType => ElementType.Shell;
     StructureElement FeSurfaceElement.StructureElement => this;
     /// <summary>
     /// Test face is taken at parameter 1 and the center face at 0.5, both with tolerance 0.002.

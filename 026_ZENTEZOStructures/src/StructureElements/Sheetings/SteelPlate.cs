@@ -107,22 +107,5 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
             // Returns null for both simple and full info requests.
             return null;
         }
-
-        /// <summary>
-        /// The plate's thickness as given where it is laid (a wind wall's sheeting).
-        /// </summary>
-        public float Thichness { get; set; }
-
-        /// <summary>
-        /// Whether the plate was brought in from outside the model (a wind wall's sheeting is).
-        /// </summary>
-        public bool Import { get; set; }
-
-        public string Tag { get; set; }
-
-        /// <summary>
-        /// The outline points of the plate, in order.
-        /// </summary>
-        public System.Collections.Generic.List<Vector3d> EdgesList { get; set; }
     }
 }
