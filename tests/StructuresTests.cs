@@ -1921,6 +1921,17 @@ namespace Tests
             Assert.Equal(4e7, FrameModelTests.Volume(plate.CreateConnectivityBoundSolidInner(0)), 0);
         }
 
+        // A tie beam held against vertical movement at its first end and against turning about Y
+        // at its second: its start restraint fixes uz only, its end restraint ry only.
+        [Fact]
+        public void TieBeamNodeConstraintsAreItsEndRestraints()
+        {
+            var beam = new ZENTEZO.Structures.StructureElements.Foundation.TieBeam();
+            beam.SetNodeConstraints(NodeConstraintsMode.FirstNodeMoveZ | NodeConstraintsMode.SecondNodeRotateY);
+            Assert.Equal(new[] { false, false, true, false, false, false }, beam.Start_Restrain.ToBoolArray());
+            Assert.Equal(new[] { false, false, false, false, true, false }, beam.End_Restrain.ToBoolArray());
+        }
+
         // A trapezoid deck (a1 0.1, h 0.05) over the span (0,0,0)-(1,0,0), normal +Z, raised 0.2:
         // local x runs from the centre (0.5,0,0) along -X, local z = x × normal = +Y; the third top
         // corner at local ((1 - 2 x 0.1) / 2, 0, 0.05 / 2 + 0.2) = (0.4, 0, 0.225) is (0.1, 0.225, 0).

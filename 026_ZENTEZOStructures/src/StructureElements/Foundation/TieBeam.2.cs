@@ -13,7 +13,7 @@ using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {
-    public class TieBeam : ConcreteBeamBase, IRebarParent
+    public partial class TieBeam : ConcreteBeamBase, IRebarParent
     {
 
         float b;
@@ -77,7 +77,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             rectangularSolidSection.h = this.H;
             // The section is created with tensional set to false.
             rectangularSolidSection.tensional = false;
-            MaterialFE material = this.Material;
+            MaterialFE material = this.Material?.Fematerial;
             // The cast requires Material to be a MaterialSolid, otherwise it throws
             // InvalidCastException.
             return rectangularSolidSection.CreateSection((MaterialSolid)material);
