@@ -210,6 +210,19 @@ namespace Tests
             Assert.Equal(0.4823, parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
             Assert.Equal(0.4823, parts[DesignCodePartType.FlexuralDesigner].Ratio, 3);
         }
+
+        // The same column by AISC ASD, under its combination D + 0.7E (D alone here): Pn = 59.18 x
+        // 2724.8 = 161.26 kN, Pn / Ωc = 161.26 / 1.67 = 96.56 kN, Pa = 50 kN: ratio 0.5178.
+        [Fact]
+        public void AsdColumnRatioIsItsBucklingStrengthOverOmega()
+        {
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
+
+            MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g), dead).RunDesign();
+
+            Assert.Equal(0.5178, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
+        }
     }
 
     public class Ec3DesignTests

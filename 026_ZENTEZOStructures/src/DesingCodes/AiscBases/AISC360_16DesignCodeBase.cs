@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
@@ -138,6 +143,29 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         {
             result.OriginalCapacityRatio = ratio;
             result.SafeFactor = (float)(ratio / factors.CapacityLimit);
+        }
+
+        /// <summary>
+        /// A result container of the given columns and braces for the combination of the
+        /// information, over the cases the analysis started from.
+        /// </summary>
+        protected DesignResultContainer_old GetDesignResultContainer(List<LoadCaseBase> cases, string combinationname, DesignResultDataNames data, string title,
+            Solver solver, StructureElement[] columns, StructureElement[] braces, DesignAnalysisInformation info, object extra)
+        {
+            var container = new SteelFrameResultContainer { Title = title };
+            container.Group = container;
+            foreach (var frame in columns.Concat(braces).OfType<Frame>())
+                container.Members.Add(new SteelDesignMember(frame));
+            container.DesignInfos.Add(info.Combination);
+            // The container is kept by every block of the structure (its members are the
+            // structure's), in place of the one an earlier run of the design made.
+            foreach (var block in Yapı.YapıBlocks)
+            {
+                block.Designdata.SteelFrameDesignResults.RemoveAll(c => c.Title == title);
+                block.Designdata.SteelFrameDesignResults.Add(container);
+                container.id_frames.Add(block.Id);
+            }
+            return container;
         }
     }
 }

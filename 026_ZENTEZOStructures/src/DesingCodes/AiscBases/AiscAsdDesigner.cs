@@ -7,6 +7,9 @@ using ZENTEZO.Structures.Connections.Connectors;
 using BoltAnchorSizer = ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.StructureElements;
 
 using ZENTEZO.Structures.DesingCodes.Eurocode;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
@@ -20,7 +23,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
     /// AISC allowable strength design: its members are checked by 005's frame designers with the
     /// safety factors Ω.
     /// </summary>
-    public class AiscAsdDesigner : SteelCodeBase
+    public class AiscAsdDesigner : AISC360_16DesignCodeBase
     {
 
 
@@ -58,12 +61,17 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
         protected override DesignResultContainer_old[] GetContainers()
         {
-            return null;
+            // The columns and braces, under the ASD combination D + 0.7E (ASCE 7-16, 2.4.1).
+            var members = Yapı.Elements.Where(e => e is SteelColumn || e is Frame brace && brace.DesingTyper?.DesingType.HasFlag(FrameDesignType.Çapraz) == true).ToArray();
+            var info = new DesignAnalysisInformation("D+0.7E", new Dictionary<string, float>() { { "D", 1 }, { "E", 0.7f } }, STSolver, Yapı, null, null);
+            return new[] { GetDesignResultContainer(null, "D+0.7E", DesignResultDataNames.V, "Kolon üstü Dizayn Sonuçları", STSolver, members, new StructureElement[0], info, null) };
         }
 
         protected override void CalculateInner()
         {
-
+            foreach (var container in GetContainers())
+                Calculatesteel(container.Group, Group.EartQuakeCode, container.DesignInfos.ToArray());
+            Group.EartQuakeCode?.SetCalculated();
         }
 
 
@@ -79,6 +87,19 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// </summary>
         public void Calculatesteel(SteelFrameResultContainer container, EartQuakeCodeBase ea, LoadCombination[] combinations)
         {
+            // Each member's AISC 360-16 checks with the safety factors Ω give its parts' ratios:
+            // its axial force alone, and with flexure (H1).
+            foreach (var temp in container)
+            {
+                var aisc = new SteelFrameResultContainer(temp.Frame);
+                aisc.CalculateAisc(this, AiscCodeType.Asd, ea, combinations);
+                var located = aisc.results.OfType<SteelCombineForces>().ToArray();
+                temp.Parts[DesignCodePartType.CompressionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameCompressionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
+                temp.Parts[DesignCodePartType.TensionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameTensionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
+                temp.Parts[DesignCodePartType.FlexuralDesigner].Ratio = located.Select(r => r.SafeFactor).DefaultIfEmpty(0).Max();
+                container.ResultListDict[temp].Clear();
+                container.ResultListDict[temp].AddRange(located);
+            }
         }
 
 

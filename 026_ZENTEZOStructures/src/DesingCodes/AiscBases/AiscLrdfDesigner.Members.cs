@@ -45,29 +45,6 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         private readonly WeakAxisLength twg = new WeakAxisLength();
 
         private readonly AiscMemberCalculator _calculater = new AiscMemberCalculator();
-
-        /// <summary>
-        /// A result container of the given columns and braces for the combination of the
-        /// information, over the cases the analysis started from.
-        /// </summary>
-        private DesignResultContainer_old GetDesignResultContainer(List<LoadCaseBase> cases, string combinationname, DesignResultDataNames data, string title,
-            Solver solver, StructureElement[] columns, StructureElement[] braces, DesignAnalysisInformation info, object extra)
-        {
-            var container = new SteelFrameResultContainer { Title = title };
-            container.Group = container;
-            foreach (var frame in columns.Concat(braces).OfType<Frame>())
-                container.Members.Add(new SteelDesignMember(frame));
-            container.DesignInfos.Add(info.Combination);
-            // The container is kept by every block of the structure (its members are the
-            // structure's), in place of the one an earlier run of the design made.
-            foreach (var block in Yapı.YapıBlocks)
-            {
-                block.Designdata.SteelFrameDesignResults.RemoveAll(c => c.Title == title);
-                block.Designdata.SteelFrameDesignResults.Add(container);
-                container.id_frames.Add(block.Id);
-            }
-            return container;
-        }
     }
 
     [Flags]
