@@ -1453,6 +1453,24 @@ namespace Tests
             Assert.Equal(15803840, Volume(beam.GetModel(50).getsolid(new ModelSolidOption())), 0);
         }
 
+        // A beam bent to an arc of radius 5000 over its 6000 chord: half angle α = asin(3000 / 5000)
+        // = 0.643501, arc 2 x 5000 x α = 6435.01, rise 5000 - √(5000² - 3000²) = 1000. It is laid
+        // in straight pieces turning at most 5° (0.0872665 rad): 2α / 0.0872665 = 14.75, so 15
+        // pieces, each the chord 2 x 5000 x sin(2α / 30) = 428.869, together 6433.037; its model
+        // is the I 200x100 (A = 2724.8 mm²) along them: 2724.8 x 6433.037 = 17 528 740 mm³.
+        [Fact]
+        public void CurvedBeamModelIsItsSectionAlongStraightPiecesOfItsArc()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235")) { ArcRadius = 5000, ArcDir = ZENTEZO.FiniteElements.Groups.ArcDirection.Vertical };
+            var model = (FrameModelCurved)beam.GetModel();
+            var shape = model.GetShape();
+
+            Assert.Equal(6435.01, shape.variables.realshape.value1, 2);
+            Assert.Equal(4000, shape.variables.keypoints[1].Z, 6);
+            Assert.Equal(15, model.CurvedFrameParts.Length);
+            Assert.Equal(17528740, Volume(model.getsolid(new ModelSolidOption())), 0);
+        }
+
         // A plane end cut takes its half space out of the member's model: the 6000 long I 200x100
         // (A = 2724.8 mm²) cut at its end by the plane through the axis at x = 5700 sloping 45°
         // (normal (1, 0, 1)) keeps at a height z over the axis the length 5700 - z; the section

@@ -45,6 +45,12 @@ public class ElipsCurve : Curves3dBase
         return l;
     }
 
+    /// <summary>
+    /// How far the point runs along the curve for a unit of its parameter: on a circular arc
+    /// its radius times its angle, its length; on an ellipse its length (the mean).
+    /// </summary>
+    public double PathSpeed => XRadius == YRadius ? XRadius * Math.Abs(EndAngle - StartAngle) : GetLength();
+
     public override Curves3dBase CreateSplitCurve(double p0, double p1)
         => new ElipsCurve(Center, XAxis, YAxis, XRadius, YRadius,
             StartAngle + (EndAngle - StartAngle) * p0, StartAngle + (EndAngle - StartAngle) * p1);

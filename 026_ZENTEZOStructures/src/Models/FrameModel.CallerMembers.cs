@@ -140,5 +140,33 @@ namespace ZENTEZO.Structures.Models
         /// How far the member's section is swept: from its extended start to its extended end.
         /// </summary>
         double CreateBrepData() => GetStartGraphicPoint().DistanceTo(GetEndGraphicPoint());
+
+        /// <summary>
+        /// A piece of a curved member in its structure.
+        /// </summary>
+        public FrameModel(StructureElements.Frames.Frame frame, Structure structure) : this(frame)
+        {
+            frame.Structure = structure;
+        }
+
+        internal StructureElements.Frames.Frame frame => Frame;
+
+        /// <summary>
+        /// The planes built before, set to null to build them again.
+        /// </summary>
+        internal ConnectionSurface[] connectionsurfaces { get => ConnectionPlanes; set => ConnectionPlanes = value; }
+
+        internal ConnectionSurface[] rayfarconectionsurfaces { get => ConnectionPlanesFull; set => ConnectionPlanesFull = value; }
+
+        internal ConnectionSurface[] boundingsurfaces { get => BoundingPlaneAll; set => BoundingPlaneAll = BoundingPlane = value; }
+
+        internal ConnectionSurface[] symetrybisects { get => onlyendbound; set => onlyendbound = value; }
+
+        /// <summary>
+        /// The weld edges at the member's start and at its end.
+        /// </summary>
+        internal WeldableEdge[] GetWeldableEdgeStartTipSection() => GetWeldableEdges(WeldEdgeTip.StartEdge);
+
+        internal WeldableEdge[] GetWeldableEdgeEndTipSection() => GetWeldableEdges(WeldEdgeTip.EndEdge);
     }
 }

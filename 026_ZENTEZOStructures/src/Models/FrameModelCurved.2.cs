@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Models
     /// <summary>
     /// Sabit olmayan bir eğri
     /// </summary>
-    public class FrameModelCurved : FrameModel
+    public partial class FrameModelCurved : FrameModel
     {
         private ModelLineShape lastdata;
         private object lockobject = new object();

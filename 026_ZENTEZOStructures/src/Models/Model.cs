@@ -78,7 +78,7 @@ namespace ZENTEZO.Structures.Models
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BoltConnectionSurface[][] GetBoltConectionPlanes(bool useroundingcorner)
         {
-            return default;
+            return GetBoltConectionPlanesInner(useroundingcorner);
 
         }
         WeldConnectionSurface[] lastsolidfaceweldsurface;
@@ -92,7 +92,7 @@ namespace ZENTEZO.Structures.Models
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WeldConnectionSurface[] GetWeldConectionPlanes()
         {
-            return default;
+            return GetWeldConectionPlanesInner();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual WeldConnectionSurface[] GetWeldConectionPlanesInner()
@@ -254,7 +254,7 @@ namespace ZENTEZO.Structures.Models
             t = -1;
 
             conectionsurface = default;
-            return default;
+            return IntersectSurfaces(GetBoundingPlanes(), ray, BoundingPlaneOfset, false, ref t, ref conectionsurface);
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -263,7 +263,7 @@ namespace ZENTEZO.Structures.Models
         {
             t = -1;
             conectionsurface = default;
-            return default;
+            return IntersectSurfaces(GetBoundingPlanesAll(), ray, BoundingPlaneOfset, false, ref t, ref conectionsurface);
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -271,7 +271,7 @@ namespace ZENTEZO.Structures.Models
         {
             t = -1;
             conectionsurface = default;
-            return default;
+            return IntersectSurfaces(GetBoundingPlanes(), ray, BoundingPlaneOfset, true, ref t, ref conectionsurface);
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -298,7 +298,7 @@ namespace ZENTEZO.Structures.Models
         {
             t = -1;
             intersectplane = null;
-            return default;
+            return IntersectSurfaces(GetConectionPlanes(), ray, ofset, false, ref t, ref intersectplane);
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -306,7 +306,7 @@ namespace ZENTEZO.Structures.Models
         {
             t = -1;
             intersectplane = null;
-            return default;
+            return IntersectSurfaces(GetConectionPlanesFull(), ray, ofset, false, ref t, ref intersectplane);
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

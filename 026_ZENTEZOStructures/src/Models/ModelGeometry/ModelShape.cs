@@ -32,5 +32,35 @@ namespace ZENTEZO.Structures.Models.ModelGeometry
         public (ModelShapeAddres, ModelShapeAddres, ModelShapeAddres) Addres { get; private set; }
 
         public void SetAddres(ModelShapeAddres structure, ModelShapeAddres member, ModelShapeAddres element) => Addres = (structure, member, element);
+
+        /// <summary>
+        /// What the shape is named (a member's name) and the value it carries (a path's length).
+        /// </summary>
+        public string descripton;
+
+        public double value1;
+
+        public ModelShapeVariables variables;
+
+        /// <summary>
+        /// The shape of a profile carried along a path (conveyor): the line through the path's
+        /// points, holding the profile as its real shape, with the pieces it is made of, its key
+        /// points and its axes.
+        /// </summary>
+        public static ModelShape Create(ModelLineShape profile, Vector3[] conveyor, StructureElements.Frames.Frame[] references, Vector3[] keypoints, Graphics.MatrixDG align)
+        {
+            return new ModelLineShape(conveyor) { variables = new ModelShapeVariables { realshape = profile, references = references, keypoints = keypoints, align = align } };
+        }
+    }
+
+    public class ModelShapeVariables
+    {
+        public ModelLineShape realshape;
+
+        public StructureElements.Frames.Frame[] references;
+
+        public Vector3[] keypoints;
+
+        public Graphics.MatrixDG align;
     }
 }

@@ -77,8 +77,10 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Models.Model GetModel(float extend) => new Models.FrameModel(this, extend);
 
         /// <summary>
-        /// The member's model: the solid of its section along its length (FrameModel).
+        /// The member's model: the solid of its section along its length (FrameModel); a member
+        /// bent to an arc (ArcRadius, at least half its length, ArcDir) is laid along it in
+        /// straight pieces (FrameModelCurved).
         /// </summary>
-        protected override Models.Model CreateMathematicModel() => new Models.FrameModel(this);
+        protected override Models.Model CreateMathematicModel() => ArcRadius > 0 && ArcRadius * 2 >= (DrawEnd - DrawStart).Length && ArcDir != ZENTEZO.FiniteElements.Groups.ArcDirection.No ? new Models.FrameModelCurved(this) : new Models.FrameModel(this);
 }
 }

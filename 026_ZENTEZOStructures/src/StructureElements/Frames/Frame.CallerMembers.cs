@@ -222,6 +222,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public float MaxRatio { get; private set; }
 
         public void SetMaxRatio(float ratio) => MaxRatio = ratio;
+
+        /// <summary>
+        /// The curved member's model a straight piece of it was laid out by.
+        /// </summary>
+        public Models.Model StructurePart { get; set; }
+
+        /// <summary>
+        /// The member's model (a curved member reads its pieces' weld edges from theirs).
+        /// </summary>
+        internal Models.FrameModel frame => GetModel() as Models.FrameModel;
     }
 
     public class FrameDesignOption
