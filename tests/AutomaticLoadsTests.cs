@@ -247,6 +247,31 @@ namespace Tests
             Assert.Equal(26900.7, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 1);
         }
 
+        // The two stacked columns above by TDY 2007 (A0 0.4, I 1, R 5), no basement: m1 = 10283.16
+        // kg at 4 m, m2 = 10238.42 kg at 8 m, T1 = 0.08 × 8^0.75 = 0.38055 s on the plateau, Sar =
+        // 1.962 m/s², Vt = 20521.58 × 1.962 = 40263.3 N, ΔFN = 0.0075 × 2 × Vt = 603.95 N; Fi =
+        // (Vt - ΔFN) mi Hi / Σ mj Hj, Σ = 123040.0: F1 = 13258.3 N, F2 = 26401.1 + ΔFN = 27005.1 N.
+        [Fact]
+        public void TwoStoreyEquivalentLoadsByTdy2007()
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
+            structure.AddElements(lower);
+            structure.AddElements(upper);
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
+
+            new TsEsdegerDeprem2007 { Yapı = structure, Info = info }.CreateSeismicLoads(out var vtex, out _, out _, out _, out var tepeFx, out _, 0, null);
+
+            Assert.Equal(new[] { 40263.3, 603.95 }, new[] { vtex, tepeFx }, new DoubleComparer(1));
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            Assert.Equal(new[] { 13258.3, 27005.1 }, new[] { lower, upper }.Select(c => structure.GetLoadsOfObject(c.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx), new DoubleComparer(1));
+        }
+
         // A 4 m cantilever column (I = 1.943e-5 m⁴ both ways, no shear deformation) carrying 100 kN: m = 100000 / 9.81
         // + 22.370 × 2 = 10238.42 kg at the top. TDY 2007 (as above, R 5): Vt = 1.962 m = 20087.8
         // N at the top, Δ = Vt L³ / 3EI = 0.105026 m; δ = R Δ = 0.525132 m against 0.02 × 4;
