@@ -1497,7 +1497,9 @@ namespace Tests
         // = 0.643501, arc 2 x 5000 x α = 6435.01, rise 5000 - √(5000² - 3000²) = 1000. It is laid
         // in straight pieces turning at most 5° (0.0872665 rad): 2α / 0.0872665 = 14.75, so 15
         // pieces, each the chord 2 x 5000 x sin(2α / 30) = 428.869, together 6433.037; its model
-        // is the I 200x100 (A = 2724.8 mm²) along them: 2724.8 x 6433.037 = 17 528 740 mm³.
+        // is the I 200x100 (A = 2724.8 mm²) along them: 2724.8 x 6433.037 = 17 528 740 mm³. A ray
+        // down on its middle meets the top of the middle piece: its chord lies 5000 x cos(2α / 30)
+        // = 4995.40 over the arc's centre (z = 3000 - 4000), its top 100 over that: z = 4095.40.
         [Fact]
         public void CurvedBeamModelIsItsSectionAlongStraightPiecesOfItsArc()
         {
@@ -1509,6 +1511,7 @@ namespace Tests
             Assert.Equal(4000, shape.variables.keypoints[1].Z, 6);
             Assert.Equal(15, model.CurvedFrameParts.Length);
             Assert.Equal(17528740, Volume(model.getsolid(new ModelSolidOption())), 0);
+            Assert.Equal(4095.40, model.IntersectBoundignSurfaceAll(new RayD(new Vector3d(3000, 0, 9000), new Vector3d(0, 0, -1), 10000), out _, 0, out _).Value.Z, 2);
         }
 
         // A plane end cut takes its half space out of the member's model: the 6000 long I 200x100

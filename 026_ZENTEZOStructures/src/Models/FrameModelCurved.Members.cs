@@ -122,13 +122,19 @@ namespace ZENTEZO.Structures.Models
 
         /// <summary>
         /// An arc is split into equal pieces no wider than the settings' angle; another path is
-        /// one piece.
+        /// one piece. Each two pieces in turn share the node between them.
         /// </summary>
         public void CreateFrameSections()
         {
             int count = profile.Curve is ElipsCurve arc ? Math.Max(1, (int)Math.Ceiling(Math.Abs(arc.EndAngle - arc.StartAngle) / settings.MaxSegmentAngle - 1e-9)) : 1;
             var points = profile.Curve.GetMeshPoints(0, 1, count + 1).Select(p => p.TransformToWorld(profile.Placement)).ToArray();
+            var nodes = points.Select(p => new NodeSt(p)).ToArray();
             curvesections = Enumerable.Range(0, count).Select(i => creator.Create(points[i], points[i + 1], profile.Source)).ToArray();
+            for (int i = 0; i < count; i++)
+            {
+                curvesections[i].StartNode = nodes[i];
+                curvesections[i].EndNode = nodes[i + 1];
+            }
         }
     }
 
