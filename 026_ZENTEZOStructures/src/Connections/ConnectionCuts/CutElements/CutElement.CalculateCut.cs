@@ -1,67 +1,108 @@
+using System.Diagnostics;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Models;
 
-// Members CutElement.CalculateCut uses: the cut frame as a line and a ray with its axes, the
-// cut's frame, and the model's surfaces.
-namespace ZENTEZO.Structures.Connections.ConnectionCuts
-{
-    public static class Pi
-    {
-        public const double pi = System.Math.PI;
-    }
-
-    public abstract partial class Cut
-    {
-        /// <summary>
-        /// The cut's first cut frame.
-        /// </summary>
-        public CutElements.CutFrame CutFrame => GetCutFrames().FirstOrDefault();
-    }
-}
-
+// The plane CutElement.CalculateCut stops a cut frame at: the bound's face its axis meets.
 namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
 {
-    /// <summary>
-    /// An element along a line: its point at a length along it from its start, and its length.
-    /// </summary>
-    public interface Line
+    public abstract partial class CutElement
     {
-        Vector3d PointAt(double length);
+        /// <summary>
+        /// The plane of the bound's face (extendofset off it) the cut frame's axis meets nearest,
+        /// through the point the axis meets the face; with a positive extendofset, where the face
+        /// lies beyond it, extendofset along the frame from its start. None where the axis meets
+        /// no face.
+        /// </summary>
+        private static PlaneD? BoundSurfacePlane(CutFrame cutpart, CutElement boundpart, float extendofset, double minangle)
+        {
+            FindClosestSurface(boundpart, cutpart.Ray, extendofset, boundpart.GetModel(), out _, out var surface, out var nc, minangle);
+            if (nc == null)
+                return null;
+            var norm = surface.Normal.Normalize();
+            var start = cutpart.Frame.DrawStart;
+            var newpoint = start - cutpart.Frame.DirectionX * ((start - surface.Point).Dot(norm) / cutpart.Frame.DirectionX.Dot(norm));
+            if (extendofset > 0 && start.DistanceTo(surface.Point) > start.DistanceTo(newpoint))
+                newpoint = start + cutpart.Frame.DirectionX * extendofset;
+            return new PlaneD(newpoint, norm);
+        }
 
-        double Length { get; }
+        /// <summary>
+        /// Scans every surface cluster of the model for the nearest non-parallel plane whose hit
+        /// point lies on that plane within 1e-6. If none qualifies, the distance stays
+        /// double.MaxValue and minv stays null.
+        /// </summary>
+        private static void FindClosestSurface(CutElement boundpart,RayD cutEdge,float extendofset, Model model, out double minDistance, out ConnectionSurface minSuface, out Vector3d? minv,double minangle)
+        {
+               
+                minDistance = double.MaxValue;
+
+                minSuface = new ConnectionSurface();
+
+                ConnectionSurface[] surlist;
+
+                minv = null;
+                var Nodelist = model.GetModelSurface();
+
+                foreach (var item in Nodelist.SelfSurfaces)
+                {
+                    surlist = item.GetSurfaceCluster();
+
+                    foreach (var itemy in surlist)
+                    {
+                            // Each plane is shifted by extendofset before testing.
+                            var boundplane = itemy.GetLocalPlaneWithChange(itemy.MainPlane, extendofset);
+
+                        var computeV =cutEdge.Vector1.cross(boundplane.Vector1);
+                        // A surface along the ray (square to its normal) is parallel to it.
+                        var isparallel = System.Math.Abs(cutEdge.Vector1.Normalize().Dot(boundplane.Vector1)) < 1e-9;
+
+                        
+                            
+
+                        if (!isparallel)
+                        {
+                            var min = Vector3d.FindDistanceClosestPoint(cutEdge.Point1,cutEdge.Vector1, boundplane.Point,boundplane.Vector1);
+                            
+
+                            // Distances under 1e-12 are only logged and are still considered as
+                            // candidates.
+                            if (min<1e-12)
+                            {
+                                Debug.WriteLine("Distance is too small.");
+                            }
+
+                            // The comparison is strict, so among equal distances the first surface
+                            // found wins.
+                            if (minDistance > min && boundplane.IsLocated(cutEdge.Point1 + cutEdge.Vector1 * min,1e-6))
+                            {
+                                
+                                minDistance = min;
+                                minv = computeV;
+                                minSuface = itemy;
+
+                            }
+                        
+                       
+                        
+                    }
+                    
+
+                    }
+
+
+                    
+                }
+            }
     }
 
-    public partial class CutFrame : Line
+    public partial class CutFrame
     {
-        public IContainModel CutedElement => CuttedElement;
-
-        public Vector3d ElementVector => Frame.DirectionX;
-
-        public OrientationSystem ElementCoordinateSystem => Frame.Orientation;
-
         /// <summary>
         /// The frame's axis from its other end towards its end nearest the cut (its start where
         /// none is given).
         /// </summary>
         public RayD Ray => ClosestInitialLineStartOrEnd.IsEquals(Frame.DrawStart) ? new RayD(Frame.DrawEnd, -Frame.DirectionX, Frame.Length) : new RayD(Frame.DrawStart, Frame.DirectionX, Frame.Length);
-
-        public Vector3d PointAt(double length) => Frame.DrawStart + Frame.DirectionX * length;
-
-        public double Length => Frame.Length;
-    }
-}
-
-namespace ZENTEZO.Structures
-{
-    public partial struct OrientationSystem
-    {
-        /// <summary>
-        /// The system's axis along the element's length (x) and across its height (z).
-        /// </summary>
-        public Vector3d OrigonalL => new Vector3d(XAxis.X, XAxis.Y, XAxis.Z);
-
-        public Vector3d OrigonalH => new Vector3d(ZAxis.X, ZAxis.Y, ZAxis.Z);
     }
 }
 
@@ -134,15 +175,5 @@ namespace ZENTEZO.Structures.Models
             var sides = Points.Select((p, i) => (Points[(i + 1) % Points.Length] - p).Cross(point - p).Dot(n)).ToArray();
             return sides.All(x => x >= -tolerance) || sides.All(x => x <= tolerance);
         }
-    }
-
-    public static class CutPointExtensions
-    {
-        /// <summary>
-        /// The distance between the points.
-        /// </summary>
-        public static double DotDistance(this Vector3d point, Vector3d other) => point.DistanceTo(other);
-
-        public static double DotProduct(this Vector3d vector, Vector3d other) => vector.Dot(other);
     }
 }

@@ -9,6 +9,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Drawing;
 using System.Linq;
+using Edge = ZENTEZO.SolidL.Edge;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
 {
@@ -17,10 +18,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
         #region propeties
 
         /// <summary>
-        /// ElementPlaneCutOption is not auto-saved and defaults to plane. CutMain rejects plane,
-        /// and CutFrame maps its value through EndCutAling.
+        /// ElementPlaneCutOption is saved with the cut and defaults to plane. CutMain rejects
+        /// plane, and CutFrame maps its value through EndCutAling.
         /// </summary>
-        [ExcludeFromAutoSaveV]
         public  PlaneCutOptionMulti ElementPlaneCutOption { get; set; } = PlaneCutOptionMulti.plane;
 
         [ExcludeFromAutoSaveV]
@@ -120,7 +120,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
                 epoint = cutpart.Frame.EndNode.ToPointD();
                 direction = (epoint - start).ToVector3d();
                 // A zero-length frame has no direction to build the probe ray from.
-                if (direction.Length() < ZENTEZO.Graphics.ConstantsF.Tolerance)
+                if (direction.Length < ZENTEZO.Graphics.ConstantsF.Tolerance)
                     return null;
 
 
@@ -164,9 +164,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
 
             direction = (epoint - start).ToVector3d();
 
-            PlaneD? plane = null;
+            PlaneD? plane = BoundSurfacePlane(cutpart, boundpart, extendofset, 0);
             var l = new LineD(start, direction.ToPointD());
-            IsStartNode = plane.Value.IsInfrontOfPlane(l.P0);
+            IsStartNode = plane?.IsInfrontOfPlane(l.P0) == true;
             if (IsStartNode)
             {
                 var r1 = new RayD(start, direction);
@@ -244,9 +244,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
 
             direction = (epoint - start).ToVector3d();
 
-            PlaneD? plane = null;
+            PlaneD? plane = BoundSurfacePlane(cutpart, boundpart, extendofset, minangle);
             var l = new LineD(start, direction.ToPointD());
-            IsStartNode = plane.Value.IsInfrontOfPlane(l.P0);
+            IsStartNode = plane?.IsInfrontOfPlane(l.P0) == true;
             if (IsStartNode)
             {
                 // Each side probes forward first and then backward from the same node. IsStartNode
@@ -336,7 +336,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
                                 {
                                     var lineper = per.ModelingLine.getline;
 
-                                    var parrelelper = Vector3d.Cross(lineper.Direction, kesV.ToVector3d()).Length();
+                                    var parrelelper = Vector3d.Cross(lineper.Direction, kesV.ToVector3d()).Length;
                                     // The angle is in degrees, 0 to 180. It is tested against
                                     // minangle before being folded into 0 to 90, and CalculateCut
                                     // passes 0, so that test skips nothing there.
@@ -384,7 +384,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
                                 var bs = per.ModelingLine.DecreaseByStartW(boundofset / per.ModelingLine.Length);
                                 var be = per.ModelingLine.DecreaseByEndW(boundofset / per.ModelingLine.Length);
 
-                                var t = (point.PointD - p).Length() / r12.Direction.Length();
+                                var t = (point.PointD - p).Length() / r12.Direction.Length;
 
                                 if (t <= 0)
                                     continue;
@@ -399,7 +399,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
                                 if (t_iç >= t && (ptoE - ptoP).Length() > ConstantsD.Tolerance && (ptoS - ptoP).Length() > ConstantsD.Tolerance)
                                 {
 
-                                    var consurf = modelse.GetModelConstructionLocal.CreateSurface(new Edge(p, end: point.PointD));
+                                    var consurf = modelse.GetModelConstructionLocal.CreateSurface(new Edge(p, point.PointD));
                                     consurfiç = consurf;
                                     t_iç = t;
                                     v_iç = r12.Direction;
@@ -426,7 +426,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
                             var p = r12.PointD(t);
                             var pendahil = r12.PointD(inter.t2);
 
-                            var consurf = modelse.GetModelConstructionLocal.CreateSurface(new Edge(p, end: pendahil));
+                            var consurf = modelse.GetModelConstructionLocal.CreateSurface(new Edge(p, pendahil));
                             var conw = consurf.GetConSurfWire();
                             conw.SetMC(inter.tag2);
                             consurfiç = consurf;
