@@ -127,7 +127,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
             double pr = Math.Abs(n), mrx = Math.Abs(forces[4]) / scale, mry = Math.Abs(forces[5]) / scale;
             double interaction = pr / pc >= 0.2 ? pr / pc + 8.0 / 9 * (mrx / mcx + mry / mcy) : pr / (2 * pc) + mrx / mcx + mry / mcy;
-            var result = new SteelCombineForces { Axial = axial, BendingX = new SteelFrameBendingAiscBase(), BendingY = new SteelFrameBendingAiscBase(), Shear = new SteelFrameShearAiscBase { Vn3 = (float)vc } };
+            var result = new SteelCombineForces { Frame = frame, Section = section, Axial = axial, BendingX = new SteelFrameBendingAiscBase(), BendingY = new SteelFrameBendingAiscBase(), Shear = new SteelFrameShearAiscBase { Vn3 = (float)vc } };
             SetRatio(axial, pr / pc);
             SetRatio(result.BendingX, mrx / mcx);
             SetRatio(result.BendingY, mry / mcy);

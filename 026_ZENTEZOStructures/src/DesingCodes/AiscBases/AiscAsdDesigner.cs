@@ -93,7 +93,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
             {
                 var aisc = new SteelFrameResultContainer(temp.Frame);
                 aisc.CalculateAisc(this, AiscCodeType.Asd, ea, combinations);
-                var located = aisc.results.OfType<SteelCombineForces>().ToArray();
+                var located = aisc.GetResults().OfType<SteelCombineForces>().ToArray();
                 temp.Parts[DesignCodePartType.CompressionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameCompressionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
                 temp.Parts[DesignCodePartType.TensionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameTensionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
                 temp.Parts[DesignCodePartType.FlexuralDesigner].Ratio = located.Select(r => r.SafeFactor).DefaultIfEmpty(0).Max();

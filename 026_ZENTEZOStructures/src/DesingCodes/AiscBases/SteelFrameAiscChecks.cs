@@ -17,8 +17,13 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
     /// <summary>
     /// Combined forces check result for one test location (AISC 360-16 chapter H).
     /// </summary>
-    public class SteelCombineForces : DesignResult
+    public class SteelCombineForces : FrameDesignInfos.FrameResultBase
     {
+        /// <summary>
+        /// The frame's section at the test location.
+        /// </summary>
+        public FrameDesignInfos.SectionInfo Section { get; set; }
+        public override FrameDesignInfos.SectionInfo SectionInfo => Section;
         /// <summary>
         /// The checks it combines: axial force (tension or compression), flexure about each axis
         /// and shear.

@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
 
         public override FrameResultBase[] GetResults()
         {
-            return this.results as FrameResultBase[];
+            return this.results.OfType<FrameResultBase>().ToArray();
         }
 
         public override void Calculate(LoadCombination[] combinations)
