@@ -267,6 +267,33 @@ namespace Tests
             Assert.Equal(shear, forces[8], 3);
         }
 
+        // CQC of two modes (CalculateResponse): the cantilever with 100 kN at 2 m and at 4 m. Its
+        // flexibility in L³/48EI is [[16, 5], [5, 2]]: λ = 9 ± √74, φ = (1, (λ - 16) / 5) top first,
+        // modal base shears M·Sa·Γ·Σφ = 1.58124 and 0.41876 M·Sa (M·Sa = 20387.36 N), r = ω2/ω1 =
+        // √(λ1/λ2) = 6.6531, ρ = 8ξ²(1 + r)r^1.5 / ((1 - r²)² + 4ξ²r(1 + r)²) = 0.0014004 (ξ 5%):
+        // V = M·Sa·√(1.58124² + 0.41876² + 2ρ·1.58124·0.41876) = 33360.16 N (SRSS 33348.61).
+        [Fact]
+        public void TwoMassCantileverSpectrumShearIsTheModesCqc()
+        {
+            var structure = new Structure(false, true);
+            var material = Steel();
+            material.BirimHacimAgırlık = 0;
+            var columns = new[] { 0, 2000 }.Select(z => new SteelColumn(new Vector3d(0, 0, z), new Vector3d(0, 0, z + 2000), Ipe(), material)).ToArray();
+            columns[0].Start_Restrain = Held(true, true, true, true, true, true);
+            structure.AddElements(columns);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            foreach (var column in columns) column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
+
+            var foot = fe.Frames.First(f => f.Nodes.Min(n => n.Position.z) == 0);
+            Assert.Equal(33360.16, spectrum.FrameForceResults[foot.GlobalElementNumber * 12 + 2], 1);
+        }
+
         // The same spectrum's reactions from the whole stiffness (held freedoms too) times its
         // displacements: at the foot along X, M·Sa = 100000 / 9.81 · 2 = 20387.36 N (the sign
         // is the mode's).

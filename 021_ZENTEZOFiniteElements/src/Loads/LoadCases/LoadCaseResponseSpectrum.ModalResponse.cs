@@ -39,7 +39,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             CalculateShell4Forces(yapı);
 
             NodeReactions = new double[(1 + yapı.Nodes.Max(i => i.GlobalNodeNumber)) * 6];
-            CalculateNodeReactions(modalcase.SpecX.dualmass, yapı.Foundation, yapı.NodalMass, NodeReactions);
+            CalculateNodeReactions(dualmass, yapı.Foundation, yapı.NodalMass, NodeReactions);
 
         }
         private void SolveEquivalentStaticLoad(FeStructure yapı)
@@ -154,7 +154,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                         cqcfactor[i] = new double[12];
                         for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][i] * cqcfactors[i][i];
                     }
-                    cqc[xx._internalID][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactor);
+                    cqc[xx._internalID][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactors);
                 }
 
                 for (int j = 0; j < 12; j++)
@@ -194,7 +194,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                         for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][i] * cqcfactors[i][i];
                     }
 
-                    cqc[xx._internalID + frame.Length][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactor);
+                    cqc[xx._internalID + frame.Length][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactors);
                 }
 
                 for (int j = 0; j < 12; j++)
@@ -402,9 +402,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
 
         /// <summary>
-        /// Mode i+1 pairs with cqcfactors[i], and values[0] is squared on its own. So values needs
-        /// at least cqcfactors.Length + 1 entries, and only column 0 of each cqcfactors row is
-        /// read.
+        /// Mode i+1 pairs with row and column i of cqcfactors (GetCqckatsayı), and values[0] is
+        /// squared on its own. CQC: the double sum of ρij ri rj over the modes.
         /// </summary>
         public double Combine(double[] values, double[][] cqcfactors)
         {
@@ -422,11 +421,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                             for (int j = 0; j < cqcfactors.Length; j++)
                             {
                                 if (i == j) continue;
-                                result += (cqcfactors[i][0] * values[i + 1] * values[j + 1] + values[i + 1] * values[j + 1]) * cqcfactors[i][0] * cqcfactors[j][0];
+                                result += cqcfactors[i][j] * values[i + 1] * values[j + 1];
                             }
 
 
-                            result += values[i + 1] * values[i + 1] * cqcfactors[i][0];
+                            result += values[i + 1] * values[i + 1] * cqcfactors[i][i];
                         }
 
                         // Abs before Sqrt keeps a negative cross-term total from giving NaN.
