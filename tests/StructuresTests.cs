@@ -1880,4 +1880,18 @@ namespace Tests
             Assert.Equal(0.0127, FrameModelTests.Volume(Assert.Single(plank.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
         }
     }
+
+    public class SurfaceElementTests
+    {
+        // A 2 m x 1 m slab at 3 m: its copy hash is the middle of its corners (1000, 500, 3000) mm
+        // over the smallest distance told apart, 0.001: (1000000, 500000, 3000000).
+        [Fact]
+        public void SlabCopyHashIsItsMiddleOverTheSmallestDistance()
+        {
+            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(
+                new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new Vector3d(2000, 1000, 3000), new Vector3d(0, 1000, 3000)));
+            var hash = slab.GetCopyEqualHashVector();
+            Assert.Equal(new[] { 1000000L, 500000L, 3000000L }, new[] { hash.X, hash.Y, hash.Z });
+        }
+    }
 }

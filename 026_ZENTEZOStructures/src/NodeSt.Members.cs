@@ -95,6 +95,58 @@ namespace ZENTEZO.Structures
         public ZENTEZO.FiniteElements.ResultantLoadForce resultant = new ZENTEZO.FiniteElements.ResultantLoadForce();
 
         public List<SurfaceElement> regions = new List<SurfaceElement>();
+
+        /// <summary>
+        /// A mark the surfaces' bound walks and copies put on the node.
+        /// </summary>
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// The edges of a wire that end at and start from the node (the wire's edges set them).
+        /// </summary>
+        public Edge PreviousEdge { get; private set; }
+
+        public Edge NextEdge { get; private set; }
+
+        public void SetPreviousEdge(Edge edge) => PreviousEdge = edge;
+
+        public void SetNextEdge(Edge edge) => NextEdge = edge;
+
+        /// <summary>
+        /// The end node of the edge that starts from this node.
+        /// </summary>
+        public NodeSt NextNode => NextEdge?.EndNode;
+
+        public Vector3d PositionV3d => NodeLocation;
+
+        /// <summary>
+        /// A node the mesh of a surface adds on its edges.
+        /// </summary>
+        public bool IsMeshNewNode { get; set; }
+
+        /// <summary>
+        /// The elements joined at the node.
+        /// </summary>
+        public List<StructureElement> ConnectedElements => structureElements;
+
+        /// <summary>
+        /// Frees the node from its links and edge constraints.
+        /// </summary>
+        public void DeleteConnectivityInfo()
+        {
+            RemoveLinks(Links);
+            edgeconstraints.Clear();
+        }
+
+        /// <summary>
+        /// The displacement the node is given (summed over the calls).
+        /// </summary>
+        public Vector3d ImposedDisplacement { get; private set; }
+
+        public void AddDisplacmentConstraint(double x, double y, double z)
+        {
+            ImposedDisplacement = ImposedDisplacement + new Vector3d(x, y, z);
+        }
     }
 
     /// <summary>

@@ -16,6 +16,15 @@ public class SolidBrep : Solid
 
     public object Tag { get; set; }
 
+    /// <summary>A brep of one face, with its tag and kind.</summary>
+    public SolidBrep(object tag, SolidFaceBrep face, SolidSketchType type) : this(face)
+    {
+        Tag = tag;
+        SketchType = type;
+    }
+
+    public SolidSketchType SketchType { get; }
+
     /// <summary>The edges of the faces' wires, each once.</summary>
     public new EdgeBrep[] Edges => Faces.SelectMany(f => f.outerwire.Concat(f.innerwire)).Where(w => w.coedges != null)
         .SelectMany(w => w.coedges).Select(c => c.paredge).Where(e => e != null).Distinct().ToArray();

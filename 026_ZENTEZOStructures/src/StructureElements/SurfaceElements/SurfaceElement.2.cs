@@ -1,3 +1,24 @@
+using CoreApi.AutoSaving;
+using ZENTEZO.FiniteElements.Shapes;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.SolidL;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.Loads;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using ZENTEZO.Structures.StructureElements;
+using CoreApi;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using Edge = ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.Edge;
+using StructureType = ZENTEZO.Structures.StructureModelType;
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements;
 
 public abstract partial class SurfaceElement : StructureElement
@@ -215,9 +236,9 @@ public abstract partial class SurfaceElement : StructureElement
                             // The imposed displacement is the edge's height difference. For
                             // example, nodes at Z=0 and Z=3 give 3 on both nodes, whatever the
                             // edge's direction.
-                            ccnedge.StartNode.AddDisplacmentConstraint(0, System.Math.Abs( ccnedge.StartNode.Location.Location.Z - ccnedge.EndNode.Location.Location.Z),
+                            ccnedge.StartNode.AddDisplacmentConstraint(0, System.Math.Abs( ccnedge.StartNode.Location.Z - ccnedge.EndNode.Location.Z),
                                 0);
-                            ccnedge.EndNode.AddDisplacmentConstraint(0, System.Math.Abs( ccnedge.StartNode.Location.Location.Z - ccnedge.EndNode.Location.Location.Z),
+                            ccnedge.EndNode.AddDisplacmentConstraint(0, System.Math.Abs( ccnedge.StartNode.Location.Z - ccnedge.EndNode.Location.Z),
                                 0);
                         }
                     }
@@ -231,9 +252,9 @@ public abstract partial class SurfaceElement : StructureElement
                         {
                             // In this branch, the displacement is the absolute X span of the edge.
                             // For example, nodes at X=1 and X=4 give 3.
-                            ccnedge.StartNode.AddDisplacmentConstraint(System.Math.Abs(ccnedge.StartNode.Location.Location.X - ccnedge.EndNode.Location.Location.X),
+                            ccnedge.StartNode.AddDisplacmentConstraint(System.Math.Abs(ccnedge.StartNode.Location.X - ccnedge.EndNode.Location.X),
                                 0, 0);
-                            ccnedge.EndNode.AddDisplacmentConstraint(System.Math.Abs(ccnedge.StartNode.Location.Location.X - ccnedge.EndNode.Location.Location.X),
+                            ccnedge.EndNode.AddDisplacmentConstraint(System.Math.Abs(ccnedge.StartNode.Location.X - ccnedge.EndNode.Location.X),
                                 0, 0);
                         }
                     }
@@ -713,16 +734,16 @@ public abstract partial class SurfaceElement : StructureElement
             Vector3d v12;
             if (cedege.IsClocvkWise)
             {
-                v12 =cedege.EndNode.Location.Location;
+                v12 =cedege.EndNode.Location;
                 startpoints[i]=new Vector2d((v12*v1), v12*v2) ;
-                v12 = cedege.StartNode.Location.Location;
+                v12 = cedege.StartNode.Location;
                 endpoints[i]=new Vector2d((v12*v1), v12*v2) ;
             }
             else
             {
-                v12 = cedege.StartNode.Location.Location;
+                v12 = cedege.StartNode.Location;
                 startpoints[i]=new Vector2d((v12*v1), v12*v2) ;
-                v12 = cedege.EndNode.Location.Location;
+                v12 = cedege.EndNode.Location;
                 endpoints[i]=new Vector2d((v12*v1), v12*v2) ;
             }
         }
@@ -739,13 +760,13 @@ public abstract partial class SurfaceElement : StructureElement
         List<Vector3d> points = new List<Vector3d>();
         foreach (var frame in frames)
         {
-            points.Add(frame.P1);
+            points.Add(frame.P0());
             points.Add(frame.P2);
         }
 
         var p1 = points.MidVector();
         var forc1 = frames[0].GetForceDirection(forcedir);
-        var planel = PlaneD.Create(p1, forc1);
+        var planel = new PlaneD(p1, forc1);
         Bound.Aling(planel);
     }
 
@@ -757,8 +778,8 @@ public abstract partial class SurfaceElement : StructureElement
     {
         if (locations.Length < 1)
             throw new NotSupportedException();
-        var p1 = Vector3d.MidVector(locations);
-        Aling(forcedir, new Frame(){P1=p1,P2=p1.Transform(new Vector3d(null, forcedir))-p1});
+        var p1 = locations.MidVector();
+        Aling(forcedir, new Frame(p1, p1 + forcedir));
     }
 
     /// <summary>
@@ -1165,11 +1186,11 @@ public abstract partial class SurfaceElement : StructureElement
                 {
                     var dist = pedge.CalculateLength();
                     var pdir = pedge.CalculateStartEndDirection();
-                    var disfromstart = pdir * (v- pedge.StartNode.Location.Location);
+                    var disfromstart = pdir * (v- pedge.StartNode.Location);
                     var minpoint = Math.Min(2.5-disfromstart, dist-disfromstart);
                     if (minpoint > 2.5)
-                        midnodes.Add(new NodeSt(pedge.StartNode.Location.Location.Transform(
-                            new Vector3d(null, pdir)) - pdir)
+                        midnodes.Add(new NodeSt(pedge.StartNode.Location + pdir
+                            - pdir)
                         {
                             IsMeshNewNode = true
                         });
@@ -1184,7 +1205,7 @@ public abstract partial class SurfaceElement : StructureElement
 
     public virtual SurfaceAlignment GetSurfaceAligment()
     {
-        return null;
+        return default;
     }
 
     /// <summary>
@@ -1290,8 +1311,8 @@ public abstract partial class SurfaceElement : StructureElement
         {
             // A new node is built at the same position and compared with the original. The result
             // depends on how NodeSt.IsSame judges such a pair.
-            NodeSt newnodest = new NodeSt(new Position(vl.PositionV3d));
-            if (newnodest.IsSame(vl))
+            NodeSt newnodest = new NodeSt(vl.PositionV3d);
+            if (newnodest.IsSame(vl, 0.001))
                 return true;
         }
 
@@ -1316,7 +1337,7 @@ public abstract partial class SurfaceElement : StructureElement
         // The midpoint is divided by the scene's smallest distance. For example, a midpoint of
         // (1.0,2.0,0) with a distance of 0.001 gives (1000,2000,0), so surfaces at the same place
         // produce equal vectors.
-        Vector3Int64 vct = calc/SceneManager.CurrentScene.smallestDistance;
+        Vector3Int64 vct = (calc/SceneManager.CurrentScene.smallestDistance).ToVector3Int64();
         return vct;
     }
 

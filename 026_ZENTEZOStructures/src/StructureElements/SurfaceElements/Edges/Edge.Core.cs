@@ -76,6 +76,18 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
                 SN.AddStructureElement(parentelement);
                 EN.AddStructureElement(parentelement);
             }
+            // The end nodes know the edges before and after them along the wire (round a wire
+            // that closes on itself).
+            if (parent != null && parent.edges.IndexOf(this) is var i && i >= 0)
+            {
+                var wireedges = parent.edges;
+                int n = wireedges.Count;
+                bool closes = n > 1 && wireedges[n - 1].EndLocation.DistanceTo(wireedges[0].StartLocation) < 0.001;
+                SN.SetPreviousEdge(i > 0 ? wireedges[i - 1] : closes ? wireedges[n - 1] : null);
+                SN.SetNextEdge(this);
+                EN.SetPreviousEdge(this);
+                EN.SetNextEdge(i < n - 1 ? wireedges[i + 1] : closes ? wireedges[0] : null);
+            }
         }
 
         NodeSt _addNodeToEdge(Vector3d location, StructureElement edgeparent)

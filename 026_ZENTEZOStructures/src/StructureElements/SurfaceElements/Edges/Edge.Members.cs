@@ -1,3 +1,6 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {
     public abstract partial class Edge
@@ -29,6 +32,105 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             var edge = CreateCopy();
             edge.Invert();
             return edge;
+        }
+    
+        /// <summary>
+        /// Start and end node under the names SurfaceElement uses.
+        /// </summary>
+        public NodeSt StartNode { get => Node1; set => Node1 = value; }
+
+        public NodeSt EndNode { get => Node2; set => Node2 = value; }
+
+        /// <summary>
+        /// Whether the node is one of the edge's end nodes or a node inserted on it.
+        /// </summary>
+        public bool ContainsNode(NodeSt node)
+        {
+            return node != null && (Node1 == node || Node2 == node || MidNodes.Contains(node));
+        }
+
+        /// <summary>
+        /// Puts the new node in the old one's place (an end or a node inserted on the edge).
+        /// </summary>
+        public void ReplaceNode(NodeSt oldnod, NodeSt newnode)
+        {
+            if (Node1 == oldnod) Node1 = newnode;
+            else if (Node2 == oldnod) Node2 = newnode;
+            else if (MidNodes.IndexOf(oldnod) is var i && i >= 0) MidNodes[i] = newnode;
+        }
+
+        /// <summary>
+        /// Holds the edge's nodes (its ends and the nodes on it): each translation and rotation
+        /// fixed or free as given; with keepfixed a degree of freedom fixed before stays fixed.
+        /// </summary>
+        public void ApplyConstrain(DegreeOfFreedomStatus ux, DegreeOfFreedomStatus uy, DegreeOfFreedomStatus uz,
+            DegreeOfFreedomStatus rx, DegreeOfFreedomStatus ry, DegreeOfFreedomStatus rz, bool keepfixed = true)
+        {
+            foreach (var node in new[] { Node1, Node2 }.Concat(MidNodes).Where(n => n != null).Distinct())
+            {
+                var old = node.NodeConstraints;
+                ConstraintType of(DegreeOfFreedomStatus s, ConstraintType before) =>
+                    s == DegreeOfFreedomStatus.Fixed || (keepfixed && before == ConstraintType.Fixed) ? ConstraintType.Fixed : ConstraintType.Free;
+                node.NodeConstraints = new NodeConstraint
+                {
+                    Translation = new ThreeDimDirType(of(ux, old.Translation.X), of(uy, old.Translation.Y), of(uz, old.Translation.Z)),
+                    Rotation = new ThreeDimDirType(of(rx, old.Rotation.X), of(ry, old.Rotation.Y), of(rz, old.Rotation.Z)),
+                    shellEdgeConstraintEliminations = old.shellEdgeConstraintEliminations,
+                };
+            }
+        }
+
+        /// <summary>
+        /// The other edges of the edge's wire that meet it at its end nodes.
+        /// </summary>
+        public Edge[] CurvesOnNodes => parent == null ? new Edge[0]
+            : parent.edges.Where(e => e != this && (ContainsNode(e.StartNode) || ContainsNode(e.EndNode))).ToArray();
+
+        /// <summary>
+        /// Left out of the intersections of the surface's edges.
+        /// </summary>
+        public bool IsInterSectionIgnore { get; set; }
+
+        /// <summary>
+        /// Whether the edge turns clockwise (a straight edge does not).
+        /// </summary>
+        public virtual bool IsClocvkWise => false;
+
+        /// <summary>
+        /// Frees the edge's links to the frames and surfaces on it.
+        /// </summary>
+        public void DeleteConnectivityInfo()
+        {
+            ClearConnectedEdgeFrames();
+            ConnectedSurfaces.Clear();
+        }
+
+        /// <summary>
+        /// The length along the edge's points.
+        /// </summary>
+        public double CalculateLength()
+        {
+            var points = GetEdgePoints() ?? new[] { StartLocation, EndLocation };
+            double length = 0;
+            for (int i = 1; i < points.Length; i++)
+                length += points[i].DistanceTo(points[i - 1]);
+            return length;
+        }
+
+        /// <summary>
+        /// The unit vector from the start to the end.
+        /// </summary>
+        public Vector3d CalculateStartEndDirection()
+        {
+            return (EndLocation - StartLocation).Normalize();
+        }
+
+        /// <summary>
+        /// Whether the two edges are as long as each other (within the node position tolerance).
+        /// </summary>
+        public bool LengthIsEqual(Edge other)
+        {
+            return System.Math.Abs(CalculateLength() - other.CalculateLength()) <= ModelCenter.Settings.Nodes.PositionTolerance;
         }
     }
 }
