@@ -1933,5 +1933,18 @@ namespace Tests
             var hash = slab.GetCopyEqualHashVector();
             Assert.Equal(new[] { 1000000L, 500000L, 3000000L }, new[] { hash.X, hash.Y, hash.Z });
         }
+
+        // A quarter arc of radius 1000 meshed at 400 a step: its length 1000 π / 2 = 1570.8 takes
+        // 4 steps, 5 points on the circle, the middle one at 45°: (707.107, 707.107, 0).
+        [Fact]
+        public void ArcEdgeIsMeshedAlongItsCircle()
+        {
+            var arc = new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.EdgeArc(
+                new Vector3d(1000, 0, 0), new Vector3d(0, 1000, 0), new Vector3d(1000 / System.Math.Sqrt(2), 1000 / System.Math.Sqrt(2), 0));
+            var points = arc.GetEdgePoints(new FeMesher.MeshCreateInfo { RadLength = 400 });
+            Assert.Equal(5, points.Length);
+            Assert.Equal(707.107, points[2].X, 3);
+            Assert.Equal(707.107, points[2].Y, 3);
+        }
     }
 }

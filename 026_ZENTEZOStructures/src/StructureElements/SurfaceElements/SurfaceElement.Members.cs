@@ -79,6 +79,11 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         /// The element-node pairs of the element's connectivity (none until one is made).
         /// </summary>
         public SurfaceConnectivity Connectivity { get; set; }
+
+        /// <summary>
+        /// The curved surface the element lies on (null for a plane one).
+        /// </summary>
+        public SolidL.Surfaces.SurfaceBase GetKRSurface() => ModifySurface;
     }
 
     public class SurfaceConnectivity

@@ -44,13 +44,13 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 		private Object lockobject;
 		private List<SurfaceElement> connectetsurface;
 
-		public abstract void MeshEdges(SurfaceElement stel);
+		public virtual void MeshEdges(SurfaceElement stel) { }
 		public abstract Curves3dBase CreateCurve();
 		public abstract void TransForm(CopyData data);
 
 		public abstract bool IsClose { get; }
 
-		public abstract void GetPrroperty(Edge ed);
+		public virtual void GetPrroperty(Edge ed) { }
 
 
 

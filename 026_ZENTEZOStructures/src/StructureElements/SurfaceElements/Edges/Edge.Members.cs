@@ -126,11 +126,61 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         }
 
         /// <summary>
+        /// The nodes the edge's ends are offset to.
+        /// </summary>
+        public NodeSt OsetNodeStart { get; } = new NodeSt();
+
+        public NodeSt OsetNodeEnd { get; } = new NodeSt();
+
+        /// <summary>
+        /// The edge's points on the curved surface of its element (MeshEdges sets them).
+        /// </summary>
+        public Edgemesh EdgeMesh { get; set; }
+
+        /// <summary>
         /// Whether the two edges are as long as each other (within the node position tolerance).
         /// </summary>
         public bool LengthIsEqual(Edge other)
         {
             return System.Math.Abs(CalculateLength() - other.CalculateLength()) <= ModelCenter.Settings.Nodes.PositionTolerance;
+        }
+    }
+
+    /// <summary>
+    /// An edge's points on a surface, with their places in the surface's parameters.
+    /// </summary>
+    public class Edgemesh
+    {
+        public Edgemesh(Edge edge)
+        {
+            Edge = edge;
+        }
+
+        public Edge Edge { get; }
+
+        public Vector3d[] Points { get; private set; }
+
+        public Vector2d[] UV { get; private set; }
+
+        public void SetPoints(Vector3d[] points, ZENTEZO.SolidL.Surfaces.SurfaceBase surface)
+        {
+            Points = points;
+            UV = surface.GetCoordUv(points);
+        }
+    }
+
+    static class EdgeExtensions
+    {
+        public static Vector3d Copy(this Vector3d v) => v;
+
+        public static double GetDistanceBetweenPoints(this Vector3d a, Vector3d b) => a.DistanceTo(b);
+
+        /// <summary>
+        /// A node on the surface at the location's place in the surface's parameters.
+        /// </summary>
+        public static NodeSt GetNodeAtPlane(this ZENTEZO.SolidL.Surfaces.SurfaceBase surface, Vector3d location)
+        {
+            return new NodeSt(surface.GetCoord(surface.GetCoordUv(new[] { location })[0]));
         }
     }
 }

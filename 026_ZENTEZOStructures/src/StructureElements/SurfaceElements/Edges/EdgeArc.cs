@@ -152,9 +152,9 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         /// </summary>
         public override void TransForm(CopyData data)
         {
-            SN.SetLocation(data.Transform * SN.Location);
-            EN.SetLocation(data.Transform * EN.Location);
-            Pmid = data.Transform * Pmid;
+            SN.SetLocation(data.Transform.Transform(SN.Location));
+            EN.SetLocation(data.Transform.Transform(EN.Location));
+            Pmid = data.Transform.Transform(Pmid);
         }
 
         /// <summary>

@@ -6,13 +6,14 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
 using ZENTEZO.SolidL.Surfaces;
 using FeMesher;
+using Line3d = ZENTEZO.SolidL.Curves.LineCurve;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {
     /// <summary>
     /// Represents direct line
     /// </summary>
-    public class EdgeLine : Edge
+    public partial class EdgeLine : Edge
     {
         /// <summary>
         /// The Point1 and Point2 setters route to SetStart and SetEnd. An end with no plane node is
@@ -122,8 +123,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         public override void TransForm(CopyData data)
         {
             // A line is fully defined by its ends, so transforming both nodes is enough.
-            SN.SetLocation(data.Transform * SN.Location);
-            EN.SetLocation(data.Transform * EN.Location);
+            SN.SetLocation(data.Transform.Transform(SN.Location));
+            EN.SetLocation(data.Transform.Transform(EN.Location));
         }
         public override Vector3d[] GetEdgePoints()
         {
