@@ -1965,6 +1965,15 @@ namespace Tests
             Assert.Equal(new[] { 1000000L, 500000L, 3000000L }, new[] { hash.X, hash.Y, hash.Z });
         }
 
+        // A shape point at (1, 2, 3) moved by a copy 10 along X stands at (11, 2, 3).
+        [Fact]
+        public void ShapePointMovesByTheCopyOffset()
+        {
+            var point = new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 3));
+            point.Move(new ZENTEZO.Structures.CopyOperations.CopyData(10, 0, 0));
+            Assert.Equal(new[] { 11.0, 2.0, 3.0 }, new[] { point.Position.X, point.Position.Y, point.Position.Z });
+        }
+
         // A quarter arc of radius 1000 meshed at 400 a step: its length 1000 π / 2 = 1570.8 takes
         // 4 steps, 5 points on the circle, the middle one at 45°: (707.107, 707.107, 0).
         [Fact]

@@ -277,6 +277,11 @@ namespace Drawing.Entities
             groups.Clear();
             isdelete = true;
         }
+
+        /// <summary>
+        /// The order the group is drawn in among its owner's groups.
+        /// </summary>
+        public int order;
     }
 
     /// <summary>

@@ -4,6 +4,9 @@ using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Structures.Updaters;
 using System.Drawing;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace ZENTEZO.Structures.Shapes
 {
@@ -11,7 +14,7 @@ namespace ZENTEZO.Structures.Shapes
     /// Common base for drawable shapes. It handles selection colours, lazy entity creation, moving
     /// and copying.
     /// </summary>
-    public abstract class ShapeBase : AutoSavable, ISelectable, IDrawableObject, IContainParentObjectRefresh, ICopyObject, IMoveObject
+    public abstract partial class ShapeBase : AutoSavable, ISelectable, IDrawableObject, IContainParentObjectRefresh, ICopyObject, IMoveObject
     {
         private bool selected;
         private bool ismanuelselected;
@@ -40,7 +43,7 @@ namespace ZENTEZO.Structures.Shapes
                         item2.FillType = color == null ? (FillType)edgecolor! : FillType.Solid(color!);
                     }
                 }
-                ismanuelselected = mode == global::Drawing.Entities.Mode.manuel;
+                ismanuelselected = mode == global::ZENTEZO.Graphics.Drawing.Entities.Mode.Select;
                 return;
             }
 
@@ -61,7 +64,7 @@ namespace ZENTEZO.Structures.Shapes
                     item3.FillType = color == null ? (FillType)edgecolor! : FillType.Solid(color!);
                 }
             }
-            ismanuelselected = mode == global::Drawing.Entities.Mode.manuel;
+            ismanuelselected = mode == global::ZENTEZO.Graphics.Drawing.Entities.Mode.Select;
         }
 
 
@@ -178,13 +181,13 @@ namespace ZENTEZO.Structures.Shapes
                 entity = new EntityGroup(ents);
                 if (holder != null)
                 {
-                    entity.Entities.AddRange(holder);
+                    entity.AddRange(holder);
                 }
                 entity.order = order;
                 nullentitycreated = true;
                 return;
             }
-            entity.Entities.Clear();
+            entity.Entities = new Entity[0];
             entity.AddEntity(ents);
             if (holder != null)
             {
@@ -198,7 +201,7 @@ namespace ZENTEZO.Structures.Shapes
         {
             if (nullentitycreated)
             {
-                entity.Entities.Clear();
+                entity.Entities = new Entity[0];
             }
         }
 

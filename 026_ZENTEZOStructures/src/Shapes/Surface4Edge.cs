@@ -175,10 +175,10 @@ namespace ZENTEZO.Structures.Shapes
 
         public override void CreateEntity()
         {
+            base.CreateEntity();
             Entity[] ents = getmeshcurves(out Vector3d[] pos).Select(xx => (Entity)new LinedEntity(xx.Points)).ToArray();
             SetEntitity(ents);
 
-            base.CreateEntity();
         }
 
 
