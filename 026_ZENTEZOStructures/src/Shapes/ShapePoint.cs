@@ -86,6 +86,7 @@ namespace ZENTEZO.Structures.Shapes
         public override void CreateEntity()
         {
             base.CreateEntity();
+            SetEntitity(new PointEntity { Location = (Vector3f)Position });
             foreach (var point in DrawingEntity.GetEntities().OfType<PointEntity>())
             {
                 point.IsShowTopEntity = true;
