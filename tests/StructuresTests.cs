@@ -1940,6 +1940,17 @@ namespace Tests
             Assert.Equal(new[] { false, false, false, false, true, false }, beam.End_Restrain.ToBoolArray());
         }
 
+        // A mat slab wall 3000 long and 2000 high, 250 thick: its drawn body is 3000 x 2000 x 250 =
+        // 1.5e9 mm³, and a copy moved 1000 along X has its surface start at x = 1000.
+        [Fact]
+        public void MatSlabWallBodyIsItsOutlineTimesItsThickness()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall { Thickness = 250, TangentSurface = new ZENTEZO.Structures.StructureElements.Foundation.SurfaceLoop(new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 2000), new Vector3d(0, 0, 2000) }) };
+            var copy = (ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall)wall.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(1000, 0, 0)) });
+            Assert.Equal(1.5e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+            Assert.Equal(1000, copy.TangentSurface.Points[0].X, 6);
+        }
+
         // A trapezoid deck (a1 0.1, h 0.05) over the span (0,0,0)-(1,0,0), normal +Z, raised 0.2:
         // local x runs from the centre (0.5,0,0) along -X, local z = x × normal = +Y; the third top
         // corner at local ((1 - 2 x 0.1) / 2, 0, 0.05 / 2 + 0.2) = (0.4, 0, 0.225) is (0.1, 0.225, 0).

@@ -33,7 +33,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         public object FoundationBarInfo { get => foundabarinfo; set => foundabarinfo = value; }
         public override SurfaceAlignment GetSurfaceAligment()
         {
-            return null;
+            return default;
         }
         public void CreateWall2PH(Vector3d p1, Vector3d p2, float h1, float h2)
         {
@@ -97,7 +97,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
 
-        private Drawing.Entities.SurfaceEntities.SurfaceEntity CreateSurfaceEntity()
+        private ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity CreateSurfaceEntity()
         {
             return TangentSurface.GetPlanarLoopEntity(Thickness);
         }
@@ -107,7 +107,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             MatSlabWall matSlabWall = new MatSlabWall();
             // Copying properties uses a transform built from a zero vector and a unit vector,
             // meant to leave the geometry where it is.
-            this.CopyPropertiesTo(matSlabWall, Matrix.CreateTransformMatrix(default, new Vector3d(0), new Vector3d(1)));
+            this.CopyPropertiesTo(matSlabWall, MatrixDG.CreateTranslateMatrix(Vector3d.Zero));
             return matSlabWall;
         }
 
@@ -119,11 +119,11 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             return matSlabWall;
         }
 
-        public override global::ZENTEZO.Core.MoveInfo MoveInfo
+        public override MoveInfo MoveInfo
         {
             get
             {
-                global::ZENTEZO.Core.MoveInfo moveInfo = new global::ZENTEZO.Core.MoveInfo();
+                MoveInfo moveInfo = new MoveInfo();
                 return moveInfo;
 
             }
@@ -158,7 +158,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             target.P1 = new Vector3d(p1);
             target.P2 = new Vector3d(p2);
         }
-        public override ElementType ElementType => ElementType.SlabWall;
+        public override ElementType ElementType => ElementType.ShellWall;
 
         ZENTEZO.Structures.StructureElements.StructureElement FeSurfaceElement.StructureElement => this;
 
@@ -179,7 +179,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         public override float FeThickness => thickness;
 
-        MaterialFE FeSurfaceElement.Material => material;
+        MaterialFE FeSurfaceElement.Material => material?.Fematerial;
 
         MaterialBase FeSurfaceElement.MaterialYapı => material;
 
