@@ -188,6 +188,22 @@ namespace Tests
             Assert.Equal((4, new Vector3d(0, 0, 0)), (copy.WorkingStoryCount, edge.P1.pos));
         }
 
+        // A scaffold on a straight 6 m edge, 2 m bays, its outer line 0.7 off, two working
+        // stories, braces in every bay: 6 / 2 = 3 bays, 4 standards a line, 2 x 4 = 8, 2 x 2 = 4
+        // high; ledgers 2 lines x 3 bays x 2 lifts = 12 and transoms 4 x 2 = 8, 20; braces
+        // 3 bays x 2 stories = 6.
+        [Fact]
+        public void ScaffoldLaysStandardsLedgersAndBracesAlongItsEdge()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateBrace = true, BraceStep = 1 };
+            scaffold.UpdateStructureGroups();
+
+            var columns = scaffold.GetColumns();
+            Assert.Equal((8, 4.0), (columns.Length, columns.Max(c => c.EndPoint.Z)));
+            Assert.Equal((20, 6), (scaffold.GetChildren().OfType<SteelBeam>().Count() - scaffold.GetBraces().Length, scaffold.GetBraces().Length));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

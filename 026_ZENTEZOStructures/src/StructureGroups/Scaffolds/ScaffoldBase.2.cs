@@ -500,11 +500,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         }
         public SteelColumn[] GetColumns()
         {
-            return null;
+            return ElementList.GetAll<SteelColumn>();
         }
         public SteelBeam[] GetBraces()
         {
-            return null;
+            return ElementList.GetElements<SteelBeam>(bracekeys) ?? new SteelBeam[0];
         }
         public float B
         {
@@ -569,17 +569,37 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
        
         protected override void UpdateStructureGroupsInner( )
         {
-
+            base.UpdateStructureGroupsInner();
+            UpdateEdges();
+            UpdateSplits();
+            UpdateScaffoldElements();
         }
 
         void UpdateEdges()
         {
-
+            edgelines = (Edges ?? new EdgeBase[0]).Select(e => e.GetEdgePoints().Select(p => p.pos).ToArray()).Where(p => p.Length > 1).ToArray();
         }
 
         void UpdateSplits()
         {
-
+            // Along each edge the standards stand at the LengthSplit's points, else at equal bays
+            // of at most StepLength; the outer line stands B off the edge, on its left.
+            splitlines = new List<Vector3d[]>();
+            foreach (var line in edgelines)
+            {
+                Vector3d p1 = line[0], p2 = line[^1];
+                var length = (p2 - p1).Length;
+                var ratios = legnthsplit != null && legnthsplit.N > 0 ? legnthsplit.GetSummedDistanceratioNormalized() : Enumerable.Range(0, Math.Max(1, (int)Math.Ceiling(length / steplength - 1e-6)) + 1).Select(i => (float)i).ToArray();
+                var points = ratios.Select(r => p1 + (p2 - p1) * (r / ratios[^1])).ToArray();
+                splitlines.Add(points);
+                if (b > 0)
+                {
+                    var side = new Vector3d(0, 0, 1).Cross(p2 - p1).Normalize() * b;
+                    splitlines.Add(points.Select(p => p + side).ToArray());
+                }
+            }
+            // One working story is 2 high (the story count of a scaffold is its height / 2).
+            lifts = Enumerable.Range(1, Math.Max(workingstorycount, 0)).Select(k => altofset + 2.0 * k).ToArray();
         }
 
         public ScaffoldLoadType LoadType
@@ -605,6 +625,10 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void UpdateScaffoldElements()
         {
+            CreateColumns();
+            CreateWallBeams();
+            if (iscreatebrace && bracestep > 0)
+                CreateBraces();
         }
 
         public override void CreateFiniteElement()
@@ -661,6 +685,18 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateColumns()
         {
+            // Each line of split points gets its standards from AltOfset up to the top lift; the
+            // edge's own line is the inner one, the line B off it the outer one.
+            columnsiç = new List<SteelColumn[]>();
+            columnsdış = new List<SteelColumn[]>();
+            if (lifts.Length == 0)
+                return;
+            for (int i = 0; i < splitlines.Count; i++)
+            {
+                var columns = splitlines[i].Select(p => new SteelColumn(p + new Vector3d(0, 0, altofset), p + new Vector3d(0, 0, lifts[^1]), columnsectionselector?.Section, material)).ToArray();
+                (b > 0 && i % 2 == 1 ? columnsdış : columnsiç).Add(columns);
+            }
+            ElementList.AddElements(columnsiç.Concat(columnsdış).SelectMany(c => c).ToArray(), keycolumns);
         }
 
         void CreateColumnDikmeler()
@@ -805,6 +841,19 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateWallBeams()
         {
+            // At each lift a ledger joins each two neighbouring standards of a line, and a
+            // transom joins each inner standard to its outer one.
+            var beams = new List<SteelBeam>();
+            foreach (var z in lifts)
+            {
+                foreach (var line in columnsiç.Concat(columnsdış))
+                    for (int i = 0; i + 1 < line.Length; i++)
+                        beams.Add(CreateWallBeam(line[i], new Vector3d(line[i + 1].StartPoint.X, line[i + 1].StartPoint.Y, z)));
+                for (int l = 0; l < columnsdış.Count; l++)
+                    for (int i = 0; i < columnsiç[l].Length; i++)
+                        beams.Add(CreateWallBeam(columnsiç[l][i], new Vector3d(columnsdış[l][i].StartPoint.X, columnsdış[l][i].StartPoint.Y, z)));
+            }
+            ElementList.AddElements(beams.ToArray(), wallbeamkey);
         }
 
         public float WallFramelength
@@ -820,7 +869,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         SteelBeam CreateWallBeam(Column column, Vector3d point)
         {
-            return null;
+            return new SteelBeam(new Vector3d(column.StartPoint.X, column.StartPoint.Y, point.Z), point, wallframesectionselector?.Section, material);
         }
 
         public float Cf_dik
@@ -914,6 +963,21 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateBraces()
         {
+            // On the outer face (the edge's own line when there is none) every BraceStep-th bay
+            // takes one diagonal per story, from a standard's foot of the story to the next
+            // standard's top of it, the bays' diagonals turning alternately.
+            var braces = new List<SteelBeam>();
+            foreach (var line in columnsdış.Count > 0 ? columnsdış : columnsiç)
+                for (int i = 0; i + 1 < line.Length; i += bracestep)
+                    for (int k = 0; k < lifts.Length; k++)
+                    {
+                        Column a = line[i], c = line[i + 1];
+                        if (k % 2 == 1)
+                            (a, c) = (c, a);
+                        var bottom = k == 0 ? altofset : lifts[k - 1];
+                        braces.Add(new SteelBeam(new Vector3d(a.StartPoint.X, a.StartPoint.Y, bottom), new Vector3d(c.StartPoint.X, c.StartPoint.Y, lifts[k]), bracesectionselector?.Section, material));
+                    }
+            ElementList.AddElements(braces.ToArray(), bracekeys);
         }
 
         public int SteelDeckVerticalCount

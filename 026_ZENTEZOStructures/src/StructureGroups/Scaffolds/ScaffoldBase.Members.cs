@@ -16,6 +16,14 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         /// </summary>
         const string yandikme = "yandikme";
         const string içdikme = "içdikme";
+
+        /// <summary>
+        /// The edges' points, the lines of the standards' split points (each edge's line, then
+        /// the line B off it) and the heights of the working stories' lifts.
+        /// </summary>
+        Graphics.Vector3d[][] edgelines = new Graphics.Vector3d[0][];
+        System.Collections.Generic.List<Graphics.Vector3d[]> splitlines = new System.Collections.Generic.List<Graphics.Vector3d[]>();
+        double[] lifts = new double[0];
     }
 
     /// <summary>
