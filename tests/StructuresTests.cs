@@ -1988,4 +1988,40 @@ namespace Tests
             Assert.Equal((0.1, 0.225, 0.0), (System.Math.Round(top.x, 6), System.Math.Round(top.y, 6), System.Math.Round(top.z, 6)));
         }
     }
+
+    public class SurfaceElementTests
+    {
+        // A 2 m x 1 m slab at 3 m: its copy hash is the middle of its corners (1000, 500, 3000) mm
+        // over the smallest distance told apart, 0.001: (1000000, 500000, 3000000).
+        [Fact]
+        public void SlabCopyHashIsItsMiddleOverTheSmallestDistance()
+        {
+            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(
+                new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new Vector3d(2000, 1000, 3000), new Vector3d(0, 1000, 3000)));
+            var hash = slab.GetCopyEqualHashVector();
+            Assert.Equal(new[] { 1000000L, 500000L, 3000000L }, new[] { hash.X, hash.Y, hash.Z });
+        }
+
+        // A shape point at (1, 2, 3) moved by a copy 10 along X stands at (11, 2, 3).
+        [Fact]
+        public void ShapePointMovesByTheCopyOffset()
+        {
+            var point = new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 3));
+            point.Move(new ZENTEZO.Structures.CopyOperations.CopyData(10, 0, 0));
+            Assert.Equal(new[] { 11.0, 2.0, 3.0 }, new[] { point.Position.X, point.Position.Y, point.Position.Z });
+        }
+
+        // A quarter arc of radius 1000 meshed at 400 a step: its length 1000 π / 2 = 1570.8 takes
+        // 4 steps, 5 points on the circle, the middle one at 45°: (707.107, 707.107, 0).
+        [Fact]
+        public void ArcEdgeIsMeshedAlongItsCircle()
+        {
+            var arc = new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.EdgeArc(
+                new Vector3d(1000, 0, 0), new Vector3d(0, 1000, 0), new Vector3d(1000 / System.Math.Sqrt(2), 1000 / System.Math.Sqrt(2), 0));
+            var points = arc.GetEdgePoints(new FeMesher.MeshCreateInfo { RadLength = 400 });
+            Assert.Equal(5, points.Length);
+            Assert.Equal(707.107, points[2].X, 3);
+            Assert.Equal(707.107, points[2].Y, 3);
+        }
+    }
 }
