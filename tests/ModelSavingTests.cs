@@ -360,6 +360,12 @@ namespace Tests
             var line2 = shapes.OfType<ZENTEZO.Structures.Shapes.EdgeLine>().Single();
             Assert.Equal(new[] { line2.P1, line2.P2 }, shapes.OfType<ZENTEZO.Structures.Shapes.ShapePoint>());
             Assert.Equal((new Vector3d(1, 2, 3), new Vector3d(4, 5, 6)), (line2.P1.Position, line2.P2.Position));
+            // A cylinder r 2, h 4 on the axis (0, 0, 0)-(0, 0, 10) comes back with its four circles
+            // of radius 2 about its mid point h / 2 = (0, 0, 2), not its centre alone.
+            var cylinder = new ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefineshapes.CylinderShape(new Vector3d(0, 0, 0), new Vector3d(0, 0, 10), 2, 4);
+            var saved = Write(s => ShapeSaver.SaveShapes(null, null, new[] { cylinder }, s));
+            var read = (ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefineshapes.predefineshapebase[])typeof(ShapeSaver).GetMethod("Readpredefineshapes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { new[] { saved } });
+            Assert.Equal(Enumerable.Repeat((new Vector3d(0, 0, 2), 2.0), 4), Assert.Single(read).Shape.Curves.Select(c => (c.Center, c.XRadius)));
         }
         // The crane double seat of ConnectionsTests (two HEA300 runway beams ending 20 either side
         // of an HEA300 base beam's axis, each bolted down 2 x 2 at x -117, -53 and 53, 117; the

@@ -16,6 +16,9 @@ public class ElipsCurve : Curves3dBase
     public double StartAngle;
     public double EndAngle;
 
+    // For the savers (026 SaveGroupInfos.CreateObjects), which set the fields after.
+    ElipsCurve() { }
+
     public ElipsCurve(Vector3d center, Vector3d xaxis, Vector3d yaxis, double xradius, double yradius, double startangle, double endangle)
     {
         Center = center;

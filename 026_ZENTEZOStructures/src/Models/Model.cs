@@ -5,6 +5,7 @@ using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using System.Numerics;
+using System.Linq;
 using Vector3 = ZENTEZO.Graphics.Vector3d;
 
 #if DEBUG
@@ -47,7 +48,7 @@ namespace ZENTEZO.Structures.Models
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionSurface[] GetConectionPlanes(float ofset)
         {
-            return null;
+            return GetConectionPlanes()?.Select(s => { var copy = s.CreateCopy(); copy.Points = copy.Points.ToArray(); copy.normal_dogrultusunda_ilerlet(ofset); return copy; }).ToArray();
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -59,7 +60,7 @@ namespace ZENTEZO.Structures.Models
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionSurface[] GetConectionPlanesFull(float ofset)
         {
-            return null;
+            return GetConectionPlanesFull()?.Select(s => { var copy = s.CreateCopy(); copy.Points = copy.Points.ToArray(); copy.normal_dogrultusunda_ilerlet(ofset); return copy; }).ToArray();
 
         }
 

@@ -50,19 +50,20 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
-        /// Predefined shape data sits between two identical marker lines.
+        /// Predefined shape data sits between two identical marker lines: the shapes, then the
+        /// curves and plan nodes they hold, which they name.
         /// </summary>
         private static void Writepredefineshapes(predefineshapebase[] preshapes, StreamWriter sw)
         {
             sw.WriteLine(SavingInfos.F_I_predefineshape_W);
             if (preshapes != null)
-                sw.WriteLine(SaveGroupInfos.GetDatas(preshapes));
+                sw.WriteLine(SaveGroupInfos.GetDatas(preshapes.Concat<object>(preshapes.SelectMany(p => p.Shape.Curves)).Concat(preshapes.SelectMany(p => p.Shape2d.NodeShapes))));
             sw.WriteLine(SavingInfos.F_I_predefineshape_W);
         }
 
         private static predefineshapebase[] Readpredefineshapes(string[] arrayinfos)
         {
-            return arrayinfos[arrayinfos.Length - 1].SearchGroupInfo<predefineshapebase>(SavingInfos.F_I_predefineshape_W, null, null).CreateObjects().Cast<predefineshapebase>().ToArray();
+            return arrayinfos[arrayinfos.Length - 1].SearchGroupInfo<object>(SavingInfos.F_I_predefineshape_W, null, null).CreateObjects().OfType<predefineshapebase>().ToArray();
         }
 
 
