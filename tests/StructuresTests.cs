@@ -1605,6 +1605,9 @@ namespace Tests
             endplate.CreateConnection(column, beam);
 
             Assert.Equal(672000, Volume(endplate.EndPlate.GetModel().getsolid(new ModelSolidOption())), 0);
+            // Its top and bottom planes moved 5 out along their normals lie 20 + 2 x 5 = 30 apart.
+            var moved = endplate.EndPlate.GetModel().GetConectionPlanes(5f);
+            Assert.Equal(30, System.Math.Abs((moved[0].Points[0] - moved[9].Points[0]).Dot(moved[0].Normal)), 3);
         }
 
         // A model cut takes its tool's solid out of the member: the end plate joining an IPE240
