@@ -105,6 +105,33 @@ namespace Tests
             Assert.All(fe.GetElementsAll().OfType<Shell3FE>(), s => Assert.Equal(10000, Math.Abs(s.GetResults().CalculateForces(dead)[3] + s.GetResults().CalculateForces(dead)[4]), 3));
         }
 
+        // A wall of two 1 m square four-node shells (0.2 m, E 30000 MPa) held on its base, 100 kN
+        // at its top middle node as its mass M: along X only the sway mode moves (the wall is
+        // symmetric about that node), so the spectrum's node forces at the foot (CalculateResponse)
+        // add up to M·Sa = 100000 / 9.81 · 2 = 20387.36 N (to 2 N: the other modes are tiny).
+        [Fact]
+        public void ShellWallSpectrumFootForcesAddToMSa()
+        {
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var manager = new LoadManager();
+            manager.Add(dead);
+            var fe = new FeStructure(new AnalysisOption(), true) { LoadManager = manager, MassSource = new MassSource(1, 1, 1, true, true, true) };
+            var nodes = new NodeFE[3, 2];
+            for (int i = 0; i <= 2; i++)
+                for (int j = 0; j <= 1; j++)
+                    nodes[i, j] = new NodeFE(new Vector3d(i, 0, j)) { Restraint = new NodeRestraint(j == 0, j == 0, j == 0, j == 0, j == 0, j == 0) };
+            for (int i = 0; i < 2; i++)
+                fe.AddFiniteElements(new Shell4FE(null, nodes[i, 0], nodes[i + 1, 0], nodes[i + 1, 1], nodes[i, 1], new ShellSection(0.2, "S"), new MaterialFE(3e10, 0)));
+            fe.AddNode(nodes.Cast<NodeFE>().ToArray());
+            nodes[1, 1].AddLoad(new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
+
+            Assert.Equal(20387.36, fe.Shell4.Sum(s => Enumerable.Range(0, 4).Where(k => s.Nodes[k].Position.z == 0).Sum(k => spectrum.Shell4Forces[s.GlobalElementNumber * 24 + k * 6])), 2.0);
+        }
+
         [Fact]
         public void MeshOfSquareWithHoleKeepsItsAreaUnderTheLimit()
         {

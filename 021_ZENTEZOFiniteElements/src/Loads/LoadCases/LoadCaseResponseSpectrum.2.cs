@@ -53,10 +53,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         public double[] Displacementvector { get; private set; }
 
         /// <summary>
-        /// The sign load's forces of the three- and four-node shells (ShellFE.CalculateForces), 18
-        /// and 24 a shell from GlobalElementNumber times 18 and 24.
+        /// The three- and four-node shells' node forces in global axes (K u), 18 and 24 a shell from
+        /// GlobalElementNumber times 18 and 24, each the modes' values after a 0 (as the frames'
+        /// ElementStateStructuralForces).
         /// </summary>
-        double[] Shell3, Shell4;
+        double[][] Shell3, Shell4;
 
         /// <summary>
         /// The effective mass of the modes combined, in the case's direction.
@@ -81,8 +82,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         public double[] LinkForceResults;
 
         /// <summary>
-        /// results of Shell3 forces after the response spektrum analyz. Each element has 18 lenght vector. 
-        /// id = Shell3[i].GlobalElementNumber * 18;  Nxx[i] = Shell3Forces[id+9]; Nyy[i] = Shell3Forces[id+10]; Nxy[i] = Shell3Forces[id+11]; Mxx[i] = Shell3Forces[id+12]; Myy[i] = Shell3Forces[id+13]; Mxy[i] = Shell3Forces[id+14];
+        /// results of Shell3 forces after the response spektrum analyz. Each element has 18 lenght vector, six a node (global axes).
+        /// id = Shell3[i].GlobalElementNumber * 18; node k's Fx = Shell3Forces[id + k * 6] ... Mz = Shell3Forces[id + k * 6 + 5];
         /// If you plan to use this value, you must first call the CalculateResponse() function.
         /// </summary>
         public double[] Shell3Forces;
@@ -303,10 +304,14 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             if (SpectrumDirection == SpectrumDirection.X) modal.SpecX = this;
         }
 
-        double[] ShellForces(ShellFE[] shells, int size)
+        double[][] ShellForces(ShellFE[] shells, int size)
         {
-            var forces = new double[(1 + shells.Select(s => s.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * size];
-            foreach (var shell in shells) shell.CalculateForces(SignLoad).Data.CopyTo(forces, shell.GlobalElementNumber * size);
+            var forces = new double[(1 + shells.Select(s => s.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * size][];
+            foreach (var shell in shells)
+            {
+                var modes = ModeResponses.Select(r => (shell.GetStiffnesMatrix(null, 1) * shell.GetDisplacement(r)).Data).ToArray();
+                for (int i = 0; i < size; i++) forces[shell.GlobalElementNumber * size + i] = new[] { 0.0 }.Concat(modes.Select(m => m[i])).ToArray();
+            }
             return forces;
         }
 

@@ -122,9 +122,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         private void CalculateFrameAndLinkForces(FeStructure yapı)
         {
             // Sized (1 + largest GlobalElementNumber) * 12 and indexed at GlobalElementNumber *
-            // 12. Example: largest number 4 gives 60 entries, and element 4 fills 48..59. Max
-            // throws if there are no frames; no links give none.
-            FrameForceResults = new double[(1 + yapı.Frames.Max(i => i.GlobalElementNumber)) * 12];//fx,fy,fz mx,my,mz; üst alt node için
+            // 12. Example: largest number 4 gives 60 entries, and element 4 fills 48..59. No
+            // frames or links give none.
+            FrameForceResults = new double[(1 + yapı.Frames.Select(i => i.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * 12];//fx,fy,fz mx,my,mz; üst alt node için
             LinkForceResults = new double[(1 + yapı.Links.Select(i => i.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * 12];//fx,fy,fz mx,my,mz;üst alt node için
 
             var cqcfactors = GetCqckatsayı();
@@ -213,7 +213,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         private void CalculateShell3Forces(FeStructure yapı)
         {
             Shell3Forces = new double[(1 + yapı.Shell3.Select(i => i.GlobalElementNumber).DefaultIfEmpty(-1).Max()) * 18];
-            var shell3 = new System.Tuple<int, int>[yapı.Shell3.Length].GetCustomMemoryManager((int)1e+7, 1);
+            var shell3 = new System.Tuple<int, int>[yapı.Shell3.Sum(i => i.n_Nodes)].GetCustomMemoryManager((int)1e+7, 1);
             var cqcfactors = GetCqckatsayı();
 
             var greatest = yapı.Shell3.Select(i => i.n_Nodes).DefaultIfEmpty(0).Max();
@@ -230,7 +230,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                     {
                         // Stores the element's start offset and the local node position. Example:
                         // element 3, node 2 becomes (54, 2).
-                        shell3[shell3totalcount++] = new Tuple<int, int>(xx.GlobalElementNumber * 18, k);
+                        shell3[System.Threading.Interlocked.Increment(ref shell3totalcount) - 1] = new Tuple<int, int>(xx.GlobalElementNumber * 18, k);
 
                     }
                 }
@@ -240,50 +240,25 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 int j = item.Item1;
                 int k = item.Item2;
                 var cqc = new double[18];
-                for (int l = 0; l < 18; l++)
+                for (int l = 0; l < 6; l++)
                 {
-                    var sourceid = Shell3[k + j];
-                    cqc[l] = sourceid * sourceid;
+                    // The node's six values in the modes, combined as the frames' end forces.
+                    var sourceid = Shell3[j + k * 6 + l];
+                    cqc[l] = Combine(sourceid, cqcfactors);
                 }
-                for (int i = 0; i < cqcfactors.Length; i++)
+                for (int l = 0; l < 6; l++)
                 {
-                    for (int l = 0; l < 18; l++)
-                    {
-                        var sourceid = cqcfactors[i][k * 3 + l];
-                        var sourceid2 = sourceid * sourceid;
-                        cqc[l] = cqc[l] + sourceid2;
-                    }
-                }
-                for (int l = 0; l < 18; l++)
-                {
-                    // Sums of squares from every node of an element accumulate into that element's
-                    // 18 slots; the square root is taken afterwards.
                     lock (olist1[k])
-                        Shell3Forces[j + l] += cqc[l];
+                        Shell3Forces[j + k * 6 + l] = cqc[l];
 
                 }
             });
-
-
-            // Only components 9 to 14, Nxx through Mxy, are square-rooted. The other slots keep
-            // the accumulated sums.
-            for (int i = 0; i < Shell3Forces.Length; i += 18)
-            {
-                Shell3Forces[i + 9] = Math.Sqrt(Math.Abs(Shell3Forces[i + 9]));
-                Shell3Forces[i + 10] = Math.Sqrt(Math.Abs(Shell3Forces[i + 10]));
-                Shell3Forces[i + 11] = Math.Sqrt(Math.Abs(Shell3Forces[i + 11]));
-
-                Shell3Forces[i + 12] = Math.Sqrt(Math.Abs(Shell3Forces[i + 12]));
-                Shell3Forces[i + 13] = Math.Sqrt(Math.Abs(Shell3Forces[i + 13]));
-                Shell3Forces[i + 14] = Math.Sqrt(Math.Abs(Shell3Forces[i + 14]));
-            }
-
 
         }
 
         private void CalculateShell4Forces(FeStructure yapı)
         {
-            var shell4 = new System.Tuple<int, int>[yapı.Shell4.Length].GetCustomMemoryManager((int)1e+7, 1);
+            var shell4 = new System.Tuple<int, int>[yapı.Shell4.Sum(i => i.n_Nodes)].GetCustomMemoryManager((int)1e+7, 1);
             var cqcfactors = GetCqckatsayı();
 
 
@@ -299,7 +274,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                     {
                         // 24 slots per Shell4 element, matching the size allocated in
                         // CalculateResponse.
-                        shell4[shell4totalcount++] = new Tuple<int, int>(xx.GlobalElementNumber * 24, k);
+                        shell4[System.Threading.Interlocked.Increment(ref shell4totalcount) - 1] = new Tuple<int, int>(xx.GlobalElementNumber * 24, k);
 
                     }
                 }
@@ -310,43 +285,18 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 int k = item.Item2;
                 var cqc = new double[24];
 
-                for (int l = 0; l < 24; l++)
+                for (int l = 0; l < 6; l++)
                 {
-                    var sourceid = Shell4[k + j];
-                    cqc[l] = sourceid * sourceid;
+                    var sourceid = Shell4[j + k * 6 + l];
+                    cqc[l] = Combine(sourceid, cqcfactors);
                 }
-                for (int i = 0; i < cqcfactors.Length; i++)
-                {
-                    for (int l = 0; l < 24; l++)
-                    {
-                        var sourceid = cqcfactors[i][k * 24 + l];
-                        var sourceid2 = sourceid * sourceid;
-                        cqc[l] = cqc[l] + sourceid2;
-                    }
-                }
-                for (int l = 0; l < 24; l++)
+                for (int l = 0; l < 6; l++)
                 {
                     lock (olist1[k])
-                        Shell4Forces[j + l] += cqc[l];
+                        Shell4Forces[j + k * 6 + l] = cqc[l];
 
                 }
             });
-
-
-            for (int i = 0; i < Shell3Forces.Length; i += 18)
-            {
-                Shell3Forces[i + 9] = Math.Sqrt(Math.Abs(Shell3Forces[i + 9]));
-                Shell3Forces[i + 10] = Math.Sqrt(Math.Abs(Shell3Forces[i + 10]));
-                Shell3Forces[i + 11] = Math.Sqrt(Math.Abs(Shell3Forces[i + 11]));
-
-                Shell3Forces[i + 12] = Math.Sqrt(Math.Abs(Shell3Forces[i + 12]));
-                Shell3Forces[i + 13] = Math.Sqrt(Math.Abs(Shell3Forces[i + 13]));
-                Shell3Forces[i + 14] = Math.Sqrt(Math.Abs(Shell3Forces[i + 14]));
-            }
-
-
-
-
         }
         /// <summary>
         /// modal extrimum response
