@@ -15,5 +15,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         public float MinParallelOfsetFromBoltCenterToPlateEdge { get; set; }
 
         public float Thickness { get; set; }
+
+        /// <summary>
+        /// The bolt groups the part must hold, and the least distance between its edges.
+        /// </summary>
+        public System.Collections.Generic.List<EndPlate.BoltRow> ForcedBoltGroups { get; } = new System.Collections.Generic.List<EndPlate.BoltRow>();
+
+        public float MinParallelNormalOfsetFromPlateEdgeToEdge { get; set; }
     }
 }

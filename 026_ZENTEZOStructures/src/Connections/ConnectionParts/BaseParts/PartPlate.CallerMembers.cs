@@ -13,6 +13,49 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
         public int ColCount { get; set; }
 
+        public float ColOfset { get; set; }
+
+        /// <summary>
+        /// Direction a plate stands out of its parent plate's edge, and its angle.
+        /// </summary>
+        public Vector3d Dir { get; set; }
+
+        public float DirAngle { get; set; }
+
+        public float BoltGroupsCGOffset { get; set; }
+
+        /// <summary>
+        /// Whether the joint's fixity is worked out from the plate.
+        /// </summary>
+        public bool CalculateFixity { get; set; }
+
+        /// <summary>
+        /// Corner indices of the parent plate the plate's corners sit on.
+        /// </summary>
+        public int Point1Index { get; set; }
+
+        public int Point2Index { get; set; }
+
+        public int Point3Index { get; set; }
+
+        public int Point4Index { get; set; }
+
+        /// <summary>
+        /// Clearances the corner cuts take from the plate along dir and across it: [0] across at
+        /// the start, [1] across at the end, [2] along at the start, [3] along at the end.
+        /// </summary>
+        protected float[] ClippingStifness(Vector3d normal, Vector3d dir, bool first, bool second, bool third, bool fourth, float ofset1, float ofset2, PlatesBase.CornersChamfer.ChamferBase cham1, PlatesBase.CornersChamfer.ChamferBase cham2)
+        {
+            return new[] { (cham1?.d1 ?? 0) + ofset1, (cham2?.d1 ?? 0) + ofset2, (cham1?.d2 ?? 0) + ofset1, (cham2?.d2 ?? 0) + ofset2 };
+        }
+
+        /// <summary>
+        /// The corner cuts checked and arranged per corner (ChamferBreaker).
+        /// </summary>
+        protected bool C1C2Chacks(PlatesBase.CornersChamfer.ChamferBase c1, PlatesBase.CornersChamfer.ChamferBase c2) => ChamferBreaker.ChamferChacks(c1, c2);
+
+        protected PlatesBase.CornersChamfer.ChamferBase[] C1C2Arrange(PlatesBase.CornersChamfer.ChamferBase c1, PlatesBase.CornersChamfer.ChamferBase c2) => ChamferBreaker.ChamferArrange(c1, c2);
+
         public float Dimension1 { get; set; }
 
         public float Dimension2 { get; set; }

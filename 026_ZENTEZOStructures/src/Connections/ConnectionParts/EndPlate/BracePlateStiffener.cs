@@ -96,7 +96,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// </summary>
         private void Createinner()
         {
-            Vector3d DirVec = (this.Dir).Normalized();
+            Vector3d DirVec = (this.Dir).Normalize();
 
             Vector3d ppos = ParentPlate.Position;
             Vector3d mainpos;
@@ -226,8 +226,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
             foreach (var item in info.ForcedBoltGroups)
             {
-                float minx = item.MassCenter.X - Position.X;
-                float miny = item.MassCenter.Y - Position.Y;
+                float minx = (float)(item.MassCenter.X - Position.X);
+                float miny = (float)(item.MassCenter.Y - Position.Y);
 
                 // A negative offset is measured from the near side (nor) and a positive one from
                 // the far side (nor1), then clamped at zero. Example: nor = 12, minx = -5 gives 7.

@@ -89,8 +89,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
         public float HofsetBottom { get; set; }
 
-        public float ColOfset { get; set; }
-
         /// <summary>
         /// Sizes the automatic sizing works with: heights above (H1) and below (H2) the axis, their
         /// extra offsets, the width and the bolt column pitch.

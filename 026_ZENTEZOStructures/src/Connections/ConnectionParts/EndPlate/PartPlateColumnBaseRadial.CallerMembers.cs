@@ -5,10 +5,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
     // Values the callers of PartPlateColumnBaseRadial set and read under these names.
     public partial class PartPlateColumnBaseRadial
     {
-        public Vector3d Dir { get; set; }
-
-        public float DirAngle { get; set; }
-
         public float Height { get; set; }
 
         public bool IsStartNode { get; set; }

@@ -10,28 +10,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
     public partial class PartPlatePlateEdgeRectanglePlate
     {
         /// <summary>
-        /// Direction the plate stands out of its parent plate's edge, and its angle.
-        /// </summary>
-        public Vector3d Dir { get; set; }
-
-        public float DirAngle { get; set; }
-
-        public float BoltGroupsCGOffset { get; set; }
-
-        public float ColOfset { get; set; }
-
-        /// <summary>
-        /// Corner indices of the parent plate the plate's corners sit on.
-        /// </summary>
-        public int Point1Index { get; set; }
-
-        public int Point2Index { get; set; }
-
-        public int Point3Index { get; set; }
-
-        public int Point4Index { get; set; }
-
-        /// <summary>
         /// Cut of the plate's corners.
         /// </summary>
         public ChamferBase C1 { get; set; }
@@ -42,15 +20,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public List<BoltRow> Rows { get; } = new List<BoltRow>();
 
         public PartPlate UpperPlate { get; set; }
-
-        /// <summary>
-        /// Clearances the corner cuts take from the plate along dir and across it: [0] across at
-        /// the start, [1] across at the end, [2] along at the start, [3] along at the end.
-        /// </summary>
-        float[] ClippingStifness(Vector3d normal, Vector3d dir, bool first, bool second, bool third, bool fourth, float ofset1, float ofset2, ChamferBase cham1, ChamferBase cham2)
-        {
-            return new[] { (cham1?.d1 ?? 0) + ofset1, (cham2?.d1 ?? 0) + ofset2, (cham1?.d2 ?? 0) + ofset1, (cham2?.d2 ?? 0) + ofset2 };
-        }
     }
 
     /// <summary>
@@ -68,9 +37,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
         public int ColCount { get; set; }
 
+        public int RowCount { get; set; }
+
         public float ColOfset { get; set; }
 
         public float RowOfset { get; set; }
+
+        /// <summary>
+        /// Middle of the row.
+        /// </summary>
+        public Vector3d MassCenter => StartBoltPosition + Direction * (BoundingLenght / 2);
 
         float pitch => BoltCount > 1 ? BoundingLenght / (BoltCount - 1) : BoundingLenght;
 
