@@ -16,6 +16,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         public float ColOfset { get; set; }
 
         /// <summary>
+        /// A plate is whole when it has a thickness and an outline of three corners or more.
+        /// </summary>
+        public bool IsValid => Thickness > 0 && PlatePoints != null && PlatePoints.Length > 2;
+
+        /// <summary>
         /// Direction a plate stands out of its parent plate's edge, and its angle.
         /// </summary>
         public Vector3d Dir { get; set; }

@@ -1,9 +1,9 @@
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
     /// <summary>
-    /// GussetPlatePlateDock as the code names it; the code names no value.
+    /// Where a gusset between two plates docks; the code reads none of its members.
     /// </summary>
-    public enum GussetPlatePlateDock
+    public class GussetPlatePlateDock
     {
     }
 }

@@ -7,7 +7,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
-    public class PartGussetPlatePlate : PartPlate
+    public partial class PartGussetPlatePlate : PartPlate
     {
         public PartGussetPlatePlate() 
         {
@@ -23,13 +23,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             this.OtherPlate = otherplate;
             this.Dock = dock;
 
-            Initialize();
+            InitializePartBase();
         }
 
-        ChamferBase chamferout = new LinearChamfer();
+        ChamferBase chamferout = new ChamferLinear();
         public ChamferBase ChamferOut { get => chamferout; set => chamferout = value; }
 
-        ChamferBase chamferin = new LinearChamfer();
+        ChamferBase chamferin = new ChamferLinear();
         public ChamferBase ChamferIn { get => chamferin; set => chamferin = value; }
 
         PartPlate mainplate = null;
