@@ -27,15 +27,15 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
         }
 
         /// <summary>
-        /// The shear plate of every selected double purlin connection, and the bolts of both its
-        /// purlins through that plate.
+        /// The shear plates of every selected double purlin connection, and the bolts of both its
+        /// purlins through them.
         /// </summary>
         public void SetSource(params object[] objects)
         {
             connecions = objects.OfType<PurlinConnectionDoublePlate>().ToArray();
             if (connecions.Length == 0)
                 return;
-            angel_editor.SetData(connecions.Select(c => c.ShearPlate).Where(p => p != null).ToArray());
+            angel_editor.SetData(connecions.SelectMany(c => new[] { c.ShearPlate, c.ShearPlate2 }).Where(p => p != null).ToArray());
             var bolts = connecions.SelectMany(c => new[] { c.BoltSub1, c.BoltSub2 }).Where(b => b != null).ToArray();
             subframe1_bolt_property_editor.SetData(bolts, connecions);
             editor_boltpattern.SetData(bolts);
