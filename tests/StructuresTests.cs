@@ -1497,7 +1497,9 @@ namespace Tests
         // = 0.643501, arc 2 x 5000 x α = 6435.01, rise 5000 - √(5000² - 3000²) = 1000. It is laid
         // in straight pieces turning at most 5° (0.0872665 rad): 2α / 0.0872665 = 14.75, so 15
         // pieces, each the chord 2 x 5000 x sin(2α / 30) = 428.869, together 6433.037; its model
-        // is the I 200x100 (A = 2724.8 mm²) along them: 2724.8 x 6433.037 = 17 528 740 mm³.
+        // is the I 200x100 (A = 2724.8 mm²) along them: 2724.8 x 6433.037 = 17 528 740 mm³. A ray
+        // down on its middle meets the top of the middle piece: its chord lies 5000 x cos(2α / 30)
+        // = 4995.40 over the arc's centre (z = 3000 - 4000), its top 100 over that: z = 4095.40.
         [Fact]
         public void CurvedBeamModelIsItsSectionAlongStraightPiecesOfItsArc()
         {
@@ -1509,6 +1511,7 @@ namespace Tests
             Assert.Equal(4000, shape.variables.keypoints[1].Z, 6);
             Assert.Equal(15, model.CurvedFrameParts.Length);
             Assert.Equal(17528740, Volume(model.getsolid(new ModelSolidOption())), 0);
+            Assert.Equal(4095.40, model.IntersectBoundignSurfaceAll(new RayD(new Vector3d(3000, 0, 9000), new Vector3d(0, 0, -1), 10000), out _, 0, out _).Value.Z, 2);
         }
 
         // A plane end cut takes its half space out of the member's model: the 6000 long I 200x100
@@ -1967,6 +1970,42 @@ namespace Tests
             var deck = new ZENTEZO.Structures.StructureElements.Floors.DeckSectionTrapez { a1 = 0.1f, a2 = 0.15f, h = 0.05f };
             var top = deck.GetSectionTopPoints(new Vector3f(0, 0, 0), new Vector3f(1, 0, 0), new Vector3f(0, 0, 1), 0.2f)[2];
             Assert.Equal((0.1, 0.225, 0.0), (System.Math.Round(top.x, 6), System.Math.Round(top.y, 6), System.Math.Round(top.z, 6)));
+        }
+    }
+
+    public class SurfaceElementTests
+    {
+        // A 2 m x 1 m slab at 3 m: its copy hash is the middle of its corners (1000, 500, 3000) mm
+        // over the smallest distance told apart, 0.001: (1000000, 500000, 3000000).
+        [Fact]
+        public void SlabCopyHashIsItsMiddleOverTheSmallestDistance()
+        {
+            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(
+                new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new Vector3d(2000, 1000, 3000), new Vector3d(0, 1000, 3000)));
+            var hash = slab.GetCopyEqualHashVector();
+            Assert.Equal(new[] { 1000000L, 500000L, 3000000L }, new[] { hash.X, hash.Y, hash.Z });
+        }
+
+        // A shape point at (1, 2, 3) moved by a copy 10 along X stands at (11, 2, 3).
+        [Fact]
+        public void ShapePointMovesByTheCopyOffset()
+        {
+            var point = new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 3));
+            point.Move(new ZENTEZO.Structures.CopyOperations.CopyData(10, 0, 0));
+            Assert.Equal(new[] { 11.0, 2.0, 3.0 }, new[] { point.Position.X, point.Position.Y, point.Position.Z });
+        }
+
+        // A quarter arc of radius 1000 meshed at 400 a step: its length 1000 π / 2 = 1570.8 takes
+        // 4 steps, 5 points on the circle, the middle one at 45°: (707.107, 707.107, 0).
+        [Fact]
+        public void ArcEdgeIsMeshedAlongItsCircle()
+        {
+            var arc = new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.EdgeArc(
+                new Vector3d(1000, 0, 0), new Vector3d(0, 1000, 0), new Vector3d(1000 / System.Math.Sqrt(2), 1000 / System.Math.Sqrt(2), 0));
+            var points = arc.GetEdgePoints(new FeMesher.MeshCreateInfo { RadLength = 400 });
+            Assert.Equal(5, points.Length);
+            Assert.Equal(707.107, points[2].X, 3);
+            Assert.Equal(707.107, points[2].Y, 3);
         }
     }
 }
