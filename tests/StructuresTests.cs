@@ -188,6 +188,22 @@ namespace Tests
             Assert.Equal((4, new Vector3d(0, 0, 0)), (copy.WorkingStoryCount, edge.P1.pos));
         }
 
+        // A scaffold on a straight 6 m edge, 2 m bays, its outer line 0.7 off, two working
+        // stories, braces in every bay: 6 / 2 = 3 bays, 4 standards a line, 2 x 4 = 8, 2 x 2 = 4
+        // high; ledgers 2 lines x 3 bays x 2 lifts = 12 and transoms 4 x 2 = 8, 20; braces
+        // 3 bays x 2 stories = 6.
+        [Fact]
+        public void ScaffoldLaysStandardsLedgersAndBracesAlongItsEdge()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateBrace = true, BraceStep = 1 };
+            scaffold.UpdateStructureGroups();
+
+            var columns = scaffold.GetColumns();
+            Assert.Equal((8, 4.0), (columns.Length, columns.Max(c => c.EndPoint.Z)));
+            Assert.Equal((20, 6), (scaffold.GetChildren().OfType<SteelBeam>().Count() - scaffold.GetBraces().Length, scaffold.GetBraces().Length));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]
@@ -1959,6 +1975,17 @@ namespace Tests
             beam.SetNodeConstraints(NodeConstraintsMode.FirstNodeMoveZ | NodeConstraintsMode.SecondNodeRotateY);
             Assert.Equal(new[] { false, false, true, false, false, false }, beam.Start_Restrain.ToBoolArray());
             Assert.Equal(new[] { false, false, false, false, true, false }, beam.End_Restrain.ToBoolArray());
+        }
+
+        // A mat slab wall 3000 long and 2000 high, 250 thick: its drawn body is 3000 x 2000 x 250 =
+        // 1.5e9 mm³, and a copy moved 1000 along X has its surface start at x = 1000.
+        [Fact]
+        public void MatSlabWallBodyIsItsOutlineTimesItsThickness()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall { Thickness = 250, TangentSurface = new ZENTEZO.Structures.StructureElements.Foundation.SurfaceLoop(new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 2000), new Vector3d(0, 0, 2000) }) };
+            var copy = (ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall)wall.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(1000, 0, 0)) });
+            Assert.Equal(1.5e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+            Assert.Equal(1000, copy.TangentSurface.Points[0].X, 6);
         }
 
         // A trapezoid deck (a1 0.1, h 0.05) over the span (0,0,0)-(1,0,0), normal +Z, raised 0.2:
