@@ -191,7 +191,7 @@ namespace Tests
         // A scaffold on a straight 6 m edge, 2 m bays, its outer line 0.7 off, two working
         // stories, braces in every bay: 6 / 2 = 3 bays, 4 standards a line, 2 x 4 = 8, 2 x 2 = 4
         // high; ledgers 2 lines x 3 bays x 2 lifts = 12 and transoms 4 x 2 = 8, 20; braces
-        // 3 bays x 2 stories = 6.
+        // 3 bays x 2 stories = 6; decks a plate a bay a lift, 3 x 2 = 6.
         [Fact]
         public void ScaffoldLaysStandardsLedgersAndBracesAlongItsEdge()
         {
@@ -201,7 +201,7 @@ namespace Tests
 
             var columns = scaffold.GetColumns();
             Assert.Equal((8, 4.0), (columns.Length, columns.Max(c => c.EndPoint.Z)));
-            Assert.Equal((20, 6), (scaffold.GetChildren().OfType<SteelBeam>().Count() - scaffold.GetBraces().Length, scaffold.GetBraces().Length));
+            Assert.Equal((20, 6, 6), (scaffold.GetChildren().OfType<SteelBeam>().Count() - scaffold.GetBraces().Length, scaffold.GetBraces().Length, scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>().Count()));
         }
 
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the

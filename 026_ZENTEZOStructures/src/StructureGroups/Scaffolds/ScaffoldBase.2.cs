@@ -629,6 +629,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             CreateWallBeams();
             if (iscreatebrace && bracestep > 0)
                 CreateBraces();
+            CreateSheeting();
         }
 
         public override void CreateFiniteElement()
@@ -837,6 +838,21 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateSheeting()
         {
+            // Each working story's deck: one steel plate over each bay between the inner and the
+            // outer line, at the lift's height, TekmelikKalınlığı thick (the only plate thickness
+            // the scaffold holds; the first commit's CreateSheets gives it its sheets).
+            if (surfacetype == ScaffoldSurfaceType.Yok)
+                return;
+            var decks = new List<SteelPlate>();
+            for (int l = 0; l < columnsdış.Count; l++)
+                foreach (var z in lifts)
+                    for (int i = 0; i + 1 < columnsiç[l].Length; i++)
+                    {
+                        Vector3d At(Column c) => new Vector3d(c.StartPoint.X, c.StartPoint.Y, z);
+                        CreateSheetingPlates(At(columnsiç[l][i]), At(columnsiç[l][i + 1]), At(columnsdış[l][i + 1]), At(columnsdış[l][i]), out SteelPlate[] plates, out Frame[] frames, i == 0);
+                        decks.AddRange(plates);
+                    }
+            ElementList.AddElements(decks.ToArray(), sheetkeys);
         }
 
         void CreateWallBeams()
@@ -1047,9 +1063,9 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         {
             // Both out arrays start empty, so callers receive empty arrays, not null, for plates
             // and frames.
-            plates = [];
+            plates = [new SteelPlate([point1, point2, point3, point4], new SteelPlateSection(sheetkeys, tekmelikkalınlığı))];
             frames = [];
-            return null;
+            return frames;
         }
 
         public float TekmelikYuksekliği
