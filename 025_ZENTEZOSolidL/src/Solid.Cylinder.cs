@@ -24,8 +24,7 @@ namespace ZENTEZO.SolidL
         /// </summary>
         public void move(Vector3d from, Vector3d to)
         {
-            foreach (var face in Faces)
-                face.Translate(to - from);
+            Move(to - from);
             Faces = Faces;
         }
 
