@@ -118,6 +118,17 @@ namespace Tests
             Assert.Equal(new Vector3d(-100, 0, 0), wall.Wires[0].GetPoints()[0]);
         }
 
+        // A wall on (100,0,0)-(3900,0,0), 3000 high and 200 thick: its outline runs 100 past both
+        // ends, 4000 x 3000, so its closed body is 4 x 3 x 0.2 = 2.4 m³ = 2.4e9 mm³.
+        [Fact]
+        public void WallBodyIsItsOutlineTimesItsThickness()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(100, 0, 0), new Vector3d(3900, 0, 0), 3000, 3000) { Thickness = 200 };
+            new Structure(false, true).AddElements(wall);
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { wall });
+            Assert.Equal(2.4e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+        }
+
         // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
         // of its 24 members, each standing at its source's place + (0, 5, 0).
         [Fact]

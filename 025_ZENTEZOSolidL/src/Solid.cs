@@ -212,11 +212,13 @@ namespace ZENTEZO.SolidL
             // Both calls bind to the (points, localeVector) overload, not the params one, because
             // the second argument is a single Vector3d. The second cap is the outline shifted by
             // normal * thickness and faces the other way. For example, with normal (0,0,1) and
-            // thickness 2, point (1,0,0) becomes (1,0,2) and that cap gets normal (0,0,-1).
+            // thickness 2, point (1,0,0) becomes (1,0,2) and that cap gets normal (0,0,1); both
+            // caps and the side faces between them look out of the prism.
             Faces = new SolidFace[] {
-                SolidFace.CreatePolygonFace(faceBound, normal),
-                SolidFace.CreatePolygonFace(faceBound.Select(x => x + normal * thickness).ToArray(), normal * -1),
+                SolidFace.CreatePolygonFace(faceBound, normal * -1),
+                SolidFace.CreatePolygonFace(faceBound.Select(x => x + normal * thickness).ToArray(), normal),
             };
+            Faces = Faces.Concat(SolidFace.CreateEdgeExtrudeFace(faceBound, faceBound.Select(x => x + normal * thickness).ToArray(), true, new Wire(faceBound).GetAreaNormal().Dot(normal) < 0)).ToArray();
         }
 
         public void Move(Vector3d Delta)
