@@ -1436,6 +1436,28 @@ namespace Tests
             Assert.Equal(new[] { (1950d, 2050d), (-56d, -6d), (4060d, 4070d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
         }
 
+        // A brace plate stiffener on that gusset's end side (made 12 thick, BLeft 81: its side 81
+        // off the vertical's axis, x 2081): it reads the gusset's Bleft through its rectangle, so
+        // it stands on x 2081, 10 thick back to 2071; out of the gusset's face (y -6) along its
+        // normal 50 high: y -56 to -6; 40 wide along the edge about the chord's face: z 4030 to 4070.
+        [Fact]
+        public void BracePlateStiffenerStandsOnTheGussetsSide()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var chord = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(4000, 0, 4000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var vertical = new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 5000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussConnection { Structure = new Structure(false, true) };
+            joint.CreateConnection(chord, vertical);
+            var gusset = joint.BracePlate;
+            gusset.Thickness = 12;
+            gusset.BLeft = 81;
+            gusset.Create();
+            var stiffener = new ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.BracePlateStiffener(gusset, 3, gusset.MainDirection) { Dir = gusset.Normal, H = 50, B = 40, Thickness = 10 };
+            stiffener.Create();
+            var corners = stiffener.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (2071d, 2081d), (-56d, -6d), (4030d, 4070d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+        }
+
         // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
         // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
         // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate

@@ -34,5 +34,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
             Position = plane.ClosestPointTo(end) + Normal * (Thickness / 2) + MainDirection * (lengthofset + length / 2) + TopDirection * heightofset;
             SetPlatePoints(new Vector2d(-length / 2, -height / 2), new Vector2d(length / 2, -height / 2), new Vector2d(length / 2, height / 2), new Vector2d(-length / 2, height / 2));
         }
+
+        /// <summary>
+        /// Lays the plate on an edge of its parent plate: standing out of the parent along dir from
+        /// the parent's face, height high and width wide along the edge, one face on the point and
+        /// its thickness back against edgedir (its normal).
+        /// </summary>
+        protected void LayOnParentEdge(PartPlate parent, Vector3d point, Vector3d edgedir, Vector3d dir, float height, float width)
+        {
+            Normal = edgedir;
+            MainDirection = dir;
+            TopDirection = edgedir.Cross(dir).Normalize();
+            Position = point - edgedir * (Thickness / 2);
+            float bottom = parent.Thickness / 2;
+            SetPlatePoints(new Vector2d(bottom, -width / 2), new Vector2d(bottom + height, -width / 2), new Vector2d(bottom + height, width / 2), new Vector2d(bottom, width / 2));
+        }
     }
 }

@@ -140,6 +140,23 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
     }
 
     /// <summary>
+    /// The gusset as a rectangle, as the plates standing on it read it (BracePlateStiffener):
+    /// BLeft and BRight either side of the brace's middle, its height above and below Position.
+    /// </summary>
+    public partial class BraceGusset : PlatesBase.IRectanglePlate
+    {
+        float PlatesBase.IRectanglePlate.Bleft => BLeft;
+
+        float PlatesBase.IRectanglePlate.B => BLeft + BRight;
+
+        float PlatesBase.IRectanglePlate.H => Height;
+
+        float PlatesBase.IRectanglePlate.HTop => PlatePoints?.Length > 0 ? (float)PlatePoints.Max(p => p.Y) : 0;
+
+        float PlatesBase.IRectanglePlate.HBottom => PlatePoints?.Length > 0 ? (float)-PlatePoints.Min(p => p.Y) : 0;
+    }
+
+    /// <summary>
     /// An axis of a gusset through its position: read as the direction, or as the line.
     /// </summary>
     public struct GussetAxisLine

@@ -13,6 +13,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public BracePlateStiffener() : base() { }
         public BracePlateStiffener(BraceGusset parentplate, int pointindex, Vector3d dir) 
         {
+            ParentPlate = parentplate;
+            edgeindex = pointindex;
+            EdgeDir = dir;
         }
 
         #region parts
@@ -119,6 +122,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             // along DirVec.
             Vector3d sumstif = DirVec * ((dirmin + (dirmin2 < 0 ? -dirmin2 : 0))) + EdgeDir * ((normmin + (normmin2 < 0 ? -normmin2 : 0)));
             Position = mainpos - sumstif;
+            LayOnParentEdge(ParentPlate, Position, EdgeDir, DirVec, H, B);
 
         }
 

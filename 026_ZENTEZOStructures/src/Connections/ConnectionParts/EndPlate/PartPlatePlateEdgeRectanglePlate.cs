@@ -127,12 +127,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
             // The plate stands out of its parent along Dir from the parent's upper face, H high and
             // B wide along the edge, one face on Position and its thickness back against EdgeDir.
-            Normal = EdgeDir;
-            MainDirection = DirVec;
-            TopDirection = EdgeDir.Cross(DirVec).Normalize();
-            base.Position = Position - EdgeDir * (Thickness / 2);
-            float bottom = ParentPlate.Thickness / 2;
-            SetPlatePoints(new Vector2d(bottom, -B / 2), new Vector2d(bottom + H, -B / 2), new Vector2d(bottom + H, B / 2), new Vector2d(bottom, B / 2));
+            LayOnParentEdge(ParentPlate, Position, EdgeDir, DirVec, H, B);
         }
 
         protected override Vector3d BaseMidPlanePosition
