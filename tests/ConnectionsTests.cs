@@ -287,6 +287,42 @@ namespace Tests
                 g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p)));
         }
 
+        // The first truss template from (0, 0, 4000) to (8000, 0, 4000) on two HEA200 columns:
+        // at x 0 one 4000 high, its top the bottom chord's start; at x 8000 one 4200 high, the
+        // bottom chord's end on its axis 200 below its top. The truss's corners are its chords'
+        // ends: the top chord's (z 4400) lie 400 above the first column's top and 200 above the
+        // second's, more than (190 + 100) / 2 = 145 off each, so they hold no column joint; the
+        // bottom chord's get one each: the top joint on the first column (its top plate and the
+        // truss's bottom plate), the bolted side joint on the second (the chord's edge plate on
+        // the flange face, x 8000 - 190 / 2 = 7905, at the chord's height 4000; its gusset; one
+        // bolt group), the end vertical its sub-frame.
+        [Fact]
+        public void TrussCornersOnColumnsGetTopAndSideJoints()
+        {
+            var structure = new Structure(false, true);
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200);
+            var columns = new[] { 4000, 4200 }.Select((h, i) => new SteelColumn(new Vector3d(8000 * i, 0, 0), new Vector3d(8000 * i, 0, h), hea200, new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(columns);
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
+            foreach (var frame in truss.GetAllFrames())
+                frame.Section = new WideFlangeSection(100, 6, 8, 100);
+            structure.AddElements(truss);
+
+            new ZENTEZO.Structures.AutoConnections.Truses.TrussConnectionCreater().CreateDetails(structure, new object[] { truss }, true, false);
+
+            var top = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection>());
+            Assert.Equal((columns[0], truss.BottomChordBeams.Single()), (top.Column.Single(), top.BottomFrame));
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { top.ColumnTopPlate, top.TrussBottomPlate }, top.Parts);
+            var side = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBolted>());
+            var vertical = truss.GetAllFrames().Single(f => f.StartPoint.DistanceTo(new Vector3d(8000, 0, 4000)) < 1 && f.EndPoint.X == 8000);
+            Assert.Equal((columns[1], truss.BottomChordBeams.Single(), vertical), (side.Column, side.Chord, side.SubFrames[0]));
+            var edge = Assert.Single(side.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
+            Assert.Equal((7905d, 4000d), (edge.Position.X, edge.Position.Z));
+            Assert.Single(side.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset>());
+            Assert.Single(side.GetAllElements().OfType<BoltFramePlate>());
+        }
+
         // Columns 8000 apart (HEA200, 4000 high) carrying the first truss template, its bottom
         // chord's ends on the column tops, with a beam between them at 2000: the column-to-beam
         // creater joins the beam's two ends, one end plate joint on each column, and not the

@@ -39,9 +39,11 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
             Truss[] trus = objects.OfType<Truss>().ToArray();
-            // Each truss produces its own list of details, and the lists are flattened into one
-            // array; then the trusses are joined to the columns they rest on.
-            return trus.SelectMany(CreateConnection).Concat(CreateColumnConnections(trus)).ToArray();
+            trusses = trus;
+            // Each truss produces its own list of details (its member joints, then its corner
+            // joints), and the lists are flattened into one array; then the columns two trusses
+            // rest on get the double top joint.
+            return trus.SelectMany(t => CreateConnection(t).Concat(GetCornerInfo(t).SelectMany(i => i.CreateConnection(this)))).Concat(CreateColumnConnections(trus)).ToArray();
         }
 
         /// <summary>
@@ -70,8 +72,33 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
         }
 
         /// <summary>
-        /// A truss whose bottom chord ends on a steel column's top rests on it: one truss there
-        /// takes the single top type, two take the double type.
+        /// The trusses being joined.
+        /// </summary>
+        Truss[] trusses = new Truss[0];
+
+        /// <summary>
+        /// The single top joint of a truss whose bottom chord ends on the steel column's top; null
+        /// where none does or where two of the trusses being joined rest there (the double top
+        /// joint of CreateColumnConnections).
+        /// </summary>
+        internal Connection CreateTopConnection(SteelColumn column, Truss truss)
+        {
+            var seat = column == null ? null : Seat(truss, column.EndPoint);
+            if (seat == null || trusses.Count(t => Seat(t, column.EndPoint) != null) > 1 || !(TopConnectionSingle?.Connection is Connection single))
+                return null;
+            single.Structure = Structure;
+            switch (single)
+            {
+                case TrussColumnTopConnection top: top.CreateConnection(new[] { column }, seat[0], seat[1], seat.Skip(2).ToArray()); break;
+                case TrussColumnTopConnectionPipe pipe: pipe.CreateConnection(new[] { column }, seat[0], seat[1], seat.Skip(2).ToArray()); break;
+                default: return null;
+            }
+            return single;
+        }
+
+        /// <summary>
+        /// Two trusses whose bottom chords end on a steel column's top rest on it: they take the
+        /// double type (one truss takes the single type at its corner, CreateTopConnection).
         /// </summary>
         DetailBase[] CreateColumnConnections(Truss[] trusses)
         {
@@ -79,18 +106,7 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
             foreach (var column in Structure?.Elements.OfType<SteelColumn>() ?? new SteelColumn[0])
             {
                 var seats = trusses.Select(t => Seat(t, column.EndPoint)).Where(x => x != null).ToArray();
-                if (seats.Length == 1 && TopConnectionSingle?.Connection is Connection single)
-                {
-                    single.Structure = Structure;
-                    switch (single)
-                    {
-                        case TrussColumnTopConnection top: top.CreateConnection(new[] { column }, seats[0][0], seats[0][1], seats[0].Skip(2).ToArray()); break;
-                        case TrussColumnTopConnectionPipe pipe: pipe.CreateConnection(new[] { column }, seats[0][0], seats[0][1], seats[0].Skip(2).ToArray()); break;
-                        default: continue;
-                    }
-                    list.Add(single);
-                }
-                else if (seats.Length == 2 && TopConnectionDouble?.Connection is TrussColumnTwoTopConnectionBase two)
+                if (seats.Length == 2 && TopConnectionDouble?.Connection is TrussColumnTwoTopConnectionBase two)
                 {
                     two.Structure = Structure;
                     two.CreateConnection(new Column[] { column }, seats[0][0], seats[0][1], seats[0].Skip(2).ToArray(), seats[1][0], seats[1][1], seats[1].Skip(2).ToArray());
@@ -324,9 +340,10 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
                 var ends = chords.SelectMany(c => new[] { c.StartPoint, c.EndPoint }).ToArray();
                 if (ends.Length == 0)
                     continue;
-                // The two ends are the chord points farthest apart.
-                var first = ends.OrderByDescending(p => p.DistanceTo(ends[0])).First();
-                var last = ends.OrderByDescending(p => p.DistanceTo(first)).First();
+                // The two ends are the chord points farthest apart, the one at the first chord's
+                // start first.
+                var last = ends.OrderByDescending(p => p.DistanceTo(ends[0])).First();
+                var first = ends.OrderByDescending(p => p.DistanceTo(last)).First();
                 foreach (var point in new[] { first, last })
                 {
                     GroupPoint(point, Truss.GetAllFrames(), out var sphere, out var frames);

@@ -42,6 +42,19 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		private bool iscreatedatasucceed = false;
 		private void createdata()
 		{
+			// The point's chords are the truss's chord members meeting there, its vertical the
+			// member square to the main chord, the others the rest; its column a steel column of
+			// the structure whose axis the point lies on or whose section the main chord's end
+			// touches (both half depths apart at most).
+			var chords = Truss.TopChordBeams.Concat(Truss.BottomChordBeams).ToArray();
+			Chords = AllFrames.Where(f => chords.Contains(f)).ToArray();
+			MainFrame = MainFrame ?? Chords.FirstOrDefault();
+			if (MainFrame == null) return;
+			var members = AllFrames.Except(Chords).ToArray();
+			Vertical = members.FirstOrDefault(f => Math.Abs(f.GetDirection().Dot(MainFrame.GetDirection())) < 1e-6);
+			Others = members.Where(f => f != Vertical).ToArray();
+			Column = Truss.Structure?.Elements.OfType<SteelColumn>().FirstOrDefault(c => c.DistanceToAxis(Position) <= (c.Height + MainFrame.Height) / 2);
+			iscreatedatasucceed = true;
 		}
 		public Frame[] Chords { get; set; }
 		public Frame MainFrame { get; set; }
@@ -82,6 +95,9 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		/// </summary>
 		public Connection[] CreateConnection(TrussConnectionCreater Creater)
 		{
+			creater = Creater;
+			createdata();
+			if (!iscreatedatasucceed) return new Connection[] { };
 			switch (this.PointType)
 			{
 				case TrussPointType.Corner:
@@ -245,7 +261,11 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		}
 		private Connection CreateConnectionCorner_truss_Top()
 		{
-			return null;
+			// A corner on a column's top rests on it (the creater's single top joint); a column
+			// running on past the corner holds the truss on its side.
+			if (Column == null) return null;
+			if (Column.EndPoint.DistanceTo(Position) > 1) return CreateConnectionCorner_truss_sidebolted();
+			return creater?.CreateTopConnection((SteelColumn)Column, Truss);
 		}
 		private Connection CreateConnectionCorner_truss_two_Top(ConnectionTypeLinker linker, TrussPointInfo sameheighttrussinfo)
 		{
@@ -331,7 +351,14 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		}
 		private Connection CreateConnectionCorner_truss_sidebolted()
 		{
-			return null;
+			// The main chord bolted to the column's side through an edge plate and a gusset; the
+			// joint holds two sub-frames: the point's first two other members (the one twice when
+			// alone).
+			if (Column == null) return null;
+			var subs = GetAllFramesExceptChord().Where(f => f != null && f != Column).ToArray();
+			var connection = new ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBolted { Structure = Truss.Structure };
+			connection.CreateConnection(Column, MainFrame, new[] { subs.FirstOrDefault(), subs.Skip(1).FirstOrDefault() ?? subs.FirstOrDefault() });
+			return connection;
 		}
 		/// <summary>
 		/// Creates one pipe tower connection from each other member and each chord apart from the
@@ -363,6 +390,10 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		/// Sorts by the Z of the axis direction: the highest becomes the top frame, the second the
 		/// bottom, and the rest the subs. Needs at least two frames, or the indexing throws.
 		/// </summary>
+		/// <summary>
+		/// The creater making the point's connections.
+		/// </summary>
+		private TrussConnectionCreater creater;
 		private void findtopinfo(Frame[] frames, out Frame topframe, out Frame bottomframe, out Frame[] subs)
 		{
 			var sorteds = frames.OrderByDescending(x => x.Axis1.DirectionDouble.Z).ToArray();
