@@ -1609,6 +1609,26 @@ namespace Tests
             Assert.Contains(edges, e => e.P1.DistanceTo(new Vector3d(0, 60, -110.2)) < 1e-4);
         }
 
+        // A member's connection surfaces are its section's faces along it: an IPE240 beam 3000 long
+        // along X (flanges 120 x 9.8, web 6.2) has its top flange's outer face at z = 240 / 2 = 120,
+        // so a ray down from (1000, 30, 500) meets it at (1000, 30, 120), 380 along. A ray across
+        // at the axis height meets no main face (the flange tips span z 110.2 to 120); the full
+        // set holds the web's face, y = 6.2 / 2 = 3.1.
+        [Fact]
+        public void FrameModelConnectionSurfacesAreItsSectionFaces()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            new Structure(false, true).AddElements(new StructureBaseElement[] { beam });
+            var model = beam.GetModel(0);
+            var down = new RayD(new Vector3d(1000, 30, 500), new Vector3d(0, 0, -1), 1000);
+            var across = new RayD(new Vector3d(1000, 500, 0), new Vector3d(0, -1, 0), 1000);
+
+            Assert.Equal(0, model.IntersectConnectionSurface(ref down, out var t, out _).Value.DistanceTo(new Vector3d(1000, 30, 120)), 6);
+            Assert.Equal(380, t, 6);
+            Assert.Null(model.IntersectConnectionSurface(ref across, out _, out _));
+            Assert.Equal(3.1, model.IntersectConnectionSurfaceFull(ref across, out _, out _).Value.Y, 5);
+        }
+
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
         // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
         // 20 x 120 x 280 = 672 000 mm³.

@@ -239,7 +239,28 @@ namespace SectionDesigner
         /// <returns></returns>
         public virtual SectionConectionPlaneInfo[] GetConnectionPlanesInfo(bool isherşeyial = false)
         {
-            return null;
+            // Each straight edge of the outline without its corner radii is a plane along the
+            // member, its points in the outline's counter-clockwise order so that the plane's
+            // normal faces out of the section. A main face lies on the section's bound and spans at
+            // least half of that side of it (a flange's outer face, a web's back, a box's side);
+            // the other faces (flange tips, web and inner flange faces) come only with isherşeyial.
+            var data = GetSectionShapeData(SectionPolygonPointsType.WithoutCornerRadius);
+            var b = data.GetBound();
+            bool side(double a1, double a2, double c1, double c2, double min, double max, double size) => Math.Abs(a1 - a2) < 1e-3 && (Math.Abs(a1 - min) < 1e-3 || Math.Abs(a1 - max) < 1e-3) && Math.Abs(c1 - c2) * 2 >= size;
+            var list = new List<SectionConectionPlaneInfo>();
+            foreach (var region in data.Regions)
+            {
+                var pts = region.GetPoints();
+                bool ccw = Enumerable.Range(0, pts.Length).Sum(i => pts[i].X * pts[(i + 1) % pts.Length].Y - pts[(i + 1) % pts.Length].X * pts[i].Y) > 0;
+                foreach (var edge in region.PathEdges.OfType<RegionEdgeLine>())
+                {
+                    Vector2d p1 = edge.Points[0], p2 = edge.Points[1];
+                    bool main = side(p1.Y, p2.Y, p1.X, p2.X, b.Ymin, b.Ymax, b.Width) || side(p1.X, p2.X, p1.Y, p2.Y, b.Xmin, b.Xmax, b.Height);
+                    if (main || isherşeyial)
+                        list.Add(ccw ? new SectionConectionPlaneInfo(p1, p2, main) : new SectionConectionPlaneInfo(p2, p1, main));
+                }
+            }
+            return list.ToArray();
         }
 
         public virtual SectionBoltConnecttablePlaneInfo[][] GetBoltConnectablePlanesInfo(bool useroundingcorner)

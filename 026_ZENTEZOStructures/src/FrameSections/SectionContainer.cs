@@ -179,7 +179,7 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public SectionConectionPlaneInfo[] GetConnectionPlanesInfo(bool isherşeyial = false)
     {
-        return null;
+        return BaseSection?.GetConnectionPlanesInfo(isherşeyial);
 
     }
 
@@ -197,7 +197,7 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public virtual SectionWeldSectionInfo[] GetWeldSectionInfo()
     {
-        return null;
+        return BaseSection?.GetWeldSectionInfo();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

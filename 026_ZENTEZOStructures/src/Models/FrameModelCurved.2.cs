@@ -2,6 +2,7 @@ using CoreApi.History.Attributies;
 using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Models.ModelGeometry;
 
@@ -76,11 +77,11 @@ namespace ZENTEZO.Structures.Models
         }
 
         /// <summary>
-        /// A curved member returns no bounding planes from this call, unlike GetBoundingPlanes.
+        /// Every straight piece's bounding planes, piece after piece.
         /// </summary>
         public override ConnectionSurface[] GetBoundingPlanesAll()
         {
-            return null;
+            return CurvedFrameModels.SelectMany(model => model.GetBoundingPlanesAll()).ToArray();
         }
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace SectionDesigner.GroupSections
         #region Modeling
         public override SectionConectionPlaneInfo[] GetConnectionPlanesInfo(bool isherşeyial = false)
         {
-            return null;
+            return base.GetConnectionPlanesInfo(isherşeyial);
         }
         public override SectionBoltConnecttablePlaneInfo[][] GetBoltConnectablePlanesInfo(bool useroundingcorner)
         {
@@ -240,7 +240,7 @@ namespace SectionDesigner.GroupSections
         }
         public override SectionWeldSectionInfo[] GetWeldSectionInfo()
         {
-            return null;
+            return base.GetWeldSectionInfo();
         }
 
         public override SectionFeMeshInfo[] GetFeMeshInfos()

@@ -73,7 +73,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionConectionPlaneInfo[] GetConnectionPlanesInfo(bool isherşeyial = false)
         {
-            return null;
+            return base.GetConnectionPlanesInfo(isherşeyial);
         }
 
         public override SectionBoltConnecttablePlaneInfo[][] GetBoltConnectablePlanesInfo(bool useroundingcorner)
