@@ -1516,6 +1516,7 @@ namespace Tests
         // is the I 200x100 (A = 2724.8 mm²) along them: 2724.8 x 6433.037 = 17 528 740 mm³. A ray
         // down on its middle meets the top of the middle piece: its chord lies 5000 x cos(2α / 30)
         // = 4995.40 over the arc's centre (z = 3000 - 4000), its top 100 over that: z = 4095.40.
+        // Its bounding planes are its pieces' section boxes' 4 sides each: 15 x 4 = 60.
         [Fact]
         public void CurvedBeamModelIsItsSectionAlongStraightPiecesOfItsArc()
         {
@@ -1528,6 +1529,7 @@ namespace Tests
             Assert.Equal(15, model.CurvedFrameParts.Length);
             Assert.Equal(17528740, Volume(model.getsolid(new ModelSolidOption())), 0);
             Assert.Equal(4095.40, model.IntersectBoundignSurfaceAll(new RayD(new Vector3d(3000, 0, 9000), new Vector3d(0, 0, -1), 10000), out _, 0, out _).Value.Z, 2);
+            Assert.Equal(60, model.GetBoundingPlanesAll().Length);
         }
 
         // A plane end cut takes its half space out of the member's model: the 6000 long I 200x100
