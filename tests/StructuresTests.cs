@@ -1953,6 +1953,19 @@ namespace Tests
 
     public class SteelPlateTests
     {
+        // A spline edge from (0,0,0) through the control point (1,2,0) to (2,0,0): three control
+        // points make a quadratic Bezier, whose middle is (0,0,0)/4 + (1,2,0)/2 + (2,0,0)/4 =
+        // (1,1,0). The curve bends in the XY plane from rising to falling, so the turn
+        // (1,1) x (1,-1) = (0,0,-2) points along -Z: the spline's axis 3 is (0,0,-1).
+        [Fact]
+        public void SplineEdgeCurvesThroughItsControlPoints()
+        {
+            var spline = new ZENTEZO.Structures.Shapes.EdgeSpline(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(2, 0, 0)));
+            spline.AddPoint(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 0)));
+            var middle = spline.EdgeCurve.Evaluate(0.5);
+            Assert.Equal((1, 1, 0, -1), (System.Math.Round(middle.X, 9), System.Math.Round(middle.Y, 9), middle.Z, System.Math.Round(spline.calculateaxis().ZAxis.Z, 9)));
+        }
+
         // A 2 m x 1 m steel plate 0.02 m thick: its drawn body is 2 x 1 x 0.02 = 0.04 m³.
         [Fact]
         public void SteelPlateBodyIsItsOutlineTimesItsThickness()

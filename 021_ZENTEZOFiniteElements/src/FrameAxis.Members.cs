@@ -39,5 +39,16 @@ namespace ZENTEZO.FiniteElements
         {
             get { return new Vector3d(Cosines[0, 0], Cosines[0, 1], Cosines[0, 2]); }
         }
+
+        /// <summary>
+        /// The axes given outright: axis 1 (forward), axis 2 (up) and axis 3 (side).
+        /// </summary>
+        public FrameAxis(Vector3d axis1, Vector3d axis2, Vector3d axis3)
+        {
+            axis1_Forward = axis1;
+            axis2_Up = axis2;
+            axis3_Side = axis3;
+            SetCosines();
+        }
     }
 }

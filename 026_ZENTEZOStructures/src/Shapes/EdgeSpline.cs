@@ -31,7 +31,7 @@ namespace ZENTEZO.Structures.Shapes
             foreach (var vector in Curve.Points)
             {
                 ShapePoint p = new ShapePoint();
-                p.Position = vector;
+                p.Position = vector.Position;
                 list.Add(p);
             }
             return list.ToArray();
@@ -119,8 +119,8 @@ namespace ZENTEZO.Structures.Shapes
         public Vector3d GetDir()
         {
             Vector3d dir = default;
-            dir = CustomEvaluation.Evaluate(EdgeCurve, EdgeCurve.domain.middle);
-            dir.Normalize();
+            dir = EdgeCurve.Evaluate(0.5);
+            dir = dir.Normalize();
             return dir;
         }
         ShapePoint p1;
@@ -130,8 +130,7 @@ namespace ZENTEZO.Structures.Shapes
         #region common
         /// <summary>
         /// The control net has P1, then the temppoints, then P2, so there are temppoints.Count + 2
-        /// points. Only the interior points are shifted by the first subdivision origin; the end
-        /// points are kept as they are. The region must have at least one subdivision.
+        /// points, all in the same (global) coordinates as the end points.
         /// </summary>
         public override void CreateCurve(SurfaceBase region)
         {
@@ -144,9 +143,9 @@ namespace ZENTEZO.Structures.Shapes
             nc.Region = region;
             for (int i = 1; i <= temppoints.Count; i++)
             {
-                nc.Points[i] = new Vector4d(temppoints[i - 1] - region.SubDivisions[0].Origin, 1);
+                nc.Points[i] = new Vector4d(temppoints[i - 1], 1);
             }
-            curve = GeomBuilders.NurbCurveBuilder.CreateCurve(nc);
+            curve = NurbCurveBuilder.CreateCurve(nc);
 
             EdgeCurve = curve;
 
@@ -167,12 +166,12 @@ namespace ZENTEZO.Structures.Shapes
 
         public override void CreateEntity()
         {
-            Entity[] ents = ZENTEZO.Graphics.PointsConvert.CreateLines(EdgeCurve.Points.ToArray());
+            Entity[] ents = { new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntity(EdgeCurve.Points.ToArray()) };
             SetEntitity(ents);
             base.CreateEntity();
             foreach (var item in DrawingEntity.GetEntities())
             {
-                item.AlwaysTop = true;
+                item.IsShowTopEntity = true;
             }
         }
         #region desing calculations with temppoints
@@ -200,7 +199,7 @@ namespace ZENTEZO.Structures.Shapes
             // Example: with 5 unique points, x runs from points[0] toward points[2]. With a single
             // point it is a zero vector, and the loop below does not run.
             xaxis = points[points.Count / 2] - points.First();
-            xaxis.Normalize();
+            xaxis = xaxis.Normalize();
             for (int i = 1; i < points.Count; i++)
             {
                 var current = points[i];
@@ -215,9 +214,9 @@ namespace ZENTEZO.Structures.Shapes
                         // is degenerate. Any failure while building the frame is swallowed and
                         // that section keeps its old axis.
                         zaxis = dir.Cross(dir2);
-                        zaxis.Normalize();
+                        zaxis = zaxis.Normalize();
                         yaxis = zaxis.Cross(xaxis);
-                        yaxis.Normalize();
+                        yaxis = yaxis.Normalize();
                         try
                         {
                             sections[i - 1].localAxis = new FrameAxis(xaxis, yaxis, xaxis.Cross(yaxis));
@@ -243,9 +242,9 @@ namespace ZENTEZO.Structures.Shapes
                         {
                             var dir = current - prev;
                             zaxis = dir.Cross(Vector3d.UnitY);
-                            zaxis.Normalize();
+                            zaxis = zaxis.Normalize();
                             yaxis = zaxis.Cross(xaxis);
-                            yaxis.Normalize();
+                            yaxis = yaxis.Normalize();
                             sections[i - 1].localAxis = new FrameAxis(xaxis, yaxis, xaxis.Cross(yaxis));
                             localaxis.Add(Transform.ToEuler(Transform.FromAxes(sections[i - 1].localAxis)));
 

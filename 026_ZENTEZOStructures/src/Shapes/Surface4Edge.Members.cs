@@ -83,7 +83,10 @@ namespace ZENTEZO.Structures.Shapes
     /// </summary>
     public class NurbConstruct
     {
-        public int Order;
+        /// <summary>
+        /// Degree + 1; cubic unless given.
+        /// </summary>
+        public int Order = 4;
         public Vector4d[] Points;
         public EdgeBase[] Edges;
         public SurfaceBase Region;
