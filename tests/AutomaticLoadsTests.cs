@@ -344,6 +344,24 @@ namespace Tests
             Assert.Equal(9951.1, ((LoadCaseResponseSpectrum)cases[2]).CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
         }
 
+        // The TDY 2007 pre-analysis of the portal (as above, Vt = 6339.91 × 1.962 = 12438.9 N):
+        // the EX and EY spectrum cases, each tied to its direction's equivalent case, laid first.
+        // Soil class Z3 (ZC): TA 0.15, TB 0.60 s (Table 2.4), S(1 s) = 2.5 × 0.6^0.8 = 1.66135.
+        [Fact]
+        public void Tdy2007PreAnalysisCasesAndSoilSpectrum()
+        {
+            var structure = Portal(out _);
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2, ZeminSınıfı = ZeminSınıfı.ZC };
+            var code = new TsEarthQuake2007(structure, new CodeGroup(), info);
+
+            var cases = code.CreateLoadsPreAnalysis(new Solver(structure.GetFiniteElementStructure())).Cast<LoadCaseResponseSpectrum>().ToArray();
+
+            double total(LoadCaseStatic c) => structure.Elements.OfType<Frame>().SelectMany(f => f.Joints).Distinct().SelectMany(structure.GetLoadsOfObject).OfType<NodePointLoad>().Where(l => l.LoadPattern == c).Sum(l => l.Fx + l.Fy);
+            Assert.Equal(new[] { "EX", "EY" }, cases.Select(c => c.eşdeğerdepremload.Name));
+            Assert.Equal(new[] { 12438.9, 12438.9 }, cases.Select(c => total(c.eşdeğerdepremload)), new DoubleComparer(1));
+            Assert.Equal(1.66135, ((TsEarquake2007Spectrum)code.GetSpectrum()).S(1.0), 5);
+        }
+
         // A modal base shear of 5 kN against an equivalent 10 kN is raised by 0.80 × 10 / 5 = 1.6,
         // by 0.90 × 10 / 5 = 1.8 once the storey checks found a torsional (A1) irregularity
         // (ηb 1.3 > 1.2); one of 9.5 kN needs no raise.

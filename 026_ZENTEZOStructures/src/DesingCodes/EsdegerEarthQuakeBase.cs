@@ -75,15 +75,8 @@ namespace ZENTEZO.Structures.DesingCodes
       /// </summary>
       IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(FeStructure fe, double bodrumkatıyüksekliği, out double basez, NodeSt[] towernodes = null, bool basement = false)
       {
-          fe.MassSource?.CalculateAndCreateMassAddedLoadCase(fe);
-          var nodemass = fe.Nodes.ToDictionary(n => n, n => n.Mass[0]);
+          var nodemass = Yapı.NodeMasses(fe);
           var frames = fe.GetElementsAll().OfType<FrameFE>().ToArray();
-          foreach (var frame in frames)
-          {
-              var m = frame.GetMassMatrixLocal(false)[0, 0];
-              nodemass[frame.Node1] += m;
-              nodemass[frame.Node2] += m;
-          }
           // The analysis model is in m, the basement's height in the model's units.
           var bottom = nodemass.Keys.Min(n => Math.Round(n.Position.Z, 3)) + bodrumkatıyüksekliği * Yapı.LengthScale;
           basez = bottom;

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// Earthquake code object that holds the code parameters, the base shears and moments, and the
 /// weak-storey check.
 /// </summary>
-public class TsEarthQuake2007 : EartQuakeCodeBase
+public partial class TsEarthQuake2007 : EartQuakeCodeBase
 {
     public TsEarthquakeInfo2007 Info;
 
@@ -214,12 +214,12 @@ public class TsEarthQuake2007 : EartQuakeCodeBase
     public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
     {
         newstates = null;
-        return null;
+        return CreateResponseSpectrumCases(solver);
     }
 
     public override double Calculate_Sar(bool xdirection, double T, double? userR = null)
     { 
-        return 0;
+        return Info.calculate_Ra(T, xdirection, userR ?? (xdirection ? Rx : Ry));
     }
 
     public override double Calculate_SarBodrum(bool xdirection, double T)
@@ -289,8 +289,8 @@ public class TsEarthQuake2007 : EartQuakeCodeBase
                 float num7 = (flag2 ? view.FirstDiscrete : (1f - view.LastDiscrete));
                 foreach (Frame item in view.Frames)
                 {
-                    float num8 = (flag ? item.StartPoint.Nodes[0].Z : item.StartPoint.Nodes[0].Z) *
-                                 (flag2 ? item.EndPoint.Nodes[0].Z : item.EndPoint.Nodes[0].Z);
+                    float num8 = (float)(flag ? item.StartPoint.Z : item.StartPoint.Z) *
+                                 (float)(flag2 ? item.EndPoint.Z : item.EndPoint.Z);
                     // Sums height products squared times the discrete weight, for example heights
                     // 3 and 6 with weight 1 give 324. This sum is the divisor used below.
                     num5 += num8 * num8 * num7;
@@ -314,8 +314,8 @@ public class TsEarthQuake2007 : EartQuakeCodeBase
                         bool flag3 = num4 == 0;
                         bool flag4 = num4 == Structure.ViewCount - 1;
                         float num11 = (flag4 ? frameView.FirstDiscrete : (1f - frameView.LastDiscrete));
-                        float num12 = (flag3 ? item2.StartPoint.Nodes[0].Z : item2.StartPoint.Nodes[0].Z) *
-                                      (flag4 ? item2.EndPoint.Nodes[0].Z : item2.EndPoint.Nodes[0].Z);
+                        float num12 = (float)(flag3 ? item2.StartPoint.Z : item2.StartPoint.Z) *
+                                      (float)(flag4 ? item2.EndPoint.Z : item2.EndPoint.Z);
                         num9 += num2 * item2.FromAsalX * (num12 * num12 * num11) / num5;
                         num4++;
                     }
@@ -346,8 +346,8 @@ public class TsEarthQuake2007 : EartQuakeCodeBase
                         bool flag5 = num4 == 0;
                         bool flag6 = num4 == Structure.ViewCount - 1;
                         float num14 = (flag6 ? frameView2.FirstDiscrete : (1f - frameView2.LastDiscrete));
-                        float num15 = (flag5 ? item3.StartPoint.Nodes[0].Z : item3.StartPoint.Nodes[0].Z) *
-                                      (flag6 ? item3.EndPoint.Nodes[0].Z : item3.EndPoint.Nodes[0].Z);
+                        float num15 = (float)(flag5 ? item3.StartPoint.Z : item3.StartPoint.Z) *
+                                      (float)(flag6 ? item3.EndPoint.Z : item3.EndPoint.Z);
                         num13 += num3 * item3.FromAsalY * (num15 * num15 * num14) / num5;
                         num4++;
                     }
