@@ -27,7 +27,12 @@ namespace ZENTEZO.Structures.Connections
             var frames = ConnectionStructureElements.OfType<Frame>().ToArray();
             if (frames.Length > 0)
                 return frames;
-            return GetType().GetProperties().Where(p => p.DeclaringType != typeof(Connection) && p.DeclaringType != typeof(DetailBase) && p.GetIndexParameters().Length == 0
+            // The joint's own types only, each declared alone: listing the base's properties
+            // loads their WPF signatures (ObjectColor), which Mono cannot.
+            var types = new List<System.Type>();
+            for (var t = GetType(); t != typeof(Connection); t = t.BaseType)
+                types.Add(t);
+            return types.SelectMany(t => t.GetProperties(System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)).Where(p => p.GetIndexParameters().Length == 0
                     && (typeof(Frame).IsAssignableFrom(p.PropertyType) || typeof(IEnumerable<Frame>).IsAssignableFrom(p.PropertyType)))
                 .Select(p => p.GetValue(this)).SelectMany(v => v is Frame f ? new[] { f } : (v as IEnumerable<Frame>) ?? new Frame[0])
                 .Where(f => f != null).Distinct().ToArray();

@@ -140,6 +140,8 @@ namespace ZENTEZO.Structures.Connections.Truses
                 Bolt.Gussets.Add(BracePlate2);
             }
 
+            CreateCut();
+
          
 
         }

@@ -75,6 +75,8 @@ namespace ZENTEZO.Structures.Connections.Truses
                 
             }
 
+            CreateCut();
+
 
         }
         /// <summary>
