@@ -162,8 +162,8 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
 
             // Both directions are normalized, so only their orientation reaches GetMind.
-            extenddir.Normalize();
-            dir2.Normalize();
+            extenddir = extenddir.Normalize();
+            dir2 = dir2.Normalize();
         }
 
         /// <summary>
