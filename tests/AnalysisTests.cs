@@ -267,13 +267,43 @@ namespace Tests
             Assert.Equal(shear, forces[8], 3);
         }
 
+        // A 4 m cantilever laid at 45° in plan, 100 kN at its tip as its mass M, under the flat
+        // spectrum Sa = 2 m/s² along X (SRSS): its plan modes along and across it each take Γ = √½,
+        // so each puts M·Sa·√½ = 20387.36 · 0.70711 = 14416.04 N on it, one all axial force, the
+        // other all shear and a foot moment of 4 m times it, 57664.16 N·m. Combined along X and Y
+        // first and then turned, N would come out M·Sa.
+        [Fact]
+        public void SkewCantileverSpectrumForcesCombinedInItsAxes()
+        {
+            var structure = new Structure(false, true);
+            var material = Steel();
+            material.BirimHacimAgırlık = 0;
+            double end = 4000 * Math.Sqrt(0.5);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(end, end, 3000), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.SRSS, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
+
+            var forces = spectrum.FrameForceResults.Skip(fe.Frames[0].GlobalElementNumber * 12).Take(12).ToArray();
+            Assert.Equal(new[] { 14416.04, 14416.04, 57664.16 }, new[] { forces[0], forces[1], forces[5] }.Select(f => Math.Round(f, 2)));
+        }
+
         // CQC of two modes (CalculateResponse): the cantilever with 100 kN at 2 m and at 4 m. Its
         // flexibility in L³/48EI is [[16, 5], [5, 2]]: λ = 9 ± √74, φ = (1, (λ - 16) / 5) top first,
         // modal base shears M·Sa·Γ·Σφ = 1.58124 and 0.41876 M·Sa (M·Sa = 20387.36 N), r = ω2/ω1 =
         // √(λ1/λ2) = 6.6531, ρ = 8ξ²(1 + r)r^1.5 / ((1 - r²)² + 4ξ²r(1 + r)²) = 0.0014004 (ξ 5%):
-        // V = M·Sa·√(1.58124² + 0.41876² + 2ρ·1.58124·0.41876) = 33360.16 N (SRSS 33348.61).
-        [Fact]
-        public void TwoMassCantileverSpectrumShearIsTheModesCqc()
+        // V = M·Sa·√(1.58124² + 0.41876² + 2ρ·1.58124·0.41876) = 33360.16 N (SRSS 33348.61);
+        // ABS, the sum of the sizes: M·Sa·(1.58124 + 0.41876) = 40774.72 N.
+        [Theory]
+        [InlineData(ModeCombinationType.CQC, 33360.16)]
+        [InlineData(ModeCombinationType.ABS, 40774.72)]
+        public void TwoMassCantileverSpectrumShearIsTheModesCqc(ModeCombinationType combination, double shear)
         {
             var structure = new Structure(false, true);
             var material = Steel();
@@ -285,18 +315,18 @@ namespace Tests
             structure.LoadManager.Add(dead);
             foreach (var column in columns) column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
-            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = combination, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
 
             spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
 
             var foot = fe.Frames.First(f => f.Nodes.Min(n => n.Position.z) == 0);
-            Assert.Equal(33360.16, spectrum.FrameForceResults[foot.GlobalElementNumber * 12 + 2], 1);
+            Assert.Equal(shear, spectrum.FrameForceResults[foot.GlobalElementNumber * 12 + 2], 1);
         }
 
         // The same spectrum's reactions from the whole stiffness (held freedoms too) times its
-        // displacements: at the foot along X, M·Sa = 100000 / 9.81 · 2 = 20387.36 N (the sign
-        // is the mode's).
+        // displacements (CalculateResponse leaves them): at the foot along X, M·Sa = 100000 /
+        // 9.81 · 2 = 20387.36 N (the sign is the mode's).
         [Fact]
         public void CantileverResponseSpectrumBaseReaction()
         {
@@ -304,6 +334,7 @@ namespace Tests
             var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
 
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+            spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
 
             var reactions = spectrum.CalculateBaseReaction(fe);
             Assert.Equal(100000 / 9.81 * 2, Math.Abs(reactions[fe.FindNode(M(column.Start)).GetDofIdex()[0]]), 1);

@@ -290,7 +290,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             Displacementvector = sixanode(combined);
             for (int j = 0; j < modes.Length; j++) modes[j].Displacement = sixanode(responses[j].GetDisplacment());
             stiffness = yapı.ExtractK_All();
-            yapı.Displacementvector = Displacementvector;
+            yapı.Displacementvector = (double[])Displacementvector.Clone();
             yapı.ReactionForces = new double[Displacementvector.Length];
             yapı.ForceLoadVector = stiffness * Displacementvector;
             foreach (var n in Nodes) for (int d = 0; d < 6; d++) if (n.index[d] < 0) yapı.ForceLoadVector[n.GlobalNodeNumber * 6 + d] = 0;

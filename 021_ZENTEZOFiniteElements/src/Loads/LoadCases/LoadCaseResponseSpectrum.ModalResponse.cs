@@ -141,8 +141,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
             System.Threading.Tasks.Parallel.ForEach(frame, (xx) =>
             {
-                // The 12-by-12 transformation built from the element's local axes. It maps the
-                // combined values into FrameForceResults below.
+                // The 12-by-12 transformation built from the element's local axes. It turns each
+                // mode's end forces (global) to the element's axes before the modes are combined.
                 var frame = ZENTEZO.Geometric.MatrixOperations.U6ToT12(xx.LocalAxis);
 
                 cqc[xx._internalID] = new double[12];
@@ -154,17 +154,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                         cqcfactor[i] = new double[12];
                         for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][i] * cqcfactors[i][i];
                     }
-                    cqc[xx._internalID][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactors);
+                    cqc[xx._internalID][j] = Combine(InAxes(frame, xx.ElementStateStructuralForces, j), cqcfactors);
                 }
 
                 for (int j = 0; j < 12; j++)
                 {
-                    var val = 0.0;
-                    for (int k = 0; k < 12; k++)
-                    {
-                        // Row j of the transformation times the combined 12-vector.
-                        val += frame.Multiply(j, k) * cqc[xx._internalID][k];
-                    }
+                    var val = cqc[xx._internalID][j];
 
                     // Every stored value is a nonnegative magnitude. Each element writes only its own
                     // 12-slot range, so no lock is taken.
@@ -194,20 +189,25 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                         for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][i] * cqcfactors[i][i];
                     }
 
-                    cqc[xx._internalID + frame.Length][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactors);
+                    cqc[xx._internalID + frame.Length][j] = Combine(InAxes(link, xx.ElementStateStructuralForces, j), cqcfactors);
                 }
 
                 for (int j = 0; j < 12; j++)
                 {
-                    var val = 0.0;
-                    for (int k = 0; k < 12; k++)
-                    {
-                        val += link.Multiply(j, k) * cqc[xx._internalID + frame.Length][k];
-                    }
+                    var val = cqc[xx._internalID + frame.Length][j];
                     LinkForceResults[xx.GlobalElementNumber * 12 + j] = Math.Abs(val);
                 }
 
             });
+        }
+
+        /// <summary>
+        /// Component j of each mode's end forces (values[component][mode], global axes) in the
+        /// element's axes: row j of the transformation times the mode's 12 values.
+        /// </summary>
+        static double[] InAxes(ZENTEZO.Numerics.LinearAlgebra.Matrix transformation, double[][] values, int j)
+        {
+            return values[0].Select((_, mode) => Enumerable.Range(0, 12).Sum(k => transformation.Multiply(j, k) * values[k][mode])).ToArray();
         }
 
         private void CalculateShell3Forces(FeStructure yapı)
@@ -353,7 +353,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         /// <summary>
         /// Mode i+1 pairs with row and column i of cqcfactors (GetCqckatsayı), and values[0] is
-        /// squared on its own. CQC: the double sum of ρij ri rj over the modes.
+        /// squared on its own. CQC: the double sum of ρij ri rj over the modes; ABS: the sum of
+        /// their sizes; SRSS and RMS: the root of the sum of their squares (as the other Combine).
         /// </summary>
         public double Combine(double[] values, double[][] cqcfactors)
         {
@@ -363,7 +364,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             switch (CombinationType)
             {
                 case ModeCombinationType.CQC:
-                case ModeCombinationType.RMS:
                     {
                         result = values[0] * values[0];
                         for (int i = 0; i < cqcfactors.Length; i++)
@@ -383,8 +383,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                     }
                     break;
                 case ModeCombinationType.ABS:
-                    result = (from otherclass in modalcase.Loads where values[otherclass.CQCID] != 0 select otherclass.Response.Displacement[otherclass.CQCID] / values[otherclass.CQCID]).Max(Math.Abs);
+                    result = values.Sum(Math.Abs);
                     break;
+                case ModeCombinationType.RMS:
                 case ModeCombinationType.SRSS:
                 default:
                     result = Math.Sqrt(values.Sum(i => i * i));
