@@ -204,6 +204,27 @@ namespace Tests
             Assert.Equal((20, 6, 6), (scaffold.GetChildren().OfType<SteelBeam>().Count() - scaffold.GetBraces().Length, scaffold.GetBraces().Length, scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>().Count()));
         }
 
+        // The same 6 m scaffold (3 bays, lifts at 2 and 4) with rails 1 high and toe boards
+        // 0.15: front rails 3 bays x 2 lifts = 6 at 3 and 5, back top and mid rails 2 x 6 = 12
+        // at 3, 5 and 2.5, 4.5; posts over the top lift 4 + 4 = 8 from 4 to 5; toe boards
+        // 2 lines x 3 bays x 2 lifts = 12, the first from x 0.1 to 1.9 (2 - 0.2), z 2 to 2.15.
+        [Fact]
+        public void ScaffoldLaysRailsPostsAndToeBoardsOverItsWorkingStories()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, TrussHeight = 1, IsCreateOnKorkuluk = true, IsCreateArkaKorkuluk = true, IsCreateTekmelik = true, TekmelikYuksekliği = 0.15f, TekmelikKalınlığı = 0.02f };
+            scaffold.UpdateStructureGroups();
+
+            var beams = scaffold.GetChildren().OfType<SteelBeam>().ToArray();
+            var rails = beams.Where(m => m.StartPoint.Z == m.EndPoint.Z && m.StartPoint.Z % 2 != 0).ToArray();
+            Assert.Equal(18, rails.Length);
+            Assert.Equal(new[] { 2.5, 3, 4.5, 5 }, rails.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+            Assert.Equal(8, beams.Count(m => m.StartPoint.Z == 4 && m.EndPoint.Z == 5 && m.StartPoint.X == m.EndPoint.X));
+            var boards = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>().Where(p => p.SteelPlateWireBounds.GetPoints().Any(q => q.Z > 2.1 && q.Z < 2.2)).ToArray();
+            var corners = boards[0].SteelPlateWireBounds.GetPoints();
+            Assert.Equal((6, 0.1, 1.9, 2.0, 2.15), (boards.Length, System.Math.Round(corners[0].X, 6), System.Math.Round(corners[2].X, 6), System.Math.Round(corners[0].Z, 6), System.Math.Round(corners[2].Z, 6)));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

@@ -630,6 +630,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             if (iscreatebrace && bracestep > 0)
                 CreateBraces();
             CreateSheeting();
+            CreateTekmelik();
+            CreateOnKorkuluk();
+            CreateArkaKorkuluk();
+            CreateColumnDikmeler();
+            CreateArkaDikmeler();
         }
 
         public override void CreateFiniteElement()
@@ -702,10 +707,20 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateColumnDikmeler()
         {
+            // The front rail's posts over the top working story: on the outer line, TrussHeight
+            // high, of the ColumnDikme section.
+            if (!iscreateönkorkuluk || columndikmeofsetbottom != 0 || trussheight <= 0 || lifts.Length == 0)
+                return;
+            ElementList.AddElements(Posts(columnsdış.Count > 0 ? columnsdış : columnsiç, trussheight, columndikmesectionselector), keycolumndikme);
         }
 
         void CreateArkaDikmeler()
         {
+            // The back rail's posts over the top working story: on the inner line, TrussHeight
+            // high, of the ArkaDikme section.
+            if (!iscreatearkakorkuluk || trussheight <= 0 || lifts.Length == 0)
+                return;
+            ElementList.AddElements(Posts(columnsiç, trussheight, arkadikmesectionselector), trussframekey);
         }
 
         void UpdateColumnRotations()
@@ -814,11 +829,40 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateArkaKorkuluk()
         {
+            // The back (inner) line's rails over each working story: a top rail TrussHeight above
+            // the deck (ArkaDikme section) and a mid rail at half of it (the diagonal section on
+            // an H scaffold, the deck main frame section on a flanged one).
+            if (!iscreatearkakorkuluk || trussheight <= 0)
+                return;
+            ElementList.AddElements(Rails(columnsiç, trussheight, arkadikmesectionselector).Concat(Rails(columnsiç, trussheight * 0.5, rd == iskeletipi.Htipi ? diagonalsectionselcto : steeldeckmainframesectionselector)).ToArray(), trussframekey);
         }
 
         void CreateOnKorkuluk()
         {
+            // The front (outer) line's rail over each working story, TrussHeight above the deck,
+            // laid only when the posts start at the deck (ColumnDikmeOfsetBottom 0).
+            if (!iscreateönkorkuluk || columndikmeofsetbottom != 0 || trussheight <= 0)
+                return;
+            ElementList.AddElements(Rails(columnsdış.Count > 0 ? columnsdış : columnsiç, trussheight, columndikmesectionselector), keycolumnarkadikme);
         }
+
+        /// <summary>
+        /// A rail dz above each lift between each two neighbouring standards of each line.
+        /// </summary>
+        SteelBeam[] Rails(List<SteelColumn[]> lines, double dz, SectionSelector selector)
+        {
+            return lifts.SelectMany(z => lines.SelectMany(line => line.Skip(1).Select((c, i) => new SteelBeam(At(line[i], z + dz), At(c, z + dz), selector?.Section, material)))).ToArray();
+        }
+
+        /// <summary>
+        /// A post over each standard of the lines, from the top lift up h.
+        /// </summary>
+        SteelBeam[] Posts(List<SteelColumn[]> lines, double h, SectionSelector selector)
+        {
+            return lines.SelectMany(line => line.Select(c => new SteelBeam(At(c, lifts[^1]), At(c, lifts[^1] + h), selector?.Section, material))).ToArray();
+        }
+
+        static Vector3d At(Column c, double z) => new Vector3d(c.StartPoint.X, c.StartPoint.Y, z);
 
         void CreateStairs()
         {
@@ -826,6 +870,20 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateTekmelik()
         {
+            // On each deck a toe board stands along each line in each bay, TekmelikYuksekliği
+            // high and TekmelikKalınlığı thick, 0.1 short of the standards at each end (bay - 0.2).
+            if (!iscreatetekmelik || surfacetype == ScaffoldSurfaceType.Yok)
+                return;
+            var boards = new List<SteelPlate>();
+            foreach (var z in lifts)
+                foreach (var line in columnsiç.Concat(columnsdış))
+                    for (int i = 0; i + 1 < line.Length; i++)
+                    {
+                        var d = (line[i + 1].StartPoint - line[i].StartPoint).Normalize() * 0.1;
+                        Vector3d a = At(line[i], z) + d, c = At(line[i + 1], z) - d, h = new Vector3d(0, 0, tekmelikyüksekliği);
+                        boards.Add(new SteelPlate([a, c, c + h, a + h], new SteelPlateSection(tekmelikframekey, tekmelikkalınlığı)));
+                    }
+            ElementList.AddElements(boards.ToArray(), tekmelikframekey);
         }
 
         void CreateWoodKalas()
