@@ -225,6 +225,21 @@ namespace Tests
             Assert.Equal((6, 0.1, 1.9, 2.0, 2.15), (boards.Length, System.Math.Round(corners[0].X, 6), System.Math.Round(corners[2].X, 6), System.Math.Round(corners[0].Z, 6), System.Math.Round(corners[2].Z, 6)));
         }
 
+        // The 6 m scaffold's decks (3 bays of 2 x 0.7 = 1.4 m² at lifts 2 and 4) under a live
+        // load of 2 kN/m², 0.75 on the top deck: 3 x 1.4 x 2 + 3 x 1.4 x 0.75 = 8.4 + 3.15 = 11.55 kN.
+        [Fact]
+        public void ScaffoldDecksTakeTheirWorkingStoriesLiveLoads()
+        {
+            var structure = new Structure(false, true);
+            structure.LoadManager.Add(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false });
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, liveload = 2, topliveload = 0.75, Structure = structure };
+            scaffold.UpdateStructureGroups();
+
+            var plates = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>();
+            Assert.Equal(11.55, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

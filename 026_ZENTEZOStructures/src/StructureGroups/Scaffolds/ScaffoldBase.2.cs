@@ -635,6 +635,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             CreateArkaKorkuluk();
             CreateColumnDikmeler();
             CreateArkaDikmeler();
+            CreateLoads();
         }
 
         public override void CreateFiniteElement()
@@ -643,6 +644,20 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateLoads()
         {
+            // Each deck plate takes the working story's live load (LiveLoad, the top deck
+            // TopLiveLoad) and the plates' own weight SteelPlateDeadLoad, per area, in the
+            // structure's first live and dead cases.
+            var cases = Structure?.LoadManager.LoadCases.OfType<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic>().ToArray() ?? new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic[0];
+            var live = cases.FirstOrDefault(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live);
+            var dead = cases.FirstOrDefault(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead);
+            foreach (var plate in ElementList.GetElements<SteelPlate>(sheetkeys) ?? new SteelPlate[0])
+            {
+                var q = plate.SteelPlateWireBounds.GetPoints()[0].Z < lifts[^1] ? liveload : topliveload;
+                if (live != null && q > 0)
+                    Structure.Loads.AddLoad(plate, new ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad(live, (float)q, ZENTEZO.FiniteElements.Loads.LoadAddType.Automatic, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity));
+                if (dead != null && steepplatedeadload > 0)
+                    Structure.Loads.AddLoad(plate, new ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad(dead, steepplatedeadload, ZENTEZO.FiniteElements.Loads.LoadAddType.Automatic, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity));
+            }
         }
 
         public bool Yondeğiştir
@@ -1155,13 +1170,22 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         public override void Move(CopyData data)
         {
+            base.Move(data);
         }
 
         public override MoveInfo MoveInfo
         {
             get
             {
-                return null;
+                // The scaffold's step, its height (the top lift) and its first edge's length.
+                var edge = Edges.First().GetEdgePoints();
+                return
+                    new MoveInfo(
+                        "Scaffold",
+                        new Vector3d(
+                            this.StepLength,
+                            lifts.Length > 0 ? lifts[^1] : 0,
+                            (edge[^1].pos - edge[0].pos).Length));
             }
         }
 
