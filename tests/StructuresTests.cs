@@ -118,6 +118,17 @@ namespace Tests
             Assert.Equal(new Vector3d(-100, 0, 0), wall.Wires[0].GetPoints()[0]);
         }
 
+        // A wall on (100,0,0)-(3900,0,0), 3000 high and 200 thick: its outline runs 100 past both
+        // ends, 4000 x 3000, so its closed body is 4 x 3 x 0.2 = 2.4 m³ = 2.4e9 mm³.
+        [Fact]
+        public void WallBodyIsItsOutlineTimesItsThickness()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(100, 0, 0), new Vector3d(3900, 0, 0), 3000, 3000) { Thickness = 200 };
+            new Structure(false, true).AddElements(wall);
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { wall });
+            Assert.Equal(2.4e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+        }
+
         // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
         // of its 24 members, each standing at its source's place + (0, 5, 0).
         [Fact]
@@ -1552,6 +1563,7 @@ namespace Tests
         // is the I 200x100 (A = 2724.8 mm²) along them: 2724.8 x 6433.037 = 17 528 740 mm³. A ray
         // down on its middle meets the top of the middle piece: its chord lies 5000 x cos(2α / 30)
         // = 4995.40 over the arc's centre (z = 3000 - 4000), its top 100 over that: z = 4095.40.
+        // Its bounding planes are its pieces' section boxes' 4 sides each: 15 x 4 = 60.
         [Fact]
         public void CurvedBeamModelIsItsSectionAlongStraightPiecesOfItsArc()
         {
@@ -1564,6 +1576,7 @@ namespace Tests
             Assert.Equal(15, model.CurvedFrameParts.Length);
             Assert.Equal(17528740, Volume(model.getsolid(new ModelSolidOption())), 0);
             Assert.Equal(4095.40, model.IntersectBoundignSurfaceAll(new RayD(new Vector3d(3000, 0, 9000), new Vector3d(0, 0, -1), 10000), out _, 0, out _).Value.Z, 2);
+            Assert.Equal(60, model.GetBoundingPlanesAll().Length);
         }
 
         // A plane end cut takes its half space out of the member's model: the 6000 long I 200x100
@@ -1643,6 +1656,26 @@ namespace Tests
 
             Assert.All(edges, e => Assert.Equal(3000, e.P2.X - e.P1.X, 6));
             Assert.Contains(edges, e => e.P1.DistanceTo(new Vector3d(0, 60, -110.2)) < 1e-4);
+        }
+
+        // A member's connection surfaces are its section's faces along it: an IPE240 beam 3000 long
+        // along X (flanges 120 x 9.8, web 6.2) has its top flange's outer face at z = 240 / 2 = 120,
+        // so a ray down from (1000, 30, 500) meets it at (1000, 30, 120), 380 along. A ray across
+        // at the axis height meets no main face (the flange tips span z 110.2 to 120); the full
+        // set holds the web's face, y = 6.2 / 2 = 3.1.
+        [Fact]
+        public void FrameModelConnectionSurfacesAreItsSectionFaces()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            new Structure(false, true).AddElements(new StructureBaseElement[] { beam });
+            var model = beam.GetModel(0);
+            var down = new RayD(new Vector3d(1000, 30, 500), new Vector3d(0, 0, -1), 1000);
+            var across = new RayD(new Vector3d(1000, 500, 0), new Vector3d(0, -1, 0), 1000);
+
+            Assert.Equal(0, model.IntersectConnectionSurface(ref down, out var t, out _).Value.DistanceTo(new Vector3d(1000, 30, 120)), 6);
+            Assert.Equal(380, t, 6);
+            Assert.Null(model.IntersectConnectionSurface(ref across, out _, out _));
+            Assert.Equal(3.1, model.IntersectConnectionSurfaceFull(ref across, out _, out _).Value.Y, 5);
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
@@ -1978,6 +2011,19 @@ namespace Tests
 
     public class SteelPlateTests
     {
+        // A spline edge from (0,0,0) through the control point (1,2,0) to (2,0,0): three control
+        // points make a quadratic Bezier, whose middle is (0,0,0)/4 + (1,2,0)/2 + (2,0,0)/4 =
+        // (1,1,0). The curve bends in the XY plane from rising to falling, so the turn
+        // (1,1) x (1,-1) = (0,0,-2) points along -Z: the spline's axis 3 is (0,0,-1).
+        [Fact]
+        public void SplineEdgeCurvesThroughItsControlPoints()
+        {
+            var spline = new ZENTEZO.Structures.Shapes.EdgeSpline(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(2, 0, 0)));
+            spline.AddPoint(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 0)));
+            var middle = spline.EdgeCurve.Evaluate(0.5);
+            Assert.Equal((1, 1, 0, -1), (System.Math.Round(middle.X, 9), System.Math.Round(middle.Y, 9), middle.Z, System.Math.Round(spline.calculateaxis().ZAxis.Z, 9)));
+        }
+
         // A 2 m x 1 m steel plate 0.02 m thick: its drawn body is 2 x 1 x 0.02 = 0.04 m³.
         [Fact]
         public void SteelPlateBodyIsItsOutlineTimesItsThickness()
