@@ -582,6 +582,18 @@ namespace Tests
             Assert.All(frames, f => Assert.Equal(7.5, f.Length, 6));
         }
 
+        // A top-slope (inverted V) brace between two 6 m columns 6 m apart: two braces from the
+        // columns' feet (0,0,0) and (6,0,0) to the middle of the top line (3,0,6), each
+        // sqrt(3² + 6²) = sqrt(45) long.
+        [Fact]
+        public void TopSlopeBraceRisesFromTheFeetToTheMiddleOfTheTop()
+        {
+            var brace = new ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroupTopSlope(new SteelColumn(new Vector3d(0, 0, 0), 6f), new SteelColumn(new Vector3d(6, 0, 0), 6f));
+
+            Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(3, 0, 6)), (new Vector3d(6, 0, 0), new Vector3d(3, 0, 6)) }, brace.Frames.Select(f => (f.StartPoint, f.EndPoint)));
+            Assert.All(brace.Frames, f => Assert.Equal(System.Math.Sqrt(45), f.Length, 6));
+        }
+
         // The braced bays of a V brace between two columns, its hollow-section (RCHS) members read
         // from Tekla as "Brace": only a column meets each brace's foot, so each bay's braces are
         // those at its main brace's apex: brace a's bay holds b, b's holds a.
