@@ -1174,6 +1174,19 @@ namespace Tests
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((41.0, 5918.0), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
         }
 
+        // A purlin group laid by CreatePurlin on those two IPE160 rafters (b 82), both ends set
+        // to the far bound plane: its main frames take the rafters' sections, so the purlins
+        // reach the outer flange faces, y = -82 / 2 = -41 to 6000 + 41 = 6041, 6082 long.
+        [Fact]
+        public void PurlinsLaidOnRaftersReachTheirFarFaces()
+        {
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+            var purlin = new Purlin { StartExtendOption = BeamGroupExtendOption.FarBoundPlane, EndExtendOption = BeamGroupExtendOption.FarBoundPlane };
+            purlin.SplitInfo.N = 2;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(10000, 0, 0), section, null), new SteelBeam(new Vector3d(0, 6000, 0), new Vector3d(10000, 6000, 0), section, null));
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-41.0, 6082.0), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
+        }
+
         // A purlin's grip on that group dragged 1 m along X moves the group: purlins at
         // x = 0 + 1, 2 + 1, ..., 10 + 1.
         [Fact]

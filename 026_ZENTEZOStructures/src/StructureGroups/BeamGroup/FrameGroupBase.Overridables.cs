@@ -20,7 +20,9 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
     {
         /// <summary>
         /// Keeps the group's two main frames from its corners: the first from p2 to p4, the second
-        /// through p1 and p3, run the same way as the first.
+        /// through p1 and p3, run the same way as the first. Laid on two picked members
+        /// (SourceFrames), each takes its member's section and selector, as a beam group's frames
+        /// take theirs, so the extend options' bound planes are that member's faces.
         /// </summary>
         protected virtual void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
@@ -29,6 +31,14 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             MainFrames = new[] { first, second };
             MainFrame1 = first;
             MainFrame2 = second;
+            for (int i = 0; i < (SourceFrames?.Length == 2 ? 2 : 0); i++)
+                (MainFrames[i].Section, MainFrames[i].SectionSelector) = (SourceFrames[i].Section, SourceFrames[i].SectionSelector);
         }
+
+        /// <summary>
+        /// The two members the group is laid on (CreatePurlin/CreateGirt of two frames): the first
+        /// main frame lies on the first, the second on the second.
+        /// </summary>
+        protected Frame[] SourceFrames { get; set; }
     }
 }

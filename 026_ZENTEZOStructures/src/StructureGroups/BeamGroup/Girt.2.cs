@@ -78,6 +78,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             // Any count other than exactly two frames is ignored and nothing is created.
             if (columns.Length != 2)
                 return;
+            SourceFrames = columns;
             // Corners go in loop order: min of first, min of second, max of second, max of first.
             CreateGirt(columns[0].GetMinPoint(),
                        columns[1].GetMinPoint(),

@@ -43,6 +43,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             // Any count other than two beams is ignored and nothing is created.
             if (beams.Length != 2)
                 return;
+            SourceFrames = beams;
             // Corners are min of first, max of second, min of second, max of first, unlike Girt,
             // which uses both min points first.
             CreatePurlin(beams[0].GetMinPoint(), beams[1].GetMaxPoint(),
