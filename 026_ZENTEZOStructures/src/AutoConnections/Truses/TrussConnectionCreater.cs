@@ -41,9 +41,14 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
             Truss[] trus = objects.OfType<Truss>().ToArray();
             trusses = trus;
             // Each truss produces its own list of details (its member joints, then its corner
-            // joints), and the lists are flattened into one array; then the columns two trusses
-            // rest on get the double top joint.
-            return trus.SelectMany(t => CreateConnection(t).Concat(GetCornerInfo(t).SelectMany(i => i.CreateConnection(this)))).Concat(CreateColumnConnections(trus)).ToArray();
+            // joints; a joint of the same members as an earlier one is left out), and the lists
+            // are flattened into one array; then the columns two trusses rest on get the double
+            // top joint.
+            return trus.SelectMany(t =>
+            {
+                var joints = CreateConnection(t).Concat(GetCornerInfo(t).SelectMany(i => i.CreateConnection(this))).Where(j => j != null).ToArray();
+                return joints.Where((c, i) => c.ConnectionStructureElements.Length == 0 || !joints.Take(i).Any(j => j.ConnectionStructureElements.Length == c.ConnectionStructureElements.Length && !j.ConnectionStructureElements.Except(c.ConnectionStructureElements).Any()));
+            }).Concat(CreateColumnConnections(trus)).ToArray();
         }
 
         /// <summary>
