@@ -129,6 +129,21 @@ namespace Tests
             Assert.Equal(2.4e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
         }
 
+        // A 200 thick wall on the X axis: its line is its centre (the outline runs 100 past both
+        // ends), so its model body and its drawing body both span y = -100 to +100.
+        [Fact]
+        public void WallBodiesStandOnEitherSideOfItsLine()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), 3000, 3000) { Thickness = 200 };
+            new Structure(false, true).AddElements(wall);
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { wall });
+            foreach (var body in new[] { new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(new DrawingSolidOption()))), Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption())) })
+            {
+                var ys = body.Faces.SelectMany(f => f.Bound.Points).Select(p => p.y).ToArray();
+                Assert.Equal(new[] { -100.0, 100.0 }, new[] { ys.Min(), ys.Max() }.Select(y => System.Math.Round(y, 6)));
+            }
+        }
+
         // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
         // of its 24 members, each standing at its source's place + (0, 5, 0).
         [Fact]

@@ -69,5 +69,7 @@ public class CurveBrep : Curves3dBase
         return result;
     }
 
+    public override Vector3d[] GetMeshPointsWithError(double error = 0.05) => (Vector3d[])Points.Clone();
+
     public override Curves3dBase CreateCopy() => new CurveBrep((Vector3d[])Points.Clone());
 }

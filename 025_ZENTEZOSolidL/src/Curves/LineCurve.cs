@@ -34,5 +34,7 @@ public class LineCurve : Curves3dBase
         return result;
     }
 
+    public override Vector3d[] GetMeshPointsWithError(double error = 0.05) => new[] { Start, End };
+
     public override Curves3dBase CreateCopy() => new LineCurve(Start, End);
 }

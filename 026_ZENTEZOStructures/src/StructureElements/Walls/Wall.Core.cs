@@ -14,11 +14,12 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         protected List<SolidBrepControl> _solidHoles = new List<SolidBrepControl>();
 
         /// <summary>
-        /// The wall body: the bound outline extruded by the given thickness along the normal.
+        /// The wall body: the bound outline (the wall's centre) extruded by the given thickness
+        /// along the normal, half on either side.
         /// </summary>
         protected Solid CreateInnerSoldid(double thickness)
         {
-            return new Solid(Wires[0].GetPoints(), Normal, thickness);
+            return new Solid(Wires[0].GetPoints(Normal * -thickness / 2), Normal, thickness);
         }
 
         /// <summary>

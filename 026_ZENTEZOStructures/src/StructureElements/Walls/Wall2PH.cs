@@ -448,8 +448,8 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
         {
             var baseWire = Wires[0].CreateCopy();
-            // The outline moved one thickness against the normal; the solid is built on its points.
-            var oppWire = baseWire.GetPoints(Normal * -Thickness);
+            // The outline (on the wall line, its centre) moved half the thickness against the normal.
+            var oppWire = baseWire.GetPoints(Normal * -Thickness / 2);
 
             SolidBrep solid = new SolidBrep();
 
@@ -468,7 +468,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             Curves3dBase libCurves = wire.Curve;
 
 
-            // The solid spans from the moved outline one thickness along +Normal.
+            // The solid spans from the moved outline one thickness along +Normal, centred on the line.
             solid = ToBrep(new Solid(oppWire, Normal, Thickness));
 
 
@@ -490,7 +490,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
                     foreach (var layercollection in item.Layercollections)
                     {
 
-                        var offsetvalue = Normal * -Thickness;
+                        var offsetvalue = Normal * -Thickness / 2;
                         var pp1 = item._parentPoint[0] + offsetvalue;
                         var lowerlayercollections = layercollection.OrderBy(te => te.Origin.Distance(pp1)).ToList();
 
