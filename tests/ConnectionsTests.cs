@@ -982,7 +982,11 @@ namespace Tests
             // beam's plate bolted by the 2 x 2 grid; the column's plate welded to the column.
             var second = new ConnectionColumnToBeam2 { Structure = structure };
             second.CreateConnection(column, beam);
-            Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>(second.Parts[0]);
+            // Its web stiffener, of a new rule's 10 thick and 70 out from the web: across the web
+            // 2 x (6.5 / 2 + 70) = 146.5, between the flanges 190 - 2 x 10 = 170, in the beam's axis.
+            var stiffener = Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>(second.Parts[0]);
+            var s = stiffener.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((170d, 146.5d, 10d), (System.Math.Round(s.Max(p => p.X) - s.Min(p => p.X), 6), System.Math.Round(s.Max(p => p.Y) - s.Min(p => p.Y), 6), System.Math.Round(s.Max(p => p.Z) - s.Min(p => p.Z), 6)));
             Assert.Equal(new[] { "PL20x120x280", "PL20x120x280" }, new[] { second.BeamBottomPlate, second.ColumnEndPlate }.Select(p => p.GetSectionString()));
             Assert.Equal(4, second.BoltEndPlate.AllBolts.Count);
             Assert.Contains(second.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == second.ColumnEndPlate);

@@ -55,8 +55,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public double BeamEndPlateThickness { get; set; }
         public double ColumnEndPlateThickness { get; set; }
         public double ColumnEndPlateExtensionRight { get; set; }
-        public double ColumnWebStiffenerHeight { get; set; }
-        public double ColumnWebStiffenerThickness { get; set; }
+        // A new rule's web stiffener is 70 out from the web and 10 thick, as the haunch and
+        // multi-beam joints preset it.
+        public double ColumnWebStiffenerHeight { get; set; } = 70;
+        public double ColumnWebStiffenerThickness { get; set; } = 10;
         public double BottomHaunchAngle { get; set; }
         public double BoltEdgeDistance { get; set; }
         public double BoltEdgeDistanceBeam { get; set; }
