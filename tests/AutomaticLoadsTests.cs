@@ -347,10 +347,13 @@ namespace Tests
         // The TDY 2007 pre-analysis of the portal (as above, Vt = 6339.91 × 1.962 = 12438.9 N):
         // the EX and EY spectrum cases, each tied to its direction's equivalent case, laid first.
         // Soil class Z3 (ZC): TA 0.15, TB 0.60 s (Table 2.4), S(1 s) = 2.5 × 0.6^0.8 = 1.66135.
+        // Its storey check reads the storey at 4 m: 6339.91 kg (as above).
         [Fact]
         public void Tdy2007PreAnalysisCasesAndSoilSpectrum()
         {
             var structure = Portal(out _);
+            var storey = new Story(4000f);
+            structure.AksSystem.AddStories(storey);
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2, ZeminSınıfı = ZeminSınıfı.ZC };
             var code = new TsEarthQuake2007(structure, new CodeGroup(), info);
 
@@ -360,6 +363,8 @@ namespace Tests
             Assert.Equal(new[] { "EX", "EY" }, cases.Select(c => c.eşdeğerdepremload.Name));
             Assert.Equal(new[] { 12438.9, 12438.9 }, cases.Select(c => total(c.eşdeğerdepremload)), new DoubleComparer(1));
             Assert.Equal(1.66135, ((TsEarquake2007Spectrum)code.GetSpectrum()).S(1.0), 5);
+            code.RunDesign();
+            Assert.Equal(6339.91, code.Mass.GetStory(storey).Dz, 2);
         }
 
         // A modal base shear of 5 kN against an equivalent 10 kN is raised by 0.80 × 10 / 5 = 1.6,
