@@ -984,6 +984,18 @@ namespace Tests
             Assert.Equal((9f, 20f, 1.45f, 12), (formwork.pmax, formwork.NdDikme, formwork.R, formwork.GerekliAltiskeleSayısı));
         }
 
+        // The same slab's props where the structure has no design parameters: the shipped table's
+        // main prop (EN 1065 class E, 30 kN), √(30 / 9) = 1.83, 1.80 m: ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 9.
+        [Fact]
+        public void FloorFormworkTakesTheShippedPropTable()
+        {
+            var formwork = new FloorScaffold(Slab(new Structure(false, true), 5000, 4000), DikmeTipi.Ana, 0);
+
+            formwork.Calculate();
+
+            Assert.Equal((30f, 1.8f, 9), (formwork.NdDikme, formwork.R, formwork.GerekliAltiskeleSayısı));
+        }
+
         // A one-way slab 8.5 m between its clamped edges, under 1.4 G, G = 5 kN/m²: mid-span
         // Md = 1.4 · 5 · 8.5² / 24 = 21.07 kNm/m; d = 200 - 20 = 180, 0.85 fcd = 0.85 · 25 / 1.5 =
         // 14.17 MPa: a = d - √(d² - 2 Md / 14.17e6) = 8.46 mm, As = 14.17 · 8.46 / (420 / 1.15) =

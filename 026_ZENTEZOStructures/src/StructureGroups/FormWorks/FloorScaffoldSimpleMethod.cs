@@ -8,8 +8,8 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
     /// <summary>
     /// The simple method of a floor's formwork: the fresh slab's weight and the construction load
     /// on a square grid of props of one type, each carrying its capacity from the design
-    /// parameters' prop table (the shortest prop of the type reaching from the formwork's base to
-    /// the slab's underside).
+    /// parameters' prop table, else the one shipped (the shortest prop of the type reaching from
+    /// the formwork's base to the slab's underside).
     /// </summary>
     public class FloorScaffoldSimpleMethod
     {
@@ -43,7 +43,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
             var points = Floor.Bound.GetPoints();
             double length = points.Min(p => p.Z) - t - Floor.Kalıp_BaseKot;
             Pmax = (float)(Floor.Material.BirimHacimAgırlık * t * s + 4);
-            Dayanım = Floor.Structure.DesingLoadParameter.DikmeDayanımlar.Where(d => d.Tip == Tip && d.Uzunluk >= length).OrderBy(d => d.Uzunluk).First().Dayanım;
+            Dayanım = (Floor.Structure.DesingLoadParameter?.DikmeDayanımlar ?? KalıpDikme.ReadTable()).Where(d => d.Tip == Tip && d.Uzunluk >= length).OrderBy(d => d.Uzunluk).First().Dayanım;
             Aralık = (float)(Math.Floor(Math.Sqrt(Dayanım / Pmax) / 0.05 + 1e-9) * 0.05);
             int Count(Func<Vector3d, double> along) => (int)Math.Ceiling((points.Max(along) - points.Min(along)) * s / Aralık - 1e-6);
             DikmeSayısı = Count(p => p.X) * Count(p => p.Y);

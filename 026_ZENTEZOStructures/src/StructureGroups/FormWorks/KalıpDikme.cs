@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace ZENTEZO.Structures.StructureGroups.FormWorks
 {
     /// <summary>
@@ -9,5 +11,16 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         public DikmeTipi Tip { get; set; }
         public float Uzunluk { get; set; }
         public float Dayanım { get; set; }
+
+        /// <summary>
+        /// The prop table shipped beside the program (FormWorkDataBase/Dikmeler.txt: type, reach
+        /// in mm and permissible load in kN a row, tab-separated; # begins a note).
+        /// </summary>
+        public static System.Collections.Generic.List<KalıpDikme> ReadTable()
+        {
+            var file = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "FormWorkDataBase", "Dikmeler.txt");
+            return System.IO.File.ReadAllLines(file).Where(line => line.Trim().Length > 0 && !line.StartsWith("#")).Select(line => line.Split('\t'))
+                .Select(row => new KalıpDikme { Tip = (DikmeTipi)System.Enum.Parse(typeof(DikmeTipi), row[0]), Uzunluk = float.Parse(row[1], System.Globalization.CultureInfo.InvariantCulture), Dayanım = float.Parse(row[2], System.Globalization.CultureInfo.InvariantCulture) }).ToList();
+        }
     }
 }
