@@ -251,6 +251,21 @@ namespace Tests
             Assert.Equal(11.55, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
+        // The 6 m scaffold's decks as 2 steel planks a bay: 3 bays x 2 lifts x 2 = 12 planks,
+        // each 0.7 / 2 = 0.35 wide, 0.05 high, 2 long: flanges 2 x 0.35 x 0.0075 + web
+        // (0.05 - 0.015) x 0.0025 = 0.0053375 m², x 2 = 0.010675 m³; 12 x 0.010675 = 0.1281 m³.
+        [Fact]
+        public void ScaffoldDecksAreItsSteelPlanks()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, SteelDeckVerticalCount = 2 };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası>().ToArray();
+            Assert.Equal((12, 0.35f), (planks.Length, planks[0].B));
+            Assert.Equal(0.1281, planks.Sum(p => FrameModelTests.Volume(Assert.Single(p.GetTechDrawingSolid(new DrawingSolidOption())))), 4);
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

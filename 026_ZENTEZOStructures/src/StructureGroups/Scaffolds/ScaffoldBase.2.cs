@@ -907,15 +907,34 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateSteelDeck()
         {
+            // Each bay's deck at each lift as SteelDeckVerticalCount steel planks side by side
+            // across the width B, each B / count wide and 0.05 high, laid on the lift along the bay.
+            var planks = new List<celikiskelekalası>();
+            float width = b / steeldeckverticalcount;
+            for (int l = 0; l < columnsdış.Count; l++)
+                foreach (var z in lifts)
+                    for (int i = 0; i + 1 < columnsiç[l].Length; i++)
+                        for (int k = 0; k < steeldeckverticalcount; k++)
+                        {
+                            var across = (At(columnsdış[l][i], z) - At(columnsiç[l][i], z)) * ((k + 0.5) / steeldeckverticalcount) + new Vector3d(0, 0, 0.025);
+                            planks.Add(new celikiskelekalası(At(columnsiç[l][i], z) + across, At(columnsiç[l][i + 1], z) + across, width, 0.05f));
+                        }
+            ElementList.AddElements(planks.ToArray(), steeldeckframeskey);
         }
 
         void CreateSheeting()
         {
             // Each working story's deck: one steel plate over each bay between the inner and the
             // outer line, at the lift's height, TekmelikKalınlığı thick (the only plate thickness
-            // the scaffold holds; the first commit's CreateSheets gives it its sheets).
+            // the scaffold holds; the first commit's CreateSheets gives it its sheets); with a
+            // SteelDeckVerticalCount, steel planks instead (CreateSteelDeck).
             if (surfacetype == ScaffoldSurfaceType.Yok)
                 return;
+            if (steeldeckverticalcount > 0)
+            {
+                CreateSteelDeck();
+                return;
+            }
             var decks = new List<SteelPlate>();
             for (int l = 0; l < columnsdış.Count; l++)
                 foreach (var z in lifts)
