@@ -266,6 +266,21 @@ namespace Tests
             Assert.Equal(0.1281, planks.Sum(p => FrameModelTests.Volume(Assert.Single(p.GetTechDrawingSolid(new DrawingSolidOption())))), 4);
         }
 
+        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts
+        // outlined by 3 members 0.05 above and 3 below the lift, 36, and the first bay of the
+        // first lift its front member twice more, 38, at 1.95, 2.05, 3.95 and 4.05.
+        [Fact]
+        public void ScaffoldLaysWoodPlanksOverItsBays()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH(new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }) { StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateWoodKalas = true };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<WoodBeam>().ToArray();
+            Assert.Equal(38, planks.Length);
+            Assert.Equal(new[] { 1.95, 2.05, 3.95, 4.05 }, planks.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

@@ -243,7 +243,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         public ScaffoldBase(EdgeBase[] edges, iskeletipi iskeletipi)
         {
-
+            Edges = edges;
+            rd = iskeletipi;
         }
         #endregion
 
@@ -903,6 +904,24 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateWoodKalas()
         {
+            // Wood planks (with equal bays, or a walkway at least 0.9 wide): over each bay at each
+            // lift a plank 0.1 wide from the inner line, outlined by wood members 0.05 above and
+            // 0.05 below the lift (p2-p3, p3-p4, p4-p1; p1-p2 too on the first bay of the first
+            // lift).
+            if (isnonuniformdistance && yürümeyolugenişliği < 0.9f)
+                return;
+            var planks = new List<WoodBeam>();
+            for (int l = 0; l < columnsdış.Count; l++)
+                for (int k = 0; k < lifts.Length; k++)
+                    for (int i = 0; i + 1 < columnsiç[l].Length; i++)
+                        foreach (var dz in new[] { 0.05, -0.05 })
+                        {
+                            var n = (At(columnsdış[l][i], 0) - At(columnsiç[l][i], 0)).Normalize() * 0.1;
+                            Vector3d p1 = At(columnsiç[l][i], lifts[k] + dz), p2 = At(columnsiç[l][i + 1], lifts[k] + dz), p3 = p2 + n, p4 = p1 + n;
+                            var edges = k == 0 && i == 0 ? new[] { (p1, p2), (p2, p3), (p3, p4), (p4, p1) } : new[] { (p2, p3), (p3, p4), (p4, p1) };
+                            planks.AddRange(edges.Select(e => new WoodBeam(e.Item1, e.Item2, new ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection(0.03f, 0.05f), new FrameWoodMaterial())));
+                        }
+            ElementList.AddElements(planks.ToArray(), ahşapkalaskey);
         }
 
         void CreateSteelDeck()
@@ -927,12 +946,18 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             // Each working story's deck: one steel plate over each bay between the inner and the
             // outer line, at the lift's height, TekmelikKalınlığı thick (the only plate thickness
             // the scaffold holds; the first commit's CreateSheets gives it its sheets); with a
-            // SteelDeckVerticalCount, steel planks instead (CreateSteelDeck).
+            // SteelDeckVerticalCount, steel planks instead (CreateSteelDeck), with IsCreateWoodKalas
+            // wood planks (CreateWoodKalas).
             if (surfacetype == ScaffoldSurfaceType.Yok)
                 return;
             if (steeldeckverticalcount > 0)
             {
                 CreateSteelDeck();
+                return;
+            }
+            if (iscreatewoodkalas)
+            {
+                CreateWoodKalas();
                 return;
             }
             var decks = new List<SteelPlate>();

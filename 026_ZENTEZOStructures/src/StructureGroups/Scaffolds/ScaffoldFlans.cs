@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         /// <summary>
         /// INTENDED TO BE USED BY SYSTEM !!!
         /// </summary>
-        public ScaffoldFlans(EdgeBase[] edges)
+        public ScaffoldFlans(EdgeBase[] edges) : base(edges, iskeletipi.Flanşlı)
         {
 
         }

@@ -22,7 +22,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         /// <summary>
         /// INTENDED TO BE USED BY SYSTEM !!!
         /// </summary>
-        public ScaffoldH(EdgeBase[] edges)
+        public ScaffoldH(EdgeBase[] edges) : base(edges, iskeletipi.Htipi)
         {
 
         }
