@@ -281,6 +281,20 @@ namespace Tests
             Assert.Equal(new[] { 1.95, 2.05, 3.95, 4.05 }, planks.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
         }
 
+        // The 6 m scaffold with a stair: a flight a story (2) in the first bay, 0.35 off the
+        // edge, 2 along and 2 up: 2√2 long, the first from (0, 0.35, 0) to (2, 0.35, 2).
+        [Fact]
+        public void ScaffoldLaysAStairFlightEachStory()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateStair = true };
+            scaffold.UpdateStructureGroups();
+
+            var flights = scaffold.GetChildren().OfType<SteelBeam>().Where(m => m.StartPoint.Z != m.EndPoint.Z).ToArray();
+            Assert.Equal((2, System.Math.Round(2 * System.Math.Sqrt(2), 6)), (flights.Length, System.Math.Round((flights[0].EndPoint - flights[0].StartPoint).Length, 6)));
+            Assert.Equal((0.0, 0.35, 2.0, 0.35), (System.Math.Round(flights[0].StartPoint.X, 6), System.Math.Round(flights[0].StartPoint.Y, 6), System.Math.Round(flights[0].EndPoint.X, 6), System.Math.Round(flights[0].EndPoint.Y, 6)));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

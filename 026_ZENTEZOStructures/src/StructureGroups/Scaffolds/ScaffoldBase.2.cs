@@ -631,6 +631,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             if (iscreatebrace && bracestep > 0)
                 CreateBraces();
             CreateSheeting();
+            CreateStairs();
             CreateTekmelik();
             CreateOnKorkuluk();
             CreateArkaKorkuluk();
@@ -882,6 +883,20 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateStairs()
         {
+            // One flight a working story in the first bay, midway between the lines, from the
+            // story's floor at one standard to its deck at the next, turning each story.
+            if (!iscreatestair)
+                return;
+            var flights = new List<SteelBeam>();
+            for (int l = 0; l < columnsdış.Count; l++)
+                if (columnsiç[l].Length > 1)
+                    for (int k = 0; k < lifts.Length; k++)
+                    {
+                        Vector3d Mid(int i, double z) => (At(columnsiç[l][i], z) + At(columnsdış[l][i], z)) * 0.5;
+                        var bottom = k == 0 ? altofset : lifts[k - 1];
+                        flights.Add(k % 2 == 0 ? new SteelBeam(Mid(0, bottom), Mid(1, lifts[k]), stairsectionselector?.Section, material) : new SteelBeam(Mid(1, bottom), Mid(0, lifts[k]), stairsectionselector?.Section, material));
+                    }
+            ElementList.AddElements(flights.ToArray(), merdivenkey);
         }
 
         void CreateTekmelik()
