@@ -266,6 +266,50 @@ namespace Tests
             Assert.Equal(11.55, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
+        // The 6 m scaffold's decks as 2 steel planks a bay: 3 bays x 2 lifts x 2 = 12 planks,
+        // each 0.7 / 2 = 0.35 wide, 0.05 high, 2 long: flanges 2 x 0.35 x 0.0075 + web
+        // (0.05 - 0.015) x 0.0025 = 0.0053375 m², x 2 = 0.010675 m³; 12 x 0.010675 = 0.1281 m³.
+        [Fact]
+        public void ScaffoldDecksAreItsSteelPlanks()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, SteelDeckVerticalCount = 2 };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası>().ToArray();
+            Assert.Equal((12, 0.35f), (planks.Length, planks[0].B));
+            Assert.Equal(0.1281, planks.Sum(p => FrameModelTests.Volume(Assert.Single(p.GetTechDrawingSolid(new DrawingSolidOption())))), 4);
+        }
+
+        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts
+        // outlined by 3 members 0.05 above and 3 below the lift, 36, and the first bay of the
+        // first lift its front member twice more, 38, at 1.95, 2.05, 3.95 and 4.05.
+        [Fact]
+        public void ScaffoldLaysWoodPlanksOverItsBays()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH(new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }) { StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateWoodKalas = true };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<WoodBeam>().ToArray();
+            Assert.Equal(38, planks.Length);
+            Assert.Equal(new[] { 1.95, 2.05, 3.95, 4.05 }, planks.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+        }
+
+        // The 6 m scaffold with a stair: a flight a story (2) in the first bay, 0.35 off the
+        // edge, 2 along and 2 up: 2√2 long, the first from (0, 0.35, 0) to (2, 0.35, 2).
+        [Fact]
+        public void ScaffoldLaysAStairFlightEachStory()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateStair = true };
+            scaffold.UpdateStructureGroups();
+
+            var flights = scaffold.GetChildren().OfType<SteelBeam>().Where(m => m.StartPoint.Z != m.EndPoint.Z).ToArray();
+            Assert.Equal((2, System.Math.Round(2 * System.Math.Sqrt(2), 6)), (flights.Length, System.Math.Round((flights[0].EndPoint - flights[0].StartPoint).Length, 6)));
+            Assert.Equal((0.0, 0.35, 2.0, 0.35), (System.Math.Round(flights[0].StartPoint.X, 6), System.Math.Round(flights[0].StartPoint.Y, 6), System.Math.Round(flights[0].EndPoint.X, 6), System.Math.Round(flights[0].EndPoint.Y, 6)));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]
