@@ -409,6 +409,24 @@ namespace Tests
             Assert.Equal(8, truss.Elements.Length);
         }
 
+        // That truss laid up a slope, (0,0,0) to (8000,0,800): its heights are measured plumb, so
+        // the top chord runs (0,0,400)-(4000,0,1400)-(8000,0,1200) (0.1 x + 400, 700 .. 1000 ..)
+        // and the end verticals stand plumb on the span's ends, 400 high; no member leaves
+        // 0 <= x <= 8000.
+        [Fact]
+        public void SlopedTrussMeasuresItsHeightsPlumb()
+        {
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 800));
+
+            (double, double) XZ(Vector3d p) => (System.Math.Round(p.x, 3), System.Math.Round(p.z, 3));
+            Assert.Equal(new[] { ((0.0, 400.0), (4000.0, 1400.0)), ((4000, 1400), (8000, 1200)) }, truss.TopChordBeams.Select(f => (XZ(f.Start), XZ(f.End))));
+            var frames = truss.GetAllFrames();
+            Assert.Contains(((0.0, 0.0), (0.0, 400.0)), frames.Select(f => (XZ(f.Start), XZ(f.End))));
+            Assert.Contains(((8000.0, 800.0), (8000.0, 1200.0)), frames.Select(f => (XZ(f.Start), XZ(f.End))));
+            Assert.All(frames.SelectMany(f => new[] { f.Start.x, f.End.x }), x => Assert.InRange(x, -1e-6, 8000 + 1e-6));
+        }
+
         // Its members take the catalogue's default I section, the first row of the section
         // tables: IPE80 (EN 10365: h 80, b 46), chords, verticals and diagonals alike.
         [Fact]

@@ -84,16 +84,16 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
 
         /// <summary>
-        /// The direction the chord heights are measured in: up (global Z) square to the axis, or
-        /// global Y for a vertical axis.
+        /// The direction the chord heights are measured in: global Z, plumb whatever the axis's
+        /// slope (as the families lay their end directions, straight up along Z from each node),
+        /// or global Y square to a vertical axis.
         /// </summary>
         internal static Vector3d TrussUpDirection(Vector3d start, Vector3d end)
         {
             var dir = (end - start).Normalize();
-            var up = Vector3d.ZAxis - dir * dir.Dot(Vector3d.ZAxis);
-            if (up.Length < 1e-9)
-                up = Vector3d.UnitY - dir * dir.Dot(Vector3d.UnitY);
-            return up.Normalize();
+            if (System.Math.Abs(dir.Dot(Vector3d.ZAxis)) < 1 - 1e-9)
+                return Vector3d.ZAxis;
+            return (Vector3d.UnitY - dir * dir.Dot(Vector3d.UnitY)).Normalize();
         }
 
         /// <summary>
