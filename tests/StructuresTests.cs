@@ -129,6 +129,21 @@ namespace Tests
             Assert.Equal(2.4e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
         }
 
+        // A 200 thick wall on the X axis: its line is its centre (the outline runs 100 past both
+        // ends), so its model body and its drawing body both span y = -100 to +100.
+        [Fact]
+        public void WallBodiesStandOnEitherSideOfItsLine()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), 3000, 3000) { Thickness = 200 };
+            new Structure(false, true).AddElements(wall);
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { wall });
+            foreach (var body in new[] { new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(new DrawingSolidOption()))), Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption())) })
+            {
+                var ys = body.Faces.SelectMany(f => f.Bound.Points).Select(p => p.y).ToArray();
+                Assert.Equal(new[] { -100.0, 100.0 }, new[] { ys.Min(), ys.Max() }.Select(y => System.Math.Round(y, 6)));
+            }
+        }
+
         // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
         // of its 24 members, each standing at its source's place + (0, 5, 0).
         [Fact]
@@ -213,6 +228,42 @@ namespace Tests
             var columns = scaffold.GetColumns();
             Assert.Equal((8, 4.0), (columns.Length, columns.Max(c => c.EndPoint.Z)));
             Assert.Equal((20, 6, 6), (scaffold.GetChildren().OfType<SteelBeam>().Count() - scaffold.GetBraces().Length, scaffold.GetBraces().Length, scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>().Count()));
+        }
+
+        // The same 6 m scaffold (3 bays, lifts at 2 and 4) with rails 1 high and toe boards
+        // 0.15: front rails 3 bays x 2 lifts = 6 at 3 and 5, back top and mid rails 2 x 6 = 12
+        // at 3, 5 and 2.5, 4.5; posts over the top lift 4 + 4 = 8 from 4 to 5; toe boards
+        // 2 lines x 3 bays x 2 lifts = 12, the first from x 0.1 to 1.9 (2 - 0.2), z 2 to 2.15.
+        [Fact]
+        public void ScaffoldLaysRailsPostsAndToeBoardsOverItsWorkingStories()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, TrussHeight = 1, IsCreateOnKorkuluk = true, IsCreateArkaKorkuluk = true, IsCreateTekmelik = true, TekmelikYuksekliği = 0.15f, TekmelikKalınlığı = 0.02f };
+            scaffold.UpdateStructureGroups();
+
+            var beams = scaffold.GetChildren().OfType<SteelBeam>().ToArray();
+            var rails = beams.Where(m => m.StartPoint.Z == m.EndPoint.Z && m.StartPoint.Z % 2 != 0).ToArray();
+            Assert.Equal(18, rails.Length);
+            Assert.Equal(new[] { 2.5, 3, 4.5, 5 }, rails.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+            Assert.Equal(8, beams.Count(m => m.StartPoint.Z == 4 && m.EndPoint.Z == 5 && m.StartPoint.X == m.EndPoint.X));
+            var boards = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>().Where(p => p.SteelPlateWireBounds.GetPoints().Any(q => q.Z > 2.1 && q.Z < 2.2)).ToArray();
+            var corners = boards[0].SteelPlateWireBounds.GetPoints();
+            Assert.Equal((6, 0.1, 1.9, 2.0, 2.15), (boards.Length, System.Math.Round(corners[0].X, 6), System.Math.Round(corners[2].X, 6), System.Math.Round(corners[0].Z, 6), System.Math.Round(corners[2].Z, 6)));
+        }
+
+        // The 6 m scaffold's decks (3 bays of 2 x 0.7 = 1.4 m² at lifts 2 and 4) under a live
+        // load of 2 kN/m², 0.75 on the top deck: 3 x 1.4 x 2 + 3 x 1.4 x 0.75 = 8.4 + 3.15 = 11.55 kN.
+        [Fact]
+        public void ScaffoldDecksTakeTheirWorkingStoriesLiveLoads()
+        {
+            var structure = new Structure(false, true);
+            structure.LoadManager.Add(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false });
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, liveload = 2, topliveload = 0.75, Structure = structure };
+            scaffold.UpdateStructureGroups();
+
+            var plates = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>();
+            Assert.Equal(11.55, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
@@ -1213,6 +1264,19 @@ namespace Tests
             purlin.SplitInfo.N = 2;
             purlin.UpdateStructureGroups();
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((41.0, 5918.0), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
+        }
+
+        // A purlin group laid by CreatePurlin on those two IPE160 rafters (b 82), both ends set
+        // to the far bound plane: its main frames take the rafters' sections, so the purlins
+        // reach the outer flange faces, y = -82 / 2 = -41 to 6000 + 41 = 6041, 6082 long.
+        [Fact]
+        public void PurlinsLaidOnRaftersReachTheirFarFaces()
+        {
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+            var purlin = new Purlin { StartExtendOption = BeamGroupExtendOption.FarBoundPlane, EndExtendOption = BeamGroupExtendOption.FarBoundPlane };
+            purlin.SplitInfo.N = 2;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(10000, 0, 0), section, null), new SteelBeam(new Vector3d(0, 6000, 0), new Vector3d(10000, 6000, 0), section, null));
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-41.0, 6082.0), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
         }
 
         // A purlin's grip on that group dragged 1 m along X moves the group: purlins at
