@@ -944,6 +944,29 @@ namespace Tests
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
         // deep (190) and as long as the beam is deep (240), on the column's face (x from 95 to 105);
         // the bolted one has the 2 x 2 bolt grid through it.
+        // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
+        // the multi-beam joint lays a web stiffener for each beam, of a new rule's 10 thick and
+        // 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10 = 170 deep, z 2995 to 3005.
+        [Fact]
+        public void MultiBeamJointStiffensTheColumnWebAtEachBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var left = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var right = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, left, right });
+            var joint = new ConnectionColumnToBeamMulti1 { Structure = structure };
+            joint.CreateConnection(column, left, right);
+            Assert.Equal(2, joint.Parts.Length);
+            Assert.All(joint.Parts, p =>
+            {
+                var s = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                Assert.Equal((-85d, 85d, -73.25d, 73.25d, 2995d, 3005d), (System.Math.Round(s.Min(q => q.X), 6), System.Math.Round(s.Max(q => q.X), 6), System.Math.Round(s.Min(q => q.Y), 6), System.Math.Round(s.Max(q => q.Y), 6), System.Math.Round(s.Min(q => q.Z), 6), System.Math.Round(s.Max(q => q.Z), 6)));
+            });
+        }
+
         [Fact]
         public void JointsMakeTheirRulesPartsOnTheCreateConnectionPath()
         {

@@ -7,6 +7,7 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Tools;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam
@@ -39,6 +40,13 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateConnection(SteelColumn column, params SteelBeam []beam)
         {
+            // As the one-beam joint: the frames first, as the parts read them; the rule its
+            // defaults make, else a new one, before the parts that read it.
+            Column = column; Beam = beam;
+            SetConnectionStructureElements(new StructureElement[] { column }.Concat(beam).ToArray());
+            SetDefaults();
+            ConnectionRule = ConnectionRule ?? new ConnectionRule(this);
+            SetParts();
         }
 
         /// <summary>
