@@ -144,6 +144,14 @@ namespace Tests
             }
         }
 
+        // A 400 x 400 concrete column 3000 high: its body is 400 x 400 x 3000 = 4.8e8 mm³.
+        [Fact]
+        public void ConcreteColumnBodyIsItsSectionAlongIt()
+        {
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial());
+            Assert.Equal(4.8e8, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(column.GetBrepSolid(new DrawingSolidOption())))), 0);
+        }
+
         // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
         // of its 24 members, each standing at its source's place + (0, 5, 0).
         [Fact]

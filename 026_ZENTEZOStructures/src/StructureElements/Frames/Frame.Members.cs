@@ -26,7 +26,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public FrameLocalAxis LocalAxis => new FrameLocalAxis(DirectionX, DirectionY, DirectionZ);
 
         /// <summary>
-        /// The member's solid for drawings: its section's outline (x across the member along
+        /// The member's solid for drawings: its section's outline (or its shape's first region; x across the member along
         /// DirectionY, y along DirectionZ) drawn along it from DrawStart, its length long.
         /// </summary>
         internal override SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption drawoption)
@@ -58,7 +58,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
             var outline = Profile?.SectionModel.Points;
             if (outline == null || outline.Length < 3)
+                outline = Profile?.BaseSection?.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.HighQuality)?.Regions.FirstOrDefault()?.GetPoints();
+            if (outline == null || outline.Length < 3)
                 return null;
+            if (outline[0].Equals(outline[outline.Length - 1]))
+                outline = outline.Take(outline.Length - 1).ToArray();
             var points = outline.Select(p => DrawStart + DirectionY * p.x + DirectionZ * p.y).ToArray();
             var solid = SolidL.Solid.CreateExtrudeSolid(points, DirectionX, Length);
             solid.ParentObject = this;
