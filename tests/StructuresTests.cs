@@ -152,6 +152,19 @@ namespace Tests
             Assert.Equal(4.8e8, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(column.GetBrepSolid(new DrawingSolidOption())))), 0);
         }
 
+        // A 100 x 200 steel bar 6000 long: the surfaces a weld can be laid on are its faces, their
+        // areas adding up to 2 (100 + 200) 6000 + 2 x 100 x 200 = 3.64e6 mm², those facing up
+        // (+Z) to its top, 100 x 6000 = 6e5 mm².
+        [Fact]
+        public void WeldSurfacesOfAMemberAreItsFaces()
+        {
+            var bar = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new RectangleSection(100, 200), new FrameSteelMaterial("S235"));
+            var surfaces = ZENTEZO.Structures.Connections.Connectors.Welds.WeldModelExtensions.GetWeldSurfaces(bar, true);
+            double Area(ZENTEZO.Structures.Models.WeldConnectionSurface f) => Enumerable.Range(0, f.Points.Length).Aggregate(new Vector3d(), (a, i) => a + f.Points[i].Cross(f.Points[(i + 1) % f.Points.Length])).Length / 2;
+            Assert.Equal(3.64e6, surfaces.Sum(Area), 3);
+            Assert.Equal(6e5, surfaces.Where(f => f.Normal.Z > 0.99).Sum(Area), 3);
+        }
+
         // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
         // of its 24 members, each standing at its source's place + (0, 5, 0).
         [Fact]

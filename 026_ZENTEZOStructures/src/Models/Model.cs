@@ -24,7 +24,7 @@ namespace ZENTEZO.Structures.Models
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WeldConnectionSurface[] GetSolidFaceWeldConnectionSurface(ModelSolidOption optionmain)
         {
-            return null;
+            return getsolid(optionmain)?.Faces.Select((f, i) => new WeldConnectionSurface(f.Bound.Points, f.Normal, 0, false, i)).ToArray();
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
