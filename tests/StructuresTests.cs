@@ -251,6 +251,86 @@ namespace Tests
             Assert.Equal((20, 6, 6), (scaffold.GetChildren().OfType<SteelBeam>().Count() - scaffold.GetBraces().Length, scaffold.GetBraces().Length, scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>().Count()));
         }
 
+        // The same 6 m scaffold (3 bays, lifts at 2 and 4) with rails 1 high and toe boards
+        // 0.15: front rails 3 bays x 2 lifts = 6 at 3 and 5, back top and mid rails 2 x 6 = 12
+        // at 3, 5 and 2.5, 4.5; posts over the top lift 4 + 4 = 8 from 4 to 5; toe boards
+        // 2 lines x 3 bays x 2 lifts = 12, the first from x 0.1 to 1.9 (2 - 0.2), z 2 to 2.15.
+        [Fact]
+        public void ScaffoldLaysRailsPostsAndToeBoardsOverItsWorkingStories()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, TrussHeight = 1, IsCreateOnKorkuluk = true, IsCreateArkaKorkuluk = true, IsCreateTekmelik = true, TekmelikYuksekliği = 0.15f, TekmelikKalınlığı = 0.02f };
+            scaffold.UpdateStructureGroups();
+
+            var beams = scaffold.GetChildren().OfType<SteelBeam>().ToArray();
+            var rails = beams.Where(m => m.StartPoint.Z == m.EndPoint.Z && m.StartPoint.Z % 2 != 0).ToArray();
+            Assert.Equal(18, rails.Length);
+            Assert.Equal(new[] { 2.5, 3, 4.5, 5 }, rails.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+            Assert.Equal(8, beams.Count(m => m.StartPoint.Z == 4 && m.EndPoint.Z == 5 && m.StartPoint.X == m.EndPoint.X));
+            var boards = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>().Where(p => p.SteelPlateWireBounds.GetPoints().Any(q => q.Z > 2.1 && q.Z < 2.2)).ToArray();
+            var corners = boards[0].SteelPlateWireBounds.GetPoints();
+            Assert.Equal((6, 0.1, 1.9, 2.0, 2.15), (boards.Length, System.Math.Round(corners[0].X, 6), System.Math.Round(corners[2].X, 6), System.Math.Round(corners[0].Z, 6), System.Math.Round(corners[2].Z, 6)));
+        }
+
+        // The 6 m scaffold's decks (3 bays of 2 x 0.7 = 1.4 m² at lifts 2 and 4) under a live
+        // load of 2 kN/m², 0.75 on the top deck: 3 x 1.4 x 2 + 3 x 1.4 x 0.75 = 8.4 + 3.15 = 11.55 kN.
+        [Fact]
+        public void ScaffoldDecksTakeTheirWorkingStoriesLiveLoads()
+        {
+            var structure = new Structure(false, true);
+            structure.LoadManager.Add(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false });
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, liveload = 2, topliveload = 0.75, Structure = structure };
+            scaffold.UpdateStructureGroups();
+
+            var plates = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>();
+            Assert.Equal(11.55, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
+        }
+
+        // The 6 m scaffold's decks as 2 steel planks a bay: 3 bays x 2 lifts x 2 = 12 planks,
+        // each 0.7 / 2 = 0.35 wide, 0.05 high, 2 long: flanges 2 x 0.35 x 0.0075 + web
+        // (0.05 - 0.015) x 0.0025 = 0.0053375 m², x 2 = 0.010675 m³; 12 x 0.010675 = 0.1281 m³.
+        [Fact]
+        public void ScaffoldDecksAreItsSteelPlanks()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, SteelDeckVerticalCount = 2 };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası>().ToArray();
+            Assert.Equal((12, 0.35f), (planks.Length, planks[0].B));
+            Assert.Equal(0.1281, planks.Sum(p => FrameModelTests.Volume(Assert.Single(p.GetTechDrawingSolid(new DrawingSolidOption())))), 4);
+        }
+
+        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts
+        // outlined by 3 members 0.05 above and 3 below the lift, 36, and the first bay of the
+        // first lift its front member twice more, 38, at 1.95, 2.05, 3.95 and 4.05.
+        [Fact]
+        public void ScaffoldLaysWoodPlanksOverItsBays()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH(new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }) { StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateWoodKalas = true };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<WoodBeam>().ToArray();
+            Assert.Equal(38, planks.Length);
+            Assert.Equal(new[] { 1.95, 2.05, 3.95, 4.05 }, planks.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+        }
+
+        // The 6 m scaffold with a stair: a flight a story (2) in the first bay, 0.35 off the
+        // edge, 2 along and 2 up: 2√2 long, the first from (0, 0.35, 0) to (2, 0.35, 2).
+        [Fact]
+        public void ScaffoldLaysAStairFlightEachStory()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, IsCreateStair = true };
+            scaffold.UpdateStructureGroups();
+
+            var flights = scaffold.GetChildren().OfType<SteelBeam>().Where(m => m.StartPoint.Z != m.EndPoint.Z).ToArray();
+            Assert.Equal((2, System.Math.Round(2 * System.Math.Sqrt(2), 6)), (flights.Length, System.Math.Round((flights[0].EndPoint - flights[0].StartPoint).Length, 6)));
+            Assert.Equal((0.0, 0.35, 2.0, 0.35), (System.Math.Round(flights[0].StartPoint.X, 6), System.Math.Round(flights[0].StartPoint.Y, 6), System.Math.Round(flights[0].EndPoint.X, 6), System.Math.Round(flights[0].EndPoint.Y, 6)));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]
@@ -616,6 +696,18 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(0, 0, 0.5), new Vector3d(6, 0, 0.5) }, frames.Select(f => f.StartPoint));
             Assert.Equal(new[] { new Vector3d(6, 0, 5), new Vector3d(0, 0, 5) }, frames.Select(f => f.EndPoint));
             Assert.All(frames, f => Assert.Equal(7.5, f.Length, 6));
+        }
+
+        // A top-slope (inverted V) brace between two 6 m columns 6 m apart: two braces from the
+        // columns' feet (0,0,0) and (6,0,0) to the middle of the top line (3,0,6), each
+        // sqrt(3² + 6²) = sqrt(45) long.
+        [Fact]
+        public void TopSlopeBraceRisesFromTheFeetToTheMiddleOfTheTop()
+        {
+            var brace = new ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroupTopSlope(new SteelColumn(new Vector3d(0, 0, 0), 6f), new SteelColumn(new Vector3d(6, 0, 0), 6f));
+
+            Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(3, 0, 6)), (new Vector3d(6, 0, 0), new Vector3d(3, 0, 6)) }, brace.Frames.Select(f => (f.StartPoint, f.EndPoint)));
+            Assert.All(brace.Frames, f => Assert.Equal(System.Math.Sqrt(45), f.Length, 6));
         }
 
         // The braced bays of a V brace between two columns, its hollow-section (RCHS) members read
@@ -1020,6 +1112,18 @@ namespace Tests
             Assert.Equal((9f, 20f, 1.45f, 12), (formwork.pmax, formwork.NdDikme, formwork.R, formwork.GerekliAltiskeleSayısı));
         }
 
+        // The same slab's props where the structure has no design parameters: the shipped table's
+        // main prop (EN 1065 class E, 30 kN), √(30 / 9) = 1.83, 1.80 m: ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 9.
+        [Fact]
+        public void FloorFormworkTakesTheShippedPropTable()
+        {
+            var formwork = new FloorScaffold(Slab(new Structure(false, true), 5000, 4000), DikmeTipi.Ana, 0);
+
+            formwork.Calculate();
+
+            Assert.Equal((30f, 1.8f, 9), (formwork.NdDikme, formwork.R, formwork.GerekliAltiskeleSayısı));
+        }
+
         // A one-way slab 8.5 m between its clamped edges, under 1.4 G, G = 5 kN/m²: mid-span
         // Md = 1.4 · 5 · 8.5² / 24 = 21.07 kNm/m; d = 200 - 20 = 180, 0.85 fcd = 0.85 · 25 / 1.5 =
         // 14.17 MPa: a = d - √(d² - 2 Md / 14.17e6) = 8.46 mm, As = 14.17 · 8.46 / (420 / 1.15) =
@@ -1219,6 +1323,19 @@ namespace Tests
             purlin.SplitInfo.N = 2;
             purlin.UpdateStructureGroups();
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((41.0, 5918.0), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
+        }
+
+        // A purlin group laid by CreatePurlin on those two IPE160 rafters (b 82), both ends set
+        // to the far bound plane: its main frames take the rafters' sections, so the purlins
+        // reach the outer flange faces, y = -82 / 2 = -41 to 6000 + 41 = 6041, 6082 long.
+        [Fact]
+        public void PurlinsLaidOnRaftersReachTheirFarFaces()
+        {
+            var section = ZENTEZO.Structures.FrameSections.SectionSelector.IPE_160.Section;
+            var purlin = new Purlin { StartExtendOption = BeamGroupExtendOption.FarBoundPlane, EndExtendOption = BeamGroupExtendOption.FarBoundPlane };
+            purlin.SplitInfo.N = 2;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(10000, 0, 0), section, null), new SteelBeam(new Vector3d(0, 6000, 0), new Vector3d(10000, 6000, 0), section, null));
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((-41.0, 6082.0), (System.Math.Round(f.Start.y, 6), System.Math.Round(f.Length, 6))));
         }
 
         // A purlin's grip on that group dragged 1 m along X moves the group: purlins at

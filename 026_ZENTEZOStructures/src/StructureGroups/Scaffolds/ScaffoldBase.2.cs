@@ -243,7 +243,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         public ScaffoldBase(EdgeBase[] edges, iskeletipi iskeletipi)
         {
-
+            Edges = edges;
+            rd = iskeletipi;
         }
         #endregion
 
@@ -630,6 +631,13 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             if (iscreatebrace && bracestep > 0)
                 CreateBraces();
             CreateSheeting();
+            CreateStairs();
+            CreateTekmelik();
+            CreateOnKorkuluk();
+            CreateArkaKorkuluk();
+            CreateColumnDikmeler();
+            CreateArkaDikmeler();
+            CreateLoads();
         }
 
         public override void CreateFiniteElement()
@@ -638,6 +646,20 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateLoads()
         {
+            // Each deck plate takes the working story's live load (LiveLoad, the top deck
+            // TopLiveLoad) and the plates' own weight SteelPlateDeadLoad, per area, in the
+            // structure's first live and dead cases.
+            var cases = Structure?.LoadManager.LoadCases.OfType<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic>().ToArray() ?? new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic[0];
+            var live = cases.FirstOrDefault(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live);
+            var dead = cases.FirstOrDefault(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead);
+            foreach (var plate in ElementList.GetElements<SteelPlate>(sheetkeys) ?? new SteelPlate[0])
+            {
+                var q = plate.SteelPlateWireBounds.GetPoints()[0].Z < lifts[^1] ? liveload : topliveload;
+                if (live != null && q > 0)
+                    Structure.Loads.AddLoad(plate, new ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad(live, (float)q, ZENTEZO.FiniteElements.Loads.LoadAddType.Automatic, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity));
+                if (dead != null && steepplatedeadload > 0)
+                    Structure.Loads.AddLoad(plate, new ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad(dead, steepplatedeadload, ZENTEZO.FiniteElements.Loads.LoadAddType.Automatic, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity));
+            }
         }
 
         public bool Yondeğiştir
@@ -702,10 +724,20 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateColumnDikmeler()
         {
+            // The front rail's posts over the top working story: on the outer line, TrussHeight
+            // high, of the ColumnDikme section.
+            if (!iscreateönkorkuluk || columndikmeofsetbottom != 0 || trussheight <= 0 || lifts.Length == 0)
+                return;
+            ElementList.AddElements(Posts(columnsdış.Count > 0 ? columnsdış : columnsiç, trussheight, columndikmesectionselector), keycolumndikme);
         }
 
         void CreateArkaDikmeler()
         {
+            // The back rail's posts over the top working story: on the inner line, TrussHeight
+            // high, of the ArkaDikme section.
+            if (!iscreatearkakorkuluk || trussheight <= 0 || lifts.Length == 0)
+                return;
+            ElementList.AddElements(Posts(columnsiç, trussheight, arkadikmesectionselector), trussframekey);
         }
 
         void UpdateColumnRotations()
@@ -814,35 +846,135 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateArkaKorkuluk()
         {
+            // The back (inner) line's rails over each working story: a top rail TrussHeight above
+            // the deck (ArkaDikme section) and a mid rail at half of it (the diagonal section on
+            // an H scaffold, the deck main frame section on a flanged one).
+            if (!iscreatearkakorkuluk || trussheight <= 0)
+                return;
+            ElementList.AddElements(Rails(columnsiç, trussheight, arkadikmesectionselector).Concat(Rails(columnsiç, trussheight * 0.5, rd == iskeletipi.Htipi ? diagonalsectionselcto : steeldeckmainframesectionselector)).ToArray(), trussframekey);
         }
 
         void CreateOnKorkuluk()
         {
+            // The front (outer) line's rail over each working story, TrussHeight above the deck,
+            // laid only when the posts start at the deck (ColumnDikmeOfsetBottom 0).
+            if (!iscreateönkorkuluk || columndikmeofsetbottom != 0 || trussheight <= 0)
+                return;
+            ElementList.AddElements(Rails(columnsdış.Count > 0 ? columnsdış : columnsiç, trussheight, columndikmesectionselector), keycolumnarkadikme);
         }
+
+        /// <summary>
+        /// A rail dz above each lift between each two neighbouring standards of each line.
+        /// </summary>
+        SteelBeam[] Rails(List<SteelColumn[]> lines, double dz, SectionSelector selector)
+        {
+            return lifts.SelectMany(z => lines.SelectMany(line => line.Skip(1).Select((c, i) => new SteelBeam(At(line[i], z + dz), At(c, z + dz), selector?.Section, material)))).ToArray();
+        }
+
+        /// <summary>
+        /// A post over each standard of the lines, from the top lift up h.
+        /// </summary>
+        SteelBeam[] Posts(List<SteelColumn[]> lines, double h, SectionSelector selector)
+        {
+            return lines.SelectMany(line => line.Select(c => new SteelBeam(At(c, lifts[^1]), At(c, lifts[^1] + h), selector?.Section, material))).ToArray();
+        }
+
+        static Vector3d At(Column c, double z) => new Vector3d(c.StartPoint.X, c.StartPoint.Y, z);
 
         void CreateStairs()
         {
+            // One flight a working story in the first bay, midway between the lines, from the
+            // story's floor at one standard to its deck at the next, turning each story.
+            if (!iscreatestair)
+                return;
+            var flights = new List<SteelBeam>();
+            for (int l = 0; l < columnsdış.Count; l++)
+                if (columnsiç[l].Length > 1)
+                    for (int k = 0; k < lifts.Length; k++)
+                    {
+                        Vector3d Mid(int i, double z) => (At(columnsiç[l][i], z) + At(columnsdış[l][i], z)) * 0.5;
+                        var bottom = k == 0 ? altofset : lifts[k - 1];
+                        flights.Add(k % 2 == 0 ? new SteelBeam(Mid(0, bottom), Mid(1, lifts[k]), stairsectionselector?.Section, material) : new SteelBeam(Mid(1, bottom), Mid(0, lifts[k]), stairsectionselector?.Section, material));
+                    }
+            ElementList.AddElements(flights.ToArray(), merdivenkey);
         }
 
         void CreateTekmelik()
         {
+            // On each deck a toe board stands along each line in each bay, TekmelikYuksekliği
+            // high and TekmelikKalınlığı thick, 0.1 short of the standards at each end (bay - 0.2).
+            if (!iscreatetekmelik || surfacetype == ScaffoldSurfaceType.Yok)
+                return;
+            var boards = new List<SteelPlate>();
+            foreach (var z in lifts)
+                foreach (var line in columnsiç.Concat(columnsdış))
+                    for (int i = 0; i + 1 < line.Length; i++)
+                    {
+                        var d = (line[i + 1].StartPoint - line[i].StartPoint).Normalize() * 0.1;
+                        Vector3d a = At(line[i], z) + d, c = At(line[i + 1], z) - d, h = new Vector3d(0, 0, tekmelikyüksekliği);
+                        boards.Add(new SteelPlate([a, c, c + h, a + h], new SteelPlateSection(tekmelikframekey, tekmelikkalınlığı)));
+                    }
+            ElementList.AddElements(boards.ToArray(), tekmelikframekey);
         }
 
         void CreateWoodKalas()
         {
+            // Wood planks (with equal bays, or a walkway at least 0.9 wide): over each bay at each
+            // lift a plank 0.1 wide from the inner line, outlined by wood members 0.05 above and
+            // 0.05 below the lift (p2-p3, p3-p4, p4-p1; p1-p2 too on the first bay of the first
+            // lift).
+            if (isnonuniformdistance && yürümeyolugenişliği < 0.9f)
+                return;
+            var planks = new List<WoodBeam>();
+            for (int l = 0; l < columnsdış.Count; l++)
+                for (int k = 0; k < lifts.Length; k++)
+                    for (int i = 0; i + 1 < columnsiç[l].Length; i++)
+                        foreach (var dz in new[] { 0.05, -0.05 })
+                        {
+                            var n = (At(columnsdış[l][i], 0) - At(columnsiç[l][i], 0)).Normalize() * 0.1;
+                            Vector3d p1 = At(columnsiç[l][i], lifts[k] + dz), p2 = At(columnsiç[l][i + 1], lifts[k] + dz), p3 = p2 + n, p4 = p1 + n;
+                            var edges = k == 0 && i == 0 ? new[] { (p1, p2), (p2, p3), (p3, p4), (p4, p1) } : new[] { (p2, p3), (p3, p4), (p4, p1) };
+                            planks.AddRange(edges.Select(e => new WoodBeam(e.Item1, e.Item2, new ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection(0.03f, 0.05f), new FrameWoodMaterial())));
+                        }
+            ElementList.AddElements(planks.ToArray(), ahşapkalaskey);
         }
 
         void CreateSteelDeck()
         {
+            // Each bay's deck at each lift as SteelDeckVerticalCount steel planks side by side
+            // across the width B, each B / count wide and 0.05 high, laid on the lift along the bay.
+            var planks = new List<celikiskelekalası>();
+            float width = b / steeldeckverticalcount;
+            for (int l = 0; l < columnsdış.Count; l++)
+                foreach (var z in lifts)
+                    for (int i = 0; i + 1 < columnsiç[l].Length; i++)
+                        for (int k = 0; k < steeldeckverticalcount; k++)
+                        {
+                            var across = (At(columnsdış[l][i], z) - At(columnsiç[l][i], z)) * ((k + 0.5) / steeldeckverticalcount) + new Vector3d(0, 0, 0.025);
+                            planks.Add(new celikiskelekalası(At(columnsiç[l][i], z) + across, At(columnsiç[l][i + 1], z) + across, width, 0.05f));
+                        }
+            ElementList.AddElements(planks.ToArray(), steeldeckframeskey);
         }
 
         void CreateSheeting()
         {
             // Each working story's deck: one steel plate over each bay between the inner and the
             // outer line, at the lift's height, TekmelikKalınlığı thick (the only plate thickness
-            // the scaffold holds; the first commit's CreateSheets gives it its sheets).
+            // the scaffold holds; the first commit's CreateSheets gives it its sheets); with a
+            // SteelDeckVerticalCount, steel planks instead (CreateSteelDeck), with IsCreateWoodKalas
+            // wood planks (CreateWoodKalas).
             if (surfacetype == ScaffoldSurfaceType.Yok)
                 return;
+            if (steeldeckverticalcount > 0)
+            {
+                CreateSteelDeck();
+                return;
+            }
+            if (iscreatewoodkalas)
+            {
+                CreateWoodKalas();
+                return;
+            }
             var decks = new List<SteelPlate>();
             for (int l = 0; l < columnsdış.Count; l++)
                 foreach (var z in lifts)
@@ -1097,13 +1229,22 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         public override void Move(CopyData data)
         {
+            base.Move(data);
         }
 
         public override MoveInfo MoveInfo
         {
             get
             {
-                return null;
+                // The scaffold's step, its height (the top lift) and its first edge's length.
+                var edge = Edges.First().GetEdgePoints();
+                return
+                    new MoveInfo(
+                        "Scaffold",
+                        new Vector3d(
+                            this.StepLength,
+                            lifts.Length > 0 ? lifts[^1] : 0,
+                            (edge[^1].pos - edge[0].pos).Length));
             }
         }
 
