@@ -478,6 +478,22 @@ namespace Tests
             Assert.All(frames.SelectMany(f => new[] { f.Start.x, f.End.x }), x => Assert.InRange(x, -1e-6, 8000 + 1e-6));
         }
 
+        // That truss laid on two 6000 mm columns 8000 apart, as the main window lays it between
+        // two picked columns (their heads as its points): its bottom chord runs head to head,
+        // (0,0,6000)-(8000,0,6000), and its top chord rises 400 -> 1000 -> 400 above it.
+        [Fact]
+        public void TrussOnTwoColumnsSpansTheirHeads()
+        {
+            var c1 = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), null, null);
+            var c2 = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 6000), null, null);
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(c1.End, c2.End, c1, c2);
+
+            var chord = truss.BottomChordBeams.Single();
+            Assert.Equal((new Vector3d(0, 0, 6000), new Vector3d(8000, 0, 6000)), (chord.Start, chord.End));
+            Assert.Equal(new[] { (0.0, 6400.0, 4000.0, 7000.0), (4000, 7000, 8000, 6400) }, truss.TopChordBeams.Select(f => (f.Start.x, System.Math.Round(f.Start.z, 3), f.End.x, System.Math.Round(f.End.z, 3))));
+        }
+
         // Its members take the catalogue's default I section, the first row of the section
         // tables: IPE80 (EN 10365: h 80, b 46), chords, verticals and diagonals alike.
         [Fact]

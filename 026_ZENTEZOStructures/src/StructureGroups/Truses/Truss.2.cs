@@ -510,6 +510,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// </summary>
         public void CreateTruss(Vector3d p1, Vector3d p2,Column column1,Column column2)
         {
+            Start = p1; End = p2;
             trusscolumn1 = column1;
             trusscolumn2 = column2;
             SetDependedElements();
@@ -569,9 +570,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
         protected virtual void UpdateReferencePoints()
         {
-            // The reference points follow the reference columns.
-            Start = trusscolumn1.Start;
-            End = trusscolumn2.End;
         }
         /// <summary>
         /// Applies RotationAngle about X to every frame axis. The bool passed to gro is true only

@@ -12,7 +12,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         Vector3d start, end;
 
         /// <summary>
-        /// The ends of the truss axis, as its reference columns give them (UpdateReferencePoints).
+        /// The ends of the truss axis, the points it is laid between (on its columns' heads when laid
+        /// on two columns).
         /// </summary>
         public Vector3d Start { get => start; set => start = value; }
 
@@ -97,25 +98,19 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
 
         /// <summary>
-        /// The axis of the truss: from the start of its first reference column to the end of its
-        /// second (both run from the first point to the second when the truss is laid between two
-        /// points).
+        /// The axis of the truss: from its start point to its end point.
         /// </summary>
-        protected TrussAxisLine TrussCurve => new TrussAxisLine(trusscolumn1.Start, trusscolumn2.End);
+        protected TrussAxisLine TrussCurve => new TrussAxisLine(Start, End);
 
 
         /// <summary>
-        /// After a point or offset of the truss changed: the reference columns are laid on the new
-        /// axis and the truss is built again (not while it is being built).
+        /// After a point or offset of the truss changed: the truss is built again on its new axis
+        /// (not while it is being built).
         /// </summary>
         void properatialign()
         {
             if (!ShoudUpdate || TopChord == null || BottomChord == null || (start == end))
                 return;
-            trusscolumn1.Start = start;
-            trusscolumn2.End = end;
-            if (trusscolumn1.End == trusscolumn1.Start) trusscolumn1.End = end;
-            if (trusscolumn2.Start == trusscolumn2.End) trusscolumn2.Start = start;
             SetDependedElements();
             UpdateStructureGroups();
         }
@@ -223,15 +218,15 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
 
         /// <summary>
-        /// The spacing of the members along the column: a member closer to the reference column
-        /// than the tolerance is laid on the column's line.
+        /// The spacing of the members at the truss's ends: a member end closer to the truss's start
+        /// or end point than the tolerance is laid on that point.
         /// </summary>
         void colonarasimesafetesiti(double tolerance)
         {
             foreach (var frame in GetAllFrames())
             {
-                if (frame.Start.Distance(trusscolumn1.Start) < tolerance) frame.Start = trusscolumn1.Start;
-                if (frame.End.Distance(trusscolumn2.End) < tolerance) frame.End = trusscolumn2.End;
+                if (frame.Start.Distance(start) < tolerance) frame.Start = start;
+                if (frame.End.Distance(end) < tolerance) frame.End = end;
             }
         }
 
