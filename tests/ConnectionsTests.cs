@@ -940,10 +940,6 @@ namespace Tests
             Assert.Equal(new[] { (105d, -30d, 2644.9), (105d, 30d, 2644.9) }, Points(joint.BoltBottom));
         }
 
-        // The single plate haunch (and its welded sibling) made by CreateConnection, as the
-        // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
-        // deep (190) and as long as the beam is deep (240), on the column's face (x from 95 to 105);
-        // the bolted one has the 2 x 2 bolt grid through it.
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
         // the multi-beam joint lays a web stiffener for each beam, of a new rule's 10 thick and
         // 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10 = 170 deep, z 2995 to 3005.
@@ -967,6 +963,10 @@ namespace Tests
             });
         }
 
+        // The single plate haunch (and its welded sibling) made by CreateConnection, as the
+        // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
+        // deep (190) and as long as the beam is deep (240), on the column's face (x from 95 to 105);
+        // the bolted one has the 2 x 2 bolt grid through it.
         [Fact]
         public void JointsMakeTheirRulesPartsOnTheCreateConnectionPath()
         {
