@@ -28,5 +28,23 @@ namespace Tests
             Assert.Equal(2.33, hacim, 6);
             Assert.Equal(12.5, kalip, 6);
         }
+
+        // A 2 x 3 m footing 0.6 m high and, apart, a 4 x 4 m mat slab 0.5 thick (the model in
+        // mm): concrete 2 x 3 x 0.6 + 4 x 4 x 0.5 = 3.6 + 8 = 11.6 m3; formwork on their sides,
+        // 2 x (2 + 3) x 0.6 + 4 x 4 x 0.5 = 6 + 8 = 14 m2.
+        [Fact]
+        public void FootingAndMatSlabConcreteAndSideFormwork()
+        {
+            var structure = new Structure(false, true);
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 3000, h1 = 600 };
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(5000, 0, 0), new Vector3d(9000, 0, 0), new Vector3d(9000, 4000, 0), new Vector3d(5000, 4000, 0)));
+            structure.AddElements(new StructureBaseElement[] { footing, slab });
+
+            MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
+
+            Assert.Equal(11.6, hacim, 6);
+            Assert.Equal(14, kalip, 6);
+        }
     }
 }

@@ -18,6 +18,13 @@ namespace Metraj
             /// </summary>
             List<Vec2> cevre;
 
+            TemKarsBilPoligon() { }
+
+            internal TemKarsBilPoligon(List<Vec2> cevre, double ZAlt, double ZUst, TemelOzellik Ozellik, object Fnd) : base(ZAlt, ZUst, Ozellik, Fnd)
+            {
+                this.cevre = cevre;
+            }
+
             #region Methods
 
             #region Public

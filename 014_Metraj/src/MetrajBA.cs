@@ -5,6 +5,7 @@ using System.Linq;
 using Genel;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace Metraj
@@ -208,11 +209,23 @@ namespace Metraj
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public virtual List<Vec2> Cevre() { return null; }
 
+            /// <summary>
+            /// The piece stands through the whole range between the two levels.
+            /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public bool AralikGecerli(double ZAlt, double ZUst) { return true; }
+            public bool AralikGecerli(double ZAlt, double ZUst) { return BottomZ <= ZAlt + 1e-9 && TopZ >= ZUst - 1e-9; }
 
+            /// <summary>
+            /// The outline's area times the piece's height.
+            /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public double GetVolume() { return 0; }
+            public double GetVolume() { return Alan(Cevre()) * (TopZ - BottomZ); }
+
+            /// <summary>
+            /// Area (shoelace formula) and perimeter of a plan outline, closed or not.
+            /// </summary>
+            static double Alan(List<Vec2> c) => Math.Abs(Enumerable.Range(0, c.Count).Sum(i => c[i].X * c[(i + 1) % c.Count].Y - c[(i + 1) % c.Count].X * c[i].Y)) / 2;
+            static double Cevresi(List<Vec2> c) => Enumerable.Range(0, c.Count).Sum(i => (c[(i + 1) % c.Count] - c[i]).Length);
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static float TemelBetonBirimAgirlik(Structure yapi)
@@ -223,8 +236,38 @@ namespace Metraj
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static List<TemKarsBil> TemelParcalari(Structure yapi, out List<double> ZOnem)
             {
-                ZOnem = null;
-                return null;
+                // Each single footing's blocks (a box where it is not turned off the axes), each
+                // strip's base (B wide, D2 high) and web above it (B0 wide, B where it has none, up
+                // to D), each mat slab (its outline, Thickness down from it); ZOnem: their levels.
+                var TemBil = new List<TemKarsBil>();
+                foreach (var e in yapi.Elements)
+                    if (e is FoundationSingle tek)
+                        foreach (var (Outline, Height) in tek.GetSegments())
+                        {
+                            double x0 = Outline.Min(p => p.X), y0 = Outline.Min(p => p.Y), x1 = Outline.Max(p => p.X), y1 = Outline.Max(p => p.Y), z = Outline[0].Z;
+                            TemBil.Add(tek.Rotation % 90 == 0
+                                ? new TemKarsBilDikdortgen { Min = new Vec3(x0, y0, z), Max = new Vec3(x1, y1, z + Height), BottomZ = z, TopZ = z + Height, Ozellik = TemelOzellik.Tekil | TemelOzellik.KalipVar, Foundation = tek }
+                                : new TemKarsBilPoligon(Outline.Select(p => new Vec2(p.X, p.Y)).ToList(), z, z + Height, TemelOzellik.Tekil | TemelOzellik.KalipVar, tek));
+                        }
+                    else if (e is FoundationContinuous sur)
+                    {
+                        Vec2 Bas = new Vec2(sur.StartPoint.X, sur.StartPoint.Y), Son = new Vec2(sur.EndPoint.X, sur.EndPoint.Y), n = (Son - Bas) / (Son - Bas).Length;
+                        n = new Vec2(-n.Y, n.X);
+                        foreach (var (b, z0, z1) in new[] { (sur.B, 0f, sur.D2), (sur.B0 > 0 ? sur.B0 : sur.B, sur.D2, sur.D) })
+                            if (z1 > z0)
+                                TemBil.Add(new TemKarsBilPoligon(new List<Vec2> { Bas - n * (b / 2), Son - n * (b / 2), Son + n * (b / 2), Bas + n * (b / 2) }, sur.StartPoint.Z + z0, sur.StartPoint.Z + z1, TemelOzellik.Surekli | TemelOzellik.KalipVar, sur));
+                    }
+                    else if (e is MatSlab radye && radye.Bound != null)
+                    {
+                        var p = TemKarsBilPoligon.Yeni(radye);
+                        p.TopZ = radye.Bound.GetPoints()[0].Z;
+                        p.BottomZ = p.TopZ - radye.Thickness;
+                        p.Ozellik = TemelOzellik.Radye | TemelOzellik.KalipVar;
+                        p.Foundation = radye;
+                        TemBil.Add(p);
+                    }
+                ZOnem = TemBil.SelectMany(t => new[] { t.BottomZ, t.TopZ }).Distinct().OrderBy(z => z).ToList();
+                return TemBil;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -233,12 +276,24 @@ namespace Metraj
                 // ZOnem comes from this first call, and the parts list comes from the second call.
                 TemelParcalari(yapi, out var ZOnem);
                 TemelBetonKalipMetraji(TemelParcalari(yapi, out _), ZOnem, out TemelHacim, out TemelKalip);
+                // In m3 and m2 from the model's length unit.
+                TemelHacim *= Math.Pow(yapi.LengthScale, 3);
+                TemelKalip *= Math.Pow(yapi.LengthScale, 2);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void TemelBetonKalipMetraji(List<TemKarsBil> TemBil, List<double> ZOnem, out double TemelHacim, out double TemelKalip)
             {
                 TemelHacim = 0;
                 TemelKalip = 0;
+                // Level by level: each piece standing through the range adds its area times the
+                // range's height, and, where it takes formwork, its sides (perimeter times height).
+                for (int i = 0; i + 1 < ZOnem.Count; i++)
+                    foreach (var t in TemBil.Where(t => t.AralikGecerli(ZOnem[i], ZOnem[i + 1])))
+                    {
+                        TemelHacim += Alan(t.Cevre()) * (ZOnem[i + 1] - ZOnem[i]);
+                        if (t.Ozellik.HasFlag(TemelOzellik.KalipVar))
+                            TemelKalip += Cevresi(t.Cevre()) * (ZOnem[i + 1] - ZOnem[i]);
+                    }
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -106,7 +106,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         /// bottom step (BB wide), the sloped part and the top step (BT wide), their middle
         /// UserTopOfsetX/Y off the column's axis, turned about it by RotateAngle.
         /// </summary>
-        (Vector3d[] Outline, double Height)[] GetSegments()
+        public (Vector3d[] Outline, double Height)[] GetSegments()
         {
             var c = new Vector3d(X, Y, Z);
             double cos = System.Math.Cos(RotateAngle), sin = System.Math.Sin(RotateAngle);
