@@ -1249,12 +1249,12 @@ namespace Tests
     {
         // A brace end on a column: the main plate and then the socket are placed above and below
         // the gusset pair, so each gusset stands last on the socket (the first of its plates),
-        // which takes the turning form; one bolt group for the one brace. The plates lie in the
-        // column's axes (its axis (0, 0, 1) along them, its z axis (1, 0, 0) their normal) at the
-        // brace's end on the column, (0, 0, 1000). Default sizes from the 100 x 55 brace: socket
+        // which takes the turning form; one bolt group for the one brace. The main plate and the
+        // socket lie in the braces' plane (normal (0, 1, 0)), along the column's axis (0, 0, 1),
+        // on its face (x = 190 / 2 = 95) at the brace's end, (95, 0, 1000). Default sizes from the 100 x 55 brace: socket
         // 55 wide, 100 high, flange 5.7 rounded up to 6 for socket and gussets; bolt grip
         // 6 + 6 + 25 = 37, so the shortest standard bolt is M20 x 40; the gussets stand on the
-        // socket's faces, (6 + 6) / 2 = 6 off its middle.
+        // socket's faces, (6 + 6) / 2 = 6 off its middle, their outline's 4 corners.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -1274,13 +1274,13 @@ namespace Tests
             Assert.Single(joint.BoltsSubFrame);
             Assert.Equal((55f, 100f, 6f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness, joint.sb1GussetThickness));
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
-            Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(1, 0, 0)), (g.Position, g.MainDirection, g.Normal)));
-            Assert.Equal(new[] { new Vector3d(6, 0, 1000), new Vector3d(-6, 0, 1000) }, gussets.Select(g => g.Position));
+            Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (g.Position, g.MainDirection, g.Normal)));
+            Assert.Equal(new[] { (new Vector3d(95, 6, 1000), 4), (new Vector3d(95, -6, 1000), 4) }, gussets.Select(g => (g.Position, g.PlatePoints.Length)));
             // The welded two-frame kind the auto-connection offers lays the same plates, its brace
             // plate welded.
             var welded = new BraceConnectionTwoFrameWelded { Structure = structure };
             welded.CreateConnection(column, brace);
-            Assert.Equal((new Vector3d(0, 0, 1000), 2, true), (welded.PartPlate.Position, welded.Parts.OfType<Plate>().Single().Parts.Count, welded.BracePlate.IsWelded));
+            Assert.Equal((new Vector3d(95, 0, 1000), 2, true), (welded.PartPlate.Position, welded.Parts.OfType<Plate>().Single().Parts.Count, welded.BracePlate.IsWelded));
         }
 
         // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the

@@ -37,11 +37,6 @@ namespace ZENTEZO.Structures.Connections.Brace
             if (sbPlate1Thickness <= 0)
                 SetDefaults();
             var plate = new PartPlate();
-            // The main plate lies in the main frame's axes, at the brace's end on the main frame.
-            var main = mainFrame[0];
-            var brace = SubFrame[0];
-            plate.Orientation = main.Orientation;
-            plate.Position = main.DistanceToAxis(brace.DrawEnd) < main.DistanceToAxis(brace.DrawStart) ? brace.DrawEnd : brace.DrawStart;
 
             var socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
             {
@@ -65,9 +60,17 @@ namespace ZENTEZO.Structures.Connections.Brace
 
             
             // The second gusset is a clone, so both share curve, border offsets and thickness.
-            var bracegusset = new BraceGusset() { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
+            // The gussets stand on the main frame (their chord) round the braces, on the main plate
+            // between the main frame and the first brace.
+            plate.Frames.AddRange(new[] { mainFrame[0], SubFrame[0] });
+            var bracegusset = new BraceGusset(mainFrame[0], plate, SubFrame) { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
 
+            // The gussets lie in the braces' plane on the main frame's face, on either face of the
+            // main plate and the socket, the brace over them the socket's height.
+            bracegusset.FrameLenght = sbPlate1Height;
+            bracegusset.OutOfPlaneOfset = (sbPlate1Thickness + sb1GussetThickness) / 2;
             var bracegusset2 = bracegusset.Clone();
+            bracegusset2.OutOfPlaneOfset = -bracegusset.OutOfPlaneOfset;
 
             plate.PlaceAbove(bracegusset);
             plate.PlaceBelow(bracegusset2);
@@ -76,6 +79,13 @@ namespace ZENTEZO.Structures.Connections.Brace
             plate.RotateAround(bracegusset2, 0, Vector3.UnitY);
 
             BracePlate = bracegusset;
+            // The main plate between the gussets takes their outline, the socket's thickness.
+            bracegusset.Create();
+            bracegusset2.Create();
+            plate.Orientation = bracegusset.Orientation;
+            plate.SetPlatePoints(bracegusset.PlatePoints);
+            plate.Position = bracegusset.Position - bracegusset.Normal * bracegusset.OutOfPlaneOfset;
+            plate.Thickness = sbPlate1Thickness;
             
             plate.Name = "mainplate";
             Parts.Add(plate);
@@ -155,7 +165,7 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// </summary>
         internal static (float width, float height, float thickness, BoltLibraryItem bolt) SocketSizes(SectionDesigner.GeometricSection section)
         {
-            float t = (float)System.Math.Ceiling(section.tf);
+            float t = (float)System.Math.Ceiling(System.Math.Max(section.tf, section.tw));
             return ((float)section.gamawidth(), (float)section.gamadepth(), t, BoltLibrary.GetBoltMin(t + t + 25, BoltLibrary.StandartBoltLenghtList));
         }
 

@@ -188,6 +188,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 sbLowerCutHeigth = sbLowerCutHeigth,
                 sbUpperCutAngle = sbUpperCutAngle,
                 sbUpperCutHeigth = sbUpperCutHeigth,
+                Chord1 = Chord1,
+                Chord2 = Chord2,
+                asal = asal,
+                MainPlate = MainPlate,
+                FrameLenght = FrameLenght,
+                OutOfPlaneOfset = OutOfPlaneOfset,
             };
             c.CopyFrom(this);
             c.Plates = Plates.Select(x => (x.Clone() ?? x.CreateCopy()) as PartPlate ?? x).ToList();
