@@ -331,6 +331,23 @@ namespace Tests
             Assert.Equal((0.0, 0.35, 2.0, 0.35), (System.Math.Round(flights[0].StartPoint.X, 6), System.Math.Round(flights[0].StartPoint.Y, 6), System.Math.Round(flights[0].EndPoint.X, 6), System.Math.Round(flights[0].EndPoint.Y, 6)));
         }
 
+        // A space truss on the 10 x 10 square split 2 x 2, corner heights 5 (its defaults): 12
+        // bottom chords (3 grid lines x 2 each way), 4 top chords between the cells' top nodes and
+        // 4 x 4 = 16 diagonals; cell (0,0)'s top node over its centre at (2.5, 2.5, 5), its
+        // diagonal from (0,0,0) sqrt(2.5² + 2.5² + 5²) = sqrt(37.5) long.
+        [Fact]
+        public void SpaceTrussLaysChordsAndDiagonalsOnItsGrid()
+        {
+            var square = new ZENTEZO.Structures.Shapes.Surface4Edge(new Vector3d(0, 0, 0), new Vector3d(10, 0, 0), new Vector3d(10, 10, 0), new Vector3d(0, 10, 0));
+            square.SplitU.N = 2;
+            var truss = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceTruss(square);
+
+            Assert.Equal(32, truss.Frames.Length);
+            var diagonal = Assert.Single(truss.Frames, f => f.StartPoint == new Vector3d(0, 0, 0) && f.EndPoint.Z != 0);
+            Assert.Equal(new Vector3d(2.5, 2.5, 5), diagonal.EndPoint);
+            Assert.Equal(System.Math.Sqrt(37.5), diagonal.Length, 6);
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

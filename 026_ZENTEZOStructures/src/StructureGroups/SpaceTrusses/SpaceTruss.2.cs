@@ -1,6 +1,7 @@
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Properties;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Structures.Shapes;
@@ -124,6 +125,8 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
                 }
                 verticaldock.Faces.Add(face);
             }
+            shape.Surfaces = regions.ToList();
+            UpdateStructureGroups();
         }
 
         public void CreateTruss(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
@@ -159,8 +162,55 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
             set { radius4 = value; }
         }
 
+        /// <summary>
+        /// Lays the truss on each surface's grid (its U division, one cell if none): the bottom
+        /// chords along the grid lines, a top node over each cell's centre, the height blended from
+        /// the corner heights H1..H4 (at the surface's corners 1..4) along the cell's normal, the
+        /// top chords joining neighbouring cells' top nodes and four diagonals from each top node
+        /// down to its cell's corners.
+        /// </summary>
         protected override void UpdateStructureGroupsInner()
         {
+            base.UpdateStructureGroupsInner();
+            if (iscreatesheeting && qr != null)
+                AddFrameSheeting(SheetingKey, qr);
+            var frames = new List<StructureElement>();
+            var laid = new HashSet<(Vector3d, Vector3d)>();
+            void Add(Vector3d a, Vector3d b, SectionSelector selector)
+            {
+                if (laid.Add((a, b)) && laid.Add((b, a)))
+                    frames.Add(CreateLine(a, b, selector?.Section));
+            }
+            foreach (var region in shape.Surfaces)
+            {
+                var c = region.GetSortedEdges().Select(e => e.GetStartPoint().pos).ToArray();
+                var g = region.SplitU.N > 0 ? region.CreateMeshPoints() : new[,] { { c[0], c[3] }, { c[1], c[2] } };
+                int nu = g.GetLength(0) - 1, nv = g.GetLength(1) - 1;
+                var top = new Vector3d[nu, nv];
+                for (int i = 0; i < nu; i++)
+                    for (int j = 0; j < nv; j++)
+                    {
+                        double u = (i + 0.5) / nu, v = (j + 0.5) / nv;
+                        double h = (1 - u) * (1 - v) * h1 + u * (1 - v) * h2 + u * v * h3 + (1 - u) * v * h4;
+                        var normal = (g[i + 1, j + 1] - g[i, j]).Cross(g[i, j + 1] - g[i + 1, j]).Normalize();
+                        top[i, j] = 0.25 * (g[i, j] + g[i + 1, j] + g[i + 1, j + 1] + g[i, j + 1]) + h * normal;
+                    }
+                for (int i = 0; i <= nu; i++)
+                    for (int j = 0; j <= nv; j++)
+                    {
+                        if (i < nu) Add(g[i, j], g[i + 1, j], bottomsection);
+                        if (j < nv) Add(g[i, j], g[i, j + 1], bottomsection);
+                    }
+                for (int i = 0; i < nu; i++)
+                    for (int j = 0; j < nv; j++)
+                    {
+                        if (i + 1 < nu) Add(top[i, j], top[i + 1, j], topsection);
+                        if (j + 1 < nv) Add(top[i, j], top[i, j + 1], topsection);
+                        foreach (var corner in new[] { g[i, j], g[i + 1, j], g[i + 1, j + 1], g[i, j + 1] })
+                            Add(corner, top[i, j], diagonalsection);
+                    }
+            }
+            ElementList.AddElements(frames.ToArray(), FrameKey);
         }
 
         public bool IscreateSheeting
@@ -264,7 +314,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
        
         SteelBeam CreateLine(Vector3d a, Vector3d b, GeometricSection c)
         {
-            return null;
+            return new SteelBeam(a, b, c, null);
         }
 
         public override void Move(CopyData data)
