@@ -866,6 +866,22 @@ namespace Tests
             Assert.Equal(50000, copied[0].KrenkaldırmaYükü);
             Assert.Equal(new[] { 0.0, 10000 }, cranes.Select(c => c.Bas.y));
         }
+
+        // A crane macro (its columns upright along Y, as its beams are laid) on a 6 m column at
+        // x 0 and one at x 10, crane beams of a 0.2 deep section: the level beam joining the heads
+        // at y 6, the two braces across the panel, the crane beams 6 + 11 x 0.2 = 8.2 up from x 0
+        // to 10 (the right one mirrored at z = B - 0 = 0) and a tie at each end: 7 members.
+        [Fact]
+        public void CraneMacroHoldsItsBeamsAndBraces()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2(new[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 6, 0), ipe, null) }, new[] { new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 6, 0), ipe, null) }, 6, ipe);
+
+            Assert.Equal(7, macro.ElementList.GetAll<Frame>().Length);
+            var crane = macro.BeamLeft[0];
+            Assert.Equal((0, 8.2, 10, 8.2), (crane.StartPoint.X, System.Math.Round(crane.StartPoint.Y, 5), crane.EndPoint.X, System.Math.Round(crane.EndPoint.Y, 5)));
+            Assert.Contains(crane, macro.ElementList.GetAll());
+        }
     }
 
     public class CraneLoadJobTests

@@ -69,6 +69,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             create_kren_beams();
             create_bresis();
             create_kren_breisis();
+            UpdateStructureGroups();
         }
         protected internal override void SetDependedElements()
         {
@@ -99,6 +100,11 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
                 kapaktanahalkalar[0].ColumnGroup = ColumnGroup1;
             if (kapaktanahalkalar != null)
                 kapaktanahalkalar[1].ColumnGroup = ColumnGroup2;
+            // The members CreateCraneMacro made: the level beams, braces and crane beam ties with
+            // the left crane beams, and the right crane beams.
+            if (beamLeft == null) return;
+            ElementList.AddElements(BeamGroups.SelectMany(l => l.Beams).Concat(Braces).Concat(CraneBraces).Concat(beamLeft).ToArray<StructureElement>(), FrameLeftKey);
+            ElementList.AddElements(beamRight, FrameRightKey);
         }
         public SectionSelector CraneBeamSection { get => cranebeamsection; set => cranebeamsection = value; }
 
