@@ -348,6 +348,21 @@ namespace Tests
             Assert.Equal(System.Math.Sqrt(37.5), diagonal.Length, 6);
         }
 
+        // A dome of radius 4, 3 high, split in 4 about the origin: 4 ribs from the top (0,0,3)
+        // down to (4,0,0), (0,4,0), (-4,0,0), (0,-4,0), each sqrt(4² + 3²) = 5 long, and 4 ring
+        // members between the feet, each 4 sqrt(2) long.
+        [Fact]
+        public void DomeLaysRibsFromItsTopAndARingAtItsFeet()
+        {
+            var dome = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome { R = 4, H = 3, SplitCount = 4 };
+            dome.UpdateStructureGroups();
+
+            var frames = dome.ElementList.GetAll<Frame>();
+            var ring = System.Math.Round(4 * System.Math.Sqrt(2), 6);
+            Assert.Equal(new[] { 5, 5, 5, 5, ring, ring, ring, ring }, frames.Select(f => System.Math.Round(f.Length, 6)));
+            Assert.Equal((new Vector3d(0, 0, 3), new Vector3d(4, 0, 0)), (frames[0].StartPoint, frames[0].EndPoint));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

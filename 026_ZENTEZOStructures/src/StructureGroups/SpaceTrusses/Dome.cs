@@ -122,8 +122,29 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 
         #endregion
 
+        /// <summary>
+        /// Lays SplitCount ribs from the base circle (radius R about X, Y at Z) up to the top H
+        /// over its centre, the bottom ring joining the ribs' feet, and, when asked, the base
+        /// sheeting's circular pattern.
+        /// </summary>
         protected override void UpdateStructureGroupsInner()
         {
+            base.UpdateStructureGroupsInner();
+            var edgelist = new HashSet<edgeindexs>();
+            List<Frame> ribs = new List<Frame>(), ring = new List<Frame>();
+            Vector3d top = new Vector3d(X, Y, Z + H);
+            Vector3d Foot(int k) => new Vector3d(X + R * Math.Cos(2 * Math.PI * k / SplitCount), Y + R * Math.Sin(2 * Math.PI * k / SplitCount), Z);
+            for (int k = 0; k < SplitCount; k++)
+            {
+                AddEdgeFrame(edgelist, SplitCount, k, top, Foot(k), ribs);
+                AddEdgeFrame(edgelist, k, (k + 1) % SplitCount, Foot(k), Foot(k + 1), ring);
+            }
+            ribs.ForEach(f => f.Section = topsection?.Section);
+            ring.ForEach(f => f.Section = sectionselector?.Section);
+            ElementList.AddElements(ribs.ToArray(), FrameKey);
+            ElementList.AddElements(ring.ToArray(), FrameKeyBottom);
+            if (iscreatesheeting && basesheting != null)
+                ElementList.AddElements(GetSheting(), SheetingKey);
         }
 
         /// <summary>
