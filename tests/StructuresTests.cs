@@ -709,6 +709,29 @@ namespace Tests
         }
     }
 
+    public class SpacePurlinJobTests
+    {
+        // A space purlin on two 10 m rafters 6 m apart (one panel: purlin lines at x 0 and 10),
+        // top chords 0.4 apart, bottom 0.5 below, 3 panels a line: per line 2 top chords, 4
+        // struts, 3 top diagonals, 3 bottom nodes with 2 bottom chords and 4 x 3 = 12 diagonals:
+        // 23, 46 in all. Line x 0's first bottom node (0, 1, 2.5) starts its diagonals to
+        // (±0.2, 0 or 2, 3), each sqrt(0.2² + 1² + 0.5²) = sqrt(1.29), and the 2 long bottom chord.
+        [Fact]
+        public void SpacePurlinLaysATrussOnEachPurlinLine()
+        {
+            var purlin = new SpacePurlin { TopMainFrameWidth = 0.4f, BottomDistance = 0.5f };
+            purlin.SplitInfo.N = 1;
+            purlin.InnerSplitInfo.N = 3;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+
+            var frames = purlin.GetGroupFrames();
+            Assert.Equal(46, frames.Length);
+            var fromNode = frames.Where(f => (f.StartPoint - new Vector3d(0, 1, 2.5)).Length < 1e-6).Select(f => System.Math.Round(f.Length, 6)).OrderBy(l => l);
+            var diagonal = System.Math.Round(System.Math.Sqrt(1.29), 6);
+            Assert.Equal(new[] { diagonal, diagonal, diagonal, diagonal, 2 }, fromNode);
+        }
+    }
+
     public class BeamGroupJobTests
     {
         // A beam group made of two picked beams (CreateBeamGroup): a steel beam on each one's

@@ -2,6 +2,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Alings;
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -47,7 +48,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
  
         public SpacePurlin()
         {
-
+            innersplitinfo = new SplitInfo();
         }
         internal override void CreateSampleElement()
         {
@@ -58,13 +59,14 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         protected internal override void CreateChanges()
         {
-
+            base.CreateChanges();
         }
         public void CreatePurlin(params Frame[] beams)
         {
             // Only exactly two beams are accepted; anything else returns without building.
             if (beams.Length != 2)
                 return;
+            SourceFrames = beams;
             // Corners use the same order as Purlin: min of first, max of second, min of second,
             // max of first.
             CreatePurlin(beams[0].GetMinPoint(), beams[1].GetMaxPoint(),
@@ -74,7 +76,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
    
         public override Frame[] GetGroupFrames()
         {
-            return null;
+            return ElementList?.GetElements<Frame>(FrameKey) ?? new Frame[0];
         }
         private void UpdateGroupFrames()
         {
@@ -115,11 +117,13 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         protected override void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
-            
+            base.CreateFrameGroupBase(p1, p2, p3, p4);
+            CreateChanges();
         }
         protected override void UpdateStructureGroupsInner()
         {
-            
+            base.UpdateStructureGroupsInner();
+            CreateElements();
         }
 
         private void SetCreateSheeting(bool value)
@@ -176,29 +180,66 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
         protected void CreateElements()
         {
+            ElementList.AddElements(CreateElements((a, b, index, total, d1, d2) => CreateTrussElements(a, b, total, index, d1, d2)), FrameKey);
         }
         /// <summary>
         /// Always returns null, so callers must allow for no elements.
         /// </summary>
+        /// <summary>
+        /// The space truss of one purlin line: two top chords TopMainFrameWidth apart in the roof
+        /// plane (the purlin's and the first main frame's), the line's InnerSplitInfo panels
+        /// (InnerArrayStartEndOfset in from its ends) with a strut across the top chords at each
+        /// panel point and a top diagonal in each panel, a bottom node BottomDistance below each
+        /// panel's middle joined to its four top corners, and the bottom chord joining the bottom
+        /// nodes.
+        /// </summary>
         private StructureElement[] CreateTrussElements(Vector3d start, Vector3d end, int count, int index, Vector3d topDirection,Vector3d bottomDirection)
         {
-            return null;
+            var x = (end - start).Normalized;
+            var n = x.Cross(topDirection).Normalized;
+            if (n.Z < 0) n = n.Negated();
+            var w = n.Cross(x).Normalized * (topmainframewidth / 2);
+            var ratios = (innersplitinfo.N > 0 ? innersplitinfo : new SplitInfo { N = 1 }).GetSummedDistanceratioNormalized();
+            var stations = ratios.Select(r => Vector3d.Lerp(start + x * innerarraystartendofset, end - x * innerarraystartendofset, r)).ToArray();
+            var elements = new List<StructureElement>();
+            var laid = new HashSet<(Vector3d, Vector3d)>();
+            void Add(Vector3d a, Vector3d b, SectionSelector selector)
+            {
+                if (a != b && laid.Add((a, b)) && laid.Add((b, a)))
+                    elements.Add(new SteelBeam(a, b, selector?.Section, Material));
+            }
+            Add(start + w, end + w, SectionSelector);
+            Add(start - w, end - w, SectionSelector);
+            for (int k = 0; k < stations.Length; k++)
+            {
+                if (topmainframewidth > 0)
+                    Add(stations[k] + w, stations[k] - w, topdikmesectionselector);
+                if (k == 0) continue;
+                if (topmainframewidth > 0)
+                    Add(stations[k - 1] + w, stations[k] - w, topdiagonalsectionselector);
+                var bottom = 0.5 * (stations[k - 1] + stations[k]) - n * bottomdistance;
+                if (k > 1)
+                    Add(0.5 * (stations[k - 2] + stations[k - 1]) - n * bottomdistance, bottom, bottomframesectionselector);
+                foreach (var corner in new[] { stations[k - 1] + w, stations[k - 1] - w, stations[k] + w, stations[k] - w })
+                    Add(bottom, corner, bottomdiagonalsectionselector);
+            }
+            return elements.ToArray();
         }
 
 
         /// <summary>
-        /// The four section selector properties all return null and ignore assignment.
+        /// The sections of the bottom chord, the bottom and top diagonals and the top struts.
         /// </summary>
         public SectionSelector BottomFrameSectionSelector
         {
             get
             {
-                return null;
+                return bottomframesectionselector;
             }
 
             set
             {
-             
+                bottomframesectionselector = value;
             }
         }
         public SectionSelector BottomDiagonalSectionSelector
@@ -206,12 +247,12 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             get
             {
 
-                return null;
+                return bottomdiagonalsectionselector;
             }
 
             set
             {
-               
+                bottomdiagonalsectionselector = value;
             }
         }
         public SectionSelector TopDiagonalSectionSelector
@@ -220,51 +261,51 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
             {
 
-                return null;
+                return topdiagonalsectionselector;
             }
 
             set
             {
-
+                topdiagonalsectionselector = value;
             }
         }
         public SectionSelector TopDikmeSectionSelector
         {
             get
             {
-                return null;
+                return topdikmesectionselector;
             }
 
             set
             {
-             
+                topdikmesectionselector = value;
             }
         }
         /// <summary>
-        /// The distance and offset properties from here down always read 0 and drop set values.
+        /// The bottom chord's depth below the top and the panels' offsets from the line's ends.
         /// </summary>
         public float BottomDistance
         {
             get
             {
-                return 0;
+                return bottomdistance;
             }
 
             set
             {
-             
+                bottomdistance = value;
             }
         }
         public float BottomFrameOfset
         {
             get
             {
-                return 0;
+                return bottomframeofset;
             }
 
             set
             {
-               
+                bottomframeofset = value;
             }
         }
         public float InnerArrayStartEndOfset
@@ -273,12 +314,12 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
             {
 
-                return 0;
+                return innerarraystartendofset;
             }
 
             set
             {
-              
+                innerarraystartendofset = value;
             }
         }
         /// <summary>
@@ -288,24 +329,24 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         {
             get
             {
-                return 0;
+                return innerarraymidofset;
             }
 
             set
             {
-             
+                innerarraymidofset = value;
             }
         }
         public float TopMainFrameWidth
         {
             get
             {
-                return 0;
+                return topmainframewidth;
             }
 
             set
             {
-              
+                topmainframewidth = value;
             }
         }
         public float TopDiagonalMidDistance
@@ -313,12 +354,12 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             get
             {
 
-                return 0;
+                return topdiagonalmiddistance;
             }
 
             set
             {
-             
+                topdiagonalmiddistance = value;
             }
         }
         public float BottomDiagonalMidDistance
@@ -327,28 +368,28 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
             {
 
-                return 0;
+                return bottomdiagonalmiddistance;
             }
 
             set
             {
-            
+                bottomdiagonalmiddistance = value;
             }
         }
         /// <summary>
-        /// Always null; callers must handle missing split info.
+        /// The panels of each purlin line's truss.
         /// </summary>
         public SplitInfo InnerSplitInfo
         {
             get
             {
 
-                return null;
+                return innersplitinfo;
             }
 
             set
             {
-            
+                innersplitinfo = value;
             }
         }
 
