@@ -331,6 +331,38 @@ namespace Tests
             Assert.Equal((0.0, 0.35, 2.0, 0.35), (System.Math.Round(flights[0].StartPoint.X, 6), System.Math.Round(flights[0].StartPoint.Y, 6), System.Math.Round(flights[0].EndPoint.X, 6), System.Math.Round(flights[0].EndPoint.Y, 6)));
         }
 
+        // A space truss on the 10 x 10 square split 2 x 2, corner heights 5 (its defaults): 12
+        // bottom chords (3 grid lines x 2 each way), 4 top chords between the cells' top nodes and
+        // 4 x 4 = 16 diagonals; cell (0,0)'s top node over its centre at (2.5, 2.5, 5), its
+        // diagonal from (0,0,0) sqrt(2.5² + 2.5² + 5²) = sqrt(37.5) long.
+        [Fact]
+        public void SpaceTrussLaysChordsAndDiagonalsOnItsGrid()
+        {
+            var square = new ZENTEZO.Structures.Shapes.Surface4Edge(new Vector3d(0, 0, 0), new Vector3d(10, 0, 0), new Vector3d(10, 10, 0), new Vector3d(0, 10, 0));
+            square.SplitU.N = 2;
+            var truss = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceTruss(square);
+
+            Assert.Equal(32, truss.Frames.Length);
+            var diagonal = Assert.Single(truss.Frames, f => f.StartPoint == new Vector3d(0, 0, 0) && f.EndPoint.Z != 0);
+            Assert.Equal(new Vector3d(2.5, 2.5, 5), diagonal.EndPoint);
+            Assert.Equal(System.Math.Sqrt(37.5), diagonal.Length, 6);
+        }
+
+        // A dome of radius 4, 3 high, split in 4 about the origin: 4 ribs from the top (0,0,3)
+        // down to (4,0,0), (0,4,0), (-4,0,0), (0,-4,0), each sqrt(4² + 3²) = 5 long, and 4 ring
+        // members between the feet, each 4 sqrt(2) long.
+        [Fact]
+        public void DomeLaysRibsFromItsTopAndARingAtItsFeet()
+        {
+            var dome = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome { R = 4, H = 3, SplitCount = 4 };
+            dome.UpdateStructureGroups();
+
+            var frames = dome.ElementList.GetAll<Frame>();
+            var ring = System.Math.Round(4 * System.Math.Sqrt(2), 6);
+            Assert.Equal(new[] { 5, 5, 5, 5, ring, ring, ring, ring }, frames.Select(f => System.Math.Round(f.Length, 6)));
+            Assert.Equal((new Vector3d(0, 0, 3), new Vector3d(4, 0, 0)), (frames[0].StartPoint, frames[0].EndPoint));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]
@@ -677,6 +709,29 @@ namespace Tests
         }
     }
 
+    public class SpacePurlinJobTests
+    {
+        // A space purlin on two 10 m rafters 6 m apart (one panel: purlin lines at x 0 and 10),
+        // top chords 0.4 apart, bottom 0.5 below, 3 panels a line: per line 2 top chords, 4
+        // struts, 3 top diagonals, 3 bottom nodes with 2 bottom chords and 4 x 3 = 12 diagonals:
+        // 23, 46 in all. Line x 0's first bottom node (0, 1, 2.5) starts its diagonals to
+        // (±0.2, 0 or 2, 3), each sqrt(0.2² + 1² + 0.5²) = sqrt(1.29), and the 2 long bottom chord.
+        [Fact]
+        public void SpacePurlinLaysATrussOnEachPurlinLine()
+        {
+            var purlin = new SpacePurlin { TopMainFrameWidth = 0.4f, BottomDistance = 0.5f };
+            purlin.SplitInfo.N = 1;
+            purlin.InnerSplitInfo.N = 3;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+
+            var frames = purlin.GetGroupFrames();
+            Assert.Equal(46, frames.Length);
+            var fromNode = frames.Where(f => (f.StartPoint - new Vector3d(0, 1, 2.5)).Length < 1e-6).Select(f => System.Math.Round(f.Length, 6)).OrderBy(l => l);
+            var diagonal = System.Math.Round(System.Math.Sqrt(1.29), 6);
+            Assert.Equal(new[] { diagonal, diagonal, diagonal, diagonal, 2 }, fromNode);
+        }
+    }
+
     public class BeamGroupJobTests
     {
         // A beam group made of two picked beams (CreateBeamGroup): a steel beam on each one's
@@ -848,6 +903,22 @@ namespace Tests
             Assert.Equal(new[] { (new Vector3d(0, 20000, 6000), new Vector3d(6000, 20000, 6000)), (new Vector3d(0, 30000, 6000), new Vector3d(6000, 30000, 6000)) }, copied.Select(c => (c.Bas, c.Son)));
             Assert.Equal(50000, copied[0].KrenkaldırmaYükü);
             Assert.Equal(new[] { 0.0, 10000 }, cranes.Select(c => c.Bas.y));
+        }
+
+        // A crane macro (its columns upright along Y, as its beams are laid) on a 6 m column at
+        // x 0 and one at x 10, crane beams of a 0.2 deep section: the level beam joining the heads
+        // at y 6, the two braces across the panel, the crane beams 6 + 11 x 0.2 = 8.2 up from x 0
+        // to 10 (the right one mirrored at z = B - 0 = 0) and a tie at each end: 7 members.
+        [Fact]
+        public void CraneMacroHoldsItsBeamsAndBraces()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2(new[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 6, 0), ipe, null) }, new[] { new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 6, 0), ipe, null) }, 6, ipe);
+
+            Assert.Equal(7, macro.ElementList.GetAll<Frame>().Length);
+            var crane = macro.BeamLeft[0];
+            Assert.Equal((0, 8.2, 10, 8.2), (crane.StartPoint.X, System.Math.Round(crane.StartPoint.Y, 5), crane.EndPoint.X, System.Math.Round(crane.EndPoint.Y, 5)));
+            Assert.Contains(crane, macro.ElementList.GetAll());
         }
     }
 
