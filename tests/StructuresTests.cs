@@ -272,19 +272,20 @@ namespace Tests
             Assert.Equal((6, 0.1, 1.9, 2.0, 2.15), (boards.Length, System.Math.Round(corners[0].X, 6), System.Math.Round(corners[2].X, 6), System.Math.Round(corners[0].Z, 6), System.Math.Round(corners[2].Z, 6)));
         }
 
-        // The 6 m scaffold's decks (3 bays of 2 x 0.7 = 1.4 m² at lifts 2 and 4) under a live
-        // load of 2 kN/m², 0.75 on the top deck: 3 x 1.4 x 2 + 3 x 1.4 x 0.75 = 8.4 + 3.15 = 11.55 kN.
+        // The 6 m scaffold's decks (3 bays of 2 x 0.7 = 1.4 m² at lifts 2 and 4) in load class 4
+        // (EN 12811-1, Table 3: 3 kN/m²), 0.75 on the top deck: 3 x 1.4 x 3 + 3 x 1.4 x 0.75 =
+        // 12.6 + 3.15 = 15.75 kN.
         [Fact]
         public void ScaffoldDecksTakeTheirWorkingStoriesLiveLoads()
         {
             var structure = new Structure(false, true);
             structure.LoadManager.Add(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false });
             var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
-            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, liveload = 2, topliveload = 0.75, Structure = structure };
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, LoadType = ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldLoadType.Load4, topliveload = 0.75, Structure = structure };
             scaffold.UpdateStructureGroups();
 
             var plates = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>();
-            Assert.Equal(11.55, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
+            Assert.Equal(15.75, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
         // The 6 m scaffold's decks as 2 steel planks a bay: 3 bays x 2 lifts x 2 = 12 planks,
@@ -300,6 +301,21 @@ namespace Tests
             var planks = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası>().ToArray();
             Assert.Equal((12, 0.35f), (planks.Length, planks[0].B));
             Assert.Equal(0.1281, planks.Sum(p => FrameModelTests.Volume(Assert.Single(p.GetTechDrawingSolid(new DrawingSolidOption())))), 4);
+        }
+
+        // The same decks as 2 steel planks a bay (each 0.35 x 2 = 0.7 m²) in load class 3 (2
+        // kN/m²), 0.75 on the top deck: 6 x 0.7 x 2 + 6 x 0.7 x 0.75 = 8.4 + 3.15 = 11.55 kN.
+        [Fact]
+        public void ScaffoldSteelPlanksTakeTheDecksLiveLoads()
+        {
+            var structure = new Structure(false, true);
+            structure.LoadManager.Add(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false });
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, SteelDeckVerticalCount = 2, LoadType = ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldLoadType.Load3, topliveload = 0.75, Structure = structure };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası>();
+            Assert.Equal(11.55, planks.Sum(p => 0.7 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
         // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts

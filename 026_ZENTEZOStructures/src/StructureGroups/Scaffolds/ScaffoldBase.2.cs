@@ -646,15 +646,18 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void CreateLoads()
         {
-            // Each deck plate takes the working story's live load (LiveLoad, the top deck
-            // TopLiveLoad) and the plates' own weight SteelPlateDeadLoad, per area, in the
-            // structure's first live and dead cases.
+            // Each deck plate (or steel plank) takes the working story's live load (LiveLoad, the
+            // service load of the load class LoadType, the top deck TopLiveLoad) and the plates'
+            // own weight SteelPlateDeadLoad, per area, in the structure's first live and dead cases.
+            liveload = LoadClassLoads[(int)loadtype];
             var cases = Structure?.LoadManager.LoadCases.OfType<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic>().ToArray() ?? new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic[0];
             var live = cases.FirstOrDefault(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live);
             var dead = cases.FirstOrDefault(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead);
-            foreach (var plate in ElementList.GetElements<SteelPlate>(sheetkeys) ?? new SteelPlate[0])
+            var decks = (ElementList.GetElements<SteelPlate>(sheetkeys) ?? new SteelPlate[0]).Select(p => ((StructureElements.ShapeElementBase)p, p.SteelPlateWireBounds.GetPoints().Min(c => c.Z)))
+                .Concat((ElementList.GetElements<celikiskelekalası>(steeldeckframeskey) ?? new celikiskelekalası[0]).Select(p => ((StructureElements.ShapeElementBase)p, p.Wires[0].GetPoints().Min(c => c.Z))));
+            foreach (var (plate, z) in decks)
             {
-                var q = plate.SteelPlateWireBounds.GetPoints()[0].Z < lifts[^1] ? liveload : topliveload;
+                var q = z < lifts[^1] - 0.01 ? liveload : topliveload;
                 if (live != null && q > 0)
                     Structure.Loads.AddLoad(plate, new ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad(live, (float)q, ZENTEZO.FiniteElements.Loads.LoadAddType.Automatic, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity));
                 if (dead != null && steepplatedeadload > 0)

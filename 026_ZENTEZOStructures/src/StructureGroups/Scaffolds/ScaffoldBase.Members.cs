@@ -24,6 +24,12 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         Graphics.Vector3d[][] edgelines = new Graphics.Vector3d[0][];
         System.Collections.Generic.List<Graphics.Vector3d[]> splitlines = new System.Collections.Generic.List<Graphics.Vector3d[]>();
         double[] lifts = new double[0];
+
+        /// <summary>
+        /// The uniformly distributed service load (kN/m²) on a working deck of the load classes
+        /// 1 to 6 (ScaffoldLoadType Load1 to Load6; EN 12811-1, Table 3).
+        /// </summary>
+        static readonly double[] LoadClassLoads = { 0.75, 1.5, 2.0, 3.0, 4.5, 6.0 };
     }
 
     /// <summary>
