@@ -1054,6 +1054,60 @@ namespace Tests
             Assert.Equal((3000d, 3020d), (z.Min(), z.Max()));
             Assert.Equal(new object[] { lower, upper }, splice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.MainPart));
         }
+
+        static (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate)
+        {
+            var p = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            return (System.Math.Round(p.Min(c => c.X), 1), System.Math.Round(p.Max(c => c.X), 1), System.Math.Round(p.Min(c => c.Z), 1), System.Math.Round(p.Max(c => c.Z), 1));
+        }
+
+        // The same two HEA200 columns auto-connected: the default splice (ColumnSplice1) lays four
+        // plates 20 thick across the joint at 3000; the top flange's 200 wide and 190 long (3000
+        // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) 40
+        // in from a plate end, the next row 50 on would be 5 off the joint (< 1.5 x 18): one bolt,
+        // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): on the 190 + 2 x 20 = 230 plate
+        // rows 75 and 36.6 above the joint (the next, 1.8 below it, is dropped); on the 190 - 40 =
+        // 150 plate the row 150 from its top (its bottom end) held 24 in, 51 below: 4 + 2 + 1 = 7.
+        [Fact]
+        public void AutoConnectedColumnSpliceLaysPlatesAndBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var upper = new SteelColumn(new Vector3d(0, 0, 3000), new Vector3d(0, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            structure.AddElements(new StructureBaseElement[] { lower, upper });
+            var creater = new ZENTEZO.Structures.AutoConnections.ColumnConnectionCreater();
+            creater.CreateDetails(structure, new object[] { lower, upper }, true, false);
+            var splice = Assert.IsType<ZENTEZO.Structures.Connections.ColumnSplices.ColumnSplice1>(Assert.Single(creater.Details));
+            Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
+            Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
+            Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
+            Assert.Equal(new[] { 1, 1, 1, 1, 2, 1 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { 3075d, 3036.6, 2949d }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
+        }
+
+        // Two IPE240 beams (240 deep, web 6.2, flanges 9.8 x 120) in line spliced at x = 2000
+        // (BeamSplice1): plates 10 thick, 240 + 2 x 6.2 = 252.4 long across the joint (1873.8 to
+        // 2126.2); the top one 120 wide on the top flange (z 3120 to 3130). Each side's bolts (M20,
+        // edge 35): on a flange plate 2 x 2, rows 35 in from its end and 120 - 2 x 35 = 50 apart (41.2
+        // off the joint, over 1.5 x 22); on the web plates (240 - 2 x 9.8 = 220.4 wide) two lines
+        // 150.4 apart and one row (the second would cross the joint): 4 x 4 + 2 x 2 = 20.
+        [Fact]
+        public void BeamSpliceLaysFlangeAndWebPlatesWithBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamSplice1 { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
+            Assert.Equal((1873.8, 2126.2, 3120d, 3130d), Box(splice.PlateTop));
+            var groups = new[] { splice.BoltTop1, splice.BoltTop2, splice.BoltBottom1, splice.BoltBottom2, splice.BoltWeb1, splice.BoltWeb2 };
+            Assert.Equal(new[] { 4, 4, 4, 4, 2, 2 }, groups.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { 2041.2, 2091.2 }, splice.BoltTop1.AllBolts.Select(b => System.Math.Round(b.Point.X, 1)).Distinct().OrderBy(x => x));
+        }
     }
 }
 

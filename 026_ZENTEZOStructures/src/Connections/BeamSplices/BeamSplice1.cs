@@ -5,8 +5,8 @@ using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {
     /// <summary>
-    /// Splice of two collinear frames using four splice plates, one on each component plane of
-    /// Beam1's cross-section loft. All plate sizes come from Beam1's section only.
+    /// Splice of two collinear frames using four splice plates, one on each flange's face and one
+    /// on each face of the web. All plate sizes come from Beam1's section only.
     /// </summary>
     public class BeamSplice1 : BeamSpliceBase
     {
@@ -67,14 +67,24 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
 
 
-            // The loft must have at least four component planes, indexes 0 to 3. Plate length is
+            // The loft's component planes 0 and 1 are the flanges' faces. Plate length is
             // section height plus two web thicknesses: a 250 section with a 6 web gives 262.
-            PlateTop = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[0], Beam1.Section.WebThickness, 35, 35);
-            PlateBottom = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[1], Beam1.Section.WebThickness, 35, 35);
-            // The side plates take flange width plus two web thicknesses as width: a 125 flange
-            // with a 6 web gives 137.
-            PlateRight = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[2], Beam1.Section.FlangeWidth + 2 * Beam1.Section.WebThickness, 35, 35);
-            PlateLeft = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[3], Beam1.Section.FlangeWidth + 2 * Beam1.Section.WebThickness, 35, 35);
+            PlateTop = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[0], Beam1.Section.FlangeWidth, 35, 35);
+            PlateBottom = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[1], Beam1.Section.FlangeWidth, 35, 35);
+            // The side plates lie on the web's faces, as wide as the web between the flanges: a
+            // 250 section with 9 flanges gives 232.
+            PlateRight = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.GetPlaneFromSide(Utility.ReferanceSide.web1_H1), Beam1.Section.Height - 2 * Beam1.Section.tfs, 35, 35);
+            PlateLeft = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.GetPlaneFromSide(Utility.ReferanceSide.web2_H1), Beam1.Section.Height - 2 * Beam1.Section.tfs, 35, 35);
+            // Each 10 thick, across the joint on its face; the bolt groups through them on each
+            // side of the joint, the web's through both web plates.
+            foreach (var (plate, side) in new[] { (PlateTop, Utility.ReferanceSide.H1), (PlateBottom, Utility.ReferanceSide.H2), (PlateRight, Utility.ReferanceSide.web1_H1), (PlateLeft, Utility.ReferanceSide.web2_H1) })
+            {
+                plate.Thickness = 10;
+                plate.LayAcrossJoint("BS." + side, Beam1, side, plate.FacePlane);
+            }
+            BoltTop1 = bolts(PlateTop, null, true); BoltTop2 = bolts(PlateTop, null, false);
+            BoltBottom1 = bolts(PlateBottom, null, true); BoltBottom2 = bolts(PlateBottom, null, false);
+            BoltWeb1 = bolts(PlateRight, PlateLeft, true); BoltWeb2 = bolts(PlateRight, PlateLeft, false);
 
 
 
@@ -85,6 +95,23 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
 
+        }
+
+        /// <summary>
+        /// The bolts through the plates on the second beam's side of the joint (else the first's):
+        /// two rows of two, the first row the plate's edge distance in from its end there, the
+        /// rows and lines as far apart as the plate's width less its two edge distances (those
+        /// the plate holds).
+        /// </summary>
+        BoltFrameSplicePlate bolts(SplicePlate plate, SplicePlate plate2, bool secondbeam)
+        {
+            var bolt = new BoltFrameSplicePlate(Beam1, plate, plate2);
+            var layout = bolt.Bolt_PositionsOnPlane;
+            layout.Row = layout.Column = 2;
+            layout.HorizontalRightEdge = plate.EdgeDistance2;
+            layout.FirstColumnSeparation = plate.B - 2 * plate.EdgeDistance2;
+            layout.VerticalTopDistance = secondbeam ? plate.EdgeDistance1 : plate.HLeftAndRight - plate.EdgeDistance1;
+            return bolt;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
 
@@ -20,6 +21,20 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
         /// <summary>
         /// The splice's bolt groups.
         /// </summary>
+        /// <summary>
+        /// Depth of the column's web between its flanges' root radii, which its web plates span.
+        /// </summary>
+        double WebClearDepth => Column.Height - 2 * (new FrameFlange(Column.Section).Tf + new FrameProfileDetails(Column.Section).Rootradius);
+
+        /// <summary>
+        /// The plate of its settings laid across the joint on the lower column's side.
+        /// </summary>
+        void Lay(SplicePlate plate, string name, Utility.ReferanceSide side)
+        {
+            plate.ApplySettings();
+            plate.LayAcrossJoint(name, Column, side);
+        }
+
         public List<BoltFrameSplicePlate> Bolt => new[] { BoltTop1, BoltTop2, BoltBottom1, BoltBottom2, BoltWeb1, BoltWeb2 }.Where(x => x != null).ToList();
     }
 

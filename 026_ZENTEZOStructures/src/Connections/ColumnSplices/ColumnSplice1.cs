@@ -47,6 +47,8 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
         /// </summary>
         public override void SetPartsInner()
         {
+            PlateTop = new ConnectionParts.SplicePlates.SplicePlate(); PlateBottom = new ConnectionParts.SplicePlates.SplicePlate();
+            PlateRight = new ConnectionParts.SplicePlates.SplicePlate(); PlateLeft = new ConnectionParts.SplicePlates.SplicePlate();
 
 
             double flanj1 = Column.Height;
@@ -57,7 +59,7 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
             // Normalises the level length before it is used as the thickness of all four plates
             // and in the side plate heights.
-            flanj3 = flanj3.ToPositiveNumberSetZeroOr20(0.02);
+            flanj3 = flanj3.ToPositiveNumberSetZeroOr20(20);
 
 
             double web1 = ColumnTop.Height;
@@ -84,28 +86,30 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
             var plateRight = this.PlateRight.SetPlate();
             // The right plate is taller than the section by one thickness at each end. For
-            // example, height 0.30 and thickness 0.02 give 0.34.
+            // example, height 300 and thickness 20 give 340.
             var h = flanj1 + 2 * flanj3;
             plateRight.Height.Value = h;
             plateRight.Thickness.Value = flanj3;
-            plateRight.Width.Value = flanj2;
+            plateRight.Width.Value = WebClearDepth;
             plateRight.Plane = ConnectionDirection3D.SHORTTOSHORT;
-            plateRight.PlatePositions.StartHorizontal = plateRight.PlatePositions.Start3D.X = 0.02;
-            plateRight.PlatePositions.StartVertical = plateRight.PlatePositions.Start3D.Y = 0.02;
+            plateRight.PlatePositions.StartHorizontal = plateRight.PlatePositions.Start3D.X = 20;
+            plateRight.PlatePositions.StartVertical = plateRight.PlatePositions.Start3D.Y = 20;
             plateRight.AnchorNr = 0;
 
 
             var plateLeft = this.PlateLeft.SetPlate();
             // The left plate is shorter by one thickness at each end and starts one thickness up.
-            // For example, 0.30 and 0.02 give 0.26, starting at 0.02.
+            // For example, 300 and 20 give 260, starting at 20.
             var w = flanj1 - 2 * flanj3;
             plateLeft.Height.Value = w;
             plateLeft.Thickness.Value = flanj3;
-            plateLeft.Width.Value = flanj2;
+            plateLeft.Width.Value = WebClearDepth;
             plateLeft.Plane = ConnectionDirection3D.SHORTTOSHORT;
-            plateLeft.PlatePositions.StartHorizontal = plateLeft.PlatePositions.Start3D.X = 0.02;
+            plateLeft.PlatePositions.StartHorizontal = plateLeft.PlatePositions.Start3D.X = 20;
             plateLeft.PlatePositions.StartVertical = plateLeft.PlatePositions.Start3D.Y = flanj3;
             plateLeft.AnchorNr = 0;
+            Lay(PlateTop, "CS.PlateTop", Utility.ReferanceSide.H1); Lay(PlateBottom, "CS.PlateBottom", Utility.ReferanceSide.H2);
+            Lay(PlateRight, "CS.PlateRight", Utility.ReferanceSide.web1_H1); Lay(PlateLeft, "CS.PlateLeft", Utility.ReferanceSide.web2_H1);
 
             // dublicate plates
             var PlateTop2 = this.PlateTop.DublicatePlate(ColumnDirection.StartRight);
@@ -121,17 +125,19 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
 
 
-            this.BoltTop1.Diameter = 0.016;
+            BoltTop1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateTop, PlateTop2);
+            BoltTop2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateBottom, PlateBottom2);
+            this.BoltTop1.Diameter = 16;
             this.BoltTop1.IsNegative = false;
 
             this.BoltTop1.Translate_1 = ConnectionDirection3D.SHORTTOLONG;
             this.BoltTop1.Bolt_PositionsOnPlane.Column = 1;
             this.BoltTop1.Bolt_PositionsOnPlane.Row = 2;
-            this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance = 0.04;
-            this.BoltTop1.Bolt_PositionsOnPlane.FirstColumnSeparation = 0.05;
+            this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance = 40;
+            this.BoltTop1.Bolt_PositionsOnPlane.FirstColumnSeparation = 50;
 
             this.BoltTop1.Translate_2 = ConnectionDirection3D.SHORTTOSHORT;
-            this.BoltTop1.Bolt_PositionsOnPlane.HorizontalRightEdge = 0.125;
+            this.BoltTop1.Bolt_PositionsOnPlane.HorizontalRightEdge = 125;
 
 
             // BoltTop2 takes every setting from BoltTop1. Set BoltTop1 first, or these copies pick
@@ -143,8 +149,8 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             this.BoltTop2.Bolt_PositionsOnPlane.VerticalTopDistance = this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
             this.BoltTop2.Bolt_PositionsOnPlane.FirstColumnSeparation = this.BoltTop1.Bolt_PositionsOnPlane.FirstColumnSeparation;
-            // Mirrors the bolt edge distance across the width. For example, width 0.30 gives 0.30
-            // - 0.125 = 0.175.
+            // Mirrors the bolt edge distance across the width. For example, width 300 gives 300
+            // - 125 = 175.
             this.BoltTop2.Bolt_PositionsOnPlane.HorizontalRightEdge = flanj2 -
             this.BoltTop1.Bolt_PositionsOnPlane.HorizontalRightEdge;
 
@@ -154,8 +160,8 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             // in inner it is copied
             this.BoltBottom1 = (Connectors.BoltConnectors.BoltFrameSplicePlate)this.BoltTop1.Clone();
             this.BoltBottom1.Translate_1 = ConnectionDirection3D.SHORTTOLONG;
-            // Measures the bottom bolts from the opposite face. For example, height 0.30 gives
-            // 0.30 - 0.04 = 0.26.
+            // Measures the bottom bolts from the opposite face. For example, height 300 gives
+            // 300 - 40 = 260.
             this.BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance = flanj1 -
             this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
             this.BoltBottom2 = (Connectors.BoltConnectors.BoltFrameSplicePlate)this.BoltTop2.Clone();
@@ -166,12 +172,12 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             // left group uses the mirrored top distance, like the bottom flange bolts.
             var tr1 = ConnectionDirection3D.SHORTTOLONG;
             var generatebolt1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateRight, PlateRight2);
-            generatebolt1.Diameter = 0.014;
+            generatebolt1.Diameter = 14;
             generatebolt1.IsNegative = false;
             generatebolt1.Translate_1 = tr1;
             generatebolt1.Bolt_PositionsOnPlane.Column = 1;
             generatebolt1.Bolt_PositionsOnPlane.Row = 3;
-            generatebolt1.Bolt_PositionsOnPlane.FirstColumnStart = 0.05;
+            generatebolt1.Bolt_PositionsOnPlane.FirstColumnStart = 50;
             generatebolt1.Bolt_PositionsOnPlane.VerticalTopDistance = this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
             var generatebolt2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateLeft, PlateLeft2);
@@ -180,10 +186,11 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             generatebolt2.Translate_1 = tr1;
             generatebolt2.Bolt_PositionsOnPlane.Column = 1;
             generatebolt2.Bolt_PositionsOnPlane.Row = generatebolt1.Bolt_PositionsOnPlane.Row;
-            generatebolt2.Bolt_PositionsOnPlane.FirstColumnStart = 0.05;
+            generatebolt2.Bolt_PositionsOnPlane.FirstColumnStart = 50;
             generatebolt2.Bolt_PositionsOnPlane.VerticalTopDistance = flanj1 -
             this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
+            BoltWeb1 = generatebolt1; BoltWeb2 = generatebolt2;
             // Adds a bolt count and diameter line to each plate's report.
             BoltTop1.Plate.AddReportParagraph($"{Bolt.Count} diameter {this.BoltTop1.Diameter.ToInt()} MM ");
             BoltWeb1.Plate.AddReportParagraph($"{Bolt.Count} diameter {generatebolt1.Diameter.ToInt()} MM ");

@@ -53,6 +53,30 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         }
 
         public ColumnDirection DublicateDirection { get; set; }
+
+        /// <summary>
+        /// Lays the plate across the joint at the frame's connected end, on the face of the side
+        /// (or on the face plane given): its length (HLeftAndRight) along the frame, half on each
+        /// side of the end, B wide about the frame's axis, its back on the face.
+        /// </summary>
+        public void LayAcrossJoint(string name, StructureElements.Frames.Frame frame, Utility.ReferanceSide side, ZENTEZO.Graphics.PlaneD? face = null)
+        {
+            SetNamed(name, frame, side);
+            NewPlane = face;
+            Width = B;
+            Height = HLeftAndRight;
+            LengthOfsetLeft = -HLeftAndRight / 2;
+        }
+
+        /// <summary>
+        /// The plate takes the sizes its settings hold.
+        /// </summary>
+        public void ApplySettings()
+        {
+            B = (float)Settings.Width.Value;
+            HLeftAndRight = (float)Settings.Height.Value;
+            Thickness = (float)Settings.Thickness.Value;
+        }
     }
 
     /// <summary>

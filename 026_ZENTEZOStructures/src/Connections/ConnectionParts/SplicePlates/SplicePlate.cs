@@ -202,8 +202,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
 
         public override ConnectionElement CreateCopy()
         {
-            // Returns null, so a caller that copies this part must handle a null copy.
-            return default;
+            return DublicatePlate(DublicateDirection);
         }
     }
 

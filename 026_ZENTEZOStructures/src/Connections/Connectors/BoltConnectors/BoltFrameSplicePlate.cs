@@ -67,8 +67,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             };
 
         /// <summary>
-        /// lst is filled by resetlevha after each plate, not by reading the plate's AttachedBolts
-        /// here.
+        /// lst takes the bolts LayBolts lays on the first laid plate (through both); resetlevha
+        /// gives them the group's size.
         /// </summary>
         protected override void createwbolts()
         {
@@ -85,11 +85,11 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 cr.SetBasePoint();
                 // BolttPoints must hold at least one entry after SetBasePoint.
                 var btu = eklevhası1.BolttPoints[0];
-                // The first bolt point is mirrored through the origin in plan before use; e.g.
-                // (30, -50) becomes (-30, 50).
+                // The first bolt point mirrored through the origin in plan; e.g. (30, -50) becomes
+                // (-30, 50). The bolts are laid out by LayBolts.
                 btu.X = -btu.X;
                 btu.Y = -btu.Y;
-                CreateBolts(btu, cr, eklevhası1);
+                LayBolts(eklevhası1, lst);
                 resetlevha(lst);
             }
 
@@ -104,7 +104,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 var btu = eklevhası2.BolttPoints[0];
                 btu.X = -btu.X;
                 btu.Y = -btu.Y;
-                CreateBolts(btu, cr, eklevhası2);
+                LayBolts(eklevhası2, lst);
                 resetlevha(lst);
             }
 
@@ -116,7 +116,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
-            return new BoltFrameSplicePlate { Matrix = Matrix, Frame = Frame, eklevhası1 = eklevhası1 };
+            return new BoltFrameSplicePlate { Matrix = Matrix, Frame = Frame, eklevhası1 = eklevhası1, eklevhası2 = eklevhası2, Point = Point, Direction1 = Direction1, Direction2 = Direction2 };
         }
     }
 }
