@@ -93,6 +93,25 @@ namespace Tests
             Assert.Equal(new double?[] { 3000, 3000 }, new[] { code.GetDepremAltKotuYüksekliği(), new TsEsdegerDeprem2018 { Info = info2018 }.GetDepremAltKotuYüksekliği() });
         }
 
+        // Two such portals 5 m apart by TDY 2007 (as above): Vt = 2 × 12438.9 = 24877.8 N, all at
+        // 4 m; EX acts 0.05 × 5 m off the mass centre (2.7.3.1): the storey torsion moment
+        // Σ Fx (y - 2.5 m) = Vt × 0.05 × 5 m = 6219.45 N·m, the far frame's nodes 0.275 Vt each.
+        [Fact]
+        public void Tdy2007StoreyTorsionOfTheAccidentalEccentricity()
+        {
+            var structure = Portal(out var near);
+            Portal(out var far, structure, 5000);
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
+
+            new TsEsdegerDeprem2007 { Yapı = structure, Info = info }.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
+
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            var loads = new[] { near, far }.SelectMany(b => new[] { b.StartNode, b.EndNode }).Select(n => (n.NodeLocation.Y * structure.LengthScale - 2.5) * structure.GetLoadsOfObject(n).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx).ToArray();
+            Assert.Equal(24877.8, vtex, 1);
+            Assert.Equal(6219.45, loads.Sum(), 2);
+            Assert.Equal(0.275 * vtex * 2.5, loads.Max(), 3);
+        }
+
         // The portal above (TDY 2007) and, 20 m off, a free 12 m column carrying 100 kN: two
         // blocks, each a tower, each loaded from its own masses and period. The portal as above,
         // Vt = 12438.9 N; the column: m = 100000 / 9.81 + 6 × 22.370 = 10327.90 kg, T1 = 0.08 ×

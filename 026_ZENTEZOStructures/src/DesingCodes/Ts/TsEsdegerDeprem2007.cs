@@ -60,7 +60,9 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock block)
     {
         // TDY 2007, 2.7: Vt = W A(T1) / Ra(T1) >= 0.10 A0 I W of the storey masses, the extra top
-        // force ΔFN = 0.0075 N Vt, and the storey forces as the EX and EY cases.
+        // force ΔFN = 0.0075 N Vt, and the storey forces as the EX and EY cases, each acting the
+        // accidental eccentricity (2.7.3.1: 5 % of the storey's width across it) off the storey's
+        // mass centre: the storey takes the torsion moment Fi e L more.
         var towernodes = TowerNodes(block);
         var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez, towernodes);
         double mt = levels.Sum(l => l.Sum(n => n.Value)), HN = levels.Last().Key - basez;
@@ -72,8 +74,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         vtey = Math.Max(vtey_notmin, minimum);
         tepeFx = 0.0075 * levels.Length * vtex;
         tepeFy = 0.0075 * levels.Length * vtey;
-        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, 0, towernodes);
-        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, 0, towernodes);
+        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, Yapı.Eksantrisite, towernodes);
+        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, Yapı.Eksantrisite, towernodes);
         CreateBasementLoads(bodrumkatıyüksekliği, "EX", true, towernodes);
         CreateBasementLoads(bodrumkatıyüksekliği, "EY", false, towernodes);
     }
