@@ -58,6 +58,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// The tag the joint's construction parameters carry: its type.
         /// </summary>
         public string Parameter => ConnectionType;
+
+        /// <summary>
+        /// Where the chord meets the column: its end nearer the column's axis.
+        /// </summary>
+        Vector3d ChordEndAtColumn => Column.DistanceToAxis(Chord.DrawStart) <= Column.DistanceToAxis(Chord.DrawEnd) ? Chord.DrawStart : Chord.DrawEnd;
     }
 
     /// <summary>

@@ -153,15 +153,15 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
             // The normal is column × (column × offset), which is minus the part of the chord
             // offset that is perpendicular to the column axis. Example: column along +Z and chord
-            // 1200 along +X gives (-1200, 0, 0). A chord position on the column axis line gives a
-            // zero vector.
-            PartPlatePlateEdgeRectanglePlate edit = new PartPlatePlateEdgeRectanglePlate(this.Column,Toolkit.CrossProduct(this.Column.GetDirection(), Toolkit.CrossProduct(this.Column.GetDirection(), this.Chord.GetPosition()-this.Column.GetPosition())), 100);
+            // 1200 along +X from it gives (-600, 0, 0) (the offset of the chord's middle), so a
+            // chord starting on the column's axis still gives the plate its face.
+            PartPlatePlateEdgeRectanglePlate edit = new PartPlatePlateEdgeRectanglePlate(this.Column,Toolkit.CrossProduct(this.Column.GetDirection(), Toolkit.CrossProduct(this.Column.GetDirection(), (this.Chord.DrawStart + this.Chord.DrawEnd) / 2-this.Column.GetPosition())), 100);
 
             // Only the X component of the scaled Y edge direction is used; its Y and Z are
             // dropped. Example: edge direction (0.6, 0.8, 0) moves the plate by (-600, 0, 0).
             Vector3d ring = (edit.GetYEdgeDirectionAtCenter() * 1000).ToNumerics3d();
             edit.Transform(new Vector3d(-ring.X, 0, 0));
-            edit.Transform(this.Column.GetDirection() * (this.Chord.GetPosition() - this.Column.GetPosition()).Dot(this.Column.GetDirection()));
+            edit.Transform(this.Column.GetDirection() * (this.ChordEndAtColumn - this.Column.GetPosition()).Dot(this.Column.GetDirection()));
 
             BraceGusset gg = new BraceGusset(edit, this.Chord);
             gg.CreateGusset();
@@ -276,11 +276,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
             // Same build as SetPartsInner, except the bolt pattern and gusset values come from the
             // parameters.
-            PartPlatePlateEdgeRectanglePlate edit = new PartPlatePlateEdgeRectanglePlate(this.Column, Toolkit.CrossProduct(this.Column.GetDirection(), Toolkit.CrossProduct(this.Column.GetDirection(), this.Chord.GetPosition() - this.Column.GetPosition())), 100);
+            PartPlatePlateEdgeRectanglePlate edit = new PartPlatePlateEdgeRectanglePlate(this.Column, Toolkit.CrossProduct(this.Column.GetDirection(), Toolkit.CrossProduct(this.Column.GetDirection(), (this.Chord.DrawStart + this.Chord.DrawEnd) / 2 - this.Column.GetPosition())), 100);
 
             Vector3d ring = (edit.GetYEdgeDirectionAtCenter() * 1000).ToNumerics3d();
             edit.Transform(new Vector3d(-ring.X, 0, 0));
-            edit.Transform(this.Column.GetDirection() * (this.Chord.GetPosition() - this.Column.GetPosition()).Dot(this.Column.GetDirection()));
+            edit.Transform(this.Column.GetDirection() * (this.ChordEndAtColumn - this.Column.GetPosition()).Dot(this.Column.GetDirection()));
 
             BraceGusset gg = new BraceGusset(edit, this.Chord);
             gg.CreateGusset();
