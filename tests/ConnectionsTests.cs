@@ -1409,6 +1409,23 @@ namespace Tests
             ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer.BoltPositionConstarints.SetAutomaticGaugePositions(beam, bolts, null);
             Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(23.6, e, 1e-3));
         }
+
+        // The pipe side joint of an HEA100 chord (100 wide, 100 deep, at z 3000) to an HEA200
+        // column (190 deep along x, flanges 10): its gusset, given no thickness, takes 20, and so
+        // does its edge plate on the flange face (x 95) about which it stands, so its inner half
+        // cuts the flange: 10 x 100 wide x 2 x 100 long = 200 000 mm³ off the column.
+        [Fact]
+        public void ColumnSidePipeJointsEdgePlateCutsTheColumnsFlange()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal });
+            joint.SetParts();
+            Assert.Equal(200000, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.5);
+        }
     }
 }
 

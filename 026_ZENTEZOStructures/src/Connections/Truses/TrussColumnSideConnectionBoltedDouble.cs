@@ -185,9 +185,9 @@ namespace ZENTEZO.Structures.Connections.Truses
                 boundarys[i].CreateCutBoundary(0.05, out BrepBoundary haveGErtBoundary, out BrepBoundary cutBiundary);
 
 
-                // ClusterdBoundary[2] needs at least three clusters in the owner's boundary,
-                // otherwise indexing throws.
-                var pipecutter = new ZENTEZO.Geometries.PipeCutter(boundarys[i].Owner.Boundary.ClusterdBoundary[2], cutBiundary);
+                // The cut is kept within the column's cluster, the first of the joint's boundary,
+                // the member that takes it.
+                var pipecutter = new ZENTEZO.Geometries.PipeCutter(boundarys[i].Owner.Boundary.ClusterdBoundary[0], cutBiundary);
 
                 pipecutter.SetDefoult();
                 var insideSolid = pipecutter.GetInternalSolid();

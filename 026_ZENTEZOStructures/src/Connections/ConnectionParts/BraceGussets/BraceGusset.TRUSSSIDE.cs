@@ -55,6 +55,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             if (facenormal != default)
                 ChordWorldFaceNormal = facenormal;
             EdgeFrame = member;
+            // A gusset given no thickness takes the truss column joints' plates' 20 (the pipe
+            // two-top joint's gusset), and so does its edge plate.
+            if (Thickness <= 0)
+                Thickness = 20;
             var near = member.DistanceToAxis(Chord1.DrawStart) <= member.DistanceToAxis(Chord1.DrawEnd) ? Chord1.DrawStart : Chord1.DrawEnd;
             var x = member.DirectionX.Normalize();
             var foot = member.DrawStart + x * (near - member.DrawStart).Dot(x);
