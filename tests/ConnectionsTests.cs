@@ -1463,6 +1463,23 @@ namespace Tests
             ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer.BoltPositionConstarints.SetAutomaticGaugePositions(beam, bolts, null);
             Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(23.6, e, 1e-3));
         }
+
+        // The pipe side joint of an HEA100 chord (100 wide, 100 deep, at z 3000) to an HEA200
+        // column (190 deep along x, flanges 10): its gusset, given no thickness, takes 20, and so
+        // does its edge plate on the flange face (x 95) about which it stands, so its inner half
+        // cuts the flange: 10 x 100 wide x 2 x 100 long = 200 000 mm³ off the column.
+        [Fact]
+        public void ColumnSidePipeJointsEdgePlateCutsTheColumnsFlange()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal });
+            joint.SetParts();
+            Assert.Equal(200000, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.5);
+        }
     }
 }
 
@@ -1692,6 +1709,26 @@ namespace Tests
             Assert.Equal(new[] { (-101d, 0d), (-101d, 28.875), (101d, 28.875), (101d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
             var bolt = Assert.Single(edge.AttachedBolts);
             Assert.Equal((95d, 0d, 3000d, 20f, 30f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
+        }
+
+        // A sloping HEA100 chord meeting the HEA200 column's axis at z 3000 and rising 400 over
+        // 4000 away from it, drawn from the column and towards it: either way its edge plate
+        // stands on the flange face (x 190 / 2 = 95) where the chord meets the column, z 3000
+        // (drawn towards it, the chord's start is at 3400).
+        [Fact]
+        public void ColumnSideBoltedEdgePlateStandsWhereASlopingChordMeetsTheColumn()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var ends = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3400) };
+            foreach (var chord in new[] { new SteelBeam(ends[0], ends[1], new WideFlangeSection(100, 6, 8, 100), steel), new SteelBeam(ends[1], ends[0], new WideFlangeSection(100, 6, 8, 100), steel) })
+            {
+                var diagonal = new SteelBeam(new Vector3d(1000, 0, 3100), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+                var joint = new TrussColumnSideConnectionBolted { Structure = new Structure(false, true) };
+                joint.CreateConnection(column, chord, new Frame[] { diagonal, diagonal });
+                var edge = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
+                Assert.Equal((95d, 0d, 3000d), (System.Math.Round(edge.Position.X, 3), System.Math.Round(edge.Position.Y, 3), System.Math.Round(edge.Position.Z, 3)));
+            }
         }
     }
 }
