@@ -608,6 +608,26 @@ namespace Tests
             Assert.Equal((new Vector3d(0, 5000, 3000), new Vector3d(8000, 5000, 3000)), (chord.Start, chord.End));
             Assert.Equal((new Vector3d(0, 0, 3000), new Vector3d(8000, 0, 3000)), (truss.BottomChordBeams.Single().Start, truss.BottomChordBeams.Single().End));
         }
+
+        // The rectangle family's first truss, 1000 high on an 8000 span, its default 4 panels:
+        // bottom chord on the span, top chord 1000 above it, and the four parts it names built:
+        // 5 verticals of 1000, the diagonals rising to mid-span (0,0,0)-(2000,0,1000), ... and the
+        // zigzag's, crossing them in the two middle panels: 2 + 5 + 4 + 2 = 13 members, each
+        // diagonal sqrt(2000² + 1000²) = 2236.1 long.
+        [Fact]
+        public void RectangleFamilyTrussBuildsItsChordsAndParts()
+        {
+            var truss = new TrussRectangle1 { H = 1000 };
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0));
+
+            Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(8000, 0, 1000)), (truss.TopChordBeams.Single().Start, truss.TopChordBeams.Single().End));
+            Assert.Equal((new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)), (truss.BottomChordBeams.Single().Start, truss.BottomChordBeams.Single().End));
+            var frames = truss.GetAllFrames();
+            Assert.Equal(13, frames.Length);
+            Assert.Equal(5, truss.PosVerticalFrames.Count(f => System.Math.Round(f.Length, 1) == 1000));
+            Assert.Equal(6, truss.AllDiagonalFrames.Count(f => System.Math.Round(f.Length, 1) == 2236.1));
+            Assert.Contains(frames, f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(2000, 0, 1000));
+        }
     }
 }
 

@@ -152,6 +152,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             ElementList.AddElements(BottomChord.LastCreatedFrames, BottomChordKey);
 
             GetVerticalVisibltity(out var firstvisible, out var lastvisible);
+            // A member of one part standing on the same two nodes as one of another part is made once.
+            var made = new List<Frame>();
             foreach (var part in parts)
             {
                 var isvertical = part is ArrayDikme;
@@ -160,13 +162,14 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                 var frames = new List<Frame>();
                 for (int i = 0; i + 1 < points.Length; i += 2)
                 {
-                    if (points[i].Distance(points[i + 1]) < 1e-9)
+                    if (points[i].Distance(points[i + 1]) < 1e-9 || made.Any(f => (f.Start.Distance(points[i]) < 1e-6 && f.End.Distance(points[i + 1]) < 1e-6) || (f.End.Distance(points[i]) < 1e-6 && f.Start.Distance(points[i + 1]) < 1e-6)))
                         continue;
                     if (isvertical && ((i == 0 && !firstvisible) || (i + 2 >= points.Length && !lastvisible)))
                         continue;
                     frames.Add(new SteelBeam(points[i], points[i + 1], section, Material));
                 }
                 part.LastCreatedFrames = frames.ToArray();
+                made.AddRange(frames);
                 ElementList.AddElements(part.LastCreatedFrames, isvertical ? VerticalKey : DiagonalKey);
             }
         }
@@ -277,13 +280,36 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
 
         /// <summary>
-        /// Lays the top chord on the truss axis; the directions are those of the end verticals
-        /// (at the given angle to the chord), which the parts build.
+        /// Lays the bottom chord on the truss axis and the top chord the family's height above it,
+        /// along the directions of the end verticals (at the given angle to the chord), then
+        /// builds the parts the family named between them.
         /// </summary>
         protected void CreateAndUpdateTopChord(Vector3d startdirection, Vector3d enddirection, double angle)
         {
             var axis = TrussCurve;
-            TopChord = new Chord(axis.StartPoint, axis.EndPoint);
+            BottomChord = new Chord(axis.StartPoint, axis.EndPoint);
+            TopChord = new Chord(axis.StartPoint + startdirection * TopChordHeight, axis.EndPoint + enddirection * TopChordHeight);
+            CreateNamedParts();
+        }
+
+        /// <summary>
+        /// The height of the top chord over the axis, in the model's length unit (the family's H).
+        /// </summary>
+        protected virtual double TopChordHeight => 0;
+
+        /// <summary>
+        /// Builds the parts a family names (Dikme, Diagonal, Zigzag, Capraz), those shown, on the
+        /// chords as they are laid.
+        /// </summary>
+        void CreateNamedParts()
+        {
+            parts.Clear();
+            foreach (var part in new GeneralTrusses.GeneralTrussPart[] { Dikme, Diagonal, Zigzag, Capraz }.Where(p => p != null && p.Visible))
+            {
+                var array = part.CreateArray(this);
+                if (array != null)
+                    AddParts(array);
+            }
         }
 
         #endregion

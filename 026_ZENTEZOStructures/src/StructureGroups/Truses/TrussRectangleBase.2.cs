@@ -77,5 +77,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 			firsttvisible = true;
 			lastvisible = true;
 		}
+
+		protected override double TopChordHeight => h;
 	}
 }
