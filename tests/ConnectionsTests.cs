@@ -1068,6 +1068,7 @@ namespace Tests
         // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): on the 190 + 2 x 20 = 230 plate
         // rows 75 and 36.6 above the joint (the next, 1.8 below it, is dropped); on the 190 - 40 =
         // 150 plate the row 150 from its top (its bottom end) held 24 in, 51 below: 4 + 2 + 1 = 7.
+        // Grips: flange 20 + 10 (+ 25) gives the 55 bolt, web 20 + 6.5 + 20 (+ 25) the 75.
         [Fact]
         public void AutoConnectedColumnSpliceLaysPlatesAndBolts()
         {
@@ -1083,6 +1084,7 @@ namespace Tests
             Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
             Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
             Assert.Equal(new[] { 1, 1, 1, 1, 2, 1 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal((55f, 75f), (splice.BoltTop1.AllBolts[0].Length, splice.BoltWeb1.AllBolts[0].Length));
             Assert.Equal(new[] { 3075d, 3036.6, 2949d }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
         }
 

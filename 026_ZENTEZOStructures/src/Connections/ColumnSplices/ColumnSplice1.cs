@@ -125,8 +125,8 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
 
 
-            BoltTop1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateTop, PlateTop2);
-            BoltTop2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateBottom, PlateBottom2);
+            BoltTop1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateTop);
+            BoltTop2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateBottom);
             this.BoltTop1.Diameter = 16;
             this.BoltTop1.IsNegative = false;
 
