@@ -10,13 +10,13 @@ namespace Tests
 {
     public class MetrajTests
     {
-        // One storey, 3 m high: four 30x30 cm columns at the corners of a 5 m square and two
-        // 25x50 cm beams between them. Concrete: 4 x 0.3 x 0.3 x 3 + 2 x 0.25 x 0.5 x 5 = 2.33 m3.
+        // One storey, 3 m high (the model in metres): four 30x30 cm columns at the corners of a 5 m
+        // square and two 25x50 cm beams between them. Concrete: 4 x 0.3 x 0.3 x 3 + 2 x 0.25 x 0.5 x 5 = 2.33 m3.
         // Formwork goes round the beams (bottom and two sides): 2 x (0.25 + 2 x 0.5) x 5 = 12.5 m2.
         [Fact]
         public void StoreyConcreteIsSectionTimesLengthAndBeamFormworkGoesRoundThem()
         {
-            var structure = new Structure(false, true);
+            var structure = new Structure(false, true) { LengthUnit = "M" };
             var concrete = new FrameConcreteMaterial();
             foreach (var (x, y) in new[] { (0, 0), (5, 0), (0, 5), (5, 5) })
                 structure.Frames.Add(new ConcreteColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 3), new RectangleSection(0.3f, 0.3f), concrete));

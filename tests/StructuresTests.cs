@@ -373,6 +373,17 @@ namespace Tests
             Assert.Equal(0, wall.ConcreRebarInfo.GetRebarSurfaceInfo().Direction.DistanceTo(new Vector3d(0, 0, 1)), 9);
         }
 
+        // The same wall with its outline not drawn (glue shown) takes its section when it is
+        // updated: its body 1.48 m² x 5 m = 7.4 m³.
+        [Fact]
+        public void RetainingWallTakesItsSectionOnUpdate()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.RetainWalls.RetainWallKonsol(new Vector3d(0, 0, 0), new Vector3d(5, 0, 0)) { TBaseRight = 0.4f };
+            wall.GlueProperties.IsGlueVisible = true;
+            wall.UpdateStructureElement();
+            Assert.Equal(7.4, FrameModelTests.Volume(wall.Solid), 4);
+        }
+
         // A 5 m beam 300 x 500 with stirrups at 0.15 from its start to its end: floor(5 / 0.15) + 1
         // = 34 stirrups, the last at 33 x 0.15 = 4.95; each ring 0.03 in from the faces to its
         // axis: y = ±(0.15 - 0.03) = ±0.12, z = ±(0.25 - 0.03) = ±0.22.
@@ -2222,6 +2233,34 @@ namespace Tests
             var copy = (ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall)wall.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(1000, 0, 0)) });
             Assert.Equal(1.5e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
             Assert.Equal(1000, copy.TangentSurface.Points[0].X, 6);
+        }
+
+        // A strip 6000 long, its base 1200 wide and 300 high, its web 400 wide and 500 high on it:
+        // 6000 x (1200 x 300 + 400 x 500) = 3.36e9 mm³; a 2000 x 3000 footing 600 high is drawn
+        // as 2000 x 3000 x 600 = 3.6e9 mm³.
+        [Fact]
+        public void StripAndFootingDrawnBodiesAreTheirBlocks()
+        {
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 1200, B0 = 400, D2 = 300, D3 = 500 };
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 3000, h1 = 600 };
+            Assert.Equal(3.36e9, strip.GetTechDrawingSolid(new DrawingSolidOption()).Sum(FrameModelTests.Volume), 0);
+            Assert.Equal(3.6e9, FrameModelTests.Volume(Assert.Single(footing.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+        }
+
+        // A 4000 x 3000 mat slab 500 thick, its outline at 0, stands down to -500: 6e9 mm³; a
+        // concrete floor of 200 concrete, its outline at 3000, down to 2800: 2.4e9 mm³.
+        [Fact]
+        public void MatSlabAndFloorBodiesStandUnderTheirOutline()
+        {
+            ZENTEZO.Structures.StructureElements.SurfaceElements.Wire W(double z) => new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, z), new Vector3d(4000, 0, z), new Vector3d(4000, 3000, z), new Vector3d(0, 3000, z));
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(W(0));
+            var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(W(3000)) { Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 } };
+            foreach (var (body, volume, bottom) in new[] { (Assert.Single(slab.GetBrepSolid(new DrawingSolidOption())), 6e9, -500.0), (Assert.Single(floor.GetBrepSolid(new DrawingSolidOption())), 2.4e9, 2800) })
+            {
+                var solid = new ZENTEZO.SolidL.Solid(body);
+                Assert.Equal((volume, bottom), (System.Math.Round(FrameModelTests.Volume(solid)), solid.Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z)));
+            }
         }
 
         // A trapezoid deck (a1 0.1, h 0.05) over the span (0,0,0)-(1,0,0), normal +Z, raised 0.2:

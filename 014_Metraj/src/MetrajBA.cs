@@ -42,6 +42,9 @@ namespace Metraj
                 KalipYuzey = 0;
             else
                 KalipYuzey = Cemberler.KalipHesabi(MCemberSec);
+            // In m3 and m2 from the model's length unit.
+            BetonHacim *= Math.Pow(yapi.LengthScale, 3);
+            KalipYuzey *= Math.Pow(yapi.LengthScale, 2);
         }
 
         /// <summary>
@@ -241,22 +244,15 @@ namespace Metraj
                 // to D), each mat slab (its outline, Thickness down from it); ZOnem: their levels.
                 var TemBil = new List<TemKarsBil>();
                 foreach (var e in yapi.Elements)
-                    if (e is FoundationSingle tek)
-                        foreach (var (Outline, Height) in tek.GetSegments())
+                    if (e is FoundationSingle || e is FoundationContinuous)
+                        foreach (var (Outline, Height) in (e as FoundationSingle)?.GetSegments() ?? ((FoundationContinuous)e).GetSegments())
                         {
-                            double x0 = Outline.Min(p => p.X), y0 = Outline.Min(p => p.Y), x1 = Outline.Max(p => p.X), y1 = Outline.Max(p => p.Y), z = Outline[0].Z;
-                            TemBil.Add(tek.Rotation % 90 == 0
-                                ? new TemKarsBilDikdortgen { Min = new Vec3(x0, y0, z), Max = new Vec3(x1, y1, z + Height), BottomZ = z, TopZ = z + Height, Ozellik = TemelOzellik.Tekil | TemelOzellik.KalipVar, Foundation = tek }
-                                : new TemKarsBilPoligon(Outline.Select(p => new Vec2(p.X, p.Y)).ToList(), z, z + Height, TemelOzellik.Tekil | TemelOzellik.KalipVar, tek));
+                            double z = Outline[0].Z;
+                            var Ozellik = (e is FoundationSingle ? TemelOzellik.Tekil : TemelOzellik.Surekli) | TemelOzellik.KalipVar;
+                            TemBil.Add(e is FoundationSingle tek && tek.Rotation % 90 == 0
+                                ? new TemKarsBilDikdortgen { Min = new Vec3(Outline.Min(p => p.X), Outline.Min(p => p.Y), z), Max = new Vec3(Outline.Max(p => p.X), Outline.Max(p => p.Y), z + Height), BottomZ = z, TopZ = z + Height, Ozellik = Ozellik, Foundation = e }
+                                : new TemKarsBilPoligon(Outline.Select(p => new Vec2(p.X, p.Y)).ToList(), z, z + Height, Ozellik, e));
                         }
-                    else if (e is FoundationContinuous sur)
-                    {
-                        Vec2 Bas = new Vec2(sur.StartPoint.X, sur.StartPoint.Y), Son = new Vec2(sur.EndPoint.X, sur.EndPoint.Y), n = (Son - Bas) / (Son - Bas).Length;
-                        n = new Vec2(-n.Y, n.X);
-                        foreach (var (b, z0, z1) in new[] { (sur.B, 0f, sur.D2), (sur.B0 > 0 ? sur.B0 : sur.B, sur.D2, sur.D) })
-                            if (z1 > z0)
-                                TemBil.Add(new TemKarsBilPoligon(new List<Vec2> { Bas - n * (b / 2), Son - n * (b / 2), Son + n * (b / 2), Bas + n * (b / 2) }, sur.StartPoint.Z + z0, sur.StartPoint.Z + z1, TemelOzellik.Surekli | TemelOzellik.KalipVar, sur));
-                    }
                     else if (e is MatSlab radye && radye.Bound != null)
                     {
                         var p = TemKarsBilPoligon.Yeni(radye);

@@ -6,6 +6,7 @@ using FeMesher;
 using Microsoft.Win32;
 using ZENTEZO.FiniteElements;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads;
@@ -332,7 +333,11 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
 	{
-		return null;
+		// Its outline is its top; its concrete stands GetFloorConcreteHeight under it (the normal taken upward).
+		if (Bound == null)
+			return null;
+		var normal = CalculateNormal().Z < 0 ? CalculateNormal() * -1 : CalculateNormal();
+		return new[] { new Solid(Bound.GetPoints(normal * -GetFloorConcreteHeight()), normal, GetFloorConcreteHeight()) };
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -348,7 +353,7 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
 	{
-		return null;
+		return GetTechDrawingSolidInner(drawoption)?.Select(ShapeElementBase.ToBrep).ToArray();
 	}
 
 

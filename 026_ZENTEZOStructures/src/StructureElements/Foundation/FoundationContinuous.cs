@@ -251,13 +251,13 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// Builds a rectangle section B wide and H high.
+        /// Builds the strip's section: its base B wide and D2 high, on it its web B0 wide (B where it has none) up to D.
         /// </summary>
         internal GeometricSection createsection()
         {
             var Section = new GeneralShapeSection(new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(new[]
             {
-                new Vector2d(-B / 2, 0), new Vector2d(B / 2, 0), new Vector2d(B / 2, H), new Vector2d(-B / 2, H), new Vector2d(-B / 2, 0)
+                new Vector2d(-B / 2, 0), new Vector2d(B / 2, 0), new Vector2d(B / 2, D2), new Vector2d((B0 > 0 ? B0 : B) / 2, D2), new Vector2d((B0 > 0 ? B0 : B) / 2, D), new Vector2d(-(B0 > 0 ? B0 : B) / 2, D), new Vector2d(-(B0 > 0 ? B0 : B) / 2, D2), new Vector2d(-B / 2, D2), new Vector2d(-B / 2, 0)
             }, 0)));
             return Section;
         }

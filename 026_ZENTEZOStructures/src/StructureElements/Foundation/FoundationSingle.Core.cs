@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
@@ -123,6 +124,14 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             if (h3 > 0)
                 list.Add((Rect(Bx, By, h1 + h2), h3));
             return list.ToArray();
+        }
+
+        /// <summary>
+        /// The footing's body for drawings: its blocks (the base gives only its cuts).
+        /// </summary>
+        internal override SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption drawoption)
+        {
+            return GetSegments().Select(s => new SolidL.Solid(s.Outline, Vector3d.ZAxis, s.Height)).ToArray();
         }
 
         /// <summary>

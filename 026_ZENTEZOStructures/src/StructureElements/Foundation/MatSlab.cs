@@ -122,11 +122,12 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
         internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
         {
-            return null;
+            // Its outline is its top; it stands Thickness under it.
+            return Bound == null ? null : new[] { new Solid(Bound.GetPoints(new Vector3d(0, 0, -Thickness)), Vector3d.ZAxis, Thickness) };
         }
         internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
         {
-            return null;
+            return GetTechDrawingSolidInner(drawoption)?.Select(ShapeElementBase.ToBrep).ToArray();
         }
         public NodeSt AddMidNode(NodeSt node, double samenodetolerance = 0)
         {

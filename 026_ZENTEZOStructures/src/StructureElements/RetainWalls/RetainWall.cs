@@ -130,6 +130,8 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
 
         protected override void UpdateStructureElementInner()
         {
+            // The wall's section follows its sizes whether its outline is drawn or not.
+            Section = createsection();
             this.CreateEntity();
             this.ConcreRebarInfo?.Update();
         }
