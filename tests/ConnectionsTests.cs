@@ -1254,7 +1254,11 @@ namespace Tests
         // on its face (x = 190 / 2 = 95) at the brace's end, (95, 0, 1000). Default sizes from the 100 x 55 brace: socket
         // 55 wide, 100 high, flange 5.7 rounded up to 6 for socket and gussets; bolt grip
         // 6 + 6 + 25 = 37, so the shortest standard bolt is M20 x 40; the gussets stand on the
-        // socket's faces, (6 + 6) / 2 = 6 off its middle, their outline's 4 corners.
+        // socket's faces, (6 + 6) / 2 = 6 off its middle, their outline's 4 corners. The brace
+        // (3000, 2000) from the column makes sin = 3000 / 3605.55 = 0.83205 and cos = 0.5547 with
+        // its face; the gusset's top corner lies the socket's 100 + 2 x 4.1 (web welds) up the
+        // brace and 50 + 6.5 (half depth, column weld edge) aside: height
+        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -1276,11 +1280,36 @@ namespace Tests
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
             Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (g.Position, g.MainDirection, g.Normal)));
             Assert.Equal(new[] { (new Vector3d(95, 6, 1000), 4), (new Vector3d(95, -6, 1000), 4) }, gussets.Select(g => (g.Position, g.PlatePoints.Length)));
+            Assert.Equal(121.37, System.Math.Round(joint.BracePlate.Height, 2));
+            Assert.Equal(joint.BracePlate.PlatePoints, joint.PartPlate.PlatePoints);
             // The welded two-frame kind the auto-connection offers lays the same plates, its brace
             // plate welded.
             var welded = new BraceConnectionTwoFrameWelded { Structure = structure };
             welded.CreateConnection(column, brace);
             Assert.Equal((new Vector3d(95, 0, 1000), 2, true), (welded.PartPlate.Position, welded.Parts.OfType<Plate>().Single().Parts.Count, welded.BracePlate.IsWelded));
+        }
+
+        // A pipe brace (D 114, wall 4) ending on a column (HEA200, face x = 95): its gusset on the
+        // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge)
+        // the brace's 114 + 2 x 4 (welds) over it; brace at sin 0.83205, cos 0.5547 to the face:
+        // foot 2 x 63.5 / 0.83205 = 152.64, height 122 x 0.83205 + 63.5 x 0.5547 = 136.73. A
+        // second pipe joint of that brace on the column takes the same gusset.
+        [Fact]
+        public void PipeBraceEndTakesTheGussetOnTheColumn()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 1000), new Vector3d(3000, 0, 3000), new CirclePipeSection(57, 4), steel);
+            structure.AddElements(new StructureBaseElement[] { column, brace });
+            var joint = new BraceConnectionEndPipe { Structure = structure };
+            joint.CreateConnection(column, brace);
+            var gusset = joint.BracePlate;
+            var foot = gusset.PlatePoints.Where(p => p.Y == 0).Select(p => p.X).ToArray();
+            Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 136.73), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
+            var second = new BraceConnectionEndPipe { Structure = structure };
+            second.CreateConnection(column, brace);
+            Assert.Same(gusset, second.BracePlate);
         }
 
         // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the

@@ -159,13 +159,13 @@ namespace ZENTEZO.Structures.Connections.Brace
         }
 
         /// <summary>
-        /// A socket sized from the brace's section: its outline's width and depth, its flange
-        /// thickness rounded up to whole mm (the gussets take it too), and the plate-to-plate bolt
-        /// through the socket and a gusset, the shortest standard bolt for both plates plus 25.
+        /// A socket sized from the brace's section: its outline's width and depth, its flange (or
+        /// wall) thickness rounded up to whole mm (the gussets take it too), and the plate-to-plate
+        /// bolt through the socket and a gusset, the shortest standard bolt for both plates plus 25.
         /// </summary>
         internal static (float width, float height, float thickness, BoltLibraryItem bolt) SocketSizes(SectionDesigner.GeometricSection section)
         {
-            float t = (float)System.Math.Ceiling(System.Math.Max(section.tf, section.tw));
+            float t = (float)System.Math.Ceiling(System.Math.Max(section.tf, section.GetMaxThicknes()));
             return ((float)section.gamawidth(), (float)section.gamadepth(), t, BoltLibrary.GetBoltMin(t + t + 25, BoltLibrary.StandartBoltLenghtList));
         }
 
