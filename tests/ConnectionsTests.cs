@@ -1054,6 +1054,60 @@ namespace Tests
             Assert.Equal((3000d, 3020d), (z.Min(), z.Max()));
             Assert.Equal(new object[] { lower, upper }, splice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.MainPart));
         }
+
+        static (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate)
+        {
+            var p = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            return (System.Math.Round(p.Min(c => c.X), 1), System.Math.Round(p.Max(c => c.X), 1), System.Math.Round(p.Min(c => c.Z), 1), System.Math.Round(p.Max(c => c.Z), 1));
+        }
+
+        // The same two HEA200 columns auto-connected: the default splice (ColumnSplice1) lays four
+        // plates 20 thick across the joint at 3000; the top flange's 200 wide and 190 long (3000
+        // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) 40
+        // in from a plate end, the next row 50 on would be 5 off the joint (< 1.5 x 18): one bolt,
+        // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): on the 190 + 2 x 20 = 230 plate
+        // rows 75 and 36.6 above the joint (the next, 1.8 below it, is dropped); on the 190 - 40 =
+        // 150 plate the row 150 from its top (its bottom end) held 24 in, 51 below: 4 + 2 + 1 = 7.
+        [Fact]
+        public void AutoConnectedColumnSpliceLaysPlatesAndBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var upper = new SteelColumn(new Vector3d(0, 0, 3000), new Vector3d(0, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            structure.AddElements(new StructureBaseElement[] { lower, upper });
+            var creater = new ZENTEZO.Structures.AutoConnections.ColumnConnectionCreater();
+            creater.CreateDetails(structure, new object[] { lower, upper }, true, false);
+            var splice = Assert.IsType<ZENTEZO.Structures.Connections.ColumnSplices.ColumnSplice1>(Assert.Single(creater.Details));
+            Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
+            Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
+            Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
+            Assert.Equal(new[] { 1, 1, 1, 1, 2, 1 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { 3075d, 3036.6, 2949d }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
+        }
+
+        // Two IPE240 beams (240 deep, web 6.2, flanges 9.8 x 120) in line spliced at x = 2000
+        // (BeamSplice1): plates 10 thick, 240 + 2 x 6.2 = 252.4 long across the joint (1873.8 to
+        // 2126.2); the top one 120 wide on the top flange (z 3120 to 3130). Each side's bolts (M20,
+        // edge 35): on a flange plate 2 x 2, rows 35 in from its end and 120 - 2 x 35 = 50 apart (41.2
+        // off the joint, over 1.5 x 22); on the web plates (240 - 2 x 9.8 = 220.4 wide) two lines
+        // 150.4 apart and one row (the second would cross the joint): 4 x 4 + 2 x 2 = 20.
+        [Fact]
+        public void BeamSpliceLaysFlangeAndWebPlatesWithBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamSplice1 { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
+            Assert.Equal((1873.8, 2126.2, 3120d, 3130d), Box(splice.PlateTop));
+            var groups = new[] { splice.BoltTop1, splice.BoltTop2, splice.BoltBottom1, splice.BoltBottom2, splice.BoltWeb1, splice.BoltWeb2 };
+            Assert.Equal(new[] { 4, 4, 4, 4, 2, 2 }, groups.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { 2041.2, 2091.2 }, splice.BoltTop1.AllBolts.Select(b => System.Math.Round(b.Point.X, 1)).Distinct().OrderBy(x => x));
+        }
     }
 }
 
@@ -1438,6 +1492,23 @@ namespace Tests
             ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer.BoltPositionConstarints.SetAutomaticGaugePositions(beam, bolts, null);
             Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(23.6, e, 1e-3));
         }
+
+        // The pipe side joint of an HEA100 chord (100 wide, 100 deep, at z 3000) to an HEA200
+        // column (190 deep along x, flanges 10): its gusset, given no thickness, takes 20, and so
+        // does its edge plate on the flange face (x 95) about which it stands, so its inner half
+        // cuts the flange: 10 x 100 wide x 2 x 100 long = 200 000 mm³ off the column.
+        [Fact]
+        public void ColumnSidePipeJointsEdgePlateCutsTheColumnsFlange()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal });
+            joint.SetParts();
+            Assert.Equal(200000, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.5);
+        }
     }
 }
 
@@ -1667,6 +1738,26 @@ namespace Tests
             Assert.Equal(new[] { (-101d, 0d), (-101d, 28.875), (101d, 28.875), (101d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
             var bolt = Assert.Single(edge.AttachedBolts);
             Assert.Equal((95d, 0d, 3000d, 20f, 30f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
+        }
+
+        // A sloping HEA100 chord meeting the HEA200 column's axis at z 3000 and rising 400 over
+        // 4000 away from it, drawn from the column and towards it: either way its edge plate
+        // stands on the flange face (x 190 / 2 = 95) where the chord meets the column, z 3000
+        // (drawn towards it, the chord's start is at 3400).
+        [Fact]
+        public void ColumnSideBoltedEdgePlateStandsWhereASlopingChordMeetsTheColumn()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var ends = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3400) };
+            foreach (var chord in new[] { new SteelBeam(ends[0], ends[1], new WideFlangeSection(100, 6, 8, 100), steel), new SteelBeam(ends[1], ends[0], new WideFlangeSection(100, 6, 8, 100), steel) })
+            {
+                var diagonal = new SteelBeam(new Vector3d(1000, 0, 3100), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+                var joint = new TrussColumnSideConnectionBolted { Structure = new Structure(false, true) };
+                joint.CreateConnection(column, chord, new Frame[] { diagonal, diagonal });
+                var edge = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
+                Assert.Equal((95d, 0d, 3000d), (System.Math.Round(edge.Position.X, 3), System.Math.Round(edge.Position.Y, 3), System.Math.Round(edge.Position.Z, 3)));
+            }
         }
     }
 }
