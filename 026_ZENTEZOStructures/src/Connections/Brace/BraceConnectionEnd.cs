@@ -147,15 +147,7 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// </summary>
         public override void SetDefaults()
         {
-            SetDefaultsBase();
-            var section = SubFrame?.FirstOrDefault()?.ActualSection;
-            if (section == null)
-                return;
-            BoltLibraryItem bolt;
-            (sbPlate1Width, sbPlate1Height, sbPlate1Thickness, bolt) = SocketSizes(section);
-            sb1GussetThickness = sbPlate1Thickness;
-            (sb1Diameter, sb1BoltLength) = (bolt.BoltDiameter, bolt.BoltLength);
-            matBolt = matBolt ?? BoltMaterial.BoltGroupB;
+            SetSocketDefaults(SubFrame?.FirstOrDefault());
         }
 
         /// <summary>

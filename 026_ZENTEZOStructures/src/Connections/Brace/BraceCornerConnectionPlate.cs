@@ -55,6 +55,8 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         public override void SetPartsInner()
         {
+            if (sbPlate1Thickness <= 0)
+                SetDefaults();
             MainPlate = new PartPlate();
 
             var socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
@@ -186,10 +188,11 @@ namespace ZENTEZO.Structures.Connections.Brace
         {
             List<FrameAreaTekla> frames = new List<FrameAreaTekla>();
 
-            // After this loop, corners holds the first plate's corners in global coordinates.
-            var mainplate = MainPlate.Children[0] as Plate;
+            // After this loop, corners holds the corners of the socket the gusset stands on, in
+            // global coordinates (a copy: the socket keeps its own).
+            var mainplate = BracePlate.Plates.OfType<Plate>().First();
 
-            var corners = mainplate.CornerPoints;
+            var corners = mainplate.CornerPoints.ToArray();
             for (int i = 0; i < corners.Length; i++)
             {
                 corners[i] = Orientation.LocalToGlobal(corners[i]);
@@ -225,6 +228,14 @@ namespace ZENTEZO.Structures.Connections.Brace
                     pos + dir * mbPosition + Orientation.YAxis * 30 + Vector3.Normalize( Orientation.YAxis-Orientation.XAxis)*auszug }));
             }
             TeklaAllFrame = frames;
+        }
+
+        /// <summary>
+        /// Sizes the socket, gussets and bolts from the brace's section.
+        /// </summary>
+        public override void SetDefaults()
+        {
+            SetSocketDefaults(SubFrame?.FirstOrDefault());
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

@@ -113,5 +113,22 @@ namespace ZENTEZO.Structures.Connections.Brace
         {
             base.SetDefaults();
         }
+
+        /// <summary>
+        /// The defaults, and the socket, gussets and bolts sized from the brace's section
+        /// (BraceConnectionEnd.SocketSizes).
+        /// </summary>
+        protected void SetSocketDefaults(Frame brace)
+        {
+            SetDefaultsBase();
+            var section = brace?.ActualSection;
+            if (section == null)
+                return;
+            BoltLibraryItem bolt;
+            (sbPlate1Width, sbPlate1Height, sbPlate1Thickness, bolt) = BraceConnectionEnd.SocketSizes(section);
+            sb1GussetThickness = sbPlate1Thickness;
+            (sb1Diameter, sb1BoltLength) = (bolt.BoltDiameter, bolt.BoltLength);
+            matBolt = matBolt ?? BoltMaterial.BoltGroupB;
+        }
     }
 }
