@@ -363,6 +363,34 @@ namespace Tests
             Assert.Equal((new Vector3d(0, 0, 3), new Vector3d(4, 0, 0)), (frames[0].StartPoint, frames[0].EndPoint));
         }
 
+        // A space beamer lofted on the 3000 square split 2 x 2: 2 x 3 x 2 = 12 members of 1500 on
+        // the 3 x 3 grid, each of the project's default 100 x 100 tube.
+        [Fact]
+        public void SpaceBeamerLaysTheDefaultTubeOnItsGrid()
+        {
+            var beamer = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer();
+            beamer.CreateTruss(new CNC.Lofts.Surface4PointLoft(new Vector3d(), new Vector3d(0, 3000, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 0), new ZENTEZO.Structures.FrameArray.SplitInfo { N = 2 }));
+
+            Assert.Equal(12, beamer.Frames.Length);
+            Assert.All(beamer.Frames, f => Assert.Equal((1500, 100, 100), (f.Length, f.Section.GetBound().Width, f.Section.GetBound().Height)));
+        }
+
+        // Column groups of built-up sections take their sections' defaults: a double wide flange
+        // column 6000 high of two IPE 160 (82 wide, 160 deep, the catalogue's fifth Flange row)
+        // 10 apart, 2 x 82 + 10 = 174 wide; a four-angle column 6000 high.
+        [Fact]
+        public void BuiltUpColumnsStandOnTheirDefaultSections()
+        {
+            var wide = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleWideFlange(new Vector3d(0, 0, 0), 6000);
+            var angles = new ZENTEZO.Structures.StructureGroups.ColumnGroup.FourAngelGroup(new Vector3d(0, 0, 0), 6000);
+            wide.UpdateStructureGroups();
+            angles.UpdateStructureGroups();
+
+            var column = Assert.Single(wide.ElementList.GetAll<Frame>());
+            Assert.Equal((6000, 174, 160), (column.Length, column.Section.GetBound().Width, column.Section.GetBound().Height));
+            Assert.Equal(6000, Assert.Single(angles.ElementList.GetAll<Frame>()).Length);
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]
@@ -650,7 +678,7 @@ namespace Tests
     public class PurlinJobTests
     {
         // A purlin group on two 10 m rafters 6 m apart, split into 5 panels: 6 purlins of 6 m at
-        // 0, 2, 4, 6, 8 and 10 m along the rafters.
+        // 0, 2, 4, 6, 8 and 10 m along the rafters, each of the group's default IPE 160.
         [Fact]
         public void PurlinsStandAtTheDivisionPointsOfTheRafters()
         {
@@ -662,7 +690,7 @@ namespace Tests
 
             var frames = purlin.GetGroupFrames();
             Assert.Equal(new[] { 0.0, 2, 4, 6, 8, 10 }, frames.Select(f => System.Math.Round(f.Start.x, 6)));
-            Assert.All(frames, f => Assert.Equal(6, f.Length, 6));
+            Assert.All(frames, f => Assert.Equal((6, "IPE160"), (System.Math.Round(f.Length, 6), f.Section.Name)));
         }
 
         // The main window's Copy of that purlin group (in mm) 5000 along Y: a purlin group whose

@@ -34,7 +34,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         protected float planeoutofset;
         public PurlinGirtBase()
         {
-           
+            SectionSelector = SectionSelector.IPE_160;
 
         }
 

@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         internal override void CreateSampleElement()
         {
         }
-        public SpacePurlin(params Frame[] beams)
+        public SpacePurlin(params Frame[] beams) : this()
         {
             CreatePurlin(beams);
         }
@@ -191,7 +191,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// (InnerArrayStartEndOfset in from its ends) with a strut across the top chords at each
         /// panel point and a top diagonal in each panel, a bottom node BottomDistance below each
         /// panel's middle joined to its four top corners, and the bottom chord joining the bottom
-        /// nodes.
+        /// nodes (none while BottomDistance is 0).
         /// </summary>
         private StructureElement[] CreateTrussElements(Vector3d start, Vector3d end, int count, int index, Vector3d topDirection,Vector3d bottomDirection)
         {
@@ -217,6 +217,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                 if (k == 0) continue;
                 if (topmainframewidth > 0)
                     Add(stations[k - 1] + w, stations[k] - w, topdiagonalsectionselector);
+                if (bottomdistance == 0) continue;
                 var bottom = 0.5 * (stations[k - 1] + stations[k]) - n * bottomdistance;
                 if (k > 1)
                     Add(0.5 * (stations[k - 2] + stations[k - 1]) - n * bottomdistance, bottom, bottomframesectionselector);

@@ -43,7 +43,7 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
         protected virtual void SetDefaults()
         {
-
+            SectionSelector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
         }
 
 

@@ -22,7 +22,7 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
         /// One cross-section shared by every column of the group; Bx is derived from it.
         /// </summary>
         [Category("Size")]
-        public GeometricSection ColumnSection { get; set; }
+        public GeometricSection ColumnSection { get; set; } = new FrameSections.GroupSections.SteelGroupSectionDoubleWideFlange();
         //=====================================================
         public DoubleWideFlange() : base() 
         {

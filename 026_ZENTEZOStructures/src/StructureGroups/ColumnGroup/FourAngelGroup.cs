@@ -29,7 +29,7 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
         /// Single cross-section for all columns of the group; both Bx and By are computed from it.
         /// </summary>
         [Category("Size")]
-        public GeometricSection ColumnSection { get; set; }
+        public GeometricSection ColumnSection { get; set; } = new FrameSections.GroupSections.SteelGroupSectionFourAngels();
         //=====================================================
         public FourAngelGroup() : base() 
         {

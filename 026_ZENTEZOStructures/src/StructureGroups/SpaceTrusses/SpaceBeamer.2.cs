@@ -154,8 +154,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         public GeometricSection Section
         {
             get {
-              // Throws when no selector has been assigned. SpaceBeamer's own constructors never
-              // assign one.
+              // The selector starts with the project's default hollow section.
               return  sectionselector.Section;
             }
             set {

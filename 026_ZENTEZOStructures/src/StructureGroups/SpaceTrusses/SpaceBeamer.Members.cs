@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         /// <summary>
         /// The section the beamer's members take.
         /// </summary>
-        SectionSelector sectionselector = new SectionSelector();
+        SectionSelector sectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
 
         /// <summary>
         /// All elements of the group.
