@@ -362,6 +362,7 @@ namespace Tests
             var diagonal = Assert.Single(truss.Frames, f => f.StartPoint == new Vector3d(0, 0, 0) && f.EndPoint.Z != 0);
             Assert.Equal(new Vector3d(2.5, 2.5, 5), diagonal.EndPoint);
             Assert.Equal(System.Math.Sqrt(37.5), diagonal.Length, 6);
+            Assert.All(truss.Frames, f => Assert.Equal(100, f.Section.GetBound().Width)); // the project's default 100 x 100 tube
         }
 
         // A dome of radius 4, 3 high, split in 4 about the origin: 4 ribs from the top (0,0,3)
@@ -377,6 +378,7 @@ namespace Tests
             var ring = System.Math.Round(4 * System.Math.Sqrt(2), 6);
             Assert.Equal(new[] { 5, 5, 5, 5, ring, ring, ring, ring }, frames.Select(f => System.Math.Round(f.Length, 6)));
             Assert.Equal((new Vector3d(0, 0, 3), new Vector3d(4, 0, 0)), (frames[0].StartPoint, frames[0].EndPoint));
+            Assert.All(frames, f => Assert.Equal(100, f.Section.GetBound().Width)); // the project's default 100 x 100 tube
         }
 
         // A space beamer lofted on the 3000 square split 2 x 2: 2 x 3 x 2 = 12 members of 1500 on
@@ -1406,6 +1408,17 @@ namespace Tests
             Assert.Equal(6, stair.FinElements.FiniteElements.Count);
             Assert.Equal(-4f, stair.FinElements.Loads.Single().f2);
             Assert.Equal(4, stair.FinElements.Rigids.Count);
+        }
+
+        // The same stair without a section given: its analysis model is built on its default
+        // main profiles, UPN 200 (200 deep, 75 wide in the catalogue), with the same 6 members.
+        [Fact]
+        public void StairAnalysisModelStandsOnItsDefaultProfiles()
+        {
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3) { Structure = new Structure(false, true) };
+            stair.CreateFiniteElement();
+            Assert.Equal(6, stair.FinElements.FiniteElements.Count);
+            Assert.All(stair.Beams, b => Assert.Equal((200, 75), (b.Section.GetBound().Height, b.Section.GetBound().Width)));
         }
     }
 

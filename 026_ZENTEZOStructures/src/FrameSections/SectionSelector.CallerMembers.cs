@@ -12,7 +12,12 @@ namespace ZENTEZO.Structures.FrameSections
         /// <summary>
         /// A selector of the catalogue's IPE 160.
         /// </summary>
-        public static SectionSelector IPE_160 => new SectionSelector(((DataBases.ArcelorSection)System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Flange").Sections, s => s.SectionName == "IPE160")).CreateShapeCopy());
+        public static SectionSelector IPE_160 => FromCatalogue("Flange", "IPE160");
+
+        /// <summary>
+        /// A selector of the catalogue's section of that group and name.
+        /// </summary>
+        public static SectionSelector FromCatalogue(string group, string name) => new SectionSelector(((DataBases.ArcelorSection)System.Array.Find(DataBases.SectionDataBase.GetSectionGroup(group).Sections, s => s.SectionName == name)).CreateShapeCopy());
 
         /// <summary>
         /// The section's depth, the section, and this selector set as the other one.

@@ -42,6 +42,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         #region Constructors
         public Dome():base()
         {
+            (topsection, sectionselector) = (new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]), new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]));
         }
         #endregion
 

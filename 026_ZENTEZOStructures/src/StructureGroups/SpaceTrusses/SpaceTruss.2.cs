@@ -37,9 +37,9 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         internal float radius4 = 0.5f;
 
         protected bool iscreatesheeting = true;
-        protected SectionSelector topsection;
-        protected SectionSelector bottomsection;
-        protected SectionSelector diagonalsection;
+        protected SectionSelector topsection = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+        protected SectionSelector bottomsection = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+        protected SectionSelector diagonalsection = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
         private SpaceTrussDock verticaldock = new SpaceTrussDock();
         /// <summary>
         /// Every Alpha value starts at two thirds.

@@ -38,8 +38,8 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         private float firststepofset = 0.2f;
         private float laststepofset = 0.2f;
 
-        internal SectionSelector basamaksectionselector;
-        internal SectionSelector sectionselector;
+        internal SectionSelector basamaksectionselector = SectionSelector.FromCatalogue("Angle", "L50X5");
+        internal SectionSelector sectionselector = SectionSelector.FromCatalogue("Tapper_Channel", "UPN200");
         private static string mainkey = "mainprofiles";
         internal static string sahanlıkfirst = "sahanlıkfirst";
         internal static string sahanlıkend = "sahanlıkend";
