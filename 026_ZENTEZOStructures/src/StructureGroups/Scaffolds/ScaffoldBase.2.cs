@@ -924,7 +924,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         {
             // Wood planks (with equal bays, or a walkway at least 0.9 wide): over each bay at each
             // lift a plank 0.1 wide from the inner line, outlined by wood members 0.05 above and
-            // 0.05 below the lift (p2-p3, p3-p4, p4-p1; p1-p2 too on the first bay of the first
+            // 0.05 below the lift (CreateSheetingFrames; p1-p2 too on the first bay of the first
             // lift).
             if (isnonuniformdistance && yürümeyolugenişliği < 0.9f)
                 return;
@@ -936,8 +936,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                         {
                             var n = (At(columnsdış[l][i], 0) - At(columnsiç[l][i], 0)).Normalize() * 0.1;
                             Vector3d p1 = At(columnsiç[l][i], lifts[k] + dz), p2 = At(columnsiç[l][i + 1], lifts[k] + dz), p3 = p2 + n, p4 = p1 + n;
-                            var edges = k == 0 && i == 0 ? new[] { (p1, p2), (p2, p3), (p3, p4), (p4, p1) } : new[] { (p2, p3), (p3, p4), (p4, p1) };
-                            planks.AddRange(edges.Select(e => new WoodBeam(e.Item1, e.Item2, new ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection(0.03f, 0.05f), new FrameWoodMaterial())));
+                            planks.AddRange(CreateSheetingFrames(p1, p2, p3, p4, k == 0 && i == 0).Cast<WoodBeam>());
                         }
             ElementList.AddElements(planks.ToArray(), ahşapkalaskey);
         }
@@ -1176,7 +1175,10 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         }
         Frame[] CreateSheetingFrames(Vector3d point1, Vector3d point2, Vector3d point3, Vector3d point4, bool isFirst)
         {
-            return null;
+            // A wood plank's members, 0.03 x 0.05, along its outline's edges 2-3, 3-4 and 4-1, with
+            // 1-2 before them on the first (as the first commit's other copy lays its wood planks).
+            var edges = isFirst ? new[] { (point1, point2), (point2, point3), (point3, point4), (point4, point1) } : new[] { (point2, point3), (point3, point4), (point4, point1) };
+            return edges.Select(e => new WoodBeam(e.Item1, e.Item2, new ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection(0.03f, 0.05f), new FrameWoodMaterial())).ToArray();
         }
 
         public float YurumeYoluGenişliği
