@@ -323,6 +323,39 @@ namespace Tests
             Assert.Single(side.GetAllElements().OfType<BoltFramePlate>());
         }
 
+        // The first truss template on two HEA200 columns 4000 high at x 0 and 8000, its sides'
+        // joints of the inner type with their inner gussets: the column tops lie on the bottom
+        // chord's axis, yet no gusset joins a column (only the point's truss members are its
+        // inner members). The bottom chord's corners are held by the columns (their top joints);
+        // the top chord's (z 4400, 400 over the columns' tops, more than (190 + 100) / 2) by
+        // none, and with no truss beside them each is the pipe tower joint of its end vertical
+        // onto the top chord.
+        [Fact]
+        public void TrussCornersNoColumnHoldsArePipeTowerJoints()
+        {
+            var structure = new Structure(false, true);
+            var columns = new[] { 0, 8000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(columns);
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
+            foreach (var frame in truss.GetAllFrames())
+                frame.Section = new WideFlangeSection(100, 6, 8, 100);
+            structure.AddElements(truss);
+            var creater = new ZENTEZO.Structures.AutoConnections.Truses.TrussConnectionCreater { IsCreteInnerConnectionForSide = true };
+
+            creater.CreateDetails(structure, new object[] { truss }, true, false);
+
+            Assert.DoesNotContain(structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussConnection>(), j => columns.Contains(j.Brace));
+            var corners = new ZENTEZO.Structures.AutoConnections.Truses.TrussPointCreater(truss, true).CreateInfos().Where(i => i.PointType == ZENTEZO.Structures.AutoConnections.Truses.TrussPointType.Corner).ToArray();
+            Assert.All(corners.Where(c => c.Position.Z == 4000), c => Assert.IsType<ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection>(c.CreateConnection(creater)[0]));
+            Assert.All(corners.Where(c => c.Position.Z == 4400), c =>
+            {
+                var tower = Assert.IsType<ZENTEZO.Structures.Connections.PipeTowerConnection>(Assert.Single(c.CreateConnection(creater)));
+                Assert.Equal((truss.TopChordBeams.Single(t => t.StartPoint == c.Position || t.EndPoint == c.Position), truss.GetAllFrames().Single(f => f.StartPoint.X == c.Position.X && f.EndPoint.X == c.Position.X)), (tower.Base, Assert.Single(tower.ConnectionFrame)));
+            });
+            Assert.Equal(4, corners.Length);
+        }
+
         // Columns 8000 apart (HEA200, 4000 high) carrying the first truss template, its bottom
         // chord's ends on the column tops, with a beam between them at 2000: the column-to-beam
         // creater joins the beam's two ends, one end plate joint on each column, and not the

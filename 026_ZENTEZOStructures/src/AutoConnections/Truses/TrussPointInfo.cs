@@ -107,7 +107,9 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		}
 		private bool IsMainChord()
 		{
-			return true;
+			// The point's chord is a main one where a column holds it (on the column's top or
+			// side); a corner no column holds is joined to the trusses beside it.
+			return Column != null;
  		}
 		/// <summary>
 		/// Adds one plate-only gusset per frame attached to the main frame; side and web parts are
@@ -116,7 +118,7 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		private Connection[] CreateConnectionInner_Truss(TrussConnectionCreater Creater)
 		{
 			List<Connection> connections = new List<Connection>();
-			foreach (var frame in MainFrame.Frames)
+			foreach (var frame in MainFrame.Frames.Where(f => f == Vertical || Others.Contains(f)))
 			{
 				var linker = new ConnectionTypeLinker(ConnectionTypes.Gusset, this.Position, new Frame[] { frame, MainFrame });
 				var properties = linker.Properties;
