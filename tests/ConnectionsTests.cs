@@ -1459,6 +1459,25 @@ namespace Tests
             joint.SetParts();
             Assert.Equal(200000, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.5);
         }
+
+        // The double side joint of two such chords, one either side of the column (x 100 to
+        // 4000 and -100 to -4000), each with its diagonal: each gusset and its edge plate (20
+        // thick about the flange face, moved 0.05 up the column: z 2900.05 to 3100.05), boxed
+        // 0.05 wider, is cut out within the column: x 84.95 to 95, y -/+ 50.05, z 2900 to 3100.1,
+        // taking the flange's 10 x 100.1 x 200.1 and the web's 0.05 x 6.5 x 200.1 off each side:
+        // 2 x (200 300.1 + 65.0325) = 400 730.265 mm³.
+        [Fact]
+        public void ColumnSideDoubleJointCutsBothFlangesWithinTheColumn()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chords = new[] { 1, -1 }.Select(s => new SteelBeam(new Vector3d(100 * s, 0, 3000), new Vector3d(4000 * s, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var diagonals = new[] { 1, -1 }.Select(s => new SteelBeam(new Vector3d(1000 * s, 0, 3000), new Vector3d(2000 * s, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBoltedDouble { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chords[0], new Frame[] { diagonals[0] }, chords[1], new Frame[] { diagonals[1] });
+            joint.SetParts();
+            Assert.Equal(400730.265, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.01);
+        }
     }
 }
 

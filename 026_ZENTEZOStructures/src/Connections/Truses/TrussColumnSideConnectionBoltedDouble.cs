@@ -194,6 +194,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 
                 Column.AddCuttingFromJointkInnerSolid(insideSolid);
             }
+            // The members take the cuts, as the single-chord joint's do.
+            ZENTEZO.Structures.SharedUtil.SharedUtils.ApplyJointToBoundary(PossibleOwner);
 
         }
 
