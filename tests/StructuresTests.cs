@@ -272,19 +272,20 @@ namespace Tests
             Assert.Equal((6, 0.1, 1.9, 2.0, 2.15), (boards.Length, System.Math.Round(corners[0].X, 6), System.Math.Round(corners[2].X, 6), System.Math.Round(corners[0].Z, 6), System.Math.Round(corners[2].Z, 6)));
         }
 
-        // The 6 m scaffold's decks (3 bays of 2 x 0.7 = 1.4 m² at lifts 2 and 4) under a live
-        // load of 2 kN/m², 0.75 on the top deck: 3 x 1.4 x 2 + 3 x 1.4 x 0.75 = 8.4 + 3.15 = 11.55 kN.
+        // The 6 m scaffold's decks (3 bays of 2 x 0.7 = 1.4 m² at lifts 2 and 4) in load class 4
+        // (EN 12811-1, Table 3: 3 kN/m²), 0.75 on the top deck: 3 x 1.4 x 3 + 3 x 1.4 x 0.75 =
+        // 12.6 + 3.15 = 15.75 kN.
         [Fact]
         public void ScaffoldDecksTakeTheirWorkingStoriesLiveLoads()
         {
             var structure = new Structure(false, true);
             structure.LoadManager.Add(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false });
             var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
-            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, liveload = 2, topliveload = 0.75, Structure = structure };
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, LoadType = ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldLoadType.Load4, topliveload = 0.75, Structure = structure };
             scaffold.UpdateStructureGroups();
 
             var plates = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate>();
-            Assert.Equal(11.55, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
+            Assert.Equal(15.75, plates.Sum(p => 1.4 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
         // The 6 m scaffold's decks as 2 steel planks a bay: 3 bays x 2 lifts x 2 = 12 planks,
@@ -300,6 +301,21 @@ namespace Tests
             var planks = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası>().ToArray();
             Assert.Equal((12, 0.35f), (planks.Length, planks[0].B));
             Assert.Equal(0.1281, planks.Sum(p => FrameModelTests.Volume(Assert.Single(p.GetTechDrawingSolid(new DrawingSolidOption())))), 4);
+        }
+
+        // The same decks as 2 steel planks a bay (each 0.35 x 2 = 0.7 m²) in load class 3 (2
+        // kN/m²), 0.75 on the top deck: 6 x 0.7 x 2 + 6 x 0.7 x 0.75 = 8.4 + 3.15 = 11.55 kN.
+        [Fact]
+        public void ScaffoldSteelPlanksTakeTheDecksLiveLoads()
+        {
+            var structure = new Structure(false, true);
+            structure.LoadManager.Add(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false });
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(6, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, StepLength = 2, B = 0.7f, WorkingStoryCount = 2, SteelDeckVerticalCount = 2, LoadType = ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldLoadType.Load3, topliveload = 0.75, Structure = structure };
+            scaffold.UpdateStructureGroups();
+
+            var planks = scaffold.GetChildren().OfType<ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası>();
+            Assert.Equal(11.55, planks.Sum(p => 0.7 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
         // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts
@@ -329,6 +345,38 @@ namespace Tests
             var flights = scaffold.GetChildren().OfType<SteelBeam>().Where(m => m.StartPoint.Z != m.EndPoint.Z).ToArray();
             Assert.Equal((2, System.Math.Round(2 * System.Math.Sqrt(2), 6)), (flights.Length, System.Math.Round((flights[0].EndPoint - flights[0].StartPoint).Length, 6)));
             Assert.Equal((0.0, 0.35, 2.0, 0.35), (System.Math.Round(flights[0].StartPoint.X, 6), System.Math.Round(flights[0].StartPoint.Y, 6), System.Math.Round(flights[0].EndPoint.X, 6), System.Math.Round(flights[0].EndPoint.Y, 6)));
+        }
+
+        // A space truss on the 10 x 10 square split 2 x 2, corner heights 5 (its defaults): 12
+        // bottom chords (3 grid lines x 2 each way), 4 top chords between the cells' top nodes and
+        // 4 x 4 = 16 diagonals; cell (0,0)'s top node over its centre at (2.5, 2.5, 5), its
+        // diagonal from (0,0,0) sqrt(2.5² + 2.5² + 5²) = sqrt(37.5) long.
+        [Fact]
+        public void SpaceTrussLaysChordsAndDiagonalsOnItsGrid()
+        {
+            var square = new ZENTEZO.Structures.Shapes.Surface4Edge(new Vector3d(0, 0, 0), new Vector3d(10, 0, 0), new Vector3d(10, 10, 0), new Vector3d(0, 10, 0));
+            square.SplitU.N = 2;
+            var truss = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceTruss(square);
+
+            Assert.Equal(32, truss.Frames.Length);
+            var diagonal = Assert.Single(truss.Frames, f => f.StartPoint == new Vector3d(0, 0, 0) && f.EndPoint.Z != 0);
+            Assert.Equal(new Vector3d(2.5, 2.5, 5), diagonal.EndPoint);
+            Assert.Equal(System.Math.Sqrt(37.5), diagonal.Length, 6);
+        }
+
+        // A dome of radius 4, 3 high, split in 4 about the origin: 4 ribs from the top (0,0,3)
+        // down to (4,0,0), (0,4,0), (-4,0,0), (0,-4,0), each sqrt(4² + 3²) = 5 long, and 4 ring
+        // members between the feet, each 4 sqrt(2) long.
+        [Fact]
+        public void DomeLaysRibsFromItsTopAndARingAtItsFeet()
+        {
+            var dome = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome { R = 4, H = 3, SplitCount = 4 };
+            dome.UpdateStructureGroups();
+
+            var frames = dome.ElementList.GetAll<Frame>();
+            var ring = System.Math.Round(4 * System.Math.Sqrt(2), 6);
+            Assert.Equal(new[] { 5, 5, 5, 5, ring, ring, ring, ring }, frames.Select(f => System.Math.Round(f.Length, 6)));
+            Assert.Equal((new Vector3d(0, 0, 3), new Vector3d(4, 0, 0)), (frames[0].StartPoint, frames[0].EndPoint));
         }
 
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
@@ -608,6 +656,26 @@ namespace Tests
             Assert.Equal((new Vector3d(0, 5000, 3000), new Vector3d(8000, 5000, 3000)), (chord.Start, chord.End));
             Assert.Equal((new Vector3d(0, 0, 3000), new Vector3d(8000, 0, 3000)), (truss.BottomChordBeams.Single().Start, truss.BottomChordBeams.Single().End));
         }
+
+        // The rectangle family's first truss, 1000 high on an 8000 span, its default 4 panels:
+        // bottom chord on the span, top chord 1000 above it, and the four parts it names built:
+        // 5 verticals of 1000, the diagonals rising to mid-span (0,0,0)-(2000,0,1000), ... and the
+        // zigzag's, crossing them in the two middle panels: 2 + 5 + 4 + 2 = 13 members, each
+        // diagonal sqrt(2000² + 1000²) = 2236.1 long.
+        [Fact]
+        public void RectangleFamilyTrussBuildsItsChordsAndParts()
+        {
+            var truss = new TrussRectangle1 { H = 1000 };
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0));
+
+            Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(8000, 0, 1000)), (truss.TopChordBeams.Single().Start, truss.TopChordBeams.Single().End));
+            Assert.Equal((new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)), (truss.BottomChordBeams.Single().Start, truss.BottomChordBeams.Single().End));
+            var frames = truss.GetAllFrames();
+            Assert.Equal(13, frames.Length);
+            Assert.Equal(5, truss.PosVerticalFrames.Count(f => System.Math.Round(f.Length, 1) == 1000));
+            Assert.Equal(6, truss.AllDiagonalFrames.Count(f => System.Math.Round(f.Length, 1) == 2236.1));
+            Assert.Contains(frames, f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(2000, 0, 1000));
+        }
     }
 }
 
@@ -674,6 +742,29 @@ namespace Tests
             purlin.UpdateStructureGroups();
             Assert.Empty(structure.Frames);
             Assert.Equal(new[] { 0.0, 5000, 10000 }, purlin.GetGroupFrames().Select(f => System.Math.Round(f.Start.x, 2)));
+        }
+    }
+
+    public class SpacePurlinJobTests
+    {
+        // A space purlin on two 10 m rafters 6 m apart (one panel: purlin lines at x 0 and 10),
+        // top chords 0.4 apart, bottom 0.5 below, 3 panels a line: per line 2 top chords, 4
+        // struts, 3 top diagonals, 3 bottom nodes with 2 bottom chords and 4 x 3 = 12 diagonals:
+        // 23, 46 in all. Line x 0's first bottom node (0, 1, 2.5) starts its diagonals to
+        // (±0.2, 0 or 2, 3), each sqrt(0.2² + 1² + 0.5²) = sqrt(1.29), and the 2 long bottom chord.
+        [Fact]
+        public void SpacePurlinLaysATrussOnEachPurlinLine()
+        {
+            var purlin = new SpacePurlin { TopMainFrameWidth = 0.4f, BottomDistance = 0.5f };
+            purlin.SplitInfo.N = 1;
+            purlin.InnerSplitInfo.N = 3;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
+
+            var frames = purlin.GetGroupFrames();
+            Assert.Equal(46, frames.Length);
+            var fromNode = frames.Where(f => (f.StartPoint - new Vector3d(0, 1, 2.5)).Length < 1e-6).Select(f => System.Math.Round(f.Length, 6)).OrderBy(l => l);
+            var diagonal = System.Math.Round(System.Math.Sqrt(1.29), 6);
+            Assert.Equal(new[] { diagonal, diagonal, diagonal, diagonal, 2 }, fromNode);
         }
     }
 
@@ -848,6 +939,22 @@ namespace Tests
             Assert.Equal(new[] { (new Vector3d(0, 20000, 6000), new Vector3d(6000, 20000, 6000)), (new Vector3d(0, 30000, 6000), new Vector3d(6000, 30000, 6000)) }, copied.Select(c => (c.Bas, c.Son)));
             Assert.Equal(50000, copied[0].KrenkaldırmaYükü);
             Assert.Equal(new[] { 0.0, 10000 }, cranes.Select(c => c.Bas.y));
+        }
+
+        // A crane macro (its columns upright along Y, as its beams are laid) on a 6 m column at
+        // x 0 and one at x 10, crane beams of a 0.2 deep section: the level beam joining the heads
+        // at y 6, the two braces across the panel, the crane beams 6 + 11 x 0.2 = 8.2 up from x 0
+        // to 10 (the right one mirrored at z = B - 0 = 0) and a tie at each end: 7 members.
+        [Fact]
+        public void CraneMacroHoldsItsBeamsAndBraces()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2(new[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 6, 0), ipe, null) }, new[] { new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 6, 0), ipe, null) }, 6, ipe);
+
+            Assert.Equal(7, macro.ElementList.GetAll<Frame>().Length);
+            var crane = macro.BeamLeft[0];
+            Assert.Equal((0, 8.2, 10, 8.2), (crane.StartPoint.X, System.Math.Round(crane.StartPoint.Y, 5), crane.EndPoint.X, System.Math.Round(crane.EndPoint.Y, 5)));
+            Assert.Contains(crane, macro.ElementList.GetAll());
         }
     }
 
