@@ -104,5 +104,29 @@ namespace Tests
             File.Delete(path);
             Assert.Equal(2, Enumerable.Range(0, texts.Length - 1).Count(i => texts[i] == "1" && texts[i + 1] == "A"));
         }
+
+        // The shop drawing of an end plate joining an IPE240 beam to an HEA200 column: its
+        // material list names the plate PL thickness x width x length in mm, 20 x the beam's
+        // width 120 x its height plus 20 above and below (240 + 2 x 20 = 280).
+        [Fact]
+        public void ConnectionDrawingListsTheEndPlateInMillimetres()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.Connections.Add(endplate);
+            NamerManagerAssembly.NameStructure(structure, true);
+            var page = new DrawingPage(DrawingType.Connection, endplate);
+            new AutomaticDetailDrawingCreator(endplate).Create(page);
+            var path = Path.GetTempFileName();
+            new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "J1").CreateMultidrawingPages(TableMode.Table, TableType.Connection, DrawingType.Connection)[0].SaveDxf(path);
+            var dxf = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
+            File.Delete(path);
+            Assert.Contains("PL20x120x280", dxf);
+        }
     }
 }

@@ -63,14 +63,14 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetProfileName(this IDrawingPart value)
 		{
-			// A member's section name; a plate as PL thickness x width x length (millimetres).
+			// A member's section name; a plate as PL thickness x width x length (connection parts are in mm).
 			switch (value)
 			{
 				case StructureElements.Frames.Frame frame:
 					return frame.Profile?.BaseSection?.SectionName ?? frame.Profile?.ToString();
 				case Connections.ConnectionParts.BaseParts.PartPlate plate:
 					plate.CalculateSize(out float l1, out float l2);
-					return "PL" + System.Math.Round(plate.Thickness * 1000) + "x" + System.Math.Round(System.Math.Min(l1, l2) * 1000) + "x" + System.Math.Round(System.Math.Max(l1, l2) * 1000);
+					return "PL" + System.Math.Round(plate.Thickness) + "x" + System.Math.Round(System.Math.Min(l1, l2)) + "x" + System.Math.Round(System.Math.Max(l1, l2));
 			}
 			return value?.ToString();
 		}
