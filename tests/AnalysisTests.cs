@@ -324,6 +324,30 @@ namespace Tests
             Assert.Equal(shear, spectrum.FrameForceResults[foot.GlobalElementNumber * 12 + 2], 1);
         }
 
+        // Two such cantilevers 5 m apart along Y under the flat spectrum along X, with the additional
+        // torsion of the eccentricity 0.05: the storey force 2 M·Sa = 40774.72 N acts 0.05 × 5 m off
+        // the centre, 10193.68 N·m laid as ±10193.68 / 5 = ±2038.74 N at the heads and solved
+        // statically; each foot's shear is M·Sa + 2038.74 = 22426.10 N.
+        [Fact]
+        public void SpectrumWithAdditionalTorsionAddsTheStaticTorsion()
+        {
+            var structure = new Structure(false, true);
+            var material = Steel();
+            material.BirimHacimAgırlık = 0;
+            var columns = new[] { 0, 5000 }.Select(y => new SteelColumn(new Vector3d(0, y, 0), new Vector3d(0, y, 4000), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) }).ToArray();
+            structure.AddElements(columns);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            foreach (var column in columns) column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 }, Eksantiriste = 0.05f, EksantristeScaleForDesignCode = 1 };
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
+
+            Assert.All(fe.Frames, foot => Assert.Equal(22426.10, spectrum.FrameForceResults[foot.GlobalElementNumber * 12 + 2], 1));
+        }
+
         // The same spectrum's reactions from the whole stiffness (held freedoms too) times its
         // displacements (CalculateResponse leaves them): at the foot along X, M·Sa = 100000 /
         // 9.81 · 2 = 20387.36 N (the sign is the mode's).

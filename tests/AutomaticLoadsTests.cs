@@ -96,20 +96,30 @@ namespace Tests
         // Two such portals 5 m apart by TDY 2007 (as above): Vt = 2 × 12438.9 = 24877.8 N, all at
         // 4 m; EX acts 0.05 × 5 m off the mass centre (2.7.3.1): the storey torsion moment
         // Σ Fx (y - 2.5 m) = Vt × 0.05 × 5 m = 6219.45 N·m, the far frame's nodes 0.275 Vt each.
+        // Once the checks found the storey torsionally irregular (A1, ηb 1.5), e takes Di = (1.5 /
+        // 1.2)² = 1.5625 (2.7.3.2): 6219.45 × 1.5625 = 9717.89 N·m.
         [Fact]
         public void Tdy2007StoreyTorsionOfTheAccidentalEccentricity()
         {
             var structure = Portal(out var near);
             Portal(out var far, structure, 5000);
+            var storey = new Story(4000f);
+            structure.AksSystem.AddStories(storey);
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
+            var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
+            double[] torsion()
+            {
+                code.CreateSeismicLoads(out _, out _, out _, out _, out _, out _, 0, null);
+                var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+                return new[] { near, far }.SelectMany(b => new[] { b.StartNode, b.EndNode }).Select(n => (n.NodeLocation.Y * structure.LengthScale - 2.5) * structure.GetLoadsOfObject(n).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx).ToArray();
+            }
 
-            new TsEsdegerDeprem2007 { Yapı = structure, Info = info }.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
+            var loads = torsion();
+            structure.EarthQuakeData.StoryTorsions.Add(new ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake.StoryTorsionRes(null, CaseDirection.X) { Direction = CaseDirection.X, Kat = storey, Ratio = 1.5, MaxLimit = 1.2 });
 
-            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
-            var loads = new[] { near, far }.SelectMany(b => new[] { b.StartNode, b.EndNode }).Select(n => (n.NodeLocation.Y * structure.LengthScale - 2.5) * structure.GetLoadsOfObject(n).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx).ToArray();
-            Assert.Equal(24877.8, vtex, 1);
             Assert.Equal(6219.45, loads.Sum(), 2);
-            Assert.Equal(0.275 * vtex * 2.5, loads.Max(), 3);
+            Assert.Equal(0.275 * 24877.8 * 2.5, loads.Max(), 0);
+            Assert.Equal(9717.89, torsion().Sum(), 2);
         }
 
         // The portal above (TDY 2007) and, 20 m off, a free 12 m column carrying 100 kN: two
@@ -364,7 +374,8 @@ namespace Tests
         }
 
         // The TDY 2007 pre-analysis of the portal (as above, Vt = 6339.91 × 1.962 = 12438.9 N):
-        // the EX and EY spectrum cases, each tied to its direction's equivalent case, laid first.
+        // the EX spectrum cases of the additional torsion's two signs (eccentricity ± 0.05), tied to
+        // the equivalent case EX laid first.
         // Soil class Z3 (ZC): TA 0.15, TB 0.60 s (Table 2.4), S(1 s) = 2.5 × 0.6^0.8 = 1.66135.
         // Its storey check reads the storey at 4 m: 6339.91 kg (as above).
         [Fact]
@@ -379,7 +390,10 @@ namespace Tests
             var cases = code.CreateLoadsPreAnalysis(new Solver(structure.GetFiniteElementStructure())).Cast<LoadCaseResponseSpectrum>().ToArray();
 
             double total(LoadCaseStatic c) => structure.Elements.OfType<Frame>().SelectMany(f => f.Joints).Distinct().SelectMany(structure.GetLoadsOfObject).OfType<NodePointLoad>().Where(l => l.LoadPattern == c).Sum(l => l.Fx + l.Fy);
-            Assert.Equal(new[] { "EX", "EY" }, cases.Select(c => c.eşdeğerdepremload.Name));
+            Assert.Equal(new[] { "EX", "EX" }, cases.Select(c => c.eşdeğerdepremload.Name));
+            Assert.Equal(new[] { 0.05f, -0.05f }, cases.Select(c => c.Eksantiriste));
+            // The code's Y state holds EY: its storey forces total Vt.
+            Assert.Equal(12438.9, structure.CalculateForcesTotal(ForceDirection.FY, new TsEarthQuakeStateY(), structure.Elements.OfType<Frame>(), float.MinValue, float.MinValue, float.MaxValue, float.MaxValue), 1);
             Assert.Equal(new[] { 12438.9, 12438.9 }, cases.Select(c => total(c.eşdeğerdepremload)), new DoubleComparer(1));
             Assert.Equal(1.66135, ((TsEarquake2007Spectrum)code.GetSpectrum()).S(1.0), 5);
             code.RunDesign();

@@ -361,7 +361,8 @@ namespace ZENTEZO.FiniteElements.Solvers
 
         /// <summary>
         /// Response spectrum cases: their modal cases solved when they are not yet, then the
-        /// modes' responses to the spectrum combined.
+        /// modes' responses to the spectrum combined (with the static response of their additional
+        /// torsion, solved on the structure's stiffness).
         /// </summary>
         public void SolveResponseSpectrum(LoadCaseResponseSpectrum[] cases)
         {
@@ -372,6 +373,7 @@ namespace ZENTEZO.FiniteElements.Solvers
             foreach (var spectrum in cases)
             {
                 RaiseCallBack("Spektrum: " + spectrum.Name);
+                spectrum.staticsolve = StaticSolver.PardisoSolver.Solve;
                 spectrum.CalculateLoadVector(yapı, yapı.GetElementsAll(), null, null);
             }
         }

@@ -125,7 +125,8 @@ namespace ZENTEZO.Structures.DesingCodes
       /// case of the name (made when missing); the case's earlier automatic loads go. With an
       /// accidental eccentricity ratio e, Fi acts e·L off the storey's centre of mass (L the
       /// storey's width across the action): the nodes take Fi·e·L·mn·dn / Σ mk·dk² more, dn their
-      /// distance across the action from the centre.
+      /// distance across the action from the centre; e is scaled by the code's factor of the
+      /// storey (EccentricityScale).
       /// </summary>
       protected void CreateStoreyLoads(IGrouping<double, KeyValuePair<NodeFE, double>>[] levels, double basez, string name, double vt, double tepe, bool xdirection, double eccentricity = 0, NodeSt[] towernodes = null)
       {
@@ -151,13 +152,16 @@ namespace ZENTEZO.Structures.DesingCodes
                   if (joint == null) continue;
                   var F = Fi * node.Value / storeymass;
                   if (eccentricity != 0 && polar > 0)
-                      F += Fi * eccentricity * width * node.Value * (across(node.Key) - centre) / polar;
+                      F += Fi * eccentricity * EccentricityScale(levels[i].Key, xdirection) * width * node.Value * (across(node.Key) - centre) / polar;
                   Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? F : 0, Fy = xdirection ? 0 : F });
               }
           }
       }
 
-
-      
+      /// <summary>
+      /// The factor of the accidental eccentricity of the storey at height z (m) in the direction;
+      /// 1 unless the code amplifies it.
+      /// </summary>
+      protected virtual double EccentricityScale(double z, bool xdirection) => 1;
   }
 }

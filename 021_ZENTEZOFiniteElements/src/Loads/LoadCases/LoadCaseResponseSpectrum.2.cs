@@ -188,15 +188,53 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         public float getusedeksantriste()
         {
-            return 0;
+            return EksantiristeUse;
         }
 
         public float EksantiristeUse
         {
             get
             {
-                return 0;
+                return Eksantiriste * EksantristeScaleForDesignCode;
             }
+        }
+
+        /// <summary>
+        /// Solves the structure's stiffness for a load vector (the solver's, set before the case is
+        /// worked out): the additional torsion's static response.
+        /// </summary>
+        internal Action<double[], double[]> staticsolve;
+
+        /// <summary>
+        /// The additional torsion of the case's eccentricity e (getusedeksantriste): each storey's
+        /// force Fi (the modes' inertia forces ω² M u at its level in the case's direction,
+        /// combined) acting e L off its mass centre, L the storey's width across the direction: the
+        /// moment Fi e L laid on its nodes as Fi e L mn dn / Σ mk dk² (dn the node's distance across
+        /// from the centre), solved statically; null without an eccentricity.
+        /// </summary>
+        LoadCase AdditionalTorsion(FeStructure yapı, ModalCaseResult[] modes, LoadCase[] responses, double[] mr)
+        {
+            float e = getusedeksantriste();
+            if (e == 0 || staticsolve == null || modes.Length == 0) return null;
+            int d = (int)SpectrumDirection;
+            var inertia = responses.Select((r, j) => (yapı.MassMatrix * r.GetDisplacment()).Select(x => x * modes[j].AngularFrequency * modes[j].AngularFrequency).ToArray()).ToArray();
+            var loads = new double[yapı.bilinmeyensayısı];
+            double across(NodeFE n) => d == 0 ? n.Position.Y : n.Position.X;
+            foreach (var level in yapı.Nodes.Where(n => n.index != null && n.index[d] >= 0 && mr[n.index[d]] > 0).GroupBy(n => Math.Round(n.Position.Z, 3)))
+            {
+                var force = new double[1];
+                Combine(inertia.Select(f => new[] { level.Sum(n => f[n.index[d]]) }).ToArray(), GetCqckatsayı(), null, force, 0);
+                double mass = level.Sum(n => mr[n.index[d]]), centre = level.Sum(n => mr[n.index[d]] * across(n)) / mass;
+                double polar = level.Sum(n => mr[n.index[d]] * Math.Pow(across(n) - centre, 2));
+                if (polar == 0) continue;
+                double moment = force[0] * e * (level.Max(across) - level.Min(across));
+                foreach (var n in level) loads[n.index[d]] += moment * mr[n.index[d]] * (across(n) - centre) / polar;
+            }
+            var torsion = (ModalCaseResult)modes[0].CreateCopy();
+            torsion.Name = Name + " ek burulma";
+            torsion.e_vectors = new double[loads.Length];
+            staticsolve(loads, torsion.e_vectors);
+            return torsion;
         }
 
 
@@ -208,26 +246,28 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         {
             // Each component of the modes' values (values[mode][component]) combined: CQC with the modes'
             // correlation factors, ABS as the sum of the sizes, SRSS (and RMS) as the root of the sum of
-            // squares.
-            int count = values[0].Length;
+            // squares. Values past the modes (the additional torsion's static response) are added in
+            // full.
+            int count = values[0].Length, modes = cqcfactors.Length;
             for (int i = 0; i < count; i++)
             {
                 double sum = 0;
                 switch (CombinationType)
                 {
                     case ModeCombinationType.CQC:
-                        for (int a = 0; a < values.Length; a++)
-                            for (int b = 0; b < values.Length; b++)
+                        for (int a = 0; a < modes; a++)
+                            for (int b = 0; b < modes; b++)
                                 sum += cqcfactors[a][b] * values[a][i] * values[b][i];
                         results[resultstartindex + i] = Math.Sqrt(Math.Abs(sum));
                         break;
                     case ModeCombinationType.ABS:
-                        results[resultstartindex + i] = values.Sum(v => Math.Abs(v[i]));
+                        results[resultstartindex + i] = values.Take(modes).Sum(v => Math.Abs(v[i]));
                         break;
                     default:
-                        results[resultstartindex + i] = Math.Sqrt(values.Sum(v => v[i] * v[i]));
+                        results[resultstartindex + i] = Math.Sqrt(values.Take(modes).Sum(v => v[i] * v[i]));
                         break;
                 }
+                for (int s = modes; s < values.Length; s++) results[resultstartindex + i] += Math.Abs(values[s][i]);
             }
         }
 
@@ -270,6 +310,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                 dualmass += l * l / m;
                 if (l * l / m > dominant) { dominant = l * l / m; SignLoad = response; }
             }
+            var torsion = AdditionalTorsion(yapı, modes, responses, mr);
+            if (torsion != null) responses = responses.Concat(new[] { torsion }).ToArray();
             ModeResponses = responses;
             var combined = new double[yapı.bilinmeyensayısı];
             Combine(responses.Select(r => r.GetDisplacment()).ToArray(), GetCqckatsayı(), null, combined, 0);
@@ -321,12 +363,13 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         /// <summary>
         /// The base shear of the spectrum in its direction at the given nodes: each mode's
-        /// reactions there summed, the modes' sums combined (CombinationType).
+        /// reactions there summed, the modes' sums combined (CombinationType), without the
+        /// additional torsion.
         /// </summary>
         public double CalculateBaseShear(NodeFE[] nodes)
         {
             var shear = new double[1];
-            Combine(ModeResponses.Select(m => new[] { nodes.Sum(n => n.GetReactionForces(m)[(int)SpectrumDirection]) }).ToArray(), GetCqckatsayı(), null, shear, 0);
+            Combine(ModeResponses.Take(modeomegas.Length).Select(m => new[] { nodes.Sum(n => n.GetReactionForces(m)[(int)SpectrumDirection]) }).ToArray(), GetCqckatsayı(), null, shear, 0);
             return shear[0];
         }
 

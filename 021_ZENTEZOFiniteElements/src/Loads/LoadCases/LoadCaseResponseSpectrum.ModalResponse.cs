@@ -383,15 +383,16 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
                     }
                     break;
                 case ModeCombinationType.ABS:
-                    result = values.Sum(Math.Abs);
+                    result = values.Take(cqcfactors.Length + 1).Sum(Math.Abs);
                     break;
                 case ModeCombinationType.RMS:
                 case ModeCombinationType.SRSS:
                 default:
-                    result = Math.Sqrt(values.Sum(i => i * i));
+                    result = Math.Sqrt(values.Take(cqcfactors.Length + 1).Sum(i => i * i));
                     break;
             }
-            return result;
+            // Values past the modes (the additional torsion's static response) are added in full.
+            return result + values.Skip(cqcfactors.Length + 1).Sum(Math.Abs);
         }
 
         #region **************** Properties and Functions ****************

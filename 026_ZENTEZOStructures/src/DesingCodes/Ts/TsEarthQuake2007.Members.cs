@@ -22,30 +22,32 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         private LoadCaseBase[] CreateResponseSpectrumCases(Solver solver)
         {
             modal = null;
-            var cases = new[] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(false) };
+            var cases = new[] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(true, false) };
             var equivalent = new TsEsdegerDeprem2007 { Yapı = Yapı, Info = Info };
             equivalent.ScaleToEquivalent(solver, cases, block => { equivalent.CreateSeismicLoads(out var vx, out var vy, out _, out _, out _, out _, equivalent.GetDepremAltKotuYüksekliği() ?? 0, block); return new[] { vx, vy }; });
             return new LoadCaseBase[] { modal, cases[0], cases[1] };
         }
 
         /// <summary>
-        /// The response spectrum case of the direction, EX or EY, on the code's modal case: Sar(T)
+        /// The response spectrum case of the additional torsion's sign (the eccentricity + or - e of
+        /// the storey's width, 2.7.3.1) in the direction, EX or EY, on the code's modal case: Sar(T)
         /// tabulated every 0.01 s to 10 s (each soil class's TA and TB among them, and the given
-        /// ones), with the additional torsion's eccentricity (2.8.2.3), its equivalent case the
-        /// static case of that name where one is laid.
+        /// ones), its equivalent case the static case of that name where one is laid. The torsion's
+        /// static response is added in full to the modes' combined one, so both signs give one
+        /// envelope.
         /// </summary>
-        private LoadCaseResponseSpectrum EkBurulmaDurumuNoKo012(bool xdirection)
+        private LoadCaseResponseSpectrum EkBurulmaDurumuNoKo012(bool pozitif, bool xdirection = true)
         {
             modal ??= new LoadCaseModal { Name = "MODAL" };
             var periods = Enumerable.Range(0, 1001).Select(i => i * 0.01).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();
             var name = xdirection ? "EX" : "EY";
             return new LoadCaseResponseSpectrum(modal, xdirection ? CaseDirection.X : CaseDirection.Y)
             {
-                Name = name,
+                Name = pozitif ? name : name + "-",
                 CombinationType = ModeCombinationType.CQC,
                 SpectrumPeriods = periods,
                 SpectrumAccelerations = periods.Select(t => Calculate_Sar(xdirection, t)).ToArray(),
-                Eksantiriste = GetMassEksantiriste(),
+                Eksantiriste = pozitif ? GetMassEksantiriste() : -GetMassEksantiriste(),
                 EksantristeScaleForDesignCode = GetStatic_ATorsion_EksantirsteScale(),
                 eşdeğerdepremload = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name),
             };
@@ -53,12 +55,15 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         /// <summary>
         /// The equivalent seismic loads (TDY 2007 2.7, TsEsdegerDeprem2007) laid as the EX and EY
-        /// cases, their base shears and top forces returned.
+        /// cases, each in the code's state of its direction (GetState, whose storey force totals
+        /// CalculateInner reads), their base shears and top forces returned.
         /// </summary>
         private LoadCaseSeismic CreateSeismicLoadResultant()
         {
             var equivalent = new TsEsdegerDeprem2007 { Yapı = Yapı, Info = Info };
             equivalent.CreateSeismicLoads(out var vx, out var vy, out _, out _, out var topx, out var topy, GetDepremAltKotuYüksekliği() ?? 0, null);
+            foreach (var seismic in Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().Where(c => c.CaseType == LoadCaseType.Quake && (c.Name == "EX" || c.Name == "EY")))
+                seismic.ContainingFeaState = seismic.Name == "EX" ? new TsEarthQuakeStateX { DesignCode = this } : new TsEarthQuakeStateY { DesignCode = this };
             return new LoadCaseSeismic("E") { BaseShearX = vx, BaseShearY = vy, TopForceX = topx, TopForceY = topy };
         }
 

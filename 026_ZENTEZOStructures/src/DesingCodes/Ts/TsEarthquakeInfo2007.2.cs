@@ -31,7 +31,7 @@ public partial class TsEarthquakeInfo2007 : CodeInfoBase
 
     private float _n;
 
-    private float _eksantiriste;
+    private float _eksantiriste = 0.05f;
 
     private float _ye;
 
@@ -242,6 +242,10 @@ public partial class TsEarthquakeInfo2007 : CodeInfoBase
         }
     }
 
+    /// <summary>
+    /// The additional (accidental) eccentricity ratio of the storeys (2.7.3.1: 0.05 of the
+    /// storey's width across the action).
+    /// </summary>
     public float eksantiriste
     {
         get

@@ -74,8 +74,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         vtey = Math.Max(vtey_notmin, minimum);
         tepeFx = 0.0075 * levels.Length * vtex;
         tepeFy = 0.0075 * levels.Length * vtey;
-        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, Yapı.Eksantrisite, towernodes);
-        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, Yapı.Eksantrisite, towernodes);
+        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, Info.eksantiriste, towernodes);
+        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, Info.eksantiriste, towernodes);
         CreateBasementLoads(bodrumkatıyüksekliği, "EX", true, towernodes);
         CreateBasementLoads(bodrumkatıyüksekliği, "EY", false, towernodes);
     }
@@ -89,6 +89,16 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         driftlimit = 0.02;
         thetascale = 1;
         thetalimit = 0.12;
+    }
+
+    /// <summary>
+    /// TDY 2007 2.7.3.2: a storey the storey checks found torsionally irregular (A1, 1.2 < ηbi <=
+    /// 2.0 in the direction) takes Di = (ηbi / 1.2)² times the eccentricity.
+    /// </summary>
+    protected override double EccentricityScale(double z, bool xdirection)
+    {
+        var ηb = Yapı.EarthQuakeData.StoryTorsions.Where(r => r.Direction == (xdirection ? ZENTEZO.FiniteElements.Loads.LoadCases.CaseDirection.X : ZENTEZO.FiniteElements.Loads.LoadCases.CaseDirection.Y) && r.Kat != null && Math.Abs(r.Kat.StoryHeight * Yapı.LengthScale - z) < 0.01).Select(r => r.Ratio).DefaultIfEmpty(1).Max();
+        return ηb > 1.2 && ηb <= 2.0 ? Math.Pow(ηb / 1.2, 2) : 1;
     }
 
     /// <summary>
