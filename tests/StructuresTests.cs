@@ -628,6 +628,22 @@ namespace Tests
             Assert.Equal(6, truss.AllDiagonalFrames.Count(f => System.Math.Round(f.Length, 1) == 2236.1));
             Assert.Contains(frames, f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(2000, 0, 1000));
         }
+
+        // A general chord truss between two beams 1000 apart over 8000 (4 panels): its chords are
+        // the two beams; its verticals stand at x 2000, 4000, 6000 (the end ones left out), and its
+        // diagonals and zigzag make 4 + 2 = 6 members of sqrt(2000² + 1000²) = 2236.1.
+        [Fact]
+        public void GeneralChordTrussBuildsItsPartsBetweenTwoBeams()
+        {
+            var top = new SteelBeam(new Vector3d(0, 0, 1000), new Vector3d(8000, 0, 1000), null, null);
+            var bottom = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0), null, null);
+            var truss = new ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses.TrusGeneralChord2(top, bottom);
+
+            Assert.Equal((top, bottom), (truss.TopChordBeams.Single(), truss.BottomChordBeams.Single()));
+            var verticals = truss.TrussFrames.Where(f => f.Start.x == f.End.x).OrderBy(f => f.Start.x).ToArray();
+            Assert.Equal(new[] { (2000.0, 1000.0), (4000, 1000), (6000, 1000) }, verticals.Select(f => (f.Start.x, f.Length)));
+            Assert.Equal(6, truss.TrussFrames.Except(verticals).Count(f => System.Math.Round(f.Length, 1) == 2236.1));
+        }
     }
 }
 

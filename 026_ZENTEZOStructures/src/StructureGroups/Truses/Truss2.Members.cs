@@ -23,6 +23,43 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// The reference points of the truss's ends, first the start.
         /// </summary>
         public List<TrussFramePoint> FrpCollection { get; } = new List<TrussFramePoint>();
+
+        /// <summary>
+        /// The member arrays of the truss's parts, as they were last laid on its chords.
+        /// </summary>
+        internal List<FrameArray.ArrayFrame> parts = new List<FrameArray.ArrayFrame>();
+
+        /// <summary>
+        /// The chords hold the given frames; the verticals and diagonals are made from the parts'
+        /// segment points (the end verticals as GetVerticalVisibltity says, a member on the same two
+        /// nodes as one made before once) and put in the group's element list.
+        /// </summary>
+        protected void SetTrussFrames(Frame[] topframes, Frame[] bottomframes)
+        {
+            topchord.Clear();
+            topchord.AddRange(topframes);
+            bottomchord.Clear();
+            bottomchord.AddRange(bottomframes);
+            verticalcollection.Clear();
+            GetVerticalVisibltity(out var firstvisible, out var lastvisible);
+            foreach (var part in parts)
+            {
+                var isvertical = part is FrameArray.ArrayDikme;
+                var points = part.GetSegmentPoints() ?? new Vector3d[0];
+                var frames = new List<Frame>();
+                for (int i = 0; i + 1 < points.Length; i += 2)
+                {
+                    if (points[i].Distance(points[i + 1]) < 1e-9 || verticalcollection.Concat(frames).Any(f => (f.Start.Distance(points[i]) < 1e-6 && f.End.Distance(points[i + 1]) < 1e-6) || (f.End.Distance(points[i]) < 1e-6 && f.Start.Distance(points[i + 1]) < 1e-6)))
+                        continue;
+                    if (isvertical && ((i == 0 && !firstvisible) || (i + 2 >= points.Length && !lastvisible)))
+                        continue;
+                    frames.Add(new SteelBeam(points[i], points[i + 1], null, Material));
+                }
+                part.LastCreatedFrames = frames.ToArray();
+                verticalcollection.AddRange(frames);
+                ElementList.AddElements(part.LastCreatedFrames, isvertical ? "Vertical" : "Diagonal");
+            }
+        }
     }
 
     /// <summary>

@@ -363,11 +363,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
         }
 
-        FrameCollection topchord;
-        FrameCollection bottomchord;
+        FrameCollection topchord = new FrameCollection();
+        FrameCollection bottomchord = new FrameCollection();
 
-        FrameCollection chordcollection;
-        FrameCollection verticalcollection;
+        FrameCollection chordcollection = new FrameCollection() { SplitInfo = new SplitInfo() { N = 4 } };
+        FrameCollection verticalcollection = new FrameCollection();
 
 
         /// <summary>
@@ -607,6 +607,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddParts(params ArrayFrame[] frameparts)
         {
+            parts.AddRange(frameparts);
         }
 
 

@@ -44,6 +44,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override void SetDependedElements()
         {
+            CreateTrussPartInner();
+            CreteAndUpdateChord();
+            parts.Clear();
+            foreach (var part in GetVisibleParts())
+                AddParts(part.CreateArray(this));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void UpdateAxis()
@@ -64,14 +69,18 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
             CreateGeneralChordTruss(topchordframe, bottomchordframe);
         }
         /// <summary>
-        /// This only stores the two frames and rebuilds no parts or members. Null frames are stored
-        /// as given.
+        /// Stores the two frames and builds the truss between them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateGeneralChordTruss(Frame topchordframe, Frame bottomchordframe)
         {
             TopChordFrame = topchordframe;
             BottomChordFrame = bottomchordframe;
+            // The truss spans its bottom chord frame.
+            (X1, Y1, Z1) = (bottomchordframe.StartPoint.x, bottomchordframe.StartPoint.y, bottomchordframe.StartPoint.z);
+            (X2, Y2, Z2) = (bottomchordframe.EndPoint.x, bottomchordframe.EndPoint.y, bottomchordframe.EndPoint.z);
+            SetDependedElements();
+            UpdateStructureGroups();
         }
 
         public Frame TopChordFrame { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
@@ -95,6 +104,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreateOrUpdateFrames()
         {
+            SetTrussFrames(new[] { TopChordFrame }, new[] { BottomChordFrame });
 
 
         }
