@@ -261,22 +261,24 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
 
         /// <summary>
-        /// Makes the chords when there are none and builds the parts of the family.
+        /// Makes the chords when there are none, builds the parts of the family and, once the truss
+        /// has its two points, its members.
         /// </summary>
         protected void CreateChordsAndPart()
         {
             TopChord ??= new Chord();
             BottomChord ??= new Chord();
             CreateTrussPartInner();
+            if (start != end)
+                UpdateStructureGroups();
         }
 
         /// <summary>
-        /// Rebuilds the chords and parts after a dimension changed and updates the group.
+        /// Rebuilds the chords, parts and members after a dimension changed.
         /// </summary>
         protected void CreateAndJoinTruss()
         {
             CreateChordsAndPart();
-            UpdateStructureGroups();
         }
 
         /// <summary>
