@@ -1366,6 +1366,24 @@ namespace Tests
             Assert.Same(gusset, second.BracePlate);
         }
 
+        // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its
+        // start (mbPosition 0), on an open section 300 along and 30 across, and 30 across plus 30
+        // at 45° (the least depth): sides √(300² + 30²) = 301.50 and
+        // 30 √((1 + 1/√2)² + (1/√2)²) = 55.43.
+        [Fact]
+        public void BraceCornerPlateCutsATriangleFromTheMainFrame()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var brace = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(6000, 0, 0), new WideFlangeSection(100, 4.1f, 5.7f, 55), steel);
+            structure.AddElements(new StructureBaseElement[] { beam, brace });
+            var joint = new BraceCornerConnectionPlate { Structure = structure };
+            joint.CreateConnection(beam, brace);
+            var cut = Assert.Single(joint.TeklaAllFrame).Points;
+            Assert.Equal((new System.Numerics.Vector3(0, 0, 3000), 301.50, 55.43), (cut[0], System.Math.Round((cut[1] - cut[0]).Length(), 2), System.Math.Round((cut[2] - cut[0]).Length(), 2)));
+        }
+
         // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the
         // auto-connection makes by default (the through brace and the purlin its main members)
         // holds the two-sided joint's parts (BraceConnectionTwoSide): a socket on each side, 55 wide, 100 high, 6 thick
