@@ -1347,7 +1347,8 @@ namespace Tests
         // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge)
         // the brace's 114 + 2 x 4 (welds) over it; brace at sin 0.83205, cos 0.5547 to the face:
         // foot 2 x 63.5 / 0.83205 = 152.64, height 122 x 0.83205 + 63.5 x 0.5547 = 136.73. A
-        // second pipe joint of that brace on the column takes the same gusset.
+        // double pipe end joint (BraceConnectionEndPipe2) of that brace on the column takes the
+        // same gusset.
         [Fact]
         public void PipeBraceEndTakesTheGussetOnTheColumn()
         {
@@ -1361,7 +1362,7 @@ namespace Tests
             var gusset = joint.BracePlate;
             var foot = gusset.PlatePoints.Where(p => p.Y == 0).Select(p => p.X).ToArray();
             Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 136.73), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
-            var second = new BraceConnectionEndPipe { Structure = structure };
+            var second = new BraceConnectionEndPipe2 { Structure = structure };
             second.CreateConnection(column, brace);
             Assert.Same(gusset, second.BracePlate);
         }

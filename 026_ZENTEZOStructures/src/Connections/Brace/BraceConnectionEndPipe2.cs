@@ -1,3 +1,5 @@
+using System.Linq;
+using System;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
@@ -36,6 +38,11 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         public override void SetPartsInner()
         {
+            // As the brace end on a pipe (BraceConnectionEndPipe): the gusset the brace shares with
+            // the main frames, else the one made for the first brace.
+            if (sb1GussetThickness <= 0)
+                SetDefaults();
+            BracePlate = Findplates(SubFrame[0], mainFrame).OfType<BraceGusset>().FirstOrDefault() ?? InitBraceGusset();
         }
 
         protected virtual void CreateCut()
@@ -50,7 +57,7 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         private float getpipeplatesedgemax()
         {
-            return 0;
+            return (float)Math.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)
@@ -61,11 +68,13 @@ namespace ZENTEZO.Structures.Connections.Brace
             ZENTEZO.Structures.StructureElements.Frames.Frame frame,
             bool isstartnearest)
         {
-            return null;
+            return gussetplate.FindBraceIntersectLocationOLD(frame, isstartnearest);
         }
 
         public override void SetDefaults()
         {
+            SetDefaultsBase();
+            SetInitBraceGussetDefaults();
         }
     }
 }

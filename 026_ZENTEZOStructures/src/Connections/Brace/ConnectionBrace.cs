@@ -358,10 +358,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             // the first hit is used, and an empty result throws.
             if (sb1GussetThickness <= 0)
                 SetDefaults();
-            // The gusset the first brace takes: on the main frame round the braces, the brace over
-            // it its section's depth.
-            if (PossibleGussetsOfInitBrace.Count == 0)
-                PossibleGussetsOfInitBrace.Add(new BraceGusset(BraceFrame, mainFrame[0]) { asal = SubFrame, Thickness = sb1GussetThickness, FrameLenght = sbPlate1Height });
+            InitBraceGusset();
             if (IsFirstBrace)
             {
                 BracePlate = base.PossibleGussetsOfInitBrace[0] as BraceGusset;
@@ -421,10 +418,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetDefaults()
         {
             SetDefaultsBase();
-            // The gusset as thick as the brace's wall, rounded up, the brace over it its depth
-            // (BraceConnectionEnd.SocketSizes).
-            if (BraceFrame?.ActualSection is SectionDesigner.GeometricSection section)
-                (_, sbPlate1Height, sb1GussetThickness, _) = BraceConnectionEnd.SocketSizes(section);
+            SetInitBraceGussetDefaults();
         }
     }
 

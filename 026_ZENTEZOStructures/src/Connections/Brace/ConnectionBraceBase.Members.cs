@@ -95,6 +95,27 @@ namespace ZENTEZO.Structures.Connections.Brace
         public List<Part> PossibleGussetsOfInitBrace { get; } = new List<Part>();
 
         /// <summary>
+        /// The gusset the first brace on the main frames takes, made once: on the first main frame
+        /// round the braces, the first brace over it its section's depth.
+        /// </summary>
+        protected BraceGusset InitBraceGusset()
+        {
+            if (PossibleGussetsOfInitBrace.Count == 0)
+                PossibleGussetsOfInitBrace.Add(new BraceGusset(SubFrame[0], mainFrame[0]) { asal = SubFrame, Thickness = sb1GussetThickness, FrameLenght = sbPlate1Height });
+            return PossibleGussetsOfInitBrace[0] as BraceGusset;
+        }
+
+        /// <summary>
+        /// That gusset as thick as the brace's wall, rounded up, and the brace's depth over it
+        /// (BraceConnectionEnd.SocketSizes).
+        /// </summary>
+        protected void SetInitBraceGussetDefaults()
+        {
+            if (SubFrame?.FirstOrDefault()?.ActualSection is SectionDesigner.GeometricSection section)
+                (_, sbPlate1Height, sb1GussetThickness, _) = BraceConnectionEnd.SocketSizes(section);
+        }
+
+        /// <summary>
         /// The plates of the connections the brace shares with the main frames.
         /// </summary>
         protected PartPlate[] Findplates(Frame brace, Frame[] mainframes)
