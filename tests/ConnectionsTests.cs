@@ -323,6 +323,39 @@ namespace Tests
             Assert.Single(side.GetAllElements().OfType<BoltFramePlate>());
         }
 
+        // The first truss template on two HEA200 columns 4000 high at x 0 and 8000, its sides'
+        // joints of the inner type with their inner gussets: the column tops lie on the bottom
+        // chord's axis, yet no gusset joins a column (only the point's truss members are its
+        // inner members). The bottom chord's corners are held by the columns (their top joints);
+        // the top chord's (z 4400, 400 over the columns' tops, more than (190 + 100) / 2) by
+        // none, and with no truss beside them each is the pipe tower joint of its end vertical
+        // onto the top chord.
+        [Fact]
+        public void TrussCornersNoColumnHoldsArePipeTowerJoints()
+        {
+            var structure = new Structure(false, true);
+            var columns = new[] { 0, 8000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(columns);
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
+            foreach (var frame in truss.GetAllFrames())
+                frame.Section = new WideFlangeSection(100, 6, 8, 100);
+            structure.AddElements(truss);
+            var creater = new ZENTEZO.Structures.AutoConnections.Truses.TrussConnectionCreater { IsCreteInnerConnectionForSide = true };
+
+            creater.CreateDetails(structure, new object[] { truss }, true, false);
+
+            Assert.DoesNotContain(structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussConnection>(), j => columns.Contains(j.Brace));
+            var corners = new ZENTEZO.Structures.AutoConnections.Truses.TrussPointCreater(truss, true).CreateInfos().Where(i => i.PointType == ZENTEZO.Structures.AutoConnections.Truses.TrussPointType.Corner).ToArray();
+            Assert.All(corners.Where(c => c.Position.Z == 4000), c => Assert.IsType<ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection>(c.CreateConnection(creater)[0]));
+            Assert.All(corners.Where(c => c.Position.Z == 4400), c =>
+            {
+                var tower = Assert.IsType<ZENTEZO.Structures.Connections.PipeTowerConnection>(Assert.Single(c.CreateConnection(creater)));
+                Assert.Equal((truss.TopChordBeams.Single(t => t.StartPoint == c.Position || t.EndPoint == c.Position), truss.GetAllFrames().Single(f => f.StartPoint.X == c.Position.X && f.EndPoint.X == c.Position.X)), (tower.Base, Assert.Single(tower.ConnectionFrame)));
+            });
+            Assert.Equal(4, corners.Length);
+        }
+
         // Columns 8000 apart (HEA200, 4000 high) carrying the first truss template, its bottom
         // chord's ends on the column tops, with a beam between them at 2000: the column-to-beam
         // creater joins the beam's two ends, one end plate joint on each column, and not the
@@ -1068,6 +1101,7 @@ namespace Tests
         // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): on the 190 + 2 x 20 = 230 plate
         // rows 75 and 36.6 above the joint (the next, 1.8 below it, is dropped); on the 190 - 40 =
         // 150 plate the row 150 from its top (its bottom end) held 24 in, 51 below: 4 + 2 + 1 = 7.
+        // Grips: flange 20 + 10 (+ 25) gives the 55 bolt, web 20 + 6.5 + 20 (+ 25) the 75.
         [Fact]
         public void AutoConnectedColumnSpliceLaysPlatesAndBolts()
         {
@@ -1083,6 +1117,7 @@ namespace Tests
             Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
             Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
             Assert.Equal(new[] { 1, 1, 1, 1, 2, 1 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal((55f, 75f), (splice.BoltTop1.AllBolts[0].Length, splice.BoltWeb1.AllBolts[0].Length));
             Assert.Equal(new[] { 3075d, 3036.6, 2949d }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
         }
 
@@ -1527,6 +1562,25 @@ namespace Tests
             joint.CreateConnection(column, chord, new Frame[] { diagonal });
             joint.SetParts();
             Assert.Equal(200000, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.5);
+        }
+
+        // The double side joint of two such chords, one either side of the column (x 100 to
+        // 4000 and -100 to -4000), each with its diagonal: each gusset and its edge plate (20
+        // thick about the flange face, moved 0.05 up the column: z 2900.05 to 3100.05), boxed
+        // 0.05 wider, is cut out within the column: x 84.95 to 95, y -/+ 50.05, z 2900 to 3100.1,
+        // taking the flange's 10 x 100.1 x 200.1 and the web's 0.05 x 6.5 x 200.1 off each side:
+        // 2 x (200 300.1 + 65.0325) = 400 730.265 mm³.
+        [Fact]
+        public void ColumnSideDoubleJointCutsBothFlangesWithinTheColumn()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chords = new[] { 1, -1 }.Select(s => new SteelBeam(new Vector3d(100 * s, 0, 3000), new Vector3d(4000 * s, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var diagonals = new[] { 1, -1 }.Select(s => new SteelBeam(new Vector3d(1000 * s, 0, 3000), new Vector3d(2000 * s, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBoltedDouble { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chords[0], new Frame[] { diagonals[0] }, chords[1], new Frame[] { diagonals[1] });
+            joint.SetParts();
+            Assert.Equal(400730.265, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.01);
         }
     }
 }
