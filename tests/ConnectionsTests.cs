@@ -1382,7 +1382,8 @@ namespace Tests
         // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge)
         // the brace's 114 + 2 x 4 (welds) over it; brace at sin 0.83205, cos 0.5547 to the face:
         // foot 2 x 63.5 / 0.83205 = 152.64, height 122 x 0.83205 + 63.5 x 0.5547 = 136.73. A
-        // second pipe joint of that brace on the column takes the same gusset.
+        // double pipe end joint (BraceConnectionEndPipe2) of that brace on the column takes the
+        // same gusset.
         [Fact]
         public void PipeBraceEndTakesTheGussetOnTheColumn()
         {
@@ -1396,9 +1397,27 @@ namespace Tests
             var gusset = joint.BracePlate;
             var foot = gusset.PlatePoints.Where(p => p.Y == 0).Select(p => p.X).ToArray();
             Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 136.73), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
-            var second = new BraceConnectionEndPipe { Structure = structure };
+            var second = new BraceConnectionEndPipe2 { Structure = structure };
             second.CreateConnection(column, brace);
             Assert.Same(gusset, second.BracePlate);
+        }
+
+        // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its
+        // start (mbPosition 0), on an open section 300 along and 30 across, and 30 across plus 30
+        // at 45° (the least depth): sides √(300² + 30²) = 301.50 and
+        // 30 √((1 + 1/√2)² + (1/√2)²) = 55.43.
+        [Fact]
+        public void BraceCornerPlateCutsATriangleFromTheMainFrame()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var brace = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(6000, 0, 0), new WideFlangeSection(100, 4.1f, 5.7f, 55), steel);
+            structure.AddElements(new StructureBaseElement[] { beam, brace });
+            var joint = new BraceCornerConnectionPlate { Structure = structure };
+            joint.CreateConnection(beam, brace);
+            var cut = Assert.Single(joint.TeklaAllFrame).Points;
+            Assert.Equal((new System.Numerics.Vector3(0, 0, 3000), 301.50, 55.43), (cut[0], System.Math.Round((cut[1] - cut[0]).Length(), 2), System.Math.Round((cut[2] - cut[0]).Length(), 2)));
         }
 
         // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the
