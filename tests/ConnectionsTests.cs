@@ -1738,12 +1738,12 @@ namespace Tests
         }
 
         // The bolted side joint of an HEA100 chord (x 100 to 4000 at z 3000) to an HEA200
-        // column on the origin: an edge plate 100 x 100 on the column's flange face (x 190 / 2 =
+        // column on the origin: an edge plate 100 x 100 x 20 on the column's flange face (x 190 / 2 =
         // 95) at the chord's height (z 3000), the gusset on the chord's face (z 3000 - 100 / 2 = 2950) for the column: 190 / 2
         // + 6 = 101 either side of the column's axis, its top 5/8" = 15.875 past the face plus
         // 2 x 6.5 (the weld, the thinnest wall) = 28.875; one bolt group, whose bolts the plate
         // holds one M20 each way (EN 1993-1-8: 100 - 2 x 1.5 x 22 = 34 < 2.4 x 22): one bolt in
-        // the plate's middle, 30 long (grip 0 + 25, the shortest standard length over it).
+        // the plate's middle, 65 long (grip: the plate and the gusset, as thick, 20 + 20 + 25).
         [Fact]
         public void ColumnSideBoltedJointHoldsEdgePlateGussetAndOneBolt()
         {
@@ -1760,7 +1760,7 @@ namespace Tests
             Assert.Equal((95d, 3000d, 2950d), (edge.Position.X, edge.Position.Z, gusset.Position.Z));
             Assert.Equal(new[] { (-101d, 0d), (-101d, 28.875), (101d, 28.875), (101d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
             var bolt = Assert.Single(edge.AttachedBolts);
-            Assert.Equal((95d, 0d, 3000d, 20f, 30f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
+            Assert.Equal((95d, 0d, 3000d, 20f, 65f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
         }
 
         // A sloping HEA100 chord meeting the HEA200 column's axis at z 3000 and rising 400 over

@@ -301,6 +301,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             TopDirection = Normal.Cross(MainDirection).Normalize();
             base.Position = member.DrawStart - Normal * (System.Math.Abs(Normal.Dot(member.DirectionY)) * member.Width / 2 + System.Math.Abs(Normal.Dot(member.DirectionZ)) * member.Height / 2);
             SetPlatePoints(new Vector2d(-width / 2, -width / 2), new Vector2d(width / 2, -width / 2), new Vector2d(width / 2, width / 2), new Vector2d(-width / 2, width / 2));
+            // The truss column joints' plates' thickness (the pipe two-top joint's gusset).
+            Thickness = 20;
             Frames.Add(member);
         }
 
@@ -339,13 +341,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
     public partial class BraceGusset
     {
         /// <summary>
-        /// A gusset on the chord standing on the plate given, made for the plate's member.
+        /// A gusset on the chord standing on the plate given, made for the plate's member, as
+        /// thick as the plate.
         /// </summary>
         public BraceGusset(PartPlate plate, Frame chord) : this()
         {
             Chord = chord;
             Chord1 = chord;
             MainPlate = plate;
+            Thickness = plate.Thickness;
             asal = plate.GetOtherFrame(chord) is Frame member ? new[] { member } : new Frame[0];
         }
 
