@@ -1766,20 +1766,22 @@ namespace Tests
         // A sloping HEA100 chord meeting the HEA200 column's axis at z 3000 and rising 400 over
         // 4000 away from it, drawn from the column and towards it: either way its edge plate
         // stands on the flange face (x 190 / 2 = 95) where the chord meets the column, z 3000
-        // (drawn towards it, the chord's start is at 3400).
+        // (drawn towards it, the chord's start is at 3400). A chord along y stands on the
+        // flanges' edges (y 200 / 2 = 100), on the column's axis (x 0).
         [Fact]
         public void ColumnSideBoltedEdgePlateStandsWhereASlopingChordMeetsTheColumn()
         {
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var ends = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3400) };
-            foreach (var chord in new[] { new SteelBeam(ends[0], ends[1], new WideFlangeSection(100, 6, 8, 100), steel), new SteelBeam(ends[1], ends[0], new WideFlangeSection(100, 6, 8, 100), steel) })
+            var ends = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3400), new Vector3d(0, 4000, 3000) };
+            foreach (var (start, end, at) in new[] { (0, 1, (95d, 0d, 3000d)), (1, 0, (95d, 0d, 3000d)), (0, 2, (0d, 100d, 3000d)) })
             {
-                var diagonal = new SteelBeam(new Vector3d(1000, 0, 3100), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+                var chord = new SteelBeam(ends[start], ends[end], new WideFlangeSection(100, 6, 8, 100), steel);
+                var diagonal = new SteelBeam((ends[start] + ends[end]) / 2, (ends[start] + ends[end]) / 2 - new Vector3d(0, 0, 1000), new WideFlangeSection(100, 6, 8, 100), steel);
                 var joint = new TrussColumnSideConnectionBolted { Structure = new Structure(false, true) };
                 joint.CreateConnection(column, chord, new Frame[] { diagonal, diagonal });
                 var edge = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
-                Assert.Equal((95d, 0d, 3000d), (System.Math.Round(edge.Position.X, 3), System.Math.Round(edge.Position.Y, 3), System.Math.Round(edge.Position.Z, 3)));
+                Assert.Equal(at, (System.Math.Round(edge.Position.X, 3), System.Math.Round(edge.Position.Y, 3), System.Math.Round(edge.Position.Z, 3)));
             }
         }
     }

@@ -307,11 +307,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         }
 
         /// <summary>
-        /// The direction of the plate's Y edges at its centre (its TopDirection).
+        /// The direction of the plate's Y edges at its centre, in the plate's own axes (its local
+        /// Y; the plate is laid about its centre, so the joint's move by its X is none).
         /// </summary>
         public Vector3d GetYEdgeDirectionAtCenter()
         {
-            return TopDirection;
+            return Vector3d.YAxis;
         }
 
         public void Transform(Vector3d move)
