@@ -147,25 +147,17 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// </summary>
         public override void SetDefaults()
         {
-            SetDefaultsBase();
-            var section = SubFrame?.FirstOrDefault()?.ActualSection;
-            if (section == null)
-                return;
-            BoltLibraryItem bolt;
-            (sbPlate1Width, sbPlate1Height, sbPlate1Thickness, bolt) = SocketSizes(section);
-            sb1GussetThickness = sbPlate1Thickness;
-            (sb1Diameter, sb1BoltLength) = (bolt.BoltDiameter, bolt.BoltLength);
-            matBolt = matBolt ?? BoltMaterial.BoltGroupB;
+            SetSocketDefaults(SubFrame?.FirstOrDefault());
         }
 
         /// <summary>
-        /// A socket sized from the brace's section: its outline's width and depth, its flange
-        /// thickness rounded up to whole mm (the gussets take it too), and the plate-to-plate bolt
-        /// through the socket and a gusset, the shortest standard bolt for both plates plus 25.
+        /// A socket sized from the brace's section: its outline's width and depth, its flange (or
+        /// wall) thickness rounded up to whole mm (the gussets take it too), and the plate-to-plate
+        /// bolt through the socket and a gusset, the shortest standard bolt for both plates plus 25.
         /// </summary>
         internal static (float width, float height, float thickness, BoltLibraryItem bolt) SocketSizes(SectionDesigner.GeometricSection section)
         {
-            float t = (float)System.Math.Ceiling(System.Math.Max(section.tf, section.tw));
+            float t = (float)System.Math.Ceiling(System.Math.Max(section.tf, section.GetMaxThicknes()));
             return ((float)section.gamawidth(), (float)section.gamadepth(), t, BoltLibrary.GetBoltMin(t + t + 25, BoltLibrary.StandartBoltLenghtList));
         }
 
