@@ -1788,12 +1788,12 @@ namespace Tests
         }
 
         // The bolted side joint of an HEA100 chord (x 100 to 4000 at z 3000) to an HEA200
-        // column on the origin: an edge plate 100 x 100 on the column's flange face (x 190 / 2 =
+        // column on the origin: an edge plate 100 x 100 x 20 on the column's flange face (x 190 / 2 =
         // 95) at the chord's height (z 3000), the gusset on the chord's face (z 3000 - 100 / 2 = 2950) for the column: 190 / 2
         // + 6 = 101 either side of the column's axis, its top 5/8" = 15.875 past the face plus
         // 2 x 6.5 (the weld, the thinnest wall) = 28.875; one bolt group, whose bolts the plate
         // holds one M20 each way (EN 1993-1-8: 100 - 2 x 1.5 x 22 = 34 < 2.4 x 22): one bolt in
-        // the plate's middle, 30 long (grip 0 + 25, the shortest standard length over it).
+        // the plate's middle, 65 long (grip: the plate and the gusset, as thick, 20 + 20 + 25).
         [Fact]
         public void ColumnSideBoltedJointHoldsEdgePlateGussetAndOneBolt()
         {
@@ -1810,26 +1810,28 @@ namespace Tests
             Assert.Equal((95d, 3000d, 2950d), (edge.Position.X, edge.Position.Z, gusset.Position.Z));
             Assert.Equal(new[] { (-101d, 0d), (-101d, 28.875), (101d, 28.875), (101d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
             var bolt = Assert.Single(edge.AttachedBolts);
-            Assert.Equal((95d, 0d, 3000d, 20f, 30f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
+            Assert.Equal((95d, 0d, 3000d, 20f, 65f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
         }
 
         // A sloping HEA100 chord meeting the HEA200 column's axis at z 3000 and rising 400 over
         // 4000 away from it, drawn from the column and towards it: either way its edge plate
         // stands on the flange face (x 190 / 2 = 95) where the chord meets the column, z 3000
-        // (drawn towards it, the chord's start is at 3400).
+        // (drawn towards it, the chord's start is at 3400). A chord along y stands on the
+        // flanges' edges (y 200 / 2 = 100), on the column's axis (x 0).
         [Fact]
         public void ColumnSideBoltedEdgePlateStandsWhereASlopingChordMeetsTheColumn()
         {
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var ends = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3400) };
-            foreach (var chord in new[] { new SteelBeam(ends[0], ends[1], new WideFlangeSection(100, 6, 8, 100), steel), new SteelBeam(ends[1], ends[0], new WideFlangeSection(100, 6, 8, 100), steel) })
+            var ends = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3400), new Vector3d(0, 4000, 3000) };
+            foreach (var (start, end, at) in new[] { (0, 1, (95d, 0d, 3000d)), (1, 0, (95d, 0d, 3000d)), (0, 2, (0d, 100d, 3000d)) })
             {
-                var diagonal = new SteelBeam(new Vector3d(1000, 0, 3100), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+                var chord = new SteelBeam(ends[start], ends[end], new WideFlangeSection(100, 6, 8, 100), steel);
+                var diagonal = new SteelBeam((ends[start] + ends[end]) / 2, (ends[start] + ends[end]) / 2 - new Vector3d(0, 0, 1000), new WideFlangeSection(100, 6, 8, 100), steel);
                 var joint = new TrussColumnSideConnectionBolted { Structure = new Structure(false, true) };
                 joint.CreateConnection(column, chord, new Frame[] { diagonal, diagonal });
                 var edge = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
-                Assert.Equal((95d, 0d, 3000d), (System.Math.Round(edge.Position.X, 3), System.Math.Round(edge.Position.Y, 3), System.Math.Round(edge.Position.Z, 3)));
+                Assert.Equal(at, (System.Math.Round(edge.Position.X, 3), System.Math.Round(edge.Position.Y, 3), System.Math.Round(edge.Position.Z, 3)));
             }
         }
     }
