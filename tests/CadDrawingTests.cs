@@ -105,11 +105,9 @@ namespace Tests
             Assert.Equal(2, Enumerable.Range(0, texts.Length - 1).Count(i => texts[i] == "1" && texts[i + 1] == "A"));
         }
 
-        // The shop drawing of an end plate joining an IPE240 beam to an HEA200 column: its
-        // material list names the plate PL thickness x width x length in mm, 20 x the beam's
-        // width 120 x its height plus 20 above and below (240 + 2 x 20 = 280).
-        [Fact]
-        public void ConnectionDrawingListsTheEndPlateInMillimetres()
+        // An end plate joining an IPE240 beam to an HEA200 column, numbered: the column is
+        // PA1 in TA1, the end plate PA2 and the beam PA3 in TA2.
+        static (SteelBeam, ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1) EndPlateJoint()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
@@ -120,13 +118,42 @@ namespace Tests
             endplate.CreateConnection(column, beam);
             structure.Connections.Add(endplate);
             NamerManagerAssembly.NameStructure(structure, true);
-            var page = new DrawingPage(DrawingType.Connection, endplate);
-            new AutomaticDetailDrawingCreator(endplate).Create(page);
+            return (beam, endplate);
+        }
+
+        static string[] DxfOfFirstSheet(DrawingPage page, TableType table, DrawingType type)
+        {
             var path = Path.GetTempFileName();
-            new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "J1").CreateMultidrawingPages(TableMode.Table, TableType.Connection, DrawingType.Connection)[0].SaveDxf(path);
+            new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "J1").CreateMultidrawingPages(TableMode.Table, table, type)[0].SaveDxf(path);
             var dxf = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
             File.Delete(path);
-            Assert.Contains("PL20x120x280", dxf);
+            return dxf;
+        }
+
+        // The shop drawing of the end plate: its material list names the plate PL thickness x
+        // width x length in mm, 20 x the beam's width 120 x its height plus 20 above and below
+        // (240 + 2 x 20 = 280).
+        [Fact]
+        public void ConnectionDrawingListsTheEndPlateInMillimetres()
+        {
+            var (_, endplate) = EndPlateJoint();
+            var page = new DrawingPage(DrawingType.Connection, endplate);
+            new AutomaticDetailDrawingCreator(endplate).Create(page);
+            Assert.Contains("PL20x120x280", DxfOfFirstSheet(page, TableType.Connection, DrawingType.Connection));
+        }
+
+        // The beam's assembly drawing with a part drawing of each of its parts on subpages: the
+        // parts keep their assembly, so the list names the end plate PA2 and the beam PA3 in TA2.
+        [Fact]
+        public void AssemblyDrawingWithPartDrawingsKeepsThePartsAssemblyMarks()
+        {
+            var (beam, _) = EndPlateJoint();
+            var page = new DrawingPage(DrawingType.Assembly, beam.Naming.ParentAssembly);
+            new AutomaticAssemblyCreator(beam.Naming.ParentAssembly, PartDetailAddingOption.All).Create(page);
+            Assert.Equal(2, page.SubPages.Length);
+            var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
+            Assert.Contains("PA2 TA2", dxf);
+            Assert.Contains("PA3 TA2", dxf);
         }
     }
 }

@@ -1246,7 +1246,10 @@ namespace CadDrawing
         public new void CalculateViewDirections(out Vector3d referencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
         {
             // The part seen across its length: a frame along its y axis, a plate along its normal.
+            // The assembly made for it takes the part; it goes back to its own assembly.
+            var parent = part.Naming.ParentAssembly;
             var assembly = new DrawingAssembly(new[] { part });
+            part.Naming.ParentAssembly = parent ?? assembly;
             assembly.CalculateViewDirections(out referencepoint, out front, out up, out right);
             switch (viewType)
             {
