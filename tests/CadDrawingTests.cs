@@ -155,5 +155,18 @@ namespace Tests
             Assert.Contains("PA2 TA2", dxf);
             Assert.Contains("PA3 TA2", dxf);
         }
+
+        // The end plate's part drawing, seen along the bolts: four M20 holes, 22 across (20 + 2
+        // clearance), 30 off the web and 115.1 off the beam's axis each side, so the bolts span
+        // 2 x 30 + 22 = 82 by 2 x 115.1 + 22 = 252.2.
+        [Fact]
+        public void PartDrawingOfEndPlateShowsItsBolts()
+        {
+            var (_, endplate) = EndPlateJoint();
+            var page = new DrawingPage(DrawingType.Part, endplate.EndPlate);
+            new AutomaticPartCreator(endplate.EndPlate).Create(page);
+            var bolts = page.GetAllDrawing()[0].drawingparts.OfType<BoltPart>().Single().PartBound;
+            Assert.Equal(new[] { 82, 252.2 }, new[] { bolts.Right - bolts.Left, bolts.Top - bolts.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
+        }
     }
 }

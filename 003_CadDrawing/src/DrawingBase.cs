@@ -370,6 +370,7 @@ namespace CadDrawing
         protected HiddenSolid[] CreateSolidFronIdraw(bool ismultithread, IDrawingPart[] draws, bool addgrids = false, int startyüzde = 0, int endyüzde = 20)
         {
             var solids = new ConcurrentBag<(int, HiddenSolid[])>();
+            draws = draws.Concat(HoleBolts(draws)).ToArray();
             if (ismultithread)
                 System.Threading.Tasks.Parallel.For(0, draws.Length, i => solids.Add((i, CreateSolid(draws[i]))));
             else
@@ -383,6 +384,18 @@ namespace CadDrawing
                     list.Add(grid);
             }
             return list.ToArray();
+        }
+
+        /// <summary>
+        /// The bolts whose holes go through the parts drawn: the members' bolts that hole them,
+        /// the plates' connection bolts that join them, those of each part of a group.
+        /// </summary>
+        static IDrawingPart[] HoleBolts(IDrawingPart[] draws)
+        {
+            return draws.SelectMany(d => d is DrawingPartGroup group ? HoleBolts(group.Parts)
+                : d is ZENTEZO.Structures.StructureElements.StructureElement element ? element.StructureElementDetails.SelectMany(c => c.Connectors).OfType<ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltConnector>().Where(b => b.HoledStructureElements?.Contains(element) == true).Cast<IDrawingPart>()
+                : d is ZENTEZO.Structures.Connections.ConnectionParts.Part part && part.ParentConnection != null ? part.ParentConnection.Connectors.OfType<ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltConnector>().Where(b => b.ConnectedPart?.Contains(part) == true).Cast<IDrawingPart>()
+                : new IDrawingPart[0]).Distinct().ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

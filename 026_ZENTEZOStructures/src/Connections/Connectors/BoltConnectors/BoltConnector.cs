@@ -81,7 +81,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         {
             assingautoparentobject = false;
             if (drawoption == DrawingSolidOption.TechDrawing)
-                return new[] { Solid.CreateElipsExtrudeSolid(Vector3d.ZAxis, new Vector3d(0, 0, 0), Vector3d.XAxis * 4.5, Vector3d.YAxis * 4.5, 10, 12, 1, true) };
+                return HoleSolids();
             return null;
         }
         #endregion
@@ -194,6 +194,25 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
             return (float)(delta + Connecteditem1.ConnectionTotalThickness + Connecteditem2.ConnectionTotalThickness);
 
+        }
+
+        /// <summary>
+        /// Each hole as a cylinder of its diameter along the bolts' axis (across the bolt plane's
+        /// two directions, else the normal of the first plate joined), the bolt's length long,
+        /// centred on the hole.
+        /// </summary>
+        Solid[] HoleSolids()
+        {
+            var axis = CalculateNormal();
+            if (axis.Length < 1e-9)
+                axis = ConnectedPart?.OfType<ConnectionParts.BaseParts.PartPlate>().Select(p => (Vector3d)p.Normal).FirstOrDefault() ?? default;
+            if (axis.Length < 1e-9)
+                return new Solid[0];
+            axis = axis.Normalize();
+            var x = Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
+            var y = axis.Cross(x);
+            float length = this is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts[0].Length : 0;
+            return GetHoles().Select(h => Solid.CreateElipsExtrudeSolid(axis, h.Centre - axis * (length / 2), x * (h.Diameter / 2), y * (h.Diameter / 2), length, 2 * Math.PI, 12, true)).ToArray();
         }
     }
 }
