@@ -323,6 +323,39 @@ namespace Tests
             Assert.Single(side.GetAllElements().OfType<BoltFramePlate>());
         }
 
+        // The first truss template on two HEA200 columns 4000 high at x 0 and 8000, its sides'
+        // joints of the inner type with their inner gussets: the column tops lie on the bottom
+        // chord's axis, yet no gusset joins a column (only the point's truss members are its
+        // inner members). The bottom chord's corners are held by the columns (their top joints);
+        // the top chord's (z 4400, 400 over the columns' tops, more than (190 + 100) / 2) by
+        // none, and with no truss beside them each is the pipe tower joint of its end vertical
+        // onto the top chord.
+        [Fact]
+        public void TrussCornersNoColumnHoldsArePipeTowerJoints()
+        {
+            var structure = new Structure(false, true);
+            var columns = new[] { 0, 8000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(columns);
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
+            foreach (var frame in truss.GetAllFrames())
+                frame.Section = new WideFlangeSection(100, 6, 8, 100);
+            structure.AddElements(truss);
+            var creater = new ZENTEZO.Structures.AutoConnections.Truses.TrussConnectionCreater { IsCreteInnerConnectionForSide = true };
+
+            creater.CreateDetails(structure, new object[] { truss }, true, false);
+
+            Assert.DoesNotContain(structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussConnection>(), j => columns.Contains(j.Brace));
+            var corners = new ZENTEZO.Structures.AutoConnections.Truses.TrussPointCreater(truss, true).CreateInfos().Where(i => i.PointType == ZENTEZO.Structures.AutoConnections.Truses.TrussPointType.Corner).ToArray();
+            Assert.All(corners.Where(c => c.Position.Z == 4000), c => Assert.IsType<ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection>(c.CreateConnection(creater)[0]));
+            Assert.All(corners.Where(c => c.Position.Z == 4400), c =>
+            {
+                var tower = Assert.IsType<ZENTEZO.Structures.Connections.PipeTowerConnection>(Assert.Single(c.CreateConnection(creater)));
+                Assert.Equal((truss.TopChordBeams.Single(t => t.StartPoint == c.Position || t.EndPoint == c.Position), truss.GetAllFrames().Single(f => f.StartPoint.X == c.Position.X && f.EndPoint.X == c.Position.X)), (tower.Base, Assert.Single(tower.ConnectionFrame)));
+            });
+            Assert.Equal(4, corners.Length);
+        }
+
         // Columns 8000 apart (HEA200, 4000 high) carrying the first truss template, its bottom
         // chord's ends on the column tops, with a beam between them at 2000: the column-to-beam
         // creater joins the beam's two ends, one end plate joint on each column, and not the
@@ -1310,7 +1343,11 @@ namespace Tests
         // on its face (x = 190 / 2 = 95) at the brace's end, (95, 0, 1000). Default sizes from the 100 x 55 brace: socket
         // 55 wide, 100 high, flange 5.7 rounded up to 6 for socket and gussets; bolt grip
         // 6 + 6 + 25 = 37, so the shortest standard bolt is M20 x 40; the gussets stand on the
-        // socket's faces, (6 + 6) / 2 = 6 off its middle, their outline's 4 corners.
+        // socket's faces, (6 + 6) / 2 = 6 off its middle, their outline's 4 corners. The brace
+        // (3000, 2000) from the column makes sin = 3000 / 3605.55 = 0.83205 and cos = 0.5547 with
+        // its face; the gusset's top corner lies the socket's 100 + 2 x 4.1 (web welds) up the
+        // brace and 50 + 6.5 (half depth, column weld edge) aside: height
+        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -1332,11 +1369,36 @@ namespace Tests
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
             Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (g.Position, g.MainDirection, g.Normal)));
             Assert.Equal(new[] { (new Vector3d(95, 6, 1000), 4), (new Vector3d(95, -6, 1000), 4) }, gussets.Select(g => (g.Position, g.PlatePoints.Length)));
+            Assert.Equal(121.37, System.Math.Round(joint.BracePlate.Height, 2));
+            Assert.Equal(joint.BracePlate.PlatePoints, joint.PartPlate.PlatePoints);
             // The welded two-frame kind the auto-connection offers lays the same plates, its brace
             // plate welded.
             var welded = new BraceConnectionTwoFrameWelded { Structure = structure };
             welded.CreateConnection(column, brace);
             Assert.Equal((new Vector3d(95, 0, 1000), 2, true), (welded.PartPlate.Position, welded.Parts.OfType<Plate>().Single().Parts.Count, welded.BracePlate.IsWelded));
+        }
+
+        // A pipe brace (D 114, wall 4) ending on a column (HEA200, face x = 95): its gusset on the
+        // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge)
+        // the brace's 114 + 2 x 4 (welds) over it; brace at sin 0.83205, cos 0.5547 to the face:
+        // foot 2 x 63.5 / 0.83205 = 152.64, height 122 x 0.83205 + 63.5 x 0.5547 = 136.73. A
+        // second pipe joint of that brace on the column takes the same gusset.
+        [Fact]
+        public void PipeBraceEndTakesTheGussetOnTheColumn()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 1000), new Vector3d(3000, 0, 3000), new CirclePipeSection(57, 4), steel);
+            structure.AddElements(new StructureBaseElement[] { column, brace });
+            var joint = new BraceConnectionEndPipe { Structure = structure };
+            joint.CreateConnection(column, brace);
+            var gusset = joint.BracePlate;
+            var foot = gusset.PlatePoints.Where(p => p.Y == 0).Select(p => p.X).ToArray();
+            Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 136.73), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
+            var second = new BraceConnectionEndPipe { Structure = structure };
+            second.CreateConnection(column, brace);
+            Assert.Same(gusset, second.BracePlate);
         }
 
         // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the
@@ -1481,6 +1543,25 @@ namespace Tests
             joint.CreateConnection(column, chord, new Frame[] { diagonal });
             joint.SetParts();
             Assert.Equal(200000, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.5);
+        }
+
+        // The double side joint of two such chords, one either side of the column (x 100 to
+        // 4000 and -100 to -4000), each with its diagonal: each gusset and its edge plate (20
+        // thick about the flange face, moved 0.05 up the column: z 2900.05 to 3100.05), boxed
+        // 0.05 wider, is cut out within the column: x 84.95 to 95, y -/+ 50.05, z 2900 to 3100.1,
+        // taking the flange's 10 x 100.1 x 200.1 and the web's 0.05 x 6.5 x 200.1 off each side:
+        // 2 x (200 300.1 + 65.0325) = 400 730.265 mm³.
+        [Fact]
+        public void ColumnSideDoubleJointCutsBothFlangesWithinTheColumn()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chords = new[] { 1, -1 }.Select(s => new SteelBeam(new Vector3d(100 * s, 0, 3000), new Vector3d(4000 * s, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var diagonals = new[] { 1, -1 }.Select(s => new SteelBeam(new Vector3d(1000 * s, 0, 3000), new Vector3d(2000 * s, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnSideConnectionBoltedDouble { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chords[0], new Frame[] { diagonals[0] }, chords[1], new Frame[] { diagonals[1] });
+            joint.SetParts();
+            Assert.Equal(400730.265, Volume(column.Solid) - Volume(column.Boundary.Solids.Single()), 0.01);
         }
     }
 }
