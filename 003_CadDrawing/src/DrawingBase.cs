@@ -907,9 +907,6 @@ namespace CadDrawing
         }
 
         /// <summary>
-        /// The view's extent of all parts, in view coordinates.
-        /// </summary>
-        /// <summary>
         /// The cut of an arrangement or section drawing: its plane (with two vectors in it), the
         /// depths shown in front of and behind it, and whether it cuts at all.
         /// </summary>

@@ -389,13 +389,13 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 		/// </summary>
 		public TrussConnectionFrame[] ConnectionFrameType => (AllFrames ?? new Frame[0]).Select(f => new TrussConnectionFrame(f)).ToArray();
 		/// <summary>
-		/// Sorts by the Z of the axis direction: the highest becomes the top frame, the second the
-		/// bottom, and the rest the subs. Needs at least two frames, or the indexing throws.
-		/// </summary>
-		/// <summary>
 		/// The creater making the point's connections.
 		/// </summary>
 		private TrussConnectionCreater creater;
+		/// <summary>
+		/// Sorts by the Z of the axis direction: the highest becomes the top frame, the second the
+		/// bottom, and the rest the subs. Needs at least two frames, or the indexing throws.
+		/// </summary>
 		private void findtopinfo(Frame[] frames, out Frame topframe, out Frame bottomframe, out Frame[] subs)
 		{
 			var sorteds = frames.OrderByDescending(x => x.Axis1.DirectionDouble.Z).ToArray();

@@ -19,9 +19,6 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
         public Frame ColumnBottom => Column1;
 
         /// <summary>
-        /// The splice's bolt groups.
-        /// </summary>
-        /// <summary>
         /// Depth of the column's web between its flanges' root radii, which its web plates span.
         /// </summary>
         double WebClearDepth => Column.Height - 2 * (new FrameFlange(Column.Section).Tf + new FrameProfileDetails(Column.Section).Rootradius);
@@ -35,6 +32,9 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             plate.LayAcrossJoint(name, Column, side);
         }
 
+        /// <summary>
+        /// The splice's bolt groups.
+        /// </summary>
         public List<BoltFrameSplicePlate> Bolt => new[] { BoltTop1, BoltTop2, BoltBottom1, BoltBottom2, BoltWeb1, BoltWeb2 }.Where(x => x != null).ToList();
     }
 

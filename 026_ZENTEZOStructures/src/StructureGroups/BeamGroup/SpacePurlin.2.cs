@@ -183,9 +183,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             ElementList.AddElements(CreateElements((a, b, index, total, d1, d2) => CreateTrussElements(a, b, total, index, d1, d2)), FrameKey);
         }
         /// <summary>
-        /// Always returns null, so callers must allow for no elements.
-        /// </summary>
-        /// <summary>
         /// The space truss of one purlin line: two top chords TopMainFrameWidth apart in the roof
         /// plane (the purlin's and the first main frame's), the line's InnerSplitInfo panels
         /// (InnerArrayStartEndOfset in from its ends) with a strut across the top chords at each
