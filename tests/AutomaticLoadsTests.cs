@@ -374,8 +374,8 @@ namespace Tests
         }
 
         // The TDY 2007 pre-analysis of the portal (as above, Vt = 6339.91 × 1.962 = 12438.9 N):
-        // the EX spectrum cases of the additional torsion's two signs (eccentricity ± 0.05), tied to
-        // the equivalent case EX laid first.
+        // the EX and EY spectrum cases (eccentricity 0.05, its torsion added by size: both signs),
+        // tied to the equivalent cases EX and EY laid first.
         // Soil class Z3 (ZC): TA 0.15, TB 0.60 s (Table 2.4), S(1 s) = 2.5 × 0.6^0.8 = 1.66135.
         // Its storey check reads the storey at 4 m: 6339.91 kg (as above).
         [Fact]
@@ -390,8 +390,8 @@ namespace Tests
             var cases = code.CreateLoadsPreAnalysis(new Solver(structure.GetFiniteElementStructure())).Cast<LoadCaseResponseSpectrum>().ToArray();
 
             double total(LoadCaseStatic c) => structure.Elements.OfType<Frame>().SelectMany(f => f.Joints).Distinct().SelectMany(structure.GetLoadsOfObject).OfType<NodePointLoad>().Where(l => l.LoadPattern == c).Sum(l => l.Fx + l.Fy);
-            Assert.Equal(new[] { "EX", "EX" }, cases.Select(c => c.eşdeğerdepremload.Name));
-            Assert.Equal(new[] { 0.05f, -0.05f }, cases.Select(c => c.Eksantiriste));
+            Assert.Equal(new[] { "EX", "EY" }, cases.Select(c => c.eşdeğerdepremload.Name));
+            Assert.Equal(new[] { SpectrumDirection.X, SpectrumDirection.Y }, cases.Select(c => c.SpectrumDirection).ToArray());
             // The code's Y state holds EY: its storey forces total Vt.
             Assert.Equal(12438.9, structure.CalculateForcesTotal(ForceDirection.FY, new TsEarthQuakeStateY(), structure.Elements.OfType<Frame>(), float.MinValue, float.MinValue, float.MaxValue, float.MaxValue), 1);
             Assert.Equal(new[] { 12438.9, 12438.9 }, cases.Select(c => total(c.eşdeğerdepremload)), new DoubleComparer(1));

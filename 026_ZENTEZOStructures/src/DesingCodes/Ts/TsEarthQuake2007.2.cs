@@ -234,7 +234,7 @@ public partial class TsEarthQuake2007 : EartQuakeCodeBase
 
     /// <summary>
     /// Base acceleration is not supported in this mode, so it is rejected before any loads are
-    /// built. Two spectrum cases are returned, one for each sign of the additional torsion.
+    /// built. Two spectrum cases are returned, X and Y, each covering both signs of the torsion.
     /// </summary>
     protected override LoadCaseBase[] CreateLoadsPreAnalysisInner(Solver solver)
     {

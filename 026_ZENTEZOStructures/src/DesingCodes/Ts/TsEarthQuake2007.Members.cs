@@ -22,32 +22,31 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         private LoadCaseBase[] CreateResponseSpectrumCases(Solver solver)
         {
             modal = null;
-            var cases = new[] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(true, false) };
+            var cases = new[] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(false) };
             var equivalent = new TsEsdegerDeprem2007 { Yapı = Yapı, Info = Info };
             equivalent.ScaleToEquivalent(solver, cases, block => { equivalent.CreateSeismicLoads(out var vx, out var vy, out _, out _, out _, out _, equivalent.GetDepremAltKotuYüksekliği() ?? 0, block); return new[] { vx, vy }; });
             return new LoadCaseBase[] { modal, cases[0], cases[1] };
         }
 
         /// <summary>
-        /// The response spectrum case of the additional torsion's sign (the eccentricity + or - e of
-        /// the storey's width, 2.7.3.1) in the direction, EX or EY, on the code's modal case: Sar(T)
+        /// The response spectrum case of the direction, EX or EY, on the code's modal case: Sar(T)
         /// tabulated every 0.01 s to 10 s (each soil class's TA and TB among them, and the given
-        /// ones), its equivalent case the static case of that name where one is laid. The torsion's
-        /// static response is added in full to the modes' combined one, so both signs give one
-        /// envelope.
+        /// ones), its equivalent case the static case of that name where one is laid. Its additional
+        /// torsion (eccentricity e of the storey's width, 2.7.3.1) is added by size to the modes'
+        /// combined response: the larger of +e and -e, so one case holds both signs.
         /// </summary>
-        private LoadCaseResponseSpectrum EkBurulmaDurumuNoKo012(bool pozitif, bool xdirection = true)
+        private LoadCaseResponseSpectrum EkBurulmaDurumuNoKo012(bool xdirection)
         {
             modal ??= new LoadCaseModal { Name = "MODAL" };
             var periods = Enumerable.Range(0, 1001).Select(i => i * 0.01).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();
             var name = xdirection ? "EX" : "EY";
             return new LoadCaseResponseSpectrum(modal, xdirection ? CaseDirection.X : CaseDirection.Y)
             {
-                Name = pozitif ? name : name + "-",
+                Name = name,
                 CombinationType = ModeCombinationType.CQC,
                 SpectrumPeriods = periods,
                 SpectrumAccelerations = periods.Select(t => Calculate_Sar(xdirection, t)).ToArray(),
-                Eksantiriste = pozitif ? GetMassEksantiriste() : -GetMassEksantiriste(),
+                Eksantiriste = GetMassEksantiriste(),
                 EksantristeScaleForDesignCode = GetStatic_ATorsion_EksantirsteScale(),
                 eşdeğerdepremload = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name),
             };
