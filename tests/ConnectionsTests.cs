@@ -1347,7 +1347,11 @@ namespace Tests
         // (3000, 2000) from the column makes sin = 3000 / 3605.55 = 0.83205 and cos = 0.5547 with
         // its face; the gusset's top corner lies the socket's 100 + 2 x 4.1 (web welds) up the
         // brace and 50 + 6.5 (half depth, column weld edge) aside: height
-        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline.
+        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline. The socket
+        // lies along the brace, from a weld (4.1) past where its axis meets the face
+        // (95 / 0.83205 = 114.18 along it), 100 long: its one bolt (100 x 55 holds one, edge
+        // distance 1.5 x 22 = 33, pitch 2.4 x 22 = 52.8) at its middle, 114.18 + 4.1 + 50 = 168.28
+        // along the brace, (140.01, 0, 1093.34); the brace is cut a weld off the face, x = 99.1.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -1367,7 +1371,10 @@ namespace Tests
             Assert.Single(joint.BoltsSubFrame);
             Assert.Equal((55f, 100f, 6f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness, joint.sb1GussetThickness));
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
-            Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (g.Position, g.MainDirection, g.Normal)));
+            Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (joint.PartPlate.Position, joint.PartPlate.MainDirection, joint.PartPlate.Normal));
+            var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
+            Assert.Equal((140.01, 0d, 1093.34), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal(99.1, System.Math.Round(Assert.Single(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 2));
             Assert.Equal(new[] { (new Vector3d(95, 6, 1000), 4), (new Vector3d(95, -6, 1000), 4) }, gussets.Select(g => (g.Position, g.PlatePoints.Length)));
             Assert.Equal(121.37, System.Math.Round(joint.BracePlate.Height, 2));
             Assert.Equal(joint.BracePlate.PlatePoints, joint.PartPlate.PlatePoints);

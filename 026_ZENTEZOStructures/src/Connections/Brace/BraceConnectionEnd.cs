@@ -1,6 +1,8 @@
 using System.Linq;
 using System.Numerics;
 using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -97,6 +99,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             socket.Orientation = plate.Orientation;
             socket.PlaceAbove(bracegusset);
             socket.PlaceBelow(bracegusset2);
+            PlaceSocketOnBrace(socket, plate, SubFrame[0]);
           
             
 
@@ -124,6 +127,8 @@ namespace ZENTEZO.Structures.Connections.Brace
                 var bolt = BoltData.Singel.CreateNewBolt(sb1Diameter, sb1BoltLength, rectangle2.Vertice2, true);
                 bolt.Material = matBolt;
                 bolt.DirectionType = sb1BoltDir;
+                // Laid on the socket, through it and the brace.
+                (bolt.Plate, bolt.Frame) = (socket, SubFrame[i]);
                 Parts.Add(bolt);
                 BoltsSubFrame[i] = bolt;
 
@@ -135,7 +140,9 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         protected virtual void CreateCut()
         {
-
+            // Each brace ends at the main frame's face, a weld off it (where its socket starts).
+            foreach (var brace in SubFrame)
+                Parts.Add(new CutFrameElementPlane(new CutFrame(brace, brace.GetWeldLenght(), 0, default, PlaneCutOptionMulti.partialrayparallel), new CutMain(mainFrame[0], 0, PlaneCutOptionMulti.partialrayparallel)));
         }
 
 

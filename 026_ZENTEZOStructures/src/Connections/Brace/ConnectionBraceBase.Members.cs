@@ -151,5 +151,21 @@ namespace ZENTEZO.Structures.Connections.Brace
             (sb1Diameter, sb1BoltLength) = (bolt.BoltDiameter, bolt.BoltLength);
             matBolt = matBolt ?? BoltMaterial.BoltGroupB;
         }
+
+        /// <summary>
+        /// Lays the socket on the brace's end where the brace stands over the main plate (whose
+        /// foot is on the main frame's face): in the plate's plane, from a weld past that face up
+        /// the brace its height, its width across the brace about the brace's axis.
+        /// </summary>
+        protected void PlaceSocketOnBrace(Plate socket, PartPlate plate, Frame brace)
+        {
+            var near = plate.Position.DistanceTo(brace.DrawStart) < plate.Position.DistanceTo(brace.DrawEnd) ? brace.DrawStart : brace.DrawEnd;
+            var up = (brace.DrawStart + brace.DrawEnd - near * 2).Normalize();
+            var face = (plate.Position - near).Dot(plate.TopDirection) / up.Dot(plate.TopDirection);
+            socket.MainDirection = up;
+            socket.Normal = plate.Normal;
+            socket.TopDirection = plate.Normal.Cross(up);
+            socket.Position = near + up * (face + brace.GetWeldLenght()) - socket.TopDirection * (socket.Width / 2);
+        }
     }
 }
