@@ -132,14 +132,20 @@ namespace Tests
 
         // The shop drawing of the end plate: its material list names the plate PL thickness x
         // width x length in mm, 20 x the beam's width 120 x its height plus 20 above and below
-        // (240 + 2 x 20 = 280).
+        // (240 + 2 x 20 = 280), of the members' grade S235. The column is drawn across the
+        // plate's box (z 3000 - 140 = 2860 up) and 50 past it, up to its top at 3000: 190 long,
+        // its flange 200 wide.
         [Fact]
         public void ConnectionDrawingListsTheEndPlateInMillimetres()
         {
             var (_, endplate) = EndPlateJoint();
             var page = new DrawingPage(DrawingType.Connection, endplate);
             new AutomaticDetailDrawingCreator(endplate).Create(page);
-            Assert.Contains("PL20x120x280", DxfOfFirstSheet(page, TableType.Connection, DrawingType.Connection));
+            var column = page.GetAllDrawing()[0].drawingparts.Single(p => p.ParentObject is SteelColumn).PartBound;
+            Assert.Equal(new double[] { 190, 200 }, new[] { column.Right - column.Left, column.Top - column.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
+            var dxf = DxfOfFirstSheet(page, TableType.Connection, DrawingType.Connection);
+            Assert.Contains("PL20x120x280", dxf);
+            Assert.Contains("S235", dxf);
         }
 
         // The beam's assembly drawing with a part drawing of each of its parts on subpages: the
@@ -167,6 +173,9 @@ namespace Tests
             new AutomaticPartCreator(endplate.EndPlate).Create(page);
             var bolts = page.GetAllDrawing()[0].drawingparts.OfType<BoltPart>().Single().PartBound;
             Assert.Equal(new[] { 82, 252.2 }, new[] { bolts.Right - bolts.Left, bolts.Top - bolts.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
+            // Its second view, from above, shows the plate edge on: 280 long by 20 thick.
+            var top = page.GetAllDrawing()[1].drawingparts.OfType<PlatePart>().Single().PartBound;
+            Assert.Equal(new double[] { 20, 280 }, new[] { top.Right - top.Left, top.Top - top.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
         }
     }
 }

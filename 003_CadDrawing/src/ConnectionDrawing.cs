@@ -60,9 +60,25 @@ namespace CadDrawing
 
             var strs = parts;
             var cutinfo = GetCutInfo();
-
+            // The joint's members drawn only across its box (with its parents'), ExtendLength past it.
+            var box = GetCombinedBoundingBox(Detail).Value;
+            var bound = DrawingBound.CreateFromPoints(Enumerable.Range(0, 8).Select(i => ViewInfo.ProjectNew(new Vector3d((i & 1) == 0 ? box.Min.x : box.Max.x, (i & 2) == 0 ? box.Min.y : box.Max.y, (i & 4) == 0 ? box.Min.z : box.Max.z))));
+            (cutinfo.Left, cutinfo.Right, cutinfo.Bottom, cutinfo.Top) = (bound.Left - ExtendLength, bound.Right + ExtendLength, bound.Bottom - ExtendLength, bound.Top + ExtendLength);
+            foreach (var part in drawingparts.Where(p => Detail.ConnectionStructureElements?.Contains(p.ParentObject) == true).ToArray())
+            {
+                part.HiddenSurfResult = part.HiddenSurfResult.Clip(cutinfo);
+                if (part.HiddenSurfResult == null)
+                    drawingparts.Remove(part);
+                else
+                    part.Create();
+            }
             _ = Detail;
         }
+
+        /// <summary>
+        /// The length (model units) of the members drawn past the joint's box, as the connection detail's.
+        /// </summary>
+        public double ExtendLength = 50;
 
         public DetailBase Detail { get => az; set => az = value; }
         public DrawViewType AssemblyViewType { get => ba; set => ba = value; }
@@ -72,13 +88,14 @@ namespace CadDrawing
         /// </summary>
         public override IDrawingPart[] GetDrawingPart()
         {
-            return new IDrawingPart[] { Detail.DrawingPart };
+            return new IDrawingPart[] { Detail.DrawingPart }.Concat(Detail.ConnectionStructureElements ?? new ZENTEZO.Structures.StructureElements.StructureElement[0]).ToArray();
         }
 
         internal override void CalculateHiddenLineinner(bool iscalculatemultithread)
         {
           
-            CalculateHiddenLine(new IDrawingPart[] { this.Detail.DrawingPart }, iscalculatemultithread,out parteresult);
+            CalculateHiddenLine(GetDrawingPart(), iscalculatemultithread,out parteresult);
+            PrepareCut();
         }
 
         internal override void CreateAutoDimensionsInner()

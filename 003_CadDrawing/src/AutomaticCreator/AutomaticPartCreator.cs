@@ -25,14 +25,14 @@ namespace CadDrawing.AutomaticCreator
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Create(DrawingPage page, bool isaddsubpage = false)
         {
-            // The part alone, seen across its length, at the scale that fits the page.
+            // The part alone, seen across its length and from above, at one scale that fits the page.
             var target = page;
             if (isaddsubpage)
             {
                 target = new DrawingPage(DrawingType.Part, part);
                 page.AddSubPages(target);
             }
-            AutomaticPageSizer.FitToPage(target, new PartDrawing(part, DrawViewType.Back));
+            AutomaticPageSizer.FitToPage(target, new PartDrawing(part, DrawViewType.Back), new PartDrawing(part, DrawViewType.Top));
         }
     }
 }

@@ -197,8 +197,7 @@ namespace CadDrawing.Tables
 
                         this.cellslist[count * columns.Count + 1].Value = PartMark(item.Part) + " " + (item.Part.Naming?.ParentAssembly?.Name ?? "");
                         this.cellslist[count * columns.Count + 2].Value = item.Count.ToString();
-                        // The material grade is fixed text for every row.
-                        this.cellslist[count * columns.Count + 3].Value = "SS400";
+                        this.cellslist[count * columns.Count + 3].Value = item.Part.GetMaterial();
                         // ProfileSizeRaad picks which of the profile's two size formats is shown.
                         this.cellslist[count * columns.Count + 4].Value = item.Part.GetProfileName();
                         {
