@@ -393,6 +393,17 @@ namespace Tests
             Assert.All(beamer.Frames, f => Assert.Equal((1500, 100, 100), (f.Length, f.Section.GetBound().Width, f.Section.GetBound().Height)));
         }
 
+        // The space beamer's four-point sample (the 3000 square, undivided): one cell, its 4
+        // edges of 3000 each.
+        [Fact]
+        public void UndividedSpaceBeamerLaysItsFourEdges()
+        {
+            var beamer = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer();
+            beamer.CreateTruss(new Vector3d(), new Vector3d(0, 3000, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 0));
+
+            Assert.Equal(new[] { 3000.0, 3000, 3000, 3000 }, beamer.Frames.Select(f => System.Math.Round(f.Length, 6)));
+        }
+
         // Column groups of built-up sections take their sections' defaults: a double wide flange
         // column 6000 high of two IPE 160 (82 wide, 160 deep, the catalogue's fifth Flange row)
         // 10 apart, 2 x 82 + 10 = 174 wide; a four-angle column 6000 high.
@@ -1012,6 +1023,21 @@ namespace Tests
             var crane = macro.BeamLeft[0];
             Assert.Equal((0, 8.2, 10, 8.2), (crane.StartPoint.X, System.Math.Round(crane.StartPoint.Y, 5), crane.EndPoint.X, System.Math.Round(crane.EndPoint.Y, 5)));
             Assert.Contains(crane, macro.ElementList.GetAll());
+        }
+    }
+
+    public class CraneMacroSampleTests
+    {
+        // The crane macro's sample (columns 6000 high at x 0 and 10000, the default IPE 160 crane
+        // beams, 160 deep): 7 members, the left crane beam 6000 + 11 x 160 = 7760 up.
+        [Fact]
+        public void CraneMacroSampleStandsOnItsSampleColumns()
+        {
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2();
+            typeof(StructureBaseElement).GetMethod("CreateSampleElement", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(macro, null);
+
+            Assert.Equal(7, macro.ElementList.GetAll<Frame>().Length);
+            Assert.Equal(7760, macro.BeamLeft[0].StartPoint.Y, 3);
         }
     }
 

@@ -45,11 +45,13 @@ namespace ZENTEZO.Structures.Shapes
 
         /// <summary>
         /// The mesh of CreateMeshPoints: node (i, j) is number i (SplitV.N + 1) + j, at (u, v) =
-        /// (i / SplitU.N, j / SplitV.N), joined to its next node along u and along v.
+        /// (i / SplitU.N, j / SplitV.N), joined to its next node along u and along v. An undivided
+        /// surface (SplitU.N 0) is one cell on its four corners, as the space truss lays it.
         /// </summary>
         public override ComputeData GetComputeData()
         {
-            var grid = CreateMeshPoints();
+            var c = GetSortedEdges().Select(e => e.GetStartPoint().pos).ToArray();
+            var grid = SplitU.N > 0 ? CreateMeshPoints() : new[,] { { c[0], c[3] }, { c[1], c[2] } };
             int nu = grid.GetLength(0), nv = grid.GetLength(1);
             var pairs = new List<Vector2d>();
             for (int k = 0; k < nu * nv; k++)

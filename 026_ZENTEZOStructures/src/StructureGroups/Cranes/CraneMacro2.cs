@@ -28,6 +28,10 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         }
         internal override void CreateSampleElement()
         {
+            // The sample stands on a 6000 high column at x 0 and one at x 10000 (mm, as its crane
+            // beams' catalogue section), upright along Y as the macro lays its beams.
+            ColumnGroup1 ??= new[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 6000, 0), null, null) };
+            ColumnGroup2 ??= new[] { new SteelColumn(new Vector3d(10000, 0, 0), new Vector3d(10000, 6000, 0), null, null) };
             CreateCraneMacro(ColumnGroup1, ColumnGroup2);
         }
         /// <summary>
