@@ -98,9 +98,9 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
 
             var plateLeft = this.PlateLeft.SetPlate();
-            // The left plate is shorter by one thickness at each end and starts one thickness up.
-            // For example, 300 and 20 give 260, starting at 20.
-            var w = flanj1 - 2 * flanj3;
+            // The left plate, on the web's other face, is as long as the right one: the web bolts
+            // go through both. For example, 300 and 20 give 340.
+            var w = h;
             plateLeft.Height.Value = w;
             plateLeft.Thickness.Value = flanj3;
             plateLeft.Width.Value = WebClearDepth;
@@ -114,7 +114,7 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             // dublicate plates
             var PlateTop2 = this.PlateTop.DublicatePlate(ColumnDirection.StartRight);
             // The copies made toward StartRight are the second members of each pair. The web bolts
-            // below join PlateRight2 and PlateLeft2.
+            // below go through both web plates (PlateRight and PlateLeft) and the web.
             var PlateBottom2 = this.PlateBottom.DublicatePlate(ColumnDirection.StartRight);
             var PlateRight2 = this.PlateRight.DublicatePlate(ColumnDirection.StartRight);
             var PlateLeft2 = this.PlateLeft.DublicatePlate(ColumnDirection.StartRight);
@@ -169,9 +169,10 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             this.BoltBottom2.Bolt_PositionsOnPlane.VerticalTopDistance = BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
             // The web bolts are smaller than the flange bolts, with three rows in one column. The
-            // left group uses the mirrored top distance, like the bottom flange bolts.
+            // second group, the lower column's, uses the top distance mirrored on the web plates'
+            // length, like the bottom flange bolts.
             var tr1 = ConnectionDirection3D.SHORTTOLONG;
-            var generatebolt1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateRight, PlateRight2);
+            var generatebolt1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateRight, this.PlateLeft);
             generatebolt1.Diameter = 14;
             generatebolt1.IsNegative = false;
             generatebolt1.Translate_1 = tr1;
@@ -180,14 +181,14 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             generatebolt1.Bolt_PositionsOnPlane.FirstColumnStart = 50;
             generatebolt1.Bolt_PositionsOnPlane.VerticalTopDistance = this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
-            var generatebolt2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateLeft, PlateLeft2);
+            var generatebolt2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateRight, this.PlateLeft);
             generatebolt2.Diameter = generatebolt1.Diameter;
             generatebolt2.IsNegative = generatebolt1.IsNegative;
             generatebolt2.Translate_1 = tr1;
             generatebolt2.Bolt_PositionsOnPlane.Column = 1;
             generatebolt2.Bolt_PositionsOnPlane.Row = generatebolt1.Bolt_PositionsOnPlane.Row;
             generatebolt2.Bolt_PositionsOnPlane.FirstColumnStart = 50;
-            generatebolt2.Bolt_PositionsOnPlane.VerticalTopDistance = flanj1 -
+            generatebolt2.Bolt_PositionsOnPlane.VerticalTopDistance = h -
             this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
             BoltWeb1 = generatebolt1; BoltWeb2 = generatebolt2;

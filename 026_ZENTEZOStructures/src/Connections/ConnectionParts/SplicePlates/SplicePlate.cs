@@ -141,14 +141,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
 
         #region IRectanglePlate
         /// <summary>
-        /// The explicit interface members all return 0, so code that sees the plate only as
-        /// IRectanglePlate gets zero sizes.
+        /// The plate as laid: Width across the member (half each side of its middle), Height
+        /// along it (half each side of its middle).
         /// </summary>
         float IRectanglePlate.Bleft
         {
             get
             {
-                return default;
+                return (float)Width / 2;
             }
         }
 
@@ -158,7 +158,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         {
             get
             {
-                return default;
+                return (float)Width / 2;
             }
         }
 
@@ -166,7 +166,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         {
             get
             {
-                return default;
+                return (float)Height / 2;
             }
         }
 
@@ -174,7 +174,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         {
             get
             {
-                return default;
+                return (float)Height / 2;
             }
         }
 
@@ -182,7 +182,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         {
             get
             {
-                return default(float);
+                return (float)Height;
             }
         }
 
@@ -190,7 +190,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         {
             get
             {
-                return default;
+                return (float)Width;
             }
         }
         #endregion
