@@ -46,5 +46,39 @@ namespace Tests
             Assert.Equal(11.6, hacim, 6);
             Assert.Equal(14, kalip, 6);
         }
+
+        // Two footings 0.6 m high, 2 x 3 m about (0, 0) and 2 x 2 m about (1.5, 0), overlap on
+        // x 0.5..1, y -1..1 = 1 m2: concrete (6 + 4 - 1) x 0.6 = 5.4 m3; formwork round the joined
+        // outline, 2 x (2 + 3) - 2 + 1.5 + 1.5 + 2 = 13 m, x 0.6 = 7.8 m2.
+        [Fact]
+        public void OverlappingFootingsAreCountedOnce()
+        {
+            var structure = new Structure(false, true);
+            structure.AddElements(new StructureBaseElement[]
+            {
+                new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 3000, h1 = 600 },
+                new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(1500, 0, 0)) { BxT = 2000, ByT = 2000, h1 = 600 }
+            });
+
+            MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
+
+            Assert.Equal((5.4, 7.8), (System.Math.Round(hacim, 6), System.Math.Round(kalip, 6)));
+        }
+
+        // A 4 x 4 m mat slab 0.5 thick with a 1 x 1 m opening: concrete (16 - 1) x 0.5 = 7.5 m3;
+        // formwork on its sides and the opening's, (16 + 4) x 0.5 = 10 m2.
+        [Fact]
+        public void MatSlabOpeningIsTakenOff()
+        {
+            var structure = new Structure(false, true);
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            ZENTEZO.Structures.StructureElements.SurfaceElements.Wire W(double a, double b) => new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(a, a, 0), new Vector3d(b, a, 0), new Vector3d(b, b, 0), new Vector3d(a, b, 0));
+            slab.CreateMatSlab(W(0, 4000), W(1000, 2000));
+            structure.AddElements(new StructureBaseElement[] { slab });
+
+            MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
+
+            Assert.Equal((7.5, 10.0), (System.Math.Round(hacim, 6), System.Math.Round(kalip, 6)));
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace Metraj
                     List<IntPoint> list = new List<IntPoint>();
                     foreach (var item2 in item)
                     {
-                        list.Add(Genel.Vec2.ToIntPoint(item2));
+                        list.Add(ToIntPoint(item2));
                     }
                     p1.Add(list);
                 }
@@ -47,7 +47,7 @@ namespace Metraj
                 List<List<IntPoint>> sonuc = new List<List<IntPoint>>();
                 c.Execute(ref sonuc, offset);
                 if (sonuc.Count > 0)
-                    return sonuc[0].Select(x => Genel.Vec2.FromIntPoint(x)).ToList();
+                    return sonuc[0].Select(x => FromIntPoint(x)).ToList();
                 return null;
             }
         }
@@ -80,14 +80,14 @@ namespace Metraj
             List<SonucAlan> xlist = new List<SonucAlan>();
             foreach (var item in list3)
             {
-                // The sign of Clipper.Area follows path orientation. After negation, paths with a
-                // zero or negative result keep area 0 but still appear with their perimeter.
-                double sonuc = -1 * Clipper.Area(item);
+                // Clipper.Area is positive for an outline and negative for a hole in it, which
+                // takes its area off; both add their perimeter.
+                double sonuc = Clipper.Area(item);
                 SonucAlan sonucAlan = new SonucAlan();
                 List<Genel.Vec2> v = new List<Genel.Vec2>();
                 foreach (var item2 in item)
                 {
-                    v.Add(Genel.Vec2.FromIntPoint(item2));
+                    v.Add(FromIntPoint(item2));
                 }
                 // Repeating the first point closes the loop, so the edge from the last vertex back
                 // to the start is counted.
@@ -97,7 +97,7 @@ namespace Metraj
                 {
                     sonucAlan.cevre += (v[i] - v[i + 1]).Length;
                 }
-                if (sonuc > 0)
+                if (sonuc != 0)
                 {
                     // The area is scaled by 1000 × 1000, e.g. 0.002 becomes 2000.
                     sonucAlan.alan = (sonuc * 1000 * 1000);

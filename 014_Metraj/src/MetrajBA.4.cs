@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using Genel;
 
@@ -17,6 +18,11 @@ namespace Metraj
             /// The slab's plan outline.
             /// </summary>
             List<Vec2> cevre;
+
+            /// <summary>
+            /// The slab's openings' plan outlines.
+            /// </summary>
+            internal List<List<Vec2>> Delikler = new List<List<Vec2>>();
 
             TemKarsBilPoligon() { }
 
@@ -63,6 +69,8 @@ namespace Metraj
                     // Only X and Y are kept and Z is dropped, giving the plan outline.
                     yeni.cevre.Add(new Vec2(Spl3DPoints[i].X,Spl3DPoints[i].Y));   
                 }
+                foreach (var delik in radye.Holes ?? new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire[0])
+                    yeni.Delikler.Add(delik.GetPoints().Select(p => new Vec2(p.X, p.Y)).ToList());
 
                 return yeni;
             }

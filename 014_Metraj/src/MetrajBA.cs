@@ -225,10 +225,10 @@ namespace Metraj
             public double GetVolume() { return Alan(Cevre()) * (TopZ - BottomZ); }
 
             /// <summary>
-            /// Area (shoelace formula) and perimeter of a plan outline, closed or not.
+            /// Area (shoelace formula; signed: positive anticlockwise) of a plan outline, closed or not.
             /// </summary>
-            static double Alan(List<Vec2> c) => Math.Abs(Enumerable.Range(0, c.Count).Sum(i => c[i].X * c[(i + 1) % c.Count].Y - c[(i + 1) % c.Count].X * c[i].Y)) / 2;
-            static double Cevresi(List<Vec2> c) => Enumerable.Range(0, c.Count).Sum(i => (c[(i + 1) % c.Count] - c[i]).Length);
+            static double Alan(List<Vec2> c) => Math.Abs(IsaretliAlan(c));
+            static double IsaretliAlan(List<Vec2> c) => Enumerable.Range(0, c.Count).Sum(i => c[i].X * c[(i + 1) % c.Count].Y - c[(i + 1) % c.Count].X * c[i].Y) / 2;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static float TemelBetonBirimAgirlik(Structure yapi)
@@ -281,15 +281,27 @@ namespace Metraj
             {
                 TemelHacim = 0;
                 TemelKalip = 0;
-                // Level by level: each piece standing through the range adds its area times the
-                // range's height, and, where it takes formwork, its sides (perimeter times height).
+                // Level by level: the outlines of the pieces standing through the range joined
+                // (where they overlap counted once, a slab's openings taken off) give the concrete,
+                // their area times the range's height, and the formwork, the joined outline of the
+                // pieces taking it times the height.
                 for (int i = 0; i + 1 < ZOnem.Count; i++)
-                    foreach (var t in TemBil.Where(t => t.AralikGecerli(ZOnem[i], ZOnem[i + 1])))
-                    {
-                        TemelHacim += Alan(t.Cevre()) * (ZOnem[i + 1] - ZOnem[i]);
-                        if (t.Ozellik.HasFlag(TemelOzellik.KalipVar))
-                            TemelKalip += Cevresi(t.Cevre()) * (ZOnem[i + 1] - ZOnem[i]);
-                    }
+                {
+                    var Aralik = TemBil.Where(t => t.AralikGecerli(ZOnem[i], ZOnem[i + 1])).ToList();
+                    TemelHacim += Birlesim(Aralik).Sum(s => s.Alan()) / 1e6 * (ZOnem[i + 1] - ZOnem[i]);
+                    TemelKalip += Birlesim(Aralik.Where(t => t.Ozellik.HasFlag(TemelOzellik.KalipVar))).Sum(s => s.SonucCevre()) * (ZOnem[i + 1] - ZOnem[i]);
+                }
+            }
+
+            /// <summary>
+            /// The pieces' outlines joined by AlanKesisim (each outline turned anticlockwise, its
+            /// openings clockwise); their areas come in millionths of the unit squared.
+            /// </summary>
+            static List<AlanKesisim.SonucAlan> Birlesim(IEnumerable<TemKarsBil> Parcalar)
+            {
+                List<Vec2> Yonlu(List<Vec2> c, bool Disi) => (IsaretliAlan(c) > 0) == Disi ? c : Enumerable.Reverse(c).ToList();
+                AlanKesisim.dlist = Parcalar.SelectMany(t => new[] { Yonlu(t.Cevre(), true) }.Concat(((t as TemKarsBilPoligon)?.Delikler ?? new List<List<Vec2>>()).Select(d => Yonlu(d, false)))).ToList();
+                return new AlanKesisim().Calistir();
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
