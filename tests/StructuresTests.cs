@@ -718,6 +718,34 @@ namespace Tests
             Assert.Contains(frames, f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(2000, 0, 1000));
         }
 
+        // A trapezoid truss built between (0,0,0) and (8000,0,0), Hside 600, Hmid 1000, 4 panels:
+        // bottom chord 1 member, top chord (0,0,600)-(4000,0,1000)-(8000,0,600) 2; verticals at
+        // 2000, 4000, 6000 of 600 + 400 x / 4000 = 800, 1000, 800 (end ones hidden) 3; diagonals
+        // 4 and zigzag 2: 12. The sixth variant shows its end verticals, 600 high: 14.
+        [Fact]
+        public void TrapezoidTrussRisesFromItsSideToItsMiddleHeight()
+        {
+            var truss = new ZENTEZO.Structures.StructureGroups.Truses.Trapez.TrussTrapez1(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)) { Hside = 600, Hmid = 1000 };
+
+            Assert.Equal(new[] { (0.0, 600.0, 4000.0, 1000.0), (4000, 1000, 8000, 600) }, truss.TopChordBeams.Select(f => (f.Start.x, f.Start.z, f.End.x, f.End.z)));
+            Assert.Equal(12, truss.GetAllFrames().Length);
+            Assert.Equal(new[] { 800.0, 1000, 800 }, truss.PosVerticalFrames.Select(f => f.Length));
+            var open = new ZENTEZO.Structures.StructureGroups.Truses.Trapez.TrussTrapez6(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)) { Hside = 600, Hmid = 1000 };
+            Assert.Equal(14, open.GetAllFrames().Length);
+            Assert.Contains(open.GetAllFrames(), f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(0, 0, 600));
+        }
+
+        // The other rectangle trusses built with their points take them and their height: chords
+        // (0,0,0)-(8000,0,0) and 1000 above it; they name no parts, so these 2 are all.
+        [Fact]
+        public void RectangleTrussBuiltWithItsPointsLaysItsChords()
+        {
+            var truss = new TrussRectangle3(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0), 4, 1000, 0, Vector3d.ZAxis);
+
+            Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(8000, 0, 1000)), (truss.TopChordBeams.Single().Start, truss.TopChordBeams.Single().End));
+            Assert.Equal(2, truss.GetAllFrames().Length);
+        }
+
         // A general chord truss between two beams 1000 apart over 8000 (4 panels): its chords are
         // the two beams; its verticals stand at x 2000, 4000, 6000 (the end ones left out), and its
         // diagonals and zigzag make 4 + 2 = 6 members of sqrt(2000² + 1000²) = 2236.1.

@@ -164,7 +164,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                 {
                     if (points[i].Distance(points[i + 1]) < 1e-9 || made.Any(f => (f.Start.Distance(points[i]) < 1e-6 && f.End.Distance(points[i + 1]) < 1e-6) || (f.End.Distance(points[i]) < 1e-6 && f.Start.Distance(points[i + 1]) < 1e-6)))
                         continue;
-                    if (isvertical && ((i == 0 && !firstvisible) || (i + 2 >= points.Length && !lastvisible)))
+                    // The end verticals, hidden as the family says, whichever part stands them.
+                    if ((!firstvisible && IsChordEnds(points[i], points[i + 1], 0)) || (!lastvisible && IsChordEnds(points[i], points[i + 1], 1)))
                         continue;
                     frames.Add(new SteelBeam(points[i], points[i + 1], section, Material));
                 }
@@ -172,6 +173,17 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                 made.AddRange(frames);
                 ElementList.AddElements(part.LastCreatedFrames, isvertical ? VerticalKey : DiagonalKey);
             }
+        }
+
+        /// <summary>
+        /// Whether the member joins the two chords' first (end 0) or last (end 1) points.
+        /// </summary>
+        bool IsChordEnds(Vector3d a, Vector3d b, int end)
+        {
+            Vector3d Point(Chord chord) => end == 0 ? chord.Points[0] : chord.Points[chord.Points.Length - 1];
+            var bottom = Point(BottomChord);
+            var top = Point(TopChord);
+            return (a.Distance(bottom) < 1e-6 && b.Distance(top) < 1e-6) || (a.Distance(top) < 1e-6 && b.Distance(bottom) < 1e-6);
         }
 
         protected override void UpdateStructureGroupsInner()
@@ -274,11 +286,13 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
 
         /// <summary>
-        /// Rebuilds the chords, parts and members after a dimension changed.
+        /// Rebuilds the chords, parts and members after a dimension changed (the chords laid again
+        /// also for the families whose parts do not lay them).
         /// </summary>
         protected void CreateAndJoinTruss()
         {
             CreateChordsAndPart();
+            properatialign();
         }
 
         /// <summary>
@@ -303,7 +317,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// Builds the parts a family names (Dikme, Diagonal, Zigzag, Capraz), those shown, on the
         /// chords as they are laid.
         /// </summary>
-        void CreateNamedParts()
+        protected void CreateNamedParts()
         {
             parts.Clear();
             foreach (var part in new GeneralTrusses.GeneralTrussPart[] { Dikme, Diagonal, Zigzag, Capraz }.Where(p => p != null && p.Visible))

@@ -12,6 +12,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TrussRectangle3(Vector3d node1, Vector3d node2, int bölümsayısı, double yanyükseklik, double olukmesafesi, Vector3d updirection)
+            : base(node1, node2, bölümsayısı, yanyükseklik, olukmesafesi, updirection)
         {
 
         }

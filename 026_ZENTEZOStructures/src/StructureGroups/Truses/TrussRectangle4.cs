@@ -14,6 +14,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TrussRectangle4(Vector3d node1, Vector3d node2, int bölümsayısı, double yanyükseklik, double olukmesafesi, Vector3d updirection)
+            : base(node1, node2, bölümsayısı, yanyükseklik, olukmesafesi, updirection)
         {
 
         }

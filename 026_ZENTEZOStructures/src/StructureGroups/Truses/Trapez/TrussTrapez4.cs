@@ -16,6 +16,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TrussTrapez4(ZENTEZO.Graphics.Vector3d node1, ZENTEZO.Graphics.Vector3d node2) : base()
         {
+            CreateTruss(node1, node2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,6 +15,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TrussTrapez7(ZENTEZO.Graphics.Vector3d node1, ZENTEZO.Graphics.Vector3d node2) : base()
         {
+            CreateTruss(node1, node2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -41,7 +42,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreteAndUpdateChord()
         {
-
+            // Laid as the other trapezoids; only the end verticals differ.
+            base.CreteAndUpdateChord();
         }
         /// <summary>
         /// Both end verticals are shown, overriding the base, which hides them.

@@ -1,6 +1,7 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.FrameArray;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
 {
@@ -29,16 +30,25 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
             }
         }
 
+        /// <summary>
+        /// The heights of the top chord over the bottom one at the truss's sides and at its
+        /// middle (the sister sloped family's defaults, 60 and 100); a change rebuilds the truss.
+        /// </summary>
+        protected float hside = 60;
+        protected float hmid = 100;
+
         public float Hside
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return hside;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                if (SetAndUpdateIfValueChange(ref hside, value))
+                    CreateAndJoinTruss();
             }
         }
         public float Hmid
@@ -46,11 +56,13 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return hmid;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                if (SetAndUpdateIfValueChange(ref hmid, value))
+                    CreateAndJoinTruss();
             }
         }
         #endregion
@@ -63,9 +75,20 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
         protected override void SetSlope(double slopeangle)
         {
         }
+        /// <summary>
+        /// The bottom chord straight along the axis, the top chord Hside above its ends rising to
+        /// Hmid above the middle (heights plumb), then the parts the variant names between them.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreteAndUpdateChord()
         {
+            if (Dikme == null)
+                CreateTrussPartInner();
+            var axis = TrussCurve;
+            var up = TrussUpDirection(axis.StartPoint, axis.EndPoint);
+            BottomChord = Chord.CreateDuzChord(axis.StartPoint, axis.EndPoint);
+            TopChord = Chord.CreateTriangleChord(axis.StartPoint + up * hside, axis.EndPoint + up * hside, hmid - hside, up);
+            CreateNamedParts();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
