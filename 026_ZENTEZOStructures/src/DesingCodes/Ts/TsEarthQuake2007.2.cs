@@ -275,10 +275,9 @@ public partial class TsEarthQuake2007 : EartQuakeCodeBase
             FrameView[] frameViews = Structure.FrameViews;
             foreach (FrameView view in frameViews)
             {
-                // Ratio of the vertical force total to the weight of the storey masses; the minus
-                // sign makes it positive for downward loads. Views at or above ZayıfKat_Oran are
-                // skipped.
-                float num6 = Structure.CalculateForcesTotal(ForceDirection.FZ, superState.SubStates[0], view.Frames, view.StartOffsetY, view.StartOffsetZ, view.EndOffsetY, view.EndOffsetJ) / (-view.Frames.Sum((Frame i) => base.Mass.GetStory(i.Story).Dz) * 9.81f);
+                // Ratio of the storey's force along Y (the state's direction, SubStates[0]) to the
+                // weight of the storey masses. Views at or above ZayıfKat_Oran are skipped.
+                float num6 = Structure.CalculateForcesTotal(ForceDirection.FY, superState.SubStates[0], view.Frames, view.StartOffsetY, view.StartOffsetZ, view.EndOffsetY, view.EndOffsetJ) / (view.Frames.Sum((Frame i) => base.Mass.GetStory(i.Story).Dz) * 9.81f);
                 if (!(num6 < Info.ZayıfKat_Oran))
                 {
                     continue;
