@@ -1729,8 +1729,8 @@ namespace Tests
         // column on the origin, with a diagonal, joined to the column's side: the gusset on the
         // chord for the diagonal, its edge plate on the column's flange face (x 190 / 2 = 95)
         // along the column, twice the chord's depth long (z 3000 - 100 to 3000 + 100) and as wide
-        // as the chord (y -/+ 50), and one bolt group of 2 x 2 at the chord's middle (x 100 +
-        // 3900 / 2 = 2050): two plates, four bolts.
+        // as the chord (y -/+ 50), and one bolt group of 2 x 2 half the chord's section (100 /
+        // 2 = 50) in from its end at the column (x 100 + 50 = 150): two plates, four bolts.
         [Fact]
         public void ColumnSideBoltedPipeJointHoldsGussetEdgePlateAndFourBolts()
         {
@@ -1746,7 +1746,7 @@ namespace Tests
             var edge = joint.BracePlate.EdgePlate;
             var corners = edge.PlatePoints.Select(p => edge.Position + edge.MainDirection * p.X + edge.TopDirection * p.Y).ToArray();
             Assert.Equal(new[] { (95d, 95d), (-50d, 50d), (2900d, 3100d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
-            Assert.Equal(Enumerable.Repeat((2050d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
+            Assert.Equal(Enumerable.Repeat((150d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
         }
 
         // Two pipe trusses' chords (114.3 x 6) on one column's top: the FE model of the two-top

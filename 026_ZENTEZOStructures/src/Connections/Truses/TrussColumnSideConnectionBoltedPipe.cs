@@ -51,8 +51,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             {
                 Bolt = new BoltFramePlate();
               
-                // The bolt sits at half of Chord.LongSide along local X; a LongSide of 5 puts it
-                // at x = 2.5.
+                // The bolt sits half the chord section's long side along it from its start; a
+                // 100 deep section puts it 50 in.
                 Bolt.CreateParts(this, Chord,new Vector3d(Chord.LongSide*0.5,0,0),true);
                 Parts.Add(Bolt);
 

@@ -91,7 +91,10 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public CalculatorState LinearState { get; set; }
 
-        public double LongSide => Length;
+        /// <summary>
+        /// The longer side of the member's section (its depth or its width).
+        /// </summary>
+        public double LongSide => System.Math.Max(Width, Height);
 
         public float MainDirection { get; set; }
 
