@@ -65,6 +65,21 @@ namespace Tests
             Assert.Equal((5.4, 7.8), (System.Math.Round(hacim, 6), System.Math.Round(kalip, 6)));
         }
 
+        // A footing 2 x 2 m, 0.4 high, sloping 0.3 up to 1 x 1 m: its step 2 x 2 x 0.4 = 1.6 m3 with
+        // formwork 8 x 0.4 = 3.2 m2; its slope (no formwork) in ten slices 0.03 high, each its side
+        // at mid height s = 2 - (i + 0.5) / 10: Σ s² x 0.03 = 0.7 - 10 x 0.03³ x (2 / 0.3²) / 24 =
+        // 0.69975 m3 (the frustum's 0.3 / 3 x (4 + 1 + 2) = 0.7 less the slices' error).
+        [Fact]
+        public void FootingSlopeIsTakenOffInSlices()
+        {
+            var structure = new Structure(false, true);
+            structure.AddElements(new StructureBaseElement[] { new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 2000, h1 = 400, h2 = 300, Bx = 1000, By = 1000 } });
+
+            MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
+
+            Assert.Equal((2.29975, 3.2), (System.Math.Round(hacim, 6), System.Math.Round(kalip, 6)));
+        }
+
         // A 4 x 4 m mat slab 0.5 thick with a 1 x 1 m opening: concrete (16 - 1) x 0.5 = 7.5 m3;
         // formwork on its sides and the opening's, (16 + 4) x 0.5 = 10 m2.
         [Fact]

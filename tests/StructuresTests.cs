@@ -2411,6 +2411,35 @@ namespace Tests
             Assert.Equal(3.6e9, FrameModelTests.Volume(Assert.Single(footing.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
         }
 
+        // A footing 2000 square and 400 high, sloping 300 up to 1000 square: 2000² x 400 + 300 / 3
+        // x (2000² + 1000² + 2000 x 1000) = 1.6e9 + 0.7e9 = 2.3e9 mm³; a strip 1200 x 300 from
+        // (0, 0, 0) to (6000, 0, 1000) slopes with its ends: 6000 x 1200 x 300 = 2.16e9 mm³, its
+        // top at the end 1000 + 300 = 1300.
+        [Fact]
+        public void SlopedFootingAndStripBodies()
+        {
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 2000, h1 = 400, h2 = 300, Bx = 1000, By = 1000 };
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 1000)) { B = 1200, D2 = 300 };
+            Assert.Equal(2.3e9, footing.GetTechDrawingSolid(new DrawingSolidOption()).Sum(FrameModelTests.Volume), 0);
+            var body = Assert.Single(strip.GetTechDrawingSolid(new DrawingSolidOption()));
+            Assert.Equal((2.16e9, 1300.0), (System.Math.Round(FrameModelTests.Volume(body)), body.Faces.SelectMany(f => f.Bound.Points).Max(p => p.Z)));
+        }
+
+        // A strip's analysis section is its outline, base 1200 x 300 and web 400 x 500 on it:
+        // A = 360000 + 200000 = 560000 mm²; centroid (360000 x 150 + 200000 x 550) / 560000 = 2050/7
+        // up; I = 1200 x 300³/12 + 360000 (150 - 2050/7)² + 400 x 500³/12 + 200000 (550 - 2050/7)²
+        // = 2.7e9 + 7.3469e9 + 4.1667e9 + 1.32245e10 = 2.74381e10 mm⁴.
+        [Fact]
+        public void StripAnalysisSectionIsItsOutline()
+        {
+            var structure = new Structure(false, true);
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 1200, B0 = 400, D2 = 300, D3 = 500 };
+            structure.AddElements(new StructureBaseElement[] { strip });
+            structure.GetFiniteElementStructure();
+            Assert.Equal(560000, strip.Section.Area, 0);
+            Assert.Equal(2.74381e10, strip.Section.MomentOfInertiaY, 1e5);
+        }
+
         // A 4000 x 3000 mat slab 500 thick, its outline at 0, stands down to -500: 6e9 mm³; a
         // concrete floor of 200 concrete, its outline at 3000, down to 2800: 2.4e9 mm³.
         [Fact]

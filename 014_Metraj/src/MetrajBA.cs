@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Genel;
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Foundation;
@@ -239,12 +240,13 @@ namespace Metraj
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static List<TemKarsBil> TemelParcalari(Structure yapi, out List<double> ZOnem)
             {
-                // Each single footing's blocks (a box where it is not turned off the axes), each
+                // Each single footing's blocks (a box where it is not turned off the axes) and sloped part, each
                 // strip's base (B wide, D2 high) and web above it (B0 wide, B where it has none, up
                 // to D), each mat slab (its outline, Thickness down from it); ZOnem: their levels.
                 var TemBil = new List<TemKarsBil>();
                 foreach (var e in yapi.Elements)
                     if (e is FoundationSingle || e is FoundationContinuous)
+                    {
                         foreach (var (Outline, Height) in (e as FoundationSingle)?.GetSegments() ?? ((FoundationContinuous)e).GetSegments())
                         {
                             double z = Outline[0].Z;
@@ -253,6 +255,14 @@ namespace Metraj
                                 ? new TemKarsBilDikdortgen { Min = new Vec3(Outline.Min(p => p.X), Outline.Min(p => p.Y), z), Max = new Vec3(Outline.Max(p => p.X), Outline.Max(p => p.Y), z + Height), BottomZ = z, TopZ = z + Height, Ozellik = Ozellik, Foundation = e }
                                 : new TemKarsBilPoligon(Outline.Select(p => new Vec2(p.X, p.Y)).ToList(), z, z + Height, Ozellik, e));
                         }
+                        if (e is FoundationSingle tekil && tekil.GetSlope() is var (Alt, Ust))
+                        {
+                            // The sloped part: its bottom and top across their sides' middles.
+                            Vec2 Orta(Vector3d a, Vector3d b) => new Vec2((a.X + b.X) / 2, (a.Y + b.Y) / 2);
+                            int Mem = 0;
+                            EgimliTemelEkle(Orta(Alt[0], Alt[3]), Orta(Alt[1], Alt[2]), Orta(Ust[0], Ust[3]), Orta(Ust[1], Ust[2]), new List<double> { Alt[0].Z }, ref Mem, (Alt[3] - Alt[0]).Length, (Ust[3] - Ust[0]).Length, Ust[0].Z - Alt[0].Z, TemBil, true, tekil);
+                        }
+                    }
                     else if (e is MatSlab radye && radye.Bound != null)
                     {
                         var p = TemKarsBilPoligon.Yeni(radye);
@@ -304,8 +314,28 @@ namespace Metraj
                 return new AlanKesisim().Calistir();
             }
 
+            /// <summary>
+            /// Slices a sloped block taken off level by level.
+            /// </summary>
+            internal static int EgimDilim = 10;
+
+            /// <summary>
+            /// Adds the sloped block standing on ZOnem[Mem] between its bottom (the line AltBas-AltSon,
+            /// BAlt wide) and its top (UstBas-UstSon, BUst wide) H up, as EgimDilim level pieces, each
+            /// with its outline at its middle height (the slope takes no formwork); their levels go
+            /// into ZOnem after Mem, and Mem ends at the top.
+            /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private static void EgimliTemelEkle(Vec2 AltBas, Vec2 AltSon, Vec2 UstBas, Vec2 UstSon, List<double> ZOnem, ref int Mem, double BAlt, double BUst, double H, List<TemKarsBil> TemBil, bool TekilTemel, object Fnd) { }
+            private static void EgimliTemelEkle(Vec2 AltBas, Vec2 AltSon, Vec2 UstBas, Vec2 UstSon, List<double> ZOnem, ref int Mem, double BAlt, double BUst, double H, List<TemKarsBil> TemBil, bool TekilTemel, object Fnd)
+            {
+                for (int i = 0; i < EgimDilim; i++, Mem++)
+                {
+                    double t = (i + 0.5) / EgimDilim, b = BAlt + (BUst - BAlt) * t;
+                    Vec2 Bas = AltBas + (UstBas - AltBas) * t, Son = AltSon + (UstSon - AltSon) * t, n = new Vec2(Bas.Y - Son.Y, Son.X - Bas.X) / (Son - Bas).Length * (b / 2);
+                    TemBil.Add(new TemKarsBilPoligon(new List<Vec2> { Bas - n, Son - n, Son + n, Bas + n }, ZOnem[Mem], ZOnem[Mem] + H / EgimDilim, TekilTemel ? TemelOzellik.Tekil : TemelOzellik.Surekli, Fnd));
+                    ZOnem.Insert(Mem + 1, ZOnem[Mem] + H / EgimDilim);
+                }
+            }
         }
     }
 }

@@ -71,8 +71,13 @@ namespace SectionDesigner
             return data;
         }
 
+        /// <summary>
+        /// Works out the section's values (area, inertias, moduli, shear areas, torsion) from its
+        /// outline, in its own units.
+        /// </summary>
         public override void UpdateSection()
         {
+            Calculater.SectionCalculater.CalculateAndAssing(this, Calculater.CalculateMetric.mm, Calculater.CalculateMetric.mm);
         }
 
         public override void AssingManuelSectionProperty()

@@ -660,7 +660,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         {
             var norm = new Vector3d(0, 0, 1);
             var normals = norm.GetVectorPrependicular();
-            return GetSegments().Select((x, i) => ShapeElementBase.ToBrep(new Solid(x.Outline, norm, x.Height))).ToArray();
+            return GetTechDrawingSolidInner(drawoption).Select(x => ShapeElementBase.ToBrep(x)).ToArray();
         }
 
         #endregion

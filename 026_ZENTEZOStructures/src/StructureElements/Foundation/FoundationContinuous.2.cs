@@ -70,11 +70,14 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// The footing's section for its analysis: B wide and D deep.
+        /// The footing's section for its analysis: its outline (base and web), its values worked
+        /// out from it.
         /// </summary>
         internal SectionDesigner.GeometricSection CreateGeometricSection()
         {
-            return new FrameSections.SingleSections.RectangleSection(B, D);
+            var section = createsection();
+            section.UpdateSection();
+            return section;
         }
 
         #endregion

@@ -30,11 +30,11 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         /// <summary>
         /// The strip's blocks from the bottom up, each an outline at its base and a height: its
         /// base B wide and D2 high, on it its web B0 wide (B where it has none) D3 high, centred
-        /// on the line between its ends, up from its start's level.
+        /// on the line between its ends, up from it (sloping with it where its ends differ in level).
         /// </summary>
         public (Vector3d[] Outline, double Height)[] GetSegments()
         {
-            var x = new Vector3d(EndPoint.X - StartPoint.X, EndPoint.Y - StartPoint.Y, 0);
+            var x = EndPoint - StartPoint;
             var n = new Vector3d(-x.Y, x.X, 0).Normalized;
             Vector3d[] Rect(double b, double z) => new[] { -n * (b / 2), x - n * (b / 2), x + n * (b / 2), n * (b / 2) }.Select(p => StartPoint + p + new Vector3d(0, 0, z)).ToArray();
             return new (Vector3d[] Outline, double Height)[] { (Rect(B, 0), D2), (Rect(B0 > 0 ? B0 : B, D2), D3) }.Where(s => s.Height > 0).ToArray();

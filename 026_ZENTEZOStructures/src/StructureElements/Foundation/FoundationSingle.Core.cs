@@ -103,35 +103,47 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// The footing's blocks from the bottom up, each an outline at its base and a height: the
-        /// bottom step (BB wide), the sloped part and the top step (BT wide), their middle
-        /// UserTopOfsetX/Y off the column's axis, turned about it by RotateAngle.
+        /// The footing's upright blocks from the bottom up, each an outline at its base and a
+        /// height: the bottom step (BB wide) and the top step (BT wide) over the sloped part,
+        /// their middle UserTopOfsetX/Y off the column's axis, turned about it by RotateAngle.
         /// </summary>
         public (Vector3d[] Outline, double Height)[] GetSegments()
         {
-            var c = new Vector3d(X, Y, Z);
-            double cos = System.Math.Cos(RotateAngle), sin = System.Math.Sin(RotateAngle);
-            Vector3d P(double x, double y, double z) => c + new Vector3d((x - UserTopOfsetX) * cos - (y - UserTopOfsetY) * sin, (x - UserTopOfsetX) * sin + (y - UserTopOfsetY) * cos, z);
-            Vector3d[] Rect(double bx, double by, double z)
-            {
-                return new[] { P(-bx / 2, -by / 2, z), P(bx / 2, -by / 2, z), P(bx / 2, by / 2, z), P(-bx / 2, by / 2, z) };
-            }
             var list = new List<(Vector3d[], double)>();
             if (h1 > 0)
                 list.Add((Rect(BxT, ByT, 0), h1));
-            if (h2 > 0)
-                list.Add((Rect(Bx, By, h1), h2));
             if (h3 > 0)
                 list.Add((Rect(Bx, By, h1 + h2), h3));
             return list.ToArray();
         }
 
         /// <summary>
-        /// The footing's body for drawings: its blocks (the base gives only its cuts).
+        /// The sloped part over the bottom step (h2 high): its bottom outline BB wide, its top BT
+        /// wide; null where it has no height.
+        /// </summary>
+        public (Vector3d[] Bottom, Vector3d[] Top)? GetSlope()
+        {
+            return h2 > 0 ? (Rect(BxT, ByT, h1), Rect(Bx, By, h1 + h2)) : ((Vector3d[], Vector3d[])?)null;
+        }
+
+        Vector3d[] Rect(double bx, double by, double z)
+        {
+            var c = new Vector3d(X, Y, Z);
+            double cos = System.Math.Cos(RotateAngle), sin = System.Math.Sin(RotateAngle);
+            Vector3d P(double x, double y) => c + new Vector3d((x - UserTopOfsetX) * cos - (y - UserTopOfsetY) * sin, (x - UserTopOfsetX) * sin + (y - UserTopOfsetY) * cos, z);
+            return new[] { P(-bx / 2, -by / 2), P(bx / 2, -by / 2), P(bx / 2, by / 2), P(-bx / 2, by / 2) };
+        }
+
+        /// <summary>
+        /// The footing's body for drawings: its blocks and its sloped part (the base gives only its
+        /// cuts).
         /// </summary>
         internal override SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption drawoption)
         {
-            return GetSegments().Select(s => new SolidL.Solid(s.Outline, Vector3d.ZAxis, s.Height)).ToArray();
+            var solids = GetSegments().Select(s => new SolidL.Solid(s.Outline, Vector3d.ZAxis, s.Height)).ToList();
+            if (GetSlope() is var (Bottom, Top))
+                solids.Insert(solids.Count - (h3 > 0 ? 1 : 0), SolidL.Solid.CreateSegmentsExtrudeSolid(new[] { Bottom, Top }, SolidL.FaceType.Flat, false, true, true));
+            return solids.ToArray();
         }
 
         /// <summary>
