@@ -718,6 +718,22 @@ namespace Tests
             Assert.Contains(frames, f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(2000, 0, 1000));
         }
 
+        // The triangle family's first truss, made with its points: 8000 span, mid height 1000:
+        // bottom chord on the span, top chord up to (4000, 0, 1000) and down: 1 + 2 = 3 members,
+        // each top chord sqrt(4000² + 1000²) = 4123.1 long; H = 2000 lifts the apex to 2000.
+        [Fact]
+        public void TriangleFamilyTrussLaysItsChords()
+        {
+            var truss = new TrussTriangle1(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0), 4, 1000, 0, 0, Vector3d.ZAxis);
+
+            Assert.Equal(3, truss.GetAllFrames().Length);
+            Assert.Equal((new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)), (truss.BottomChordBeams.Single().Start, truss.BottomChordBeams.Single().End));
+            Assert.Equal((new Vector3d(0, 0, 0), new Vector3d(4000, 0, 1000)), (truss.TopChordBeams[0].Start, truss.TopChordBeams[0].End));
+            Assert.Equal(4123.1, System.Math.Round(truss.TopChordBeams[1].Length, 1));
+            truss.H = 2000;
+            Assert.Equal(new Vector3d(4000, 0, 2000), truss.TopChordBeams[0].End);
+        }
+
         // A general chord truss between two beams 1000 apart over 8000 (4 panels): its chords are
         // the two beams; its verticals stand at x 2000, 4000, 6000 (the end ones left out), and its
         // diagonals and zigzag make 4 + 2 = 6 members of sqrt(2000² + 1000²) = 2236.1.

@@ -16,6 +16,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TrussTriangle3(Vector3d node1, Vector3d node2, int bölümsayısı, double ortayükseklik, double sehimyüksekligi, double olukmesafesi, Vector3d updirection)
+            : base(node1, node2, bölümsayısı, ortayükseklik, olukmesafesi)
         {
 
         }

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 		/// <summary>
 		/// Creates a triangle truss element.
 		/// </summary>
-		public TrussTriangle4(Vector3d node1, Vector3d node2, int bölümsayısı, double ortayükseklik, double sehimyüksekligi, double olukmesafesi, Vector3d updirection) : base()
+		public TrussTriangle4(Vector3d node1, Vector3d node2, int bölümsayısı, double ortayükseklik, double sehimyüksekligi, double olukmesafesi, Vector3d updirection) : base(node1, node2, bölümsayısı, ortayükseklik, olukmesafesi)
 		{
 		}
 

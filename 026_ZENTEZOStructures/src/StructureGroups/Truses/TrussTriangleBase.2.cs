@@ -1,5 +1,6 @@
 using UnitConversionLib;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameArray;
 using System.Windows;
 using ZENTEZO.FiniteElements;
 using System.ComponentModel;
@@ -70,6 +71,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
 		protected override void CreteAndUpdateChord()
 		{
+			// The bottom chord lies on the truss axis; the top chord rises from its ends to H over
+			// its middle (straight up along Z, as the rectangle family lays its height).
+			var axis = TrussCurve;
+			SetChord(Chord.CreateTriangleChord(axis.StartPoint, axis.EndPoint, h, TrussUpDirection(axis.StartPoint, axis.EndPoint)), Chord.CreateDuzChord(axis.StartPoint, axis.EndPoint));
+			CreateTrussPart();
 		}
 
 		/// <inheritdoc/>
