@@ -17,15 +17,5 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             SagYagmurOlukMesafesi = (float)olukmesafesi;
             CreateTruss(node1, node2);
         }
-
-        /// <summary>
-        /// The chords are laid again before the members are made, so a changed H reaches them.
-        /// </summary>
-        protected override void UpdateStructureGroupsInner()
-        {
-            if (Start != End)
-                CreteAndUpdateChord();
-            base.UpdateStructureGroupsInner();
-        }
     }
 }
