@@ -1345,13 +1345,15 @@ namespace Tests
         // 6 + 6 + 25 = 37, so the shortest standard bolt is M20 x 40; the gussets stand on the
         // socket's faces, (6 + 6) / 2 = 6 off its middle, their outline's 4 corners. The brace
         // (3000, 2000) from the column makes sin = 3000 / 3605.55 = 0.83205 and cos = 0.5547 with
-        // its face; the gusset's top corner lies the socket's 100 + 2 x 4.1 (web welds) up the
-        // brace and 50 + 6.5 (half depth, column weld edge) aside: height
-        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline. The socket
-        // lies along the brace, from a weld (4.1) past where its axis meets the face
-        // (95 / 0.83205 = 114.18 along it), 100 long: its one bolt (100 x 55 holds one, edge
-        // distance 1.5 x 22 = 33, pitch 2.4 x 22 = 52.8) at its middle, 114.18 + 4.1 + 50 = 168.28
-        // along the brace, (140.01, 0, 1093.34); the brace is cut a weld off the face, x = 99.1.
+        // its face; the socket (half width 27.5) clears the face 27.5 x 0.5547 / 0.83205 = 18.33
+        // up the brace past where its axis meets it (95 / 0.83205 = 114.18 along it), so the
+        // gusset's top corner lies 18.33 + the socket's 100 + 2 x 4.1 (web welds) up the brace and
+        // 50 + 6.5 (half depth, column weld edge) aside: height
+        // 126.53 x 0.83205 + 56.5 x 0.5547 = 136.62; the main plate takes that outline. The socket
+        // lies along the brace from a weld (4.1) past that, 100 long: its one bolt (100 x 55 holds
+        // one, edge distance 1.5 x 22 = 33, pitch 2.4 x 22 = 52.8) at its middle,
+        // 114.18 + 18.33 + 4.1 + 50 = 186.61 along the brace, (155.27, 0, 1103.51); the brace is
+        // cut a weld off the face, x = 99.1.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -1373,10 +1375,10 @@ namespace Tests
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
             Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (joint.PartPlate.Position, joint.PartPlate.MainDirection, joint.PartPlate.Normal));
             var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
-            Assert.Equal((140.01, 0d, 1093.34), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal((155.27, 0d, 1103.51), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
             Assert.Equal(99.1, System.Math.Round(Assert.Single(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 2));
             Assert.Equal(new[] { (new Vector3d(95, 6, 1000), 4), (new Vector3d(95, -6, 1000), 4) }, gussets.Select(g => (g.Position, g.PlatePoints.Length)));
-            Assert.Equal(121.37, System.Math.Round(joint.BracePlate.Height, 2));
+            Assert.Equal(136.62, System.Math.Round(joint.BracePlate.Height, 2));
             Assert.Equal(joint.BracePlate.PlatePoints, joint.PartPlate.PlatePoints);
             // The welded two-frame kind the auto-connection offers lays the same plates, its brace
             // plate welded.
@@ -1386,11 +1388,15 @@ namespace Tests
         }
 
         // A pipe brace (D 114, wall 4) ending on a column (HEA200, face x = 95): its gusset on the
-        // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge)
-        // the brace's 114 + 2 x 4 (welds) over it; brace at sin 0.83205, cos 0.5547 to the face:
-        // foot 2 x 63.5 / 0.83205 = 152.64, height 122 x 0.83205 + 63.5 x 0.5547 = 136.73. A
-        // double pipe end joint (BraceConnectionEndPipe2) of that brace on the column takes the
-        // same gusset.
+        // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge);
+        // brace at sin 0.83205, cos 0.5547 to the face, its plate (half width 57) clears the face
+        // 57 x 0.5547 / 0.83205 = 38 up it, the brace's 114 + 2 x 4 (welds) over the gusset past
+        // that: foot 2 x 63.5 / 0.83205 = 152.64, height 160 x 0.83205 + 63.5 x 0.5547 = 168.35.
+        // The plate (4 thick, on the gusset's face, y = 4) runs 114 from 95 / 0.83205 + 38 + 4 =
+        // 156.18 along the brace: one bolt at its middle, 213.18 along, (177.37, 4, 1118.25),
+        // 35 long (grip 4 + 4 + 25 = 33); the brace ends 38 + 4 + 114 along it past the face:
+        // x = 95 + 156 x 0.83205 = 224.8. A double pipe end joint (BraceConnectionEndPipe2) of
+        // that brace takes the same gusset, a plate on each face, its bolt 40 long (12 + 25).
         [Fact]
         public void PipeBraceEndTakesTheGussetOnTheColumn()
         {
@@ -1403,10 +1409,14 @@ namespace Tests
             joint.CreateConnection(column, brace);
             var gusset = joint.BracePlate;
             var foot = gusset.PlatePoints.Where(p => p.Y == 0).Select(p => p.X).ToArray();
-            Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 136.73), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
+            Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 168.35), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
+            var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts);
+            Assert.Equal((177.37, 4d, 1118.25, 35f), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2), bolt.Length));
+            Assert.Equal(224.8, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
             var second = new BraceConnectionEndPipe2 { Structure = structure };
             second.CreateConnection(column, brace);
             Assert.Same(gusset, second.BracePlate);
+            Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
         }
 
         // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its

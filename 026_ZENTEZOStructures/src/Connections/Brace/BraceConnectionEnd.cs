@@ -70,6 +70,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             // The gussets lie in the braces' plane on the main frame's face, on either face of the
             // main plate and the socket, the brace over them the socket's height.
             bracegusset.FrameLenght = sbPlate1Height;
+            bracegusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame[0], SubFrame[0], sbPlate1Width / 2));
             bracegusset.OutOfPlaneOfset = (sbPlate1Thickness + sb1GussetThickness) / 2;
             var bracegusset2 = bracegusset.Clone();
             bracegusset2.OutOfPlaneOfset = -bracegusset.OutOfPlaneOfset;

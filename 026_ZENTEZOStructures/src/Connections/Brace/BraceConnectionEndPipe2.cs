@@ -43,10 +43,18 @@ namespace ZENTEZO.Structures.Connections.Brace
             if (sb1GussetThickness <= 0)
                 SetDefaults();
             BracePlate = Findplates(SubFrame[0], mainFrame).OfType<BraceGusset>().FirstOrDefault() ?? InitBraceGusset();
+            // Each brace's plates on both faces of the gusset, bolted through the three; the brace
+            // ends there.
+            BracePlate.Create();
+            PipePlates = LayPipePlates(BracePlate, false);
+            PipePlates2 = LayPipePlates(BracePlate, true);
+            BoltsSubFrame = BoltPipePlates(BracePlate, PipePlates, PipePlates2);
+            CreateCut();
         }
 
         protected virtual void CreateCut()
         {
+            CutPipeEnds(PipePlates);
         }
 
         /// <summary>

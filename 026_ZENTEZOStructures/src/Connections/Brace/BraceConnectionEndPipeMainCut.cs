@@ -37,10 +37,16 @@ namespace ZENTEZO.Structures.Connections.Brace
             if (sb1GussetThickness <= 0)
                 SetDefaults();
             BracePlate = Findplates(SubFrame[0], mainFrame).OfType<BraceGusset>().FirstOrDefault() ?? InitBraceGusset();
+            // Each brace's plate on the gusset's face, bolted through both; the brace ends there.
+            BracePlate.Create();
+            PipePlates = LayPipePlates(BracePlate, false);
+            BoltsSubFrame = BoltPipePlates(BracePlate, PipePlates);
+            CreateCut();
         }
 
         protected virtual void CreateCut()
         {
+            CutPipeEnds(PipePlates);
         }
 
         /// <summary>

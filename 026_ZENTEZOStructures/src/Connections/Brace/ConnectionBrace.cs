@@ -373,12 +373,18 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
             }
 
+            // Each brace's plate on the gusset's face, bolted through both; the brace ends there.
+            BracePlate.Create();
+            PipePlates = LayPipePlates(BracePlate, false);
+            BoltsSubFrame = BoltPipePlates(BracePlate, PipePlates);
+            CreateCut();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            CutPipeEnds(PipePlates);
         }
 
         public override string ConnectionType

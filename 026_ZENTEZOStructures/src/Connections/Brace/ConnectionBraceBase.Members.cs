@@ -7,6 +7,9 @@ using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 
 namespace ZENTEZO.Structures.Connections.Brace
 {
@@ -101,7 +104,7 @@ namespace ZENTEZO.Structures.Connections.Brace
         protected BraceGusset InitBraceGusset()
         {
             if (PossibleGussetsOfInitBrace.Count == 0)
-                PossibleGussetsOfInitBrace.Add(new BraceGusset(SubFrame[0], mainFrame[0]) { asal = SubFrame, Thickness = sb1GussetThickness, FrameLenght = sbPlate1Height });
+                PossibleGussetsOfInitBrace.Add(new BraceGusset(SubFrame[0], mainFrame[0]) { asal = SubFrame, Thickness = sb1GussetThickness, FrameLenght = sbPlate1Height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame[0], SubFrame[0], SubFrame[0].Width / 2)) });
             return PossibleGussetsOfInitBrace[0] as BraceGusset;
         }
 
@@ -159,13 +162,70 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// </summary>
         protected void PlaceSocketOnBrace(Plate socket, PartPlate plate, Frame brace)
         {
-            var near = plate.Position.DistanceTo(brace.DrawStart) < plate.Position.DistanceTo(brace.DrawEnd) ? brace.DrawStart : brace.DrawEnd;
-            var up = (brace.DrawStart + brace.DrawEnd - near * 2).Normalize();
-            var face = (plate.Position - near).Dot(plate.TopDirection) / up.Dot(plate.TopDirection);
+            var (start, up) = BraceStartOver(plate, brace, socket.Width / 2);
             socket.MainDirection = up;
             socket.Normal = plate.Normal;
             socket.TopDirection = plate.Normal.Cross(up);
-            socket.Position = near + up * (face + brace.GetWeldLenght()) - socket.TopDirection * (socket.Width / 2);
+            socket.Position = start - socket.TopDirection * (socket.Width / 2);
+        }
+
+        /// <summary>
+        /// Where a plate of the half width across the brace starts over the plate standing on the
+        /// main frame's face (its foot): on the brace's axis, a weld past where the plate clears
+        /// that face (FaceClearance past where the axis meets it), and the way up the brace.
+        /// </summary>
+        internal static (ZENTEZO.Graphics.Vector3d start, ZENTEZO.Graphics.Vector3d up) BraceStartOver(PartPlate plate, Frame brace, double halfwidth)
+        {
+            var near = plate.Position.DistanceTo(brace.DrawStart) < plate.Position.DistanceTo(brace.DrawEnd) ? brace.DrawStart : brace.DrawEnd;
+            var up = (brace.DrawStart + brace.DrawEnd - near * 2).Normalize();
+            var face = (plate.Position - near).Dot(plate.TopDirection) / up.Dot(plate.TopDirection);
+            var clearance = halfwidth * System.Math.Abs(plate.Normal.Cross(up).Dot(plate.TopDirection)) / up.Dot(plate.TopDirection);
+            return (near + up * (face + clearance + brace.GetWeldLenght()), up);
+        }
+
+        /// <summary>
+        /// How far past where the brace's axis meets the main frame's face a plate of the half
+        /// width across the brace clears that face: the half width x cot of their angle.
+        /// </summary>
+        internal static double FaceClearance(Frame main, Frame brace, double halfwidth)
+        {
+            var c = main.DirectionX.Normalize();
+            var u = brace.DirectionX.Normalize();
+            return halfwidth * System.Math.Abs(c.Dot(u)) / c.Cross(u).Length;
+        }
+
+        /// <summary>
+        /// The pipe braces' plates on the gusset's face (the other face when changedir), each
+        /// the socket's height over the gusset from its brace's end, as thick as the gusset.
+        /// </summary>
+        protected PipeBracePlate[] LayPipePlates(BraceGusset gusset, bool changedir)
+        {
+            Parts.Add(gusset);
+            var plates = SubFrame.Select(brace => new PipeBracePlate(brace, gusset) { HOut = sbPlate1Height, Thickness = sb1GussetThickness, ischangedir = changedir }).ToArray();
+            foreach (var plate in plates)
+                Parts.Add(plate);
+            return plates;
+        }
+
+        /// <summary>
+        /// Each pipe brace's bolts through its plates and the gusset, laid on its first plate.
+        /// </summary>
+        protected BoltPlatePlate[] BoltPipePlates(BraceGusset gusset, params PipeBracePlate[][] sides)
+        {
+            var bolts = SubFrame.Select((brace, i) => new BoltPlatePlate(sides.Select(side => (PartPlate)side[i]).Append(gusset).ToArray())).ToArray();
+            foreach (var bolt in bolts)
+                Parts.Add(bolt);
+            return bolts;
+        }
+
+        /// <summary>
+        /// Each pipe brace ends where its plate does over the gusset: cut parallel to the main
+        /// frame's face, a weld and the plate's height off it along the brace.
+        /// </summary>
+        protected void CutPipeEnds(PipeBracePlate[] plates)
+        {
+            foreach (var plate in plates)
+                Parts.Add(new CutFrameElementPlane(new CutFrame(plate.Frame, (float)((plate.Position - plate.MainPlate.Position).Dot(plate.MainPlate.TopDirection) + plate.HOut * plate.MainDirection.Dot(plate.MainPlate.TopDirection)), 0, default, PlaneCutOptionMulti.partialrayparallel), new CutMain(mainFrame[0], 0, PlaneCutOptionMulti.partialrayparallel)));
         }
     }
 }

@@ -194,6 +194,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 MainPlate = MainPlate,
                 FrameLenght = FrameLenght,
                 OutOfPlaneOfset = OutOfPlaneOfset,
+                BracePositionInterval = BracePositionInterval,
             };
             c.CopyFrom(this);
             c.Plates = Plates.Select(x => (x.Clone() ?? x.CreateCopy()) as PartPlate ?? x).ToList();

@@ -602,6 +602,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         protected override void CreateInner()
         {
+            setup();
         }
 
         protected override void UpdateInner()
@@ -609,8 +610,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             setup();
         }
 
+        /// <summary>
+        /// On the brace's end over the main plate, against its face (the other face when
+        /// ischangedir): from a weld past where it clears the main frame's face up the brace HOut
+        /// long, as wide as the brace.
+        /// </summary>
         private void setup()
         {
+            if (Frame == null || MainPlate == null)
+                return;
+            var w = Frame.Width / 2;
+            var (start, up) = Brace.ConnectionBraceBase.BraceStartOver(MainPlate, Frame, w);
+            MainDirection = up;
+            Normal = MainPlate.Normal;
+            TopDirection = Normal.Cross(up);
+            Position = start + Normal * ((ischangedir ? -1 : 1) * (MainPlate.Thickness + Thickness) / 2.0);
+            SetPlatePoints(new[] { new Vector2d(0, -w), new Vector2d(HOut, -w), new Vector2d(HOut, w), new Vector2d(0, w) });
         }
 
         internal override ConnectionElement[] GetDependedElements()
@@ -691,6 +706,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             var other = (ElementFrame = ElementFrame.CreateCopy(new CopyData()) as Frame);
             return new PipeBracePlate(other, MainPlate) { BOfset = this.BOfset, HInner = this.HInner, HOut = this.HOut };
         }
+
+        /// <summary>
+        /// The plate stands on the main plate's other face.
+        /// </summary>
+        public bool ischangedir { get; set; }
 
 
     }
