@@ -177,5 +177,25 @@ namespace Tests
             var top = page.GetAllDrawing()[1].drawingparts.OfType<PlatePart>().Single().PartBound;
             Assert.Equal(new double[] { 20, 280 }, new[] { top.Right - top.Left, top.Top - top.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
         }
+
+        // The elevation along grid line A (y = 0): the portal's HEA200 columns (190 deep along
+        // x) at x = 0 and 6000 and its beam are cut by the plane, a beam at y = 5000 is not;
+        // the drawing spans -95 to 6000 + 95, 6190 wide.
+        [Fact]
+        public void ArrangementDrawingAlongGridLineHoldsThePlanesMembers()
+        {
+            var (beam, _) = EndPlateJoint();
+            var structure = beam.Structure;
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var other = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, other });
+            var page = new DrawingPage(DrawingType.GeneralArrangement, structure);
+            new AutomaticArrangementCreator(structure, new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(-1000, 0), new Vector2d(7000, 0), "A")).Create(page);
+            var frames = page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().ToArray();
+            Assert.Equal(3, frames.Length);
+            Assert.DoesNotContain(frames, f => f.ParentObject == other);
+            Assert.Equal(6190, frames.Max(f => f.PartBound.Right) - frames.Min(f => f.PartBound.Left), 3);
+        }
     }
 }

@@ -164,6 +164,7 @@ namespace ZENTEZO.Editor
                 ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
                 ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
                 ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
+                ("Arrangement drawings along the grid lines...", () => Save("DXF|*.dxf", file => ArrangementDrawings(file))),
                 ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
                 ("Older drawings...", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", new KilitKontrol.KilitSteel().Kontrol(), 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
                 ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
@@ -438,6 +439,18 @@ namespace ZENTEZO.Editor
             var page = new DrawingPage(DrawingType.Connection, detail);
             new AutomaticDetailDrawingCreator(detail).Create(page);
             SavePages(file, page, TableType.Connection, DrawingType.Connection);
+        }
+
+        /// <summary>
+        /// The elevation along each grid line, the first on the page, the others on its subpages.
+        /// </summary>
+        void ArrangementDrawings(string file)
+        {
+            var grids = structure.AksSystem.Axes;
+            var page = new DrawingPage(DrawingType.GeneralArrangement, structure);
+            for (int i = 0; i < grids.Length; i++)
+                new AutomaticArrangementCreator(structure, grids[i]).Create(page, i > 0);
+            SavePages(file, page, TableType.General, DrawingType.GeneralArrangement);
         }
 
         /// <summary>

@@ -329,7 +329,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
             axis = axis.Normalize();
             var x = Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
             var y = axis.Cross(x);
-            return Solid.CreateElipsExtrudeSolid(axis, basepoint, x * radius, y * radius, length, 12, 1, true);
+            return Solid.CreateElipsExtrudeSolid(axis, basepoint, x * radius, y * radius, length, 2 * Math.PI, 12, true);
         }
 
         static SolidBrep CreateBrepCylinder(float radius, float length, Vector3d axis, Vector3d basepoint)
