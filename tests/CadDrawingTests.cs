@@ -197,5 +197,26 @@ namespace Tests
             Assert.DoesNotContain(frames, f => f.ParentObject == other);
             Assert.Equal(6190, frames.Max(f => f.PartBound.Right) - frames.Min(f => f.PartBound.Left), 3);
         }
+
+        // Bolts drawn as holes: the end plate's part drawing seen along the bolts draws its four
+        // holes as circles 22 across (M20 + 2), of radius 22 / 2 times the drawing's scale.
+        [Fact]
+        public void PartDrawingDrawsBoltHolesAsCircles()
+        {
+            var (_, endplate) = EndPlateJoint();
+            CadDrawing.Settings.SettingManager.GeneralDrawingSetting.BoltViewOpt = BoltViewOption.AddBoltHole;
+            try
+            {
+                var page = new DrawingPage(DrawingType.Part, endplate.EndPlate);
+                new AutomaticPartCreator(endplate.EndPlate).Create(page);
+                double scale = page.GetAllDrawing()[0].Scale;
+                var dxf = DxfOfFirstSheet(page, TableType.Part, DrawingType.Part);
+                var radii = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "0" && dxf[2 * i + 1] == "CIRCLE")
+                    .Select(i => double.Parse(dxf[Enumerable.Range(i + 1, 20).First(j => dxf[2 * j] == "40") * 2 + 1], System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                Assert.Equal(4, radii.Length);
+                Assert.All(radii, r => Assert.Equal(11 * scale, r, 3));
+            }
+            finally { CadDrawing.Settings.SettingManager.GeneralDrawingSetting.BoltViewOpt = BoltViewOption.AddBolt; }
+        }
     }
 }

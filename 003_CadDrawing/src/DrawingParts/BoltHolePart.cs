@@ -37,7 +37,7 @@ namespace CadDrawing.DrawingParts
         /// </summary>
         public void classify(out BoltViewType viewtype)
         {
-            double d = HoleParent == null ? 1 : System.Math.Abs(Vector3d.Dot(HoleParent.CalculateNormal().Normalized, ParentDrawing.FrontDirection.Normalized));
+            double d = HoleParent == null ? 1 : System.Math.Abs(Vector3d.Dot(HoleParent.BoltAxis().Normalized, ParentDrawing.FrontDirection.Normalized));
             viewtype = d > 1 - sideviewtolerance ? BoltViewType.InPlan : d < sideviewtolerance ? BoltViewType.Side : BoltViewType.None;
         }
 
@@ -156,7 +156,7 @@ namespace CadDrawing.DrawingParts
                 return 0;
             }
             double length = (MainPart?.ParentObject as ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)?.Thickness ?? (HoleParent as ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltConnector)?.Length ?? 0;
-            var axis = HoleParent.CalculateNormal().Normalized * (length / 2);
+            var axis = HoleParent.BoltAxis().Normalized * (length / 2);
             start = OnDrawing(positions[0] - axis);
             end = OnDrawing(positions[0] + axis);
             return (end - start).Length;
@@ -191,8 +191,37 @@ namespace CadDrawing.DrawingParts
         /// </summary>
         void CalculateHoleSize(out double first, out double second)
         {
-            first = second = (HoleParent?.CutDiameter ?? 0) * DrawingBase.ModelToMilimeter;
+            first = second = (HoleParent?.GetHoles().Select(h => (double)h.Diameter).FirstOrDefault() ?? 0) * DrawingBase.ModelToMilimeter;
         }
+        /// <summary>
+        /// The holes on the page as the drawing shows them: seen end on, each a circle of its size
+        /// with its centre cross; from the side, their axes and sides; else their lines.
+        /// </summary>
+        public override void SaveDxf(WW.Cad.Model.DxfModel document, double scale)
+        {
+            CalculateInfo();
+            if (viewtype == BoltViewType.None)
+            {
+                base.SaveDxf(document, scale);
+                return;
+            }
+            var ents = new List<Entity>();
+            if (viewtype == BoltViewType.Side)
+                CreateSideDrawing(ents);
+            else
+                AddHoleEntities(ents);
+            Vector3d ToPage(Vector3d p) => ParentDrawing.ToPage(new Vector2d(p.x, p.y), scale);
+            foreach (var line in ents.OfType<LinedEntityCad>())
+                document.Entities.Add(new WW.Cad.Model.Entities.DxfLine(ToPage(line.BuferDouble[0]), ToPage(line.BuferDouble[1])) { Layer = line.Layer });
+            if (viewtype == BoltViewType.InPlan)
+                foreach (var (centre, diameter) in HoleParent?.GetHoles() ?? new (Vector3d, float)[0])
+                {
+                    if (!TestPoint(centre, true)) continue;
+                    var c = ParentDrawing.TransformPoint(OnDrawing(centre)) + DrawingTranslete;
+                    document.Entities.Add(new WW.Cad.Model.Entities.DxfCircle(ParentDrawing.ToPage(c, scale), (ParentDrawing.ToPage(c + new Vector2d(diameter / 2, 0), scale) - ParentDrawing.ToPage(c, scale)).Length) { Layer = LayerBoltHole });
+                }
+        }
+
         /// <summary>
         /// Only holes that belong to an anchor bolt are marked. Other bolt holes never receive a
         /// mark.

@@ -197,5 +197,15 @@ namespace ZENTEZO.Structures.Connections.Connectors
         {
             base.UnLoadInner();
         }
+
+        /// <summary>
+        /// The bolts' axis: across the bolt plane's two directions, else the normal of the first
+        /// plate joined.
+        /// </summary>
+        public Vector3d BoltAxis()
+        {
+            var axis = CalculateNormal();
+            return axis.Length >= 1e-9 ? axis : ConnectedPart?.OfType<PartPlate>().Select(p => (Vector3d)p.Normal).FirstOrDefault() ?? default;
+        }
     }
 }

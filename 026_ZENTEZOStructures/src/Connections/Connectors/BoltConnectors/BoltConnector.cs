@@ -197,15 +197,12 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         }
 
         /// <summary>
-        /// Each hole as a cylinder of its diameter along the bolts' axis (across the bolt plane's
-        /// two directions, else the normal of the first plate joined), the bolt's length long,
+        /// Each hole as a cylinder of its diameter along the bolts' axis, the bolt's length long,
         /// centred on the hole.
         /// </summary>
         Solid[] HoleSolids()
         {
-            var axis = CalculateNormal();
-            if (axis.Length < 1e-9)
-                axis = ConnectedPart?.OfType<ConnectionParts.BaseParts.PartPlate>().Select(p => (Vector3d)p.Normal).FirstOrDefault() ?? default;
+            var axis = BoltAxis();
             if (axis.Length < 1e-9)
                 return new Solid[0];
             axis = axis.Normalize();
