@@ -150,6 +150,8 @@ namespace Tests
 
         // The beam's assembly drawing with a part drawing of each of its parts on subpages: the
         // parts keep their assembly, so the list names the end plate PA2 and the beam PA3 in TA2.
+        // The beam is drawn from the end plate's face (the column's half depth 95 + the plate's
+        // 20 = 115) to its end at 6000: 5885 long.
         [Fact]
         public void AssemblyDrawingWithPartDrawingsKeepsThePartsAssemblyMarks()
         {
@@ -157,6 +159,8 @@ namespace Tests
             var page = new DrawingPage(DrawingType.Assembly, beam.Naming.ParentAssembly);
             new AutomaticAssemblyCreator(beam.Naming.ParentAssembly, PartDetailAddingOption.All).Create(page);
             Assert.Equal(2, page.SubPages.Length);
+            var drawn = page.GetAllDrawing().SelectMany(d => d.drawingparts).First(p => p.ParentObject == beam).PartBound;
+            Assert.Equal(5885, drawn.Right - drawn.Left, 3);
             var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
             Assert.Contains("PA2 TA2", dxf);
             Assert.Contains("PA3 TA2", dxf);

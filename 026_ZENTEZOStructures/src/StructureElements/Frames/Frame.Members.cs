@@ -27,7 +27,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         /// <summary>
         /// The member's solid for drawings: its section's outline (or its shape's first region; x across the member along
-        /// DirectionY, y along DirectionZ) drawn along it from DrawStart, its length long.
+        /// DirectionY, y along DirectionZ) drawn along it from DrawStart, its length long, its ends on its end cuts' planes.
         /// </summary>
         internal override SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption drawoption)
         {
@@ -64,7 +64,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             if (outline[0].Equals(outline[outline.Length - 1]))
                 outline = outline.Take(outline.Length - 1).ToArray();
             var points = outline.Select(p => DrawStart + DirectionY * p.x + DirectionZ * p.y).ToArray();
-            var solid = SolidL.Solid.CreateExtrudeSolid(points, DirectionX, Length);
+            PlaneD? EndCut(bool start) => Cuts?.OfType<Connections.ConnectionCuts.CutFrameEndGeneral>().FirstOrDefault(c => c.IsFrameStart == start && c.CutPlane != null)?.CutPlane;
+            var solid = SolidL.Solid.CreateExtrudeSolidEndPlanes(points, null, DirectionX, Length, EndCut(true), EndCut(false));
             solid.ParentObject = this;
             return solid;
         }
