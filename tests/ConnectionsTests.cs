@@ -1098,9 +1098,9 @@ namespace Tests
         // plates 20 thick across the joint at 3000; the top flange's 200 wide and 190 long (3000
         // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) 40
         // in from a plate end, the next row 50 on would be 5 off the joint (< 1.5 x 18): one bolt,
-        // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): on the 190 + 2 x 20 = 230 plate
-        // rows 75 and 36.6 above the joint (the next, 1.8 below it, is dropped); on the 190 - 40 =
-        // 150 plate the row 150 from its top (its bottom end) held 24 in, 51 below: 4 + 2 + 1 = 7.
+        // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): both web plates 190 + 2 x 20 =
+        // 230 long, bolted through both: rows 40 in from each end (75 off the joint) and 36.6 off
+        // it (the next, 1.8 past it, dropped), as many above as below: 4 + 2 + 2 = 8.
         // Grips: flange 20 + 10 (+ 25) gives the 55 bolt, web 20 + 6.5 + 20 (+ 25) the 75.
         [Fact]
         public void AutoConnectedColumnSpliceLaysPlatesAndBolts()
@@ -1116,9 +1116,9 @@ namespace Tests
             Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
             Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
             Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
-            Assert.Equal(new[] { 1, 1, 1, 1, 2, 1 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { 1, 1, 1, 1, 2, 2 }, splice.Bolt.Select(b => b.AllBolts.Count));
             Assert.Equal((55f, 75f), (splice.BoltTop1.AllBolts[0].Length, splice.BoltWeb1.AllBolts[0].Length));
-            Assert.Equal(new[] { 3075d, 3036.6, 2949d }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
+            Assert.Equal(new[] { 3075d, 3036.6, 2925d, 2963.4 }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
         }
 
         // Two IPE240 beams (240 deep, web 6.2, flanges 9.8 x 120) in line spliced at x = 2000
@@ -1347,7 +1347,11 @@ namespace Tests
         // (3000, 2000) from the column makes sin = 3000 / 3605.55 = 0.83205 and cos = 0.5547 with
         // its face; the gusset's top corner lies the socket's 100 + 2 x 4.1 (web welds) up the
         // brace and 50 + 6.5 (half depth, column weld edge) aside: height
-        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline.
+        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline. The socket
+        // lies along the brace, from a weld (4.1) past where its axis meets the face
+        // (95 / 0.83205 = 114.18 along it), 100 long: its one bolt (100 x 55 holds one, edge
+        // distance 1.5 x 22 = 33, pitch 2.4 x 22 = 52.8) at its middle, 114.18 + 4.1 + 50 = 168.28
+        // along the brace, (140.01, 0, 1093.34); the brace is cut a weld off the face, x = 99.1.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -1367,7 +1371,10 @@ namespace Tests
             Assert.Single(joint.BoltsSubFrame);
             Assert.Equal((55f, 100f, 6f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness, joint.sb1GussetThickness));
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
-            Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (g.Position, g.MainDirection, g.Normal)));
+            Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (joint.PartPlate.Position, joint.PartPlate.MainDirection, joint.PartPlate.Normal));
+            var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
+            Assert.Equal((140.01, 0d, 1093.34), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal(99.1, System.Math.Round(Assert.Single(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 2));
             Assert.Equal(new[] { (new Vector3d(95, 6, 1000), 4), (new Vector3d(95, -6, 1000), 4) }, gussets.Select(g => (g.Position, g.PlatePoints.Length)));
             Assert.Equal(121.37, System.Math.Round(joint.BracePlate.Height, 2));
             Assert.Equal(joint.BracePlate.PlatePoints, joint.PartPlate.PlatePoints);

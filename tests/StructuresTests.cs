@@ -393,6 +393,17 @@ namespace Tests
             Assert.All(beamer.Frames, f => Assert.Equal((1500, 100, 100), (f.Length, f.Section.GetBound().Width, f.Section.GetBound().Height)));
         }
 
+        // The space beamer's four-point sample (the 3000 square, undivided): one cell, its 4
+        // edges of 3000 each.
+        [Fact]
+        public void UndividedSpaceBeamerLaysItsFourEdges()
+        {
+            var beamer = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer();
+            beamer.CreateTruss(new Vector3d(), new Vector3d(0, 3000, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 0));
+
+            Assert.Equal(new[] { 3000.0, 3000, 3000, 3000 }, beamer.Frames.Select(f => System.Math.Round(f.Length, 6)));
+        }
+
         // Column groups of built-up sections take their sections' defaults: a double wide flange
         // column 6000 high of two IPE 160 (82 wide, 160 deep, the catalogue's fifth Flange row)
         // 10 apart, 2 x 82 + 10 = 174 wide; a four-angle column 6000 high.
@@ -718,6 +729,34 @@ namespace Tests
             Assert.Contains(frames, f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(2000, 0, 1000));
         }
 
+        // A trapezoid truss built between (0,0,0) and (8000,0,0), Hside 600, Hmid 1000, 4 panels:
+        // bottom chord 1 member, top chord (0,0,600)-(4000,0,1000)-(8000,0,600) 2; verticals at
+        // 2000, 4000, 6000 of 600 + 400 x / 4000 = 800, 1000, 800 (end ones hidden) 3; diagonals
+        // 4 and zigzag 2: 12. The sixth variant shows its end verticals, 600 high: 14.
+        [Fact]
+        public void TrapezoidTrussRisesFromItsSideToItsMiddleHeight()
+        {
+            var truss = new ZENTEZO.Structures.StructureGroups.Truses.Trapez.TrussTrapez1(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)) { Hside = 600, Hmid = 1000 };
+
+            Assert.Equal(new[] { (0.0, 600.0, 4000.0, 1000.0), (4000, 1000, 8000, 600) }, truss.TopChordBeams.Select(f => (f.Start.x, f.Start.z, f.End.x, f.End.z)));
+            Assert.Equal(12, truss.GetAllFrames().Length);
+            Assert.Equal(new[] { 800.0, 1000, 800 }, truss.PosVerticalFrames.Select(f => f.Length));
+            var open = new ZENTEZO.Structures.StructureGroups.Truses.Trapez.TrussTrapez6(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)) { Hside = 600, Hmid = 1000 };
+            Assert.Equal(14, open.GetAllFrames().Length);
+            Assert.Contains(open.GetAllFrames(), f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(0, 0, 600));
+        }
+
+        // The other rectangle trusses built with their points take them and their height: chords
+        // (0,0,0)-(8000,0,0) and 1000 above it; they name no parts, so these 2 are all.
+        [Fact]
+        public void RectangleTrussBuiltWithItsPointsLaysItsChords()
+        {
+            var truss = new TrussRectangle3(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0), 4, 1000, 0, Vector3d.ZAxis);
+
+            Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(8000, 0, 1000)), (truss.TopChordBeams.Single().Start, truss.TopChordBeams.Single().End));
+            Assert.Equal(2, truss.GetAllFrames().Length);
+        }
+
         // A general chord truss between two beams 1000 apart over 8000 (4 panels): its chords are
         // the two beams; its verticals stand at x 2000, 4000, 6000 (the end ones left out), and its
         // diagonals and zigzag make 4 + 2 = 6 members of sqrt(2000² + 1000²) = 2236.1.
@@ -1012,6 +1051,21 @@ namespace Tests
             var crane = macro.BeamLeft[0];
             Assert.Equal((0, 8.2, 10, 8.2), (crane.StartPoint.X, System.Math.Round(crane.StartPoint.Y, 5), crane.EndPoint.X, System.Math.Round(crane.EndPoint.Y, 5)));
             Assert.Contains(crane, macro.ElementList.GetAll());
+        }
+    }
+
+    public class CraneMacroSampleTests
+    {
+        // The crane macro's sample (columns 6000 high at x 0 and 10000, the default IPE 160 crane
+        // beams, 160 deep): 7 members, the left crane beam 6000 + 11 x 160 = 7760 up.
+        [Fact]
+        public void CraneMacroSampleStandsOnItsSampleColumns()
+        {
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2();
+            typeof(StructureBaseElement).GetMethod("CreateSampleElement", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(macro, null);
+
+            Assert.Equal(7, macro.ElementList.GetAll<Frame>().Length);
+            Assert.Equal(7760, macro.BeamLeft[0].StartPoint.Y, 3);
         }
     }
 
