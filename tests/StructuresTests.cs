@@ -1433,6 +1433,25 @@ namespace Tests
             Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(0, 3000, 5000)), (new Vector3d(6000, 3000, 5000), new Vector3d(6000, 0, 0)) }, bars);
         }
 
+        // A wind wall on a portal frame's gable: columns 6000 high at x 0 and 12000, rafters to the
+        // ridge (6000, 0, 7000), its middle point at x 4000, its wall 1000 high: the wind column
+        // stands from (4000, 0, 0) up to the rafter, 6000 + 1000 x 4000 / 6000 = 6666.667; the wall
+        // runs the 12000 between the columns' feet.
+        [Fact]
+        public void WindWallStandsItsColumnUnderTheRafterAndItsWallOnTheGround()
+        {
+            var structure = new Structure(false, true);
+            var c1 = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), null, null);
+            var c2 = new SteelColumn(new Vector3d(12000, 0, 0), new Vector3d(12000, 0, 6000), null, null);
+            structure.AddElements(new StructureBaseElement[] { c1, c2, new SteelBeam(new Vector3d(0, 0, 6000), new Vector3d(6000, 0, 7000), null, null), new SteelBeam(new Vector3d(6000, 0, 7000), new Vector3d(12000, 0, 6000), null, null) });
+            var elements = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallCreater { WallHeight = 1000 }.CreateElements(c1, c2, new Vector3d(0, 0, 0), new Vector3d(12000, 0, 6000), new Vector3d(4000, 0, 0), new Vector3d(0, 1, 0));
+
+            var column = Assert.Single(elements.OfType<SteelColumn>());
+            Assert.Equal((new Vector3d(4000, 0, 0), 6666.667), (column.StartPoint, System.Math.Round(column.EndPoint.Z, 3)));
+            var wall = Assert.Single(elements.OfType<ZENTEZO.Structures.StructureElements.Walls.Wall2PH>());
+            Assert.Equal((12000.0, 1000f), ((wall.P2 - wall.P1).Length, wall.H1));
+        }
+
         // The wall's brace template: a post from z 2700 down 2700 to z 0 and two side posts at
         // x = 600 and -600 from z -450 up 1800 to z 1350, of the project's 100 x 100 x 4 tube.
         [Fact]

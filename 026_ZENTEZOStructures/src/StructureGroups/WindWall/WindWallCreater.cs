@@ -42,6 +42,7 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
             // Elements are returned in the order the Create calls are made below: foundation first
             // and doors last.
             List<StructureBaseElement> list = new List<StructureBaseElement>();
+            SetWall(column1, column2, start, end, middpoints);
 
             list.AddRange(CreateFoundation());
 
@@ -276,6 +277,9 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
             List<StructureBaseElement> list = new List<StructureBaseElement>();
 
             var h = WallHeight;
+            // The wall from the ground up to WallHeight along the base line under the two sides.
+            if (h > 0)
+                list.Add(new StructureElements.Walls.Wall2PH(new Vector3d(wallstart.X, wallstart.Y, 0), new Vector3d(wallend.X, wallend.Y, 0), h, h));
 
             return list.ToArray();
         }
@@ -290,6 +294,12 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
         private StructureBaseElement[] CreateColumns()
         {
             List<StructureBaseElement> list = new List<StructureBaseElement>();
+            // The wind column on the middle point's line, from the ground up to the roof frame.
+            if (middpoint != null)
+            {
+                var foot = new Vector3d(middpoint.Value.X, middpoint.Value.Y, 0);
+                list.Add(new SteelColumn(foot, FindTop(foot, out Frame roof), ColumnSection, null));
+            }
 
             return list.ToArray();
         }
@@ -304,7 +314,7 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
         private Vector3d FindTop(Vector3d bottom, out Frame topbeam)
         {
             topbeam = null;
-            return default(Vector3d);
+            return RoofPointOver(bottom, out topbeam);
         }
 
         private Vector3d FindTopGirtFrame(Vector3d bottom, out Frame topbeam)
