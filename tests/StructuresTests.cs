@@ -925,25 +925,20 @@ namespace Tests
 
     public class RodJobTests
     {
-        // A rod group on two 6 m beams 1.5 m apart (0.2 m deep), RodDistance 0.5 and RodExtend 0.1:
-        // the rod lines lie midway between the beams, one through the middle of their end points
-        // (6, 0.75, 3) and one through the middle of their start points (0, 0.75, 3). Each rod
-        // starts 0.5 + 0.1 + 0.2 = 0.8 back from its middle point and ends 0.5 - 0.1 = 0.4 past it
-        // (towards the other end), so the rods run 6.8 -> 5.6 and 0.8 -> -0.4 along x, 1.2 long.
+        // A purlin group on two 10 m rafters 6 m apart in 5 panels (purlins at x = 0, 2, ..., 10
+        // from y 0 to 6) with its default single rods: one from each purlin to the next at
+        // mid-span, y = 3: 5 rods, the first from (0, 3, 3) to (2, 3, 3), each 2 long.
         [Fact]
-        public void RodsRunThroughTheMiddlesOfTheBeamEnds()
+        public void PurlinRodsRunFromPurlinToPurlinAtMidSpan()
         {
-            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
-            var b1 = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, null);
-            var b2 = new SteelBeam(new Vector3d(0, 1.5, 3), new Vector3d(6, 1.5, 3), ipe, null);
-            var rods = new ZENTEZO.Structures.StructureGroups.Rods.RodGroup { RodDistance = 0.5f, RodExtend = 0.1f };
-            rods.CreateRod(new Frame[] { b1, b2 });
+            var purlin = new ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
 
-            var frames = rods.RodFrames;
-            Assert.Equal(new[] { 6.8, 5.6, 0.8, -0.4 }, frames.SelectMany(f => new[] { f.StartPoint.X, f.EndPoint.X }).Select(x => System.Math.Round(x, 5)));
-            Assert.All(frames, f => Assert.Equal(0.75, f.StartPoint.Y, 6));
-            Assert.All(frames, f => Assert.Equal(0.75, f.EndPoint.Y, 6));
-            Assert.All(frames, f => Assert.Equal(1.2, f.Length, 5));
+            var rods = purlin.ElementList.GetAll<Frame>().Except(purlin.GetGroupFrames()).ToArray();
+            Assert.Equal(5, rods.Length);
+            Assert.Equal((0, 3, 3, 2, 3, 3), (rods[0].StartPoint.X, rods[0].StartPoint.Y, rods[0].StartPoint.Z, System.Math.Round(rods[0].EndPoint.X, 6), rods[0].EndPoint.Y, rods[0].EndPoint.Z));
+            Assert.All(rods, f => Assert.Equal(2, f.Length, 6));
         }
     }
 

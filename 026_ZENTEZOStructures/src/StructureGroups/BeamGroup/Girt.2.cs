@@ -135,6 +135,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             // The members are made again on the main frames.
             base.UpdateStructureGroupsInner();
             CreateElements();
+            CreateRod();
         }
       
         /// <summary>

@@ -102,6 +102,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             // The members are made again on the main frames.
             base.UpdateStructureGroupsInner();
             CreateElements();
+            CreateRod();
         }
         private void SetCreateSheeting(bool value)
         {

@@ -35,6 +35,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public PurlinGirtBase()
         {
             SectionSelector = SectionSelector.IPE_160;
+            rodgroup = new RodGroup();
 
         }
 
@@ -47,18 +48,19 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             }
         }
         /// <summary>
-        /// Always returns null and the internal setter is empty, so no rod group is reachable here.
+        /// The rod group whose properties (section, material, single or double rods) the
+        /// group's rods take; it lays them bay by bay.
         /// </summary>
         public RodGroup RodPropertyBase
         {
             get
             {
-                return null;
+                return rodgroup;
             }
 
             internal set
             {
-               
+                rodgroup = value;
             }
         }
         /// <summary>
@@ -76,31 +78,43 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             }
         }
 
-        /// <summary>
-        /// Always reads true; the setter is empty.
-        /// </summary>
         public bool IsCreateRod
         {
             get
             {
-                return true;
+                return iscreaterod;
             }
 
             set
             {
-            
+                iscreaterod = value;
             }
         }
+        /// <summary>
+        /// Lays the rods across the group's members, each bay's through RodPropertyBase, when
+        /// IsCreateRod (as the members, once on each new element list).
+        /// </summary>
         protected void CreateRod()
         {
+            if (!iscreaterod || rodgroup == null || ElementList.FindGroupList(RodKey) != null)
+                return;
+            foreach (var bay in GetFrameColumns())
+            {
+                rodgroup.CreateRod(bay);
+                ElementList.AddElements(rodgroup.RodFrames, RodKey);
+            }
         }
         private Frame[][] GetFrameRows()
         {
             return null;
         }
+        /// <summary>
+        /// The group's members bay by bay, in order across the bay: the one bay between the
+        /// group's two main frames.
+        /// </summary>
         private Frame[][] GetFrameColumns()
         {
-            return null;
+            return GetGroupFrames().Length < 2 ? new Frame[0][] : new[] { GetGroupFrames() };
         }
         /// <summary>
         /// Returns the enum default, whatever was assigned.

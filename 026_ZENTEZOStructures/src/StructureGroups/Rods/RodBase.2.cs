@@ -45,14 +45,15 @@ public abstract partial class RodBase : StructureGroup
     }
 
     /// <summary>
-    /// Two 6 m purlins 1.5 m apart, 3 m above the ground: the frames a sample rod group spans.
+    /// Two 6000 long IPE 160 purlins 1500 apart, 3000 above the ground: the frames a sample rod
+    /// group spans.
     /// </summary>
     static Frame[] CreateSampleElements()
     {
         return new Frame[]
         {
-            new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), null, null),
-            new SteelBeam(new Vector3d(0, 1.5, 3), new Vector3d(6, 1.5, 3), null, null),
+            new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), SectionSelector.IPE_160.Section, null),
+            new SteelBeam(new Vector3d(0, 1500, 3000), new Vector3d(6000, 1500, 3000), SectionSelector.IPE_160.Section, null),
         };
     }
 
@@ -338,9 +339,9 @@ public partial class RodGroup : RodBase
     }
 
     /// <summary>
-    /// Requires exactly two main frames; any other count leaves the drawing elements unchanged. The
-    /// frames are reordered in place so that the one with the lower EndPoint Y comes first, which
-    /// fixes the rod direction between runs.
+    /// Lays the rods across its frames (two or more, in order across the bay); fewer leave the
+    /// drawing elements unchanged. The frames are reversed in place when the second has the lower
+    /// EndPoint Y, which fixes the rod direction between runs.
     /// </summary>
     protected override void create_gergiler()
     {
@@ -348,7 +349,7 @@ public partial class RodGroup : RodBase
         // through.
         this.ischengenormal = false;
 
-        if (this.mainframes != null && this.mainframes.Length == 2)
+        if (this.mainframes != null && this.mainframes.Length >= 2)
         {
             if(this.mainframes[0].EndPoint.Y > mainframes[1].EndPoint.Y)
             {
@@ -358,7 +359,7 @@ public partial class RodGroup : RodBase
             var fr1 = this.mainframes[0];
             var fr2 = this.mainframes[1];
             this.calculatepointsandnormalfromtwoframe(fr1, fr2, out Vector3d p1start, out Vector3d p2start, out Vector3d p1end, out Vector3d p2end, out Vector3d bottomdir, out Vector3d topdir);
-            var frbeams = createrodsinner(p1start, p2start, 1, p1end, p2end);
+            var frbeams = CreateRodsBetween(this.mainframes);
             // A top direction perpendicular to world Z (|cos| below 1e-5) means the top side is
             // horizontal. This turns the top rod off permanently, since iscreatetoprod is never
             // set back to true here.

@@ -29,17 +29,27 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
         public StructureElement[] DependedElements { get; set; }
 
         /// <summary>
-        /// The rods of the group. Mode 1 lays two rods, a to c and b to d: the group's two rod
-        /// lines (p1start to p1end and p2start to p2end from calculatepointsandnormalfromtwoframe,
-        /// or each main frame from its EndPoint to its OtherPoint in RodGroupSimple). Mode 2 is the
-        /// top rod from a to b, its ends moved RodDistance along the directions c and d.
+        /// The rods of the group. Mode 1 lays two rods, a to b and c to d: in RodGroupSimple one
+        /// between the main frames' EndPoints and one between their OtherPoints. Mode 2 is the top
+        /// rod from a to b, its ends moved RodDistance along the directions c and d.
         /// </summary>
         protected Frame[] createrodsinner(Vector3d a, Vector3d b, int mode, Vector3d c, Vector3d d)
         {
             var section = SectionSelector?.Section;
             if (mode == 2)
                 return new Frame[] { new SteelBeam(a + c * RodDistance, b + d * RodDistance, section, Material) };
-            return new Frame[] { new SteelBeam(a, c, section, Material), new SteelBeam(b, d, section, Material) };
+            return new Frame[] { new SteelBeam(a, b, section, Material), new SteelBeam(c, d, section, Material) };
+        }
+
+        /// <summary>
+        /// The rods across the frames (purlins or girts, in order across the bay): from each frame
+        /// to the next at the middle of their span (one span) or at its thirds (two spans).
+        /// </summary>
+        protected Frame[] CreateRodsBetween(Frame[] frames)
+        {
+            var stations = RodSpanType == RodSpanType.TwoSpan ? new[] { 1 / 3.0, 2 / 3.0 } : new[] { 0.5 };
+            Vector3d at(Frame frame, double station) => frame.StartPoint + (frame.EndPoint - frame.StartPoint) * station;
+            return stations.SelectMany(s => Enumerable.Range(0, frames.Length - 1).Select(i => (Frame)new SteelBeam(at(frames[i], s), at(frames[i + 1], s), SectionSelector?.Section, Material))).ToArray();
         }
     }
 
