@@ -335,7 +335,7 @@ public partial class RodGroup : RodBase
 
     Frame[] CreateTopRods(Frame fr1, Frame fr2, Vector3d start, Vector3d end, Vector3d startofset, Vector3d endofset)
     {
-        return base.createrodsinner(start, end, 2, startofset, endofset);
+        return CreateTopRodsOver(this.mainframes);
     }
 
     /// <summary>

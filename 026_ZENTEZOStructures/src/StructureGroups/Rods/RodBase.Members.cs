@@ -29,27 +29,41 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
         public StructureElement[] DependedElements { get; set; }
 
         /// <summary>
-        /// The rods of the group. Mode 1 lays two rods, a to b and c to d: in RodGroupSimple one
-        /// between the main frames' EndPoints and one between their OtherPoints. Mode 2 is the top
-        /// rod from a to b, its ends moved RodDistance along the directions c and d.
+        /// The rods of the group (mode 1): two rods, a to b and c to d; in RodGroupSimple one
+        /// between the main frames' EndPoints and one between their OtherPoints.
         /// </summary>
         protected Frame[] createrodsinner(Vector3d a, Vector3d b, int mode, Vector3d c, Vector3d d)
         {
             var section = SectionSelector?.Section;
-            if (mode == 2)
-                return new Frame[] { new SteelBeam(a + c * RodDistance, b + d * RodDistance, section, Material) };
             return new Frame[] { new SteelBeam(a, b, section, Material), new SteelBeam(c, d, section, Material) };
         }
 
         /// <summary>
+        /// Where the rods cross the members, as shares of their span: the middle (one span) or
+        /// the thirds (two spans).
+        /// </summary>
+        double[] RodStations => RodSpanType == RodSpanType.TwoSpan ? new[] { 1 / 3.0, 2 / 3.0 } : new[] { 0.5 };
+
+        /// <summary>
+        /// The top rods, where the members climb (up a roof's slope, up a wall): at each station
+        /// two ties from the rod point on the member next to the top one to the top member's two
+        /// ends, which hand the rods' pull to the main frames.
+        /// </summary>
+        protected Frame[] CreateTopRodsOver(Frame[] frames)
+        {
+            int top = (frames[^1].StartPoint + frames[^1].EndPoint).Z >= (frames[0].StartPoint + frames[0].EndPoint).Z ? frames.Length - 1 : 0;
+            var below = frames[top == 0 ? 1 : top - 1];
+            return RodStations.SelectMany(s => new[] { frames[top].StartPoint, frames[top].EndPoint }.Select(end => (Frame)new SteelBeam(below.StartPoint + (below.EndPoint - below.StartPoint) * s, end, SectionSelector?.Section, Material))).ToArray();
+        }
+
+        /// <summary>
         /// The rods across the frames (purlins or girts, in order across the bay): from each frame
-        /// to the next at the middle of their span (one span) or at its thirds (two spans).
+        /// to the next at each of the RodStations.
         /// </summary>
         protected Frame[] CreateRodsBetween(Frame[] frames)
         {
-            var stations = RodSpanType == RodSpanType.TwoSpan ? new[] { 1 / 3.0, 2 / 3.0 } : new[] { 0.5 };
             Vector3d at(Frame frame, double station) => frame.StartPoint + (frame.EndPoint - frame.StartPoint) * station;
-            return stations.SelectMany(s => Enumerable.Range(0, frames.Length - 1).Select(i => (Frame)new SteelBeam(at(frames[i], s), at(frames[i + 1], s), SectionSelector?.Section, Material))).ToArray();
+            return RodStations.SelectMany(s => Enumerable.Range(0, frames.Length - 1).Select(i => (Frame)new SteelBeam(at(frames[i], s), at(frames[i + 1], s), SectionSelector?.Section, Material))).ToArray();
         }
     }
 
