@@ -797,6 +797,19 @@ namespace Tests
             Assert.All(frames, f => Assert.Equal((6, "IPE160"), (System.Math.Round(f.Length, 6), f.Section.Name)));
         }
 
+        // A purlin group on two rafters falling along x, from (12, y, 5) up to (6, y, 6) at y = 0
+        // and 6, in 3 panels: the purlins stand on the rafters, at x = 6, 8, 10, 12 and
+        // z = 6 - (x - 6) / 6: 6, 5.667, 5.333, 5.
+        [Fact]
+        public void PurlinsStandOnRaftersFallingAlongX()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 3;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(12, 0, 5), new Vector3d(6, 0, 6), null, null), new SteelBeam(new Vector3d(12, 6, 5), new Vector3d(6, 6, 6), null, null));
+
+            Assert.Equal(new[] { (6.0, 6.0), (8, 5.667), (10, 5.333), (12, 5) }, purlin.GetGroupFrames().Select(f => (System.Math.Round(f.Start.x, 3), System.Math.Round(f.Start.z, 3))).OrderBy(p => p.Item1));
+        }
+
         // The main window's Copy of that purlin group (in mm) 5000 along Y: a purlin group whose
         // purlins run from (x, 5000, 3000) to (x, 11000, 3000) at x = 0, 2000, ..., 10000; the
         // source's purlins stay from y = 0 to 6000.

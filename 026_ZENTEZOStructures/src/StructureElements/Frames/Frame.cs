@@ -71,16 +71,23 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         /// <summary>
-        /// Corners of the box around the member axis (for a column: its foot and its head).
+        /// The member's ends, the lesser first (by X, then Y, then Z; for a column: its foot and
+        /// its head), so that the ends of parallel members pair up even on a slope.
         /// </summary>
         public Vector3d GetMinPoint()
         {
-            return new Vector3d(System.Math.Min(DrawStart.X, DrawEnd.X), System.Math.Min(DrawStart.Y, DrawEnd.Y), System.Math.Min(DrawStart.Z, DrawEnd.Z));
+            return IsStartLesser() ? DrawStart : DrawEnd;
         }
 
         public Vector3d GetMaxPoint()
         {
-            return new Vector3d(System.Math.Max(DrawStart.X, DrawEnd.X), System.Math.Max(DrawStart.Y, DrawEnd.Y), System.Math.Max(DrawStart.Z, DrawEnd.Z));
+            return IsStartLesser() ? DrawEnd : DrawStart;
+        }
+
+        bool IsStartLesser()
+        {
+            (double, double, double) Key(Vector3d p) => (System.Math.Round(p.X, 6), System.Math.Round(p.Y, 6), System.Math.Round(p.Z, 6));
+            return Key(DrawStart).CompareTo(Key(DrawEnd)) <= 0;
         }
 
         /// <summary>
