@@ -2529,3 +2529,29 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+    using ZENTEZO.Structures.Tools.CadConverters;
+
+    public class CadColumnConverterTests
+    {
+        // Two CAD lines become two columns, each from its lower end up: the line drawn from
+        // (0,0,3000) down to (0,0,0) stands from (0,0,0) to (0,0,3000); taken off the view.
+        [Fact]
+        public void CadLinesBecomeColumnsFromTheirLowerEnd()
+        {
+            var structure = new Structure(false, true);
+            var down = new LinedEntityCad(new Vector3d(0, 0, 3000), new Vector3d(0, 0, 0));
+            new ConverterManager(structure).ConvertColumn(new object[] { down, new LinedEntityCad(new Vector3d(5000, 0, 0), new Vector3d(5000, 0, 2500)) }, true, ConvertType.SagMember);
+
+            var columns = structure.Elements.OfType<SteelColumn>().ToArray();
+            Assert.Equal(2, columns.Length);
+            Assert.Equal(new Vector3d(0, 0, 0), columns[0].StartPoint);
+            Assert.Equal(new Vector3d(0, 0, 3000), columns[0].EndPoint);
+            Assert.Equal(2500, columns[1].EndPoint.Z);
+            Assert.False(down.Visible);
+        }
+    }
+}

@@ -75,7 +75,7 @@ namespace ZENTEZO.Structures.UndoRedo
 
 
                     if (CurrentGroup == null)
-                           CurrentGroup = new UndoRedoActionGroup(actiondetail);
+                           lastkey = CurrentGroup = new UndoRedoActionGroup(actiondetail);
 
                     return CurrentGroup;
                 }
@@ -152,6 +152,7 @@ namespace ZENTEZO.Structures.UndoRedo
                 return;
                    
                 CurrentGroup.actions.AddRange(action);
+                IsRecordAvaible = true;
         }
 
         private List<UndoRedoActionGroup> groups;
