@@ -420,6 +420,36 @@ namespace Tests
             Assert.Equal(6000, Assert.Single(angles.ElementList.GetAll<Frame>()).Length);
         }
 
+        // A double channel column (its own height, 3000) stands on two UPN 240 (h = 240 in the
+        // table); a channel-wide flange column (5000) on an IPE 160 over a UPN 240: 160 + 240 = 400 deep.
+        [Fact]
+        public void ChannelColumnsStandOnTheirChannelSections()
+        {
+            var channels = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleChannel(new Vector3d(0, 0, 0), 3000);
+            var mixed = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ChannelWideflange(new Vector3d(0, 0, 0), 5000);
+            channels.UpdateStructureGroups();
+            mixed.UpdateStructureGroups();
+
+            var column = Assert.Single(channels.ElementList.GetAll<Frame>());
+            var other = Assert.Single(mixed.ElementList.GetAll<Frame>());
+            Assert.Equal((3000, 240, 5000, 400), (column.Length, column.Section.GetBound().Height, other.Length, other.Section.GetBound().Height));
+        }
+
+        // A railing 1100 high, posts at most 1500 apart, on two 3000 beams at z 3000 started from
+        // the far end (6000,0,3000): posts at x 6000, 4500, 3000, 1500, 0 and four rails, 9 members;
+        // the first post from (6000,0,3000) up to 3000 + 1100 = 4100.
+        [Fact]
+        public void RailingStartsAtTheFrameEndNearestItsStartPoint()
+        {
+            Frame first = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), null, null), second = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(6000, 0, 3000), null, null);
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { H = 1100, MaxDistance = 1500 };
+            railing.CreateHandRailling(new[] { first, second }, new Vector3d(6000, 0, 3000));
+
+            Assert.Equal(9, railing.ElementList.GetAll<Frame>().Length);
+            var post = railing.GetVerticals()[0];
+            Assert.Equal((new Vector3d(6000, 0, 3000), new Vector3d(6000, 0, 4100)), (post.StartPoint, post.EndPoint));
+        }
+
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
         // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
         [Fact]

@@ -303,7 +303,7 @@ namespace ZENTEZO.Structures.StructureGroups
             [Category("Size")]
             public float Bx { get => Section.Sides[SectionSide.Width] - Section.Sides[SectionSide.Thickness]; set => Section.Sides[SectionSide.Width] = value; }
             [Category("Size")]
-            public GeometricSection ColumnSection { get => Section; set => PartColumns[0].Columns[0].Section = value; }
+            public GeometricSection ColumnSection { get => Section; set => columnsection = value; }
             [Category("Size")]
             public GeometricSection ColumnSection2 { get => Section; set => PartColumns[0].Columns[0].Section = value; }
 
@@ -311,8 +311,14 @@ namespace ZENTEZO.Structures.StructureGroups
             #endregion
 
             #region Parts
+            /// <summary>
+            /// The wide flange with the channel at its side (the catalogues' fifth wide flange and
+            /// ninth channel rows, as the double sections take them), from the base point up H.
+            /// </summary>
+            GeometricSection columnsection = new FrameSections.GroupSections.SectionChannelWideFlange(FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD(4, FrameSections.SingleSections.ASectionProperty.SteelCode, true) as FrameSections.SingleSections.WideFlangeSection, FrameSections.SingleSections.ChannelSectionStd.ChannelSectionD(8, FrameSections.SingleSections.ASectionProperty.SteelCode, true) as FrameSections.SingleSections.ChannelSection);
             protected override void CreateParts()
             {
+                AddPartColumn(new PartColumnDüz((float)P1.Z, H, new Vector2f((float)P1.X, (float)P1.Y), columnsection));
             }
 
 
@@ -351,7 +357,7 @@ namespace ZENTEZO.Structures.StructureGroups
             [Category("Size")]
             public float Bx { get => Section.Sides[SectionSide.Width] - Section.Sides[SectionSide.Thickness]; set => Section.Sides[SectionSide.Width] = value; }
             [Category("Size")]
-            public GeometricSection ColumnSection { get => Section; set => PartColumns[0].Columns[0].Section = value; }
+            public GeometricSection ColumnSection { get => Section; set => columnsection = value; }
 
 
 
@@ -359,8 +365,13 @@ namespace ZENTEZO.Structures.StructureGroups
             #endregion
 
             #region Parts
+            /// <summary>
+            /// The two channels of the double channel section, from the base point up H.
+            /// </summary>
+            GeometricSection columnsection = new FrameSections.GroupSections.SteelGroupSectionDoubleChannel();
             protected override void CreateParts()
             {
+                AddPartColumn(new PartColumnDüz((float)P1.Z, H, new Vector2f((float)P1.X, (float)P1.Y), columnsection));
             }
 
 

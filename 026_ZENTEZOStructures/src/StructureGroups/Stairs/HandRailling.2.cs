@@ -125,7 +125,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         /// <param name="frames">Массив стропил</param>
         /// <param name="startpoint">Начальная точка</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public HandRailling(Frame[] frames, Vector3d startpoint) { }
+        public HandRailling(Frame[] frames, Vector3d startpoint) { CreateHandRailling(frames, startpoint); }
 
         /// <summary>
         /// Plain pass-through with no null check, so null is stored as given.
@@ -160,7 +160,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         /// </summary>
         /// <param name="startpoint">Точка начала построения</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void CreateFromStartPoint(Vector3d startpoint) { }
+        private void CreateFromStartPoint(Vector3d startpoint) { startframe = FindStartFrame(mainframes, startpoint); startframefirst = (startframe.StartPoint - startpoint).Length <= (startframe.EndPoint - startpoint).Length; UpdateStructureGroups(); }
 
         public Frame[] MainFrames
         {
@@ -243,7 +243,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         /// <param name="frames"></param>
         /// <param name="startpoint"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void CreateHandRailling(Frame[] frames, Vector3d startpoint) { }
+        public void CreateHandRailling(Frame[] frames, Vector3d startpoint) { mainframes = frames; CreateFromStartPoint(startpoint); }
 
         /// <summary>
         /// Create Handrailling in 2d
