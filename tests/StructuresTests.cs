@@ -2479,6 +2479,19 @@ namespace Tests
             Assert.Equal((2.16e9, 1300.0), (System.Math.Round(FrameModelTests.Volume(body)), body.Faces.SelectMany(f => f.Bound.Points).Max(p => p.Z)));
         }
 
+        // Openings go through slab bodies: a 4000 square mat slab 500 thick with a 1000 square
+        // opening, (16e6 - 1e6) x 500 = 7.5e9 mm³; a floor of 200 concrete on the same outline,
+        // 15e6 x 200 = 3e9 mm³.
+        [Fact]
+        public void SlabBodiesKeepTheirOpenings()
+        {
+            ZENTEZO.Structures.StructureElements.SurfaceElements.Wire W(double a, double b) => new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(a, a, 0), new Vector3d(b, a, 0), new Vector3d(b, b, 0), new Vector3d(a, b, 0));
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(W(0, 4000), W(1000, 2000));
+            var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(W(0, 4000), W(1000, 2000)) { Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 } };
+            Assert.Equal((7.5e9, 3e9), (System.Math.Round(FrameModelTests.Volume(Assert.Single(slab.GetTechDrawingSolid(new DrawingSolidOption())))), System.Math.Round(FrameModelTests.Volume(Assert.Single(floor.GetTechDrawingSolid(new DrawingSolidOption()))))));
+        }
+
         // A strip's analysis section is its outline, base 1200 x 300 and web 400 x 500 on it:
         // A = 360000 + 200000 = 560000 mm²; centroid (360000 x 150 + 200000 x 550) / 560000 = 2050/7
         // up; I = 1200 x 300³/12 + 360000 (150 - 2050/7)² + 400 x 500³/12 + 200000 (550 - 2050/7)²

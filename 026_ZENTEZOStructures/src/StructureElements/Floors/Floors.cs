@@ -333,11 +333,12 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
 	{
-		// Its outline is its top; its concrete stands GetFloorConcreteHeight under it (the normal taken upward).
+		// Its outline is its top; its concrete stands GetFloorConcreteHeight under it (the normal
+		// taken upward), its openings through it.
 		if (Bound == null)
 			return null;
 		var normal = CalculateNormal().Z < 0 ? CalculateNormal() * -1 : CalculateNormal();
-		return new[] { new Solid(Bound.GetPoints(normal * -GetFloorConcreteHeight()), normal, GetFloorConcreteHeight()) };
+		return new[] { Solid.CreateExtrudeSolidEndPlanes(Bound.GetPoints(normal * -GetFloorConcreteHeight()), Holes?.Select(h => h.GetPoints(normal * -GetFloorConcreteHeight())).ToArray(), normal, GetFloorConcreteHeight(), null, null) };
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

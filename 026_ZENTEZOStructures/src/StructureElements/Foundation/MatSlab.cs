@@ -122,8 +122,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
         internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
         {
-            // Its outline is its top; it stands Thickness under it.
-            return Bound == null ? null : new[] { new Solid(Bound.GetPoints(new Vector3d(0, 0, -Thickness)), Vector3d.ZAxis, Thickness) };
+            // Its outline is its top; it stands Thickness under it, its openings through it.
+            return Bound == null ? null : new[] { Solid.CreateExtrudeSolidEndPlanes(Bound.GetPoints(new Vector3d(0, 0, -Thickness)), Holes?.Select(h => h.GetPoints(new Vector3d(0, 0, -Thickness))).ToArray(), Vector3d.ZAxis, Thickness, null, null) };
         }
         internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
         {
