@@ -1422,7 +1422,12 @@ namespace Tests
         // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its
         // start (mbPosition 0), on an open section 300 along and 30 across, and 30 across plus 30
         // at 45° (the least depth): sides √(300² + 30²) = 301.50 and
-        // 30 √((1 + 1/√2)² + (1/√2)²) = 55.43.
+        // 30 √((1 + 1/√2)² + (1/√2)²) = 55.43. The brace leaves the beam downward (0.7071 down,
+        // below -0.5), so the parts turn half about Y (X and Z reversed); the main plate stands
+        // in the braces' plane (normal Y) on the beam's bottom face (z = 3000 - 120), and the
+        // socket's one bolt lies on the brace 120 / 0.7071 = 169.71 (to the face) + 27.5 (its
+        // half width clearing the face at 45°) + 4.1 (weld) + 50 (half its height) = 251.31 along
+        // it: (3000 + 177.70, 0, 3000 - 177.70).
         [Fact]
         public void BraceCornerPlateCutsATriangleFromTheMainFrame()
         {
@@ -1435,6 +1440,10 @@ namespace Tests
             joint.CreateConnection(beam, brace);
             var cut = Assert.Single(joint.TeklaAllFrame).Points;
             Assert.Equal((new System.Numerics.Vector3(0, 0, 3000), 301.50, 55.43), (cut[0], System.Math.Round((cut[1] - cut[0]).Length(), 2), System.Math.Round((cut[2] - cut[0]).Length(), 2)));
+            Assert.Equal((new System.Numerics.Vector3(-1, 0, 0), new System.Numerics.Vector3(0, 0, -1)), (joint.Orientation.XAxis, joint.Orientation.ZAxis));
+            Assert.Equal((2880d, new Vector3d(0, 1, 0), 4), (joint.MainPlate.Position.Z, joint.MainPlate.Normal, joint.MainPlate.PlatePoints.Length));
+            var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
+            Assert.Equal((3177.70, 0d, 2822.30), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
         }
 
         // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the

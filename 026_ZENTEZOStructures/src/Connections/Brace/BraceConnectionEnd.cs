@@ -64,14 +64,9 @@ namespace ZENTEZO.Structures.Connections.Brace
             // The second gusset is a clone, so both share curve, border offsets and thickness.
             // The gussets stand on the main frame (their chord) round the braces, on the main plate
             // between the main frame and the first brace.
-            plate.Frames.AddRange(new[] { mainFrame[0], SubFrame[0] });
             var bracegusset = new BraceGusset(mainFrame[0], plate, SubFrame) { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
 
-            // The gussets lie in the braces' plane on the main frame's face, on either face of the
-            // main plate and the socket, the brace over them the socket's height.
-            bracegusset.FrameLenght = sbPlate1Height;
-            bracegusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame[0], SubFrame[0], sbPlate1Width / 2));
-            bracegusset.OutOfPlaneOfset = (sbPlate1Thickness + sb1GussetThickness) / 2;
+            SetSocketGusset(plate, bracegusset);
             var bracegusset2 = bracegusset.Clone();
             bracegusset2.OutOfPlaneOfset = -bracegusset.OutOfPlaneOfset;
 
@@ -82,13 +77,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             plate.RotateAround(bracegusset2, 0, Vector3.UnitY);
 
             BracePlate = bracegusset;
-            // The main plate between the gussets takes their outline, the socket's thickness.
-            bracegusset.Create();
-            bracegusset2.Create();
-            plate.Orientation = bracegusset.Orientation;
-            plate.SetPlatePoints(bracegusset.PlatePoints);
-            plate.Position = bracegusset.Position - bracegusset.Normal * bracegusset.OutOfPlaneOfset;
-            plate.Thickness = sbPlate1Thickness;
+            SizeMainPlate(plate, bracegusset, bracegusset2);
             
             plate.Name = "mainplate";
             Parts.Add(plate);

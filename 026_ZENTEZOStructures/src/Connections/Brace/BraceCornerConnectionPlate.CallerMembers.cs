@@ -38,5 +38,18 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// The areas cut from the main frame, made by CreateCut.
         /// </summary>
         public List<FrameAreaTekla> TeklaAllFrame { get; set; } = new List<FrameAreaTekla>();
+
+        /// <summary>
+        /// The way the first brace leaves the main frame (from its end nearer the frame's axis).
+        /// </summary>
+        System.Numerics.Vector3 BraceAway
+        {
+            get
+            {
+                var brace = SubFrame[0];
+                var away = mainFrame[0].DistanceToAxis(brace.DrawStart) <= mainFrame[0].DistanceToAxis(brace.DrawEnd) ? brace.DrawEnd - brace.DrawStart : brace.DrawStart - brace.DrawEnd;
+                return OrientationSystem.ToVector3(away.Normalize());
+            }
+        }
     }
 }

@@ -86,9 +86,13 @@ namespace ZENTEZO.Structures.Connections.Brace
             }
 
 
-            var bracegusset = new BraceGusset() { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
+            var bracegusset = new BraceGusset(mainFrame[0], MainPlate, SubFrame) { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
 
+            // As at the brace end (BraceConnectionEnd): the gussets on the main frame round the
+            // braces, either side of the main plate.
+            SetSocketGusset(MainPlate, bracegusset);
             var bracegusset2 = bracegusset.Clone();
+            bracegusset2.OutOfPlaneOfset = -bracegusset.OutOfPlaneOfset;
 
             MainPlate.PlaceAbove(bracegusset);
             MainPlate.PlaceBelow(bracegusset2);
@@ -139,10 +143,10 @@ namespace ZENTEZO.Structures.Connections.Brace
 
             
 
-            // For unit axes, a dot product above 0.5 means the Z axes are within 60°. In that case
-            // the parts turn 180° about the plate Y axis, X is reversed and Z becomes the frame's
-            // X axis.
-            if(Vector3.Dot(mainFrame[0].Orientation.ZAxis,MainPlate.Orientation.ZAxis)> 0.5 )
+            // For unit axes, a dot product below -0.5 means the brace leaves the main frame within
+            // 60° of its -Z axis. In that case the parts turn 180° about the plate Y axis, X and Z
+            // reversed.
+            if(Vector3.Dot(mainFrame[0].Orientation.ZAxis,BraceAway)< -0.5 )
             {
                 MainPlate.RotateParts(Math.PI, MainPlate.Orientation.YAxis);
 
@@ -150,7 +154,7 @@ namespace ZENTEZO.Structures.Connections.Brace
 
 
                 orentm.SetXAxis(-orentm.XAxis);
-                orentm.SetZAxis(mainFrame[0].Orientation.XAxis);
+                orentm.SetZAxis(-orentm.ZAxis);
                 MainPlate.Orientation = orentm;
                
             }
@@ -160,6 +164,9 @@ namespace ZENTEZO.Structures.Connections.Brace
             Orientation = MainPlate.Orientation;
 
             socket.Orientation = MainPlate.Orientation;
+            // The main plate takes the gussets' outline, the socket lies on the brace's end.
+            SizeMainPlate(MainPlate, bracegusset, bracegusset2);
+            PlaceSocketOnBrace(socket, MainPlate, SubFrame[0]);
             // Each bolt is oriented to its own sub-frame. SubFrame must be non-empty for the
             // socket setup that follows.
             BoltsSubFrame = new BoltFramePlate[SubFrame.Length];
@@ -168,6 +175,8 @@ namespace ZENTEZO.Structures.Connections.Brace
                 var bolt = BoltData.Singel.CreateNewBolt(sb1Diameter, sb1BoltLength, rectangle2.Vertice2, true);
                 bolt.Material = matBolt;
                 bolt.DirectionType = sb1BoltDir;
+                // Laid on the socket, through it and the brace.
+                (bolt.Plate, bolt.Frame) = (socket, SubFrame[i]);
                 Parts.Add(bolt);
                 BoltsSubFrame[i] = bolt;
                 BoltsSubFrame[i].Orientation = SubFrame[i].Orientation;

@@ -156,6 +156,33 @@ namespace ZENTEZO.Structures.Connections.Brace
         }
 
         /// <summary>
+        /// The gusset on the main plate (between the main frame and the first brace) lies in the
+        /// braces' plane on the main frame's face, on the main plate's and the socket's face, the
+        /// brace over it the socket's height past where the socket clears that face.
+        /// </summary>
+        protected void SetSocketGusset(PartPlate plate, BraceGusset gusset)
+        {
+            plate.Frames.AddRange(new[] { mainFrame[0], SubFrame[0] });
+            gusset.FrameLenght = sbPlate1Height;
+            gusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame[0], SubFrame[0], sbPlate1Width / 2));
+            gusset.OutOfPlaneOfset = (sbPlate1Thickness + sb1GussetThickness) / 2;
+        }
+
+        /// <summary>
+        /// The main plate between the gussets takes their outline and axes, the socket's
+        /// thickness.
+        /// </summary>
+        protected void SizeMainPlate(PartPlate plate, BraceGusset gusset, BraceGusset gusset2)
+        {
+            gusset.Create();
+            gusset2.Create();
+            plate.Orientation = gusset.Orientation;
+            plate.SetPlatePoints(gusset.PlatePoints);
+            plate.Position = gusset.Position - gusset.Normal * gusset.OutOfPlaneOfset;
+            plate.Thickness = sbPlate1Thickness;
+        }
+
+        /// <summary>
         /// Lays the socket on the brace's end where the brace stands over the main plate (whose
         /// foot is on the main frame's face): in the plate's plane, from a weld past that face up
         /// the brace its height, its width across the brace about the brace's axis.

@@ -197,9 +197,19 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 BracePositionInterval = BracePositionInterval,
             };
             c.CopyFrom(this);
-            c.Plates = Plates.Select(x => (x.Clone() ?? x.CreateCopy()) as PartPlate ?? x).ToList();
+            c.Plates = Plates.Select(x => (x.Clone() ?? x.CreateCopy()) as PartPlate ?? PlainCopy(x)).ToList();
             c.Bolts = Bolts.Select(x => x.Clone() ?? x.CreateCopy() ?? x).ToList();
             return c;
+        }
+
+        /// <summary>
+        /// A plate of the other's outline, place, axes and thickness.
+        /// </summary>
+        static PartPlate PlainCopy(PartPlate other)
+        {
+            var copy = new PartPlate { Thickness = other.Thickness };
+            copy.CopyFrom(other);
+            return copy;
         }
     }
 
