@@ -200,6 +200,10 @@ namespace Tests
             Assert.Equal(3, frames.Length);
             Assert.DoesNotContain(frames, f => f.ParentObject == other);
             Assert.Equal(6190, frames.Max(f => f.PartBound.Right) - frames.Min(f => f.PartBound.Left), 3);
+            // Its members are marked by their assemblies: the column TA1, the beam TA2.
+            var texts = DxfOfFirstSheet(page, TableType.General, DrawingType.GeneralArrangement);
+            Assert.Contains("TA1", texts);
+            Assert.Contains("TA2", texts);
         }
 
         // Bolts drawn as holes: the end plate's part drawing seen along the bolts draws its four

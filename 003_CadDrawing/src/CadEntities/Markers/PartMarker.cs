@@ -15,7 +15,7 @@ public class PartMarker : MarkBase
     public PartMarker(Part part)
     {
         Part = part;
-        MarkTypes.Add(part is PartFrameBase && part.ParentDrawing is AssemblyDrawing ad && ad.Assembly.MainPart == part.Drawingpart ? MarkInfoType.AssemblyName : MarkInfoType.PartName);
+        MarkTypes.Add(part is PartFrameBase && (part.ParentDrawing is ArrangementDrawing || part.ParentDrawing is AssemblyDrawing ad && ad.Assembly.MainPart == part.Drawingpart) ? MarkInfoType.AssemblyName : MarkInfoType.PartName);
     }
 
     public PartMarker()
