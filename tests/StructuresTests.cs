@@ -729,6 +729,22 @@ namespace Tests
             Assert.Contains(frames, f => f.Start == new Vector3d(0, 0, 0) && f.End == new Vector3d(2000, 0, 1000));
         }
 
+        // The triangle family's first truss, made with its points: 8000 span, mid height 1000:
+        // bottom chord on the span, top chord up to (4000, 0, 1000) and down: 1 + 2 = 3 members,
+        // each top chord sqrt(4000² + 1000²) = 4123.1 long; H = 2000 lifts the apex to 2000.
+        [Fact]
+        public void TriangleFamilyTrussLaysItsChords()
+        {
+            var truss = new TrussTriangle1(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0), 4, 1000, 0, 0, Vector3d.ZAxis);
+
+            Assert.Equal(3, truss.GetAllFrames().Length);
+            Assert.Equal((new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0)), (truss.BottomChordBeams.Single().Start, truss.BottomChordBeams.Single().End));
+            Assert.Equal((new Vector3d(0, 0, 0), new Vector3d(4000, 0, 1000)), (truss.TopChordBeams[0].Start, truss.TopChordBeams[0].End));
+            Assert.Equal(4123.1, System.Math.Round(truss.TopChordBeams[1].Length, 1));
+            truss.H = 2000;
+            Assert.Equal(new Vector3d(4000, 0, 2000), truss.TopChordBeams[0].End);
+        }
+
         // A trapezoid truss built between (0,0,0) and (8000,0,0), Hside 600, Hmid 1000, 4 panels:
         // bottom chord 1 member, top chord (0,0,600)-(4000,0,1000)-(8000,0,600) 2; verticals at
         // 2000, 4000, 6000 of 600 + 400 x / 4000 = 800, 1000, 800 (end ones hidden) 3; diagonals
@@ -795,6 +811,19 @@ namespace Tests
             var frames = purlin.GetGroupFrames();
             Assert.Equal(new[] { 0.0, 2, 4, 6, 8, 10 }, frames.Select(f => System.Math.Round(f.Start.x, 6)));
             Assert.All(frames, f => Assert.Equal((6, "IPE160"), (System.Math.Round(f.Length, 6), f.Section.Name)));
+        }
+
+        // A purlin group on two rafters falling along x, from (12, y, 5) up to (6, y, 6) at y = 0
+        // and 6, in 3 panels: the purlins stand on the rafters, at x = 6, 8, 10, 12 and
+        // z = 6 - (x - 6) / 6: 6, 5.667, 5.333, 5.
+        [Fact]
+        public void PurlinsStandOnRaftersFallingAlongX()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 3;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(12, 0, 5), new Vector3d(6, 0, 6), null, null), new SteelBeam(new Vector3d(12, 6, 5), new Vector3d(6, 6, 6), null, null));
+
+            Assert.Equal(new[] { (6.0, 6.0), (8, 5.667), (10, 5.333), (12, 5) }, purlin.GetGroupFrames().Select(f => (System.Math.Round(f.Start.x, 3), System.Math.Round(f.Start.z, 3))).OrderBy(p => p.Item1));
         }
 
         // The main window's Copy of that purlin group (in mm) 5000 along Y: a purlin group whose
@@ -953,25 +982,20 @@ namespace Tests
 
     public class RodJobTests
     {
-        // A rod group on two 6 m beams 1.5 m apart (0.2 m deep), RodDistance 0.5 and RodExtend 0.1:
-        // the rod lines lie midway between the beams, one through the middle of their end points
-        // (6, 0.75, 3) and one through the middle of their start points (0, 0.75, 3). Each rod
-        // starts 0.5 + 0.1 + 0.2 = 0.8 back from its middle point and ends 0.5 - 0.1 = 0.4 past it
-        // (towards the other end), so the rods run 6.8 -> 5.6 and 0.8 -> -0.4 along x, 1.2 long.
+        // A purlin group on two 10 m rafters 6 m apart in 5 panels (purlins at x = 0, 2, ..., 10
+        // from y 0 to 6) with its default single rods: one from each purlin to the next at
+        // mid-span, y = 3: 5 rods, the first from (0, 3, 3) to (2, 3, 3), each 2 long.
         [Fact]
-        public void RodsRunThroughTheMiddlesOfTheBeamEnds()
+        public void PurlinRodsRunFromPurlinToPurlinAtMidSpan()
         {
-            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
-            var b1 = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, null);
-            var b2 = new SteelBeam(new Vector3d(0, 1.5, 3), new Vector3d(6, 1.5, 3), ipe, null);
-            var rods = new ZENTEZO.Structures.StructureGroups.Rods.RodGroup { RodDistance = 0.5f, RodExtend = 0.1f };
-            rods.CreateRod(new Frame[] { b1, b2 });
+            var purlin = new ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
 
-            var frames = rods.RodFrames;
-            Assert.Equal(new[] { 6.8, 5.6, 0.8, -0.4 }, frames.SelectMany(f => new[] { f.StartPoint.X, f.EndPoint.X }).Select(x => System.Math.Round(x, 5)));
-            Assert.All(frames, f => Assert.Equal(0.75, f.StartPoint.Y, 6));
-            Assert.All(frames, f => Assert.Equal(0.75, f.EndPoint.Y, 6));
-            Assert.All(frames, f => Assert.Equal(1.2, f.Length, 5));
+            var rods = purlin.ElementList.GetAll<Frame>().Except(purlin.GetGroupFrames()).ToArray();
+            Assert.Equal(5, rods.Length);
+            Assert.Equal((0, 3, 3, 2, 3, 3), (rods[0].StartPoint.X, rods[0].StartPoint.Y, rods[0].StartPoint.Z, System.Math.Round(rods[0].EndPoint.X, 6), rods[0].EndPoint.Y, rods[0].EndPoint.Z));
+            Assert.All(rods, f => Assert.Equal(2, f.Length, 6));
         }
     }
 
@@ -1459,6 +1483,25 @@ namespace Tests
             var elements = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallCreater().CreateElements(null, null, new Vector3d(0, 0, 0), new Vector3d(6000, 3000, 5000), null, new Vector3d(0, 1, 0));
             var bars = elements.OfType<Bar>().Select(b => (b.Start, b.End));
             Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(0, 3000, 5000)), (new Vector3d(6000, 3000, 5000), new Vector3d(6000, 0, 0)) }, bars);
+        }
+
+        // A wind wall on a portal frame's gable: columns 6000 high at x 0 and 12000, rafters to the
+        // ridge (6000, 0, 7000), its middle point at x 4000, its wall 1000 high: the wind column
+        // stands from (4000, 0, 0) up to the rafter, 6000 + 1000 x 4000 / 6000 = 6666.667; the wall
+        // runs the 12000 between the columns' feet.
+        [Fact]
+        public void WindWallStandsItsColumnUnderTheRafterAndItsWallOnTheGround()
+        {
+            var structure = new Structure(false, true);
+            var c1 = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), null, null);
+            var c2 = new SteelColumn(new Vector3d(12000, 0, 0), new Vector3d(12000, 0, 6000), null, null);
+            structure.AddElements(new StructureBaseElement[] { c1, c2, new SteelBeam(new Vector3d(0, 0, 6000), new Vector3d(6000, 0, 7000), null, null), new SteelBeam(new Vector3d(6000, 0, 7000), new Vector3d(12000, 0, 6000), null, null) });
+            var elements = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallCreater { WallHeight = 1000 }.CreateElements(c1, c2, new Vector3d(0, 0, 0), new Vector3d(12000, 0, 6000), new Vector3d(4000, 0, 0), new Vector3d(0, 1, 0));
+
+            var column = Assert.Single(elements.OfType<SteelColumn>());
+            Assert.Equal((new Vector3d(4000, 0, 0), 6666.667), (column.StartPoint, System.Math.Round(column.EndPoint.Z, 3)));
+            var wall = Assert.Single(elements.OfType<ZENTEZO.Structures.StructureElements.Walls.Wall2PH>());
+            Assert.Equal((12000.0, 1000f), ((wall.P2 - wall.P1).Length, wall.H1));
         }
 
         // The wall's brace template: a post from z 2700 down 2700 to z 0 and two side posts at
@@ -2465,6 +2508,35 @@ namespace Tests
             Assert.Equal(3.6e9, FrameModelTests.Volume(Assert.Single(footing.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
         }
 
+        // A footing 2000 square and 400 high, sloping 300 up to 1000 square: 2000² x 400 + 300 / 3
+        // x (2000² + 1000² + 2000 x 1000) = 1.6e9 + 0.7e9 = 2.3e9 mm³; a strip 1200 x 300 from
+        // (0, 0, 0) to (6000, 0, 1000) slopes with its ends: 6000 x 1200 x 300 = 2.16e9 mm³, its
+        // top at the end 1000 + 300 = 1300.
+        [Fact]
+        public void SlopedFootingAndStripBodies()
+        {
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 2000, h1 = 400, h2 = 300, Bx = 1000, By = 1000 };
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 1000)) { B = 1200, D2 = 300 };
+            Assert.Equal(2.3e9, footing.GetTechDrawingSolid(new DrawingSolidOption()).Sum(FrameModelTests.Volume), 0);
+            var body = Assert.Single(strip.GetTechDrawingSolid(new DrawingSolidOption()));
+            Assert.Equal((2.16e9, 1300.0), (System.Math.Round(FrameModelTests.Volume(body)), body.Faces.SelectMany(f => f.Bound.Points).Max(p => p.Z)));
+        }
+
+        // A strip's analysis section is its outline, base 1200 x 300 and web 400 x 500 on it:
+        // A = 360000 + 200000 = 560000 mm²; centroid (360000 x 150 + 200000 x 550) / 560000 = 2050/7
+        // up; I = 1200 x 300³/12 + 360000 (150 - 2050/7)² + 400 x 500³/12 + 200000 (550 - 2050/7)²
+        // = 2.7e9 + 7.3469e9 + 4.1667e9 + 1.32245e10 = 2.74381e10 mm⁴.
+        [Fact]
+        public void StripAnalysisSectionIsItsOutline()
+        {
+            var structure = new Structure(false, true);
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 1200, B0 = 400, D2 = 300, D3 = 500 };
+            structure.AddElements(new StructureBaseElement[] { strip });
+            structure.GetFiniteElementStructure();
+            Assert.Equal(560000, strip.Section.Area, 0);
+            Assert.Equal(2.74381e10, strip.Section.MomentOfInertiaY, 1e5);
+        }
+
         // A 4000 x 3000 mat slab 500 thick, its outline at 0, stands down to -500: 6e9 mm³; a
         // concrete floor of 200 concrete, its outline at 3000, down to 2800: 2.4e9 mm³.
         [Fact]
@@ -2526,6 +2598,32 @@ namespace Tests
             Assert.Equal(5, points.Length);
             Assert.Equal(707.107, points[2].X, 3);
             Assert.Equal(707.107, points[2].Y, 3);
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+    using ZENTEZO.Structures.Tools.CadConverters;
+
+    public class CadColumnConverterTests
+    {
+        // Two CAD lines become two columns, each from its lower end up: the line drawn from
+        // (0,0,3000) down to (0,0,0) stands from (0,0,0) to (0,0,3000); taken off the view.
+        [Fact]
+        public void CadLinesBecomeColumnsFromTheirLowerEnd()
+        {
+            var structure = new Structure(false, true);
+            var down = new LinedEntityCad(new Vector3d(0, 0, 3000), new Vector3d(0, 0, 0));
+            new ConverterManager(structure).ConvertColumn(new object[] { down, new LinedEntityCad(new Vector3d(5000, 0, 0), new Vector3d(5000, 0, 2500)) }, true, ConvertType.SagMember);
+
+            var columns = structure.Elements.OfType<SteelColumn>().ToArray();
+            Assert.Equal(2, columns.Length);
+            Assert.Equal(new Vector3d(0, 0, 0), columns[0].StartPoint);
+            Assert.Equal(new Vector3d(0, 0, 3000), columns[0].EndPoint);
+            Assert.Equal(2500, columns[1].EndPoint.Z);
+            Assert.False(down.Visible);
         }
     }
 }
