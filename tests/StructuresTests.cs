@@ -318,9 +318,11 @@ namespace Tests
             Assert.Equal(11.55, planks.Sum(p => 0.7 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
-        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts
-        // outlined by 3 members 0.05 above and 3 below the lift, 36, and the first bay of the
-        // first lift its front member twice more, 38, at 1.95, 2.05, 3.95 and 4.05.
+        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts holds
+        // 5 outlines of 3 members (the 0.1 plank 0.05 above and below the lift, three from the
+        // outer line at the lift, +0.05, +0.1), 90, the first bay of the first lift 5 front
+        // members more, 95; one crosses the deck at x = 2 from the outer line (y = B = 0.7) to
+        // the plank's edge (y = 0.1) at the lift z = 2.
         [Fact]
         public void ScaffoldLaysWoodPlanksOverItsBays()
         {
@@ -329,8 +331,8 @@ namespace Tests
             scaffold.UpdateStructureGroups();
 
             var planks = scaffold.GetChildren().OfType<WoodBeam>().ToArray();
-            Assert.Equal(38, planks.Length);
-            Assert.Equal(new[] { 1.95, 2.05, 3.95, 4.05 }, planks.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+            Assert.Equal(95, planks.Length);
+            Assert.Contains(planks, m => (m.StartPoint - new Vector3d(2, 0.7, 2)).Length < 1e-6 && (m.EndPoint - new Vector3d(2, 0.1, 2)).Length < 1e-6);
         }
 
         // The 6 m scaffold with a stair: a flight a story (2) in the first bay, 0.35 off the

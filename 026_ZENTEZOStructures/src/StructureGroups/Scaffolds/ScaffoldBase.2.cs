@@ -924,18 +924,21 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         {
             // Wood planks (with equal bays, or a walkway at least 0.9 wide): over each bay at each
             // lift a plank 0.1 wide from the inner line, outlined by wood members 0.05 above and
-            // 0.05 below the lift (CreateSheetingFrames; p1-p2 too on the first bay of the first
-            // lift).
+            // 0.05 below the lift, and (each lift being the other copy's updownstep, 2, above the
+            // last) three planks from the outer line across the deck to that plank's edge, at the
+            // lift, 0.05 and 0.1 above it (CreateSheetingFrames; p1-p2 too on the first bay of the
+            // first lift).
             if (isnonuniformdistance && yürümeyolugenişliği < 0.9f)
                 return;
             var planks = new List<WoodBeam>();
             for (int l = 0; l < columnsdış.Count; l++)
                 for (int k = 0; k < lifts.Length; k++)
                     for (int i = 0; i + 1 < columnsiç[l].Length; i++)
-                        foreach (var dz in new[] { 0.05, -0.05 })
+                        foreach (var (dz, across) in new[] { (0.05, false), (-0.05, false), (0.05, true), (0.1, true), (0.0, true) })
                         {
                             var n = (At(columnsdış[l][i], 0) - At(columnsiç[l][i], 0)).Normalize() * 0.1;
-                            Vector3d p1 = At(columnsiç[l][i], lifts[k] + dz), p2 = At(columnsiç[l][i + 1], lifts[k] + dz), p3 = p2 + n, p4 = p1 + n;
+                            Vector3d p4 = At(columnsiç[l][i], lifts[k] + dz) + n, p3 = At(columnsiç[l][i + 1], lifts[k] + dz) + n;
+                            Vector3d p1 = across ? At(columnsdış[l][i], lifts[k] + dz) : p4 - n, p2 = across ? At(columnsdış[l][i + 1], lifts[k] + dz) : p3 - n;
                             planks.AddRange(CreateSheetingFrames(p1, p2, p3, p4, k == 0 && i == 0).Cast<WoodBeam>());
                         }
             ElementList.AddElements(planks.ToArray(), ahşapkalaskey);
