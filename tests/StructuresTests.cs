@@ -2555,3 +2555,39 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections.ColumnBeam;
+    using ZENTEZO.Structures.Connections.Connectors;
+    using ZENTEZO.Structures.UndoRedo;
+
+    public class UndoRedoTests
+    {
+        // An end plate's bolt group moved 50 mm along X in one undoable step: Undo puts it back
+        // where the joint laid it, Redo moves it 50 mm again.
+        [Fact]
+        public void UndoPutsAMovedBoltGroupBack()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            structure.Frames.Add(beam);
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            var bolts = (BoltAnchorBase)endplate.Bolts.Single();
+            var place = bolts.Position;
+
+            using (var step = ITransaction.Begin("Move bolts"))
+            {
+                bolts.Position = place + new Vector3d(50, 0, 0);
+                step.Commit();
+            }
+            UndoRedoManager.CurrentManager.Undo();
+            Assert.Equal(place, bolts.Position);
+            UndoRedoManager.CurrentManager.Redo();
+            Assert.Equal(place.X + 50, bolts.Position.X, 9);
+        }
+    }
+}

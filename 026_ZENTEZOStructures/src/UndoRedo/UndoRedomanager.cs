@@ -21,6 +21,7 @@ namespace ZENTEZO.Structures.UndoRedo
         {
             groups = new List<UndoRedoActionGroup>();
             undoredoindex = -1;
+            EnableUndoRedo = true;
         }
 
 
@@ -88,7 +89,7 @@ namespace ZENTEZO.Structures.UndoRedo
         public void DisposeCurrentRecord()
         {
             IsRecordAvaible = false;
-            groups.Remove(CurrentGroup);
+            RemoveCurrentGroup();
         }
 
         /// <summary>
