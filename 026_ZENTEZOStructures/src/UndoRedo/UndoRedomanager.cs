@@ -152,7 +152,8 @@ namespace ZENTEZO.Structures.UndoRedo
             if (CurrentGroup is null)
                 return;
                    
-                CurrentGroup.actions.AddRange(action);
+                // Members may be set from several threads (connections updated in parallel).
+                lock (locker) CurrentGroup?.actions.AddRange(action);
                 IsRecordAvaible = true;
         }
 
