@@ -47,14 +47,14 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         }
 
         /// <summary>
-        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, then D + 0.7E and
-        /// 0.6D + 0.7E, of the structure's cases.
+        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, then D ± 0.7E and
+        /// 0.6D ± 0.7E, of the structure's cases.
         /// </summary>
         internal static LoadCaseBase[] CreateLoadCombination(Structure yapı)
         {
             var cases = yapı.LoadManager.LoadCases;
             return new LoadCaseBase[] { LoadHelper.Combine(cases, "D", 1, 0, 0), LoadHelper.Combine(cases, "D+L", 1, 1, 0),
-                LoadHelper.Combine(cases, "D+0.7E", 1, 0, 0.7f), LoadHelper.Combine(cases, "0.6D+0.7E", 0.6f, 0, 0.7f) };
+                LoadHelper.Combine(cases, "D+0.7E", 1, 0, 0.7f), LoadHelper.Combine(cases, "D-0.7E", 1, 0, -0.7f), LoadHelper.Combine(cases, "0.6D+0.7E", 0.6f, 0, 0.7f), LoadHelper.Combine(cases, "0.6D-0.7E", 0.6f, 0, -0.7f) };
         }
 
 

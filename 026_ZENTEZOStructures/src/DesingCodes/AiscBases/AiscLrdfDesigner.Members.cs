@@ -15,9 +15,10 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
     public partial class AiscLrdfDesigner
     {
         /// <summary>
-        /// The seismic load types the code combines.
+        /// The seismic load types the code combines (a new list each time: the combinations take
+        /// the vertical one out of it).
         /// </summary>
-        private readonly List<EarthQuakeLoadType> types = new List<EarthQuakeLoadType>
+        private List<EarthQuakeLoadType> types => new List<EarthQuakeLoadType>
         {
             new EarthQuakeLoadType(EarthQuakeType.Horizontal),
             new EarthQuakeLoadType(EarthQuakeType.Vertical),
@@ -99,8 +100,10 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         public static LoadCaseBase[] CreateLoadcases_gravity(LoadCaseBase[] loadcases, LoadCaseCombinationFactor[] combs)
         {
             var result = new List<LoadCaseBase> { Combine(loadcases, "1.4D", 1.4f, 0, 0), Combine(loadcases, "1.2D+1.6L", 1.2f, 1.6f, 0) };
+            // The earthquake acts either way: each combination with +E and with -E.
             foreach (var comb in combs ?? new LoadCaseCombinationFactor[0])
-                result.Add(Combine(loadcases, comb.Name, comb.Dead, comb.Live, comb.FactorDic.Values.DefaultIfEmpty(0).Max()));
+                foreach (var sign in new[] { 1, -1 })
+                    result.Add(Combine(loadcases, sign > 0 ? comb.Name : comb.Name.Replace("+E", "-E"), comb.Dead, comb.Live, sign * comb.FactorDic.Values.DefaultIfEmpty(0).Max()));
             return result.ToArray();
         }
 
