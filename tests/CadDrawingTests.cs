@@ -150,6 +150,8 @@ namespace Tests
 
         // The beam's assembly drawing with a part drawing of each of its parts on subpages: the
         // parts keep their assembly, so the list names the end plate PA2 and the beam PA3 in TA2.
+        // The beam is drawn from the end plate's face (the column's half depth 95 + the plate's
+        // 20 = 115) to its end at 6000: 5885 long.
         [Fact]
         public void AssemblyDrawingWithPartDrawingsKeepsThePartsAssemblyMarks()
         {
@@ -157,6 +159,8 @@ namespace Tests
             var page = new DrawingPage(DrawingType.Assembly, beam.Naming.ParentAssembly);
             new AutomaticAssemblyCreator(beam.Naming.ParentAssembly, PartDetailAddingOption.All).Create(page);
             Assert.Equal(2, page.SubPages.Length);
+            var drawn = page.GetAllDrawing().SelectMany(d => d.drawingparts).First(p => p.ParentObject == beam).PartBound;
+            Assert.Equal(5885, drawn.Right - drawn.Left, 3);
             var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
             Assert.Contains("PA2 TA2", dxf);
             Assert.Contains("PA3 TA2", dxf);
@@ -176,6 +180,47 @@ namespace Tests
             // Its second view, from above, shows the plate edge on: 280 long by 20 thick.
             var top = page.GetAllDrawing()[1].drawingparts.OfType<PlatePart>().Single().PartBound;
             Assert.Equal(new double[] { 20, 280 }, new[] { top.Right - top.Left, top.Top - top.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
+        }
+
+        // The elevation along grid line A (y = 0): the portal's HEA200 columns (190 deep along
+        // x) at x = 0 and 6000 and its beam are cut by the plane, a beam at y = 5000 is not;
+        // the drawing spans -95 to 6000 + 95, 6190 wide.
+        [Fact]
+        public void ArrangementDrawingAlongGridLineHoldsThePlanesMembers()
+        {
+            var (beam, _) = EndPlateJoint();
+            var structure = beam.Structure;
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var other = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, other });
+            var page = new DrawingPage(DrawingType.GeneralArrangement, structure);
+            new AutomaticArrangementCreator(structure, new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(-1000, 0), new Vector2d(7000, 0), "A")).Create(page);
+            var frames = page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().ToArray();
+            Assert.Equal(3, frames.Length);
+            Assert.DoesNotContain(frames, f => f.ParentObject == other);
+            Assert.Equal(6190, frames.Max(f => f.PartBound.Right) - frames.Min(f => f.PartBound.Left), 3);
+        }
+
+        // Bolts drawn as holes: the end plate's part drawing seen along the bolts draws its four
+        // holes as circles 22 across (M20 + 2), of radius 22 / 2 times the drawing's scale.
+        [Fact]
+        public void PartDrawingDrawsBoltHolesAsCircles()
+        {
+            var (_, endplate) = EndPlateJoint();
+            CadDrawing.Settings.SettingManager.GeneralDrawingSetting.BoltViewOpt = BoltViewOption.AddBoltHole;
+            try
+            {
+                var page = new DrawingPage(DrawingType.Part, endplate.EndPlate);
+                new AutomaticPartCreator(endplate.EndPlate).Create(page);
+                double scale = page.GetAllDrawing()[0].Scale;
+                var dxf = DxfOfFirstSheet(page, TableType.Part, DrawingType.Part);
+                var radii = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "0" && dxf[2 * i + 1] == "CIRCLE")
+                    .Select(i => double.Parse(dxf[Enumerable.Range(i + 1, 20).First(j => dxf[2 * j] == "40") * 2 + 1], System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                Assert.Equal(4, radii.Length);
+                Assert.All(radii, r => Assert.Equal(11 * scale, r, 3));
+            }
+            finally { CadDrawing.Settings.SettingManager.GeneralDrawingSetting.BoltViewOpt = BoltViewOption.AddBolt; }
         }
     }
 }
