@@ -21,6 +21,7 @@ namespace ZENTEZO.Structures.UndoRedo
         {
             groups = new List<UndoRedoActionGroup>();
             undoredoindex = -1;
+            EnableUndoRedo = true;
         }
 
 
@@ -88,7 +89,7 @@ namespace ZENTEZO.Structures.UndoRedo
         public void DisposeCurrentRecord()
         {
             IsRecordAvaible = false;
-            groups.Remove(CurrentGroup);
+            RemoveCurrentGroup();
         }
 
         /// <summary>
@@ -151,7 +152,8 @@ namespace ZENTEZO.Structures.UndoRedo
             if (CurrentGroup is null)
                 return;
                    
-                CurrentGroup.actions.AddRange(action);
+                // Members may be set from several threads (connections updated in parallel).
+                lock (locker) CurrentGroup?.actions.AddRange(action);
                 IsRecordAvaible = true;
         }
 
