@@ -420,19 +420,19 @@ namespace Tests
             Assert.Equal(6000, Assert.Single(angles.ElementList.GetAll<Frame>()).Length);
         }
 
-        // A double channel column (its own height, 3000) stands on two UPN 240 (h = 240 in the
-        // table); a channel-wide flange column (5000) on an IPE 160 over a UPN 240: 160 + 240 = 400 deep.
+        // A double channel column 4000 high stands on two UPN 240 (h = 240 in the table); a
+        // channel-wide flange column 5500 high on an IPE 160 over a UPN 240: 160 + 240 = 400 deep.
         [Fact]
         public void ChannelColumnsStandOnTheirChannelSections()
         {
-            var channels = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleChannel(new Vector3d(0, 0, 0), 3000);
-            var mixed = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ChannelWideflange(new Vector3d(0, 0, 0), 5000);
+            var channels = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleChannel(new Vector3d(0, 0, 0), 4000);
+            var mixed = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ChannelWideflange(new Vector3d(0, 0, 0), 5500);
             channels.UpdateStructureGroups();
             mixed.UpdateStructureGroups();
 
             var column = Assert.Single(channels.ElementList.GetAll<Frame>());
             var other = Assert.Single(mixed.ElementList.GetAll<Frame>());
-            Assert.Equal((3000, 240, 5000, 400), (column.Length, column.Section.GetBound().Height, other.Length, other.Section.GetBound().Height));
+            Assert.Equal((4000, 240, 5500, 400), (column.Length, column.Section.GetBound().Height, other.Length, other.Section.GetBound().Height));
         }
 
         // A railing 1100 high, posts at most 1500 apart, on two 3000 beams at z 3000 started from

@@ -47,9 +47,7 @@ namespace ZENTEZO.Structures.StructureGroups
 
             /// <summary>
             /// CreateColumnGroup calls the virtual SetValues, so a derived override runs before the
-            /// derived constructor body. ChannelWideflange and DoubleChannel then replace p1 and h
-            /// with their own values; for example, new ChannelWideflange(p, 2000) ends with H =
-            /// 5000.
+            /// derived constructor body; the given p1 and h then stand over its defaults.
             /// </summary>
             public ColumnGroup(Vector3d p1, float h)
             {
@@ -80,9 +78,9 @@ namespace ZENTEZO.Structures.StructureGroups
 
             public void CreateColumnGroup(Vector3d p1, float h)
             {
+                SetValues();
                 P1 = p1;
                 H = h;
-                SetValues();
             }
             protected virtual void SetValues()
             {
@@ -288,7 +286,7 @@ namespace ZENTEZO.Structures.StructureGroups
             }
 
             /// <summary>
-            /// Replaces whatever the constructor was given: P1 goes to the origin and H to 5000.
+            /// Defaults: P1 at the origin, H 5000.
             /// </summary>
             protected override void SetValues()
             {
@@ -341,7 +339,7 @@ namespace ZENTEZO.Structures.StructureGroups
             }
 
             /// <summary>
-            /// Replaces whatever the constructor was given: P1 goes to the origin and H to 3000.
+            /// Defaults: P1 at the origin, H 3000.
             /// </summary>
             protected override void SetValues()
             {
