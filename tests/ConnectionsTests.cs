@@ -1387,6 +1387,31 @@ namespace Tests
             Assert.Equal((new Vector3d(95, 0, 1000), 2, true), (welded.PartPlate.Position, welded.Parts.OfType<Plate>().Single().Parts.Count, welded.BracePlate.IsWelded));
         }
 
+        // A brace (100 x 55) from the corner of a column (HEA200, face x = 95) and a beam (IPE240,
+        // bottom face z = 2880) at 45°: the two-frame joint's gusset, on the column (its first
+        // chord, X along it from z = 3000), stops at the beam's face (X = -120; Chord2) and runs
+        // along it. The socket (half width 27.5, 27.5 x 0.7071 = 19.45 across each face) clears
+        // the column face (95 + 19.45) / 0.7071 = 161.85 and the beam face
+        // (120 + 19.45) / 0.7071 = 197.21 along the brace: from there and a weld (4.1) on, its bolt
+        // at its middle, 251.31 along, (177.70, 0, 2822.30); the brace is cut at the beam's face
+        // (the nearer its middle), a weld off it: z = 2875.9.
+        [Fact]
+        public void TwoFrameBraceGussetStandsInTheCorner()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 0), new WideFlangeSection(100, 4.1f, 5.7f, 55), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam, brace });
+            var joint = new BraceConnectionTwoFrame { Structure = structure };
+            joint.CreateConnection(new Frame[] { column, beam }, brace);
+            Assert.Equal((beam, -120d), (joint.BracePlate.Chord2, System.Math.Round(joint.BracePlate.PlatePoints.Max(p => p.X), 2)));
+            var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
+            Assert.Equal((177.70, 0d, 2822.30), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal(2875.9, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.Z, 2));
+        }
+
         // A pipe brace (D 114, wall 4) ending on a column (HEA200, face x = 95): its gusset on the
         // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge);
         // brace at sin 0.83205, cos 0.5547 to the face, its plate (half width 57) clears the face

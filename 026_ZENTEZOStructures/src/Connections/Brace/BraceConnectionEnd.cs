@@ -130,9 +130,9 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         protected virtual void CreateCut()
         {
-            // Each brace ends at the main frame's face, a weld off it (where its socket starts).
+            // Each brace ends at a main frame's face (the one taking most of it off), a weld off it.
             foreach (var brace in SubFrame)
-                Parts.Add(new CutFrameElementPlane(new CutFrame(brace, brace.GetWeldLenght(), 0, default, PlaneCutOptionMulti.partialrayparallel), new CutMain(mainFrame[0], 0, PlaneCutOptionMulti.partialrayparallel)));
+                Parts.Add(new CutFrameElementPlane(new CutFrame(brace, brace.GetWeldLenght(), 0, default, PlaneCutOptionMulti.partialrayparallel), mainFrame.Select(main => new CutMain(main, 0, PlaneCutOptionMulti.partialrayparallel)).ToArray()));
         }
 
 

@@ -104,7 +104,7 @@ namespace ZENTEZO.Structures.Connections.Brace
         protected BraceGusset InitBraceGusset()
         {
             if (PossibleGussetsOfInitBrace.Count == 0)
-                PossibleGussetsOfInitBrace.Add(new BraceGusset(SubFrame[0], mainFrame[0]) { asal = SubFrame, Thickness = sb1GussetThickness, FrameLenght = sbPlate1Height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame[0], SubFrame[0], SubFrame[0].Width / 2)) });
+                PossibleGussetsOfInitBrace.Add(new BraceGusset(SubFrame[0], mainFrame[0]) { asal = SubFrame, Thickness = sb1GussetThickness, FrameLenght = sbPlate1Height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame, SubFrame[0], SubFrame[0].Width / 2)) });
             return PossibleGussetsOfInitBrace[0] as BraceGusset;
         }
 
@@ -157,14 +157,16 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         /// <summary>
         /// The gusset on the main plate (between the main frame and the first brace) lies in the
-        /// braces' plane on the main frame's face, on the main plate's and the socket's face, the
-        /// brace over it the socket's height past where the socket clears that face.
+        /// braces' plane on the main frame's face, bounded by the second main frame's (Chord2), on
+        /// the main plate's and the socket's face, the brace over it the socket's height past
+        /// where the socket clears the main frames' faces.
         /// </summary>
         protected void SetSocketGusset(PartPlate plate, BraceGusset gusset)
         {
             plate.Frames.AddRange(new[] { mainFrame[0], SubFrame[0] });
+            gusset.Chord2 = mainFrame.ElementAtOrDefault(1);
             gusset.FrameLenght = sbPlate1Height;
-            gusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame[0], SubFrame[0], sbPlate1Width / 2));
+            gusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame, SubFrame[0], sbPlate1Width / 2));
             gusset.OutOfPlaneOfset = (sbPlate1Thickness + sb1GussetThickness) / 2;
         }
 
@@ -189,7 +191,7 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// </summary>
         protected void PlaceSocketOnBrace(Plate socket, PartPlate plate, Frame brace)
         {
-            var (start, up) = BraceStartOver(plate, brace, socket.Width / 2);
+            var (start, up) = BraceStartOver(plate, brace, FaceClearance(mainFrame, brace, socket.Width / 2));
             socket.MainDirection = up;
             socket.Normal = plate.Normal;
             socket.TopDirection = plate.Normal.Cross(up);
@@ -197,28 +199,38 @@ namespace ZENTEZO.Structures.Connections.Brace
         }
 
         /// <summary>
-        /// Where a plate of the half width across the brace starts over the plate standing on the
-        /// main frame's face (its foot): on the brace's axis, a weld past where the plate clears
-        /// that face (FaceClearance past where the axis meets it), and the way up the brace.
+        /// Where a plate across the brace starts over the plate standing on the main frame's face
+        /// (its foot): on the brace's axis, a weld past where the plate clears the main frames'
+        /// faces (the clearance past where the axis meets the foot's face), and the way up the
+        /// brace.
         /// </summary>
-        internal static (ZENTEZO.Graphics.Vector3d start, ZENTEZO.Graphics.Vector3d up) BraceStartOver(PartPlate plate, Frame brace, double halfwidth)
+        internal static (ZENTEZO.Graphics.Vector3d start, ZENTEZO.Graphics.Vector3d up) BraceStartOver(PartPlate plate, Frame brace, double clearance)
         {
             var near = plate.Position.DistanceTo(brace.DrawStart) < plate.Position.DistanceTo(brace.DrawEnd) ? brace.DrawStart : brace.DrawEnd;
             var up = (brace.DrawStart + brace.DrawEnd - near * 2).Normalize();
             var face = (plate.Position - near).Dot(plate.TopDirection) / up.Dot(plate.TopDirection);
-            var clearance = halfwidth * System.Math.Abs(plate.Normal.Cross(up).Dot(plate.TopDirection)) / up.Dot(plate.TopDirection);
             return (near + up * (face + clearance + brace.GetWeldLenght()), up);
         }
 
         /// <summary>
-        /// How far past where the brace's axis meets the main frame's face a plate of the half
-        /// width across the brace clears that face: the half width x cot of their angle.
+        /// How far up the brace, past where its axis meets the first main frame's face, a plate of
+        /// the half width across it (in the braces' plane) clears every main frame's face (the
+        /// frame's section half extent off its axis, square to it towards the brace): with one
+        /// main frame, the half width x cot of their angle.
         /// </summary>
-        internal static double FaceClearance(Frame main, Frame brace, double halfwidth)
+        internal static double FaceClearance(Frame[] mains, Frame brace, double halfwidth)
         {
-            var c = main.DirectionX.Normalize();
-            var u = brace.DirectionX.Normalize();
-            return halfwidth * System.Math.Abs(c.Dot(u)) / c.Cross(u).Length;
+            var near = mains[0].DistanceToAxis(brace.DrawStart) <= mains[0].DistanceToAxis(brace.DrawEnd) ? brace.DrawStart : brace.DrawEnd;
+            var up = (brace.DrawStart + brace.DrawEnd - near * 2).Normalize();
+            var across = mains[0].DirectionX.Cross(up).Normalize().Cross(up);
+            double clear(Frame f, double w)
+            {
+                var c = f.DirectionX.Normalize();
+                var m = (up - c * c.Dot(up)).Normalize();
+                var h = System.Math.Abs(m.Dot(f.DirectionY.Normalize())) * f.Width / 2 + System.Math.Abs(m.Dot(f.DirectionZ.Normalize())) * f.Height / 2;
+                return (h + w * System.Math.Abs(across.Dot(m)) - (near - f.DrawStart).Dot(m)) / up.Dot(m);
+            }
+            return mains.Where(f => f != null).Max(f => clear(f, halfwidth)) - clear(mains[0], 0);
         }
 
         /// <summary>

@@ -268,7 +268,42 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             var points = new List<Vector2d> { new Vector2d(tl.X - tl.Y / Math.Tan(a1), 0) };
             points.AddRange(tops);
             points.Add(new Vector2d(tr.X - tr.Y / Math.Tan(a2), 0));
+            // A second chord (the other main member of a two-frame joint) bounds the plate at its
+            // face towards the subs: the outline is cut along that face.
+            if (Chord2 != null)
+                points = ClipAtFace(points, Chord2, c, t, tops[0]);
             SetPlatePoints(points.ToArray());
+        }
+
+        /// <summary>
+        /// The outline (in the plate's axes, X along c, Y along t from Position) cut along the
+        /// chord's face on the side of the inside point: the chord's section half extent, square
+        /// to its axis in the plate's plane, off its axis.
+        /// </summary>
+        List<Vector2d> ClipAtFace(List<Vector2d> points, Frame chord, Vector3d c, Vector3d t, Vector2d inside)
+        {
+            var axis = chord.DirectionX.Normalize();
+            var d = new Vector2d(axis.Dot(c), axis.Dot(t));
+            if (d.Length < 1e-9)
+                return points;
+            var a = new Vector2d((chord.DrawStart - Position).Dot(c), (chord.DrawStart - Position).Dot(t));
+            var m = new Vector2d(-d.Y, d.X).Normalize();
+            if ((inside.X - a.X) * m.X + (inside.Y - a.Y) * m.Y < 0)
+                m = -m;
+            var m3 = c * m.X + t * m.Y;
+            var h = Math.Abs(m3.Dot(chord.DirectionY.Normalize())) * chord.Width / 2 + Math.Abs(m3.Dot(chord.DirectionZ.Normalize())) * chord.Height / 2;
+            double side(Vector2d p) => (p.X - a.X) * m.X + (p.Y - a.Y) * m.Y - h;
+            var clipped = new List<Vector2d>();
+            for (int i = 0; i < points.Count; i++)
+            {
+                Vector2d p = points[i], q = points[(i + 1) % points.Count];
+                double sp = side(p), sq = side(q);
+                if (sp >= 0)
+                    clipped.Add(p);
+                if (sp * sq < 0)
+                    clipped.Add(p + (q - p) * (sp / (sp - sq)));
+            }
+            return clipped;
         }
 
         /// <summary>

@@ -612,15 +612,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         /// <summary>
         /// On the brace's end over the main plate, against its face (the other face when
-        /// ischangedir): from a weld past where it clears the main frame's face up the brace HOut
-        /// long, as wide as the brace.
+        /// ischangedir): from a weld past where it clears the main frames' faces (the gusset's
+        /// brace position) up the brace HOut long, as wide as the brace.
         /// </summary>
         private void setup()
         {
             if (Frame == null || MainPlate == null)
                 return;
             var w = Frame.Width / 2;
-            var (start, up) = Brace.ConnectionBraceBase.BraceStartOver(MainPlate, Frame, w);
+            var (start, up) = Brace.ConnectionBraceBase.BraceStartOver(MainPlate, Frame, (MainPlate as BraceGussets.BraceGusset)?.BracePositionInterval?.ToMilliMeter() ?? 0);
             MainDirection = up;
             Normal = MainPlate.Normal;
             TopDirection = Normal.Cross(up);
