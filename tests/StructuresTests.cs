@@ -318,9 +318,11 @@ namespace Tests
             Assert.Equal(11.55, planks.Sum(p => 0.7 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
-        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts
-        // outlined by 3 members 0.05 above and 3 below the lift, 36, and the first bay of the
-        // first lift its front member twice more, 38, at 1.95, 2.05, 3.95 and 4.05.
+        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts holds
+        // 5 outlines of 3 members (the 0.1 plank 0.05 above and below the lift, three from the
+        // outer line at the lift, +0.05, +0.1), 90, the first bay of the first lift 5 front
+        // members more, 95; one crosses the deck at x = 2 from the outer line (y = B = 0.7) to
+        // the plank's edge (y = 0.1) at the lift z = 2.
         [Fact]
         public void ScaffoldLaysWoodPlanksOverItsBays()
         {
@@ -329,8 +331,8 @@ namespace Tests
             scaffold.UpdateStructureGroups();
 
             var planks = scaffold.GetChildren().OfType<WoodBeam>().ToArray();
-            Assert.Equal(38, planks.Length);
-            Assert.Equal(new[] { 1.95, 2.05, 3.95, 4.05 }, planks.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+            Assert.Equal(95, planks.Length);
+            Assert.Contains(planks, m => (m.StartPoint - new Vector3d(2, 0.7, 2)).Length < 1e-6 && (m.EndPoint - new Vector3d(2, 0.1, 2)).Length < 1e-6);
         }
 
         // The 6 m scaffold with a stair: a flight a story (2) in the first bay, 0.35 off the
@@ -418,6 +420,36 @@ namespace Tests
             var column = Assert.Single(wide.ElementList.GetAll<Frame>());
             Assert.Equal((6000, 174, 160), (column.Length, column.Section.GetBound().Width, column.Section.GetBound().Height));
             Assert.Equal(6000, Assert.Single(angles.ElementList.GetAll<Frame>()).Length);
+        }
+
+        // A double channel column (its own height, 3000) stands on two UPN 240 (h = 240 in the
+        // table); a channel-wide flange column (5000) on an IPE 160 over a UPN 240: 160 + 240 = 400 deep.
+        [Fact]
+        public void ChannelColumnsStandOnTheirChannelSections()
+        {
+            var channels = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleChannel(new Vector3d(0, 0, 0), 3000);
+            var mixed = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ChannelWideflange(new Vector3d(0, 0, 0), 5000);
+            channels.UpdateStructureGroups();
+            mixed.UpdateStructureGroups();
+
+            var column = Assert.Single(channels.ElementList.GetAll<Frame>());
+            var other = Assert.Single(mixed.ElementList.GetAll<Frame>());
+            Assert.Equal((3000, 240, 5000, 400), (column.Length, column.Section.GetBound().Height, other.Length, other.Section.GetBound().Height));
+        }
+
+        // A railing 1100 high, posts at most 1500 apart, on two 3000 beams at z 3000 started from
+        // the far end (6000,0,3000): posts at x 6000, 4500, 3000, 1500, 0 and four rails, 9 members;
+        // the first post from (6000,0,3000) up to 3000 + 1100 = 4100.
+        [Fact]
+        public void RailingStartsAtTheFrameEndNearestItsStartPoint()
+        {
+            Frame first = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), null, null), second = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(6000, 0, 3000), null, null);
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { H = 1100, MaxDistance = 1500 };
+            railing.CreateHandRailling(new[] { first, second }, new Vector3d(6000, 0, 3000));
+
+            Assert.Equal(9, railing.ElementList.GetAll<Frame>().Length);
+            var post = railing.GetVerticals()[0];
+            Assert.Equal((new Vector3d(6000, 0, 3000), new Vector3d(6000, 0, 4100)), (post.StartPoint, post.EndPoint));
         }
 
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
@@ -2522,6 +2554,19 @@ namespace Tests
             Assert.Equal((2.16e9, 1300.0), (System.Math.Round(FrameModelTests.Volume(body)), body.Faces.SelectMany(f => f.Bound.Points).Max(p => p.Z)));
         }
 
+        // Openings go through slab bodies: a 4000 square mat slab 500 thick with a 1000 square
+        // opening, (16e6 - 1e6) x 500 = 7.5e9 mm³; a floor of 200 concrete on the same outline,
+        // 15e6 x 200 = 3e9 mm³.
+        [Fact]
+        public void SlabBodiesKeepTheirOpenings()
+        {
+            ZENTEZO.Structures.StructureElements.SurfaceElements.Wire W(double a, double b) => new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(a, a, 0), new Vector3d(b, a, 0), new Vector3d(b, b, 0), new Vector3d(a, b, 0));
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(W(0, 4000), W(1000, 2000));
+            var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(W(0, 4000), W(1000, 2000)) { Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 } };
+            Assert.Equal((7.5e9, 3e9), (System.Math.Round(FrameModelTests.Volume(Assert.Single(slab.GetTechDrawingSolid(new DrawingSolidOption())))), System.Math.Round(FrameModelTests.Volume(Assert.Single(floor.GetTechDrawingSolid(new DrawingSolidOption()))))));
+        }
+
         // A strip's analysis section is its outline, base 1200 x 300 and web 400 x 500 on it:
         // A = 360000 + 200000 = 560000 mm²; centroid (360000 x 150 + 200000 x 550) / 560000 = 2050/7
         // up; I = 1200 x 300³/12 + 360000 (150 - 2050/7)² + 400 x 500³/12 + 200000 (550 - 2050/7)²
@@ -2624,6 +2669,42 @@ namespace Tests
             Assert.Equal(new Vector3d(0, 0, 3000), columns[0].EndPoint);
             Assert.Equal(2500, columns[1].EndPoint.Z);
             Assert.False(down.Visible);
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections.ColumnBeam;
+    using ZENTEZO.Structures.Connections.Connectors;
+    using ZENTEZO.Structures.UndoRedo;
+
+    public class UndoRedoTests
+    {
+        // An end plate's bolt group moved 50 mm along X in one undoable step: Undo puts it back
+        // where the joint laid it, Redo moves it 50 mm again.
+        [Fact]
+        public void UndoPutsAMovedBoltGroupBack()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            structure.Frames.Add(beam);
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            var bolts = (BoltAnchorBase)endplate.Bolts.Single();
+            var place = bolts.Position;
+
+            using (var step = ITransaction.Begin("Move bolts"))
+            {
+                bolts.Position = place + new Vector3d(50, 0, 0);
+                step.Commit();
+            }
+            UndoRedoManager.CurrentManager.Undo();
+            Assert.Equal(place, bolts.Position);
+            UndoRedoManager.CurrentManager.Redo();
+            Assert.Equal(place.X + 50, bolts.Position.X, 9);
         }
     }
 }
