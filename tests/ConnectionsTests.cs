@@ -2027,6 +2027,27 @@ namespace Tests
             Assert.Same(column, single.Column);
             Assert.Equal(new[] { (5883d, -817d), (5883d, -583d), (5967d, -817d), (5967d, -583d) }, single.Bolt1.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3))).OrderBy(p => p));
         }
+
+        // An IPE200 (200 deep, flanges 8.5, web 5.6) from the web face of an IPE240 (y 3.1) at
+        // x 3000 joined by two clip angles 200 - 2 x (8.5 + 10) = 163 high: the bolts 30 in from
+        // their ends (z 3000 -/+ 51.5), one across the 95 leg in its middle: through the web 47.5
+        // from the beam's end (y 50.6), on the main beam's web each angle's on its side, 2.8 + 47.5
+        // off the beam's axis (x 3000 -/+ 50.3).
+        [Fact]
+        public void ClipAnglesBoltTheSecondaryBeamToTheMainBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 3.1, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamAngel { Structure = structure };
+            joint.CreateConnection(main, sub);
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.LeftAngle, joint.RightAngle }, joint.Parts);
+            (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (3000d, 50.6, 2948.5), (3000d, 50.6, 3051.5) }, at(joint.BoltWeb));
+            Assert.Equal(new[] { (2949.7, 3.1, 2948.5), (2949.7, 3.1, 3051.5), (3050.3, 3.1, 2948.5), (3050.3, 3.1, 3051.5) }, at(joint.BoltLeft).Concat(at(joint.BoltRight)).OrderBy(p => p));
+        }
     }
 
     public class DoubleBeamColumnConnectionTests

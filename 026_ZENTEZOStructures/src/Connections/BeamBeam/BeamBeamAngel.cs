@@ -60,6 +60,9 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             // Properties cannot be passed by ref, so each part goes through a local and is written
             // back after SetPart.
+            // The angles on each side of the secondary beam's web, as the beam-column sister lays them.
+            LeftAngle ??= PartClipAngle.OnWeb("BB-AngelLeft", SubBeam, Utility.ReferanceSide.web1_H1);
+            RightAngle ??= PartClipAngle.OnWeb("BB-AngelRight", SubBeam, Utility.ReferanceSide.web2_H1);
             var leftAnglePart = LeftAngle;
             SetPart(ref leftAnglePart, OwnerConnection.AngelLeft.ConnectorData as PartClipAngle);
             LeftAngle = leftAnglePart;
@@ -77,6 +80,16 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             var rightBoltPart = BoltRight;
             SetPart(ref rightBoltPart, OwnerConnection.Baglanti_Sag.ConnectorData as BoltFrameAngel);
             BoltRight = rightBoltPart;
+            // Each angle's bolts on the main beam's web; the web's through both angles and the secondary's web.
+            LeftAngle.ParentConnection = RightAngle.ParentConnection = this;
+            BoltLeft.SetClipAngle(IsLeft: true);
+            BoltRight.SetClipAngle(IsLeft: false);
+            BoltWeb.SetClipAngle(IsLeft: false, webflange: true);
+            BoltLeft.Frame = BoltRight.Frame = MainBeam;
+            BoltWeb.Frame = SubBeam;
+            BoltLeft.Angel1 = LeftAngle;
+            BoltRight.Angel1 = BoltWeb.Angel1 = RightAngle;
+            BoltWeb.Angel2 = LeftAngle;
         }
         public override void SetDefaults()
         {
