@@ -318,9 +318,11 @@ namespace Tests
             Assert.Equal(11.55, planks.Sum(p => 0.7 * structure.GetLoadsOfObject(p).OfType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>().Sum(l => l.Load)), 5);
         }
 
-        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts
-        // outlined by 3 members 0.05 above and 3 below the lift, 36, and the first bay of the
-        // first lift its front member twice more, 38, at 1.95, 2.05, 3.95 and 4.05.
+        // The 6 m scaffold (made on its edge) with wood planks: each of 3 bays x 2 lifts holds
+        // 5 outlines of 3 members (the 0.1 plank 0.05 above and below the lift, three from the
+        // outer line at the lift, +0.05, +0.1), 90, the first bay of the first lift 5 front
+        // members more, 95; one crosses the deck at x = 2 from the outer line (y = B = 0.7) to
+        // the plank's edge (y = 0.1) at the lift z = 2.
         [Fact]
         public void ScaffoldLaysWoodPlanksOverItsBays()
         {
@@ -329,8 +331,8 @@ namespace Tests
             scaffold.UpdateStructureGroups();
 
             var planks = scaffold.GetChildren().OfType<WoodBeam>().ToArray();
-            Assert.Equal(38, planks.Length);
-            Assert.Equal(new[] { 1.95, 2.05, 3.95, 4.05 }, planks.Select(m => System.Math.Round(m.StartPoint.Z, 6)).Distinct().OrderBy(z => z));
+            Assert.Equal(95, planks.Length);
+            Assert.Contains(planks, m => (m.StartPoint - new Vector3d(2, 0.7, 2)).Length < 1e-6 && (m.EndPoint - new Vector3d(2, 0.1, 2)).Length < 1e-6);
         }
 
         // The 6 m scaffold with a stair: a flight a story (2) in the first bay, 0.35 off the
@@ -418,6 +420,36 @@ namespace Tests
             var column = Assert.Single(wide.ElementList.GetAll<Frame>());
             Assert.Equal((6000, 174, 160), (column.Length, column.Section.GetBound().Width, column.Section.GetBound().Height));
             Assert.Equal(6000, Assert.Single(angles.ElementList.GetAll<Frame>()).Length);
+        }
+
+        // A double channel column (its own height, 3000) stands on two UPN 240 (h = 240 in the
+        // table); a channel-wide flange column (5000) on an IPE 160 over a UPN 240: 160 + 240 = 400 deep.
+        [Fact]
+        public void ChannelColumnsStandOnTheirChannelSections()
+        {
+            var channels = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleChannel(new Vector3d(0, 0, 0), 3000);
+            var mixed = new ZENTEZO.Structures.StructureGroups.ColumnGroup.ChannelWideflange(new Vector3d(0, 0, 0), 5000);
+            channels.UpdateStructureGroups();
+            mixed.UpdateStructureGroups();
+
+            var column = Assert.Single(channels.ElementList.GetAll<Frame>());
+            var other = Assert.Single(mixed.ElementList.GetAll<Frame>());
+            Assert.Equal((3000, 240, 5000, 400), (column.Length, column.Section.GetBound().Height, other.Length, other.Section.GetBound().Height));
+        }
+
+        // A railing 1100 high, posts at most 1500 apart, on two 3000 beams at z 3000 started from
+        // the far end (6000,0,3000): posts at x 6000, 4500, 3000, 1500, 0 and four rails, 9 members;
+        // the first post from (6000,0,3000) up to 3000 + 1100 = 4100.
+        [Fact]
+        public void RailingStartsAtTheFrameEndNearestItsStartPoint()
+        {
+            Frame first = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), null, null), second = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(6000, 0, 3000), null, null);
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { H = 1100, MaxDistance = 1500 };
+            railing.CreateHandRailling(new[] { first, second }, new Vector3d(6000, 0, 3000));
+
+            Assert.Equal(9, railing.ElementList.GetAll<Frame>().Length);
+            var post = railing.GetVerticals()[0];
+            Assert.Equal((new Vector3d(6000, 0, 3000), new Vector3d(6000, 0, 4100)), (post.StartPoint, post.EndPoint));
         }
 
         // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
@@ -813,6 +845,19 @@ namespace Tests
             Assert.All(frames, f => Assert.Equal((6, "IPE160"), (System.Math.Round(f.Length, 6), f.Section.Name)));
         }
 
+        // A purlin group on two rafters falling along x, from (12, y, 5) up to (6, y, 6) at y = 0
+        // and 6, in 3 panels: the purlins stand on the rafters, at x = 6, 8, 10, 12 and
+        // z = 6 - (x - 6) / 6: 6, 5.667, 5.333, 5.
+        [Fact]
+        public void PurlinsStandOnRaftersFallingAlongX()
+        {
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 3;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(12, 0, 5), new Vector3d(6, 0, 6), null, null), new SteelBeam(new Vector3d(12, 6, 5), new Vector3d(6, 6, 6), null, null));
+
+            Assert.Equal(new[] { (6.0, 6.0), (8, 5.667), (10, 5.333), (12, 5) }, purlin.GetGroupFrames().Select(f => (System.Math.Round(f.Start.x, 3), System.Math.Round(f.Start.z, 3))).OrderBy(p => p.Item1));
+        }
+
         // The main window's Copy of that purlin group (in mm) 5000 along Y: a purlin group whose
         // purlins run from (x, 5000, 3000) to (x, 11000, 3000) at x = 0, 2000, ..., 10000; the
         // source's purlins stay from y = 0 to 6000.
@@ -969,25 +1014,20 @@ namespace Tests
 
     public class RodJobTests
     {
-        // A rod group on two 6 m beams 1.5 m apart (0.2 m deep), RodDistance 0.5 and RodExtend 0.1:
-        // the rod lines lie midway between the beams, one through the middle of their end points
-        // (6, 0.75, 3) and one through the middle of their start points (0, 0.75, 3). Each rod
-        // starts 0.5 + 0.1 + 0.2 = 0.8 back from its middle point and ends 0.5 - 0.1 = 0.4 past it
-        // (towards the other end), so the rods run 6.8 -> 5.6 and 0.8 -> -0.4 along x, 1.2 long.
+        // A purlin group on two 10 m rafters 6 m apart in 5 panels (purlins at x = 0, 2, ..., 10
+        // from y 0 to 6) with its default single rods: one from each purlin to the next at
+        // mid-span, y = 3: 5 rods, the first from (0, 3, 3) to (2, 3, 3), each 2 long.
         [Fact]
-        public void RodsRunThroughTheMiddlesOfTheBeamEnds()
+        public void PurlinRodsRunFromPurlinToPurlinAtMidSpan()
         {
-            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
-            var b1 = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, null);
-            var b2 = new SteelBeam(new Vector3d(0, 1.5, 3), new Vector3d(6, 1.5, 3), ipe, null);
-            var rods = new ZENTEZO.Structures.StructureGroups.Rods.RodGroup { RodDistance = 0.5f, RodExtend = 0.1f };
-            rods.CreateRod(new Frame[] { b1, b2 });
+            var purlin = new ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null), new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null));
 
-            var frames = rods.RodFrames;
-            Assert.Equal(new[] { 6.8, 5.6, 0.8, -0.4 }, frames.SelectMany(f => new[] { f.StartPoint.X, f.EndPoint.X }).Select(x => System.Math.Round(x, 5)));
-            Assert.All(frames, f => Assert.Equal(0.75, f.StartPoint.Y, 6));
-            Assert.All(frames, f => Assert.Equal(0.75, f.EndPoint.Y, 6));
-            Assert.All(frames, f => Assert.Equal(1.2, f.Length, 5));
+            var rods = purlin.ElementList.GetAll<Frame>().Except(purlin.GetGroupFrames()).ToArray();
+            Assert.Equal(5, rods.Length);
+            Assert.Equal((0, 3, 3, 2, 3, 3), (rods[0].StartPoint.X, rods[0].StartPoint.Y, rods[0].StartPoint.Z, System.Math.Round(rods[0].EndPoint.X, 6), rods[0].EndPoint.Y, rods[0].EndPoint.Z));
+            Assert.All(rods, f => Assert.Equal(2, f.Length, 6));
         }
     }
 
@@ -1475,6 +1515,25 @@ namespace Tests
             var elements = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallCreater().CreateElements(null, null, new Vector3d(0, 0, 0), new Vector3d(6000, 3000, 5000), null, new Vector3d(0, 1, 0));
             var bars = elements.OfType<Bar>().Select(b => (b.Start, b.End));
             Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(0, 3000, 5000)), (new Vector3d(6000, 3000, 5000), new Vector3d(6000, 0, 0)) }, bars);
+        }
+
+        // A wind wall on a portal frame's gable: columns 6000 high at x 0 and 12000, rafters to the
+        // ridge (6000, 0, 7000), its middle point at x 4000, its wall 1000 high: the wind column
+        // stands from (4000, 0, 0) up to the rafter, 6000 + 1000 x 4000 / 6000 = 6666.667; the wall
+        // runs the 12000 between the columns' feet.
+        [Fact]
+        public void WindWallStandsItsColumnUnderTheRafterAndItsWallOnTheGround()
+        {
+            var structure = new Structure(false, true);
+            var c1 = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), null, null);
+            var c2 = new SteelColumn(new Vector3d(12000, 0, 0), new Vector3d(12000, 0, 6000), null, null);
+            structure.AddElements(new StructureBaseElement[] { c1, c2, new SteelBeam(new Vector3d(0, 0, 6000), new Vector3d(6000, 0, 7000), null, null), new SteelBeam(new Vector3d(6000, 0, 7000), new Vector3d(12000, 0, 6000), null, null) });
+            var elements = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallCreater { WallHeight = 1000 }.CreateElements(c1, c2, new Vector3d(0, 0, 0), new Vector3d(12000, 0, 6000), new Vector3d(4000, 0, 0), new Vector3d(0, 1, 0));
+
+            var column = Assert.Single(elements.OfType<SteelColumn>());
+            Assert.Equal((new Vector3d(4000, 0, 0), 6666.667), (column.StartPoint, System.Math.Round(column.EndPoint.Z, 3)));
+            var wall = Assert.Single(elements.OfType<ZENTEZO.Structures.StructureElements.Walls.Wall2PH>());
+            Assert.Equal((12000.0, 1000f), ((wall.P2 - wall.P1).Length, wall.H1));
         }
 
         // The wall's brace template: a post from z 2700 down 2700 to z 0 and two side posts at
@@ -2495,6 +2554,19 @@ namespace Tests
             Assert.Equal((2.16e9, 1300.0), (System.Math.Round(FrameModelTests.Volume(body)), body.Faces.SelectMany(f => f.Bound.Points).Max(p => p.Z)));
         }
 
+        // Openings go through slab bodies: a 4000 square mat slab 500 thick with a 1000 square
+        // opening, (16e6 - 1e6) x 500 = 7.5e9 mm³; a floor of 200 concrete on the same outline,
+        // 15e6 x 200 = 3e9 mm³.
+        [Fact]
+        public void SlabBodiesKeepTheirOpenings()
+        {
+            ZENTEZO.Structures.StructureElements.SurfaceElements.Wire W(double a, double b) => new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(a, a, 0), new Vector3d(b, a, 0), new Vector3d(b, b, 0), new Vector3d(a, b, 0));
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(W(0, 4000), W(1000, 2000));
+            var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(W(0, 4000), W(1000, 2000)) { Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 } };
+            Assert.Equal((7.5e9, 3e9), (System.Math.Round(FrameModelTests.Volume(Assert.Single(slab.GetTechDrawingSolid(new DrawingSolidOption())))), System.Math.Round(FrameModelTests.Volume(Assert.Single(floor.GetTechDrawingSolid(new DrawingSolidOption()))))));
+        }
+
         // A strip's analysis section is its outline, base 1200 x 300 and web 400 x 500 on it:
         // A = 360000 + 200000 = 560000 mm²; centroid (360000 x 150 + 200000 x 550) / 560000 = 2050/7
         // up; I = 1200 x 300³/12 + 360000 (150 - 2050/7)² + 400 x 500³/12 + 200000 (550 - 2050/7)²
@@ -2571,6 +2643,68 @@ namespace Tests
             Assert.Equal(5, points.Length);
             Assert.Equal(707.107, points[2].X, 3);
             Assert.Equal(707.107, points[2].Y, 3);
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+    using ZENTEZO.Structures.Tools.CadConverters;
+
+    public class CadColumnConverterTests
+    {
+        // Two CAD lines become two columns, each from its lower end up: the line drawn from
+        // (0,0,3000) down to (0,0,0) stands from (0,0,0) to (0,0,3000); taken off the view.
+        [Fact]
+        public void CadLinesBecomeColumnsFromTheirLowerEnd()
+        {
+            var structure = new Structure(false, true);
+            var down = new LinedEntityCad(new Vector3d(0, 0, 3000), new Vector3d(0, 0, 0));
+            new ConverterManager(structure).ConvertColumn(new object[] { down, new LinedEntityCad(new Vector3d(5000, 0, 0), new Vector3d(5000, 0, 2500)) }, true, ConvertType.SagMember);
+
+            var columns = structure.Elements.OfType<SteelColumn>().ToArray();
+            Assert.Equal(2, columns.Length);
+            Assert.Equal(new Vector3d(0, 0, 0), columns[0].StartPoint);
+            Assert.Equal(new Vector3d(0, 0, 3000), columns[0].EndPoint);
+            Assert.Equal(2500, columns[1].EndPoint.Z);
+            Assert.False(down.Visible);
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections.ColumnBeam;
+    using ZENTEZO.Structures.Connections.Connectors;
+    using ZENTEZO.Structures.UndoRedo;
+
+    public class UndoRedoTests
+    {
+        // An end plate's bolt group moved 50 mm along X in one undoable step: Undo puts it back
+        // where the joint laid it, Redo moves it 50 mm again.
+        [Fact]
+        public void UndoPutsAMovedBoltGroupBack()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            structure.Frames.Add(beam);
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            var bolts = (BoltAnchorBase)endplate.Bolts.Single();
+            var place = bolts.Position;
+
+            using (var step = ITransaction.Begin("Move bolts"))
+            {
+                bolts.Position = place + new Vector3d(50, 0, 0);
+                step.Commit();
+            }
+            UndoRedoManager.CurrentManager.Undo();
+            Assert.Equal(place, bolts.Position);
+            UndoRedoManager.CurrentManager.Redo();
+            Assert.Equal(place.X + 50, bolts.Position.X, 9);
         }
     }
 }
