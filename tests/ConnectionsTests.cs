@@ -380,6 +380,64 @@ namespace Tests
             Assert.Equal(columns, joints.Select(j => j.Column).OrderBy(c => c.StartPoint.X));
         }
 
+        // A knee made automatically: an IPE240 rafter rising 1000 over 6000 from the head of an
+        // HEA200 column (5000 high, in mm). The end plate (20 thick, 240 + 2 x 20 = 280 long) stands
+        // on the column's face, upright: x from 190 / 2 = 95 to 115, centred where the rafter's
+        // axis crosses its mid plane x = 105 (z = 5000 + 105 / 6 = 5017.5); its bolts on that
+        // plane; the rafter cut at the plate's face x = 115.
+        [Fact]
+        public void KneeEndPlateOfASlopingRafterStandsOnTheColumnFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 5000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var rafter = new SteelBeam(new Vector3d(0, 0, 5000), new Vector3d(6000, 0, 6000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new Frame[] { column, rafter });
+
+            new ColumnToBeamAutoConnect().CreateDetails(structure, structure.Elements.ToArray<object>(), true, false);
+
+            var knee = Assert.IsType<ConnectionColumnToBeam1>(Assert.Single(structure.Connections));
+            var corners = knee.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((95d, 115d, 4877.5, 5157.5), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6), System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
+            Assert.All(knee.BoltEndPlate.AllBolts, b => Assert.Equal(105, b.Point.X, 6));
+            var cut = Assert.Single(rafter.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value;
+            Assert.Equal((1d, 0d), (System.Math.Abs(System.Math.Round(cut.Normal.X, 6)), System.Math.Round(cut.Distance(new Vector3d(115, 0, 0)), 6)));
+            // The haunched knee: its gusset under the rafter starts at its 10 thick plate's face,
+            // x = 95 + 10 = 105.
+            var haunch = new ConnectionColumnToBeamHaunch { Structure = structure };
+            haunch.CreateConnection(column, rafter);
+            Assert.Equal(105, haunch.GussetTriangle.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Min(p => p.X), 6);
+        }
+
+        // The apex haunch of two IPE240 rafters rising 1000 over 6000 each to (6000, 0, 6000), in
+        // mm: the two end plates (10 thick, 120 + 40 = 160 wide) stand upright back to back on the
+        // plane halving the rafters' angle (x = 6000), each on its own rafter's side, the bolts
+        // on the first plate's mid plane x = 5995; each rafter cut at its plate's face (5990,
+        // 6010).
+        [Fact]
+        public void ApexHaunchPlatesStandOnThePlaneBetweenTheRafters()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var left = new SteelBeam(new Vector3d(0, 0, 5000), new Vector3d(6000, 0, 6000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var right = new SteelBeam(new Vector3d(12000, 0, 5000), new Vector3d(6000, 0, 6000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new Frame[] { left, right });
+
+            var apex = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunch { Structure = structure };
+            apex.CreateConnection(left, right);
+
+            (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate)
+            {
+                var corners = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6), System.Math.Round(corners.Min(p => p.Y), 6), System.Math.Round(corners.Max(p => p.Y), 6));
+            }
+            Assert.Equal((5990d, 6000d, -80d, 80d), Box(apex.EndPlate1));
+            Assert.Equal((6000d, 6010d, -80d, 80d), Box(apex.EndPlate2));
+            Assert.All(apex.BoltTop.AllBolts.Concat(apex.BoltBottom.AllBolts), b => Assert.Equal(5995, b.Point.X, 6));
+            Assert.Equal(0, System.Math.Round(Assert.Single(left.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(5990, 0, 0)), 6));
+            Assert.Equal(0, System.Math.Round(Assert.Single(right.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(6010, 0, 0)), 6));
+        }
+
         // The pipe bases the menu offers, on one HEA200 column (190 x 200, web 6.5, in mm). The
         // circular base is the column's end cut widened by the anchor's margin and thickness (0
         // by default): 190 x 200, its concrete rounded up to 200 x 200, 0.4 x 200 = 80 deep. The
@@ -762,7 +820,7 @@ namespace Tests
         // lays a haunch under each beam's end, as long and as high as the beam is deep (x from
         // 5760 to 6000 and 6000 to 6240, z from 2640 to 2880), and closes each end by a plate
         // 10 thick, 120 + 40 = 160 wide, from 20 over the beam (3140) to 20 under the haunch
-        // (2620): 520 long, the two bolted together.
+        // (2620): 520 long, each on its own beam's side of x = 6000, the two bolted together.
         [Fact]
         public void ApexHaunchLaysAHaunchAndAnEndPlateOnEachBeam()
         {
@@ -781,8 +839,8 @@ namespace Tests
             Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(joint.GussetTriangle1));
             Assert.Equal(new[] { (6000d, 6240d), (2640d, 2880d) }, Box(joint.GussetTriangle2));
             Assert.Equal(new[] { "PL10x160x520", "PL10x160x520" }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetSectionString()));
-            Assert.Equal(new[] { (6000d, 6010d), (2620d, 3140d) }, Box(joint.EndPlate1));
-            Assert.Equal(new[] { (5990d, 6000d), (2620d, 3140d) }, Box(joint.EndPlate2));
+            Assert.Equal(new[] { (5990d, 6000d), (2620d, 3140d) }, Box(joint.EndPlate1));
+            Assert.Equal(new[] { (6000d, 6010d), (2620d, 3140d) }, Box(joint.EndPlate2));
             Assert.Equal(new object[] { joint.EndPlate1, joint.EndPlate2 }, joint.BoltTop.ConnectedPart);
             Assert.Equal(4, joint.BoltTop.AllBolts.Count);
             // Each beam's web stiffener where its haunch ends (x = 6000 -/+ 240), as thick as the
@@ -804,7 +862,7 @@ namespace Tests
         // The apex haunch's bottom bolts (BoltBottom) bolt its two end plates at the haunch's
         // flange: the beam's bottom flange pair (y -/+ 120 / 4 = 30, z 3000 - (240 - 9.8) / 2 =
         // 2884.9) taken down by the haunch's 240 (z 2644.9), on Beam1's plate's mid plane
-        // (x 6000 + 10 / 2 = 6005).
+        // (x 6000 - 10 / 2 = 5995).
         [Fact]
         public void ApexHaunchBoltsItsPlatesAtTheHaunchsFlange()
         {
@@ -815,7 +873,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
             var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunch { Structure = structure };
             joint.CreateConnection(beam1, beam2);
-            Assert.Equal(new[] { (6005d, -30d, 2644.9), (6005d, 30d, 2644.9) },
+            Assert.Equal(new[] { (5995d, -30d, 2644.9), (5995d, 30d, 2644.9) },
                 joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 

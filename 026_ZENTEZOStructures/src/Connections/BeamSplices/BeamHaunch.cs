@@ -77,8 +77,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
         private PartPlateFrameEndRectangle endplate(string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
         {
-            var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2);
-            AddConnectionElementsInner(endplate);
+            var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2) { OnBeamEnd = beam == Beam1 ? Beam2 : Beam1 };
+            AddConnectionElementsInner(endplate, new ConnectionCuts.CutFrameElementPlane(beam, endplate, true));
             endplate.SetDefault();
             endplate.Thickness = 10;
             endplate.Width = (float)beam.Width + 40;

@@ -41,6 +41,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public Frame OnColumnFace { get; set; }
 
         /// <summary>
+        /// The other beam of an apex: the plate stands in the plane halving the two beams' angle,
+        /// through where they meet (its stack on its own beam's side); null for none.
+        /// </summary>
+        public Frame OnBeamEnd { get; set; }
+
+        /// <summary>
         /// Axes the plate is turned into, given in its own axes (X main direction, Y top
         /// direction, Z normal), and its turn about its normal (degrees): both applied after the
         /// plate is laid out.
@@ -130,15 +136,27 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             var stack = ParentConnection?.Parts.OfType<PartPlateFrameEndRectangle>().Where(p => p.ReferenceFrame == frame && p.PartName != null).ToArray() ?? new PartPlateFrameEndRectangle[0];
             var before = stack.TakeWhile(p => p != this).Sum(p => p.Thickness);
             var end = atstart ? frame.DrawStart : frame.DrawEnd;
-            // On the column's face (half its depth off its axis): the stack's outer face on it,
-            // wherever the beam ends.
+            var along = Normal;
+            // On the column's face (half its depth off its axis), in its plane (square to the
+            // column's axis, along it, even under a sloping beam): the stack's outer face on it,
+            // wherever the beam ends; the plate centred where the beam's axis crosses its mid plane.
             if (OnColumnFace is Frame column)
             {
                 var axis = column.DirectionX;
+                Normal = (Normal - axis * Normal.Dot(axis)).Normalize();
+                MainDirection = axis * System.Math.Sign(MainDirection.Dot(axis));
                 var s = (end - column.DrawStart - axis * (end - column.DrawStart).Dot(axis)).Dot(-Normal);
-                end -= Normal * (column.Height / 2 + stack.Sum(p => p.Thickness) - s);
+                end -= along * ((column.Height / 2 + stack.Sum(p => p.Thickness) - s) / along.Dot(Normal));
             }
-            base.Position = end + Normal * (before + Thickness / 2) + MainDirection * ((TopDifference - BottomDifference) / 2);
+            if (OnBeamEnd is Frame other)
+            {
+                var atotherstart = other.DrawStart.DistanceTo(end) <= other.DrawEnd.DistanceTo(end);
+                var meet = atotherstart ? other.DrawStart : other.DrawEnd;
+                Normal = (along + ((atotherstart ? other.DrawEnd : other.DrawStart) - meet).Normalize()).Normalize();
+                MainDirection = (MainDirection - Normal * MainDirection.Dot(Normal)).Normalize();
+                end -= along * ((stack.Sum(p => p.Thickness) - (meet - end).Dot(Normal)) / along.Dot(Normal));
+            }
+            base.Position = end + along * ((before + Thickness / 2) / along.Dot(Normal)) + MainDirection * ((TopDifference - BottomDifference) / 2);
             TurnToLocalAxes();
             SetPlatePoints(new Vector2d(-Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, Width / 2), new Vector2d(-Lenght / 2, Width / 2));
         }

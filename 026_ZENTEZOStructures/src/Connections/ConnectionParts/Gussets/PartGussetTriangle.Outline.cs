@@ -25,11 +25,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             Normal = MainDirection.Cross(TopDirection).Normalize();
             if (atface)
             {
-                // How far the end stands from the column's axis along the beam, against half the
-                // column's depth.
+                // How far the corner stands from the column's axis square to it, against half the
+                // column's depth (taken along the beam, even a sloping one).
                 var axis = column.DirectionX;
-                var s = (end - column.DrawStart - axis * (end - column.DrawStart).Dot(axis)).Dot(MainDirection);
-                end += MainDirection * Math.Max(0, column.Height / 2 + face - s);
+                var n = (MainDirection - axis * MainDirection.Dot(axis)).Normalize();
+                var s = (end + TopDirection * (beam.Height / 2) - column.DrawStart).Dot(n);
+                end += MainDirection * Math.Max(0, (column.Height / 2 + face - s) / MainDirection.Dot(n));
             }
             Position = end + TopDirection * (beam.Height / 2);
         }

@@ -58,14 +58,16 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         {
             if (Plate1 == null || Frame == null)
                 return;
-            var along = Frame.DirectionX * Frame.DirectionX.Dot(((ConnectionParts.BaseParts.PartPlate)Plate1).Position - Frame.DrawEnd);
+            var plate = (ConnectionParts.BaseParts.PartPlate)Plate1;
+            var down = new ZENTEZO.Graphics.Vector3d(0, 0, 0);
             if (HaunchDepth > 0)
             {
                 AllBolts = AllBolts.Where(b => (b.Point - Frame.DrawEnd).Dot(Frame.DirectionZ) < 0).ToList();
-                along -= Frame.DirectionZ * HaunchDepth;
+                down = -Frame.DirectionZ * HaunchDepth;
             }
+            // Each bolt along the member to the plate's mid plane (square to the member or not).
             foreach (var bolt in AllBolts)
-                bolt.Point += along;
+                bolt.Point += down + Frame.DirectionX * ((plate.Position - bolt.Point - down).Dot(plate.Normal) / Frame.DirectionX.Dot(plate.Normal));
         }
     }
 }
