@@ -1403,13 +1403,15 @@ namespace Tests
         // 6 + 6 + 25 = 37, so the shortest standard bolt is M20 x 40; the gussets stand on the
         // socket's faces, (6 + 6) / 2 = 6 off its middle, their outline's 4 corners. The brace
         // (3000, 2000) from the column makes sin = 3000 / 3605.55 = 0.83205 and cos = 0.5547 with
-        // its face; the gusset's top corner lies the socket's 100 + 2 x 4.1 (web welds) up the
-        // brace and 50 + 6.5 (half depth, column weld edge) aside: height
-        // 108.2 x 0.83205 + 56.5 x 0.5547 = 121.37; the main plate takes that outline. The socket
-        // lies along the brace, from a weld (4.1) past where its axis meets the face
-        // (95 / 0.83205 = 114.18 along it), 100 long: its one bolt (100 x 55 holds one, edge
-        // distance 1.5 x 22 = 33, pitch 2.4 x 22 = 52.8) at its middle, 114.18 + 4.1 + 50 = 168.28
-        // along the brace, (140.01, 0, 1093.34); the brace is cut a weld off the face, x = 99.1.
+        // its face; the socket (half width 27.5) clears the face 27.5 x 0.5547 / 0.83205 = 18.33
+        // up the brace past where its axis meets it (95 / 0.83205 = 114.18 along it), so the
+        // gusset's top corner lies 18.33 + the socket's 100 + 2 x 4.1 (web welds) up the brace and
+        // 50 + 6.5 (half depth, column weld edge) aside: height
+        // 126.53 x 0.83205 + 56.5 x 0.5547 = 136.62; the main plate takes that outline. The socket
+        // lies along the brace from a weld (4.1) past that, 100 long: its one bolt (100 x 55 holds
+        // one, edge distance 1.5 x 22 = 33, pitch 2.4 x 22 = 52.8) at its middle,
+        // 114.18 + 18.33 + 4.1 + 50 = 186.61 along the brace, (155.27, 0, 1103.51); the brace is
+        // cut a weld off the face, x = 99.1.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -1431,10 +1433,10 @@ namespace Tests
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
             Assert.Equal((new Vector3d(95, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(0, 1, 0)), (joint.PartPlate.Position, joint.PartPlate.MainDirection, joint.PartPlate.Normal));
             var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
-            Assert.Equal((140.01, 0d, 1093.34), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal((155.27, 0d, 1103.51), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
             Assert.Equal(99.1, System.Math.Round(Assert.Single(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 2));
             Assert.Equal(new[] { (new Vector3d(95, 6, 1000), 4), (new Vector3d(95, -6, 1000), 4) }, gussets.Select(g => (g.Position, g.PlatePoints.Length)));
-            Assert.Equal(121.37, System.Math.Round(joint.BracePlate.Height, 2));
+            Assert.Equal(136.62, System.Math.Round(joint.BracePlate.Height, 2));
             Assert.Equal(joint.BracePlate.PlatePoints, joint.PartPlate.PlatePoints);
             // The welded two-frame kind the auto-connection offers lays the same plates, its brace
             // plate welded.
@@ -1444,11 +1446,15 @@ namespace Tests
         }
 
         // A pipe brace (D 114, wall 4) ending on a column (HEA200, face x = 95): its gusset on the
-        // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge)
-        // the brace's 114 + 2 x 4 (welds) over it; brace at sin 0.83205, cos 0.5547 to the face:
-        // foot 2 x 63.5 / 0.83205 = 152.64, height 122 x 0.83205 + 63.5 x 0.5547 = 136.73. A
-        // double pipe end joint (BraceConnectionEndPipe2) of that brace on the column takes the
-        // same gusset.
+        // column face, 4 thick (the wall), round the brace (half 57 + the column's 6.5 weld edge);
+        // brace at sin 0.83205, cos 0.5547 to the face, its plate (half width 57) clears the face
+        // 57 x 0.5547 / 0.83205 = 38 up it, the brace's 114 + 2 x 4 (welds) over the gusset past
+        // that: foot 2 x 63.5 / 0.83205 = 152.64, height 160 x 0.83205 + 63.5 x 0.5547 = 168.35.
+        // The plate (4 thick, on the gusset's face, y = 4) runs 114 from 95 / 0.83205 + 38 + 4 =
+        // 156.18 along the brace: one bolt at its middle, 213.18 along, (177.37, 4, 1118.25),
+        // 35 long (grip 4 + 4 + 25 = 33); the brace ends 38 + 4 + 114 along it past the face:
+        // x = 95 + 156 x 0.83205 = 224.8. A double pipe end joint (BraceConnectionEndPipe2) of
+        // that brace takes the same gusset, a plate on each face, its bolt 40 long (12 + 25).
         [Fact]
         public void PipeBraceEndTakesTheGussetOnTheColumn()
         {
@@ -1461,16 +1467,25 @@ namespace Tests
             joint.CreateConnection(column, brace);
             var gusset = joint.BracePlate;
             var foot = gusset.PlatePoints.Where(p => p.Y == 0).Select(p => p.X).ToArray();
-            Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 136.73), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
+            Assert.Equal((4f, new Vector3d(95, 0, 1000), 152.64, 168.35), (gusset.Thickness, gusset.Position, System.Math.Round(foot.Max() - foot.Min(), 2), System.Math.Round(gusset.Height, 2)));
+            var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts);
+            Assert.Equal((177.37, 4d, 1118.25, 35f), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2), bolt.Length));
+            Assert.Equal(224.8, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
             var second = new BraceConnectionEndPipe2 { Structure = structure };
             second.CreateConnection(column, brace);
             Assert.Same(gusset, second.BracePlate);
+            Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
         }
 
         // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its
         // start (mbPosition 0), on an open section 300 along and 30 across, and 30 across plus 30
         // at 45° (the least depth): sides √(300² + 30²) = 301.50 and
-        // 30 √((1 + 1/√2)² + (1/√2)²) = 55.43.
+        // 30 √((1 + 1/√2)² + (1/√2)²) = 55.43. The brace leaves the beam downward (0.7071 down,
+        // below -0.5), so the parts turn half about Y (X and Z reversed); the main plate stands
+        // in the braces' plane (normal Y) on the beam's bottom face (z = 3000 - 120), and the
+        // socket's one bolt lies on the brace 120 / 0.7071 = 169.71 (to the face) + 27.5 (its
+        // half width clearing the face at 45°) + 4.1 (weld) + 50 (half its height) = 251.31 along
+        // it: (3000 + 177.70, 0, 3000 - 177.70).
         [Fact]
         public void BraceCornerPlateCutsATriangleFromTheMainFrame()
         {
@@ -1483,6 +1498,10 @@ namespace Tests
             joint.CreateConnection(beam, brace);
             var cut = Assert.Single(joint.TeklaAllFrame).Points;
             Assert.Equal((new System.Numerics.Vector3(0, 0, 3000), 301.50, 55.43), (cut[0], System.Math.Round((cut[1] - cut[0]).Length(), 2), System.Math.Round((cut[2] - cut[0]).Length(), 2)));
+            Assert.Equal((new System.Numerics.Vector3(-1, 0, 0), new System.Numerics.Vector3(0, 0, -1)), (joint.Orientation.XAxis, joint.Orientation.ZAxis));
+            Assert.Equal((2880d, new Vector3d(0, 1, 0), 4), (joint.MainPlate.Position.Z, joint.MainPlate.Normal, joint.MainPlate.PlatePoints.Length));
+            var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
+            Assert.Equal((3177.70, 0d, 2822.30), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
         }
 
         // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the
@@ -1794,8 +1813,8 @@ namespace Tests
         // column on the origin, with a diagonal, joined to the column's side: the gusset on the
         // chord for the diagonal, its edge plate on the column's flange face (x 190 / 2 = 95)
         // along the column, twice the chord's depth long (z 3000 - 100 to 3000 + 100) and as wide
-        // as the chord (y -/+ 50), and one bolt group of 2 x 2 at the chord's middle (x 100 +
-        // 3900 / 2 = 2050): two plates, four bolts.
+        // as the chord (y -/+ 50), and one bolt group of 2 x 2 half the chord's section (100 /
+        // 2 = 50) in from its end at the column (x 100 + 50 = 150): two plates, four bolts.
         [Fact]
         public void ColumnSideBoltedPipeJointHoldsGussetEdgePlateAndFourBolts()
         {
@@ -1811,7 +1830,7 @@ namespace Tests
             var edge = joint.BracePlate.EdgePlate;
             var corners = edge.PlatePoints.Select(p => edge.Position + edge.MainDirection * p.X + edge.TopDirection * p.Y).ToArray();
             Assert.Equal(new[] { (95d, 95d), (-50d, 50d), (2900d, 3100d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
-            Assert.Equal(Enumerable.Repeat((2050d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
+            Assert.Equal(Enumerable.Repeat((150d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
         }
 
         // Two pipe trusses' chords (114.3 x 6) on one column's top: the FE model of the two-top
