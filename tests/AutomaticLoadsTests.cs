@@ -510,6 +510,20 @@ namespace Tests
             Assert.Equal(new[] { 1.2f, 1, -1 }, combinations[3].LoadCasesScales);
         }
 
+        // TS 500 (2000) 6.2.6 of a structure with dead, live and one earthquake case: 1.4G + 1.6Q,
+        // G + Q ± E, 0.9G ± E; the wind rows are left out (no wind case).
+        [Fact]
+        public void Ts500CombinationsOfDeadLiveAndEarthquake()
+        {
+            var structure = new Structure(false, true);
+            structure.LoadManager.Add(new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead }, new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live }, new LoadCaseStatic("EX") { CaseType = LoadCaseType.Quake });
+
+            var combinations = new TsConcrete(structure, new CodeGroup()).CreateLoadsAfterAnalysis(new Solver(new FeStructure(new AnalysisOption(), true))).Cast<LoadCombination>().ToArray();
+
+            Assert.Equal(new[] { "1.4G+1.6Q", "1G+1Q+1EX", "1G+1Q-1EX", "0.9G+1EX", "0.9G-1EX" }, combinations.Select(c => c.Name));
+            Assert.Equal(new[] { 1, 1, -1f }, combinations[2].LoadCasesScales);
+        }
+
         // TS 498: a 45° roof takes m = 1 - (45 - 30) / 40 = 0.625 of Pk0 = 0.75 kN/m², 0.46875
         // on its plan; a wall takes no snow. EN 1991-1-3: μ1(45°) = 0.8 × 15 / 30 = 0.4.
         [Fact]

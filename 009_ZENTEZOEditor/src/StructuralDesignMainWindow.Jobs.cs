@@ -140,6 +140,7 @@ namespace ZENTEZO.Editor
                 ("Load combinations (AISC ASD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscAsdDesigner(structure, Group))),
                 ("Load combinations (Turkish YDKT)", () => Combinations(new TsSteelYDKT(structure, Group))),
                 ("Load combinations (Turkish GKT)", () => Combinations(new TsSteelGKT(structure, Group))),
+                ("Load combinations (TS 500 concrete)", () => Combinations(new TsConcrete(structure, Group))),
                 ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
                 ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
                 ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).SolveBuckling(Cases<LoadCaseBuckling>())),
