@@ -213,6 +213,25 @@ namespace Tests
             Assert.Equal(0.4823, parts[DesignCodePartType.FlexuralDesigner].Ratio, 3);
         }
 
+        // The same column by the Turkish YDKT as the window's Design makes it: the code's
+        // combinations (1.4G, 1.2G) added to the model, then the member checks (AISC 360-10,
+        // φc = 0.9): Pu = 1.4 x 50 = 70 kN over φc Pn = 145.13 kN, ratio 0.4823.
+        [Fact]
+        public void YdktDesignTakesTheCodesCombinations()
+        {
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var group = structure.DesignCodeGroup = new CodeGroup();
+            var code = new TsSteelYDKT(structure, group);
+            group.SteelCode = code;
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
+
+            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
+            new Calculator(true).Calculate(structure);
+
+            Assert.Equal(0.4823, code.Frames.Single().SafeFactor, 3);
+        }
+
         // The same column by AISC ASD, under its combination D + 0.7E (D alone here): Pn = 59.18 x
         // 2724.8 = 161.26 kN, Pn / Ωc = 161.26 / 1.67 = 96.56 kN, Pa = 50 kN: ratio 0.5178.
         [Fact]

@@ -384,7 +384,7 @@ namespace ZENTEZO.Editor
             group.EartQuakeCode = new Ec8_1(structure, group, earthquakeinfoEc8);
             var solver = new Solver(structure.GetFiniteElementStructure());
             solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
-            designer.CreateLoadsAfterAnalysis(solver);
+            structure.LoadManager.AddLoadCombination((designer.CreateLoadsAfterAnalysis(solver) ?? new LoadCaseBase[0]).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
             new Calculator(true).CalculateSteel(structure, designer);
             new Calculator(true).Calculate(structure);
             ShowList("Design", designer.Frames.Concat(designer.Beams));
