@@ -2663,3 +2663,46 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections;
+    using ZENTEZO.Structures.Connections.ColumnBeam;
+    using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
+    using ZENTEZO.Structures.Connections.Foundations;
+    using ZENTEZO.Structures.Tools.CopyOperations;
+
+    public class SmartCopyTests
+    {
+        // Smart copy with the first of two alike end plate joints (a column's face and a beam,
+        // both of I section) as its source: each main joint whose members are of the source's
+        // kinds takes the source's genom, one match each; the column base (a column on a
+        // concrete block) takes none; all three are rebuilt, each end plate with its one plate.
+        [Fact]
+        public void SmartCopyFindsTheJointsLikeItsSource()
+        {
+            var structure = new Structure(false, true);
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea200, new FrameSteelMaterial("S235"));
+            var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), hea200, new FrameSteelMaterial("S235"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, column2, beam });
+            var first = new ConnectionColumnToBeam1 { Structure = structure };
+            first.CreateConnection(column, beam);
+            var second = new ConnectionColumnToBeam1 { Structure = structure };
+            second.CreateConnection(column2, beam);
+            var columnbase = new ConnectionCF1 { Structure = structure };
+            columnbase.SetDefaults();
+            columnbase.Anchor = new AnchorFoundBasePlateBox(20, 2, 2);
+            columnbase.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            structure.AddElements(new StructureBaseElement[] { first, second, columnbase });
+
+            Assert.Equal(3, new ConnectionIntelligentCopy(new DetailBase[] { first }).Calculate(structure).Length);
+
+            Assert.Single(first.containconnections);
+            Assert.Single(second.containconnections);
+            Assert.Empty(columnbase.containconnections);
+            Assert.Single(second.Parts);
+        }
+    }
+}
