@@ -140,6 +140,7 @@ namespace ZENTEZO.Editor
                 ("Load combinations (AISC ASD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscAsdDesigner(structure, Group))),
                 ("Load combinations (Turkish YDKT)", () => Combinations(new TsSteelYDKT(structure, Group))),
                 ("Load combinations (Turkish GKT)", () => Combinations(new TsSteelGKT(structure, Group))),
+                ("Load combinations (TS 500 concrete)", () => Combinations(new TsConcrete(structure, Group))),
                 ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
                 ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
                 ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).SolveBuckling(Cases<LoadCaseBuckling>())),
@@ -383,7 +384,7 @@ namespace ZENTEZO.Editor
             group.EartQuakeCode = new Ec8_1(structure, group, earthquakeinfoEc8);
             var solver = new Solver(structure.GetFiniteElementStructure());
             solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
-            designer.CreateLoadsAfterAnalysis(solver);
+            structure.LoadManager.AddLoadCombination((designer.CreateLoadsAfterAnalysis(solver) ?? new LoadCaseBase[0]).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
             new Calculator(true).CalculateSteel(structure, designer);
             new Calculator(true).Calculate(structure);
             ShowList("Design", designer.Frames.Concat(designer.Beams));
