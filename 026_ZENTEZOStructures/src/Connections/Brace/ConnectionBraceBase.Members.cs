@@ -227,8 +227,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             {
                 var c = f.DirectionX.Normalize();
                 var m = (up - c * c.Dot(up)).Normalize();
-                var h = System.Math.Abs(m.Dot(f.DirectionY.Normalize())) * f.Width / 2 + System.Math.Abs(m.Dot(f.DirectionZ.Normalize())) * f.Height / 2;
-                return (h + w * System.Math.Abs(across.Dot(m)) - (near - f.DrawStart).Dot(m)) / up.Dot(m);
+                return (f.HalfExtent(m) + w * System.Math.Abs(across.Dot(m)) - (near - f.DrawStart).Dot(m)) / up.Dot(m);
             }
             return mains.Where(f => f != null).Max(f => clear(f, halfwidth)) - clear(mains[0], 0);
         }

@@ -31,6 +31,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         /// <summary>
+        /// The section's half extent off the axis in the way given (square to the axis): its half
+        /// width and half height, each as far as the way runs along them.
+        /// </summary>
+        public double HalfExtent(Vector3d way)
+        {
+            return System.Math.Abs(way.Dot(DirectionY.Normalize())) * Width / 2 + System.Math.Abs(way.Dot(DirectionZ.Normalize())) * Height / 2;
+        }
+
+        /// <summary>
         /// The frame's axis as a line from its start.
         /// </summary>
         public FrameLine Line => new FrameLine(OrientationSystem.ToVector3(DrawStart), OrientationSystem.ToVector3(DirectionX));

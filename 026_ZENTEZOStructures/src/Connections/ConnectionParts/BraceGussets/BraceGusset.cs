@@ -291,7 +291,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             if ((inside.X - a.X) * m.X + (inside.Y - a.Y) * m.Y < 0)
                 m = -m;
             var m3 = c * m.X + t * m.Y;
-            var h = Math.Abs(m3.Dot(chord.DirectionY.Normalize())) * chord.Width / 2 + Math.Abs(m3.Dot(chord.DirectionZ.Normalize())) * chord.Height / 2;
+            var h = chord.HalfExtent(m3);
             double side(Vector2d p) => (p.X - a.X) * m.X + (p.Y - a.Y) * m.Y - h;
             var clipped = new List<Vector2d>();
             for (int i = 0; i < points.Count; i++)
