@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
         {
             int top = (frames[^1].StartPoint + frames[^1].EndPoint).Z >= (frames[0].StartPoint + frames[0].EndPoint).Z ? frames.Length - 1 : 0;
             var below = frames[top == 0 ? 1 : top - 1];
-            return RodStations.SelectMany(s => new[] { frames[top].StartPoint, frames[top].EndPoint }.Select(end => (Frame)new SteelBeam(below.StartPoint + (below.EndPoint - below.StartPoint) * s, end, SectionSelector?.Section, Material))).ToArray();
+            return RodStations.SelectMany(s => new[] { frames[top].StartPoint, frames[top].EndPoint }.Select(end => (Frame)new SteelBeam(At(below, s), end, SectionSelector?.Section, Material))).ToArray();
         }
 
         /// <summary>
@@ -62,9 +62,13 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
         /// </summary>
         protected Frame[] CreateRodsBetween(Frame[] frames)
         {
-            Vector3d at(Frame frame, double station) => frame.StartPoint + (frame.EndPoint - frame.StartPoint) * station;
-            return RodStations.SelectMany(s => Enumerable.Range(0, frames.Length - 1).Select(i => (Frame)new SteelBeam(at(frames[i], s), at(frames[i + 1], s), SectionSelector?.Section, Material))).ToArray();
+            return RodStations.SelectMany(s => Enumerable.Range(0, frames.Length - 1).Select(i => (Frame)new SteelBeam(At(frames[i], s), At(frames[i + 1], s), SectionSelector?.Section, Material))).ToArray();
         }
+
+        /// <summary>
+        /// The point a share (station) of the frame's span from its start.
+        /// </summary>
+        static Vector3d At(Frame frame, double station) => frame.StartPoint + (frame.EndPoint - frame.StartPoint) * station;
     }
 
     /// <summary>
