@@ -648,7 +648,8 @@ namespace Tests
         // A 3 m column on a 2 m x 2 m single footing on soil of subgrade modulus k = 20000 kN/m³,
         // carrying P = 100 kN and H = 10 kN along X at its head: the footing sinks P / (k A) and
         // turns H L / (k I), I = b⁴/12, and the head moves H L³ / 3EI (major axis) more than that
-        // turn gives (its automatic support is the footing).
+        // turn gives (its automatic support is the footing). Its 0.6 m square top step (BxT) 0.5 m
+        // high takes no soil; its body 2² x 0.5 + 0.6² x 0.5 = 2.18 m³ stands on the 2 m base.
         [Fact]
         public void ColumnOnASingleFootingOnSoilSprings()
         {
@@ -658,7 +659,8 @@ namespace Tests
             column.Automatic_Restrain.Enabled = true;
             var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0));
             footing.ShapeX.BT = footing.ShapeY.BT = 2000;
-            footing.h1 = 500;
+            footing.h1 = footing.h3 = 500;
+            footing.BxT = footing.ByT = 600;
             structure.AddElements(new StructureBaseElement[] { column, footing });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
@@ -672,6 +674,7 @@ namespace Tests
             double k = 2e7, turn = 10000 * 3 / (k * 16 / 12.0);
             var foot = fe.FindNode(M(column.Start)).GetDisplacement(dead);
             Assert.Equal(-100000 / (k * 4), foot[2], 9);
+            Assert.Equal(2.18e9, footing.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Sum(FrameModelTests.Volume), 0);
             Assert.Equal(turn, foot[4], 9);
             Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(M(column.End)).GetDisplacement(dead)[0], 8);
         }

@@ -36,7 +36,7 @@ namespace Tests
         public void FootingAndMatSlabConcreteAndSideFormwork()
         {
             var structure = new Structure(false, true);
-            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 3000, h1 = 600 };
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 2000, By = 3000, h1 = 600 };
             var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
             slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(5000, 0, 0), new Vector3d(9000, 0, 0), new Vector3d(9000, 4000, 0), new Vector3d(5000, 4000, 0)));
             structure.AddElements(new StructureBaseElement[] { footing, slab });
@@ -56,8 +56,8 @@ namespace Tests
             var structure = new Structure(false, true);
             structure.AddElements(new StructureBaseElement[]
             {
-                new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 3000, h1 = 600 },
-                new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(1500, 0, 0)) { BxT = 2000, ByT = 2000, h1 = 600 }
+                new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 2000, By = 3000, h1 = 600 },
+                new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(1500, 0, 0)) { Bx = 2000, By = 2000, h1 = 600 }
             });
 
             MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
@@ -73,7 +73,7 @@ namespace Tests
         public void FootingSlopeIsTakenOffInSlices()
         {
             var structure = new Structure(false, true);
-            structure.AddElements(new StructureBaseElement[] { new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 2000, h1 = 400, h2 = 300, Bx = 1000, By = 1000 } });
+            structure.AddElements(new StructureBaseElement[] { new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 2000, By = 2000, h1 = 400, h2 = 300, BxT = 1000, ByT = 1000 } });
 
             MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
 

@@ -528,7 +528,7 @@ namespace Tests
         [Fact]
         public void SingleFootingInfoGivesItsBars()
         {
-            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 1000, h1 = 500, Rotation = 90 };
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 2000, By = 1000, h1 = 500, Rotation = 90 };
             footing.Cover = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.Cover { Top = 50 };
             var info = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.SingleFoundConcreteInfo { Parent = footing };
 
@@ -1717,7 +1717,7 @@ namespace Tests
         [Fact]
         public void TypedTurnTurnsTheFootingAboutItsColumn()
         {
-            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(1000, 2000, 0)) { BxT = 2000, ByT = 1000, h1 = 500 };
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(1000, 2000, 0)) { Bx = 2000, By = 1000, h1 = 500 };
             ZENTEZO.Structures.Usermakros.MultiValueProperty.setasync = false;
             new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(footing.Rotation), footing).Value = "30";
 
@@ -1730,13 +1730,13 @@ namespace Tests
             Assert.Equal((1000.0, 2000.0, 90), (footing.X, footing.Y, footing.Rotation));
         }
 
-        // A footing 2000 x 1000 on top at (0, 0), turned 90°, its column 500 right of its middle
+        // A footing 2000 x 1000 at its base at (0, 0), turned 90°, its column 500 right of its middle
         // along its X (left edge 1500 from the column, right 500): its corner (-1000, -500) from
         // its middle lies at (-1500, -500) from the column, turned (500, -1500).
         [Fact]
         public void ColumnOffsetShiftsTheFootingUnderIt()
         {
-            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 1000, By = 1000, BxT = 2000, ByT = 1000, h1 = 500, Rotation = 90 };
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 1000, By = 1000, h1 = 500, Rotation = 90 };
             footing.TopOfsetLeft = 1500;
 
             Assert.Equal((2000f, 500f, 500f), (footing.Bx, footing.UserTopOfsetX, footing.TopOfsetRight));
@@ -2535,7 +2535,7 @@ namespace Tests
         public void StripAndFootingDrawnBodiesAreTheirBlocks()
         {
             var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 1200, B0 = 400, D2 = 300, D3 = 500 };
-            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 3000, h1 = 600 };
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 2000, By = 3000, h1 = 600 };
             Assert.Equal(3.36e9, strip.GetTechDrawingSolid(new DrawingSolidOption()).Sum(FrameModelTests.Volume), 0);
             Assert.Equal(3.6e9, FrameModelTests.Volume(Assert.Single(footing.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
         }
@@ -2547,7 +2547,7 @@ namespace Tests
         [Fact]
         public void SlopedFootingAndStripBodies()
         {
-            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 2000, h1 = 400, h2 = 300, Bx = 1000, By = 1000 };
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 2000, By = 2000, h1 = 400, h2 = 300, BxT = 1000, ByT = 1000 };
             var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 1000)) { B = 1200, D2 = 300 };
             Assert.Equal(2.3e9, footing.GetTechDrawingSolid(new DrawingSolidOption()).Sum(FrameModelTests.Volume), 0);
             var body = Assert.Single(strip.GetTechDrawingSolid(new DrawingSolidOption()));

@@ -237,7 +237,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// The distance from the column's axis to the top step's left (-X) edge, along the
+        /// The distance from the column's axis to the base's left (-X) edge, along the
         /// footing's X: Bx/2 + UserTopOfsetX. Set, it moves the left edge and keeps the right one.
         /// </summary>
         public float TopOfsetLeft
@@ -257,7 +257,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// The distance from the column's axis to the top step's right (+X) edge.
+        /// The distance from the column's axis to the base's right (+X) edge.
         /// </summary>
         public float TopOfsetRight
         {
@@ -276,7 +276,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// The distance from the column's axis to the top step's top (+Y) edge.
+        /// The distance from the column's axis to the base's top (+Y) edge.
         /// </summary>
         public float TopOfsetTop
         {
@@ -294,7 +294,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             }
         }
         /// <summary>
-        /// The distance from the column's axis to the top step's bottom (-Y) edge.
+        /// The distance from the column's axis to the base's bottom (-Y) edge.
         /// </summary>
         public float TopOfsetBottom
         {

@@ -104,26 +104,27 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         /// <summary>
         /// The footing's upright blocks from the bottom up, each an outline at its base and a
-        /// height: the bottom step (BB wide) and the top step (BT wide) over the sloped part,
+        /// height: the bottom step (Bx = BT wide, T taban: its bearing on the soil) and the top step
+        /// (BxT = BB wide) over the sloped part,
         /// their middle UserTopOfsetX/Y off the column's axis, turned about it by RotateAngle.
         /// </summary>
         public (Vector3d[] Outline, double Height)[] GetSegments()
         {
             var list = new List<(Vector3d[], double)>();
             if (h1 > 0)
-                list.Add((Rect(BxT, ByT, 0), h1));
+                list.Add((Rect(Bx, By, 0), h1));
             if (h3 > 0)
-                list.Add((Rect(Bx, By, h1 + h2), h3));
+                list.Add((Rect(BxT, ByT, h1 + h2), h3));
             return list.ToArray();
         }
 
         /// <summary>
-        /// The sloped part over the bottom step (h2 high): its bottom outline BB wide, its top BT
+        /// The sloped part over the bottom step (h2 high): its bottom outline BT wide, its top BB
         /// wide; null where it has no height.
         /// </summary>
         public (Vector3d[] Bottom, Vector3d[] Top)? GetSlope()
         {
-            return h2 > 0 ? (Rect(BxT, ByT, h1), Rect(Bx, By, h1 + h2)) : ((Vector3d[], Vector3d[])?)null;
+            return h2 > 0 ? (Rect(Bx, By, h1), Rect(BxT, ByT, h1 + h2)) : ((Vector3d[], Vector3d[])?)null;
         }
 
         Vector3d[] Rect(double bx, double by, double z)

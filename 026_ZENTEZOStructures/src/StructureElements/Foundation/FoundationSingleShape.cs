@@ -2,7 +2,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 {
     /// <summary>
     /// The section of a footing along one direction: heights P1, T1, P2 (bottom step, slope,
-    /// top step), the widths at the bottom (BB) and top (BT), and B2 over T2 for the slope.
+    /// top step), the widths at the base (BT, taban) and top (BB), and B2 over T2 for the slope.
     /// </summary>
     public class FoundationSingleShape
     {
