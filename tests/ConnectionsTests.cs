@@ -1996,6 +1996,24 @@ namespace Tests
             joint.CreateConnection(main, sub);
             Assert.Equal((10f, 210.4, 200.2), (joint.ShearPlate.Thickness, System.Math.Round(joint.ShearPlate.Height, 3), System.Math.Round(joint.ShearPlate.Width, 3)));
         }
+        // The welded stiffened end plate of two IPE240 (A = 3718.48 mm²) in line at x 6000: the
+        // plate of the bolted sister's sizes (20 thick, 120 wide, 240 + 2 x 20 = 280 long) closes
+        // the main beam's end, x 6000 to 6020; the secondary beam is cut at its face:
+        // 3718.48 x (12000 - 6020) = 22 236 510.4 mm³.
+        [Fact]
+        public void WeldedStiffenerEndPlateClosesTheMainBeamAndCutsTheSecondary()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamStiffenerEndPlateWelded { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+            Assert.Equal(("PL20x120x280", 6010d), (joint.EndPlate.GetSectionString(), System.Math.Round(((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.X, 6)));
+            Assert.Equal(22236510.4, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
+        }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick

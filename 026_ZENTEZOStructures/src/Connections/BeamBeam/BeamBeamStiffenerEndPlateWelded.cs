@@ -26,6 +26,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             //End Plate
             EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame1, ReferanceSide.W1); parts.Add(EndPlate);
+            EndPlate.SetDefault(); // its sizes as the bolted sister's plate: 20 thick, the member's width, its height + 2 x 20
             EndPlate.Weld21.SetDefault();EndPlate.Weld41.SetDefault();
 
             // Reads EndPlate.NewPlane, so the cut must be created after the end plate.
