@@ -1031,6 +1031,29 @@ namespace Tests
             Assert.Equal(new[] { (105d, -30d, 2644.9), (105d, 30d, 2644.9) }, Points(joint.BoltBottom));
         }
 
+        // An IPE240 beam (120 wide, flanges 9.8) from the axis of a HEA200 column (190 deep, web
+        // 6.5) by ConnectionEndPlate1: the end plate 20 thick, 120 wide, 240 + 2 x 20 = 280 long on
+        // the column's face (x 95 to 115), the beam cut there; 4 M20 on its mid plane (x 105), 30
+        // off the web, (240 - 9.8) / 2 = 115.1 off the axis; 3 welds of the beam to it; a web plate
+        // each side of the column's web (6.5 / 2 = 3.25 off), each with 2 stiffeners.
+        [Fact]
+        public void BeamColumnEndPlateStandsOnTheColumnFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionEndPlate1 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            Assert.Equal("PL20x120x280", joint.EndPlate.GetSectionString());
+            var c = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((95d, 115d), (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3)));
+            Assert.Equal(new[] { (105d, -30d, 2884.9), (105d, -30d, 3115.1), (105d, 30d, 2884.9), (105d, 30d, 3115.1) }, joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.Equal((3, 1, 4, 2), (joint.Welds.Length, joint.Cuts.Length, joint.Stiffeners.Length, joint.WebPlates.Length));
+            Assert.Single(beam.Cuts);
+        }
+
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
         // the multi-beam joint lays a web stiffener for each beam, of a new rule's 10 thick and
         // 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10 = 170 deep, z 2995 to 3005.

@@ -23,95 +23,104 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         public BoltFrameEndPlate BoltEndPlate
         {
-            get { return null; }
-            set { }
+            get { return boltEndPlate; }
+            set { boltEndPlate = value; }
         }
 
         private PartPlateFrameEndRectangle endPlate;
 
         public PartPlateFrameEndRectangle EndPlate
         {
-            get { return null; }
-            set { }
+            get { return endPlate; }
+            set { endPlate = value; }
         }
         private CutFrameElementPlane cut;
 
         public CutFrameElementPlane Cut
         {
-            get { return null; }
-            set { }
+            get { return cut; }
+            set { cut = value; }
         }
         private Weld weldTop;
 
         public Weld WeldTop
         {
-            get { return null; }
-            set { }
+            get { return weldTop; }
+            set { weldTop = value; }
         }
 
         private Weld weldMid;
 
         public Weld WeldMid
         {
-            get { return null; }
-            set { }
+            get { return weldMid; }
+            set { weldMid = value; }
         }
 
         private Weld weldBottom;
 
         public Weld WeldBottom
         {
-            get { return null; }
-            set { }
+            get { return weldBottom; }
+            set { weldBottom = value; }
         }
         private PartStiffener stiffnerTopLeft;
 
         public PartStiffener StiffnerTopleft
         {
-            get { return null; }
-            set { }
+            get { return stiffnerTopLeft; }
+            set { stiffnerTopLeft = value; }
         }
 
         private PartStiffener stiffnerTopRight;
 
         public PartStiffener StiffnerTopRight
         {
-            get { return null; }
-            set { }
+            get { return stiffnerTopRight; }
+            set { stiffnerTopRight = value; }
         }
         private PartStiffener stiffnerBottomLeft;
 
         public PartStiffener StiffnerBottomleft
         {
-            get { return null; }
-            set { }
+            get { return stiffnerBottomLeft; }
+            set { stiffnerBottomLeft = value; }
         }
         private PartStiffener stiffnerBottomRight;
 
         public PartStiffener StiffnerBottomRight
         {
-            get { return null; }
-            set { }
+            get { return stiffnerBottomRight; }
+            set { stiffnerBottomRight = value; }
         }
 
         public override void SetPartsInner()
         {
-
-
+            if (FlangeColumnRight == null || FlangeBeam == null)
+                return;
+            // The end plate on the column's face, the beam cut at it, its bolts (as
+            // ConnectionColumnToBeam1's) and its welds; the column's web plates with their
+            // stiffeners at the beam's flanges (as ConnectionHaunch's).
+            EndPlate = CreateEndPlateOnColumn("EP1.EndPlate", out cut);
+            BoltEndPlate = new BoltFrameEndPlate("EP1.BoltEndPlate", FlangeBeam, EndPlate);
+            (WeldTop, WeldMid, WeldBottom) = WeldBeamTo(EndPlate);
+            (WebPlateLeft, WebPlateRight) = CreateWebPlates();
+            (StiffnerTopleft, StiffnerBottomleft) = (WebPlateLeft.Stiffeners[0], WebPlateLeft.Stiffeners[1]);
+            (StiffnerTopRight, StiffnerBottomRight) = (WebPlateRight.Stiffeners[0], WebPlateRight.Stiffeners[1]);
         }
         private WebPlate webPlateLeft;
 
         public WebPlate WebPlateLeft
         {
-            get { return null; }
-            set { }
+            get { return webPlateLeft; }
+            set { webPlateLeft = value; }
         }
         private WebPlate webPlateRight;
 
         public WebPlate WebPlateRight
         {
-            get { return null; }
-            set { }
+            get { return webPlateRight; }
+            set { webPlateRight = value; }
         }
 
         public override void SetDefaults()

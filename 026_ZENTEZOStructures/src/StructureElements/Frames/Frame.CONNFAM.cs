@@ -377,6 +377,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public FrameCutPlaneElement StartCutPlaneElement => new FrameCutPlaneElement(new Connections.ConnectionCuts.ColumnCutPlane(new Vector3d(0, 0, 0), new Vector3d(0, 0, 1), 0));
 
         public FrameCutPlaneElement EndCutPlaneElement => new FrameCutPlaneElement(new Connections.ConnectionCuts.ColumnCutPlane(new Vector3d(0, 0, Length), new Vector3d(0, 0, 1), 0));
+
+        /// <summary>
+        /// How far off the axis, in the way given (square to the axis), the face a member meets
+        /// stands: an I section's flange face along its height and its web's face across it (the
+        /// weak axis); the outer face of other sections.
+        /// </summary>
+        public double FaceDistance(Vector3d way)
+        {
+            return Section is FrameSections.SingleSections.WideFlangeSection ? System.Math.Abs(way.Dot(DirectionY.Normalize())) * Section.tw / 2 + System.Math.Abs(way.Dot(DirectionZ.Normalize())) * Height / 2 : HalfExtent(way);
+        }
     }
 
     public class FrameCutPlaneElement

@@ -137,7 +137,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             var before = stack.TakeWhile(p => p != this).Sum(p => p.Thickness);
             var end = atstart ? frame.DrawStart : frame.DrawEnd;
             var along = Normal;
-            // On the column's face (half its depth off its axis), in its plane (square to the
+            // On the column's face (its flange's, or its web's on the weak axis), in its plane (square to the
             // column's axis, along it, even under a sloping beam): the stack's outer face on it,
             // wherever the beam ends; the plate centred where the beam's axis crosses its mid plane.
             if (OnColumnFace is Frame column)
@@ -146,7 +146,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
                 Normal = (Normal - axis * Normal.Dot(axis)).Normalize();
                 MainDirection = axis * System.Math.Sign(MainDirection.Dot(axis));
                 var s = (end - column.DrawStart - axis * (end - column.DrawStart).Dot(axis)).Dot(-Normal);
-                end -= along * ((column.Height / 2 + stack.Sum(p => p.Thickness) - s) / along.Dot(Normal));
+                end -= along * ((column.FaceDistance(Normal) + stack.Sum(p => p.Thickness) - s) / along.Dot(Normal));
             }
             if (OnBeamEnd is Frame other)
             {
