@@ -173,25 +173,26 @@ namespace Tests
 
     public class AiscLrfdTests
     {
-        // The LRFD code's combinations after the analysis: 1.4D and 1.2D + 1.6L (ASCE 7-16,
-        // 2.3.1), then 1.2D ± E + L and 0.9D ± E (2.3.6) with the vertical seismic type, the
-        // same again when asked a second time.
+        // The LRFD code's combinations after the analysis: 1.4D, 1.2D + 1.6L, 1.2D + 1.0W + L and
+        // 0.9D + 1.0W (ASCE 7-16, 2.3.1), then 1.2D ± E + L and 0.9D ± E (2.3.6) with the vertical
+        // seismic type, the same again when asked a second time.
         [Fact]
         public void GravityCombinationsCarryTheLrfdFactors()
         {
             var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead };
             var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live };
             var model = new FeStructure(new AnalysisOption(), true) { LoadManager = new LoadManager() };
-            model.LoadManager.Add(dead, live, new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake });
+            model.LoadManager.Add(dead, live, new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake }, new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind });
             var code = new AiscLrdfDesigner(new Structure(false, true), new CodeGroup());
 
             var combinations = code.CreateLoadsAfterAnalysis(new Solver(model)).Cast<LoadCombination>().ToArray();
 
-            Assert.Equal(new[] { "1.4D", "1.2D+1.6L", "1.2D+E+L", "1.2D-E+L", "0.9D+E", "0.9D-E" }, combinations.Select(c => c.Name));
+            Assert.Equal(new[] { "1.4D", "1.2D+1.6L", "1.2D+W+L", "0.9D+W", "1.2D+E+L", "1.2D-E+L", "0.9D+E", "0.9D-E" }, combinations.Select(c => c.Name));
             Assert.Equal(new[] { 1.2f, 1.6f }, combinations[1].LoadCasesScales);
             Assert.Equal(new LoadCase[] { dead, live }, combinations[1].LoadCases);
-            Assert.Equal(new[] { 0.9f, -1 }, combinations[5].LoadCasesScales);
-            Assert.Equal(6, code.CreateLoadsAfterAnalysis(new Solver(model)).Length);
+            Assert.Equal(new[] { 1.2f, 1, 1 }, combinations[2].LoadCasesScales);
+            Assert.Equal(new[] { 0.9f, -1 }, combinations[7].LoadCasesScales);
+            Assert.Equal(8, code.CreateLoadsAfterAnalysis(new Solver(model)).Length);
         }
 
         // The LRFD design's AISC 360-16 checks (CalculateAisc) of a pinned column 4 m high, an IPE
@@ -710,15 +711,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// The model under 1.35G and G, solved and designed by EC3.
+        /// The model under 1.35G, solved and designed by EC3.
         /// </summary>
         internal static Ec3Designer Ec3Designed(Structure structure, LoadCaseStatic dead, out LoadCombination ultimate)
         {
             ultimate = new LoadCombination("1.35G");
             ultimate.AddLoadCases(dead, 1.35f);
-            var service = new LoadCombination("G");
-            service.AddLoadCases(dead, 1);
-            structure.LoadManager.AddLoadCombination(ultimate, service);
+            structure.LoadManager.AddLoadCombination(ultimate);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
             var group = new CodeGroup();
             var code = new Ec3Designer(structure, group);

@@ -47,14 +47,16 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         }
 
         /// <summary>
-        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, then D ± 0.7E and
-        /// 0.6D ± 0.7E, of the structure's cases.
+        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, D + 0.6W, D + 0.75L +
+        /// 0.75(0.6W) and 0.6D + 0.6W with each wind case, then D ± 0.7E and 0.6D ± 0.7E, of the
+        /// structure's cases.
         /// </summary>
         internal static LoadCaseBase[] CreateLoadCombination(Structure yapı)
         {
             var cases = yapı.LoadManager.LoadCases;
-            return new LoadCaseBase[] { LoadHelper.Combine(cases, "D", 1, 0, 0), LoadHelper.Combine(cases, "D+L", 1, 1, 0),
-                LoadHelper.Combine(cases, "D+0.7E", 1, 0, 0.7f), LoadHelper.Combine(cases, "D-0.7E", 1, 0, -0.7f), LoadHelper.Combine(cases, "0.6D+0.7E", 0.6f, 0, 0.7f), LoadHelper.Combine(cases, "0.6D-0.7E", 0.6f, 0, -0.7f) };
+            return new LoadCaseBase[] { LoadHelper.Combine(cases, "D", 1, 0, 0), LoadHelper.Combine(cases, "D+L", 1, 1, 0) }
+                .Concat(LoadHelper.Wind(cases, "D+0.6{0}", 1, 0, 0.6f)).Concat(LoadHelper.Wind(cases, "D+0.75L+0.45{0}", 1, 0.75f, 0.45f)).Concat(LoadHelper.Wind(cases, "0.6D+0.6{0}", 0.6f, 0, 0.6f)).Concat(new LoadCaseBase[] {
+                LoadHelper.Combine(cases, "D+0.7E", 1, 0, 0.7f), LoadHelper.Combine(cases, "D-0.7E", 1, 0, -0.7f), LoadHelper.Combine(cases, "0.6D+0.7E", 0.6f, 0, 0.7f), LoadHelper.Combine(cases, "0.6D-0.7E", 0.6f, 0, -0.7f) }).ToArray();
         }
 
 

@@ -100,11 +100,27 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         public static LoadCaseBase[] CreateLoadcases_gravity(LoadCaseBase[] loadcases, LoadCaseCombinationFactor[] combs)
         {
             var result = new List<LoadCaseBase> { Combine(loadcases, "1.4D", 1.4f, 0, 0), Combine(loadcases, "1.2D+1.6L", 1.2f, 1.6f, 0) };
+            // The wind (2.3.1, 4 and 5): 1.2D + 1.0W + L and 0.9D + 1.0W.
+            result.AddRange(Wind(loadcases, "1.2D+{0}+L", 1.2f, 1, 1).Concat(Wind(loadcases, "0.9D+{0}", 0.9f, 0, 1)));
             // The earthquake acts either way: each combination with +E and with -E.
             foreach (var comb in combs ?? new LoadCaseCombinationFactor[0])
                 foreach (var sign in new[] { 1, -1 })
                     result.Add(Combine(loadcases, sign > 0 ? comb.Name : comb.Name.Replace("+E", "-E"), comb.Dead, comb.Live, sign * comb.FactorDic.Values.DefaultIfEmpty(0).Max()));
             return result.ToArray();
+        }
+
+        /// <summary>
+        /// The combination of the dead and live cases with each wind case in turn (a wind case
+        /// blows from one direction), named by the format with the wind case's name.
+        /// </summary>
+        public static IEnumerable<LoadCombination> Wind(IEnumerable<LoadCaseBase> loadcases, string name, float dead, float live, float wind)
+        {
+            foreach (var w in loadcases.OfType<LoadCase>().Where(c => c.CaseType == LoadCaseType.Wind && !(c is LoadCombination)))
+            {
+                var combination = Combine(loadcases, string.Format(name, w.Name), dead, live, 0);
+                combination.AddLoadCases(w, wind);
+                yield return combination;
+            }
         }
 
         /// <summary>

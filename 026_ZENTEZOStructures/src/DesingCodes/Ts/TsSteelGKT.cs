@@ -111,9 +111,9 @@ public partial class TsSteelGKT : SteelCodeBase
         // combinations only.
         var allcombinations = Yapı.LoadManager.LoadCombinations;
         var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
-        // At least two non-earthquake combinations are required; one or none throws, and the
-        // caller must add combinations before design.
-        if (combinations.Length < 2)
+        // At least one non-earthquake combination is required; none throws, and the caller
+        // must add combinations before design.
+        if (combinations.Length < 1)
             throw new Exception("Combination Count Less");
         return combinations;
     }

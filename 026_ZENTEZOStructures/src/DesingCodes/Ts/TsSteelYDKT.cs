@@ -130,9 +130,9 @@ public partial class TsSteelYDKT : SteelCodeBase
         // code.
         var allcombinations = Yapı.LoadManager.LoadCombinations;
         var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
-        // Fewer than two remaining combinations throws, including when every combination is of
-        // earthquake type.
-        if (combinations.Length < 2)
+        // No remaining combination throws, including when every combination is of earthquake
+        // type.
+        if (combinations.Length < 1)
             throw new Exception("Combination Count Less");
         return combinations;
     }
