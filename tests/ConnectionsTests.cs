@@ -2451,5 +2451,26 @@ namespace Tests
             Assert.Equal(new[] { 220.4, 56.9, 3000, -31.55, 3000 }, new[] { stiffener.PlateHeight, stiffener.PlateWidth, stiffener.Position.X, stiffener.Position.Y, stiffener.Position.Z }.Select(v => System.Math.Round(v, 3)));
             Assert.Same(stiffener, joint.Parts.Single());
         }
+
+        // An IPE240 (flanges 120 x 9.8) along y resting on an IPE240 along x (axes 120 + 120
+        // apart): the general bolted joint bolts it down through both flanges (grip 9.8 + 9.8 +
+        // 25 = 44.6: M20 x 45) on the contact face z 3120, 1.5 x 22 = 33 in from the edges: two
+        // across its flange (x 3000 -/+ 27), one over the 60 of the main flange under it (y 30);
+        // the general welded joint welds the same sub frame to the main.
+        [Fact]
+        public void GeneralJointsBoltAndWeldTheSubFrameToTheMain()
+        {
+            var structure = new Structure(false, true);
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, new FrameSteelMaterial("S235"));
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3240), new Vector3d(3000, 4000, 3240), ipe240, new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var bolted = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralBoltConnection { Structure = structure };
+            bolted.CreateConnection(main, sub);
+            Assert.Equal(new[] { (2973d, 30d, 3120d, 45f, 20f), (3027d, 30d, 3120d, 45f, 20f) }, bolted.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length, b.BoltDiameter)).OrderBy(p => p));
+            var welded = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralWeldConnection { Structure = structure };
+            welded.CreateConnection(main, sub);
+            Assert.Equal((main, sub), (welded.Weld.MainPart as Frame, welded.Weld.WeldedPart as Frame));
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace ZENTEZO.Structures.Connections.GeneralConnection
 {
     /// <summary>
@@ -20,6 +22,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
         }
         public void CreateConnection(StructureElements.Frames.Frame main, StructureElements.Frames.Frame sub)
         {
+            Main = main;
+            Sub = sub;
+            CreateConnection(new[] { main, sub });
         }
         /// <summary>
         /// Returns null rather than an empty array, so callers must check for null before
@@ -69,6 +74,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
         }
         public void CreateConnection(StructureElements.Frames.Frame main, StructureElements.Frames.Frame sub)
         {
+            Main = main;
+            Sub = sub;
+            CreateConnection(new[] { main, sub });
         }
         public override ConnectionCreaterParameterBase[] GetConstructorparameter()
         {
@@ -87,6 +95,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
 
         public override void SetPartsInner()
         {
+            // The sub frame welded to the main one.
+            Weld = new Connectors.Welds.Weld(Main, Sub);
+            AddConnectionElementsInner(Weld);
         }
 
 
@@ -117,6 +128,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
         /// </summary>
         public void CreateConnection(StructureElements.Frames.Frame main, StructureElements.Frames.Frame[] sub)
         {
+            Main = main;
+            Sub = sub;
+            CreateConnection(new[] { main }.Concat(sub).ToArray());
         }
         public override ConnectionCreaterParameterBase[] GetConstructorparameter()
         {
@@ -166,6 +180,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
         }
         public void CreateConnection(StructureElements.Frames.Frame main, StructureElements.Frames.Frame sub)
         {
+            Main = main;
+            WeldedEndFrame = sub;
+            CreateConnection(new[] { main, sub });
         }
         public override ConnectionCreaterParameterBase[] GetConstructorparameter()
         {
@@ -214,6 +231,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
         }
         public void CreateConnection(StructureElements.Frames.Frame main, StructureElements.Frames.Frame sub)
         {
+            Main = main;
+            Sub = sub;
+            CreateConnection(new[] { main, sub });
         }
         public override ConnectionCreaterParameterBase[] GetConstructorparameter()
         {
@@ -232,6 +252,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
         public override void SetPartsInner()
         {
 
+            // The sub frame bolted down through its flange to the main one's, as the crane seats.
+            Bolt = new Connectors.BoltConnectors.BoltFrameFrame(Main, Sub);
+            Parts.Add(Bolt);
         }
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
