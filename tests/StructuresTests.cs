@@ -1520,7 +1520,9 @@ namespace Tests
         // A wind wall on a portal frame's gable: columns 6000 high at x 0 and 12000, rafters to the
         // ridge (6000, 0, 7000), its middle point at x 4000, its wall 1000 high: the wind column
         // stands from (4000, 0, 0) up to the rafter, 6000 + 1000 x 4000 / 6000 = 6666.667; the wall
-        // runs the 12000 between the columns' feet.
+        // runs the 12000 between the columns' feet. A girt group in each bay from a side column to
+        // the wind column, 4 panels above the wall: 5 girts, the lowest from (0, 0, 1000) to the
+        // wind column at 1000 / 6000 of it, 6666.667 / 6 = 1111.111.
         [Fact]
         public void WindWallStandsItsColumnUnderTheRafterAndItsWallOnTheGround()
         {
@@ -1534,6 +1536,8 @@ namespace Tests
             Assert.Equal((new Vector3d(4000, 0, 0), 6666.667), (column.StartPoint, System.Math.Round(column.EndPoint.Z, 3)));
             var wall = Assert.Single(elements.OfType<ZENTEZO.Structures.StructureElements.Walls.Wall2PH>());
             Assert.Equal((12000.0, 1000f), ((wall.P2 - wall.P1).Length, wall.H1));
+            var girts = elements.OfType<Girt>().First().GetGroupFrames();
+            Assert.Equal((5, 0.0, 1000.0, 4000.0, 1111.111), (girts.Length, girts[0].StartPoint.X, System.Math.Round(girts[0].StartPoint.Z, 3), girts[0].EndPoint.X, System.Math.Round(girts[0].EndPoint.Z, 3)));
         }
 
         // The wall's brace template: a post from z 2700 down 2700 to z 0 and two side posts at

@@ -34,6 +34,30 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
             wallstart = start;
             wallend = end;
             this.middpoint = middpoint;
+            windcolumn = null;
+        }
+
+        SteelColumn windcolumn;
+
+        /// <summary>
+        /// The wind column on the middle point's line, from the ground up to the roof frame (made
+        /// once for the wall, so that the girts and the columns hold the same one).
+        /// </summary>
+        SteelColumn WindColumn()
+        {
+            var foot = new Vector3d(middpoint.Value.X, middpoint.Value.Y, 0);
+            return windcolumn ??= new SteelColumn(foot, FindTop(foot, out Frame roof), ColumnSection, null);
+        }
+
+        /// <summary>
+        /// The wall's bays, each from a side column (the girts' first frame) to the wind column,
+        /// or to the other side column with no wind column. None without both side columns.
+        /// </summary>
+        (Frame, Frame)[] GirtBays()
+        {
+            if (column1 == null || column2 == null)
+                return new (Frame, Frame)[0];
+            return middpoint == null ? new (Frame, Frame)[] { (column1, column2) } : new (Frame, Frame)[] { (column1, WindColumn()), (column2, WindColumn()) };
         }
 
         /// <summary>

@@ -173,6 +173,13 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
         private StructureBaseElement[] CreateGirts(Vector3d dir)
         {
             List<StructureBaseElement> list = new List<StructureBaseElement>();
+            // A girt group (with its rods) in each bay between the wall's uprights, above the wall.
+            foreach (var bay in GirtBays())
+            {
+                var girt = new BeamGroup.Girt { FisrtFrameOfset = WallHeight };
+                girt.CreateGirt(bay.Item1, bay.Item2);
+                list.Add(girt);
+            }
 
             list.AddRange(CreateRods(dir));
             
@@ -296,10 +303,7 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
             List<StructureBaseElement> list = new List<StructureBaseElement>();
             // The wind column on the middle point's line, from the ground up to the roof frame.
             if (middpoint != null)
-            {
-                var foot = new Vector3d(middpoint.Value.X, middpoint.Value.Y, 0);
-                list.Add(new SteelColumn(foot, FindTop(foot, out Frame roof), ColumnSection, null));
-            }
+                list.Add(WindColumn());
 
             return list.ToArray();
         }
