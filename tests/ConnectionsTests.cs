@@ -1201,6 +1201,48 @@ namespace Tests
             Assert.Equal(new[] { 4, 4, 4, 4, 2, 2 }, groups.Select(b => b.AllBolts.Count));
             Assert.Equal(new[] { 2041.2, 2091.2 }, splice.BoltTop1.AllBolts.Select(b => System.Math.Round(b.Point.X, 1)).Distinct().OrderBy(x => x));
         }
+
+        // The same beams with BeamSplice2: Splice 1's four plates (the top one 1873.8 to 2126.2,
+        // z 3120 to 3130), no bolts, each plate welded to both beams: 4 x 2 = 8 welds.
+        [Fact]
+        public void BeamSplice2WeldsItsFourPlatesToBothBeams()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamSplice2 { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            Assert.Equal((1873.8, 2126.2, 3120d, 3130d), Box(splice.PlateTop));
+            Assert.Empty(splice.GetAllElements().OfType<BoltConnector>());
+            Assert.Equal(8, splice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => (w.MainPart == beam1 || w.MainPart == beam2) && w.WeldedPart is ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate));
+        }
+
+        // The same beams with two bolted end plates (BeamBeamSpliceEndPlateBolt), 20 thick, 240 +
+        // 20 + 20 = 280 long (z 3000 -/+ 140): each on its own beam's side, face to face at the
+        // joint (the first beam's 1980 to 2000, the
+        // second's 2000 to 2020), each beam cut at its plate's outer face (1980, 2020); the bolts
+        // on the second beam's plate's mid plane (2010). The welded one (BeamBeamSpliceEndPlateWeld)
+        // lays its one plate, PL 20 x 120 x 280, on the first beam's side.
+        [Fact]
+        public void BeamSpliceEndPlatesStandFaceToFaceAtTheJoint()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            Assert.Equal((1980d, 2000d, 2860d, 3140d), Box(splice.EndPlate2));
+            Assert.Equal((2000d, 2020d, 2860d, 3140d), Box(splice.EndPlate1));
+            Assert.Equal(new[] { 1980d, 2020d }, new[] { beam1, beam2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
+            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal(2010, b.Point.X, 6));
+            var welded = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateWeld { Structure = structure };
+            welded.CreateConnection(beam1, beam2);
+            Assert.Equal(("PL20x120x280", 1980d, 2000d), (welded.EndPlate.GetSectionString(), Box(welded.EndPlate).Item1, Box(welded.EndPlate).Item2));
+        }
     }
 }
 

@@ -34,9 +34,9 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             var spltGusset = new SpliceGusset();
 
             // EndPlate1 closes the secondary beam's end (Beam2), EndPlate2 the main beam's (Beam1),
-            // back to back.
-            var endplate1 = new PartPlateFrameEndRectangle("endplate1", Beam2, Utility.ReferanceSide.H2);
-            var endplate2 = new PartPlateFrameEndRectangle("endplate2", Beam1, Utility.ReferanceSide.H2);
+            // back to back: each on its own beam's side of the joint, the beam cut at it.
+            var endplate1 = new PartPlateFrameEndRectangle("endplate1", Beam2, Utility.ReferanceSide.H2) { OnBeamEnd = Beam1 };
+            var endplate2 = new PartPlateFrameEndRectangle("endplate2", Beam1, Utility.ReferanceSide.H2) { OnBeamEnd = Beam2 };
             // The inner plates exist only when EndPlateCreate is set. The End plate takes the SB
             // profile material; the Start plate takes MB.
             var endplate1Matrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
@@ -84,6 +84,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             EndPlate1.SetDefault(); EndPlate1.Weld21.SetDefault();
             EndPlate2.SetDefault(); EndPlate2.Weld21.SetDefault();
             Bolt = new BoltFrameEndPlate(Beam2, EndPlate1, EndPlate2) { Name = "bolt" }; Parts.Add(Bolt);
+            AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(Beam2, EndPlate1, true), new ConnectionCuts.CutFrameElementPlane(Beam1, EndPlate2, true));
 
         }
 

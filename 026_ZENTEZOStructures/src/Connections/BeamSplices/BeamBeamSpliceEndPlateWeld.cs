@@ -32,7 +32,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             var spltGusset = new SpliceGusset();
            
 
-            var endplate2 = new PartPlateFrameEndRectangle();
+            var endplate2 = new PartPlateFrameEndRectangle("endplate2", Beam1, Utility.ReferanceSide.H2) { OnBeamEnd = Beam2 };
             // The plate exists only when EndPlateCreate is set. It is at the Start position but
             // takes the SB profile material.
             var endplateMatrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
@@ -63,6 +63,11 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
            
             Parts.Add(endplate2);
             Parts.Add(spltGusset);
+            // The plate of the end plate defaults on the main beam's end at the joint, the beam cut
+            // at it, welded to both beams.
+            EndPlate.SetDefault();
+            AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(Beam1, EndPlate, true));
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Beam1, Beam2 }, EndPlate);
 
         }
 

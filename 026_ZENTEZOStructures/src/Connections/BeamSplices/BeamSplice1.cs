@@ -67,21 +67,9 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
 
 
-            // The loft's component planes 0 and 1 are the flanges' faces. Plate length is
-            // section height plus two web thicknesses: a 250 section with a 6 web gives 262.
-            PlateTop = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[0], Beam1.Section.FlangeWidth, 35, 35);
-            PlateBottom = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.CrossSectionLoft.ComponentPlanes[1], Beam1.Section.FlangeWidth, 35, 35);
-            // The side plates lie on the web's faces, as wide as the web between the flanges: a
-            // 250 section with 9 flanges gives 232.
-            PlateRight = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.GetPlaneFromSide(Utility.ReferanceSide.web1_H1), Beam1.Section.Height - 2 * Beam1.Section.tfs, 35, 35);
-            PlateLeft = new SplicePlate(Beam1.Section.Height + 2 * Beam1.Section.WebThickness, Beam1.GetPlaneFromSide(Utility.ReferanceSide.web2_H1), Beam1.Section.Height - 2 * Beam1.Section.tfs, 35, 35);
-            // Each 10 thick, across the joint on its face; the bolt groups through them on each
-            // side of the joint, the web's through both web plates.
-            foreach (var (plate, side) in new[] { (PlateTop, Utility.ReferanceSide.H1), (PlateBottom, Utility.ReferanceSide.H2), (PlateRight, Utility.ReferanceSide.web1_H1), (PlateLeft, Utility.ReferanceSide.web2_H1) })
-            {
-                plate.Thickness = 10;
-                plate.LayAcrossJoint("BS." + side, Beam1, side, plate.FacePlane);
-            }
+            (PlateTop, PlateBottom, PlateRight, PlateLeft) = SplicePlates();
+            // The bolt groups through the plates on each side of the joint, the web's through
+            // both web plates.
             BoltTop1 = bolts(PlateTop, null, true); BoltTop2 = bolts(PlateTop, null, false);
             BoltBottom1 = bolts(PlateBottom, null, true); BoltBottom2 = bolts(PlateBottom, null, false);
             BoltWeb1 = bolts(PlateRight, PlateLeft, true); BoltWeb2 = bolts(PlateRight, PlateLeft, false);

@@ -6,8 +6,8 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {
     /// <summary>
-    /// Splice with four splice plates. SetDefaults and SetPartsInner do nothing, so the plates stay
-    /// null until something else assigns them.
+    /// Splice with four splice plates welded to both beams: on each flange's face and on each
+    /// face of the web, across the joint.
     /// </summary>
     public class BeamSplice2 : BeamSpliceBase
     {
@@ -46,6 +46,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            (PlateTop, PlateBottom, PlateRight, PlateLeft) = SplicePlates();
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Beam1, Beam2 }, PlateTop, PlateBottom, PlateRight, PlateLeft);
         }
 
 
