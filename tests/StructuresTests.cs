@@ -129,6 +129,18 @@ namespace Tests
             Assert.Equal(2.4e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
         }
 
+        // That wall with a door 1000 wide and 2100 high on its line (x 1000 to 2000): the door
+        // goes through it, 2.4e9 - 1000 x 2100 x 200 = 1.98e9 mm³.
+        [Fact]
+        public void DoorIsCutFromItsWall()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(100, 0, 0), new Vector3d(3900, 0, 0), 3000, 3000) { Thickness = 200 };
+            var door = new ZENTEZO.Structures.StructureElements.Walls.Door(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0), 2100);
+            new Structure(false, true).AddElements(new StructureBaseElement[] { wall, door });
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { door, wall });
+            Assert.Equal(1.98e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+        }
+
         // A 200 thick wall on the X axis: its line is its centre (the outline runs 100 past both
         // ends), so its model body and its drawing body both span y = -100 to +100.
         [Fact]

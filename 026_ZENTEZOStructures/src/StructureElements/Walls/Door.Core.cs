@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 
@@ -25,6 +26,20 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         /// The opening's drawing solids, filled: what it cuts from the element it is in.
         /// </summary>
         public Solid[] CreateTechDrawingSolid() => GetTechDrawingSolid(Namings.DrawingSolidOption.FillOpenings);
+
+        /// <summary>
+        /// The door's body: its outline through its wall, as thick as the wall (its host gives it
+        /// its thickness), half on either side of the wall's line.
+        /// </summary>
+        internal override Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption drawoption)
+        {
+            return new[] { new Solid(Wires[0].GetPoints(Normal * -_thicknes / 2), Normal, _thicknes) };
+        }
+
+        internal override SolidBrep[] GetBrepSolidInner(Namings.DrawingSolidOption drawoption)
+        {
+            return GetTechDrawingSolidInner(drawoption).Select(ToBrep).ToArray();
+        }
     }
 
     /// <summary>

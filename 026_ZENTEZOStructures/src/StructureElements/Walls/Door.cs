@@ -60,11 +60,10 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
         private void UpdatePoints()
         {
-            // Wires[0] must already exist, because it is replaced rather than added; CreateWall
-            // provides it.
-            Wire wire = new Wire(P1, P2);
-            Wires[0] = wire;
-            // The normal comes from the plane of the wire points, so P1 equal to P2 gives no
+            // The door's outline in its wall's plane: P1-P2 wide along the wall, H high.
+            Wire wire = new Wire(P1, P2, P2 + new Vector3d(0, 0, H), P1 + new Vector3d(0, 0, H));
+            Wires = new System.Collections.Generic.List<Wire> { wire };
+            // The normal comes from the plane of the outline, so P1 equal to P2 gives no
             // usable plane.
             Normal = wire.CalculatePlane().Normal;
         }

@@ -158,6 +158,8 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
         {
             var solid = CreateInnerSoldid(Thickness);
+            foreach (var item in _openings)
+                solid -= item.CreateTechDrawingSolid()[0];
 
 
 

@@ -17,6 +17,19 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         Curves3dBase _topCurve;
 
         /// <summary>
+        /// The wall's openings: the doors of its structure standing in it (both their ends between
+        /// its ends, within half its thickness of its line), each as thick as the wall.
+        /// </summary>
+        void UpdateHoles()
+        {
+            var line = new Line(P1, P2);
+            bool In(Vector3d p) => (p - P1).Dot(line.XDirection) is double x && x > -1e-6 && x < (P2 - P1).Length + 1e-6 && Math.Abs((p - P1).Dot(line.YDirection)) <= Thickness / 2;
+            _openings = Structure?.Elements.OfType<Door>().Where(d => In(d.P1) && In(d.P2)).ToList() ?? new List<Door>();
+            foreach (var door in _openings)
+                door._thicknes = Thickness;
+        }
+
+        /// <summary>
         /// The solid of an opening layer.
         /// </summary>
         SolidBrep GetLayeroffset(OpeningLayer layer)

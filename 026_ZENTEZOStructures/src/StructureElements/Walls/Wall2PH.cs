@@ -159,6 +159,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         protected override void UpdateStructureElementInner()
         {
             UpdatePoints();
+            UpdateHoles();
         }
 
         private void UpdatePoints()
@@ -478,8 +479,8 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             {
                 var brep = item.GetBrepSolid(drawoption)[0];
 
-                // Evaluated for every opening; it builds a filled-opening solid each time.
-                var brepface = GetBrepface();
+                // The wall's face (from its filled-opening solid, which needs none itself).
+                var brepface = drawoption == DrawingSolidOption.FillOpenings ? null : GetBrepface();
 
                 // Normal mode cuts the opening, then adds layer solids ordered by distance from
                 // the opening's first parent point moved to the back face.
