@@ -2014,6 +2014,64 @@ namespace Tests
             Assert.Equal(("PL20x120x280", 6010d), (joint.EndPlate.GetSectionString(), System.Math.Round(((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.X, 6)));
             Assert.Equal(22236510.4, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
         }
+        // An IPE240 (web 6.2, flanges 9.8) from the mid-span of an IPE300's web: the welded clip
+        // angles stand on the secondary beam (the joint's base), one on each face of its web (x
+        // 3000 -/+ 3.1), its web's height clear of its flanges by 10: 240 - 2 x (9.8 + 10) =
+        // 200.4 (z 3000 -/+ 100.2), their 100 legs (the thinnest catalogue angle holding the 95
+        // leg) on the main beam (x 2896.9 to 2996.9, 3003.1 to 3103.1); each welded.
+        [Fact]
+        public void WeldedClipAnglesStandOnBothFacesOfTheSecondaryBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamAngelWelded { Structure = structure };
+            joint.CreateConnection(main, sub);
+            (double, double)[] box(ZENTEZO.Structures.Connections.ConnectionParts.Part p) { var c = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray(); return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(q => q[i]), 3), System.Math.Round(c.Max(q => q[i]), 3))).ToArray(); }
+            Assert.Equal(new[] { (2896.9, 2996.9), (2899.8, 3100.2) }, box(joint.LeftAngle));
+            Assert.Equal(new[] { (3003.1, 3103.1), (2899.8, 3100.2) }, box(joint.RightAngle));
+            Assert.Equal(new[] { joint.LeftAngle, joint.RightAngle }, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.WeldedPart));
+        }
+        // The same IPE240 joined by the clip angles welded to the IPE300 and bolted through its
+        // web: the M20 bolts 30 in from the 200.4 high angles' ends (z 3000 -/+ 70.2), one across
+        // the 95 leg in its middle, 47.5 from the beam's end; grip 6.2 + 2 x 8 (L100x8) + 25 =
+        // 47.2 gives the 50 long bolt.
+        [Fact]
+        public void MainWeldedClipAnglesAreBoltedThroughTheSecondaryBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamAngelMainWelded { Structure = structure };
+            joint.CreateConnection(main, sub);
+            Assert.Equal(new[] { (3000d, 47.5, 2929.8, 50f), (3000d, 47.5, 3070.2, 50f) }, joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            Assert.Equal(2, joint.Welds.Length);
+        }
+        // An IPE240 (A = 3718.48 mm²) from the mid-span of an IPE300 (150 wide) along y: the
+        // stiffened end plate's main plate (20 thick) stands on the IPE300's flange tips facing it
+        // (y 75 to 95), the secondary beam's plate on it (95 to 115); the 2 x 2 M20 bolts at its
+        // mid plane (y 105), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis; the beam
+        // cut at the plate's face: 3718.48 x (4000 - 115) = 14 446 294.8 mm³.
+        [Fact]
+        public void StiffenerEndPlateStandsOnTheMainBeamsFlangeTipsAtMidSpan()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamStiffenerEndPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+            Assert.Equal((85d, 105d), (((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlateMainFull).Position.Y, ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.Y));
+            Assert.Equal(new[] { (2970d, 105d, 2884.9), (2970d, 105d, 3115.1), (3030d, 105d, 2884.9), (3030d, 105d, 3115.1) },
+                joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.Equal(14446294.8, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
+        }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick

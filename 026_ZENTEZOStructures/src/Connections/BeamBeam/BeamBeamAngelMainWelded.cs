@@ -74,7 +74,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
             // Must come after the angles are built. Only RightAngle is given to the bolts. Length
             // is 60% of Profile1's height, so 400 gives 240.
-            BoltWeb = new BoltFrameAngel("BB-BoltWeb", Base) { Gage=80,Length=(float)(Profile1.Height*0.6f),Angel1 = RightAngle};Parts.Add(BoltWeb);
+            BoltWeb = new BoltFrameAngel("BB-BoltWeb", Base) { Frame = Base, Gage=80,Length=(float)(Profile1.Height*0.6f),Angel1 = RightAngle};Parts.Add(BoltWeb);
             
 
         }

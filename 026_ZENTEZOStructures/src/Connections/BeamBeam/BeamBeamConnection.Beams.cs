@@ -6,15 +6,17 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
     public partial class BeamBeamConnection
     {
         /// <summary>
-        /// The main beam (Frame1) and the secondary beam (Frame2), and their sections' sizes.
+        /// The main beam (Frame1) and the secondary beam (Frame2); the sizes of the base's (the
+        /// secondary beam's) section (Profile1: the clip angles are as high as its web) and of the
+        /// main beam's (Profile2: the full-depth plates are as high as its web).
         /// </summary>
         public Frame Frame1 => MainBeam;
 
         public Frame Frame2 => SubBeam;
 
-        public FrameProfileDetails Profile1 => new FrameProfileDetails(MainBeam?.Section);
+        public FrameProfileDetails Profile1 => new FrameProfileDetails(SubBeam?.Section);
 
-        public FrameProfileDetails Profile2 => new FrameProfileDetails(SubBeam?.Section);
+        public FrameProfileDetails Profile2 => new FrameProfileDetails(MainBeam?.Section);
 
         /// <summary>
         /// Limits the connection's parts are checked against.

@@ -42,7 +42,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             {
                 return;
             }
-            Base = MainBeam;
+            Base = SubBeam; // the supported beam, as the column-beam joints' beam (ConnectionColumnToBeamMid)
             base.CreateConnection(MainBeam, SubBeam);
         }
 

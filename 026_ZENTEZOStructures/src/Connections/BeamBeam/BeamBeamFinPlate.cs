@@ -100,7 +100,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
                 return;
             ShearPlate.B = 100;
             ShearPlate.Thickness = 10;
-            ShearPlate.H0 = (float)(Profile2.Height - 2 * (Profile2.Depth + 10));
+            ShearPlate.H0 = (float)(Profile1.Height - 2 * (Profile1.Depth + 10));
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

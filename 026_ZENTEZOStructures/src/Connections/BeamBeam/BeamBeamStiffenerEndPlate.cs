@@ -37,16 +37,17 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             get; set;
         }
         /// <summary>
-        /// The main beam's end closed by a plate of its end plate defaults, welded all round; the
-        /// secondary beam's end plate of the same defaults on it (laid after it on the main beam's
-        /// end), bolted through both; the secondary beam cut at its end plate.
+        /// The main beam's end (or, the secondary beam meeting it between its ends, its flange tips
+        /// facing that beam) closed by a plate of its end plate defaults, welded all round; the
+        /// secondary beam's end plate of the same defaults on it (laid after it), bolted through
+        /// both; the secondary beam cut at its end plate.
         /// </summary>
         public override void SetPartsInner()
         {
-            EndPlateMainFull = new PartPlateFrameEndRectangle("BB-EndPlateMainFull", Frame1, Utility.ReferanceSide.H2) { IsFullWeld = true }; parts.Add(EndPlateMainFull);
+            EndPlateMainFull = new PartPlateFrameEndRectangle("BB-EndPlateMainFull", Frame1, Utility.ReferanceSide.H2) { IsFullWeld = true, OnBeamSide = Frame2 }; parts.Add(EndPlateMainFull);
             EndPlateMainFull.SetDefault(); EndPlateMainFull.Weld21.SetDefault();
 
-            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame1, Utility.ReferanceSide.H2); parts.Add(EndPlate);
+            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame1, Utility.ReferanceSide.H2) { OnBeamSide = Frame2 }; parts.Add(EndPlate);
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
 
             BoltEndPlate = new BoltFrameEndPlate(Frame2, EndPlate, EndPlateMainFull) { Name = "BB-BoltEndPlate" }; Parts.Add(BoltEndPlate);

@@ -9,7 +9,8 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {
     /// <summary>
-    /// End plate welded on side W1 of Frame1, with Frame2 cut on the plate's plane.
+    /// End plate welded on side W1 of Frame1 (its flange tips facing Frame2 where Frame2 meets
+    /// it between its ends, else its end), with Frame2 cut on the plate's plane.
     /// </summary>
     public class BeamBeamStiffenerEndPlateWelded : BeamBeamConnection
     {
@@ -26,6 +27,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             //End Plate
             EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame1, ReferanceSide.W1); parts.Add(EndPlate);
+            EndPlate.OnBeamSide = Frame2;
             EndPlate.SetDefault(); // its sizes as the bolted sister's plate: 20 thick, the member's width, its height + 2 x 20
             EndPlate.Weld21.SetDefault();EndPlate.Weld41.SetDefault();
 

@@ -30,6 +30,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             EdgeDistance1 = edge1;
             EdgeDistance2 = edge2;
             Rotation = rotation;
+            // The catalogue's thinnest equal angle whose legs hold the leg.
+            Section = SectionDataBase.GetSectionGroup("Angle").Sections.Cast<ArcelorSection>().First(r => r.Shape is AnglesSection a && a.b >= L).CreateShapeCopy();
         }
 
         /// <summary>
@@ -42,8 +44,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             var angle = new PartClipAngle(name, beam, side, false, 20, 20, 95, 0, 10, 30, 30, 0) { Height = profile.Height - 2 * (profile.Depth + 10) };
             angle.NewPlane = beam.GetPlaneFromSide(side);
             angle.Angle.Horizentals = 2;
-            // The catalogue's thinnest equal angle whose legs hold the 95 leg.
-            angle.Section = SectionDataBase.GetSectionGroup("Angle").Sections.Cast<ArcelorSection>().First(r => r.Shape is AnglesSection a && a.b >= angle.L).CreateShapeCopy();
             return angle;
         }
 
@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             bool atstart = main == null || main.LengthTo(ParentFrame.DrawStart).Length <= main.LengthTo(ParentFrame.DrawEnd).Length;
             end = atstart ? ParentFrame.DrawStart : ParentFrame.DrawEnd;
             along = atstart ? ParentFrame.DirectionX : -ParentFrame.DirectionX;
-            side = NewPlane?.Normal ?? ParentFrame.DirectionY;
+            side = ParentFrame.GetPlaneFromSide(ReferenceSide).Normal; // the web face of its side (web1, web2)
         }
 
         /// <summary>

@@ -47,6 +47,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public Frame OnBeamEnd { get; set; }
 
         /// <summary>
+        /// The beam framing into the side of the plate's member: where it meets the member
+        /// between its ends, the plate stands on the member's flange tips facing it (its stack
+        /// out from there), centred where its axis meets the member's; null for none.
+        /// </summary>
+        public Frame OnBeamSide { get; set; }
+
+        /// <summary>
         /// Axes the plate is turned into, given in its own axes (X main direction, Y top
         /// direction, Z normal), and its turn about its normal (degrees): both applied after the
         /// plate is laid out.
@@ -147,6 +154,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
                 MainDirection = axis * System.Math.Sign(MainDirection.Dot(axis));
                 var s = (end - column.DrawStart - axis * (end - column.DrawStart).Dot(axis)).Dot(-Normal);
                 end -= along * ((column.Height / 2 + stack.Sum(p => p.Thickness) - s) / along.Dot(Normal));
+            }
+            if (OnBeamSide is Frame into)
+            {
+                var meet = frame.DistanceToAxis(into.DrawStart) <= frame.DistanceToAxis(into.DrawEnd) ? into.DrawStart : into.DrawEnd;
+                var t = (meet - frame.DrawStart).Dot(frame.DirectionX);
+                if (t > 10 && t < frame.DrawStart.DistanceTo(frame.DrawEnd) - 10)
+                {
+                    Normal = along = frame.DirectionY * System.Math.Sign(((into.DrawStart + into.DrawEnd) * 0.5 - meet).Dot(frame.DirectionY));
+                    TopDirection = frame.DirectionX;
+                    end = frame.DrawStart + frame.DirectionX * t + Normal * (frame.Width / 2);
+                }
             }
             if (OnBeamEnd is Frame other)
             {
