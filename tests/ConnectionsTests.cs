@@ -402,11 +402,11 @@ namespace Tests
             Assert.All(knee.BoltEndPlate.AllBolts, b => Assert.Equal(105, b.Point.X, 6));
             var cut = Assert.Single(rafter.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value;
             Assert.Equal((1d, 0d), (System.Math.Abs(System.Math.Round(cut.Normal.X, 6)), System.Math.Round(cut.Distance(new Vector3d(115, 0, 0)), 6)));
-            // The haunched knee: its gusset under the rafter starts at its 10 thick plate's face,
-            // x = 95 + 10 = 105.
+            // The haunched knee: its gussets under and over the rafter start at its 10 thick
+            // plate's face, x = 95 + 10 = 105, their edges there running up the column.
             var haunch = new ConnectionColumnToBeamHaunch { Structure = structure };
             haunch.CreateConnection(column, rafter);
-            Assert.Equal(105, haunch.GussetTriangle.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Min(p => p.X), 6);
+            Assert.All(new[] { haunch.GussetTriangle, haunch.GussetTriangle_Top }, g => Assert.Equal(105, g.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Min(p => p.X), 6));
         }
 
         // The apex haunch of two IPE240 rafters rising 1000 over 6000 each to (6000, 0, 6000), in
@@ -1052,6 +1052,56 @@ namespace Tests
             Assert.Equal(new[] { (105d, -30d, 2884.9), (105d, -30d, 3115.1), (105d, 30d, 2884.9), (105d, 30d, 3115.1) }, joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.Equal((3, 1, 4, 2), (joint.Welds.Length, joint.Cuts.Length, joint.Stiffeners.Length, joint.WebPlates.Length));
             Assert.Single(beam.Cuts);
+        }
+
+        // The same beam by ConnectionAlın1 (its first parts: bolts, end plate, cut, three welds,
+        // four stiffeners): the plate as ConnectionEndPlate1's (x 95 to 115, 4 bolts); the column's
+        // stiffeners at the beam's flanges, as thick: z 3120 - 9.8 = 3110.2 to 3120 and 2880 to
+        // 2889.8, from the web's face (3.25) to the flange's edge (100), two each side.
+        [Fact]
+        public void EndPlateAlın1StiffensTheColumnAtTheBeamFlanges()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın1 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            Assert.Equal(("PL20x120x280", 4, 3, 1), (joint.EndPlate.GetSectionString(), joint.BoltEndPlate.AllBolts.Count, joint.Welds.Length, joint.Cuts.Length));
+            (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Max(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3));
+            }
+            Assert.Equal(new[] { (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 3110.2, 3120d), (3.25, 100d, 3110.2, 3120d) }, new[] { joint.StiffnerTopleft, joint.StiffnerTopRight, joint.StiffnerBottomleft, joint.StiffnerBottomRight }.Select(Box).OrderBy(b => b));
+        }
+
+        // The same beam by ConnectionAlın2, the end plate reaching 2 x 1.5 x (20 + 2) = 66 over and
+        // under the beam (240 + 2 x 66 = 372 long, z 2814 to 3186), ribs 66 x 66 on it over the top
+        // flange (z 3120 to 3186) and under the bottom one, x 115 to 181; bolts docked at each flange
+        // on the plate's mid plane (x 105): 120 + 33 = 153 outside, 120 - 9.8 - 33 = 77.2 inside.
+        [Fact]
+        public void EndPlateAlın2ReachesOverAndUnderTheBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın2 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3), System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3));
+            }
+            Assert.Equal((95d, 115d, 2814d, 3186d), Box(joint.EndPlate));
+            Assert.Equal((115d, 181d, 3120d, 3186d), Box(joint.GussetTop));
+            Assert.Equal((115d, 181d, 2814d, 2880d), Box(joint.GussetBottom));
+            Assert.Equal(new[] { 3153, 3077.2, 2847, 2922.8 }, new[] { joint.BoltEndPlateTop, joint.BoltEndPlateTopCenter, joint.BoltEndPlateBottom, joint.BoltEndPlateBottomCenter }.Select(g => System.Math.Round(g.AllBolts.Select(b => b.Point.Z).Distinct().Single(), 3)));
+            Assert.All(joint.Bolts.SelectMany(g => g.Calculate3dBoltPositions()), p => Assert.Equal(105, p.X, 6));
+            Assert.Equal((7, 1, 4, 2), (joint.Welds.Length, joint.Cuts.Length, joint.Stiffeners.Length, joint.WebPlates.Length));
         }
 
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:

@@ -47,7 +47,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         /// </summary>
         public override void SetPartsInner()
         {
-            BoltEndPlate = new BoltFrameEndPlate();
+            BoltEndPlate = new BoltFrameEndPlate { Frame = ParentBeams[0] };
             BoltEndPlate.GetNewGuid();
             BoltEndPlate.ParentConnection = this;
             // The column side uses half of the column Flange.Tw. The beam side uses 1.5 times the
@@ -55,16 +55,19 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             BoltEndPlate.SetColumnFlange(ParentColumn.Flange.Tw/2);
             BoltEndPlate.SetBeamMidflanc(ParentBeams[0].Flange.Tw*1.5);
 
-            EndPlate = new PartPlateFrameEndRectangle();
+            EndPlate = new PartPlateFrameEndRectangle("Alın1.EndPlate", ParentBeams[0], Utility.ReferanceSide.H2) { OnColumnFace = ParentColumn };
             EndPlate.GetNewGuid();
             EndPlate.ParentConnection = this;
             // Example: OrgY 150 and Tw 10 give PlateX = 150*2 + 10*2 = 320. PlateY is three times
             // the first beam's Tf.
             EndPlate.PlateX = ParentColumn.Section.OrgY *2+ ParentColumn.Flange.Tw*2;
             EndPlate.PlateY = ParentBeams[0].Flange.Tf * 3;
+            // Of its defaults (ConnectionColumnToBeam1's) on the column's face, the bolts through it.
+            EndPlate.SetDefault();
+            BoltEndPlate.Plate1 = EndPlate;
 
 
-            Cut = new CutFrameElementPlane();
+            Cut = new CutFrameElementPlane(ParentBeams[0], EndPlate, true);
             Cut.ParentConnection = this;
             // The cut acts on the first beam only, with no cumulative distance applied.
             Cut.ApplyculumulativeDistanceToValue = 0;
@@ -75,21 +78,21 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             // All three welds attach to EndPlate, so EndPlate has to be created before them. Top
             // and bottom welds sit on the flange and the mid weld on the web, each fixed at fillet
             // size 1.2.
-            WeldTop =  new Weld();
+            WeldTop =  new Weld(ParentBeams[0], EndPlate);
             WeldTop.ParentConnection = this;
             WeldTop.Set(ElementPart.Flange, WeldGap.Middle);
             WeldTop.ParentPart = EndPlate;
             WeldTop.FilletSizeFixed = true;
             WeldTop.FilletSizeValue = 1.2;
 
-            WeldMid =  new Weld();
+            WeldMid =  new Weld(ParentBeams[0], EndPlate);
             WeldMid.ParentConnection = this;
             WeldMid.Set(ElementPart.Web,WeldGap.Middle);
             WeldMid.ParentPart = EndPlate;
             WeldMid.FilletSizeFixed = true;
             WeldMid.FilletSizeValue = 1.2;
 
-            WeldBottom = new Weld();
+            WeldBottom = new Weld(ParentBeams[0], EndPlate);
             WeldBottom.ParentConnection = this;
             WeldBottom.Set(ElementPart.Flange,WeldGap.Middle);
             WeldBottom.ParentPart = EndPlate;
@@ -160,7 +163,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         /// </summary>
         void CreateStiffners()
         {
-            StiffnerTopleft = new PartStiffener();
+            StiffnerTopleft = new PartStiffener().AtBeamFlange(ParentColumn, ParentBeams[0], true, true);
             StiffnerTopleft.Set();
             StiffnerTopleft.ParentConnection = this;
             StiffnerTopleft.ParentColumnFlange = ParentColumn.Flange;

@@ -59,16 +59,20 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             // between the two must keep this order.
             CreateStiffners();
             createwebplate();
+            CreateGussets();
         }
 
         public WebPlate WebPlateLeft { get; set; }
         public WebPlate WebPlateRight { get; set; }
         private void createwebplate()
         {
+            (WebPlateLeft, WebPlateRight) = CreateWebPlates();
         }
 
         private void CreateStiffners()
         {
+            (StiffnerTopLeft, StiffnerTopRight) = (CreateStiffener(true, true), CreateStiffener(true, false));
+            (StiffnerBottomLeft, StiffnerBottomRight) = (CreateStiffener(false, true), CreateStiffener(false, false));
         }
 
         /// <summary>
@@ -78,8 +82,16 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         public Weld weldtopgussetbeam { get; set; }
         public Weld weldbottomgussetplate { get; set; }
         public Weld weldbottomgussetbeam { get; set; }
+        /// <summary>
+        /// The gussets with the end plate they stand against, its bolts and its welds.
+        /// </summary>
         private void CreateGussets()
         {
+            CreateExtendedEndPlate("Alın2.EndPlate", out var plate, out var top, out var bottom, out var bolts, out var welds);
+            (EndPlate, GussetTop, GussetBottom) = (plate, top, bottom);
+            (BoltEndPlateTop, BoltEndPlateTopCenter, BoltEndPlateBottom, BoltEndPlateBottomCenter) = (bolts[0], bolts[1], bolts[2], bolts[3]);
+            (EndPlateTopWeld, EndPlateCenterWeld, EndPlateBottomWeld) = (welds[0], welds[1], welds[2]);
+            (weldtopgussetplate, weldtopgussetbeam, weldbottomgussetplate, weldbottomgussetbeam) = (welds[3], welds[4], welds[5], welds[6]);
         }
 
         public override void SetDefaults()

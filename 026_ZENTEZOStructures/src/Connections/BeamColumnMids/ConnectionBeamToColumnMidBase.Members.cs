@@ -1,5 +1,7 @@
 using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -46,16 +48,47 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
-        /// The column's web plates on either side of its web where the beam meets it, and each
-        /// one's stiffeners at the beam's flanges (top, bottom).
+        /// The end plate on the column's face reaching over and under the beam by twice its bolts'
+        /// edge distance (ConnectionHaunch's 2 x 1.5 x (20 + 2) = 66 over the top flange), the beam
+        /// cut at it and welded to it; its bolts docked at each flange, outside (top, bottom) and
+        /// inside (the centre rows); a rib over the top flange and under the bottom one against it
+        /// (ConnectionHaunch's top gusset), each welded to the plate and the beam. Welds: the
+        /// beam's (top, centre, bottom), the top rib's (plate, beam), the bottom rib's.
+        /// </summary>
+        protected void CreateExtendedEndPlate(string name, out PartPlateFrameEndRectangle plate, out PartGussetRectangle top, out PartGussetRectangle bottom, out BoltFrameEndPlateDock[] bolts, out Weld[] welds)
+        {
+            var beam = FlangeBeam;
+            plate = CreateEndPlateOnColumn(name, out var cut);
+            plate.TopDifference = plate.BottomDifference = 66;
+            plate.Lenght = (float)beam.Height + 2 * 66;
+            var endplate = plate;
+            PartGussetRectangle rib(bool over)
+            {
+                var lay = new PartGussetTriangle();
+                lay.LayAtBeamEnd(beam, FlangeColumnRight, over, true, endplate.Thickness);
+                return new PartGussetRectangle(GetNextPartNumber(), this) { B = 66, H = 66, Thickness = (float)beam.Section.tw, MainDirection = lay.MainDirection, TopDirection = lay.TopDirection, Normal = lay.Normal, center = lay.Position };
+            }
+            (top, bottom) = (rib(true), rib(false));
+            bolts = new[] { (DockMode.Upper, false), (DockMode.Under, false), (DockMode.Upper, true), (DockMode.Under, true) }.Select(b => new BoltFrameEndPlateDock(beam, b.Item1, endplate) { AtBottomFlange = b.Item2 }).ToArray();
+            var (weldtop, weldmid, weldbottom) = WeldBeamTo(plate);
+            welds = new[] { weldtop, weldmid, weldbottom, new Weld(plate, top), new Weld(beam, top), new Weld(plate, bottom), new Weld(beam, bottom) };
+            AddConnectionElementsInner(top, bottom, cut);
+        }
+
+        /// <summary>
+        /// The column's web plates on either side of its web where the beam meets it.
         /// </summary>
         protected (WebPlate, WebPlate) CreateWebPlates()
         {
-            var left = new WebPlate(FlangeColumnRight, FlangeBeam);
-            left.CreateStiffeners();
-            var right = new WebPlate(FlangeColumnRight, FlangeBeam) { IsLeft = false };
-            right.CreateStiffeners();
-            return (left, right);
+            return (new WebPlate(FlangeColumnRight, FlangeBeam), new WebPlate(FlangeColumnRight, FlangeBeam) { IsLeft = false });
+        }
+
+        /// <summary>
+        /// A stiffener of the column at the beam's top or bottom flange, left or right of its web.
+        /// </summary>
+        protected PartStiffener CreateStiffener(bool top, bool left)
+        {
+            return new PartStiffener().AtBeamFlange(FlangeColumnRight, FlangeBeam, top, left);
         }
     }
 }

@@ -105,8 +105,8 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             BoltEndPlate = new BoltFrameEndPlate("EP1.BoltEndPlate", FlangeBeam, EndPlate);
             (WeldTop, WeldMid, WeldBottom) = WeldBeamTo(EndPlate);
             (WebPlateLeft, WebPlateRight) = CreateWebPlates();
-            (StiffnerTopleft, StiffnerBottomleft) = (WebPlateLeft.Stiffeners[0], WebPlateLeft.Stiffeners[1]);
-            (StiffnerTopRight, StiffnerBottomRight) = (WebPlateRight.Stiffeners[0], WebPlateRight.Stiffeners[1]);
+            (StiffnerTopleft, StiffnerTopRight) = (CreateStiffener(true, true), CreateStiffener(true, false));
+            (StiffnerBottomleft, StiffnerBottomRight) = (CreateStiffener(false, true), CreateStiffener(false, false));
         }
         private WebPlate webPlateLeft;
 

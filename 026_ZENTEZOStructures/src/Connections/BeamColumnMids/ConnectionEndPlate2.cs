@@ -112,6 +112,17 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
 		public override void SetPartsInner()
 		{
+			if (FlangeColumnRight == null || FlangeBeam == null)
+				return;
+			// As ConnectionAlın2: the extended end plate with its ribs, bolts and welds, the
+			// column's web plates and stiffeners.
+			CreateExtendedEndPlate("EP2.EndPlate", out endPlate, out gussetTop, out gussetBottom, out var bolts, out var welds);
+			(boltEndPlateTop, boltEndPlateTopCenter, boltEndPlateBottom, boltEndPlateBottomCenter) = (bolts[0], bolts[1], bolts[2], bolts[3]);
+			(endPlateTopWeld, endPlateCenterWeld, endPlateBottomWeld) = (welds[0], welds[1], welds[2]);
+			(weldTopGussetPlate, weldTopGussetBeam, weldBottomGussetPlate, weldBottomGussetBeam) = (welds[3], welds[4], welds[5], welds[6]);
+			(webPlateLeft, webPlateRight) = CreateWebPlates();
+			(stiffnerTopLeft, stiffnerTopRight) = (CreateStiffener(true, true), CreateStiffener(true, false));
+			(stiffnerBottomLeft, stiffnerBottomRight) = (CreateStiffener(false, true), CreateStiffener(false, false));
 		}
 
 		#endregion Constructor

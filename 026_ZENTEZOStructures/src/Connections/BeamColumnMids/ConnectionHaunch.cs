@@ -97,8 +97,9 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
-        /// The top gusset: a rib in the beam's web plane on its top flange against the end plate,
-        /// as long and as high as the plate reaches over the beam, as thick as the web; welded to
+        /// The top gusset: a rib in the beam's web plane on its top flange against the end plate
+        /// (its corner on the plate's face, up the column from the haunch's), as long and as high
+        /// as the plate reaches over the beam, as thick as the web; welded to
         /// the beam and the plate.
         /// </summary>
         private void CreateGussets()
@@ -108,7 +109,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             GussetTop.MainDirection = GussetTriangle.MainDirection;
             GussetTop.TopDirection = -GussetTriangle.TopDirection;
             GussetTop.Normal = GussetTop.MainDirection.Cross(GussetTop.TopDirection).Normalize();
-            GussetTop.center = GussetTriangle.Position + GussetTop.TopDirection * beam.Height;
+            GussetTop.center = GussetTriangle.Position + (GussetTop.TopDirection - GussetTriangle.MainDirection * GussetTriangle.Lean) * beam.Height;
             AddConnectionElementsInner(GussetTop, new Weld(beam, GussetTop), new Weld(EndPlate, GussetTop));
         }
 

@@ -11,5 +11,15 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         public bool IsbeamTop { get; set; }
 
         public bool IsLeft { get; set; }
+
+        /// <summary>
+        /// Laid at its flange of its connection's beam, on its side of the column's web.
+        /// </summary>
+        protected override void CreateInner()
+        {
+            if (ParentConnection is ConnectionBeamToColumnMidBase joint && joint.FlangeColumnRight != null && joint.FlangeBeam != null)
+                AtBeamFlange(joint.FlangeColumnRight, joint.FlangeBeam, IsbeamTop, IsLeft);
+            base.CreateInner();
+        }
     }
 }

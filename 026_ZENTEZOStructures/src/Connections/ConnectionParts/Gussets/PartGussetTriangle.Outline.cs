@@ -30,8 +30,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
                 var axis = column.DirectionX;
                 var n = (MainDirection - axis * MainDirection.Dot(axis)).Normalize();
                 var s = (end + TopDirection * (beam.Height / 2) - column.DrawStart).Dot(n);
-                end += MainDirection * Math.Max(0, (column.Height / 2 + face - s) / MainDirection.Dot(n));
+                end += MainDirection * Math.Max(0, (column.FaceDistance(n) + face - s) / MainDirection.Dot(n));
             }
+            // Its edge on the face runs along the column (under a sloping beam too).
+            Lean = atface ? column.DirectionX.Dot(MainDirection) / column.DirectionX.Dot(TopDirection) : 0;
             Position = end + TopDirection * (beam.Height / 2);
         }
 
@@ -60,13 +62,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 
         /// <summary>
         /// The triangle in its axes: its corner at Position, Working_Length along MainDirection,
-        /// Height along TopDirection; the corner cut by Offset (the snipe over the flange's weld).
+        /// Height along TopDirection (its edge there Lean along MainDirection for each unit up);
+        /// the corner cut by Offset (the snipe over the flange's weld).
         /// </summary>
         public Vector2d[] Outline()
         {
             if (Offset.X > 0 && Offset.Y > 0)
-                return new[] { new Vector2d(Offset.X, 0), new Vector2d(Working_Length, 0), new Vector2d(0, Height), new Vector2d(0, Offset.Y) };
-            return new[] { new Vector2d(0, 0), new Vector2d(Working_Length, 0), new Vector2d(0, Height) };
+                return new[] { new Vector2d(Offset.X, 0), new Vector2d(Working_Length, 0), new Vector2d(Lean * Height, Height), new Vector2d(Lean * Offset.Y, Offset.Y) };
+            return new[] { new Vector2d(0, 0), new Vector2d(Working_Length, 0), new Vector2d(Lean * Height, Height) };
         }
 
         protected override void CreateInner()
@@ -79,6 +82,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         {
             CreateInner();
         }
+
+        /// <summary>
+        /// How far along MainDirection the triangle's edge on the column's face runs for each
+        /// unit along TopDirection (0 when square to the beam; a sloping beam's edge stands along
+        /// the column).
+        /// </summary>
+        public double Lean { get; set; }
     }
 
     public partial class PartGussetTriangleBottom
@@ -101,13 +111,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         {
             if (Web == null || Web.Working_Length <= 0 || Web.Height <= 0 || Width <= 0)
                 return;
-            double l = Web.Working_Length, h = Web.Height, slope = Math.Sqrt(l * l + h * h);
+            double l = Web.Working_Length - Web.Lean * Web.Height, h = Web.Height, slope = Math.Sqrt(l * l + h * h);
             Vector3d a = Web.MainDirection, b = Web.TopDirection;
             MainDirection = (b * h - a * l) / slope;
             Normal = (a * h + b * l) / slope;
             TopDirection = Normal.Cross(MainDirection).Normalize();
             Height = h;
-            Position = Web.Position + (a * l + b * h) / 2 + Normal * (Thickness / 2);
+            Position = Web.Position + (a * (Web.Working_Length + Web.Lean * h) + b * h) / 2 + Normal * (Thickness / 2);
             SetPlatePoints(new Vector2d(-slope / 2, -Width / 2), new Vector2d(slope / 2, -Width / 2), new Vector2d(slope / 2, Width / 2), new Vector2d(-slope / 2, Width / 2));
         }
 

@@ -28,12 +28,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         public void CreateStiffeners()
         {
             Stiffeners.Clear();
-            var beam = _plateframe;
-            var end = Frame.DistanceToAxis(beam.DrawStart) < Frame.DistanceToAxis(beam.DrawEnd) ? beam.DrawStart : beam.DrawEnd;
-            // Off the web on the plate's side, so each stands on that side.
-            var off = Frame.DirectionY * (IsLeft ? Frame.Width / 2 : -Frame.Width / 2);
-            foreach (var side in new[] { 1, -1 })
-                Stiffeners.Add(new PartStiffener(Frame, end + beam.DirectionZ * (side * (beam.Height - beam.Section.tf) / 2) + off, StiffenerDock.UpFlange) { Thickness = (float)beam.Section.tf });
+            // Each on the plate's side of the web.
+            foreach (var top in new[] { true, false })
+                Stiffeners.Add(new PartStiffener().AtBeamFlange(Frame, _plateframe, top, IsLeft));
         }
 
         /// <summary>
