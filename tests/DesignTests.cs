@@ -216,7 +216,8 @@ namespace Tests
 
         // The same column by the Turkish YDKT as the window's Design makes it: the code's
         // combinations (1.4G, 1.2G) added to the model, then the member checks (AISC 360-10,
-        // φc = 0.9): Pu = 1.4 x 50 = 70 kN over φc Pn = 145.13 kN, ratio 0.4823.
+        // φc = 0.9): Pu = 1.4 x 50 = 70 kN over φc Pn = 145.13 kN, ratio 0.4823; the same by
+        // the code's own run, kept in the block.
         [Fact]
         public void YdktDesignTakesTheCodesCombinations()
         {
@@ -231,6 +232,24 @@ namespace Tests
             new Calculator(true).Calculate(structure);
 
             Assert.Equal(0.4823, code.Frames.Single().SafeFactor, 3);
+            code.RunDesign();
+            Assert.Equal(0.4823, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
+        }
+
+        // The same column by the Turkish GKT (its combinations G, G + Q, ...; the AISC formulas
+        // with Ωc = 1.67): Pa = 50 kN over Pn / Ωc = 161.26 / 1.67 = 96.56 kN, ratio 0.5178.
+        [Fact]
+        public void GktColumnRatioIsItsBucklingStrengthOverOmega()
+        {
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var code = new TsSteelGKT(structure, structure.DesignCodeGroup = new CodeGroup());
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
+            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
+
+            code.RunDesign();
+
+            Assert.Equal(0.5178, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
 
         // The same column by AISC ASD, under its combination D + 0.7E (D alone here): Pn = 59.18 x

@@ -22,6 +22,8 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
         protected AISC360_16DesignCodeBase(Structure yapı, CodeGroup group) : base(yapı, group) { }
 
+        protected AISC360_16DesignCodeBase(Structure yapı, CodeGroup group, bool isearthquakedesign) : base(yapı, group, isearthquakedesign) { }
+
         private AiscScalerValues factors = new AiscScalerValues();
 
         /// <summary>
@@ -151,12 +153,23 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// </summary>
         protected DesignResultContainer_old GetDesignResultContainer(List<LoadCaseBase> cases, string combinationname, DesignResultDataNames data, string title,
             Solver solver, StructureElement[] columns, StructureElement[] braces, DesignAnalysisInformation info, object extra)
+            => GetDesignResultContainer(title, columns.Concat(braces), info.Combination);
+
+        /// <summary>
+        /// The structure's steel members.
+        /// </summary>
+        protected IEnumerable<Frame> SteelMembers => Yapı.Elements.OfType<Frame>().Where(f => f.Material is Materials.FrameSteelMaterial);
+
+        /// <summary>
+        /// A result container of the given members under the combinations.
+        /// </summary>
+        protected DesignResultContainer_old GetDesignResultContainer(string title, IEnumerable<StructureElement> members, params LoadCombination[] combinations)
         {
             var container = new SteelFrameResultContainer { Title = title };
             container.Group = container;
-            foreach (var frame in columns.Concat(braces).OfType<Frame>())
+            foreach (var frame in members.OfType<Frame>())
                 container.Members.Add(new SteelDesignMember(frame));
-            container.DesignInfos.Add(info.Combination);
+            container.DesignInfos.AddRange(combinations);
             // The container is kept by every block of the structure (its members are the
             // structure's), in place of the one an earlier run of the design made.
             foreach (var block in Yapı.YapıBlocks)
@@ -166,6 +179,34 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
                 container.id_frames.Add(block.Id);
             }
             return container;
+        }
+
+        /// <summary>
+        /// The member's checks (CalculateAisc) under the combinations: its parts' ratios, its
+        /// axial force alone and with flexure (H1), and its results at each point.
+        /// </summary>
+        protected SteelCombineForces[] CheckMember(SteelDesignMember member, AiscCodeType codetype, EartQuakeCodeBase ea, LoadCombination[] combinations)
+        {
+            var aisc = new SteelFrameResultContainer(member.Frame);
+            aisc.CalculateAisc(this, codetype, ea, combinations);
+            var located = aisc.GetResults().OfType<SteelCombineForces>().ToArray();
+            member.Parts[DesignCodePartType.CompressionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameCompressionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
+            member.Parts[DesignCodePartType.TensionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameTensionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
+            member.Parts[DesignCodePartType.FlexuralDesigner].Ratio = located.Select(r => r.SafeFactor).DefaultIfEmpty(0).Max();
+            return located;
+        }
+
+        /// <summary>
+        /// Each member of the container checked under the combinations, its results in place of
+        /// an earlier run's.
+        /// </summary>
+        protected void CheckMembers(SteelFrameResultContainer container, AiscCodeType codetype, EartQuakeCodeBase ea, LoadCombination[] combinations)
+        {
+            foreach (var member in container)
+            {
+                container.ResultListDict[member].Clear();
+                container.ResultListDict[member].AddRange(CheckMember(member, codetype, ea, combinations));
+            }
         }
     }
 }

@@ -89,19 +89,8 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// </summary>
         public void Calculatesteel(SteelFrameResultContainer container, EartQuakeCodeBase ea, LoadCombination[] combinations)
         {
-            // Each member's AISC 360-16 checks with the safety factors Ω give its parts' ratios:
-            // its axial force alone, and with flexure (H1).
-            foreach (var temp in container)
-            {
-                var aisc = new SteelFrameResultContainer(temp.Frame);
-                aisc.CalculateAisc(this, AiscCodeType.Asd, ea, combinations);
-                var located = aisc.GetResults().OfType<SteelCombineForces>().ToArray();
-                temp.Parts[DesignCodePartType.CompressionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameCompressionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
-                temp.Parts[DesignCodePartType.TensionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameTensionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
-                temp.Parts[DesignCodePartType.FlexuralDesigner].Ratio = located.Select(r => r.SafeFactor).DefaultIfEmpty(0).Max();
-                container.ResultListDict[temp].Clear();
-                container.ResultListDict[temp].AddRange(located);
-            }
+            // Each member's AISC 360-16 checks with the safety factors Ω.
+            CheckMembers(container, AiscCodeType.Asd, ea, combinations);
         }
 
 

@@ -149,14 +149,8 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
                 // Bracing locations use the FrameProperties value just stored, so this line must
                 // run after it.
                 container.BracingLocations[temp] = _calculater.Namebrace().Calculate_off_Brace_Locations2(temp, vb.YieldStress, combinations, container.FrameProperties[temp], temp.LocationDescretized).ToList();
-                // The member's AISC 360-16 checks give its parts' ratios: its axial force alone,
-                // and with flexure (H1).
-                var aisc = new SteelFrameResultContainer(temp.Frame);
-                aisc.CalculateAisc(this, AiscCodeType.Lrfd, ea, combinations);
-                var located = aisc.GetResults().OfType<SteelCombineForces>().ToArray();
-                temp.Parts[DesignCodePartType.CompressionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameCompressionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
-                temp.Parts[DesignCodePartType.TensionDesigner].Ratio = located.Where(r => r.Axial is SteelFrameTensionAiscBase).Select(r => r.Axial.SafeFactor).DefaultIfEmpty(0).Max();
-                temp.Parts[DesignCodePartType.FlexuralDesigner].Ratio = located.Select(r => r.SafeFactor).DefaultIfEmpty(0).Max();
+                // The member's AISC 360-16 checks give its parts' ratios.
+                CheckMember(temp, AiscCodeType.Lrfd, ea, combinations);
                 _calculater.Design(temp, vb.YieldStress, combinations, container.FrameProperties[temp], container.DesignCodeParts[DesignCodePartType.CompressionDesigner][temp], container.DesignCodeParts[DesignCodePartType.TensionDesigner][temp], container.DesignCodeParts[DesignCodePartType.FlexuralDesigner][temp],
                     temp.LocationDescretized, container.BracingLocations[temp], vb, container.ResultListDict[temp], true);
                 // Precision and normalization run only after Design has filled this frame's result

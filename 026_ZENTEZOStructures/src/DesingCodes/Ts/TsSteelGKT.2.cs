@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
     /// <summary>
     /// Steel design code whose load cases and combinations are all returned as null.
     /// </summary>
-    public partial class TsSteelGKT : SteelCodeBase
+    public partial class TsSteelGKT : AISC360_16DesignCodeBase
     {
         public AiscScalerValues ScalarValues;
 

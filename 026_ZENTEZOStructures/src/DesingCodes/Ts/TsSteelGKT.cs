@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
 /// TS885-550 tasarımcısını oluşturur.
 /// </summary>
-public partial class TsSteelGKT : SteelCodeBase
+public partial class TsSteelGKT : AiscBases.AISC360_16DesignCodeBase
 {
 
     #region Properties
@@ -91,11 +91,13 @@ public partial class TsSteelGKT : SteelCodeBase
 
     protected override DesignResultContainer_old[] GetContainers()
     {
-        return null;
+        return new[] { GetDesignResultContainer("GKT", SteelMembers, GetDesignCombinations()) };
 
     }
     protected override void CalculateInner()
     {
+        foreach (var container in GetContainers())
+            Calculatesteel(container.Group, container.DesignInfos.ToArray());
     }
 
     /// <summary>
@@ -103,6 +105,8 @@ public partial class TsSteelGKT : SteelCodeBase
     /// </summary>
     public void Calculatesteel(SteelFrameResultContainer container, LoadCombination[] combinations)
     {
+        // The members' checks by the AISC formulas with the safety factors Ω.
+        CheckMembers(container, AiscBases.AiscCodeType.Asd, Group.EartQuakeCode, combinations);
     }
 
     public override LoadCombination[] GetDesignCombinations()

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
 /// TSE885-181457 tasarımcısını oluşturur.
 /// </summary>
-public partial class TsSteelYDKT : SteelCodeBase
+public partial class TsSteelYDKT : AiscBases.AISC360_16DesignCodeBase
 {
     #region Public Properties   
 
@@ -97,7 +97,7 @@ public partial class TsSteelYDKT : SteelCodeBase
     #region Result Values
     protected override DesignResultContainer_old[] GetContainers()
     {
-        return null;
+        return new[] { GetDesignResultContainer("YDKT", SteelMembers, GetDesignCombinations()) };
 
     }
     #endregion
@@ -105,6 +105,8 @@ public partial class TsSteelYDKT : SteelCodeBase
     #region Nonpublic Methods
     protected override void CalculateInner()
     {
+        foreach (var container in GetContainers())
+            CalculateSteel(container.Group, Group.EartQuakeCode, container.DesignInfos.ToArray());
     }
     #endregion
 
@@ -113,6 +115,8 @@ public partial class TsSteelYDKT : SteelCodeBase
     /// </summary>
     public void CalculateSteel(SteelFrameResultContainer container, EartQuakeCodeBase ea, LoadCombination[] combinations)
     {
+        // The members' checks by the AISC formulas with the resistance factors φ.
+        CheckMembers(container, AiscBases.AiscCodeType.Lrfd, ea, combinations);
 
     }
 
