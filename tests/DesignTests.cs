@@ -1084,9 +1084,14 @@ namespace Tests
         }
 
         // A concrete column 400 x 400 mm, 3 m, C25, S420, under G = 1500 kN and Q = 562.5 kN at
-        // its head: 1.4G + 1.6Q = 3000 kN, no moment. 0.85 fcd Ac = 0.85 x 16.667 x 160000 =
-        // 2266.7 kN; the bars carry the rest at fyd = 365.22 N/mm²: As = 733333 / 365.22 =
-        // 2007.9 mm² (> 1 % Ac = 1600 mm²), ratio 2007.9 / (4 % Ac = 6400 mm²) = 0.3137.
+        // its head: Nd = 1.4G + 1.6Q = 3000 kN, no moment. TS 500: Md = Nd (15 + 0.03 x 400 mm)
+        // = 81 kNm about each axis; lk / i = 3 / 0.12 = 25 > 34 - 12 = 22, so magnified: Rm =
+        // 2100 / 3000 = 0.7, EI0 = 30250 MPa x 400⁴ / 12 = 64533 kNm², Nk = π² 0.4 EI0 / 1.7 /
+        // 3² = 16651 kN, β = 1 / (1 - 1.3 x 3000 / 16651) = 1.30585, Md = 105.77 kNm. Both
+        // hold at c = 432.4 mm (a = 0.85 c = 367.5 mm, block 0.85 fcd b a = 2082.7 kN, far bars at
+        // 600 (c - 350) / c = 114.3 MPa, near ones at fyd = 365.2): Nd = 2082.7 + As/2 (365.2 +
+        // 114.3) kN, Md = 2082.7 (0.4 - 0.3675) / 2 + As/2 (365.2 - 114.3) 0.15 kNm, As =
+        // 3825.3 mm², ratio 3825.3 / (4 % Ac = 6400 mm²) = 0.5977.
         [Fact]
         public void AxiallyLoadedColumnBars()
         {
@@ -1113,8 +1118,8 @@ namespace Tests
             new TsConcrete(structure, new CodeGroup()).RunDesign();
 
             var result = Assert.Single(column.Informations.OfType<ConcreteColumnResultTs>());
-            Assert.Equal(2007.9, result.RequiredAs * 1e6, 0.5);
-            Assert.Equal(0.3137, result.CapacityRatio, 1e-4);
+            Assert.Equal(3825.3, result.RequiredAs * 1e6, 0.5);
+            Assert.Equal(0.5977, result.CapacityRatio, 1e-4);
         }
     }
 

@@ -74,28 +74,49 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <summary>
         /// The axial force (compression positive, N) and the major (M2) and minor (M3) moments
         /// (N·m) at the part's start, middle and end under the combination; each axis is designed
-        /// on its own.
+        /// on its own, with the moments at the part's ends and Rm, the share of Nd from the
+        /// permanent (dead) cases, for its slenderness.
         /// </summary>
         protected override void CalculateInner(LoadCombination combination)
         {
             var pieces = _frame.Structure.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => f.PhysicalElement == _frame)
                 .Select(f => (fe: f, start: (f.Nodes[0].Position - _frame.Start * _frame.Structure.LengthScale).Length)).OrderBy(pc => pc.start).ToArray();
             double length = _frame.Length * _frame.Structure.LengthScale;
-            foreach (var c in new[] { StartPoint, (StartPoint + EndPoint) / 2, EndPoint })
+            double[] forces(LoadCase loadcase, double c)
             {
                 double x = c * length;
                 var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
-                var f = piece.fe.GetInternalForces(combination, System.Math.Min(x - piece.start, piece.fe.Length)).Data;
-                calculatesafefactor(-f[0], f[4], f[5]);
+                return piece.fe.GetInternalForces(loadcase, System.Math.Min(x - piece.start, piece.fe.Length)).Data;
             }
+            var points = new[] { StartPoint, (StartPoint + EndPoint) / 2, EndPoint }.Select(c => forces(combination, c)).ToArray();
+            double dead = -combination.LoadCases.Select((c, i) => c.CaseType == LoadCaseType.Dead ? combination.LoadCasesScales[i] * forces(c, (StartPoint + EndPoint) / 2)[0] : 0).Sum();
+            foreach (var f in points)
+                calculatesafefactor(-f[0], f[4], f[5], points[0], points[2], -points[1][0] > 0 ? dead / -points[1][0] : 0);
+        }
+
+        /// <summary>
+        /// TS 500 7.4.1 and 7.6: the design moment about one axis at a point (Mp there, Ma and Mb
+        /// at the part's ends, N·m), h the depth that way and lk the buckling length (m), EI0 = Ec
+        /// Ic (N·m²): the larger end moment M2 at least Nd (15 mm + 0.03 h); where lk / i (i = 0.3
+        /// h) exceeds 34 - 12 M1/M2 (a braced column; M1/M2 positive in single curvature, 1 where
+        /// the least eccentricity governs), M2 times β = Cm / (1 - 1.3 Nd / Nk) ≥ 1, Cm = 0.6 +
+        /// 0.4 M1/M2 ≥ 0.4, Nk = π² 0.4 EI0 / (1 + Rm) / lk²; unbounded where 1.3 Nd reaches Nk.
+        /// </summary>
+        public static double DesignMoment(double mp, double ma, double mb, double nd, double rm, double h, double lk, double ei0)
+        {
+            double m1 = System.Math.Abs(ma) < System.Math.Abs(mb) ? ma : mb, m2 = System.Math.Abs(ma) < System.Math.Abs(mb) ? mb : ma;
+            double emin = System.Math.Max(0, nd) * (0.015 + 0.03 * h), r = System.Math.Abs(m2) <= emin ? 1 : m1 / m2, m = System.Math.Max(System.Math.Abs(m2), emin);
+            if (nd <= 0 || lk / (0.3 * h) <= 34 - 12 * r) return System.Math.Max(System.Math.Abs(mp), m);
+            double nk = System.Math.PI * System.Math.PI * 0.4 * ei0 / (1 + rm) / (lk * lk);
+            return 1.3 * nd >= nk ? double.PositiveInfinity : System.Math.Max(System.Math.Abs(mp), System.Math.Max(1, System.Math.Max(0.4, 0.6 + 0.4 * r) / (1 - 1.3 * nd / nk)) * m);
         }
 
         /// <summary>
         /// TS 500 7.4: the smallest symmetric bars (at least 1 % of the section) whose N-M
-        /// capacity at Nd reaches Md about each axis: concrete block 0.85 fcd k1 c wide b, bars at
-        /// d' from each face stressed by εcu = 0.003 (at most fyd); found by halving.
+        /// capacity at Nd reaches Md (DesignMoment) about each axis: concrete block 0.85 fcd k1 c
+        /// wide b, bars at d' from each face stressed by εcu = 0.003 (at most fyd); found by halving.
         /// </summary>
-        private void calculatesafefactor(double nd, double m2, double m3)
+        private void calculatesafefactor(double nd, double m2, double m3, double[] start, double[] end, double rm)
         {
             var section = _frame.Section as RectangleSection;
             var concrete = _frame.Material as FrameConcreteMaterial;
@@ -107,6 +128,9 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
             double fcd = fck / 1.5 * 1e6, fyd = fyk / 1.15 * 1e6, cover = (info?.PasPayı ?? 0) * s;
             double ac = B * H, asmin = 0.01 * ac, asmax = 0.04 * ac;
             double k1 = System.Math.Max(0.70, System.Math.Min(0.85, 0.85 - 0.006 * (fck - 25)));
+            double length = _frame.Length * s, ec = concrete.E * 1e6;
+            m2 = DesignMoment(m2, start[4], end[4], nd, rm, H, _frame.DesignParemters.BucklingFactor2 * length, ec * B * H * H * H / 12);
+            m3 = DesignMoment(m3, start[5], end[5], nd, rm, B, _frame.DesignParemters.BucklingFactor3 * length, ec * H * B * B * B / 12);
             double moment(double b, double h, double As)
             {
                 double stress(double c, double y) => System.Math.Max(-fyd, System.Math.Min(fyd, 0.003 * (c - y) / c * es * 1e6));
