@@ -164,6 +164,9 @@ namespace Tests
             var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
             Assert.Contains("PA2 TA2", dxf);
             Assert.Contains("PA3 TA2", dxf);
+            // Its weight is that of the length its cut leaves: (2 x 120 x 9.8 + (240 - 2 x 9.8)
+            // x 6.2) mm2 = 3718.48 mm2 x 5.885 m x 7850 kg/m3 = 171.78 kg, listed 171 (uncut 175).
+            Assert.Contains("171", dxf);
         }
 
         // The end plate's part drawing, seen along the bolts: four M20 holes, 22 across (20 + 2
@@ -204,6 +207,23 @@ namespace Tests
             var texts = DxfOfFirstSheet(page, TableType.General, DrawingType.GeneralArrangement);
             Assert.Contains("TA1", texts);
             Assert.Contains("TA2", texts);
+        }
+
+        // The clip angles joining an IPE240 beam to the flange of an HEA200 column: the
+        // connection drawing shows its two members, the column and the beam, beside the angles.
+        [Fact]
+        public void ClipAngleConnectionDrawingShowsItsMembers()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            var page = new DrawingPage(DrawingType.Connection, joint);
+            new AutomaticDetailDrawingCreator(joint).Create(page);
+            Assert.Equal(new object[] { column, beam }, page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().Select(p => p.ParentObject).OrderBy(p => p is SteelBeam));
         }
 
         // Bolts drawn as holes: the end plate's part drawing seen along the bolts draws its four

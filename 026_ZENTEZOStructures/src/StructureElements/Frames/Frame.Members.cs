@@ -64,20 +64,36 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             if (outline[0].Equals(outline[outline.Length - 1]))
                 outline = outline.Take(outline.Length - 1).ToArray();
             var points = outline.Select(p => DrawStart + DirectionY * p.x + DirectionZ * p.y).ToArray();
-            PlaneD? EndCut(bool start) => Cuts?.OfType<Connections.ConnectionCuts.CutFrameEndGeneral>().FirstOrDefault(c => c.IsFrameStart == start && c.CutPlane != null)?.CutPlane;
             var solid = SolidL.Solid.CreateExtrudeSolidEndPlanes(points, null, DirectionX, Length, EndCut(true), EndCut(false));
             solid.ParentObject = this;
             return solid;
         }
 
         /// <summary>
-        /// The member's weight in kilograms: its section's area times its length (in m³ by the
-        /// structure's length unit, mm when it has none) times the structure's steel density.
+        /// The plane of the member's end cut at its start or end, if it has one.
+        /// </summary>
+        PlaneD? EndCut(bool start) => Cuts?.OfType<Connections.ConnectionCuts.CutFrameEndGeneral>().FirstOrDefault(c => c.IsFrameStart == start && c.CutPlane != null)?.CutPlane;
+
+        /// <summary>
+        /// The member's length along its axis between its end cuts' planes (to its end where it has none).
+        /// </summary>
+        public double CutLength
+        {
+            get
+            {
+                double At(bool start, double end) => EndCut(start) is PlaneD plane && plane.IntersectLine(DrawStart, DrawStart + DirectionX, out var hit) ? (hit - DrawStart).Dot(DirectionX) : end;
+                return At(false, Length) - At(true, 0);
+            }
+        }
+
+        /// <summary>
+        /// The member's weight in kilograms: its section's area times its length between its end
+        /// cuts (in m³ by the structure's length unit, mm when it has none) times the structure's steel density.
         /// </summary>
         public override double GetWeight()
         {
             double m = Structure?.LengthScale ?? 0.001;
-            return (FrameDesign?.CrossSectionArea ?? 0) * Length * m * m * m * (Structure?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
+            return (FrameDesign?.CrossSectionArea ?? 0) * CutLength * m * m * m * (Structure?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
         }
 
         /// <summary>
