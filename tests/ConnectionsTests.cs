@@ -1031,6 +1031,29 @@ namespace Tests
             Assert.Equal(new[] { (105d, -30d, 2644.9), (105d, 30d, 2644.9) }, Points(joint.BoltBottom));
         }
 
+        // An IPE240 beam (120 wide, flanges 9.8) from the axis of a HEA200 column (190 deep, web
+        // 6.5) by ConnectionEndPlate1: the end plate 20 thick, 120 wide, 240 + 2 x 20 = 280 long on
+        // the column's face (x 95 to 115), the beam cut there; 4 M20 on its mid plane (x 105), 30
+        // off the web, (240 - 9.8) / 2 = 115.1 off the axis; 3 welds of the beam to it; a web plate
+        // each side of the column's web (6.5 / 2 = 3.25 off), each with 2 stiffeners.
+        [Fact]
+        public void BeamColumnEndPlateStandsOnTheColumnFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionEndPlate1 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            Assert.Equal("PL20x120x280", joint.EndPlate.GetSectionString());
+            var c = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((95d, 115d), (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3)));
+            Assert.Equal(new[] { (105d, -30d, 2884.9), (105d, -30d, 3115.1), (105d, 30d, 2884.9), (105d, 30d, 3115.1) }, joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.Equal((3, 1, 4, 2), (joint.Welds.Length, joint.Cuts.Length, joint.Stiffeners.Length, joint.WebPlates.Length));
+            Assert.Single(beam.Cuts);
+        }
+
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
         // the multi-beam joint lays a web stiffener for each beam, of a new rule's 10 thick and
         // 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10 = 170 deep, z 2995 to 3005.
@@ -1200,6 +1223,48 @@ namespace Tests
             var groups = new[] { splice.BoltTop1, splice.BoltTop2, splice.BoltBottom1, splice.BoltBottom2, splice.BoltWeb1, splice.BoltWeb2 };
             Assert.Equal(new[] { 4, 4, 4, 4, 2, 2 }, groups.Select(b => b.AllBolts.Count));
             Assert.Equal(new[] { 2041.2, 2091.2 }, splice.BoltTop1.AllBolts.Select(b => System.Math.Round(b.Point.X, 1)).Distinct().OrderBy(x => x));
+        }
+
+        // The same beams with BeamSplice2: Splice 1's four plates (the top one 1873.8 to 2126.2,
+        // z 3120 to 3130), no bolts, each plate welded to both beams: 4 x 2 = 8 welds.
+        [Fact]
+        public void BeamSplice2WeldsItsFourPlatesToBothBeams()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamSplice2 { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            Assert.Equal((1873.8, 2126.2, 3120d, 3130d), Box(splice.PlateTop));
+            Assert.Empty(splice.GetAllElements().OfType<BoltConnector>());
+            Assert.Equal(8, splice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => (w.MainPart == beam1 || w.MainPart == beam2) && w.WeldedPart is ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate));
+        }
+
+        // The same beams with two bolted end plates (BeamBeamSpliceEndPlateBolt), 20 thick, 240 +
+        // 20 + 20 = 280 long (z 3000 -/+ 140): each on its own beam's side, face to face at the
+        // joint (the first beam's 1980 to 2000, the
+        // second's 2000 to 2020), each beam cut at its plate's outer face (1980, 2020); the bolts
+        // on the second beam's plate's mid plane (2010). The welded one (BeamBeamSpliceEndPlateWeld)
+        // lays its one plate, PL 20 x 120 x 280, on the first beam's side.
+        [Fact]
+        public void BeamSpliceEndPlatesStandFaceToFaceAtTheJoint()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            Assert.Equal((1980d, 2000d, 2860d, 3140d), Box(splice.EndPlate2));
+            Assert.Equal((2000d, 2020d, 2860d, 3140d), Box(splice.EndPlate1));
+            Assert.Equal(new[] { 1980d, 2020d }, new[] { beam1, beam2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
+            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal(2010, b.Point.X, 6));
+            var welded = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateWeld { Structure = structure };
+            welded.CreateConnection(beam1, beam2);
+            Assert.Equal(("PL20x120x280", 1980d, 2000d), (welded.EndPlate.GetSectionString(), Box(welded.EndPlate).Item1, Box(welded.EndPlate).Item2));
         }
     }
 }
@@ -1996,6 +2061,24 @@ namespace Tests
             joint.CreateConnection(main, sub);
             Assert.Equal((10f, 210.4, 200.2), (joint.ShearPlate.Thickness, System.Math.Round(joint.ShearPlate.Height, 3), System.Math.Round(joint.ShearPlate.Width, 3)));
         }
+        // The welded stiffened end plate of two IPE240 (A = 3718.48 mm²) in line at x 6000: the
+        // plate of the bolted sister's sizes (20 thick, 120 wide, 240 + 2 x 20 = 280 long) closes
+        // the main beam's end, x 6000 to 6020; the secondary beam is cut at its face:
+        // 3718.48 x (12000 - 6020) = 22 236 510.4 mm³.
+        [Fact]
+        public void WeldedStiffenerEndPlateClosesTheMainBeamAndCutsTheSecondary()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamStiffenerEndPlateWelded { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+            Assert.Equal(("PL20x120x280", 6010d), (joint.EndPlate.GetSectionString(), System.Math.Round(((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.X, 6)));
+            Assert.Equal(22236510.4, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
+        }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
@@ -2450,6 +2533,27 @@ namespace Tests
             Assert.Equal(ZENTEZO.Structures.Connections.GeneralConnection.FrameJoinType.Web, joint.Join.JoinType);
             Assert.Equal(new[] { 220.4, 56.9, 3000, -31.55, 3000 }, new[] { stiffener.PlateHeight, stiffener.PlateWidth, stiffener.Position.X, stiffener.Position.Y, stiffener.Position.Z }.Select(v => System.Math.Round(v, 3)));
             Assert.Same(stiffener, joint.Parts.Single());
+        }
+
+        // An IPE240 (flanges 120 x 9.8) along y resting on an IPE240 along x (axes 120 + 120
+        // apart): the general bolted joint bolts it down through both flanges (grip 9.8 + 9.8 +
+        // 25 = 44.6: M20 x 45) on the contact face z 3120, 1.5 x 22 = 33 in from the edges: two
+        // across its flange (x 3000 -/+ 27), one over the 60 of the main flange under it (y 30);
+        // the general welded joint welds the same sub frame to the main.
+        [Fact]
+        public void GeneralJointsBoltAndWeldTheSubFrameToTheMain()
+        {
+            var structure = new Structure(false, true);
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, new FrameSteelMaterial("S235"));
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3240), new Vector3d(3000, 4000, 3240), ipe240, new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var bolted = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralBoltConnection { Structure = structure };
+            bolted.CreateConnection(main, sub);
+            Assert.Equal(new[] { (2973d, 30d, 3120d, 45f, 20f), (3027d, 30d, 3120d, 45f, 20f) }, bolted.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length, b.BoltDiameter)).OrderBy(p => p));
+            var welded = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralWeldConnection { Structure = structure };
+            welded.CreateConnection(main, sub);
+            Assert.Equal((main, sub), (welded.Weld.MainPart as Frame, welded.Weld.WeldedPart as Frame));
         }
     }
 }
