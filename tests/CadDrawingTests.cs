@@ -183,6 +183,30 @@ namespace Tests
             // Its second view, from above, shows the plate edge on: 280 long by 20 thick.
             var top = page.GetAllDrawing()[1].drawingparts.OfType<PlatePart>().Single().PartBound;
             Assert.Equal(new double[] { 20, 280 }, new[] { top.Right - top.Left, top.Top - top.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
+            // Marked, the bolts read their count and the size they are laid at: 4 M20.
+            new CreateSelectedMarks(new Part[] { page.GetAllDrawing()[0].drawingparts.OfType<BoltPart>().Single() }).Create(false, true, false);
+            Assert.Equal("4 M20", page.GetAllDrawing()[0].CadEntities.OfType<CadDrawing.CadEntities.Markers.BoltMarker>().Single().UpdateMarkLabel());
+        }
+
+        // A column base made on an HEA200 column (ConnectionCF1, its default 5 x 4 M20 anchors):
+        // its base plate, 190 + 4 x 33 = 322 by 200 + 4 x 33 = 332, 20 thick, welded to the
+        // column, is listed in the column's assembly; its concrete block (400 x 400, 160 deep)
+        // is no steel part.
+        [Fact]
+        public void ColumnBasePlateIsOfTheColumnsAssembly()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column });
+            new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater().CreateDetails(structure, new Frame[] { column }, true, false);
+            NamerManagerAssembly.NameStructure(structure, true);
+            var assembly = column.Naming.ParentAssembly;
+            Assert.Single(assembly.Parts.OfType<PartPlate>());
+            var page = new DrawingPage(DrawingType.Assembly, assembly);
+            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
+            var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
+            Assert.Contains("PL20x322x332", dxf);
+            Assert.DoesNotContain("PL160x400x400", dxf);
         }
 
         // The elevation along grid line A (y = 0): the portal's HEA200 columns (190 deep along
@@ -193,12 +217,15 @@ namespace Tests
         {
             var (beam, _) = EndPlateJoint();
             var structure = beam.Structure;
+            var gridA = new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(-1000, 0), new Vector2d(7000, 0), "A");
+            structure.AksSystem.AddGrids(gridA, new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(0, -1000), new Vector2d(0, 6000), "1"), new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(6000, -1000), new Vector2d(6000, 6000), "2"));
+            structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(3000f));
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
             var other = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             structure.AddElements(new StructureBaseElement[] { column, other });
             var page = new DrawingPage(DrawingType.GeneralArrangement, structure);
-            new AutomaticArrangementCreator(structure, new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(-1000, 0), new Vector2d(7000, 0), "A")).Create(page);
+            new AutomaticArrangementCreator(structure, gridA).Create(page);
             var frames = page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().ToArray();
             Assert.Equal(3, frames.Length);
             Assert.DoesNotContain(frames, f => f.ParentObject == other);
@@ -207,6 +234,12 @@ namespace Tests
             var texts = DxfOfFirstSheet(page, TableType.General, DrawingType.GeneralArrangement);
             Assert.Contains("TA1", texts);
             Assert.Contains("TA2", texts);
+            // Grid lines 1 and 2 across it (x 0 and 6000) are drawn up to the 3000 high storey's
+            // level, grid line A at 0 and 3000: 4 lines; their spacing is
+            // dimensioned 6000 (the beam, cut at its end plate, is 5885), beside the members' sizes.
+            Assert.Equal(4, Enumerable.Range(0, texts.Length - 3).Count(i => texts[i] == "LINE" && texts[i + 2] == "Grid"));
+            Assert.Contains("6000", texts);
+            Assert.Contains("5885", texts);
         }
 
         // The clip angles joining an IPE240 beam to the flange of an HEA200 column: the

@@ -108,10 +108,16 @@ namespace CadDrawing
         {
             CalculateHiddenLine(DrawingParts, ismultithread,
                 out parteresult);
+            AddGridPart();
         }
 
+        /// <summary>
+        /// The parts' sizes, as an assembly drawing dimensions them, and the grid lines' spacings.
+        /// </summary>
         internal override void CreateAutoDimensionsInner()
         {
+            InsertPartDimensions();
+            InsertGridDimensions();
         }
     }
 }

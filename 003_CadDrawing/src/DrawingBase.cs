@@ -408,8 +408,10 @@ namespace CadDrawing
             double level = 0;
             foreach (var story in grids?.Stories ?? new ZENTEZO.Structures.Grids.Story[0])
                 levels.Add(level += story.StoryHeight);
+            // A grid line seen end on (in an elevation across it) also up from the lowest level to the highest.
             var points = (grids?.Grids ?? new ZENTEZO.Structures.Grids.Grid[0]).OfType<ZENTEZO.Structures.Grids.GridLine>()
-                .SelectMany(g => levels.SelectMany(z => new[] { new Vector3d(g.FirstPoint, z), new Vector3d(g.SecontPoint, z) })).ToArray();
+                .SelectMany(g => levels.SelectMany(z => new[] { new Vector3d(g.FirstPoint, z), new Vector3d(g.SecontPoint, z) })
+                    .Concat(Math.Abs(new Vector3d(g.Direction, 0).Dot(FrontDirection)) > 0.999 ? new[] { new Vector3d(g.FirstPoint, levels.Min()), new Vector3d(g.FirstPoint, levels.Max()) } : new Vector3d[0])).ToArray();
             if (points.Length == 0)
                 return null;
             return new HiddenSolid(points, grids) { IsNotUseForOther = true };
@@ -979,6 +981,15 @@ namespace CadDrawing
                 new AutoDimensions.FrameConnectedElementDimensioner(frame).Insert();
         }
 
+        /// <summary>
+        /// The spacings of the grid lines drawn.
+        /// </summary>
+        protected void InsertGridDimensions()
+        {
+            foreach (var grid in drawingparts.OfType<GridPart>())
+                new AutoDimensions.GridDimensioner(grid).Insert();
+        }
+
         public DrawingBound ViewBound =>DrawingBound.CreateFromPoints(drawingparts.SelectMany(p => p.HiddenSurfResult.Edges).SelectMany(e => new[] { e.P1, e.P2 }).DefaultIfEmpty(Vector3d.Zero));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1193,8 +1204,7 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateAutoDimensionsInner()
         {
-            foreach (var grid in drawingparts.OfType<GridPart>())
-                new AutoDimensions.GridDimensioner(grid).Insert();
+            InsertGridDimensions();
         }
     }
 

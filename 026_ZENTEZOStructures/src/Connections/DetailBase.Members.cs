@@ -7,9 +7,10 @@ namespace ZENTEZO.Structures.Connections
     public partial class DetailBase
     {
         /// <summary>
-        /// The connection's parts (the list its CreateConnection fills) under the name the take-off reads.
+        /// The connection's steel parts (the list its CreateConnection fills, without a column
+        /// base's concrete block) under the name the take-off reads.
         /// </summary>
-        public Part[] JointParts => parts.ToArray();
+        public Part[] JointParts => parts.Where(p => !(p is ConnectionParts.EndPlate.PartPlateColumnBaseConcrete)).ToArray();
 
         /// <summary>
         /// The connection's parts drawn as one.

@@ -33,11 +33,12 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         /// <summary>
-        /// The welds of the base plate, and the gusset plates on it, made by the subclasses that
-        /// have them.
+        /// The columns' fillet welds on the base plate (the plate is of their assembly); the
+        /// gusset plates on it are made by the subclasses that have them.
         /// </summary>
         protected virtual void CreateWelds()
         {
+            AddConnectionElementsInner((Columns ?? new Frame[0]).Select(c => new Connectors.Welds.Weld(c, BasePlate) { FilletSizeValue = WeldSizes.Leg }).ToArray());
         }
 
         protected virtual void CreateGussetPlate()

@@ -41,7 +41,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         public float BoltLength => Length;
 
-        public float BoltDiameter { get; set; }
+        /// <summary>
+        /// The bolts' diameter, that of their size (M20: 20); setting it sets the size.
+        /// </summary>
+        public float BoltDiameter { get => float.TryParse(BoltSize?.TrimStart('M'), out var d) ? d : 0; set => BoltSize = "M" + value; }
 
         /// <summary>
         /// Sets the bolt's length and diameter.
