@@ -1502,6 +1502,25 @@ namespace Tests
             Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
         }
 
+        // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
+        // end joint's parts, as worked out above: the gusset 4 thick on the face at (95, 0, 1000),
+        // the brace's plate on its face with one bolt at (177.37, 4, 1118.25), the brace cut at
+        // x = 224.8.
+        [Fact]
+        public void AnchoredPipeBraceEndLaysTheGussetPlateAndBolt()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 1000), new Vector3d(3000, 0, 3000), new CirclePipeSection(57, 4), steel);
+            var joint = new BraceConnectionEndPipeAnchor { Structure = new Structure(false, true) };
+            joint.Structure.AddElements(new StructureBaseElement[] { column, brace });
+            joint.CreateConnection(column, brace);
+            Assert.Equal((4f, new Vector3d(95, 0, 1000)), (joint.BracePlate.Thickness, joint.BracePlate.Position));
+            var bolt = Assert.Single(Assert.Single(joint.BoltsSubFrame).AllBolts);
+            Assert.Equal((177.37, 4d, 1118.25), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2)));
+            Assert.Equal(224.8, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
+        }
+
         // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its
         // start (mbPosition 0), on an open section 300 along and 30 across, and 30 across plus 30
         // at 45° (the least depth): sides √(300² + 30²) = 301.50 and

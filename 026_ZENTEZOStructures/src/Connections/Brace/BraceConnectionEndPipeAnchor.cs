@@ -1,3 +1,4 @@
+using System.Linq;
 using FeMesher;
 using ZENTEZO.FiniteElements.Elements;
 using ZENTEZO.Graphics;
@@ -77,7 +78,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return bracePlate;
             }
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -90,7 +91,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return boltsSubFrame;
             }
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -103,7 +104,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return pipePlates;
             }
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -127,11 +128,22 @@ namespace ZENTEZO.Structures.Connections.Brace
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            // As the brace end on a pipe (BraceConnectionEndPipe2): the gusset the brace shares
+            // with the main frames, else the one made for the first brace; the brace's plate on
+            // its face, bolted through both; the brace ends there.
+            if (sb1GussetThickness <= 0)
+                SetDefaults();
+            bracePlate = Findplates(SubFrame[0], mainFrame).OfType<BraceGusset>().FirstOrDefault() ?? InitBraceGusset();
+            bracePlate.Create();
+            pipePlates = LayPipePlates(bracePlate, false);
+            boltsSubFrame = BoltPipePlates(bracePlate, pipePlates);
+            CreateCut();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            CutPipeEnds(pipePlates);
         }
 
         public override string ConnectionType
@@ -175,6 +187,8 @@ namespace ZENTEZO.Structures.Connections.Brace
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetDefaults()
         {
+            SetDefaultsBase();
+            SetInitBraceGussetDefaults();
         }
     }
 }
