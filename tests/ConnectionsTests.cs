@@ -1552,7 +1552,10 @@ namespace Tests
         // auto-connection makes by default (the through brace and the purlin its main members)
         // holds the two-sided joint's parts (BraceConnectionTwoSide): a socket on each side, 55 wide, 100 high, 6 thick
         // (flange 5.7 rounded up), and one M20 bolt for each brace ending there (grip
-        // 6 + 6 + 25 = 37: the 40 long bolt).
+        // 6 + 6 + 25 = 37: the 40 long bolt). Each socket lies on its brace's end past the through
+        // brace's face (its half depth, 50) where it clears the purlin's (half extent across it
+        // (27.5 + 50) / √2 = 54.80 off the node: 4.80 more) and a weld (4.1): its bolt at its
+        // middle, 50 + 4.80 + 4.1 + 50 = 108.90 along the brace, (1500 -/+ 77.0, 0, 1500 +/- 77.0).
         [Fact]
         public void BraceAtPurlinHoldsTheTwoSidedJointsParts()
         {
@@ -1570,6 +1573,7 @@ namespace Tests
             Assert.Equal((55f, 100f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness));
             Assert.All(joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2), b => Assert.Equal((20f, 40f), (b.BoltDiameter, joint.sb1BoltLength)));
             Assert.Equal((1, 1), (joint.BoltsSubFrame1.Length, joint.BoltsSubFrame2.Length));
+            Assert.Equal(new[] { (1423d, 0d, 1577d), (1577d, 0d, 1423d) }, joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2).Select(b => b.Calculate3dBoltPositions().Single()).Select(p => (System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1), System.Math.Round(p.Z, 1))));
             // Its welded kind makes the same parts, the brace plate welded.
             var welded = new BraceConnectionTwoSide2Welded { Structure = structure };
             welded.CreateConnection(new Frame[] { through, purlin }, new Frame[] { side1 }, new Frame[] { side2 });

@@ -66,7 +66,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             // between the main frame and the first brace.
             var bracegusset = new BraceGusset(mainFrame[0], plate, SubFrame) { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
 
-            SetSocketGusset(plate, bracegusset);
+            SetSocketGusset(mainFrame, SubFrame[0], plate, bracegusset, socket, sb1GussetThickness);
             var bracegusset2 = bracegusset.Clone();
             bracegusset2.OutOfPlaneOfset = -bracegusset.OutOfPlaneOfset;
 
@@ -77,7 +77,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             plate.RotateAround(bracegusset2, 0, Vector3.UnitY);
 
             BracePlate = bracegusset;
-            SizeMainPlate(plate, bracegusset, bracegusset2);
+            SizeMainPlate(plate, bracegusset, bracegusset2, sbPlate1Thickness);
             
             plate.Name = "mainplate";
             Parts.Add(plate);
@@ -89,7 +89,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             socket.Orientation = plate.Orientation;
             socket.PlaceAbove(bracegusset);
             socket.PlaceBelow(bracegusset2);
-            PlaceSocketOnBrace(socket, plate, SubFrame[0]);
+            PlaceSocketOnBrace(mainFrame, socket, plate, SubFrame[0]);
           
             
 

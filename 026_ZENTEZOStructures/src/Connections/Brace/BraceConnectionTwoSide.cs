@@ -60,20 +60,29 @@ namespace ZENTEZO.Structures.Connections.Brace
             }
 
 
-            var bracegusset = new BraceGusset() { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
+            var bracegusset = new BraceGusset(mainFrame[0], plate, SubFrame1) { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
 
             // Clones share curve, border offsets and thickness. Gussets 3 and 4 then switch to
             // braceCurveSim2 and each takes its own copy of the weld from the detail under
             // braceboltsKey.
+            // As at the brace end (BraceConnectionEnd): the gussets on the through member round
+            // each side's braces, either side of the main plate; the second side's gussets stand
+            // on its other face, whose normal is turned.
+            ConnectionBraceBase.SetSocketGusset(mainFrame, SubFrame1[0], plate, bracegusset, socket, sb1GussetThickness);
             var bracegusset2 = bracegusset.Clone();
+            bracegusset2.OutOfPlaneOfset = -bracegusset.OutOfPlaneOfset;
 
             var bracegusset3 = bracegusset.Clone();
             bracegusset3.GussetCurveDescription = braceCurveSim2;
             bracegusset3.Weld = BraceKeyDetailDict[braceboltsKey].Weld.Clone();
+            (bracegusset3.asal, bracegusset3.MainPlate) = (SubFrame2, new Plate(SubFrame2[0], mainFrame[0]));
+            ConnectionBraceBase.SetSocketGusset(mainFrame, SubFrame2[0], plate, bracegusset3, socket, sb1GussetThickness);
+            bracegusset3.OutOfPlaneOfset = -bracegusset3.OutOfPlaneOfset;
 
             var bracegusset4 = bracegusset2.Clone();
             bracegusset4.GussetCurveDescription = braceCurveSim2;
             bracegusset4.Weld = BraceKeyDetailDict[braceboltsKey].Weld.Clone();
+            (bracegusset4.asal, bracegusset4.MainPlate, bracegusset4.BracePositionInterval, bracegusset4.OutOfPlaneOfset) = (SubFrame2, bracegusset3.MainPlate, bracegusset3.BracePositionInterval, -bracegusset3.OutOfPlaneOfset);
 
             // Two gussets go above and two below. The calls passing UnitX and true place gusset 3
             // and gusset 2; the plain calls place gusset 1 and gusset 4.
@@ -149,6 +158,12 @@ namespace ZENTEZO.Structures.Connections.Brace
 
             }
 
+            // Each side's socket lies on its brace's end, over that side's gussets.
+            foreach (var gusset in new[] { bracegusset, bracegusset2, bracegusset3, bracegusset4 })
+                gusset.Create();
+            ConnectionBraceBase.PlaceSocketOnBrace(mainFrame, socket, bracegusset, SubFrame1[0]);
+            ConnectionBraceBase.PlaceSocketOnBrace(mainFrame, (Plate)socket2, bracegusset3, SubFrame2[0]);
+
             // Gusset welds are built only when HasGussetWeld is false. They join gusset 1 to 2, 1
             // to 3 and 2 to 4, and are enabled only by mbCreateGussetWeld.
             if (HasGussetWeld == false)
@@ -181,6 +196,8 @@ namespace ZENTEZO.Structures.Connections.Brace
                 var bolt = BoltData.Singel.CreateNewBolt(sb1Diameter, sb1BoltLength, rectangle2.Vertice2, true);
                 bolt.Material = matBolt;
                 bolt.DirectionType = sb1BoltDir;
+                // Laid on the socket, through it and the brace.
+                (bolt.Plate, bolt.Frame) = (socket, SubFrame1[i]);
                 Parts.Add(bolt);
                 BoltsSubFrame1[i] = bolt;
 
@@ -194,6 +211,7 @@ namespace ZENTEZO.Structures.Connections.Brace
                 var bolt = BoltData.Singel.CreateNewBolt(sb1Diameter, sb1BoltLength, rectangle2.Vertice2, true);
                 bolt.Material = matBolt;
                 bolt.DirectionType = sb1BoltDir;
+                (bolt.Plate, bolt.Frame) = (socket2, SubFrame2[i]);
                 Parts.Add(bolt);
                 BoltsSubFrame2[i] = bolt;
 

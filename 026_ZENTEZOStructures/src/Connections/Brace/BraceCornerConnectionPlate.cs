@@ -90,7 +90,7 @@ namespace ZENTEZO.Structures.Connections.Brace
 
             // As at the brace end (BraceConnectionEnd): the gussets on the main frame round the
             // braces, either side of the main plate.
-            SetSocketGusset(MainPlate, bracegusset);
+            SetSocketGusset(mainFrame, SubFrame[0], MainPlate, bracegusset, socket, sb1GussetThickness);
             var bracegusset2 = bracegusset.Clone();
             bracegusset2.OutOfPlaneOfset = -bracegusset.OutOfPlaneOfset;
 
@@ -165,8 +165,8 @@ namespace ZENTEZO.Structures.Connections.Brace
 
             socket.Orientation = MainPlate.Orientation;
             // The main plate takes the gussets' outline, the socket lies on the brace's end.
-            SizeMainPlate(MainPlate, bracegusset, bracegusset2);
-            PlaceSocketOnBrace(socket, MainPlate, SubFrame[0]);
+            SizeMainPlate(MainPlate, bracegusset, bracegusset2, sbPlate1Thickness);
+            PlaceSocketOnBrace(mainFrame, socket, MainPlate, SubFrame[0]);
             // Each bolt is oriented to its own sub-frame. SubFrame must be non-empty for the
             // socket setup that follows.
             BoltsSubFrame = new BoltFramePlate[SubFrame.Length];

@@ -161,27 +161,27 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// the main plate's and the socket's face, the brace over it the socket's height past
         /// where the socket clears the main frames' faces.
         /// </summary>
-        protected void SetSocketGusset(PartPlate plate, BraceGusset gusset)
+        internal static void SetSocketGusset(Frame[] mains, Frame brace, PartPlate plate, BraceGusset gusset, Plate socket, float gussetthickness)
         {
-            plate.Frames.AddRange(new[] { mainFrame[0], SubFrame[0] });
-            gusset.Chord2 = mainFrame.ElementAtOrDefault(1);
-            gusset.FrameLenght = sbPlate1Height;
-            gusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mainFrame, SubFrame[0], sbPlate1Width / 2));
-            gusset.OutOfPlaneOfset = (sbPlate1Thickness + sb1GussetThickness) / 2;
+            plate.Frames.AddRange(new[] { mains[0], brace });
+            gusset.Chord2 = mains.ElementAtOrDefault(1);
+            gusset.FrameLenght = socket.Length;
+            gusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(FaceClearance(mains, brace, socket.Width / 2));
+            gusset.OutOfPlaneOfset = (socket.Thickness + gussetthickness) / 2;
         }
 
         /// <summary>
         /// The main plate between the gussets takes their outline and axes, the socket's
         /// thickness.
         /// </summary>
-        protected void SizeMainPlate(PartPlate plate, BraceGusset gusset, BraceGusset gusset2)
+        internal static void SizeMainPlate(PartPlate plate, BraceGusset gusset, BraceGusset gusset2, float thickness)
         {
             gusset.Create();
             gusset2.Create();
             plate.Orientation = gusset.Orientation;
             plate.SetPlatePoints(gusset.PlatePoints);
             plate.Position = gusset.Position - gusset.Normal * gusset.OutOfPlaneOfset;
-            plate.Thickness = sbPlate1Thickness;
+            plate.Thickness = thickness;
         }
 
         /// <summary>
@@ -189,9 +189,9 @@ namespace ZENTEZO.Structures.Connections.Brace
         /// foot is on the main frame's face): in the plate's plane, from a weld past that face up
         /// the brace its height, its width across the brace about the brace's axis.
         /// </summary>
-        protected void PlaceSocketOnBrace(Plate socket, PartPlate plate, Frame brace)
+        internal static void PlaceSocketOnBrace(Frame[] mains, Plate socket, PartPlate plate, Frame brace)
         {
-            var (start, up) = BraceStartOver(plate, brace, FaceClearance(mainFrame, brace, socket.Width / 2));
+            var (start, up) = BraceStartOver(plate, brace, FaceClearance(mains, brace, socket.Width / 2));
             socket.MainDirection = up;
             socket.Normal = plate.Normal;
             socket.TopDirection = plate.Normal.Cross(up);
