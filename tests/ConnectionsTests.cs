@@ -2562,7 +2562,8 @@ namespace Tests
         // apart): the general bolted joint bolts it down through both flanges (grip 9.8 + 9.8 +
         // 25 = 44.6: M20 x 45) on the contact face z 3120, 1.5 x 22 = 33 in from the edges: two
         // across its flange (x 3000 -/+ 27), one over the 60 of the main flange under it (y 30);
-        // the general welded joint welds the same sub frame to the main.
+        // the general welded joint welds the same sub frame to the main, the solid welded joint
+        // each of its sub frames.
         [Fact]
         public void GeneralJointsBoltAndWeldTheSubFrameToTheMain()
         {
@@ -2577,6 +2578,10 @@ namespace Tests
             var welded = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralWeldConnection { Structure = structure };
             welded.CreateConnection(main, sub);
             Assert.Equal((main, sub), (welded.Weld.MainPart as Frame, welded.Weld.WeldedPart as Frame));
+            var other = new SteelBeam(new Vector3d(3000, 0, 3240), new Vector3d(3000, -4000, 3240), ipe240, new FrameSteelMaterial("S235"));
+            var solid = new ZENTEZO.Structures.Connections.GeneralConnection.SolidWeldConnection { Structure = structure };
+            solid.CreateConnection(main, new Frame[] { sub, other });
+            Assert.Equal(new (Frame, Frame)[] { (main, sub), (main, other) }, solid.Welds.Cast<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => (w.MainPart as Frame, w.WeldedPart as Frame)));
         }
     }
 }

@@ -147,6 +147,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
 
         public override void SetPartsInner()
         {
+            // Each sub frame welded to the main one.
+            foreach (var sub in Sub)
+                AddConnectionElementsInner(new Connectors.Welds.Weld(Main, sub));
         }
 
 
@@ -202,6 +205,9 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
 
         public override void SetPartsInner()
         {
+            // The welded frame welded to the main one by its end.
+            Weld = new Connectors.Welds.Weld(Main, WeldedEndFrame);
+            AddConnectionElementsInner(Weld);
         }
 
         void createstiffener()
