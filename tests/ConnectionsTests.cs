@@ -1617,6 +1617,25 @@ namespace Tests
             Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
         }
 
+        // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
+        // end joint's parts, as worked out above: the gusset 4 thick on the face at (95, 0, 1000),
+        // the brace's plate on its face with one bolt at (177.37, 4, 1118.25), the brace cut at
+        // x = 224.8.
+        [Fact]
+        public void AnchoredPipeBraceEndLaysTheGussetPlateAndBolt()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 1000), new Vector3d(3000, 0, 3000), new CirclePipeSection(57, 4), steel);
+            var joint = new BraceConnectionEndPipeAnchor { Structure = new Structure(false, true) };
+            joint.Structure.AddElements(new StructureBaseElement[] { column, brace });
+            joint.CreateConnection(column, brace);
+            Assert.Equal((4f, new Vector3d(95, 0, 1000)), (joint.BracePlate.Thickness, joint.BracePlate.Position));
+            var bolt = Assert.Single(Assert.Single(joint.BoltsSubFrame).AllBolts);
+            Assert.Equal((177.37, 4d, 1118.25), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2)));
+            Assert.Equal(224.8, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
+        }
+
         // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its
         // start (mbPosition 0), on an open section 300 along and 30 across, and 30 across plus 30
         // at 45° (the least depth): sides √(300² + 30²) = 301.50 and
@@ -1648,7 +1667,10 @@ namespace Tests
         // auto-connection makes by default (the through brace and the purlin its main members)
         // holds the two-sided joint's parts (BraceConnectionTwoSide): a socket on each side, 55 wide, 100 high, 6 thick
         // (flange 5.7 rounded up), and one M20 bolt for each brace ending there (grip
-        // 6 + 6 + 25 = 37: the 40 long bolt).
+        // 6 + 6 + 25 = 37: the 40 long bolt). Each socket lies on its brace's end past the through
+        // brace's face (its half depth, 50) where it clears the purlin's (half extent across it
+        // (27.5 + 50) / √2 = 54.80 off the node: 4.80 more) and a weld (4.1): its bolt at its
+        // middle, 50 + 4.80 + 4.1 + 50 = 108.90 along the brace, (1500 -/+ 77.0, 0, 1500 +/- 77.0).
         [Fact]
         public void BraceAtPurlinHoldsTheTwoSidedJointsParts()
         {
@@ -1666,6 +1688,7 @@ namespace Tests
             Assert.Equal((55f, 100f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness));
             Assert.All(joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2), b => Assert.Equal((20f, 40f), (b.BoltDiameter, joint.sb1BoltLength)));
             Assert.Equal((1, 1), (joint.BoltsSubFrame1.Length, joint.BoltsSubFrame2.Length));
+            Assert.Equal(new[] { (1423d, 0d, 1577d), (1577d, 0d, 1423d) }, joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2).Select(b => b.Calculate3dBoltPositions().Single()).Select(p => (System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1), System.Math.Round(p.Z, 1))));
             // Its welded kind makes the same parts, the brace plate welded.
             var welded = new BraceConnectionTwoSide2Welded { Structure = structure };
             welded.CreateConnection(new Frame[] { through, purlin }, new Frame[] { side1 }, new Frame[] { side2 });
@@ -2647,7 +2670,8 @@ namespace Tests
         // apart): the general bolted joint bolts it down through both flanges (grip 9.8 + 9.8 +
         // 25 = 44.6: M20 x 45) on the contact face z 3120, 1.5 x 22 = 33 in from the edges: two
         // across its flange (x 3000 -/+ 27), one over the 60 of the main flange under it (y 30);
-        // the general welded joint welds the same sub frame to the main.
+        // the general welded joint welds the same sub frame to the main, the solid welded joint
+        // each of its sub frames.
         [Fact]
         public void GeneralJointsBoltAndWeldTheSubFrameToTheMain()
         {
@@ -2662,6 +2686,10 @@ namespace Tests
             var welded = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralWeldConnection { Structure = structure };
             welded.CreateConnection(main, sub);
             Assert.Equal((main, sub), (welded.Weld.MainPart as Frame, welded.Weld.WeldedPart as Frame));
+            var other = new SteelBeam(new Vector3d(3000, 0, 3240), new Vector3d(3000, -4000, 3240), ipe240, new FrameSteelMaterial("S235"));
+            var solid = new ZENTEZO.Structures.Connections.GeneralConnection.SolidWeldConnection { Structure = structure };
+            solid.CreateConnection(main, new Frame[] { sub, other });
+            Assert.Equal(new (Frame, Frame)[] { (main, sub), (main, other) }, solid.Welds.Cast<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => (w.MainPart as Frame, w.WeldedPart as Frame)));
         }
     }
 }
