@@ -1154,12 +1154,15 @@ namespace Tests
 
         // The same two HEA200 columns auto-connected: the default splice (ColumnSplice1) lays four
         // plates 20 thick across the joint at 3000; the top flange's 200 wide and 190 long (3000
-        // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) 40
-        // in from a plate end, the next row 50 on would be 5 off the joint (< 1.5 x 18): one bolt,
-        // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): both web plates 190 + 2 x 20 =
+        // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) on
+        // both flange plates, 40 in from a plate end, the next row 50 on would be 5 off the joint
+        // (< 1.5 x 18): one bolt a plate, the first group's 125 in from the plate's right edge
+        // (100 - 125 = -25 off its middle), the second's mirrored (200 - 125 = 75 in, +25): one
+        // either side of the web on each flange. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): both web plates 190 + 2 x 20 =
         // 230 long, bolted through both: rows 40 in from each end (75 off the joint) and 36.6 off
         // it (the next, 1.8 past it, dropped), as many above as below: 4 + 2 + 2 = 8.
         // Grips: flange 20 + 10 (+ 25) gives the 55 bolt, web 20 + 6.5 + 20 (+ 25) the 75.
+        // The user's 25 thick top plate stays through a smart copy's rebuild: 25 + 10 + 25 = 60.
         [Fact]
         public void AutoConnectedColumnSpliceLaysPlatesAndBolts()
         {
@@ -1174,9 +1177,13 @@ namespace Tests
             Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
             Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
             Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
-            Assert.Equal(new[] { 1, 1, 1, 1, 2, 2 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { 2, 2, 2, 2, 2, 2 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { -25d, 25d }, splice.BoltTop1.AllBolts.Concat(splice.BoltTop2.AllBolts).Where(b => b.Point.X > 0).Select(b => System.Math.Round(b.Point.Y, 1)).OrderBy(y => y));
             Assert.Equal((55f, 75f), (splice.BoltTop1.AllBolts[0].Length, splice.BoltWeb1.AllBolts[0].Length));
             Assert.Equal(new[] { 3075d, 3036.6, 2925d, 2963.4 }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
+            splice.PlateTop.Thickness = 25;
+            new ZENTEZO.Structures.Tools.CopyOperations.ConnectionIntelligentCopy(new ZENTEZO.Structures.Connections.DetailBase[] { splice }).Calculate(structure);
+            Assert.Equal((25f, 60f), (splice.PlateTop.Thickness, splice.BoltTop1.AllBolts[0].Length));
         }
 
         // Two IPE240 beams (240 deep, web 6.2, flanges 9.8 x 120) in line spliced at x = 2000

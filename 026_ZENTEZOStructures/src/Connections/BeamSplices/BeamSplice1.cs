@@ -67,7 +67,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
 
 
-            (PlateTop, PlateBottom, PlateRight, PlateLeft) = SplicePlates();
+            (PlateTop, PlateBottom, PlateRight, PlateLeft) = SplicePlates(PlateTop, PlateBottom, PlateRight, PlateLeft);
             // The bolt groups through the plates on each side of the joint, the web's through
             // both web plates.
             BoltTop1 = bolts(PlateTop, null, true); BoltTop2 = bolts(PlateTop, null, false);

@@ -46,7 +46,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-            (PlateTop, PlateBottom, PlateRight, PlateLeft) = SplicePlates();
+            (PlateTop, PlateBottom, PlateRight, PlateLeft) = SplicePlates(PlateTop, PlateBottom, PlateRight, PlateLeft);
             new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Beam1, Beam2 }, PlateTop, PlateBottom, PlateRight, PlateLeft);
         }
 

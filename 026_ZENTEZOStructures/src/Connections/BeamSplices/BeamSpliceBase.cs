@@ -123,16 +123,19 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         /// The four splice plates of Beam1's section across the joint, each 10 thick on its face:
         /// on each flange, as wide as the flange, and on each face of the web, as wide as the web
         /// between the flanges (a 250 section with 9 flanges gives 232); each as long as the
-        /// section is high plus two web thicknesses (a 250 section with a 6 web gives 262).
+        /// section is high plus two web thicknesses (a 250 section with a 6 web gives 262). On a
+        /// rebuild, the plates before (in the same order) pass the user's thickness and material.
         /// </summary>
-        protected (SplicePlate top, SplicePlate bottom, SplicePlate right, SplicePlate left) SplicePlates()
+        protected (SplicePlate top, SplicePlate bottom, SplicePlate right, SplicePlate left) SplicePlates(params SplicePlate[] before)
         {
             var length = Beam1.Section.Height + 2 * Beam1.Section.WebThickness;
             var plates = (top: new SplicePlate(length, Beam1.CrossSectionLoft.ComponentPlanes[0], Beam1.Section.FlangeWidth, 35, 35), bottom: new SplicePlate(length, Beam1.CrossSectionLoft.ComponentPlanes[1], Beam1.Section.FlangeWidth, 35, 35),
                 right: new SplicePlate(length, Beam1.GetPlaneFromSide(Utility.ReferanceSide.web1_H1), Beam1.Section.Height - 2 * Beam1.Section.tfs, 35, 35), left: new SplicePlate(length, Beam1.GetPlaneFromSide(Utility.ReferanceSide.web2_H1), Beam1.Section.Height - 2 * Beam1.Section.tfs, 35, 35));
+            var i = 0;
             foreach (var (plate, side) in new[] { (plates.top, Utility.ReferanceSide.H1), (plates.bottom, Utility.ReferanceSide.H2), (plates.right, Utility.ReferanceSide.web1_H1), (plates.left, Utility.ReferanceSide.web2_H1) })
             {
                 plate.Thickness = 10;
+                plate.SetToOtherDetail(before[i++]);
                 plate.LayAcrossJoint("BS." + side, Beam1, side, plate.FacePlane);
             }
             return plates;

@@ -47,6 +47,7 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
         /// </summary>
         public override void SetPartsInner()
         {
+            var before = new[] { PlateTop, PlateBottom, PlateRight, PlateLeft };
             PlateTop = new ConnectionParts.SplicePlates.SplicePlate(); PlateBottom = new ConnectionParts.SplicePlates.SplicePlate();
             PlateRight = new ConnectionParts.SplicePlates.SplicePlate(); PlateLeft = new ConnectionParts.SplicePlates.SplicePlate();
 
@@ -110,6 +111,8 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             plateLeft.AnchorNr = 0;
             Lay(PlateTop, "CS.PlateTop", Utility.ReferanceSide.H1); Lay(PlateBottom, "CS.PlateBottom", Utility.ReferanceSide.H2);
             Lay(PlateRight, "CS.PlateRight", Utility.ReferanceSide.web1_H1); Lay(PlateLeft, "CS.PlateLeft", Utility.ReferanceSide.web2_H1);
+            // On a rebuild, the previous plates pass the user's thickness and material to the new ones.
+            for (int i = 0; i < 4; i++) new[] { PlateTop, PlateBottom, PlateRight, PlateLeft }[i].SetToOtherDetail(before[i]);
 
             // dublicate plates
             var PlateTop2 = this.PlateTop.DublicatePlate(ColumnDirection.StartRight);
@@ -125,8 +128,10 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
 
 
-            BoltTop1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateTop);
-            BoltTop2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateBottom);
+            // Each flange group on both flange plates, the second the first mirrored across the
+            // width: a line either side of the web on each flange.
+            BoltTop1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateTop, this.PlateBottom);
+            BoltTop2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateTop, this.PlateBottom);
             this.BoltTop1.Diameter = 16;
             this.BoltTop1.IsNegative = false;
 

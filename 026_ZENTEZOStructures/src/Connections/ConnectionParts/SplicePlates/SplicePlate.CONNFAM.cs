@@ -69,6 +69,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         }
 
         /// <summary>
+        /// Takes the thickness and material the user gave the other plate (the one this plate
+        /// replaces on a rebuild), as the pipe splice's end plates do.
+        /// </summary>
+        public void SetToOtherDetail(SplicePlate other)
+        {
+            if (other == null)
+                return;
+            Thickness = other.Thickness;
+            PlateMaterial = other.PlateMaterial;
+        }
+
+        /// <summary>
         /// The plate takes the sizes its settings hold.
         /// </summary>
         public void ApplySettings()

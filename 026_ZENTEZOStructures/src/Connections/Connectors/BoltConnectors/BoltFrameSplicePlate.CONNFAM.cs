@@ -31,22 +31,23 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         /// <summary>
         /// Lays the group's bolts once, on the first laid plate (through both plates and the
-        /// member's flange or web between them). Along the plate, from its top end (its end on the
+        /// member's web between them), or on each plate where they lie on the flanges (through
+        /// the plate and its flange). Along the plate, from its top end (its end on the
         /// other member): Row bolts, the first VerticalTopDistance in (a distance past the plate's
         /// middle puts the group in the lower half, then the rows go up), the others toward the
         /// joint FirstColumnSeparation apart (2.4 holes, d + 2, where none is given), as many as
         /// stay 1.5 holes off the joint and the plate's end (EN 1993-1-8 Table 3.3). Across it:
         /// Column lines, the first HorizontalRightEdge (else FirstColumnStart) in from its right
         /// edge, else on its middle, the others the same pitch to the left. The shortest
-        /// standard bolt of the grip + 25.
+        /// standard bolt of the grip (on the flanges, the thicker plate's) + 25.
         /// </summary>
         void LayBolts(SplicePlate plate, List<BoltLinear> bolts)
         {
-            if (plate?.ParentConnection == null || bolts.Count > 0)
+            var flange = plate?.ReferenceSide == Utility.ReferanceSide.H1 || plate?.ReferenceSide == Utility.ReferanceSide.H2;
+            if (plate?.ParentConnection == null || bolts.Count > 0 && !flange)
                 return;
-            var flange = plate.ReferenceSide == Utility.ReferanceSide.H1 || plate.ReferenceSide == Utility.ReferanceSide.H2;
             var member = flange ? new StructureElements.Frames.FrameFlange(Frame?.Section).Tf : Frame?.WebThickness ?? 0;
-            var size = BoltLibrary.GetBoltMin((float)(eklevhası1.Thickness + (eklevhası2?.Thickness ?? 0) + member + 25), BoltLibrary.StandartBoltLenghtList);
+            var size = BoltLibrary.GetBoltMin((float)((flange ? Math.Max(eklevhası1.Thickness, eklevhası2?.Thickness ?? 0) : eklevhası1.Thickness + (eklevhası2?.Thickness ?? 0)) + member + 25), BoltLibrary.StandartBoltLenghtList);
             SetDimension(size.BoltLength, BoltDiameter > 0 ? BoltDiameter : size.BoltDiameter);
             Direction1 = new xbim.Geometry.Abstractions.IfcDirection(plate.Normal.X, plate.Normal.Y, plate.Normal.Z);
             Direction2 = new xbim.Geometry.Abstractions.IfcDirection(plate.MainDirection.X, plate.MainDirection.Y, plate.MainDirection.Z);
