@@ -130,7 +130,7 @@ namespace Tests
         }
 
         // That wall with a door 1000 wide and 2100 high on its line (x 1000 to 2000): the door
-        // goes through it, 2.4e9 - 1000 x 2100 x 200 = 1.98e9 mm³.
+        // goes through its drawn and its model body, 2.4e9 - 1000 x 2100 x 200 = 1.98e9 mm³.
         [Fact]
         public void DoorIsCutFromItsWall()
         {
@@ -139,6 +139,7 @@ namespace Tests
             new Structure(false, true).AddElements(new StructureBaseElement[] { wall, door });
             ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { door, wall });
             Assert.Equal(1.98e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+            Assert.Equal(1.98e9, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(DrawingSolidOption.DefaultOption)))), 0);
         }
 
         // A 200 thick wall on the X axis: its line is its centre (the outline runs 100 past both

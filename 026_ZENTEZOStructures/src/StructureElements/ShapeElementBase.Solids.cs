@@ -60,12 +60,27 @@ namespace ZENTEZO.Structures.StructureElements
         }
 
         /// <summary>
-        /// The part of the face inside the solid.
+        /// The part of the face inside the (convex) solid: the face's outline clipped by each of
+        /// the solid's face planes, kept on the side of its middle; null where none is left.
         /// </summary>
         protected static Solid InterSectionSection(Solid solid, SolidFaceBrep face)
         {
-            var facesolid = new SolidBrep(face);
-            return facesolid.SplitSolid(facesolid.SplitSolid(solid));
+            var points = PolygonFace(face).Bound.Points.ToList();
+            var middle = solid.Faces.SelectMany(f => f.Bound.Points).Aggregate((a, b) => a + b) / solid.Faces.Sum(f => f.Bound.Points.Length);
+            foreach (var plane in solid.Faces)
+            {
+                Vector3d o = plane.Bound.Points[0], n = plane.Normal * System.Math.Sign((o - middle).Dot(plane.Normal));
+                var kept = new System.Collections.Generic.List<Vector3d>();
+                for (int i = 0; i < points.Count; i++)
+                {
+                    Vector3d a = points[i], b = points[(i + 1) % points.Count];
+                    double da = (a - o).Dot(n), db = (b - o).Dot(n);
+                    if (da <= 1e-9) kept.Add(a);
+                    if (da * db < 0) kept.Add(a + (b - a) * (da / (da - db)));
+                }
+                points = kept;
+            }
+            return points.Count < 3 ? null : new Solid(new SolidFace(new SolidL.Wire(points.ToArray())));
         }
 
         /// <summary>
