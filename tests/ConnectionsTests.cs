@@ -2137,6 +2137,44 @@ namespace Tests
                 joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.Equal(14446294.8, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
         }
+        // Two IPE240 (web 6.2, flanges 9.8) from both sides of an IPE300's web at x 3000, joined
+        // by clip angles as the single joint's: each beam's two 240 - 2 x (9.8 + 10) = 200.4 high,
+        // its M20 web bolts 95 / 2 = 47.5 from its end (y -/+ 47.5), 30 in from the angles' ends
+        // (z 3000 -/+ 70.2); the main beam's web bolts through both beams' angles on each side of
+        // the webs, 3.1 + 47.5 off their axis (x 3000 -/+ 50.6).
+        [Fact]
+        public void DoubleClipAnglesShareTheMainBeamsWebBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub1 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), ipe240, steel);
+            var sub2 = new SteelBeam(new Vector3d(3000, -4000, 3000), new Vector3d(3000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new BeamBeamDoubleAngel { Structure = structure };
+            joint.CreateConnection(main, sub1, sub2);
+            Assert.Equal(4, joint.Parts.Length);
+            (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (3000d, -47.5, 2929.8), (3000d, -47.5, 3070.2), (3000d, 47.5, 2929.8), (3000d, 47.5, 3070.2) }, at(joint.bolt_gövde1).Concat(at(joint.bolt_gövde2)).OrderBy(p => p));
+            Assert.Equal(new[] { (2949.4, 0d, 2929.8), (2949.4, 0d, 3070.2), (3050.6, 0d, 2929.8), (3050.6, 0d, 3070.2) }, at(joint.bolt_gövde_ana1).Concat(at(joint.bolt_gövde_ana2)).OrderBy(p => p));
+        }
+        // Two IPE240 from both sides of an IPE300's mid-span (web 7.1): each end plate (20 thick)
+        // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55.
+        [Fact]
+        public void DoubleEndPlatesStandOnBothFacesOfTheMainBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub1 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), ipe240, steel);
+            var sub2 = new SteelBeam(new Vector3d(3000, -4000, 3000), new Vector3d(3000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new BeamBeamDoubleEndPlate { Structure = structure };
+            joint.CreateConnection(main, sub1, sub2);
+            Assert.Equal(new[] { (3.55, 23.55), (-23.55, -3.55) }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.Y, 3)).ToArray()).Select(y => (y.Min(), y.Max())));
+        }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
@@ -2191,9 +2229,9 @@ namespace Tests
         }
 
         // A secondary IPE240 beam (in mm) ending at 6000 on the mid-span of a 12000 long main
-        // beam across it: its end plate of the defaults (20 thick) outside its end, x from 6000
-        // to 6020; the 2 x 2 M20 bolts at the plate's mid plane (x 6010), 30 off the web and
-        // (240 - 9.8) / 2 = 115.1 off the axis.
+        // beam across it: its end plate of the defaults (20 thick, 120 wide, 280 high) on the
+        // main beam's web face (6000 - 6.2 / 2 = 5996.9), x from 5976.9; the 2 x 2 M20 bolts at
+        // the plate's mid plane (x 5986.9), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis.
         [Fact]
         public void SecondaryBeamAtTheMainBeamsMidSpanGetsItsEndPlate()
         {
@@ -2206,9 +2244,9 @@ namespace Tests
             joint.CreateConnection(main, sub);
 
             Assert.Same(joint.EndPlate, Assert.Single(joint.Parts));
-            var x = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.X, 6)).ToArray();
-            Assert.Equal((6000d, 6020d), (x.Min(), x.Max()));
-            Assert.Equal(new[] { (6010d, -30d, 2884.9), (6010d, -30d, 3115.1), (6010d, 30d, 2884.9), (6010d, 30d, 3115.1) },
+            var c = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (5976.9, 5996.9), (-60d, 60d), (2860d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            Assert.Equal(new[] { (5986.9, -30d, 2884.9), (5986.9, -30d, 3115.1), (5986.9, 30d, 2884.9), (5986.9, 30d, 3115.1) },
                 joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
         }
 

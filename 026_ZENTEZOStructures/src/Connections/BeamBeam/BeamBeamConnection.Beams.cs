@@ -22,6 +22,16 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         /// Limits the connection's parts are checked against.
         /// </summary>
         public BeamBeamConstraints GeneralConstraints1 { get; } = new BeamBeamConstraints();
+
+        /// <summary>
+        /// The main beam where the beam meets it between its ends (its face is there), else null
+        /// (the beam meets its end, within 10).
+        /// </summary>
+        internal static Frame FaceOf(Frame main, Frame beam)
+        {
+            var end = main.DistanceToAxis(beam.DrawStart) <= main.DistanceToAxis(beam.DrawEnd) ? beam.DrawStart : beam.DrawEnd;
+            return System.Math.Min(end.DistanceTo(main.DrawStart), end.DistanceTo(main.DrawEnd)) <= 10 ? null : main;
+        }
     }
 
     /// <summary>

@@ -26,6 +26,11 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             // C# cannot pass a property by ref, so each part is copied to a local, handed to
             // SetPart, then written back. Dropping the write-back would lose any instance SetPart
             // assigns.
+            // The angles on each side of each secondary beam's web, as the single joint lays them.
+            angel1left ??= PartClipAngle.OnWeb("BB-Angel1Left", SubBeam1, Utility.ReferanceSide.web1_H1);
+            angel1right ??= PartClipAngle.OnWeb("BB-Angel1Right", SubBeam1, Utility.ReferanceSide.web2_H1);
+            angel2left ??= PartClipAngle.OnWeb("BB-Angel2Left", SubBeam2, Utility.ReferanceSide.web1_H1);
+            angel2right ??= PartClipAngle.OnWeb("BB-Angel2Right", SubBeam2, Utility.ReferanceSide.web2_H1);
             var leftAngle1Part = angel1left;
             SetPart(ref leftAngle1Part, OwnerConnection.AngelLeft1.ConnectorData as PartClipAngle);
             angel1left = leftAngle1Part;
@@ -52,6 +57,18 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             var webBolt2Part = bolt_gövde2;
             SetPart(ref webBolt2Part, OwnerConnection.BoltWeb2.ConnectorData as BoltFrameAngel);
             bolt_gövde2 = webBolt2Part;
+            // Each beam's web bolts through its two angles and its web; the main beam's web bolts
+            // through it and the two beams' angles on one side of it (laid on the first beam's).
+            angel1left.ParentConnection = angel1right.ParentConnection = angel2left.ParentConnection = angel2right.ParentConnection = this;
+            bolt_gövde1.SetClipAngle(IsLeft: false, webflange: true);
+            bolt_gövde2.SetClipAngle(IsLeft: false, webflange: true);
+            bolt_gövde_ana1.SetClipAngle(IsLeft: true);
+            bolt_gövde_ana2.SetClipAngle(IsLeft: false);
+            bolt_gövde1.Frame = SubBeam1;
+            bolt_gövde2.Frame = SubBeam2;
+            bolt_gövde_ana1.Frame = bolt_gövde_ana2.Frame = MainBeam;
+            (bolt_gövde1.Angel1, bolt_gövde1.Angel2, bolt_gövde2.Angel1, bolt_gövde2.Angel2) = (angel1right, angel1left, angel2right, angel2left);
+            (bolt_gövde_ana1.Angel1, bolt_gövde_ana1.Angel2, bolt_gövde_ana2.Angel1, bolt_gövde_ana2.Angel2) = (angel1left, angel2left, angel1right, angel2right);
 
         }
         public override void SetDefaults()

@@ -35,13 +35,14 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
       
         /// <summary>
         /// Each secondary beam's end closed by a plate of its end plate defaults, welded all
-        /// round; the bolts through both plates.
+        /// round, on the main beam's web face where it meets the main beam between its ends; the
+        /// bolts through both plates.
         /// </summary>
         public override void SetPartsInner()
         {
-            EndPlate1 = new PartPlateFrameEndRectangle("BB-EndPlate1", SubBeam1, Utility.ReferanceSide.H2); parts.Add(EndPlate1);
+            EndPlate1 = new PartPlateFrameEndRectangle("BB-EndPlate1", SubBeam1, Utility.ReferanceSide.H2) { OnColumnFace = BeamBeamConnection.FaceOf(MainBeam, SubBeam1) }; parts.Add(EndPlate1);
             EndPlate1.SetDefault(); EndPlate1.Weld21.SetDefault();
-            EndPlate2 = new PartPlateFrameEndRectangle("BB-EndPlate2", SubBeam2, Utility.ReferanceSide.H2); parts.Add(EndPlate2);
+            EndPlate2 = new PartPlateFrameEndRectangle("BB-EndPlate2", SubBeam2, Utility.ReferanceSide.H2) { OnColumnFace = BeamBeamConnection.FaceOf(MainBeam, SubBeam2) }; parts.Add(EndPlate2);
             EndPlate2.SetDefault(); EndPlate2.Weld21.SetDefault();
 
             Bolt = new BoltFrameEndPlate(SubBeam1, EndPlate1, EndPlate2) { Name = "BB-Bolt" }; Parts.Add(Bolt);

@@ -20,11 +20,12 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
         /// <summary>
         /// The secondary beam's end closed by a plate of its end plate defaults, welded all round,
-        /// bolted through the main beam; the secondary beam cut at the plate.
+        /// bolted through the main beam, on the main beam's web face where it meets the main beam
+        /// between its ends (as on a column's face); the secondary beam cut at the plate.
         /// </summary>
         public override void SetPartsInner()
         {
-            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame2, Utility.ReferanceSide.H2); parts.Add(EndPlate);
+            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame2, Utility.ReferanceSide.H2) { OnColumnFace = FaceOf(Frame1, Frame2) }; parts.Add(EndPlate);
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
 
             BoltEndPlate = new BoltFrameEndPlate("BB-BoltEndPlate", Frame2, EndPlate); Parts.Add(BoltEndPlate);

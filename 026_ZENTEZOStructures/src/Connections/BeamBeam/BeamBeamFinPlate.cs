@@ -64,9 +64,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             var old = ShearPlate;
             EndPlate = null; Cut = null;
             var atstart = MainBeam.DistanceToAxis(SubBeam.I.Point) <= MainBeam.DistanceToAxis(SubBeam.J.Point);
-            var subend = atstart ? SubBeam.DrawStart : SubBeam.DrawEnd;
 #pragma warning disable 618
-            if (IsEnableEndPlate && System.Math.Min(subend.DistanceTo(MainBeam.DrawStart), subend.DistanceTo(MainBeam.DrawEnd)) <= 10)
+            if (IsEnableEndPlate && FaceOf(MainBeam, SubBeam) == null)
 #pragma warning restore 618
             {
                 EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", MainBeam, Utility.ReferanceSide.H2); parts.Add(EndPlate);

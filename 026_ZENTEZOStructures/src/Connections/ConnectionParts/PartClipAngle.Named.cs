@@ -50,7 +50,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
         /// <summary>
         /// The member the angle's beam ends on (the column, or the main beam).
         /// </summary>
-        internal Frame Support => (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column ?? (ParentConnection as BeamColumnMids.ConnectionBeamToColumnMidBase)?.FlangeColumnRight ?? (ParentConnection as BeamBeam.BeamBeamConnection)?.MainBeam;
+        internal Frame Support => (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column ?? (ParentConnection as BeamColumnMids.ConnectionBeamToColumnMidBase)?.FlangeColumnRight ?? (ParentConnection as BeamBeam.BeamBeamConnection)?.MainBeam ?? (ParentConnection as BeamBeam.BeamBeamDoubleConnection)?.MainBeam;
 
         /// <summary>
         /// The beam's end on its support (the end nearer the support's axis), the direction into

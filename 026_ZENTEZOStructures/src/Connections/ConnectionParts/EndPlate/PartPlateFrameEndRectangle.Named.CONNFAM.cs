@@ -151,7 +151,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             {
                 var axis = column.DirectionX;
                 Normal = (Normal - axis * Normal.Dot(axis)).Normalize();
-                MainDirection = axis * System.Math.Sign(MainDirection.Dot(axis));
+                if (System.Math.Abs(MainDirection.Dot(axis)) > 1e-9) // (a beam's web face: the plate stays upright)
+                    MainDirection = axis * System.Math.Sign(MainDirection.Dot(axis));
                 var s = (end - column.DrawStart - axis * (end - column.DrawStart).Dot(axis)).Dot(-Normal);
                 end -= along * ((column.FaceDistance(Normal) + stack.Sum(p => p.Thickness) - s) / along.Dot(Normal));
             }
