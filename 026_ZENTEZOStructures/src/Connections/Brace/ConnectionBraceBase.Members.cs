@@ -156,9 +156,9 @@ namespace ZENTEZO.Structures.Connections.Brace
         }
 
         /// <summary>
-        /// The gusset on the main plate (between the main frame and the first brace) lies in the
+        /// The gusset on the main plate (between the first main frame and the brace) lies in the
         /// braces' plane on the main frame's face, bounded by the second main frame's (Chord2), on
-        /// the main plate's and the socket's face, the brace over it the socket's height past
+        /// the main plate's and the socket's face, the brace over it the socket's length past
         /// where the socket clears the main frames' faces.
         /// </summary>
         internal static void SetSocketGusset(Frame[] mains, Frame brace, PartPlate plate, BraceGusset gusset, Plate socket, float gussetthickness)
