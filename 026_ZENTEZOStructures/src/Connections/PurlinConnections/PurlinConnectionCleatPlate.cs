@@ -46,8 +46,18 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             {
                 CleatPlate.B = old.B; CleatPlate.H0 = old.H0; CleatPlate.Thickness = old.Thickness;
             }
-            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { MainFrame }, CleatPlate);
-            Bolt = new BoltFrameShearPlate(SubFrame, CleatPlate); Parts.Add(Bolt);
+            Bolt = WeldAndBolt(this, MainFrame, SubFrame, CleatPlate);
+        }
+
+        /// <summary>
+        /// The cleat welded to the main frame, the purlin's web bolted to it.
+        /// </summary>
+        internal static BoltFrameShearPlate WeldAndBolt(Connection connection, Frame main, Frame purlin, PartShearPlate cleat)
+        {
+            new ColumnBeam.ConnectionWelder(connection).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { main }, cleat);
+            var bolt = new BoltFrameShearPlate(purlin, cleat);
+            connection.AddConnectionElementsInner(bolt);
+            return bolt;
         }
 
 
@@ -61,12 +71,16 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             {
                 this.EndPoint
             };
-            if (CleatPlate == null)
-                return;
-            var profile = new FrameProfileDetails(SubFrame.Section);
-            CleatPlate.B = 100;
-            CleatPlate.Thickness = 10;
-            CleatPlate.H0 = (float)(profile.Height - 2 * (profile.Depth + 10));
+            if (CleatPlate != null)
+                SizeCleat(CleatPlate, SubFrame);
+        }
+
+        internal static void SizeCleat(PartShearPlate cleat, Frame purlin)
+        {
+            var profile = new FrameProfileDetails(purlin.Section);
+            cleat.B = 100;
+            cleat.Thickness = 10;
+            cleat.H0 = (float)(profile.Height - 2 * (profile.Depth + 10));
         }
 
 

@@ -14,8 +14,14 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
         public CutFrameFrameEnd EndCut { get; set; }
         public override void SetPartsInner()
         {
-
-
+            // Each purlin's cleat as the single cleat plate joint lays it (PurlinConnectionCleatPlate).
+            foreach (var purlin in new[] { SubFrame1, SubFrame2 })
+            {
+                var cleat = new ConnectionParts.ShearPlates.PartShearPlate(purlin, MainFrame.DistanceToAxis(purlin.I.Point) <= MainFrame.DistanceToAxis(purlin.J.Point), default, MainFrame);
+                Parts.Add(cleat);
+                PurlinConnectionCleatPlate.SizeCleat(cleat, purlin);
+                PurlinConnectionCleatPlate.WeldAndBolt(this, MainFrame, purlin, cleat);
+            }
 
         }
 
