@@ -1388,6 +1388,18 @@ namespace Tests
             Assert.Equal(515.1, formwork.Ld, 2);
         }
 
+        // Formwork of a column 3000 high: the fresh concrete's full head at its foot, 25 kN/m³ ·
+        // 3 m = 75 kN/m².
+        [Fact]
+        public void ColumnFormworkTakesTheFreshConcretesHead()
+        {
+            var formwork = new ColumnScaffold(new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), null)) { KesitBirincil = new RectangleSection(50, 100), Kesitİkincil = new RectangleSection(50, 100) };
+
+            formwork.Calculate();
+
+            Assert.Equal(75f, formwork.pmax, 3);
+        }
+
         // A slab x by y, 200 thick, at 3000 (C25: E 30250, 25 kN/m³), clamped on its edges at x = 0
         // and x, in a structure whose dead case takes its weight.
         static ZENTEZO.Structures.StructureElements.Floors.FloorConcrete Slab(Structure structure, double x, double y)

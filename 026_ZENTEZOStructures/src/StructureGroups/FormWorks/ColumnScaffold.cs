@@ -28,6 +28,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
             // with a null column.
             var calculatesimplemethod = new SimpleColumnScaffold(ConcreteColumn);
             calculatesimplemethod.Calculate();
+            pmax = calculatesimplemethod.Pmax;
         }
 
         #region ctr
@@ -45,23 +46,21 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Create(ConcreteColumn surfaceelement)
         {
-            // The analyzer is created but never given the column or run, so Create keeps nothing
-            // and does not assign ConcreteColumn.
+            // The formwork keeps its column; the analyzer is created but never given it or run.
+            ConcreteColumn = surfaceelement;
             ZENTEZO.Structures.Design.ColumnaAnalyzer columnaAnalyzer = new ZENTEZO.Structures.Design.ColumnaAnalyzer();
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ColumnScaffold(ShearWall2PH beam)
         {
-            // Create(ShearWall2PH) has an empty body, so ShearWall stays unset after this
-            // constructor.
             this.Create(beam);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Create(ShearWall2PH surfaceelement)
         {
-
+            ShearWall = surfaceelement;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -243,12 +242,15 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         public void Calculate()
         {
             // With either section missing, the required pressure is zeroed rather than left at an
-            // old value. With both set, nothing is calculated here and pmax is unchanged.
+            // old value. With both set, a column's is the simple method's (a wall's is not worked
+            // out).
             if (KesitBirincil == null || Kesitİkincil == null)
             {
                 pmax = 0;
                 return;
             }
+            if (ConcreteColumn != null)
+                yankalup11();
         }
         #endregion
     }
