@@ -1176,12 +1176,13 @@ namespace Tests
         }
 
         // The same two HEA200 columns auto-connected: the default splice (ColumnSplice1) lays four
-        // plates 20 thick across the joint at 3000; the top flange's 200 wide and 190 long (3000
-        // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) on
-        // both flange plates, 40 in from a plate end, the next row 50 on would be 5 off the joint
-        // (< 1.5 x 18): one bolt a plate, the first group's 125 in from the plate's right edge
-        // (100 - 125 = -25 off its middle), the second's mirrored (200 - 125 = 75 in, +25): one
-        // either side of the web on each flange. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): both web plates 190 + 2 x 20 =
+        // plates 20 thick across the joint at 3000. Flange bolts (M16, hole 18), two rows a side
+        // 40 in from a plate end and 50 apart, 1.5 x 18 = 27 off the joint: the flange plates
+        // 2 x (40 + 50 + 27) = 234 long (over the section's 190), the top one 200 wide on the
+        // flange's face (x 95 to 115, z 3000 -/+ 117). Each flange group on both flange plates,
+        // the first's 125 in from the plate's right edge (100 - 125 = -25 off its middle), the
+        // second's mirrored (200 - 125 = 75 in, +25): either side of the web, 2 x 2 = 4 a group.
+        // Web (M14, hole 16, pitch 2.4 x 16 = 38.4): both web plates 190 + 2 x 20 =
         // 230 long, bolted through both: rows 40 in from each end (75 off the joint) and 36.6 off
         // it (the next, 1.8 past it, dropped), as many above as below: 4 + 2 + 2 = 8.
         // Grips: flange 20 + 10 (+ 25) gives the 55 bolt, web 20 + 6.5 + 20 (+ 25) the 75.
@@ -1198,10 +1199,10 @@ namespace Tests
             creater.CreateDetails(structure, new object[] { lower, upper }, true, false);
             var splice = Assert.IsType<ZENTEZO.Structures.Connections.ColumnSplices.ColumnSplice1>(Assert.Single(creater.Details));
             Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
-            Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
-            Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
-            Assert.Equal(new[] { 2, 2, 2, 2, 2, 2 }, splice.Bolt.Select(b => b.AllBolts.Count));
-            Assert.Equal(new[] { -25d, 25d }, splice.BoltTop1.AllBolts.Concat(splice.BoltTop2.AllBolts).Where(b => b.Point.X > 0).Select(b => System.Math.Round(b.Point.Y, 1)).OrderBy(y => y));
+            Assert.Equal((20f, 200d, 234d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
+            Assert.Equal((95d, 115d, 2883d, 3117d), Box(splice.PlateTop));
+            Assert.Equal(new[] { 4, 4, 4, 4, 2, 2 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { (-25d, 3027d), (-25d, 3077d), (25d, 3027d), (25d, 3077d) }, splice.BoltTop1.AllBolts.Concat(splice.BoltTop2.AllBolts).Where(b => b.Point.X > 0).Select(b => (System.Math.Round(b.Point.Y, 1), System.Math.Round(b.Point.Z, 1))).OrderBy(p => p));
             Assert.Equal((55f, 75f), (splice.BoltTop1.AllBolts[0].Length, splice.BoltWeb1.AllBolts[0].Length));
             Assert.Equal(new[] { 3075d, 3036.6, 2925d, 2963.4 }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
             splice.PlateTop.Thickness = 25;

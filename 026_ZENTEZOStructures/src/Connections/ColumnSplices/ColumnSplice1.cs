@@ -109,10 +109,7 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             plateLeft.PlatePositions.StartHorizontal = plateLeft.PlatePositions.Start3D.X = 20;
             plateLeft.PlatePositions.StartVertical = plateLeft.PlatePositions.Start3D.Y = flanj3;
             plateLeft.AnchorNr = 0;
-            Lay(PlateTop, "CS.PlateTop", Utility.ReferanceSide.H1); Lay(PlateBottom, "CS.PlateBottom", Utility.ReferanceSide.H2);
             Lay(PlateRight, "CS.PlateRight", Utility.ReferanceSide.web1_H1); Lay(PlateLeft, "CS.PlateLeft", Utility.ReferanceSide.web2_H1);
-            // On a rebuild, the previous plates pass the user's thickness and material to the new ones.
-            for (int i = 0; i < 4; i++) new[] { PlateTop, PlateBottom, PlateRight, PlateLeft }[i].SetToOtherDetail(before[i]);
 
             // dublicate plates
             var PlateTop2 = this.PlateTop.DublicatePlate(ColumnDirection.StartRight);
@@ -162,12 +159,20 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             this.BoltTop2.Translate_1 = this.BoltTop1.Translate_1;
             this.BoltTop2.Translate_2 = this.BoltTop1.Translate_2;
 
+            // Each flange plate at least as long as its bolts need on either side of the joint:
+            // the end distance, the rows' pitch and 1.5 holes off the joint (EN 1993-1-8 Table 3.3).
+            // On a rebuild, the previous plates pass the user's thickness and material to the new ones.
+            var rows = BoltTop1.Bolt_PositionsOnPlane;
+            var flangelength = plateTop.Height.Value = plateBottom.Height.Value = System.Math.Max(web1, 2 * (rows.VerticalTopDistance + (rows.Row - 1) * rows.FirstColumnSeparation + 1.5 * (BoltTop1.Diameter + 2)));
+            Lay(PlateTop, "CS.PlateTop", Utility.ReferanceSide.H1); Lay(PlateBottom, "CS.PlateBottom", Utility.ReferanceSide.H2);
+            for (int i = 0; i < 4; i++) new[] { PlateTop, PlateBottom, PlateRight, PlateLeft }[i].SetToOtherDetail(before[i]);
+
             // in inner it is copied
             this.BoltBottom1 = (Connectors.BoltConnectors.BoltFrameSplicePlate)this.BoltTop1.Clone();
             this.BoltBottom1.Translate_1 = ConnectionDirection3D.SHORTTOLONG;
             // Measures the bottom bolts from the opposite face. For example, height 300 gives
             // 300 - 40 = 260.
-            this.BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance = flanj1 -
+            this.BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance = flangelength -
             this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
             this.BoltBottom2 = (Connectors.BoltConnectors.BoltFrameSplicePlate)this.BoltTop2.Clone();
             this.BoltBottom2.Translate_1 = BoltBottom1.Translate_1;
