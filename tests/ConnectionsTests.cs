@@ -1254,8 +1254,10 @@ namespace Tests
         // 20 + 20 = 280 long (z 3000 -/+ 140): each on its own beam's side, face to face at the
         // joint (the first beam's 1980 to 2000, the
         // second's 2000 to 2020), each beam cut at its plate's outer face (1980, 2020); the bolts
-        // on the second beam's plate's mid plane (2010). The welded one (BeamBeamSpliceEndPlateWeld)
-        // lays its one plate, PL 20 x 120 x 280, on the first beam's side.
+        // on the second beam's plate's mid plane (2010). Made 25 thick by the user, the first
+        // beam's plate keeps it through a rebuild: 2000 - 25 = 1975. The welded one
+        // (BeamBeamSpliceEndPlateWeld) lays its one plate, PL 20 x 120 x 280, on the first beam's
+        // side.
         [Fact]
         public void BeamSpliceEndPlatesStandFaceToFaceAtTheJoint()
         {
@@ -1270,6 +1272,9 @@ namespace Tests
             Assert.Equal((2000d, 2020d, 2860d, 3140d), Box(splice.EndPlate1));
             Assert.Equal(new[] { 1980d, 2020d }, new[] { beam1, beam2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
             Assert.All(splice.Bolt.AllBolts, b => Assert.Equal(2010, b.Point.X, 6));
+            splice.EndPlate2.Thickness = 25;
+            splice.UpdateConnection();
+            Assert.Equal((1975d, 2000d), (Box(splice.EndPlate2).Item1, Box(splice.EndPlate2).Item2));
             var welded = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateWeld { Structure = structure };
             welded.CreateConnection(beam1, beam2);
             Assert.Equal(("PL20x120x280", 1980d, 2000d), (welded.EndPlate.GetSectionString(), Box(welded.EndPlate).Item1, Box(welded.EndPlate).Item2));

@@ -60,6 +60,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             spltGusset.Orientation = ConnectionFrame[0].Orientation.Clone();
             SpliceGussetPart = spltGusset;
 
+            var before = new[] { EndPlate1, EndPlate2 };
             EndPlate1 = endplate1;
             EndPlate2 = endplate2;
 
@@ -78,9 +79,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             Parts.Add(endplate2);
             Parts.Add(spltGusset);
 
-            // Each plate of its beam's end plate defaults, welded all round; the bolts through both.
-            EndPlate1.SetDefault(); EndPlate1.Weld21.SetDefault();
-            EndPlate2.SetDefault(); EndPlate2.Weld21.SetDefault();
+            // Each plate of its beam's end plate defaults (on a rebuild, the user's thickness and
+            // material of the plate it replaces), welded all round; the bolts through both.
+            EndPlate1.SetDefault(); EndPlate1.Weld21.SetDefault(); EndPlate1.SetToOtherDetail(before[0]);
+            EndPlate2.SetDefault(); EndPlate2.Weld21.SetDefault(); EndPlate2.SetToOtherDetail(before[1]);
             Bolt = new BoltFrameEndPlate(Beam2, EndPlate1, EndPlate2) { Name = "bolt" }; Parts.Add(Bolt);
             AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(Beam2, EndPlate1, true), new ConnectionCuts.CutFrameElementPlane(Beam1, EndPlate2, true));
 

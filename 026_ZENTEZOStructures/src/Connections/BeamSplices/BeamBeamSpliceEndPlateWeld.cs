@@ -48,6 +48,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             spltGusset.Orientation = ConnectionFrame[0].Orientation.Clone();
             SpliceGussetPart = spltGusset;
 
+            var before = EndPlate;
             EndPlate = endplate2;
           
             EndPlate.Name = "endplate2";
@@ -63,9 +64,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
            
             Parts.Add(endplate2);
             Parts.Add(spltGusset);
-            // The plate of the end plate defaults on the main beam's end at the joint, the beam cut
-            // at it, welded to both beams.
-            EndPlate.SetDefault();
+            // The plate of the end plate defaults (on a rebuild, the user's thickness and material
+            // of the plate it replaces) on the main beam's end at the joint, the beam cut at it,
+            // welded to both beams.
+            EndPlate.SetDefault(); EndPlate.SetToOtherDetail(before);
             AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(Beam1, EndPlate, true));
             new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Beam1, Beam2 }, EndPlate);
 

@@ -212,6 +212,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// Distance of the bolt holes from the plate's side.
         /// </summary>
         public double HoleDistance { get; set; }
+
+        /// <summary>
+        /// Takes the thickness and material the user gave the other plate (the one this plate
+        /// replaces on a rebuild; none when null), as the radial end plates do.
+        /// </summary>
+        public void SetToOtherDetail(PartPlateFrameEndRectangle other)
+        {
+            if (other == null)
+                return;
+            Thickness = other.Thickness;
+            PlateMaterial = other.PlateMaterial;
+        }
     }
 
     public partial class PartPlateFrameEndRadial
