@@ -61,6 +61,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             spltPipe.Orientation = ConnectionFrame[0].Orientation.Clone();
             SpliceGussetPart = spltPipe;
 
+            // On a rebuild, the previous end plates pass the user's sizes to the new ones, as the
+            // pipe gusset splice's do.
+            if (EndPlate1 != null) endplate1.SetToOtherDetail(EndPlate1);
+            if (EndPlate2 != null) endplate2.SetToOtherDetail(EndPlate2);
             EndPlate1 = endplate1;
             EndPlate2 = endplate2;
 
