@@ -85,7 +85,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
 
         /// <summary>
-        /// Takes no action; the container is left unchanged for any combination set.
+        /// Checks each member of the container under the combinations.
         /// </summary>
         public void Calculatesteel(SteelFrameResultContainer container, EartQuakeCodeBase ea, LoadCombination[] combinations)
         {

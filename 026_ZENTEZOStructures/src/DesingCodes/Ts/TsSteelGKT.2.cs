@@ -6,7 +6,7 @@ using ZENTEZO.Structures.DesingCodes.Ts;
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
     /// <summary>
-    /// Steel design code whose load cases and combinations are all returned as null.
+    /// The GKT code's AISC factors (ASD); its CreateLoadCases and GetDesignCombinations_inner give null.
     /// </summary>
     public partial class TsSteelGKT : AISC360_16DesignCodeBase
     {
