@@ -402,11 +402,11 @@ namespace Tests
             Assert.All(knee.BoltEndPlate.AllBolts, b => Assert.Equal(105, b.Point.X, 6));
             var cut = Assert.Single(rafter.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value;
             Assert.Equal((1d, 0d), (System.Math.Abs(System.Math.Round(cut.Normal.X, 6)), System.Math.Round(cut.Distance(new Vector3d(115, 0, 0)), 6)));
-            // The haunched knee: its gusset under the rafter starts at its 10 thick plate's face,
-            // x = 95 + 10 = 105.
+            // The haunched knee: its gussets under and over the rafter start at its 10 thick
+            // plate's face, x = 95 + 10 = 105, their edges there running up the column.
             var haunch = new ConnectionColumnToBeamHaunch { Structure = structure };
             haunch.CreateConnection(column, rafter);
-            Assert.Equal(105, haunch.GussetTriangle.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Min(p => p.X), 6);
+            Assert.All(new[] { haunch.GussetTriangle, haunch.GussetTriangle_Top }, g => Assert.Equal(105, g.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Min(p => p.X), 6));
         }
 
         // The apex haunch of two IPE240 rafters rising 1000 over 6000 each to (6000, 0, 6000), in
@@ -1054,6 +1054,56 @@ namespace Tests
             Assert.Single(beam.Cuts);
         }
 
+        // The same beam by ConnectionAlın1 (its first parts: bolts, end plate, cut, three welds,
+        // four stiffeners): the plate as ConnectionEndPlate1's (x 95 to 115, 4 bolts); the column's
+        // stiffeners at the beam's flanges, as thick: z 3120 - 9.8 = 3110.2 to 3120 and 2880 to
+        // 2889.8, from the web's face (3.25) to the flange's edge (100), two each side.
+        [Fact]
+        public void EndPlateAlın1StiffensTheColumnAtTheBeamFlanges()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın1 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            Assert.Equal(("PL20x120x280", 4, 3, 1), (joint.EndPlate.GetSectionString(), joint.BoltEndPlate.AllBolts.Count, joint.Welds.Length, joint.Cuts.Length));
+            (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Max(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3));
+            }
+            Assert.Equal(new[] { (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 3110.2, 3120d), (3.25, 100d, 3110.2, 3120d) }, new[] { joint.StiffnerTopleft, joint.StiffnerTopRight, joint.StiffnerBottomleft, joint.StiffnerBottomRight }.Select(Box).OrderBy(b => b));
+        }
+
+        // The same beam by ConnectionAlın2, the end plate reaching 2 x 1.5 x (20 + 2) = 66 over and
+        // under the beam (240 + 2 x 66 = 372 long, z 2814 to 3186), ribs 66 x 66 on it over the top
+        // flange (z 3120 to 3186) and under the bottom one, x 115 to 181; bolts docked at each flange
+        // on the plate's mid plane (x 105): 120 + 33 = 153 outside, 120 - 9.8 - 33 = 77.2 inside.
+        [Fact]
+        public void EndPlateAlın2ReachesOverAndUnderTheBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın2 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3), System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3));
+            }
+            Assert.Equal((95d, 115d, 2814d, 3186d), Box(joint.EndPlate));
+            Assert.Equal((115d, 181d, 3120d, 3186d), Box(joint.GussetTop));
+            Assert.Equal((115d, 181d, 2814d, 2880d), Box(joint.GussetBottom));
+            Assert.Equal(new[] { 3153, 3077.2, 2847, 2922.8 }, new[] { joint.BoltEndPlateTop, joint.BoltEndPlateTopCenter, joint.BoltEndPlateBottom, joint.BoltEndPlateBottomCenter }.Select(g => System.Math.Round(g.AllBolts.Select(b => b.Point.Z).Distinct().Single(), 3)));
+            Assert.All(joint.Bolts.SelectMany(g => g.Calculate3dBoltPositions()), p => Assert.Equal(105, p.X, 6));
+            Assert.Equal((7, 1, 4, 2), (joint.Welds.Length, joint.Cuts.Length, joint.Stiffeners.Length, joint.WebPlates.Length));
+        }
+
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
         // the multi-beam joint lays a web stiffener for each beam, of a new rule's 10 thick and
         // 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10 = 170 deep, z 2995 to 3005.
@@ -1177,12 +1227,15 @@ namespace Tests
 
         // The same two HEA200 columns auto-connected: the default splice (ColumnSplice1) lays four
         // plates 20 thick across the joint at 3000; the top flange's 200 wide and 190 long (3000
-        // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) 40
-        // in from a plate end, the next row 50 on would be 5 off the joint (< 1.5 x 18): one bolt,
-        // four groups. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): both web plates 190 + 2 x 20 =
+        // -/+ 95) on the flange's face (x 95 to 115). Bolts: each flange group (M16, hole 18) on
+        // both flange plates, 40 in from a plate end, the next row 50 on would be 5 off the joint
+        // (< 1.5 x 18): one bolt a plate, the first group's 125 in from the plate's right edge
+        // (100 - 125 = -25 off its middle), the second's mirrored (200 - 125 = 75 in, +25): one
+        // either side of the web on each flange. Web (M14, hole 16, pitch 2.4 x 16 = 38.4): both web plates 190 + 2 x 20 =
         // 230 long, bolted through both: rows 40 in from each end (75 off the joint) and 36.6 off
         // it (the next, 1.8 past it, dropped), as many above as below: 4 + 2 + 2 = 8.
         // Grips: flange 20 + 10 (+ 25) gives the 55 bolt, web 20 + 6.5 + 20 (+ 25) the 75.
+        // The user's 25 thick top plate stays through a smart copy's rebuild: 25 + 10 + 25 = 60.
         [Fact]
         public void AutoConnectedColumnSpliceLaysPlatesAndBolts()
         {
@@ -1197,9 +1250,13 @@ namespace Tests
             Assert.Equal(4, splice.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates.SplicePlate>().Count());
             Assert.Equal((20f, 200d, 190d), (splice.PlateTop.Thickness, splice.PlateTop.Width, splice.PlateTop.Height));
             Assert.Equal((95d, 115d, 2905d, 3095d), Box(splice.PlateTop));
-            Assert.Equal(new[] { 1, 1, 1, 1, 2, 2 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { 2, 2, 2, 2, 2, 2 }, splice.Bolt.Select(b => b.AllBolts.Count));
+            Assert.Equal(new[] { -25d, 25d }, splice.BoltTop1.AllBolts.Concat(splice.BoltTop2.AllBolts).Where(b => b.Point.X > 0).Select(b => System.Math.Round(b.Point.Y, 1)).OrderBy(y => y));
             Assert.Equal((55f, 75f), (splice.BoltTop1.AllBolts[0].Length, splice.BoltWeb1.AllBolts[0].Length));
             Assert.Equal(new[] { 3075d, 3036.6, 2925d, 2963.4 }, splice.BoltWeb1.AllBolts.Concat(splice.BoltWeb2.AllBolts).Select(b => System.Math.Round(b.Point.Z, 1)));
+            splice.PlateTop.Thickness = 25;
+            new ZENTEZO.Structures.Tools.CopyOperations.ConnectionIntelligentCopy(new ZENTEZO.Structures.Connections.DetailBase[] { splice }).Calculate(structure);
+            Assert.Equal((25f, 60f), (splice.PlateTop.Thickness, splice.BoltTop1.AllBolts[0].Length));
         }
 
         // Two IPE240 beams (240 deep, web 6.2, flanges 9.8 x 120) in line spliced at x = 2000
@@ -1567,6 +1624,25 @@ namespace Tests
             Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
         }
 
+        // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
+        // end joint's parts, as worked out above: the gusset 4 thick on the face at (95, 0, 1000),
+        // the brace's plate on its face with one bolt at (177.37, 4, 1118.25), the brace cut at
+        // x = 224.8.
+        [Fact]
+        public void AnchoredPipeBraceEndLaysTheGussetPlateAndBolt()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 1000), new Vector3d(3000, 0, 3000), new CirclePipeSection(57, 4), steel);
+            var joint = new BraceConnectionEndPipeAnchor { Structure = new Structure(false, true) };
+            joint.Structure.AddElements(new StructureBaseElement[] { column, brace });
+            joint.CreateConnection(column, brace);
+            Assert.Equal((4f, new Vector3d(95, 0, 1000)), (joint.BracePlate.Thickness, joint.BracePlate.Position));
+            var bolt = Assert.Single(Assert.Single(joint.BoltsSubFrame).AllBolts);
+            Assert.Equal((177.37, 4d, 1118.25), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2)));
+            Assert.Equal(224.8, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
+        }
+
         // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its
         // start (mbPosition 0), on an open section 300 along and 30 across, and 30 across plus 30
         // at 45° (the least depth): sides √(300² + 30²) = 301.50 and
@@ -1598,7 +1674,10 @@ namespace Tests
         // auto-connection makes by default (the through brace and the purlin its main members)
         // holds the two-sided joint's parts (BraceConnectionTwoSide): a socket on each side, 55 wide, 100 high, 6 thick
         // (flange 5.7 rounded up), and one M20 bolt for each brace ending there (grip
-        // 6 + 6 + 25 = 37: the 40 long bolt).
+        // 6 + 6 + 25 = 37: the 40 long bolt). Each socket lies on its brace's end past the through
+        // brace's face (its half depth, 50) where it clears the purlin's (half extent across it
+        // (27.5 + 50) / √2 = 54.80 off the node: 4.80 more) and a weld (4.1): its bolt at its
+        // middle, 50 + 4.80 + 4.1 + 50 = 108.90 along the brace, (1500 -/+ 77.0, 0, 1500 +/- 77.0).
         [Fact]
         public void BraceAtPurlinHoldsTheTwoSidedJointsParts()
         {
@@ -1616,6 +1695,7 @@ namespace Tests
             Assert.Equal((55f, 100f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness));
             Assert.All(joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2), b => Assert.Equal((20f, 40f), (b.BoltDiameter, joint.sb1BoltLength)));
             Assert.Equal((1, 1), (joint.BoltsSubFrame1.Length, joint.BoltsSubFrame2.Length));
+            Assert.Equal(new[] { (1423d, 0d, 1577d), (1577d, 0d, 1423d) }, joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2).Select(b => b.Calculate3dBoltPositions().Single()).Select(p => (System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1), System.Math.Round(p.Z, 1))));
             // Its welded kind makes the same parts, the brace plate welded.
             var welded = new BraceConnectionTwoSide2Welded { Structure = structure };
             welded.CreateConnection(new Frame[] { through, purlin }, new Frame[] { side1 }, new Frame[] { side2 });
@@ -2079,6 +2159,64 @@ namespace Tests
             Assert.Equal(("PL20x120x280", 6010d), (joint.EndPlate.GetSectionString(), System.Math.Round(((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.X, 6)));
             Assert.Equal(22236510.4, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
         }
+        // An IPE240 (web 6.2, flanges 9.8) from the mid-span of an IPE300's web: the welded clip
+        // angles stand on the secondary beam (the joint's base), one on each face of its web (x
+        // 3000 -/+ 3.1), its web's height clear of its flanges by 10: 240 - 2 x (9.8 + 10) =
+        // 200.4 (z 3000 -/+ 100.2), their 100 legs (the thinnest catalogue angle holding the 95
+        // leg) on the main beam (x 2896.9 to 2996.9, 3003.1 to 3103.1); each welded.
+        [Fact]
+        public void WeldedClipAnglesStandOnBothFacesOfTheSecondaryBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamAngelWelded { Structure = structure };
+            joint.CreateConnection(main, sub);
+            (double, double)[] box(ZENTEZO.Structures.Connections.ConnectionParts.Part p) { var c = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray(); return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(q => q[i]), 3), System.Math.Round(c.Max(q => q[i]), 3))).ToArray(); }
+            Assert.Equal(new[] { (2896.9, 2996.9), (2899.8, 3100.2) }, box(joint.LeftAngle));
+            Assert.Equal(new[] { (3003.1, 3103.1), (2899.8, 3100.2) }, box(joint.RightAngle));
+            Assert.Equal(new[] { joint.LeftAngle, joint.RightAngle }, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.WeldedPart));
+        }
+        // The same IPE240 joined by the clip angles welded to the IPE300 and bolted through its
+        // web: the M20 bolts 30 in from the 200.4 high angles' ends (z 3000 -/+ 70.2), one across
+        // the 95 leg in its middle, 47.5 from the beam's end; grip 6.2 + 2 x 8 (L100x8) + 25 =
+        // 47.2 gives the 50 long bolt.
+        [Fact]
+        public void MainWeldedClipAnglesAreBoltedThroughTheSecondaryBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamAngelMainWelded { Structure = structure };
+            joint.CreateConnection(main, sub);
+            Assert.Equal(new[] { (3000d, 47.5, 2929.8, 50f), (3000d, 47.5, 3070.2, 50f) }, joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            Assert.Equal(2, joint.Welds.Length);
+        }
+        // An IPE240 (A = 3718.48 mm²) from the mid-span of an IPE300 (150 wide) along y: the
+        // stiffened end plate's main plate (20 thick) stands on the IPE300's flange tips facing it
+        // (y 75 to 95), the secondary beam's plate on it (95 to 115); the 2 x 2 M20 bolts at its
+        // mid plane (y 105), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis; the beam
+        // cut at the plate's face: 3718.48 x (4000 - 115) = 14 446 294.8 mm³.
+        [Fact]
+        public void StiffenerEndPlateStandsOnTheMainBeamsFlangeTipsAtMidSpan()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamStiffenerEndPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+            Assert.Equal((85d, 105d), (((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlateMainFull).Position.Y, ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.Y));
+            Assert.Equal(new[] { (2970d, 105d, 2884.9), (2970d, 105d, 3115.1), (3030d, 105d, 2884.9), (3030d, 105d, 3115.1) },
+                joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.Equal(14446294.8, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
+        }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
@@ -2539,7 +2677,8 @@ namespace Tests
         // apart): the general bolted joint bolts it down through both flanges (grip 9.8 + 9.8 +
         // 25 = 44.6: M20 x 45) on the contact face z 3120, 1.5 x 22 = 33 in from the edges: two
         // across its flange (x 3000 -/+ 27), one over the 60 of the main flange under it (y 30);
-        // the general welded joint welds the same sub frame to the main.
+        // the general welded joint welds the same sub frame to the main, the solid welded joint
+        // each of its sub frames.
         [Fact]
         public void GeneralJointsBoltAndWeldTheSubFrameToTheMain()
         {
@@ -2554,6 +2693,10 @@ namespace Tests
             var welded = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralWeldConnection { Structure = structure };
             welded.CreateConnection(main, sub);
             Assert.Equal((main, sub), (welded.Weld.MainPart as Frame, welded.Weld.WeldedPart as Frame));
+            var other = new SteelBeam(new Vector3d(3000, 0, 3240), new Vector3d(3000, -4000, 3240), ipe240, new FrameSteelMaterial("S235"));
+            var solid = new ZENTEZO.Structures.Connections.GeneralConnection.SolidWeldConnection { Structure = structure };
+            solid.CreateConnection(main, new Frame[] { sub, other });
+            Assert.Equal(new (Frame, Frame)[] { (main, sub), (main, other) }, solid.Welds.Cast<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => (w.MainPart as Frame, w.WeldedPart as Frame)));
         }
     }
 }
