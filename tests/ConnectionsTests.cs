@@ -1104,6 +1104,71 @@ namespace Tests
             Assert.Equal((7, 1, 4, 2), (joint.Welds.Length, joint.Cuts.Length, joint.Stiffeners.Length, joint.WebPlates.Length));
         }
 
+        // An IPE240 beam (120 wide) along y from the axis of a HEA200 column (web 6.5) to its
+        // web: ConnectionWeakDirAlınWelded's end plate (20 thick, 280 long) on the web's face, y
+        // 6.5 / 2 = 3.25 to 23.25, the beam cut there, 3 welds to the beam and 1 to the column;
+        // ConnectionWeakDirAlın1's main plate there, welded to the column, its end plate on it
+        // (y 23.25 to 43.25, the beam cut at 43.25), the 4 bolts on the end plate's mid plane
+        // (33.25).
+        [Fact]
+        public void WeakAxisEndPlatesStandOnTheColumnWeb()
+        {
+            (double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => p.Y), 3), System.Math.Round(c.Max(p => p.Y), 3), System.Math.Round(c.Max(p => p.Z) - c.Min(p => p.Z), 3));
+            }
+            T Joint<T>(out Frame beam) where T : ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionBeamToColumnMidBase, new()
+            {
+                var structure = new Structure(false, true);
+                var steel = new FrameSteelMaterial("S235");
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+                beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(0, 6000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+                structure.AddElements(new StructureBaseElement[] { column, beam });
+                var joint = new T { Structure = structure, ParentColumn = column, ParentBeams = new[] { beam } };
+                joint.SetParts();
+                return joint;
+            }
+            double CutAt(Frame beam) => System.Math.Round(Assert.Single(beam.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(0, 0, 0)), 3);
+            var welded = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirAlınWelded>(out var beam1);
+            Assert.Equal((3.25, 23.25, 280d), Box(welded.EndPlate));
+            Assert.Equal((4, 23.25), (welded.Welds.Length, System.Math.Abs(CutAt(beam1))));
+            var bolted = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirAlın1>(out var beam2);
+            Assert.Equal(((3.25, 23.25, 280d), (23.25, 43.25, 280d)), (Box(bolted.EndPlateMain), Box(bolted.EndPlate)));
+            Assert.Equal(4, bolted.BoltEndPlate.AllBolts.Count);
+            Assert.All(bolted.BoltEndPlate.AllBolts, b => Assert.Equal(33.25, b.Point.Y, 6));
+            Assert.Equal(43.25, System.Math.Abs(CutAt(beam2)));
+            // ConnectionWeakDirEndPlate1 and ConnectionWeakDirEndPlateWelded lay the same plates.
+            Assert.Equal((23.25, 43.25, 280d), Box(Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlate1>(out _).EndPlate));
+            Assert.Equal((3.25, 23.25, 280d), Box(Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlateWelded>(out _).EndPlate));
+        }
+
+        // ConnectionShear: an IPE240 beam (web 6.2, 120 wide) from the axis of a HEA200 column
+        // (face x = 95): plates of the shear joint's 100 x 15 from the face (x 95 to 195), each
+        // side of the web (y 3.1 to 18.1, 200 high: z 2900 to 3100) and over and under the beam
+        // (z 3120 to 3135, 2865 to 2880, 120 wide), each welded to the column, bolted in 3 groups;
+        // the beam cut 20 off the face (x 115).
+        [Fact]
+        public void ShearPlatesHoldTheBeamWebAndFlanges()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionShear { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            (double, double, double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3), System.Math.Round(c.Min(p => p.Y), 3), System.Math.Round(c.Max(p => p.Y), 3), System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3));
+            }
+            Assert.Equal(new[] { (95d, 195d, -18.1, -3.1, 2900d, 3100d), (95d, 195d, 3.1, 18.1, 2900d, 3100d) }, new[] { joint.LeftShear, joint.RightShear }.Select(Box).OrderBy(b => b));
+            Assert.Equal(((95d, 195d, -60d, 60d, 3120d, 3135d), (95d, 195d, -60d, 60d, 2865d, 2880d)), (Box(joint.TopShear), Box(joint.BottomShear)));
+            Assert.Equal((3, 4, 1), (joint.Bolts.Length, joint.Welds.Length, joint.Cuts.Length));
+            Assert.Equal(115, System.Math.Abs(Assert.Single(beam.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(0, 0, 0))), 6);
+        }
+
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
         // the multi-beam joint lays a web stiffener for each beam, of a new rule's 10 thick and
         // 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10 = 170 deep, z 2995 to 3005.
@@ -1840,6 +1905,8 @@ namespace Tests
                 bolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(bolts, b => Assert.Equal((50f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == joint.ShearPlate);
+            // The beam is cut the rule's inset, 20, off the column's face: x 95 + 20 = 115.
+            Assert.Equal(115, System.Math.Abs(Assert.Single(beam.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(0, 0, 0))), 6);
         }
     }
 }

@@ -48,6 +48,25 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
+        /// The weak-axis end plate: the beam's end plate (its defaults) on the column's web face,
+        /// or, bolted, on the main plate there (the same), bolted through both; the beam cut at it
+        /// and welded to it (top flange, web, bottom flange); the plate on the web welded to the
+        /// column.
+        /// </summary>
+        protected PartPlateFrameEndRectangle CreateWebEndPlate(string name, bool bolted, out PartPlateFrameEndRectangle main, out BoltFrameEndPlate bolts, out ConnectionCuts.CutFrameElementPlane cut, out (Weld, Weld, Weld) welds)
+        {
+            var plate = CreateEndPlateOnColumn(name + ".EndPlate", out cut);
+            main = bolted ? new PartPlateFrameEndRectangle(name + ".EndPlateMain", FlangeBeam, Utility.ReferanceSide.H2) { OnColumnFace = FlangeColumnRight } : null;
+            bolts = bolted ? new BoltFrameEndPlate(FlangeBeam, plate, main) : null;
+            if (bolted)
+                AddConnectionElementsInner(main);
+            main?.SetDefault();
+            welds = WeldBeamTo(plate);
+            AddConnectionElementsInner(new Weld(FlangeColumnRight, main ?? plate));
+            return plate;
+        }
+
+        /// <summary>
         /// The end plate on the column's face reaching over and under the beam by twice its bolts'
         /// edge distance (ConnectionHaunch's 2 x 1.5 x (20 + 2) = 66 over the top flange), the beam
         /// cut at it and welded to it; its bolts docked at each flange, outside (top, bottom) and

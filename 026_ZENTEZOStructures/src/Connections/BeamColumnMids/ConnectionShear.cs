@@ -50,16 +50,44 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         {
             CreateStiffners();
             createwebplate();
+            CreateShearPlates();
         }
 
         public WebPlate WebPlateLeft { get; set; }
         public WebPlate WebPlateRight { get; set; }
         private void createwebplate()
         {
+            (WebPlateLeft, WebPlateRight) = CreateWebPlates();
         }
 
         private void CreateStiffners()
         {
+            (StiffnerTopleft, StiffnerTopRight) = (CreateStiffener(true, true), CreateStiffener(true, false));
+            (StiffnerBottomleft, StiffnerBottomRight) = (CreateStiffener(false, true), CreateStiffener(false, false));
+        }
+
+        /// <summary>
+        /// Shear plates of ConnectionColumnToBeamShear's sizes (100 along the beam from the
+        /// column's face, 15 thick), each welded to the column: each side of the beam's web, 200
+        /// high, bolted through both and the web; over its top flange and under its bottom one,
+        /// as wide as the flange, each bolted through it. The beam cut its inset (20) off the face.
+        /// </summary>
+        private void CreateShearPlates()
+        {
+            var beam = FlangeBeam;
+            var column = FlangeColumnRight;
+            var atstart = column.DistanceToAxis(beam.DrawStart) <= column.DistanceToAxis(beam.DrawEnd);
+            PartShearPlate plate(Utility.ReferanceSide side, double height)
+            {
+                var p = new PartShearPlate(beam, atstart, default, column) { B = 100, H0 = (float)height, Thickness = 15, ReferenceSide = side };
+                AddConnectionElementsInner(p, new Weld(column, p));
+                return p;
+            }
+            (LeftShear, RightShear) = (plate(Utility.ReferanceSide.web1_H1, 200), plate(Utility.ReferanceSide.web2_H1, 200));
+            (TopShear, BottomShear) = (plate(Utility.ReferanceSide.H1, beam.Width), plate(Utility.ReferanceSide.H2, beam.Width));
+            (BoltWeb, BoltTop, BoltBottom) = (new BoltFrameShearPlate(beam, LeftShear, RightShear), new BoltFrameShearPlate(beam, TopShear), new BoltFrameShearPlate(beam, BottomShear));
+            Cut = CutFrameElementPlane.AtFace(beam, column, 20);
+            AddConnectionElementsInner(Cut);
         }
 
         public override void SetDefaults()

@@ -38,7 +38,11 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         public override void SetPartsInner()
         {
-
+            if (FlangeColumnRight == null || FlangeBeam == null)
+                return;
+            EndPlate = CreateWebEndPlate("WDW", false, out _, out _, out var cut, out var welds);
+            Cut = cut;
+            (WeldTop, WeldMid, WeldBottom) = welds;
         }
       
 

@@ -46,7 +46,11 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         /// </summary>
         public override void SetPartsInner()
         {
-
+            if (FlangeColumnRight == null || FlangeBeam == null)
+                return;
+            EndPlate = CreateWebEndPlate("WD1", true, out var main, out var bolts, out var cut, out var welds);
+            (EndPlateMain, BoltEndPlate, Cut) = (main, bolts, cut);
+            (WeldTop, WeldMid, WeldBottom) = welds;
         }
 
 

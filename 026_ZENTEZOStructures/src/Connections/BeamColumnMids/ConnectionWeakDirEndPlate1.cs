@@ -56,8 +56,13 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         public override void SetPartsInner()
         {
-
-
+            if (FlangeColumnRight == null || FlangeBeam == null)
+                return;
+            // The parts it names as ConnectionWeakDirAlın1's (its shear and full depth plates
+            // have no sizes or places in the code).
+            EndPlate = CreateWebEndPlate("WDE1", true, out var main, out var bolts, out var cut, out var welds);
+            (EndPlateMain, BoltEndPlate, Cut) = (main, bolts, cut);
+            (WeldTop, WeldMid, WeldBottom) = welds;
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

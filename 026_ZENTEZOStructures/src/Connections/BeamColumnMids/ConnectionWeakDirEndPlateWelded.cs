@@ -52,8 +52,13 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         public override void SetPartsInner()
         {
-
-
+            if (FlangeColumnRight == null || FlangeBeam == null)
+                return;
+            // The parts it names as ConnectionWeakDirAlınWelded's (its shear and full depth plates
+            // have no sizes or places in the code).
+            EndPlate = CreateWebEndPlate("WDEW", false, out _, out _, out var cut, out var welds);
+            Cut = cut;
+            (WeldTop, WeldMid, WeldBottom) = welds;
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

@@ -45,7 +45,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public override void SetPartsInner()
         {
             // The plate of the rule's sizes on the beam's web, welded to the column, and the bolts
-            // through it and the web.
+            // through it and the web; the beam cut the rule's inset off the column's face.
             if (ConnectionRule == null)
                 SetDefaults();
             ShearPlate = new PartShearPlate(Beam, ConnectionRule.IsAtFrameStart(this, Column), default(ShearPlatePosition), Column)
@@ -57,7 +57,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             AddConnectionElementsInner(ShearPlate);
             Welder.Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, ShearPlate);
             BoltEndPlate = new BoltFrameShearPlate(Beam, ShearPlate);
-            AddConnectionElementsInner(BoltEndPlate);
+            AddConnectionElementsInner(BoltEndPlate, ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane.AtFace(Beam, Column, ConnectionRule.ShearPlateInset));
         }
 
        
