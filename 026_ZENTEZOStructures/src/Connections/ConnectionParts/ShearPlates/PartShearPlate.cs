@@ -360,7 +360,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
         /// <summary>
         /// Lays the plate on the frame's web, B along the frame from the face of the element it is
-        /// bound to (a member's face the frame meets, Frame.FaceDistance) and LengthOfset beyond
+        /// bound to (a member's half section along the frame off its axis) and LengthOfset beyond
         /// it, H0 high about the frame's axis.
         /// </summary>
         protected override void CreateInner()
@@ -373,7 +373,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
             if (BoundObject is Frame main)
             {
                 var toaxis = main.DrawStart - end;
-                face = (toaxis - main.DirectionX * toaxis.Dot(main.DirectionX)).Dot(along) + main.FaceDistance(along);
+                face = (toaxis - main.DirectionX * toaxis.Dot(main.DirectionX)).Dot(along)
+                    + System.Math.Abs(main.DirectionZ.Dot(along)) * main.Height / 2 + System.Math.Abs(main.DirectionY.Dot(along)) * main.Width / 2;
             }
             LayOnMemberFace(B, H0, face + LengthOfset, 0);
         }
