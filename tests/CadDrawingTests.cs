@@ -244,6 +244,9 @@ namespace Tests
 
         // The clip angles joining an IPE240 beam to the flange of an HEA200 column: the
         // connection drawing shows its two members, the column and the beam, beside the angles.
+        // Its list names each angle by its section, L100X8 (the thinnest catalogue angle with a
+        // 95 leg), of the beam's S235, weighing (100 + 92) x 8 mm2 x (240 - 2 x (9.8 + 10)) mm
+        // x 7850 kg/m3 = 2.42 kg, listed 2.
         [Fact]
         public void ClipAngleConnectionDrawingShowsItsMembers()
         {
@@ -257,6 +260,10 @@ namespace Tests
             var page = new DrawingPage(DrawingType.Connection, joint);
             new AutomaticDetailDrawingCreator(joint).Create(page);
             Assert.Equal(new object[] { column, beam }, page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().Select(p => p.ParentObject).OrderBy(p => p is SteelBeam));
+            NamerManagerAssembly.NameStructure(structure, true);
+            var dxf = DxfOfFirstSheet(page, TableType.Connection, DrawingType.Connection);
+            var texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToList();
+            Assert.Equal(new[] { "S235", "L100X8", "2" }, texts.Skip(texts.IndexOf("L100X8") - 1).Take(3));
         }
 
         // Bolts drawn as holes: the end plate's part drawing seen along the bolts draws its four

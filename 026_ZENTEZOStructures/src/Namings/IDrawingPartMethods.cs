@@ -71,6 +71,8 @@ namespace ZENTEZO.Structures.Namings
 				case Connections.ConnectionParts.BaseParts.PartPlate plate:
 					plate.CalculateSize(out float l1, out float l2);
 					return "PL" + System.Math.Round(plate.Thickness) + "x" + System.Math.Round(System.Math.Min(l1, l2)) + "x" + System.Math.Round(System.Math.Max(l1, l2));
+				case Connections.ConnectionParts.BaseParts.FramePartBase part:
+					return part.Section?.SectionName;
 			}
 			return value?.ToString();
 		}
@@ -124,6 +126,8 @@ namespace ZENTEZO.Structures.Namings
 					return frame.FrameMaterial?.Name;
 				case Connections.ConnectionParts.BaseParts.PartPlate plate:
 					return plate.PlateMaterial?.Name;
+				case Connections.ConnectionParts.BaseParts.FramePartBase part:
+					return part.Material?.Name;
 			}
 			return null;
 		}

@@ -81,6 +81,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             return new[] { Solid.CreateExtrudeSolid(outline, ParentFrame.DirectionZ, Height) };
         }
 
+        /// <summary>
+        /// The angle's weight in kilograms: its section's area times its height (connection parts
+        /// are in mm, 1e-9 m³ a mm³) times the structure's steel density.
+        /// </summary>
+        public override double GetWeight() => (Section?.Area ?? 0) * Height * 1e-9 * ((Structure ?? ParentConnection?.Structure)?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
+
         public float Gap { get; set; }
 
         public float EdgeDistance1 { get; set; }

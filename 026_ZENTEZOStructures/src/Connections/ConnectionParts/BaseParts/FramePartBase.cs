@@ -58,7 +58,7 @@ public abstract partial class FramePartBase : Part, IContainModel, IContainFrame
     private FrameSteelMaterial material;
 
 
-    public FrameSteelMaterial Material { get => material; set => material = value; }
+    public FrameSteelMaterial Material { get => material ?? SteelOfMember(ReferenceFrame); set => material = value; }
 
 
     //method
