@@ -188,16 +188,17 @@ namespace Tests
             Assert.Equal("4 M20", page.GetAllDrawing()[0].CadEntities.OfType<CadDrawing.CadEntities.Markers.BoltMarker>().Single().UpdateMarkLabel());
         }
 
-        // A column base made on an HEA200 column (ConnectionCF1, its default 5 x 4 M20 anchors):
-        // its base plate, 190 + 4 x 33 = 322 by 200 + 4 x 33 = 332, 20 thick, welded to the
-        // column, is listed in the column's assembly; its concrete block (400 x 400, 160 deep)
-        // is no steel part.
+        // The end-plate joint's column on a column base (ConnectionCF1, its default 5 x 4 M20
+        // anchors): the base plate, 190 + 4 x 33 = 322 by 200 + 4 x 33 = 332, 20 thick, welded
+        // to the column, is listed in the column's assembly; its concrete block (400 x 400, 160
+        // deep) is no steel part, unmarked. The base's drawing shows no bolts: the end plate's go
+        // through the column's top, 2860 above the base.
         [Fact]
         public void ColumnBasePlateIsOfTheColumnsAssembly()
         {
-            var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
-            structure.AddElements(new StructureBaseElement[] { column });
+            var (beam, _) = EndPlateJoint();
+            var structure = beam.Structure;
+            var column = structure.Frames.OfType<SteelColumn>().Single();
             new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater().CreateDetails(structure, new Frame[] { column }, true, false);
             NamerManagerAssembly.NameStructure(structure, true);
             var assembly = column.Naming.ParentAssembly;
@@ -207,6 +208,11 @@ namespace Tests
             var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
             Assert.Contains("PL20x322x332", dxf);
             Assert.DoesNotContain("PL160x400x400", dxf);
+            var columnbase = structure.Connections.OfType<ZENTEZO.Structures.Connections.Foundations.ConnectionCF1>().Single();
+            var basepage = new DrawingPage(DrawingType.Connection, columnbase);
+            new AutomaticDetailDrawingCreator(columnbase).Create(basepage);
+            Assert.All(basepage.GetAllDrawing(), d => Assert.DoesNotContain(d.drawingparts, p => p is BoltPart));
+            Assert.All(basepage.GetAllDrawing(), d => Assert.Equal(new[] { "PA1", "PA2" }, d.CadEntities.OfType<CadDrawing.CadEntities.Markers.PartMarker>().Select(m => m.UpdateMarkLabel()).OrderBy(m => m)));
         }
 
         // The elevation along grid line A (y = 0): the portal's HEA200 columns (190 deep along

@@ -72,6 +72,9 @@ namespace CadDrawing
                 else
                     part.Create();
             }
+            // The other joints' bolts through the members, none of them within that, are not drawn.
+            bool Near(Vector3d p) => p.x >= box.Min.x - ExtendLength && p.x <= box.Max.x + ExtendLength && p.y >= box.Min.y - ExtendLength && p.y <= box.Max.y + ExtendLength && p.z >= box.Min.z - ExtendLength && p.z <= box.Max.z + ExtendLength;
+            drawingparts.RemoveAll(p => p.ParentObject is ZENTEZO.Structures.Connections.Connectors.BoltAnchorBase bolt && bolt.ParentConnection != Detail && !bolt.Calculate3dBoltPositions().Any(Near));
             _ = Detail;
         }
 

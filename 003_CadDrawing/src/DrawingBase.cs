@@ -836,6 +836,9 @@ namespace CadDrawing
                 mark.Part = part;
                 mark.TextHeight = textheight;
                 mark.Create();
+                // A part with nothing to show (the concrete block under a column base) is not marked.
+                if (string.IsNullOrEmpty(mark.UpdateMarkLabel()))
+                    continue;
                 AddCadEntities(mark);
                 foreach (var location in part.GetAutoMarkLocations(textheight / Scale))
                 {
