@@ -188,16 +188,17 @@ namespace Tests
             Assert.Equal("4 M20", page.GetAllDrawing()[0].CadEntities.OfType<CadDrawing.CadEntities.Markers.BoltMarker>().Single().UpdateMarkLabel());
         }
 
-        // A column base made on an HEA200 column (ConnectionCF1, its default 5 x 4 M20 anchors):
-        // its base plate, 190 + 4 x 33 = 322 by 200 + 4 x 33 = 332, 20 thick, welded to the
-        // column, is listed in the column's assembly; its concrete block (400 x 400, 160 deep)
-        // is no steel part.
+        // The end-plate joint's column on a column base (ConnectionCF1, its default 5 x 4 M20
+        // anchors): the base plate, 190 + 4 x 33 = 322 by 200 + 4 x 33 = 332, 20 thick, welded
+        // to the column, is listed in the column's assembly; its concrete block (400 x 400, 160
+        // deep) is no steel part, unmarked. The base's drawing shows no bolts: the end plate's go
+        // through the column's top, 2860 above the base.
         [Fact]
         public void ColumnBasePlateIsOfTheColumnsAssembly()
         {
-            var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
-            structure.AddElements(new StructureBaseElement[] { column });
+            var (beam, _) = EndPlateJoint();
+            var structure = beam.Structure;
+            var column = structure.Frames.OfType<SteelColumn>().Single();
             new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater().CreateDetails(structure, new Frame[] { column }, true, false);
             NamerManagerAssembly.NameStructure(structure, true);
             var assembly = column.Naming.ParentAssembly;
@@ -207,6 +208,11 @@ namespace Tests
             var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
             Assert.Contains("PL20x322x332", dxf);
             Assert.DoesNotContain("PL160x400x400", dxf);
+            var columnbase = structure.Connections.OfType<ZENTEZO.Structures.Connections.Foundations.ConnectionCF1>().Single();
+            var basepage = new DrawingPage(DrawingType.Connection, columnbase);
+            new AutomaticDetailDrawingCreator(columnbase).Create(basepage);
+            Assert.All(basepage.GetAllDrawing(), d => Assert.DoesNotContain(d.drawingparts, p => p is BoltPart));
+            Assert.All(basepage.GetAllDrawing(), d => Assert.Equal(new[] { "PA1", "PA2" }, d.CadEntities.OfType<CadDrawing.CadEntities.Markers.PartMarker>().Select(m => m.UpdateMarkLabel()).OrderBy(m => m)));
         }
 
         // The elevation along grid line A (y = 0): the portal's HEA200 columns (190 deep along
@@ -244,6 +250,9 @@ namespace Tests
 
         // The clip angles joining an IPE240 beam to the flange of an HEA200 column: the
         // connection drawing shows its two members, the column and the beam, beside the angles.
+        // Its list names each angle by its section, L100X8 (the thinnest catalogue angle with a
+        // 95 leg), of the beam's S235, weighing (100 + 92) x 8 mm2 x (240 - 2 x (9.8 + 10)) mm
+        // x 7850 kg/m3 = 2.42 kg, listed 2.
         [Fact]
         public void ClipAngleConnectionDrawingShowsItsMembers()
         {
@@ -257,6 +266,10 @@ namespace Tests
             var page = new DrawingPage(DrawingType.Connection, joint);
             new AutomaticDetailDrawingCreator(joint).Create(page);
             Assert.Equal(new object[] { column, beam }, page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().Select(p => p.ParentObject).OrderBy(p => p is SteelBeam));
+            NamerManagerAssembly.NameStructure(structure, true);
+            var dxf = DxfOfFirstSheet(page, TableType.Connection, DrawingType.Connection);
+            var texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToList();
+            Assert.Equal(new[] { "S235", "L100X8", "2" }, texts.Skip(texts.IndexOf("L100X8") - 1).Take(3));
         }
 
         // Bolts drawn as holes: the end plate's part drawing seen along the bolts draws its four
