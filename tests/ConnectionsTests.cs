@@ -2221,7 +2221,8 @@ namespace Tests
         // by clip angles as the single joint's: each beam's two 240 - 2 x (9.8 + 10) = 200.4 high,
         // its M20 web bolts 95 / 2 = 47.5 from its end (y -/+ 47.5), 30 in from the angles' ends
         // (z 3000 -/+ 70.2); the main beam's web bolts through both beams' angles on each side of
-        // the webs, 3.1 + 47.5 off their axis (x 3000 -/+ 50.6).
+        // the webs, 3.1 + 47.5 off their axis (x 3000 -/+ 50.6), through both L100x8 and the web:
+        // 8 + 7.1 + 8 + 25 = 48.1 gives the 50 long bolt.
         [Fact]
         public void DoubleClipAnglesShareTheMainBeamsWebBolts()
         {
@@ -2238,6 +2239,7 @@ namespace Tests
             (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
             Assert.Equal(new[] { (3000d, -47.5, 2929.8), (3000d, -47.5, 3070.2), (3000d, 47.5, 2929.8), (3000d, 47.5, 3070.2) }, at(joint.bolt_gövde1).Concat(at(joint.bolt_gövde2)).OrderBy(p => p));
             Assert.Equal(new[] { (2949.4, 0d, 2929.8), (2949.4, 0d, 3070.2), (3050.6, 0d, 2929.8), (3050.6, 0d, 3070.2) }, at(joint.bolt_gövde_ana1).Concat(at(joint.bolt_gövde_ana2)).OrderBy(p => p));
+            Assert.All(joint.bolt_gövde_ana1.AllBolts, b => Assert.Equal(50f, b.Length));
         }
         // Two IPE240 from both sides of an IPE300's mid-span (web 7.1): each end plate (20 thick)
         // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55.
@@ -2393,7 +2395,8 @@ namespace Tests
         // x 3000 joined by two clip angles 200 - 2 x (8.5 + 10) = 163 high: the bolts 30 in from
         // their ends (z 3000 -/+ 51.5), one across the 95 leg in its middle: through the web 47.5
         // from the beam's end (y 50.6), on the main beam's web each angle's on its side, 2.8 + 47.5
-        // off the beam's axis (x 3000 -/+ 50.3).
+        // off the beam's axis (x 3000 -/+ 50.3), through the L100x8 and the web: 8 + 6.2 + 25 =
+        // 39.2 gives the 40 long bolt.
         [Fact]
         public void ClipAnglesBoltTheSecondaryBeamToTheMainBeamsWeb()
         {
@@ -2408,6 +2411,7 @@ namespace Tests
             (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
             Assert.Equal(new[] { (3000d, 50.6, 2948.5), (3000d, 50.6, 3051.5) }, at(joint.BoltWeb));
             Assert.Equal(new[] { (2949.7, 3.1, 2948.5), (2949.7, 3.1, 3051.5), (3050.3, 3.1, 2948.5), (3050.3, 3.1, 3051.5) }, at(joint.BoltLeft).Concat(at(joint.BoltRight)).OrderBy(p => p));
+            Assert.All(joint.BoltLeft.AllBolts, b => Assert.Equal(40f, b.Length));
         }
     }
 

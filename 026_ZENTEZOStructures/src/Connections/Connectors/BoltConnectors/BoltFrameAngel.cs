@@ -81,7 +81,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             bool onweb = Frame == beam;
             angle.AtBeamEnd(out ZENTEZO.Graphics.Vector3d end, out ZENTEZO.Graphics.Vector3d along, out ZENTEZO.Graphics.Vector3d side);
             double tw = 2 * beam.GetWebHalfThickness(), ta = angle.PartFrame?.Section?.tw ?? 0;
-            var size = BoltLibrary.GetBoltMin((float)(onweb ? tw + 2 * ta : ta + (Frame.Section?.tfs ?? 0)) + 25, BoltLibrary.StandartBoltLenghtList);
+            // On the main member: its web where the beam meets it across its web (a main beam's),
+            // else its flange; and the other beam's angle behind it (the two-sided joints).
+            var main = System.Math.Abs(along.Dot(Frame.DirectionY)) > 0.5 ? Frame.Section?.tw ?? 0 : Frame.Section?.tfs ?? 0;
+            var size = BoltLibrary.GetBoltMin((float)(onweb ? tw + 2 * ta : ta + main + (Angel2 is PartClipAngle other && other.ParentFrame != beam ? ta : 0)) + 25, BoltLibrary.StandartBoltLenghtList);
             SetDimension(size.BoltLength, size.BoltDiameter);
             N1 = Fitting(N1, angle.Height, angle.EdgeDistance1);
             N2 = Fitting(N2, angle.L, angle.EdgeDistance2);
