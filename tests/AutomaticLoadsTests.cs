@@ -400,6 +400,24 @@ namespace Tests
             Assert.Equal(6339.91, code.Mass.GetStory(storey).Dz, 2);
         }
 
+        // Two 4 m columns stacked, the Y state's 10 kN at 4 m and 20 kN at 8 m: the lower storey's
+        // shear is 10 + 20 = 30 kN (its foot's joint loads the ground).
+        [Fact]
+        public void Tdy2007StoreyShearSumsTheStoreysAbove()
+        {
+            var structure = new Structure(false, true);
+            var ey = new LoadCaseStatic("EY") { CaseType = LoadCaseType.Quake, ContainingFeaState = new TsEarthQuakeStateY() };
+            structure.LoadManager.Add(ey);
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
+            structure.AddElements(lower);
+            structure.AddElements(upper);
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(ey, LoadAddType.User) { Fy = 10000 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(ey, LoadAddType.User) { Fy = 20000 });
+
+            Assert.Equal(30000, structure.CalculateForcesTotal(ForceDirection.FY, new TsEarthQuakeStateY(), new[] { (Frame)lower }, -1, 0, 1, 4000), 1);
+        }
+
         // A modal base shear of 5 kN against an equivalent 10 kN is raised by 0.80 × 10 / 5 = 1.6,
         // by 0.90 × 10 / 5 = 1.8 once the storey checks found a torsional (A1) irregularity
         // (ηb 1.3 > 1.2); one of 9.5 kN needs no raise.
