@@ -375,7 +375,7 @@ namespace Tests
 
         // The TDY 2007 pre-analysis of the portal (as above, Vt = 6339.91 × 1.962 = 12438.9 N):
         // the EX and EY spectrum cases (eccentricity 0.05, its torsion added by size: both signs),
-        // tied to the equivalent cases EX and EY laid first.
+        // tied to the equivalent cases EX and EY laid first, scaled as above.
         // Soil class Z3 (ZC): TA 0.15, TB 0.60 s (Table 2.4), S(1 s) = 2.5 × 0.6^0.8 = 1.66135.
         // Its storey check reads the storey at 4 m: 6339.91 kg (as above).
         [Fact]
@@ -387,7 +387,8 @@ namespace Tests
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2, ZeminSınıfı = ZeminSınıfı.ZC };
             var code = new TsEarthQuake2007(structure, new CodeGroup(), info);
 
-            var cases = code.CreateLoadsPreAnalysis(new Solver(structure.GetFiniteElementStructure())).Cast<LoadCaseResponseSpectrum>().ToArray();
+            var fe = structure.GetFiniteElementStructure();
+            var cases = code.CreateLoadsPreAnalysis(new Solver(fe)).Cast<LoadCaseResponseSpectrum>().ToArray();
 
             double total(LoadCaseStatic c) => structure.Elements.OfType<Frame>().SelectMany(f => f.Joints).Distinct().SelectMany(structure.GetLoadsOfObject).OfType<NodePointLoad>().Where(l => l.LoadPattern == c).Sum(l => l.Fx + l.Fy);
             Assert.Equal(new[] { "EX", "EY" }, cases.Select(c => c.eşdeğerdepremload.Name));
@@ -395,6 +396,8 @@ namespace Tests
             // The code's Y state holds EY: its storey forces total Vt.
             Assert.Equal(12438.9, structure.CalculateForcesTotal(ForceDirection.FY, new TsEarthQuakeStateY(), structure.Elements.OfType<Frame>(), float.MinValue, float.MinValue, float.MaxValue, float.MaxValue), 1);
             Assert.Equal(new[] { 12438.9, 12438.9 }, cases.Select(c => total(c.eşdeğerdepremload)), new DoubleComparer(1));
+            // EY's modal base shear (out of plane, T ≈ 3 s) raised to 0.80 Vt = 9951.1 N.
+            Assert.Equal(9951.1, cases[1].CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
             Assert.Equal(1.66135, ((TsEarquake2007Spectrum)code.GetSpectrum()).S(1.0), 5);
             code.RunDesign();
             Assert.Equal(6339.91, code.Mass.GetStory(storey).Dz, 2);

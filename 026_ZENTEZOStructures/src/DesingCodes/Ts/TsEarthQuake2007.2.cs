@@ -234,7 +234,8 @@ public partial class TsEarthQuake2007 : EartQuakeCodeBase
 
     /// <summary>
     /// Base acceleration is not supported in this mode, so it is rejected before any loads are
-    /// built. Two spectrum cases are returned, X and Y, each covering both signs of the torsion.
+    /// built. Two spectrum cases are returned, X and Y, each covering both signs of the torsion,
+    /// their modal base shears raised to β of the equivalent ones.
     /// </summary>
     protected override LoadCaseBase[] CreateLoadsPreAnalysisInner(Solver solver)
     {
@@ -245,7 +246,7 @@ public partial class TsEarthQuake2007 : EartQuakeCodeBase
 
         LoadCaseSeismic loadCaseSeismic = CreateSeismicLoadResultant();
         CreateSupportDisplacement();
-        return new LoadCaseResponseSpectrum[2] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(false) };
+        return ScaledToEquivalent(solver, new LoadCaseResponseSpectrum[2] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(false) });
     }
 
     public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)

@@ -22,10 +22,18 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         private LoadCaseBase[] CreateResponseSpectrumCases(Solver solver)
         {
             modal = null;
-            var cases = new[] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(false) };
+            var cases = ScaledToEquivalent(solver, new[] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(false) });
+            return new LoadCaseBase[] { modal, cases[0], cases[1] };
+        }
+
+        /// <summary>
+        /// The EX and EY cases' modal base shears raised to β of the equivalent ones (2.8.5).
+        /// </summary>
+        private LoadCaseResponseSpectrum[] ScaledToEquivalent(Solver solver, LoadCaseResponseSpectrum[] cases)
+        {
             var equivalent = new TsEsdegerDeprem2007 { Yapı = Yapı, Info = Info };
             equivalent.ScaleToEquivalent(solver, cases, block => { equivalent.CreateSeismicLoads(out var vx, out var vy, out _, out _, out _, out _, equivalent.GetDepremAltKotuYüksekliği() ?? 0, block); return new[] { vx, vy }; });
-            return new LoadCaseBase[] { modal, cases[0], cases[1] };
+            return cases;
         }
 
         /// <summary>
