@@ -1749,6 +1749,12 @@ namespace Tests
         // brace's face (its half depth, 50) where it clears the purlin's (half extent across it
         // (27.5 + 50) / √2 = 54.80 off the node: 4.80 more) and a weld (4.1): its bolt at its
         // middle, 50 + 4.80 + 4.1 + 50 = 108.90 along the brace, (1500 -/+ 77.0, 0, 1500 +/- 77.0).
+        // The main plate (6 thick) spans both sides' gussets: along the through brace the side
+        // brace's half depth and a weld (50 + 4.1) each way, across it from 4.80 + 100 + 2 x 4.1
+        // = 113.0 past its face on the first side to 100 + 113.0 = 213.0 back on the second.
+        // Each side brace stops a weld off the face its axis meets nearest its middle: the
+        // purlin's web (its axis passes under the purlin's flange, 27.5 wide each way), at
+        // x = 1500 -/+ (2.05 + 4.1).
         [Fact]
         public void BraceAtPurlinHoldsTheTwoSidedJointsParts()
         {
@@ -1767,6 +1773,9 @@ namespace Tests
             Assert.All(joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2), b => Assert.Equal((20f, 40f), (b.BoltDiameter, joint.sb1BoltLength)));
             Assert.Equal((1, 1), (joint.BoltsSubFrame1.Length, joint.BoltsSubFrame2.Length));
             Assert.Equal(new[] { (1423d, 0d, 1577d), (1577d, 0d, 1423d) }, joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2).Select(b => b.Calculate3dBoltPositions().Single()).Select(p => (System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1), System.Math.Round(p.Z, 1))));
+            var outline = joint.PartPlate.PlatePoints;
+            Assert.Equal((-54.1, 54.1, -213.0, 113.0, 6f), (System.Math.Round(outline.Min(p => p.X), 2), System.Math.Round(outline.Max(p => p.X), 2), System.Math.Round(outline.Min(p => p.Y), 2), System.Math.Round(outline.Max(p => p.Y), 2), joint.PartPlate.Thickness));
+            Assert.Equal(new[] { 1493.85, 1506.15 }, new[] { side1, side2 }.Select(b => System.Math.Round(b.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2)));
             // Its welded kind makes the same parts, the brace plate welded.
             var welded = new BraceConnectionTwoSide2Welded { Structure = structure };
             welded.CreateConnection(new Frame[] { through, purlin }, new Frame[] { side1 }, new Frame[] { side2 });
@@ -2832,6 +2841,28 @@ namespace Tests
             var solid = new ZENTEZO.Structures.Connections.GeneralConnection.SolidWeldConnection { Structure = structure };
             solid.CreateConnection(main, new Frame[] { sub, other });
             Assert.Equal(new (Frame, Frame)[] { (main, sub), (main, other) }, solid.Welds.Cast<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => (w.MainPart as Frame, w.WeldedPart as Frame)));
+        }
+
+        // An HEA200 column (190 x 200) standing on a strip foundation: the general anchor joint
+        // sets its default 5 x 4 M20 anchors in the strip (edge distance 1.5 x (20 + 2) = 33),
+        // the outer ones 33 outside the section (95 + 33 = 128 and 100 + 33 = 133 off the
+        // column's axis), under a 20 thick base plate 33 beyond them (190 + 4 x 33 = 322 by
+        // 200 + 4 x 33 = 332) whose top face is at the column's foot (anchors at z = -10).
+        [Fact]
+        public void GeneralAnchorJointSizesItsBasePlateFromTheColumnAndAnchors()
+        {
+            var structure = new Structure(false, true);
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 1000, D2 = 300 };
+            var column = new SteelColumn(new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { strip, column });
+            var joint = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralAnchorConnection { Structure = structure };
+            joint.CreateConnection(strip, column);
+            var plate = Assert.IsType<PartBasePlateBoxSection>(Assert.Single(joint.Parts));
+            Assert.Equal((322f, 332f, 20f), (plate.Height, plate.Width, plate.Thickness));
+            Assert.Same(strip, joint.Bolt.foundation);
+            var anchors = Assert.Single(joint.Anchors).Calculate3dBoltPositions();
+            Assert.Equal(20, anchors.Length);
+            Assert.Equal((128d, 133d, -10d, -10d), (System.Math.Round(anchors.Max(a => System.Math.Abs(a.X - 3000)), 3), System.Math.Round(anchors.Max(a => System.Math.Abs(a.Y)), 3), System.Math.Round(anchors.Min(a => a.Z), 3), System.Math.Round(anchors.Max(a => a.Z), 3)));
         }
     }
 }

@@ -1,6 +1,8 @@
 using System.Linq;
 using System.Numerics;
 using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Brace;
@@ -161,6 +163,12 @@ namespace ZENTEZO.Structures.Connections.Brace
             // Each side's socket lies on its brace's end, over that side's gussets.
             foreach (var gusset in new[] { bracegusset, bracegusset2, bracegusset3, bracegusset4 })
                 gusset.Create();
+            // The main plate takes their axes and outline round both sides' braces: the first
+            // side's gussets', then back along the second side's over the through member's other
+            // face (SizeMainPlate, as the brace end).
+            ConnectionBraceBase.SizeMainPlate(plate, bracegusset, bracegusset2, sbPlate1Thickness);
+            var side2 = bracegusset3.PlatePoints.Select(p => bracegusset3.Position + bracegusset3.MainDirection * p.X + bracegusset3.TopDirection * p.Y - plate.Position);
+            plate.SetPlatePoints(plate.PlatePoints.Concat(side2.Select(v => new ZENTEZO.Graphics.Vector2d(v.Dot(plate.MainDirection), v.Dot(plate.TopDirection))).Reverse()).ToArray());
             ConnectionBraceBase.PlaceSocketOnBrace(mainFrame, socket, bracegusset, SubFrame1[0]);
             ConnectionBraceBase.PlaceSocketOnBrace(mainFrame, (Plate)socket2, bracegusset3, SubFrame2[0]);
 
@@ -222,11 +230,13 @@ namespace ZENTEZO.Structures.Connections.Brace
         }
 
         /// <summary>
-        /// Empty here. Subclasses add cut areas.
+        /// Each side's braces end at a main frame's face, a weld off it, as at the brace end
+        /// (BraceConnectionEnd.CreateCut).
         /// </summary>
         protected virtual void CreateCut()
         {
-
+            foreach (var brace in SubFrame1.Concat(SubFrame2))
+                Parts.Add(new CutFrameElementPlane(new CutFrame(brace, brace.GetWeldLenght(), 0, default, PlaneCutOptionMulti.partialrayparallel), mainFrame.Select(main => new CutMain(main, 0, PlaneCutOptionMulti.partialrayparallel)).ToArray()));
         }
 
 

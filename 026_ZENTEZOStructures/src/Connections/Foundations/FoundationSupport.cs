@@ -354,19 +354,21 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public override float CutDiameter => AnchorDiameter + 2;
 
         /// <summary>
-        /// Lays the anchors out on the connection's base plate (a steel beam's on concrete: the
-        /// plate in slot 0 on the beam's end): the outer ones an edge distance outside the column's
-        /// level cut (the beam's section), the others evenly between them.
+        /// Lays the anchors out on the connection's base plate (a steel beam's on concrete, or a
+        /// general anchor joint's: the plate in slot 0 on the beam's end, under the sub frame):
+        /// the outer ones an edge distance outside the column's level cut (the beam's section),
+        /// the others evenly between them.
         /// </summary>
         protected override void CreateInner()
         {
             var connection = ParentConnection as ConnectionCFBase;
-            var column = connection?.Columns?.FirstOrDefault() ?? (ParentConnection as SteelConcreteConnections.SteelBeamConcreteEndPlateBase)?.Beam;
+            var general = (ParentConnection as GeneralConnection.GeneralAnchorConnection)?.Sub;
+            var column = connection?.Columns?.FirstOrDefault() ?? general ?? (ParentConnection as SteelConcreteConnections.SteelBeamConcreteEndPlateBase)?.Beam;
             var plate = connection?.BasePlate ?? Plates[0];
             if (column == null || plate == null)
                 return;
             Plates[0] = plate;
-            var level = connection != null ? ColumnFoot.LevelSize(column) : (Height: (float)column.Height, Width: (float)column.Width);
+            var level = connection != null || general != null ? ColumnFoot.LevelSize(column) : (Height: (float)column.Height, Width: (float)column.Width);
             var span1 = level.Height + 2 * EdgeDistance;
             var span2 = level.Width + 2 * EdgeDistance;
             Distances1 = Rows > 1 ? Enumerable.Repeat(span1 / (Rows - 1), Rows - 1).ToArray() : new float[0];
@@ -498,17 +500,19 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public float Width { get; set; }
 
         /// <summary>
-        /// Lays the plate out under the foot of its connection's column: as high and as wide as
+        /// Lays the plate out under the foot of its connection's column (a general anchor joint's
+        /// sub frame, its anchors the joint's Bolt): as high and as wide as
         /// the column section plus two edge distances of the anchors on each side (the anchors
         /// stand one outside the section, the plate's edge one beyond them).
         /// </summary>
         protected override void CreateInner()
         {
             var connection = ParentConnection as Foundations.ConnectionCFBase;
-            var column = connection?.Columns?.FirstOrDefault();
+            var general = ParentConnection as GeneralConnection.GeneralAnchorConnection;
+            var column = connection?.Columns?.FirstOrDefault() ?? general?.Sub;
             if (column == null)
                 return;
-            var e = (connection.Anchor as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
+            var e = ((connection?.Anchor ?? general.Bolt) as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
             var level = Foundations.ColumnFoot.LevelSize(column);
             Height = level.Height + 4 * e + 2 * Margin;
             Width = level.Width + 4 * e + 2 * Margin;

@@ -49,6 +49,15 @@ namespace ZENTEZO.Structures.Connections.GeneralConnection
 
         public override void SetPartsInner()
         {
+            // The sub frame (a column) stands on the main one as on a column base (ConnectionCF1):
+            // the anchors (M20, 5 by 4 until set) set in the main frame (a foundation) hold down a
+            // base plate under the column's foot, sized from its section and their edge distance.
+            if (Bolt == null)
+                Bolt = new Foundations.AnchorFoundBasePlateBox(20, 5, 4);
+            if (Main is StructureElements.Foundation.IFoundation)
+                Bolt.foundation = Main;
+            Bolt.Plates[0] = Bolt.Plates[0] ?? new Foundations.PartBasePlateBoxSection();
+            Parts.Add(Bolt.Plates[0]);
         }
 
 
