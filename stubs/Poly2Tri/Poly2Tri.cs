@@ -356,6 +356,28 @@ namespace Poly2Tri
             }
         }
 
+        /// <summary>
+        /// Links the sides of the triangles round a flip again: a side shared within them links
+        /// the two, another keeps its neighbour while that still holds the side, else has none.
+        /// </summary>
+        static void Relink(List<DelaunayTriangle> near)
+        {
+            bool Has(DelaunayTriangle x, TriangulationPoint p) => ReferenceEquals(x.Points._0, p) || ReferenceEquals(x.Points._1, p) || ReferenceEquals(x.Points._2, p);
+            foreach (var x in near)
+            {
+                var n = x.Neighbors;
+                for (int i = 0; i < 3; i++)
+                {
+                    TriangulationPoint a = x.Points[(i + 1) % 3], b = x.Points[(i + 2) % 3];
+                    var found = near.Find(y => !ReferenceEquals(y, x) && Has(y, a) && Has(y, b));
+                    if (found == null && n[i] != null && !near.Contains(n[i]) && Has(n[i], a) && Has(n[i], b))
+                        found = n[i];
+                    n[i] = found;
+                }
+                x.Neighbors = n;
+            }
+        }
+
         /// <summary>True when d lies inside the circle through the counter-clockwise a, b, c.</summary>
         static bool InCircle(TriangulationPoint a, TriangulationPoint b, TriangulationPoint c, TriangulationPoint d)
         {
@@ -365,7 +387,10 @@ namespace Poly2Tri
             double det = (ax * ax + ay * ay) * (bx * cy - cx * by)
                        - (bx * bx + by * by) * (ax * cy - cx * ay)
                        + (cx * cx + cy * cy) * (ax * by - bx * ay);
-            return det > 1e-12;
+            // four points on one circle (a rectangle's or a regular polygon's corners) give a det
+            // of rounding size only: that is no reason to flip, else the two diagonals flip for ever
+            double l = Math.Max(ax * ax + ay * ay, Math.Max(bx * bx + by * by, cx * cx + cy * cy));
+            return det > 1e-10 * l * l;
         }
 
         static void FlipToDelaunay(List<DelaunayTriangle> tris, HashSet<(TriangulationPoint, TriangulationPoint)> constrained)
@@ -377,7 +402,7 @@ namespace Poly2Tri
                 flipped = false;
                 foreach (var t in tris)
                 {
-                    for (int i = 0; i < 3 && !flipped; i++)
+                    for (int i = 0; i < 3; i++)
                     {
                         var o = t.Neighbors[i];
                         if (o == null)
@@ -395,13 +420,16 @@ namespace Poly2Tri
                         // the quad p-a-q-b must be convex for the new diagonal p-q
                         if (Orient(p, a, q) <= 0 || Orient(p, q, b) <= 0)
                             continue;
+                        var near = new List<DelaunayTriangle> { t, o };
+                        for (int k = 0; k < 3; k++)
+                            foreach (var n in new[] { t.Neighbors[k], o.Neighbors[k] })
+                                if (n != null && !near.Contains(n))
+                                    near.Add(n);
                         t.Points = new FixedArray3<TriangulationPoint> { _0 = p, _1 = a, _2 = q };
                         o.Points = new FixedArray3<TriangulationPoint> { _0 = p, _1 = q, _2 = b };
-                        LinkNeighbors(tris);
+                        Relink(near);
                         flipped = true;
                     }
-                    if (flipped)
-                        break;
                 }
             }
         }
