@@ -1698,7 +1698,13 @@ namespace Tests
         // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
         // end joint's parts, as worked out above: the gusset 4 thick on the face at (95, 0, 1000),
         // the brace's plate on its face with one bolt at (177.37, 4, 1118.25), the brace cut at
-        // x = 224.8.
+        // x = 224.8. The gusset's foot on the column's face reaches the brace's half width (57)
+        // and the column's weld (6.5) each side of the brace, along the face (127 / sin θ, sin θ =
+        // 3000 / √(3000² + 2000²)): 152.64 long, its middle 95 x 2000 / 3000 = 63.33 above the
+        // node. It stands on a 20 thick edge plate set flush in that face (its middle at
+        // x = 95 - 10), anchored as a column base: 2 x 2 M20 (edge distance 33) 33 outside the foot
+        // and the gusset's faces (z 1063.33 -/+ 109.32, y -/+ 35), the plate 33 beyond them:
+        // 284.64 by 136.
         [Fact]
         public void AnchoredPipeBraceEndLaysTheGussetPlateAndBolt()
         {
@@ -1712,6 +1718,9 @@ namespace Tests
             var bolt = Assert.Single(Assert.Single(joint.BoltsSubFrame).AllBolts);
             Assert.Equal((177.37, 4d, 1118.25), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2)));
             Assert.Equal(224.8, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
+            Assert.Equal((284.64, 136d, 20f, new Vector3d(85, 0, 1063.33)), (System.Math.Round(joint.EdgePlate.B, 2), System.Math.Round(joint.EdgePlate.H, 2), joint.EdgePlate.Thickness, new Vector3d(joint.EdgePlate.Position.X, joint.EdgePlate.Position.Y, System.Math.Round(joint.EdgePlate.Position.Z, 2))));
+            var anchors = Assert.Single(joint.Anchors).Calculate3dBoltPositions().Select(a => (a.X, System.Math.Round(a.Y, 2), System.Math.Round(a.Z, 2))).OrderBy(a => a);
+            Assert.Equal(new[] { (85d, -35d, 954.02), (85d, -35d, 1172.65), (85d, 35d, 954.02), (85d, 35d, 1172.65) }, anchors);
         }
 
         // The corner plate joint of a brace on a beam cuts one triangle from the beam, at its

@@ -10,6 +10,7 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Foundation;
 
 namespace ZENTEZO.Structures.Connections.Brace
 {
@@ -117,7 +118,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return edgePlate;
             }
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -135,9 +136,41 @@ namespace ZENTEZO.Structures.Connections.Brace
                 SetDefaults();
             bracePlate = Findplates(SubFrame[0], mainFrame).OfType<BraceGusset>().FirstOrDefault() ?? InitBraceGusset();
             bracePlate.Create();
+            LayEdgePlate();
             pipePlates = LayPipePlates(bracePlate, false);
             boltsSubFrame = BoltPipePlates(bracePlate, pipePlates);
             CreateCut();
+        }
+
+        /// <summary>
+        /// The gusset's foot stands on the edge plate, set flush in the main frame's face (the
+        /// concrete the brace is anchored to), held down by the anchors (M20, 2 by 2 until set)
+        /// as a column base (ConnectionCF1) round the foot: the anchors an edge distance outside
+        /// the foot's ends and the gusset's faces, the plate's edges one more beyond them, 20
+        /// thick.
+        /// </summary>
+        void LayEdgePlate()
+        {
+            var box = anchor as Foundations.AnchorFoundBasePlateBox ?? new Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+            anchor = box;
+            var e = box.EdgeDistance;
+            var foot = bracePlate.PlatePoints.Where(p => System.Math.Abs(p.Y) < 1e-6).Select(p => p.X).DefaultIfEmpty().ToArray();
+            float span1 = (float)(foot.Max() - foot.Min()) + 2 * e, span2 = bracePlate.Thickness + 2 * e;
+            edgePlate = edgePlate ?? new PartPlatePlateEdgeRectanglePlate { Thickness = 20, Name = "edgeplate" };
+            (edgePlate.B, edgePlate.H) = (span1 + 2 * e, span2 + 2 * e);
+            (edgePlate.MainDirection, edgePlate.TopDirection, edgePlate.Normal) = (bracePlate.MainDirection, bracePlate.Normal, -bracePlate.TopDirection);
+            edgePlate.Position = bracePlate.Position - bracePlate.Normal * bracePlate.OutOfPlaneOfset + bracePlate.MainDirection * ((foot.Max() + foot.Min()) / 2) - bracePlate.TopDirection * (edgePlate.Thickness / 2);
+            edgePlate.SetPlatePoints(new Vector2d(-edgePlate.B / 2, -edgePlate.H / 2), new Vector2d(edgePlate.B / 2, -edgePlate.H / 2), new Vector2d(edgePlate.B / 2, edgePlate.H / 2), new Vector2d(-edgePlate.B / 2, edgePlate.H / 2));
+            Parts.Add(edgePlate);
+            box.Plates[0] = edgePlate;
+            if (mainFrame[0] is IFoundation)
+                box.foundation = mainFrame[0];
+            box.Distances1 = box.Rows > 1 ? Enumerable.Repeat(span1 / (box.Rows - 1), box.Rows - 1).ToArray() : new float[0];
+            box.Distances2 = box.Columns > 1 ? Enumerable.Repeat(span2 / (box.Columns - 1), box.Columns - 1).ToArray() : new float[0];
+            box.Plane1 = new PlaneD(edgePlate.Position, edgePlate.MainDirection);
+            box.Plane2 = new PlaneD(edgePlate.Position, edgePlate.TopDirection);
+            box.Position = edgePlate.Position - edgePlate.MainDirection * (box.Rows > 1 ? span1 / 2 : 0) - edgePlate.TopDirection * (box.Columns > 1 ? span2 / 2 : 0);
+            Parts.Add(box);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
