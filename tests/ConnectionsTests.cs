@@ -2852,6 +2852,35 @@ namespace Tests
             Assert.Equal(new (Frame, Frame)[] { (main, sub), (main, other) }, solid.Welds.Cast<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => (w.MainPart as Frame, w.WeldedPart as Frame)));
         }
 
+        // A scaffold standard with two ledgers meeting it at a lift: the flange joint wedges each
+        // ledger to it by a flange bolt holding the pin that joins them; the pin joint of the
+        // two on the standard lays the one pin joining them to it.
+        [Fact]
+        public void ScaffoldJointsLayTheirFlangeBoltsAndPins()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var tube = new CirclePipeSection(24.15f, 3.2f);
+            var standard = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), tube, steel);
+            var ledger1 = new SteelBeam(new Vector3d(0, 0, 2000), new Vector3d(2000, 0, 2000), tube, steel);
+            var ledger2 = new SteelBeam(new Vector3d(0, 0, 2000), new Vector3d(0, 700, 2000), tube, steel);
+            structure.AddElements(new StructureBaseElement[] { standard, ledger1, ledger2 });
+            // Each made as the user picks its frames: the standard, then the members on it.
+            T Pick<T>(T joint) where T : ZENTEZO.Structures.Connections.Connection
+            {
+                var parameters = joint.GetConstructorparameter().Cast<ZENTEZO.Structures.Connections.ConnectionCreaterParameterElement>().ToArray();
+                (parameters[0].SelectedElements, parameters[1].SelectedElements) = (new[] { standard }, new[] { ledger1, ledger2 });
+                Assert.True(joint.CreateWithConcturcutionparameters(parameters));
+                return joint;
+            }
+            var flange = Pick(new ZENTEZO.Structures.Connections.iskelebirlesimler.iskeleflansbirlesim { Structure = structure });
+            var bolts = flange.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Pims.iskeleflansvida>().ToArray();
+            Assert.Equal(2, bolts.Length);
+            Assert.All(bolts, b => Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Pims.flansvidapim>(Assert.Single(Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Pims.Pim>(Assert.Single(b.SubParts)).SubParts)));
+            var pin = Pick(new ZENTEZO.Structures.Connections.iskelebirlesimler.iskelepimbirlesim { Structure = structure });
+            Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Pims.Pim>(Assert.Single(pin.Parts));
+        }
+
         // An HEA200 column (190 x 200) standing on a strip foundation: the general anchor joint
         // sets its default 5 x 4 M20 anchors in the strip (edge distance 1.5 x (20 + 2) = 33),
         // the outer ones 33 outside the section (95 + 33 = 128 and 100 + 33 = 133 off the

@@ -6,8 +6,8 @@ using System.Linq;
 namespace ZENTEZO.Structures.Connections.iskelebirlesimler
 {
     /// <summary>
-    /// Scaffold flange joint: one main frame plus any number of sub frames. It places no parts and
-    /// returns no FEM model info.
+    /// Scaffold flange joint: one main frame plus any number of sub frames, each wedged to the
+    /// main one by a flange bolt. It returns no FEM model info.
     /// </summary>
     public class iskeleflansbirlesim : Connection
     {
@@ -36,6 +36,10 @@ namespace ZENTEZO.Structures.Connections.iskelebirlesimler
         }
         public override void SetPartsInner()
         {
+            // Each sub frame's flange bolt on the main frame (the standard), which makes the pin
+            // joining them.
+            foreach (var sub in SubFrame ?? new Frame[0])
+                Parts.Add(new ConnectionParts.Pims.iskeleflansvida(MainFrame, sub));
         }
         public override string ConnectionType
         {

@@ -10,8 +10,8 @@ using UnitConversionLib;
 namespace ZENTEZO.Structures.Connections.iskelebirlesimler
 {
     /// <summary>
-    /// Scaffold pin joint holding one main frame and two sub frames. It places no parts and returns
-    /// no FEM model info.
+    /// Scaffold pin joint holding one main frame and two sub frames, joined by a pin. It returns no
+    /// FEM model info.
     /// </summary>
     public class iskelepimbirlesim : Connection
     {
@@ -42,6 +42,8 @@ namespace ZENTEZO.Structures.Connections.iskelebirlesimler
         }
         public override void SetPartsInner()
         {
+            // The pin joining its two sub frames to the main frame.
+            Parts.Add(new ConnectionParts.Pims.Pim(MainFrame, new[] { SubFrame[0], SubFrame[1] }));
         }
         public override string ConnectionType
         {
