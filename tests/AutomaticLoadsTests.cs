@@ -531,6 +531,46 @@ namespace Tests
             Assert.Equal(new[] { 1.2f, 1, -1 }, combinations[3].LoadCasesScales);
         }
 
+        // The Turkish GKT set (ÇYTHYE 2016, 5.3.2) of dead and live cases: G and G + Q; the row
+        // G + 0.75Q + 0.75S comes with a snow case only, like G + S.
+        [Fact]
+        public void GktSnowRowsComeWithASnowCase()
+        {
+            var structure = new Structure(false, true);
+            structure.LoadManager.Add(new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead }, new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live });
+            var code = new TsSteelGKT(structure, new CodeGroup());
+            var solver = new Solver(new FeStructure(new AnalysisOption(), true));
+
+            Assert.Equal(new[] { "1G", "1G+1Q" }, code.CreateLoadsAfterAnalysis(solver).Select(c => c.Name));
+            structure.LoadManager.Add(new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow });
+            Assert.Equal(new[] { "1G", "1G+1Q", "1G+1S", "1G+0.75Q+0.75S" }, code.CreateLoadsAfterAnalysis(solver).Select(c => c.Name));
+        }
+
+        // ASCE 7-16 with a snow case S and a wind case W: ASD (2.4.1) adds D + S, D + 0.75L +
+        // 0.75S and D + 0.75L + 0.75(0.6W) + 0.75S; LRFD (2.3.1) 1.2D + 1.6L + 0.5S, 1.2D + 1.6S +
+        // L, 1.2D + 1.6S + 0.5W and 1.2D + 1.0W + L + 0.5S.
+        [Fact]
+        public void AiscSnowCombinationsOfAsce7()
+        {
+            var structure = new Structure(false, true);
+            var d = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead };
+            var l = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live };
+            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow };
+            var w = new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind };
+            structure.LoadManager.Add(d, l, snow, w);
+            var model = new FeStructure(new AnalysisOption(), true) { LoadManager = structure.LoadManager };
+
+            var asd = new ZENTEZO.Structures.DesingCodes.AiscBases.AiscAsdDesigner(structure, new CodeGroup()).CreateLoadsAfterAnalysis(new Solver(model)).Cast<LoadCombination>().ToArray();
+            var lrfd = new ZENTEZO.Structures.DesingCodes.AiscBases.AiscLrdfDesigner(structure, new CodeGroup()).CreateLoadsAfterAnalysis(new Solver(model)).Cast<LoadCombination>().ToArray();
+
+            Assert.Equal(new[] { "D", "D+L", "D+S", "D+0.75L+0.75S", "D+0.75L+0.45W+0.75S" }, asd.Take(5).Select(c => c.Name));
+            Assert.Equal(new LoadCase[] { d, l, w, snow }, asd[4].LoadCases);
+            Assert.Equal(new[] { 1, 0.75f, 0.45f, 0.75f }, asd[4].LoadCasesScales);
+            Assert.Equal(new[] { "1.2D+1.6L+0.5S", "1.2D+1.6S+L", "1.2D+1.6S+0.5W", "1.2D+W+L+0.5S" }, lrfd.Skip(4).Take(4).Select(c => c.Name));
+            Assert.Equal(new[] { 1.2f, 1.6f, 0.5f }, lrfd[4].LoadCasesScales);
+            Assert.Equal(new[] { 1.2f, 1, 1.6f }, lrfd[5].LoadCasesScales);
+        }
+
         // TS 500 (2000) 6.2.6 of a structure with dead, live and one earthquake case: 1.4G + 1.6Q,
         // G + Q ± E, 0.9G ± E; the wind rows are left out (no wind case).
         [Fact]

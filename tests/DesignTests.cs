@@ -207,7 +207,7 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
-            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).RunDesign();
+            MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead)).RunDesign();
 
             var parts = structure.SteelFrameDesignResults.Single().Members.Single().Parts;
             Assert.Equal(0.4823, parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
@@ -236,15 +236,17 @@ namespace Tests
             Assert.Equal(0.4823, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
 
-        // The same column by the Turkish GKT (its combinations G, G + Q, ...; the AISC formulas
-        // with Ωc = 1.67): Pa = 50 kN over Pn / Ωc = 161.26 / 1.67 = 96.56 kN, ratio 0.5178.
+        // The same column by the Turkish GKT (its combinations G and G + Q, Q unloaded; the AISC
+        // formulas with Ωc = 1.67): Pa = 50 kN over Pn / Ωc = 161.26 / 1.67 = 96.56 kN, ratio 0.5178.
         [Fact]
         public void GktColumnRatioIsItsBucklingStrengthOverOmega()
         {
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(live);
             var code = new TsSteelGKT(structure, structure.DesignCodeGroup = new CodeGroup());
             var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
+            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
             structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
 
             code.RunDesign();
@@ -252,7 +254,7 @@ namespace Tests
             Assert.Equal(0.5178, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
 
-        // The same column by AISC ASD, under its combination D + 0.7E (D alone here): Pn = 59.18 x
+        // The same column by AISC ASD, under its combinations (D governs here): Pn = 59.18 x
         // 2724.8 = 161.26 kN, Pn / Ωc = 161.26 / 1.67 = 96.56 kN, Pa = 50 kN: ratio 0.5178.
         [Fact]
         public void AsdColumnRatioIsItsBucklingStrengthOverOmega()
@@ -260,14 +262,73 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
-            MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g), dead).RunDesign();
+            MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g), dead)).RunDesign();
 
             Assert.Equal(0.5178, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
+        }
+
+        // The window's design (Calculator) by LRFD ends with the code's own run under the
+        // designer's combinations, a failing beam or not. The pinned column above under D = L = 50
+        // kN: 1.2D + 1.6L = 140 kN governs over 1.4D = 70 kN, 140 / 145.12 = 0.9647. Beside it a
+        // 1 m cantilever of the same plates, fixed at its start, under D = L = 30 kN at its tip,
+        // fails: Lb = 1 m < Lp = 1.76 iy √(E / Fy) = 1.20 m, φ Mn = φ Mp = 0.9 x 235 x 209659.6 =
+        // 44.343 kNm against Mu = 84 kNm.
+        [Fact]
+        public void LrfdRunTakesTheDesignersCombinationsBesideAFailingBeam()
+        {
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(live);
+            structure.Elements.OfType<SteelColumn>().Single().AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            var beam = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), MemberModels.Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            structure.AddElements(beam);
+            foreach (var loadcase in new[] { dead, live })
+                beam.AddLoad(new TekilLoadsFrame(loadcase, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 1 });
+            structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            var group = structure.DesignCodeGroup = new CodeGroup();
+            var code = new AiscLrdfDesigner(structure, group);
+            group.SteelCode = code;
+            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
+            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
+
+            new Calculator(true).Calculate(structure);
+
+            Assert.False(code.Beams.AllChecksOk);
+            Assert.Equal(0.9647, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
     }
 
     public class Ec3DesignTests
     {
+        // EC3, GKT and YDKT design from two combinations without earthquake at least: one static
+        // combination beside a seismic one throws "Combination Count Less"; with a second static
+        // one both are taken, the seismic one left out.
+        [Fact]
+        public void SteelCodesNeedTwoStaticCombinations()
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead };
+            var quake = new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake };
+            structure.LoadManager.Add(dead, quake);
+            var ultimate = new LoadCombination("1.35G");
+            ultimate.AddLoadCases(dead, 1.35f);
+            var seismic = new LoadCombination("G+E");
+            seismic.AddLoadCases(dead, 1);
+            seismic.AddLoadCases(quake, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, seismic);
+            var codes = new SteelCodeBase[] { new Ec3Designer(structure, new CodeGroup()), new TsSteelGKT(structure, new CodeGroup()), new TsSteelYDKT(structure, new CodeGroup()) };
+
+            foreach (var code in codes)
+                Assert.Equal("Combination Count Less", Assert.Throws<System.Exception>(() => code.GetDesignCombinations()).Message);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(service);
+            foreach (var code in codes)
+                Assert.Equal(new[] { ultimate, service }, code.GetDesignCombinations());
+        }
+
         // A welded I 524 x 200 (tw 5, tf 12 mm) of S235 in bending alone: its web c / t = 500 / 5 =
         // 100 lies between 83 ε and 124 ε (ψ = -1) of Table 5.2, class 3; its flanges (97.5 / 12 = 8.1
         // ≤ 9 ε) are class 1.
@@ -730,13 +791,25 @@ namespace Tests
         }
 
         /// <summary>
-        /// The model under 1.35G, solved and designed by EC3.
+        /// The code's combinations of the analysed cases added to the model, as the window's design
+        /// adds them.
+        /// </summary>
+        internal static T WithItsCombinations<T>(T code) where T : CodeDesignerBase
+        {
+            code.Yapı.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(code.STSolver).OfType<LoadCombination>().ToArray());
+            return code;
+        }
+
+        /// <summary>
+        /// The model under 1.35G and G, solved and designed by EC3.
         /// </summary>
         internal static Ec3Designer Ec3Designed(Structure structure, LoadCaseStatic dead, out LoadCombination ultimate)
         {
             ultimate = new LoadCombination("1.35G");
             ultimate.AddLoadCases(dead, 1.35f);
-            structure.LoadManager.AddLoadCombination(ultimate);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, service);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
             var group = new CodeGroup();
             var code = new Ec3Designer(structure, group);

@@ -302,8 +302,8 @@ namespace Designer
 
         /// <summary>
         /// Runs four configuration stages (FirstRun to FourthRun), each with repeated frame then
-        /// beam passes. Without IsCalculateConnection none of this runs, and designer.RunDesign()
-        /// is used instead.
+        /// beam passes, then the connections while IsCalculateConnection holds, and last the code's
+        /// own run (designer.RunDesign()).
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void Calculate_lrdf_YDKT(CodeDesignerBase designer)
@@ -376,8 +376,7 @@ namespace Designer
 
 
                 // An extra pass with no configuration change. If all beams already pass, the flag
-                // is cleared, so the end of the method runs designer.RunDesign() instead of
-                // connection design.
+                // is cleared, so the end of the method skips connection design.
                 if (designer.Frames.AllChecksOk == false)
                 {
                     foreach (var item in designer.Frames.ToList())
@@ -511,10 +510,8 @@ namespace Designer
                 calculateconnection(designer);
             }
 
-            else
-            {
-                designer.RunDesign();
-            }
+            // The code's own run of the members follows either way, failing beams or not.
+            designer.RunDesign();
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

@@ -148,12 +148,12 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         }
 
         /// <summary>
-        /// A result container of the given columns and braces for the combination of the
-        /// information, over the cases the analysis started from.
+        /// A result container of the given columns and braces under the designer's combinations
+        /// (GetDesignCombinations), over the cases the analysis started from.
         /// </summary>
         protected DesignResultContainer_old GetDesignResultContainer(List<LoadCaseBase> cases, string combinationname, DesignResultDataNames data, string title,
             Solver solver, StructureElement[] columns, StructureElement[] braces, DesignAnalysisInformation info, object extra)
-            => GetDesignResultContainer(title, columns.Concat(braces), info.Combination);
+            => GetDesignResultContainer(title, columns.Concat(braces), GetDesignCombinations());
 
         /// <summary>
         /// The structure's steel members.

@@ -47,14 +47,15 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         }
 
         /// <summary>
-        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, D + 0.6W, D + 0.75L +
-        /// 0.75(0.6W) and 0.6D + 0.6W with each wind case, then D ± 0.7E and 0.6D ± 0.7E, of the
-        /// structure's cases.
+        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, with snow D + S, D +
+        /// 0.75L + 0.75S and D + 0.75L + 0.75(0.6W) + 0.75S, D + 0.6W, D + 0.75L + 0.75(0.6W) and
+        /// 0.6D + 0.6W with each wind case, then D ± 0.7E and 0.6D ± 0.7E, of the structure's cases.
         /// </summary>
         internal static LoadCaseBase[] CreateLoadCombination(Structure yapı)
         {
             var cases = yapı.LoadManager.LoadCases;
             return new LoadCaseBase[] { LoadHelper.Combine(cases, "D", 1, 0, 0), LoadHelper.Combine(cases, "D+L", 1, 1, 0) }
+                .Concat(LoadHelper.Snow(cases, "D+S", 1, 0, 1)).Concat(LoadHelper.Snow(cases, "D+0.75L+0.75S", 1, 0.75f, 0.75f)).Concat(LoadHelper.Snow(cases, "D+0.75L+0.45{0}+0.75S", 1, 0.75f, 0.75f, 0.45f))
                 .Concat(LoadHelper.Wind(cases, "D+0.6{0}", 1, 0, 0.6f)).Concat(LoadHelper.Wind(cases, "D+0.75L+0.45{0}", 1, 0.75f, 0.45f)).Concat(LoadHelper.Wind(cases, "0.6D+0.6{0}", 0.6f, 0, 0.6f)).Concat(new LoadCaseBase[] {
                 LoadHelper.Combine(cases, "D+0.7E", 1, 0, 0.7f), LoadHelper.Combine(cases, "D-0.7E", 1, 0, -0.7f), LoadHelper.Combine(cases, "0.6D+0.7E", 0.6f, 0, 0.7f), LoadHelper.Combine(cases, "0.6D-0.7E", 0.6f, 0, -0.7f) }).ToArray();
         }
@@ -63,7 +64,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
         protected override DesignResultContainer_old[] GetContainers()
         {
-            // The columns and braces, under the ASD combination D + 0.7E (ASCE 7-16, 2.4.1).
+            // The columns and braces, under the designer's ASD combinations (ASCE 7-16, 2.4.1).
             var members = Yapı.Elements.Where(e => e is SteelColumn || e is Frame brace && brace.DesingTyper?.DesingType.HasFlag(FrameDesignType.Çapraz) == true).ToArray();
             var info = new DesignAnalysisInformation("D+0.7E", new Dictionary<string, float>() { { "D", 1 }, { "E", 0.7f } }, STSolver, Yapı, null, null);
             return new[] { GetDesignResultContainer(null, "D+0.7E", DesignResultDataNames.V, "Kolon üstü Dizayn Sonuçları", STSolver, members, new StructureElement[0], info, null) };

@@ -93,7 +93,8 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
     public static class LoadHelper
     {
         /// <summary>
-        /// The LRFD gravity combinations 1.4D and 1.2D + 1.6L (ASCE 7-16, 2.3.1), then one
+        /// The LRFD gravity combinations 1.4D and 1.2D + 1.6L (ASCE 7-16, 2.3.1), the wind and snow
+        /// ones, then one
         /// combination per factor set given, with the seismic cases where a seismic type has a
         /// factor.
         /// </summary>
@@ -102,6 +103,9 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
             var result = new List<LoadCaseBase> { Combine(loadcases, "1.4D", 1.4f, 0, 0), Combine(loadcases, "1.2D+1.6L", 1.2f, 1.6f, 0) };
             // The wind (2.3.1, 4 and 5): 1.2D + 1.0W + L and 0.9D + 1.0W.
             result.AddRange(Wind(loadcases, "1.2D+{0}+L", 1.2f, 1, 1).Concat(Wind(loadcases, "0.9D+{0}", 0.9f, 0, 1)));
+            // The snow (2.3.1, 2 to 4): 1.2D + 1.6L + 0.5S, 1.2D + 1.6S + (L or 0.5W), 1.2D + 1.0W + L + 0.5S.
+            result.AddRange(Snow(loadcases, "1.2D+1.6L+0.5S", 1.2f, 1.6f, 0.5f).Concat(Snow(loadcases, "1.2D+1.6S+L", 1.2f, 1, 1.6f))
+                .Concat(Snow(loadcases, "1.2D+1.6S+0.5{0}", 1.2f, 0, 1.6f, 0.5f)).Concat(Snow(loadcases, "1.2D+{0}+L+0.5S", 1.2f, 1, 0.5f, 1)));
             // The earthquake acts either way: each combination with +E and with -E.
             foreach (var comb in combs ?? new LoadCaseCombinationFactor[0])
                 foreach (var sign in new[] { 1, -1 })
@@ -119,6 +123,23 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
             {
                 var combination = Combine(loadcases, string.Format(name, w.Name), dead, live, 0);
                 combination.AddLoadCases(w, wind);
+                yield return combination;
+            }
+        }
+
+        /// <summary>
+        /// The combination of the dead and live cases with all the snow cases added together (with
+        /// each wind case in turn when a wind factor is given, named as by Wind); none when the
+        /// structure has no snow case.
+        /// </summary>
+        public static IEnumerable<LoadCombination> Snow(IEnumerable<LoadCaseBase> loadcases, string name, float dead, float live, float snow, float wind = 0)
+        {
+            var snows = loadcases.OfType<LoadCase>().Where(c => c.CaseType == LoadCaseType.Snow && !(c is LoadCombination)).ToArray();
+            if (snows.Length == 0) yield break;
+            foreach (var combination in wind == 0 ? new[] { Combine(loadcases, name, dead, live, 0) } : Wind(loadcases, name, dead, live, wind))
+            {
+                foreach (var s in snows)
+                    combination.AddLoadCases(s, snow);
                 yield return combination;
             }
         }

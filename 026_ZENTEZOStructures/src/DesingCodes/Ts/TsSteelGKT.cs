@@ -67,7 +67,8 @@ public partial class TsSteelGKT : AiscBases.AISC360_16DesignCodeBase
     /// GKT (allowable strength) load combinations of the Turkish steel code (ÇYTHYE 2016, 5.3.2):
     /// G; G+Q; G+S; G+0.75Q+0.75S; G+0.6W; G+0.75Q+0.75(0.6W)+0.75S; 0.6G+0.6W; with the
     /// earthquake G±0.7E; G+0.75Q+0.75(0.7E)+0.75S; 0.6G±0.7E. Cases of one type are added
-    /// together, wind cases (one a direction) and earthquake cases are alternatives.
+    /// together, wind cases (one a direction) and earthquake cases are alternatives. The snow
+    /// rows come only with snow cases (G+0.75Q alone stays below G+Q).
     /// </summary>
     internal static LoadCase[] CreateLoadCombination(Structure yapı)
     {
@@ -80,7 +81,7 @@ public partial class TsSteelGKT : AiscBases.AISC360_16DesignCodeBase
             new[] { new combodata(1, true, G) },
             new[] { new combodata(1, true, G), new combodata(1, true, Q) },
             LoadCombinationGenerator.Lead(S, new combodata(1, true, G), new combodata(1, true, S)),
-            new[] { new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S) },
+            LoadCombinationGenerator.Lead(S, new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S)),
             LoadCombinationGenerator.Lead(W, new combodata(1, true, G), new combodata(0.6f, true, W)),
             LoadCombinationGenerator.Lead(W, new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S), new combodata(0.45f, true, W)),
             LoadCombinationGenerator.Lead(W, new combodata(0.6f, true, G), new combodata(0.6f, true, W)),
@@ -115,9 +116,9 @@ public partial class TsSteelGKT : AiscBases.AISC360_16DesignCodeBase
         // combinations only.
         var allcombinations = Yapı.LoadManager.LoadCombinations;
         var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
-        // At least one non-earthquake combination is required; none throws, and the caller
-        // must add combinations before design.
-        if (combinations.Length < 1)
+        // At least two non-earthquake combinations are required; one or none throws, and the
+        // caller must add combinations before design.
+        if (combinations.Length < 2)
             throw new Exception("Combination Count Less");
         return combinations;
     }

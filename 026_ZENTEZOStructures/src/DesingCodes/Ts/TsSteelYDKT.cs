@@ -134,9 +134,9 @@ public partial class TsSteelYDKT : AiscBases.AISC360_16DesignCodeBase
         // code.
         var allcombinations = Yapı.LoadManager.LoadCombinations;
         var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
-        // No remaining combination throws, including when every combination is of earthquake
-        // type.
-        if (combinations.Length < 1)
+        // Fewer than two remaining combinations throws, including when every combination is of
+        // earthquake type.
+        if (combinations.Length < 2)
             throw new Exception("Combination Count Less");
         return combinations;
     }

@@ -147,9 +147,9 @@ public partial class Ec3Designer : SteelCodeBase
         // Only non-earthquake combinations are used for EC3 member design.
         var allcombinations = Yapı.LoadManager.LoadCombinations;
         var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
-        // Throws when no combination remains, so a model with only earthquake combinations
-        // cannot be designed.
-        if (combinations.Length < 1) throw new Exception("Combination Count Less");
+        // Throws when fewer than two combinations remain, so a model with only earthquake
+        // combinations cannot be designed.
+        if (combinations.Length < 2) throw new Exception("Combination Count Less");
         return combinations;
 
 
