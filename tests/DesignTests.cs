@@ -1194,6 +1194,75 @@ namespace Tests
             Assert.Equal(3825.3, result.RequiredAs * 1e6, 0.5);
             Assert.Equal(0.5977, result.CapacityRatio, 1e-4);
         }
+
+        // A concrete cantilever column 400 x 400 mm, 3 m, C25, S420, cover 50, under G = 2000 kN
+        // and E = 40 kN along X at its head, G + E: its storey (itself) sways along X, drift Δ ≈
+        // 40000 x 3³ / (3 x 64533 kNm²) = 5.6 mm, ϕ = 2000 x 0.0056 / (40 x 3) = 0.093 > 0.05 (7.6.2),
+        // so lk / i = 3 / 0.12 = 25 > 22 is slender (braced it would not be: 25 ≤ 34 - 12 x 0):
+        // Rm = 1, ΣNk = π² 0.4 x 64533 / 2 / 3² = 14153.7 kN, βs = 1 / (1 - 1.3 x 2000 / 14153.7) =
+        // 1.22504, Md = 1.22504 x 120 = 147.00 kNm (7.6.3). It holds at c = 342.1 mm (a = 290.8 mm,
+        // block 1647.9 kN, near bars at fyd, far ones at -13.9 MPa): As = 2005.4 mm², ratio 0.3133.
+        [Fact]
+        public void SwayingColumnIsMagnifiedByItsStoreysBetaS()
+        {
+            var column = Ts500Column(new RectangleSection(400, 400), new NodeRestraint(true, true, true, true, true, true), new NodeRestraint(false, false, false, false, false, false), 2000000, 0, out var structure, out var dead, out _);
+            var quake = new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake, ExternalCase = false };
+            structure.LoadManager.Add(quake);
+            column.AddLoad(new TekilLoadsFrame(quake, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 40000, LoadDistance = 1 });
+            var seismic = new LoadCombination("G+E");
+            seismic.AddLoadCases(dead, 1);
+            seismic.AddLoadCases(quake, 1);
+            structure.LoadManager.AddLoadCombination(seismic);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, quake }, out _);
+
+            new TsConcrete(structure, new CodeGroup()).RunDesign();
+
+            var result = Assert.Single(column.Informations.OfType<ConcreteColumnResultTs>());
+            Assert.Equal(2005.4, result.RequiredAs * 1e6, 0.5);
+        }
+
+        // A circular concrete column Ø500 mm, pinned, 3 m, C25, S420, cover 50, under G = 1500 kN
+        // and Q = 562.5 kN, Nd = 3000 kN: six bars evenly round it (7.4.1) under the resultant of
+        // Nd (15 + 0.03 x 500 mm) = 90 kNm about each axis, magnified: i = 0.25 D, lk / i = 24 > 22,
+        // Rm = 0.7, Ic = π 0.5⁴ / 64, Nk = π² 0.4 Ec Ic / 1.7 / 3² = 23946.6 kN, β = 1 / (1 - 1.3 x
+        // 3000 / 23946.6) = 1.19455, Md = √2 x 1.19455 x 90 = 152.04 kNm; the circle's compressed
+        // segment and the bars give As = 3237.3 mm² (c = 449.5 mm), ratio 3237.3 / (4 % x 196349.5) = 0.4122.
+        [Fact]
+        public void CircularColumnTakesTheResultantMoment()
+        {
+            var column = Ts500Column(new CircleSection(250), new NodeRestraint(true, true, true, false, false, true), new NodeRestraint(true, true, false, false, false, false), 1500000, 562500, out var structure, out var dead, out var live);
+            var ultimate = new LoadCombination("1.4G+1.6Q");
+            ultimate.AddLoadCases(dead, 1.4f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(ultimate);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+
+            new TsConcrete(structure, new CodeGroup()).RunDesign();
+
+            var result = Assert.Single(column.Informations.OfType<ConcreteColumnResultTs>());
+            Assert.Equal(3237.3, result.RequiredAs * 1e6, 0.5);
+            Assert.Equal(0.4122, result.CapacityRatio, 1e-4);
+        }
+
+        /// <summary>
+        /// A 3 m C25 column of the section (cover 50) with its foot and head restraints, G and Q
+        /// (N) at its head.
+        /// </summary>
+        static ConcreteColumn Ts500Column(SectionDesigner.GeometricSection section, NodeRestraint foot, NodeRestraint head, float g, float q, out Structure structure, out LoadCaseStatic dead, out LoadCaseStatic live)
+        {
+            structure = new Structure(false, true);
+            var concrete = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), section, concrete) { Start_Restrain = foot, End_Restrain = head };
+            column.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(column) { PasPayı = 50 };
+            structure.AddElements(column);
+            dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = g, LoadDistance = 1 });
+            if (q != 0)
+                column.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = q, LoadDistance = 1 });
+            return column;
+        }
     }
 
     public class CastellatedBeamTests
