@@ -215,6 +215,28 @@ namespace Tests
             Assert.All(basepage.GetAllDrawing(), d => Assert.Equal(new[] { "PA1", "PA2" }, d.CadEntities.OfType<CadDrawing.CadEntities.Markers.PartMarker>().Select(m => m.UpdateMarkLabel()).OrderBy(m => m)));
         }
 
+        // The wide-flange base with stiffeners (ConnectionCF2, on the HEA200 column) and the box
+        // base (ConnectionCFBox, on an SHS 200x10 one): each base plate is welded to its column,
+        // so it is listed in the column's assembly, as ConnectionCF1's.
+        [Fact]
+        public void StiffenedAndBoxBasePlatesAreOfTheColumnsAssembly()
+        {
+            foreach (var (section, joint) in new (SectionDesigner.GeometricSection, ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase)[] {
+                (new WideFlangeSection(190, 6.5f, 10, 200), new ZENTEZO.Structures.Connections.Foundations.ConnectionCF2()),
+                (new RectanglePipeSection(200, 200, 10, 0, 0), new ZENTEZO.Structures.Connections.Foundations.ConnectionCFBox { ShearFrame = new ZENTEZO.Structures.Connections.ConnectionParts.Others.FoundationShearFrame(null) }) })
+            {
+                var structure = new Structure(false, true);
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), section, new FrameSteelMaterial("S235"));
+                structure.AddElements(column);
+                joint.Structure = structure;
+                joint.SetDefaults();
+                joint.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500 });
+                structure.Connections.Add(joint);
+                NamerManagerAssembly.NameStructure(structure, true);
+                Assert.Contains(joint.BasePlate, column.Naming.ParentAssembly.Parts);
+            }
+        }
+
         // The elevation along grid line A (y = 0): the portal's HEA200 columns (190 deep along
         // x) at x = 0 and 6000 and its beam are cut by the plane, a beam at y = 5000 is not;
         // the drawing spans -95 to 6000 + 95, 6190 wide.
@@ -224,7 +246,7 @@ namespace Tests
             var (beam, _) = EndPlateJoint();
             var structure = beam.Structure;
             var gridA = new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(-1000, 0), new Vector2d(7000, 0), "A");
-            structure.AksSystem.AddGrids(gridA, new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(0, -1000), new Vector2d(0, 6000), "1"), new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(6000, -1000), new Vector2d(6000, 6000), "2"));
+            structure.AksSystem.AddGrids(gridA, new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(-1000, 5000), new Vector2d(7000, 5000), "B"), new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(0, -1000), new Vector2d(0, 6000), "1"), new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(6000, -1000), new Vector2d(6000, 6000), "2"));
             structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(3000f));
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
@@ -241,7 +263,7 @@ namespace Tests
             Assert.Contains("TA1", texts);
             Assert.Contains("TA2", texts);
             // Grid lines 1 and 2 across it (x 0 and 6000) are drawn up to the 3000 high storey's
-            // level, grid line A at 0 and 3000: 4 lines; their spacing is
+            // level, grid line A at 0 and 3000 (B behind it on the same lines, once): 4 lines; their spacing is
             // dimensioned 6000 (the beam, cut at its end plate, is 5885), beside the members' sizes.
             Assert.Equal(4, Enumerable.Range(0, texts.Length - 3).Count(i => texts[i] == "LINE" && texts[i + 2] == "Grid"));
             Assert.Contains("6000", texts);

@@ -346,6 +346,16 @@ namespace Tests
             Assert.Equal((33.4, 2140.0), (Math.Round(ipn.Area / 100, 1), Math.Round(ipn.Iy / 1e5) * 10));
         }
 
+        // The catalogue's L 100 x 8 as a member's section (its root radius 12, toe radii 6):
+        // A = 2·100·8 − 8² + (1 − π/4)(12² − 2·6²) = 1551.45 mm², the table's 1551.49 (sharp
+        // legs give 1536, 1% light).
+        [Fact]
+        public void CatalogueAngleShapeHasItsRootAndToeRadii()
+        {
+            var angle = SectionDataBase.Getsection<ArcelorSection>("Angle", "L100X8").CreateShapeCopy();
+            Assert.Equal(1551.49, angle.Area, 1.0);
+        }
+
         // A new bolt connector takes the ISO 4014 assembly: an M20 bolt has the 22 mm normal hole,
         // so its least pitch is max(2.5·22, 40) = 55; its ISO 4032 nut is 18 high, its ISO 7089
         // washers 3 thick (read through WasherBase).

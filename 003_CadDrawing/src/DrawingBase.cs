@@ -412,6 +412,16 @@ namespace CadDrawing
             var points = (grids?.Grids ?? new ZENTEZO.Structures.Grids.Grid[0]).OfType<ZENTEZO.Structures.Grids.GridLine>()
                 .SelectMany(g => levels.SelectMany(z => new[] { new Vector3d(g.FirstPoint, z), new Vector3d(g.SecontPoint, z) })
                     .Concat(Math.Abs(new Vector3d(g.Direction, 0).Dot(FrontDirection)) > 0.999 ? new[] { new Vector3d(g.FirstPoint, levels.Min()), new Vector3d(g.FirstPoint, levels.Max()) } : new Vector3d[0])).ToArray();
+            // Lines that fall on one another in this view (parallel grid lines of an elevation at
+            // one level) are drawn once.
+            (double, double) seen(Vector3d p) => (Math.Round(p.Dot(RightDirection), 3), Math.Round(p.Dot(UpDirection), 3));
+            (double, double, double, double) line(int i)
+            {
+                var (a, b) = (seen(points[2 * i]), seen(points[2 * i + 1]));
+                return a.CompareTo(b) <= 0 ? (a.Item1, a.Item2, b.Item1, b.Item2) : (b.Item1, b.Item2, a.Item1, a.Item2);
+            }
+            points = Enumerable.Range(0, points.Length / 2).GroupBy(line)
+                .SelectMany(g => new[] { points[2 * g.First()], points[2 * g.First() + 1] }).ToArray();
             if (points.Length == 0)
                 return null;
             return new HiddenSolid(points, grids) { IsNotUseForOther = true };

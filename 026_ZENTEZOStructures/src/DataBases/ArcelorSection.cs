@@ -126,7 +126,16 @@ namespace ZENTEZO.Structures.DataBases
 
     public class ArcelorAngle : ArcelorSection
     {
-        protected override GeometricSection CreateShape() => new AnglesSection((float)B, (float)H, (float)Thickness) { r1 = (float)Alt_cascade_r1, SectionName = SectionName };
+        /// <summary>
+        /// The angle of the row's sizes with its root and toe radii, its values worked out with
+        /// them (as the table's area).
+        /// </summary>
+        protected override GeometricSection CreateShape()
+        {
+            var angle = new AnglesSection((float)B, (float)H, (float)Thickness) { r1 = (float)Alt_cascade_r1, r2 = (float)Ust_cascade_r2, SectionName = SectionName };
+            angle.UpdateSectionMeshanicalProperty();
+            return angle;
+        }
     }
 
     public class ArcelorAngleUneq : ArcelorAngle { }

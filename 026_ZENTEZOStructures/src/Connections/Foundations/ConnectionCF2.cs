@@ -144,6 +144,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// </summary>
         private void CreateWelds()
         {
+            // The columns' welds on the base plate, which put it in their assembly.
+            base.CreateWelds();
             Weld = new FoundationWeld();
             Weld.Add(BasePlate);
             Weld.Add(Anchor.GetWeldPart());

@@ -112,17 +112,24 @@ public partial class AnglesSection : GeometricSection
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     /// <summary>
     /// The L with its heel on the origin, the b leg along x and the h leg along y, both t thick;
-    /// the root radius r1 rounds the inside corner.
+    /// the root radius r1 rounds the inside corner, the toe radius r2 the inner edges of the legs'
+    /// ends.
     /// </summary>
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
     {
-        var points = new List<ZENTEZO.Graphics.Vector2d> { new(0, 0), new(b, 0), new(b, t) };
+        var points = new List<ZENTEZO.Graphics.Vector2d> { new(0, 0), new(b, 0) };
+        void toe(double x, double y)
+        {
+            for (int i = 0; i <= (r2 > 0 ? 8 : 0); i++)
+                points.Add(new(x - r2 + r2 * Math.Cos(i * Math.PI / 16), y - r2 + r2 * Math.Sin(i * Math.PI / 16)));
+        }
+        toe(b, t);
         for (int i = 0; i <= (r1 > 0 ? 8 : 0); i++)
         {
             double angle = -Math.PI / 2 - i * Math.PI / 16;
             points.Add(new(t + r1 + r1 * Math.Cos(angle), t + r1 + r1 * Math.Sin(angle)));
         }
-        points.Add(new(t, h));
+        toe(t, h);
         points.Add(new(0, h));
         points.Add(new(0, 0));
         return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(points.ToArray(), 0));
