@@ -1123,6 +1123,21 @@ namespace Tests
         }
     }
 
+    public class ShapedRailTests
+    {
+        // The shaped rail's outline (its sizes in mm, the section in m) closes on itself: its foot
+        // 50 wide leaning 22.5 over 52.6 (50 x 52.6 = 2630), its head 50 wide over 27 (1350) and
+        // 50 narrowing to 40 over the 50 above (45 x 50 = 2250): 6230 mm2 as a general section.
+        [Fact]
+        public void ShapedRailOutlineCloses()
+        {
+            var section = new ZENTEZO.Structures.StructureGroups.Cranes.ShapedRails().Section;
+            section.UpdateSection();
+            Assert.Equal(6230e-6, section.Area, 1e-8);
+            Assert.Equal(0.1296, section.GetBound().Height, 1e-6);
+        }
+    }
+
     public class CraneMacroSampleTests
     {
         // The crane macro's sample (columns 6000 high at x 0 and 10000, the default IPE 160 crane
@@ -1354,6 +1369,22 @@ namespace Tests
             var chords = railing.ElementList.GetAll<Frame>().Except(posts).ToArray();
             Assert.Equal(new[] { 4.0, 3.0, 4.0, 3.0 }, chords.Select(f => System.Math.Round(f.Length, 6)));
             Assert.Equal(new[] { 1.1, 1.1, 0.55, 0.55 }, chords.Select(f => System.Math.Round(f.StartPoint.Z, 6)));
+        }
+    }
+
+    public class HandRailingDefaultsTests
+    {
+        // A railing given no sizes on a 3 m beam (in m, as its stair): posts 1.1 high at its ends
+        // and a top rail between their heads, all of the project's 100 x 100 x 4 tube.
+        [Fact]
+        public void RailingTakesItsDefaultHeightAndTube()
+        {
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling();
+            railing.CreateHandRailling(new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3, 0, 0), null, null) }, new Vector3d());
+
+            var members = railing.ElementList.GetAll<Frame>();
+            Assert.Equal(new[] { 1.1, 1.1, 3 }, members.Select(f => System.Math.Round(f.Length, 6)).OrderBy(l => l));
+            Assert.All(members, f => Assert.Equal((100f, 100f), (f.Section.GetBound().Width, f.Section.GetBound().Height)));
         }
     }
 

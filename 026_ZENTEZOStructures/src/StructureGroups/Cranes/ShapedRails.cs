@@ -24,15 +24,17 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public override GeometricSection Section =>
             Createsection(15f / 1000f, 50f / 1000f, 50f / 1000f, 27f / 1000f, 5f / 1000f, 52.6f / 1000f);
         /// <summary>
-        /// Traces a closed outline with relative moves, starting at the bottom left, offset so the
-        /// outline is centred. The steps must stay balanced so Close meets the start point.
+        /// Traces a closed outline with relative moves, starting at the bottom left: the foot B
+        /// wide, its sides rising H and leaning (B - S) / 2, the head above it B wide, h2 then h1
+        /// high, B - 2S wide on top; the left side comes down the way the right went up, so Close
+        /// meets the start point.
         /// </summary>
         private GeometricSection Createsection(float P, float B, float h1, float h2, float S, float H)
         {
             var s = SectionBuilder.StartSection((-B + 2 * S) / 2, H + P);
             s.DownRight(B, 0).UpRight((B - S) / 2, H).UpRight((S), h2)
               .UpLeft(S, h1).UpLeft(B - 2 * S, 0).UpLeft(S, -h1).UpLeft(S, -h2)
-              .UpLeft((S - B) / 2, -H).UpLeft((S - B) / 2, -P).UpLeft(-S, 2 * P).Close();
+              .UpLeft((B - S) / 2, -H).Close();
 
             return s;
         }

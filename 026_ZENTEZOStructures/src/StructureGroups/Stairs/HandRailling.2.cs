@@ -37,9 +37,10 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         public  bool startframefirst;
 
         /// <summary>
-        /// Single height for the whole railing; per-section heights are kept separately in h1.
+        /// Single height for the whole railing; per-section heights are kept separately in h1. It
+        /// starts at 1.1 (m, as the stair it stands on and the other railing's sample).
         /// </summary>
-        private float h; // Uygulama için aranan yükseklik
+        private float h = 1.1f; // Uygulama için aranan yükseklik
         /// <summary>
         /// One height per section, unlike the single value in h. The array is exposed through H1 as
         /// the same reference, so edits made through the getter's result change this field's
@@ -66,12 +67,12 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         /// <summary>
         /// Section choices for the columns; the rails use the separate top and mid chord selectors
-        /// below.
+        /// below. All start on the project's default tube, as the brace and truss groups' members.
         /// </summary>
-        protected SectionSelector sectionselector; // Kolonlar için kesitler
+        protected SectionSelector sectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]); // Kolonlar için kesitler
 
-        protected SectionSelector sectionselectortopchord; // Üst set için kesitler
-        protected SectionSelector sectionselectormidchord;
+        protected SectionSelector sectionselectortopchord = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]); // Üst set için kesitler
+        protected SectionSelector sectionselectormidchord = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
 
         /// <summary>
         /// Holds the RailingSegmentInfo array from the most recent build. It is internal, so other
