@@ -1055,9 +1055,12 @@ namespace Tests
         }
 
         // The same beam by ConnectionAlın1 (its first parts: bolts, end plate, cut, three welds,
-        // four stiffeners): the plate as ConnectionEndPlate1's (x 95 to 115, 4 bolts); the column's
+        // four stiffeners): the end plate of its own sizes, 2 x 190 + 2 x 6.5 = 393 long along the
+        // column (z 3000 -/+ 196.5) and 3 x 9.8 = 29.4 thick (x 95 to 124.4), 4 bolts; the column's
         // stiffeners at the beam's flanges, as thick: z 3120 - 9.8 = 3110.2 to 3120 and 2880 to
-        // 2889.8, from the web's face (3.25) to the flange's edge (100), two each side.
+        // 2889.8, from the web's face (3.25) to the flange's edge (100), two each side; of its
+        // defaults' plate sizes, 6.5 thick (the column's web), out (120 - 6.5) / 2 = 56.75 left
+        // (to 60) and 1.5 times that, 85.125, right (to 88.375).
         [Fact]
         public void EndPlateAlın1StiffensTheColumnAtTheBeamFlanges()
         {
@@ -1068,13 +1071,20 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın1 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();
-            Assert.Equal(("PL20x120x280", 4, 3, 1), (joint.EndPlate.GetSectionString(), joint.BoltEndPlate.AllBolts.Count, joint.Welds.Length, joint.Cuts.Length));
+            Assert.Equal(("PL29.4x120x393", 4, 3, 1), (joint.EndPlate.GetSectionString(), joint.BoltEndPlate.AllBolts.Count, joint.Welds.Length, joint.Cuts.Length));
             (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
             {
                 var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return (System.Math.Round(c.Min(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Max(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3));
             }
-            Assert.Equal(new[] { (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 3110.2, 3120d), (3.25, 100d, 3110.2, 3120d) }, new[] { joint.StiffnerTopleft, joint.StiffnerTopRight, joint.StiffnerBottomleft, joint.StiffnerBottomRight }.Select(Box).OrderBy(b => b));
+            var plate = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((95d, 124.4, 2803.5, 3196.5), (System.Math.Round(plate.Min(p => p.X), 3), System.Math.Round(plate.Max(p => p.X), 3), System.Math.Round(plate.Min(p => p.Z), 3), System.Math.Round(plate.Max(p => p.Z), 3)));
+            var stiffeners = new[] { joint.StiffnerTopleft, joint.StiffnerTopRight, joint.StiffnerBottomleft, joint.StiffnerBottomRight };
+            Assert.Equal(new[] { (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 3110.2, 3120d), (3.25, 100d, 3110.2, 3120d) }, stiffeners.Select(Box).OrderBy(b => b));
+            joint.SetDefaults();
+            foreach (var stiffener in stiffeners)
+                stiffener.Create();
+            Assert.Equal(new[] { (3.25, 60d, 3111.85, 3118.35), (3.25, 88.375, 3111.85, 3118.35), (3.25, 60d, 2881.65, 2888.15), (3.25, 88.375, 2881.65, 2888.15) }, stiffeners.Select(Box));
         }
 
         // The same beam by ConnectionAlın2, the end plate reaching 2 x 1.5 x (20 + 2) = 66 over and
@@ -1167,6 +1177,69 @@ namespace Tests
             Assert.Equal(((95d, 195d, -60d, 60d, 3120d, 3135d), (95d, 195d, -60d, 60d, 2865d, 2880d)), (Box(joint.TopShear), Box(joint.BottomShear)));
             Assert.Equal((3, 4, 1), (joint.Bolts.Length, joint.Welds.Length, joint.Cuts.Length));
             Assert.Equal(115, System.Math.Abs(Assert.Single(beam.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(0, 0, 0))), 6);
+        }
+
+        // An IPE240 beam (120 wide, web 6.2) rising from the axis of a HEA200 column (its face x =
+        // 95) at 3 in 4 (along (0.8, 0, 0.6)): ConnectionShear's plates (100 along the beam) laid
+        // along its slope, their sides on the face along the column: the web plates from x 95 to
+        // 95 + 0.8 x 100 = 175; the flange plates (15 thick square to the flange) from 95 to 175 +
+        // 0.6 x 15 = 184. ConnectionAlın2's ribs (66 x 66) against its 20 thick end plate (x 115),
+        // from 115 to 115 + 0.8 x 66 = 167.8, over the top flange and under the bottom one.
+        [Fact]
+        public void PlatesOnASlopingBeamStandAlongTheColumnFace()
+        {
+            T Joint<T>() where T : ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionBeamToColumnMidBase, new()
+            {
+                var structure = new Structure(false, true);
+                var steel = new FrameSteelMaterial("S235");
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+                var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 7500), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+                structure.AddElements(new StructureBaseElement[] { column, beam });
+                var joint = new T { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+                joint.SetParts();
+                return joint;
+            }
+            (double, double) X(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3));
+            }
+            var shear = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionShear>();
+            Assert.Equal(new[] { (95d, 175d), (95d, 175d), (95d, 184d), (95d, 184d) }, new[] { shear.LeftShear, shear.RightShear, shear.TopShear, shear.BottomShear }.Select(X));
+            var ribs = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın2>();
+            Assert.Equal(new[] { (115d, 167.8), (115d, 167.8) }, new[] { ribs.GussetTop, ribs.GussetBottom }.Select(X));
+        }
+
+        // A 6 m beam (w = 10 kN/m) from the face of a column held at its head, on a roller at its
+        // far end, by the end plate joint: a moment joint holds the beam (a propped cantilever,
+        // -wL²/8 at the column, through the stiff arm to the column's axis); where the joint's end release frees the bending, the beam is
+        // simply supported (no moment at the column).
+        [Theory]
+        [InlineData(false, -10000 * 6 * 6 / 8.0)]
+        [InlineData(true, 0)]
+        public void ColumnBeamMomentJointHoldsTheBeam(bool released, double moment)
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 77 };
+            WideFlangeSection Section(float h, float tw, float tf, float b) => new WideFlangeSection(h, tw, tf, b) { ShearAreaY = 0, ShearAreaZ = 0 };
+            var held = new ZENTEZO.FiniteElements.NodeRestraint(true, true, true, true, true, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Section(190, 6.5f, 10, 200), steel) { Start_Restrain = held, End_Restrain = held };
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6095, 0, 3000), Section(240, 6.2f, 9.8f, 120), steel) { End_Restrain = new ZENTEZO.FiniteElements.NodeRestraint(false, true, true, true, false, false) };
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ConnectionColumnToBeam1 { Structure = structure };
+            joint.CreateConnection(column, beam);
+            if (released)
+                joint.UserEndRelease = new ZENTEZO.FiniteElements.FrameEndRelease(false, false, false, false, true, true);
+            structure.AddElements(joint);
+            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("G") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new ZENTEZO.FiniteElements.Loads.FrameLoads.YayılıLoadsFrame(dead, ZENTEZO.FiniteElements.Loads.FrameLoads.LoadType.Force, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity, ZENTEZO.FiniteElements.Loads.LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new ZENTEZO.FiniteElements.Solvers.Solver(fe).SolveLinearStatic(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(moment, fe.FindFrame(beam.Start * 0.001, beam.End * 0.001).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 0);
         }
 
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:

@@ -62,8 +62,10 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             // the first beam's Tf.
             EndPlate.PlateX = ParentColumn.Section.OrgY *2+ ParentColumn.Flange.Tw*2;
             EndPlate.PlateY = ParentBeams[0].Flange.Tf * 3;
-            // Of its defaults (ConnectionColumnToBeam1's) on the column's face, the bolts through it.
+            // Of its defaults (ConnectionColumnToBeam1's) on the column's face, the bolts through it,
+            // of those sizes.
             EndPlate.SetDefault();
+            SizeEndPlate();
             BoltEndPlate.Plate1 = EndPlate;
 
 
@@ -103,6 +105,17 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             // known.
             CreateStiffners();
             
+        }
+
+        /// <summary>
+        /// The end plate of its own sizes: PlateX long along the column, reaching as far over the
+        /// beam as under it, and PlateY thick.
+        /// </summary>
+        void SizeEndPlate()
+        {
+            EndPlate.Lenght = (float)EndPlate.PlateX;
+            EndPlate.TopDifference = EndPlate.BottomDifference = (float)(EndPlate.PlateX - ParentBeams[0].Height) / 2;
+            EndPlate.Thickness = (float)EndPlate.PlateY;
         }
 
         public WebPlate WebPlateLeft { get; set; }
@@ -217,6 +230,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         {
             BoltEndPlate.SetDefaults();
             EndPlate.SetDefaults();
+            SizeEndPlate();
             
             WeldTop.SetDefaults();
             WeldMid.SetDefaults();
@@ -254,10 +268,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return new ConnectionFemModelInfo()
-            {
-              
-            };
+            return base.GetFemModelInfoInner();
         }
 
         /// <summary>

@@ -71,7 +71,8 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         /// edge distance (ConnectionHaunch's 2 x 1.5 x (20 + 2) = 66 over the top flange), the beam
         /// cut at it and welded to it; its bolts docked at each flange, outside (top, bottom) and
         /// inside (the centre rows); a rib over the top flange and under the bottom one against it
-        /// (ConnectionHaunch's top gusset), each welded to the plate and the beam. Welds: the
+        /// (ConnectionHaunch's top gusset; on a sloping beam its edge on the plate along the
+        /// column, as the haunch's), each welded to the plate and the beam. Welds: the
         /// beam's (top, centre, bottom), the top rib's (plate, beam), the bottom rib's.
         /// </summary>
         protected void CreateExtendedEndPlate(string name, out PartPlateFrameEndRectangle plate, out PartGussetRectangle top, out PartGussetRectangle bottom, out BoltFrameEndPlateDock[] bolts, out Weld[] welds)
@@ -85,7 +86,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             {
                 var lay = new PartGussetTriangle();
                 lay.LayAtBeamEnd(beam, FlangeColumnRight, over, true, endplate.Thickness);
-                return new PartGussetRectangle(GetNextPartNumber(), this) { B = 66, H = 66, Thickness = (float)beam.Section.tw, MainDirection = lay.MainDirection, TopDirection = lay.TopDirection, Normal = lay.Normal, center = lay.Position };
+                return new PartGussetRectangle(GetNextPartNumber(), this) { B = 66, H = 66, Lean = lay.Lean, Thickness = (float)beam.Section.tw, MainDirection = lay.MainDirection, TopDirection = lay.TopDirection, Normal = lay.Normal, center = lay.Position };
             }
             (top, bottom) = (rib(true), rib(false));
             bolts = new[] { (DockMode.Upper, false), (DockMode.Under, false), (DockMode.Upper, true), (DockMode.Under, true) }.Select(b => new BoltFrameEndPlateDock(beam, b.Item1, endplate) { AtBottomFlange = b.Item2 }).ToArray();
@@ -108,6 +109,15 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         protected PartStiffener CreateStiffener(bool top, bool left)
         {
             return new PartStiffener().AtBeamFlange(FlangeColumnRight, FlangeBeam, top, left);
+        }
+
+        /// <summary>
+        /// How the joint stands in the FE model: its beams held rigidly to the column (end plates,
+        /// haunches, welded and flange plate joints; the clip angles pin theirs).
+        /// </summary>
+        protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return CreateFemModelInfo(FlangeColumnRight, false, SubFremes2);
         }
     }
 }

@@ -131,7 +131,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         {
 
 
-            return null;
+            return base.GetFemModelInfoInner();
         }
 
         public override void WriteConnection(StringDataWriter writer)

@@ -67,7 +67,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
       
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateFemModelInfo(Column, false, Beam);
         }
         #endregion
 

@@ -60,11 +60,11 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
-        /// Returns null, so this joint produces no FEM model info.
+        /// The beam held rigidly to the column (ConnectionBeamToColumnMidBase's).
         /// </summary>
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return base.GetFemModelInfoInner();
         }
         #endregion
 

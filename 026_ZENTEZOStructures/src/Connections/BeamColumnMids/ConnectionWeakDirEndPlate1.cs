@@ -76,12 +76,11 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
-        /// Always returns null here, so callers of the analysis-model routine get null for this
-        /// type.
+        /// The beam held rigidly to the column (ConnectionBeamToColumnMidBase's).
         /// </summary>
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return base.GetFemModelInfoInner();
         }
 
     }

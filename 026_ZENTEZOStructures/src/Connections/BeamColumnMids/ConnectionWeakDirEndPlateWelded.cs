@@ -72,11 +72,11 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
-        /// Always returns null for this type, so callers must handle null.
+        /// The beam held rigidly to the column (ConnectionBeamToColumnMidBase's).
         /// </summary>
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return base.GetFemModelInfoInner();
         }
 
     }

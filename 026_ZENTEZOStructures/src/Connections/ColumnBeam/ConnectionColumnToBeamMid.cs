@@ -84,7 +84,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            // A moment joint (end plates, haunches): the beam held rigidly; the shear joint pins it.
+            return CreateFemModelInfo(Column, false, Beam);
             
         }
     }

@@ -87,12 +87,12 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         #endregion
         #region FemModel
         /// <summary>
-        /// Derived classes that don't override this report no FEM model info (null).
+        /// The beams held rigidly to the column (the multi-beam joints are moment joints).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateFemModelInfo(Column, false, Beam);
         }
 
         #endregion

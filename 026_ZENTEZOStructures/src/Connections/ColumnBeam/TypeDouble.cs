@@ -262,7 +262,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateFemModelInfo(Column, false, Beam1, Beam2);
             
         }
     }

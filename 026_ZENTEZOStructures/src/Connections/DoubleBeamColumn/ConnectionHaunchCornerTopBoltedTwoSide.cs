@@ -140,7 +140,7 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         }
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return createfemmodelankastre();
         }
 
         public override string ConnectionType { get { return this.GetType().Name; } }

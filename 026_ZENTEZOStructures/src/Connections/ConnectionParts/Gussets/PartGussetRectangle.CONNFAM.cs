@@ -11,5 +11,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             PartNumber = partnumber;
             ParentConnection = connection;
         }
+
+        /// <summary>
+        /// How far along its main direction the rectangle's sides run for each unit along its top
+        /// direction (0 square; a rib on a sloping beam stands with its edge along the column).
+        /// </summary>
+        public double Lean { get; set; }
     }
 }

@@ -40,8 +40,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
       /// <summary>
       /// Shared by create and update; derived gussets can override it to change the shape. The
       /// rectangle B along the plate's main direction by H along its top direction from its corner
-      /// (center), SideOfset off it along its normal; on a member, its corner on the member's face
-      /// at its start along GussetDir, B along the member, H out along GussetDir.
+      /// (center), its sides Lean along for each unit up, SideOfset off it along its normal; on a
+      /// member, its corner on the member's face at its start along GussetDir, B along the member,
+      /// H out along GussetDir.
       /// </summary>
       protected virtual void kur()
       {
@@ -57,7 +58,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
          if (B <= 0 || H <= 0)
             return;
          Position = center + Normal * SideOfset;
-         SetPlatePoints(new Vector2d(0, 0), new Vector2d(B, 0), new Vector2d(B, H), new Vector2d(0, H));
+         SetPlatePoints(new Vector2d(0, 0), new Vector2d(B, 0), new Vector2d(B + Lean * H, H), new Vector2d(Lean * H, H));
       }
       protected override Vector3d BaseMidPlanePosition
       {

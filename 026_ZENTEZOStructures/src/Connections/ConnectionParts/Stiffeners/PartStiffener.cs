@@ -75,7 +75,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
     /// Lays the stiffener square to its member's axis at the level of its point, between the inner
     /// faces of the member's flanges; across, from the web's face out PlateHeight (else to the
     /// flange's edge) on the side of the web its point is on, on both sides when the point is on
-    /// the web.
+    /// the web; a plate of given sizes (Plate) out its PlateY and its PlateX thick.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void CreateInner()
@@ -87,7 +87,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
       double across = offaxis.Dot(frame.DirectionY);
       double web = frame.GetWebHalfThickness();
       double depth = frame.Height / 2.0 - (frame.Section?.tf ?? 0.0);
-      double outer = this.PlateHeight > 0.0 ? web + this.PlateHeight : frame.Width / 2.0;
+      double outer = this.PlateHeight > 0.0 ? web + this.PlateHeight : this.Plate.PlateY > 0.0 ? web + this.Plate.PlateY : frame.Width / 2.0;
+      if (this.Plate.PlateX > 0.0)
+        this.Thickness = (float) this.Plate.PlateX;
       double from = across > web ? web : -outer;
       double to = across < -web ? -web : outer;
       this.MainDirection = frame.DirectionZ;
