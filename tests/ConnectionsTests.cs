@@ -1148,9 +1148,15 @@ namespace Tests
             Assert.Equal(4, bolted.BoltEndPlate.AllBolts.Count);
             Assert.All(bolted.BoltEndPlate.AllBolts, b => Assert.Equal(33.25, b.Point.Y, 6));
             Assert.Equal(43.25, System.Math.Abs(CutAt(beam2)));
-            // ConnectionWeakDirEndPlate1 and ConnectionWeakDirEndPlateWelded lay the same plates.
-            Assert.Equal((23.25, 43.25, 280d), Box(Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlate1>(out _).EndPlate));
-            Assert.Equal((3.25, 23.25, 280d), Box(Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlateWelded>(out _).EndPlate));
+            // ConnectionWeakDirEndPlate1 and ConnectionWeakDirEndPlateWelded lay the same plates,
+            // and on their end plate's face (y 43.25, welded 23.25) ConnectionShear's: 100 along
+            // the beam, a web shear plate 200 high and plates 15 thick over and under the beam.
+            var endplate = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlate1>(out _);
+            var weldedplate = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlateWelded>(out _);
+            Assert.Equal(((23.25, 43.25, 280d), (3.25, 23.25, 280d)), (Box(endplate.EndPlate), Box(weldedplate.EndPlate)));
+            (double, double, double)[] Plates(ZENTEZO.Structures.Connections.DetailBase joint) => joint.Parts.Where(p => p is ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates.PartShearPlate || p is ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates.PartShearPlateFullDepth).Select(Box).ToArray();
+            Assert.Equal(new[] { (43.25, 143.25, 200d), (43.25, 143.25, 15d), (43.25, 143.25, 15d) }, Plates(endplate));
+            Assert.Equal(new[] { (23.25, 123.25, 200d), (23.25, 123.25, 15d), (23.25, 123.25, 15d) }, Plates(weldedplate));
         }
 
         // ConnectionShear: an IPE240 beam (web 6.2, 120 wide) from the axis of a HEA200 column

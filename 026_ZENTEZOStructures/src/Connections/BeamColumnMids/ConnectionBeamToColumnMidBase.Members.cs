@@ -3,6 +3,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.StructureElements.Frames;
 
@@ -64,6 +65,29 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             welds = WeldBeamTo(plate);
             AddConnectionElementsInner(new Weld(FlangeColumnRight, main ?? plate));
             return plate;
+        }
+
+        /// <summary>
+        /// A shear plate on the beam's web (ConnectionShear's: 100 along the beam, 200 high, 15
+        /// thick) and plates over its top flange and under its bottom one (100 along it, as wide as
+        /// the flange, 15 thick), each from the face of the plates on the column's face (thickness
+        /// in all) along the beam, welded to the plate there and to the beam.
+        /// </summary>
+        protected (PartShearPlate, PartShearPlateFullDepth, PartShearPlateFullDepth) CreatePlatesOnEndPlate(string name, ConnectionParts.Part plate, double thickness)
+        {
+            var beam = FlangeBeam;
+            var column = FlangeColumnRight;
+            var atstart = column.DistanceToAxis(beam.DrawStart) <= column.DistanceToAxis(beam.DrawEnd);
+            var along = atstart ? beam.DirectionX : -beam.DirectionX;
+            var n = (along - column.DirectionX * along.Dot(column.DirectionX)).Normalize();
+            var off = (float)((column.FaceDistance(n) + thickness - ((atstart ? beam.DrawStart : beam.DrawEnd) - column.DrawStart).Dot(n)) / along.Dot(n));
+            var web = new PartShearPlate(beam, atstart, default, null) { B = 100, H0 = 200, Thickness = 15, LengthOfset = off };
+            PartShearPlateFullDepth flange(string part, Utility.ReferanceSide side) => new PartShearPlateFullDepth(name + part, beam, side, true, 15, beam.Width, 100, off, 0);
+            var (top, bottom) = (flange(".TopPlate", Utility.ReferanceSide.H1), flange(".BottomPlate", Utility.ReferanceSide.H2));
+            AddConnectionElementsInner(web, top, bottom);
+            foreach (var p in new ConnectionParts.Part[] { web, top, bottom })
+                AddConnectionElementsInner(new Weld(plate, p), new Weld(beam, p));
+            return (web, top, bottom);
         }
 
         /// <summary>

@@ -58,11 +58,12 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         {
             if (FlangeColumnRight == null || FlangeBeam == null)
                 return;
-            // The parts it names as ConnectionWeakDirAlın1's (its shear and full depth plates
-            // have no sizes or places in the code).
+            // The parts it names as ConnectionWeakDirAlın1's, and its web shear plate and full
+            // depth plates over and under the beam of ConnectionShear's sizes on the end plate.
             EndPlate = CreateWebEndPlate("WDE1", true, out var main, out var bolts, out var cut, out var welds);
             (EndPlateMain, BoltEndPlate, Cut) = (main, bolts, cut);
             (WeldTop, WeldMid, WeldBottom) = welds;
+            (webshear, topplate, bottomplate) = CreatePlatesOnEndPlate("WDE1", EndPlate, EndPlate.Thickness + main.Thickness);
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

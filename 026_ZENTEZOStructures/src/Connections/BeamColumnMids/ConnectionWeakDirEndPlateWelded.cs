@@ -54,11 +54,12 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         {
             if (FlangeColumnRight == null || FlangeBeam == null)
                 return;
-            // The parts it names as ConnectionWeakDirAlınWelded's (its shear and full depth plates
-            // have no sizes or places in the code).
+            // The parts it names as ConnectionWeakDirAlınWelded's, and its web shear plate and full
+            // depth plates over and under the beam of ConnectionShear's sizes on the end plate.
             EndPlate = CreateWebEndPlate("WDEW", false, out _, out _, out var cut, out var welds);
             Cut = cut;
             (WeldTop, WeldMid, WeldBottom) = welds;
+            (webshear, topplate, bottomplate) = CreatePlatesOnEndPlate("WDEW", EndPlate, EndPlate.Thickness);
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)
