@@ -3,6 +3,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.StructureElements.Frames;
 
@@ -67,11 +68,35 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
+        /// A shear plate on the beam's web (ConnectionShear's: 100 along the beam, 200 high, 15
+        /// thick) and plates over its top flange and under its bottom one (100 along it, as wide as
+        /// the flange, 15 thick), each from the face of the plates on the column's face (thickness
+        /// in all) along the beam, welded to the plate there and to the beam.
+        /// </summary>
+        protected (PartShearPlate, PartShearPlateFullDepth, PartShearPlateFullDepth) CreatePlatesOnEndPlate(string name, ConnectionParts.Part plate, double thickness)
+        {
+            var beam = FlangeBeam;
+            var column = FlangeColumnRight;
+            var atstart = column.DistanceToAxis(beam.DrawStart) <= column.DistanceToAxis(beam.DrawEnd);
+            var along = atstart ? beam.DirectionX : -beam.DirectionX;
+            var n = (along - column.DirectionX * along.Dot(column.DirectionX)).Normalize();
+            var off = (float)((column.FaceDistance(n) + thickness - ((atstart ? beam.DrawStart : beam.DrawEnd) - column.DrawStart).Dot(n)) / along.Dot(n));
+            var web = new PartShearPlate(beam, atstart, default, null) { B = 100, H0 = 200, Thickness = 15, LengthOfset = off };
+            PartShearPlateFullDepth flange(string part, Utility.ReferanceSide side) => new PartShearPlateFullDepth(name + part, beam, side, true, 15, beam.Width, 100, off, 0);
+            var (top, bottom) = (flange(".TopPlate", Utility.ReferanceSide.H1), flange(".BottomPlate", Utility.ReferanceSide.H2));
+            AddConnectionElementsInner(web, top, bottom);
+            foreach (var p in new ConnectionParts.Part[] { web, top, bottom })
+                AddConnectionElementsInner(new Weld(plate, p), new Weld(beam, p));
+            return (web, top, bottom);
+        }
+
+        /// <summary>
         /// The end plate on the column's face reaching over and under the beam by twice its bolts'
         /// edge distance (ConnectionHaunch's 2 x 1.5 x (20 + 2) = 66 over the top flange), the beam
         /// cut at it and welded to it; its bolts docked at each flange, outside (top, bottom) and
         /// inside (the centre rows); a rib over the top flange and under the bottom one against it
-        /// (ConnectionHaunch's top gusset), each welded to the plate and the beam. Welds: the
+        /// (ConnectionHaunch's top gusset; on a sloping beam its edge on the plate along the
+        /// column, as the haunch's), each welded to the plate and the beam. Welds: the
         /// beam's (top, centre, bottom), the top rib's (plate, beam), the bottom rib's.
         /// </summary>
         protected void CreateExtendedEndPlate(string name, out PartPlateFrameEndRectangle plate, out PartGussetRectangle top, out PartGussetRectangle bottom, out BoltFrameEndPlateDock[] bolts, out Weld[] welds)
@@ -85,7 +110,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             {
                 var lay = new PartGussetTriangle();
                 lay.LayAtBeamEnd(beam, FlangeColumnRight, over, true, endplate.Thickness);
-                return new PartGussetRectangle(GetNextPartNumber(), this) { B = 66, H = 66, Thickness = (float)beam.Section.tw, MainDirection = lay.MainDirection, TopDirection = lay.TopDirection, Normal = lay.Normal, center = lay.Position };
+                return new PartGussetRectangle(GetNextPartNumber(), this) { B = 66, H = 66, Lean = lay.Lean, Thickness = (float)beam.Section.tw, MainDirection = lay.MainDirection, TopDirection = lay.TopDirection, Normal = lay.Normal, center = lay.Position };
             }
             (top, bottom) = (rib(true), rib(false));
             bolts = new[] { (DockMode.Upper, false), (DockMode.Under, false), (DockMode.Upper, true), (DockMode.Under, true) }.Select(b => new BoltFrameEndPlateDock(beam, b.Item1, endplate) { AtBottomFlange = b.Item2 }).ToArray();
@@ -108,6 +133,15 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         protected PartStiffener CreateStiffener(bool top, bool left)
         {
             return new PartStiffener().AtBeamFlange(FlangeColumnRight, FlangeBeam, top, left);
+        }
+
+        /// <summary>
+        /// How the joint stands in the FE model: its beams held rigidly to the column (end plates,
+        /// haunches, welded and flange plate joints; the clip angles pin theirs).
+        /// </summary>
+        protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return CreateFemModelInfo(FlangeColumnRight, false, SubFremes2);
         }
     }
 }
