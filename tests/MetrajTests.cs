@@ -29,6 +29,45 @@ namespace Tests
             Assert.Equal(12.5, kalip, 6);
         }
 
+        // Two walls 3 m high (the model in mm): a concrete wall 4 m long, 200 thick, with a 1 x 1 m
+        // window, (12 - 1) x 0.2 = 2.2 m3; and a wall on (100, 5000)-(3900, 5000), 200 thick (its
+        // outline runs 100 past both ends, 4 x 3 m), with a door 1 m wide and 2.1 m high in it,
+        // (12 - 2.1) x 0.2 = 1.98 m3. Concrete 4.18 m3; formwork on both faces, 2 x (11 + 9.9) = 41.8 m2.
+        [Fact]
+        public void WallConcreteAndFormworkLessTheirOpenings()
+        {
+            var structure = new Structure(false, true);
+            var perde = new ZENTEZO.Structures.StructureElements.ShearWalls.ShearWall2PH { Material = new FrameConcreteMaterial(), Section = new ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection { Name = "W20", MaximumLength = 200 } };
+            perde.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), 3000, 3000);
+            perde.CreateWall(perde.Wires[0], new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(1000, 0, 1000), new Vector3d(2000, 0, 1000), new Vector3d(2000, 0, 2000), new Vector3d(1000, 0, 2000)));
+            var duvar = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(100, 5000, 0), new Vector3d(3900, 5000, 0), 3000, 3000) { Thickness = 200 };
+            var kapi = new ZENTEZO.Structures.StructureElements.Walls.Door(new Vector3d(1000, 5000, 0), new Vector3d(2000, 5000, 0), 2100);
+            structure.AddElements(new StructureBaseElement[] { perde, duvar, kapi });
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { kapi, duvar });
+
+            MetrajBA.KatBetonKalipMetraji(structure, out double hacim, out double kalip);
+
+            Assert.Equal((4.18, 41.8), (System.Math.Round(hacim, 6), System.Math.Round(kalip, 6)));
+        }
+
+        // A strip footing 1 m wide and 0.5 m high on a slope, 10 m long in plan, rising 1 m: its
+        // concrete is 1 x 10 x 0.5 = 5 m3 (level, it would be the same). In ten level steps 1 m long,
+        // 0.1 m apart in level: formwork on its sides 2 x 10 x 0.5 = 10 m2 and ends 2 x 1 x 0.5 = 1 m2,
+        // and the nine steps' risers, where its sloped top and bottom are, 9 x 2 x 1 x 0.1 = 1.8 m2:
+        // 12.8 m2. The levels run from 0.05 (the first step's) to 1.45 (the last one's top).
+        [Fact]
+        public void SlopedStripIsTakenOffInLevelSteps()
+        {
+            var structure = new Structure(false, true);
+            structure.AddElements(new StructureBaseElement[] { new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(10000, 0, 1000)) { B = 1000, D2 = 500 } });
+
+            MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
+            MetrajBA.TemKarsBil.TemelParcalari(structure, out var seviyeler);
+
+            Assert.Equal((5.0, 12.8), (System.Math.Round(hacim, 6), System.Math.Round(kalip, 6)));
+            Assert.Equal((50.0, 1450.0), (System.Math.Round(seviyeler[0], 6), System.Math.Round(seviyeler[seviyeler.Count - 1], 6)));
+        }
+
         // A 2 x 3 m footing 0.6 m high and, apart, a 4 x 4 m mat slab 0.5 thick (the model in
         // mm): concrete 2 x 3 x 0.6 + 4 x 4 x 0.5 = 3.6 + 8 = 11.6 m3; formwork on their sides,
         // 2 x (2 + 3) x 0.6 + 4 x 4 x 0.5 = 6 + 8 = 14 m2.

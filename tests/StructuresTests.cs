@@ -142,6 +142,26 @@ namespace Tests
             Assert.Equal(1.98e9, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(DrawingSolidOption.DefaultOption)))), 0);
         }
 
+        // That wall and door, drawn, then the door moved 2000 up (z 2000 to 4100): the wall's body
+        // is cut where the door now is, only its lower 1000 within the wall's 3000,
+        // 2.4e9 - 1000 x 1000 x 200 = 2.2e9 mm³.
+        [Fact]
+        public void MovedDoorIsCutWhereItNowIs()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(100, 0, 0), new Vector3d(3900, 0, 0), 3000, 3000) { Thickness = 200 };
+            var door = new ZENTEZO.Structures.StructureElements.Walls.Door(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0), 2100);
+            new Structure(false, true).AddElements(new StructureBaseElement[] { wall, door });
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { door, wall });
+            Assert.Equal(1.98e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+            Assert.Equal(1.98e9, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(DrawingSolidOption.DefaultOption)))), 0);
+
+            door.Move(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 0, 2000)) });
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { door, wall });
+
+            Assert.Equal(2.2e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+            Assert.Equal(2.2e9, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(DrawingSolidOption.DefaultOption)))), 0);
+        }
+
         // A 200 thick wall on the X axis: its line is its centre (the outline runs 100 past both
         // ends), so its model body and its drawing body both span y = -100 to +100.
         [Fact]

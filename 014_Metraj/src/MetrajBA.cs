@@ -5,7 +5,10 @@ using System.Linq;
 using Genel;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.ShearWalls;
+using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 
@@ -43,6 +46,16 @@ namespace Metraj
                 KalipYuzey = 0;
             else
                 KalipYuzey = Cemberler.KalipHesabi(MCemberSec);
+            // The concrete walls: their outline less their openings (hole wires, the doors in
+            // them) times their thickness, and formwork on both faces of that.
+            foreach (var e in yapi.Elements)
+                if (e is ShearWall || e is Wall)
+                {
+                    var perde = (ShapeElementBase)e;
+                    double Alan = perde.Wires[0].GetArea() - perde.Wires.Skip(1).Sum(w => w.GetArea()) - perde.Openings.Sum(d => d.Wires[0].GetArea());
+                    BetonHacim += Alan * ((perde as ShearWall)?.GetThickness() ?? perde.GetThickness());
+                    KalipYuzey += 2 * Alan;
+                }
             // In m3 and m2 from the model's length unit.
             BetonHacim *= Math.Pow(yapi.LengthScale, 3);
             KalipYuzey *= Math.Pow(yapi.LengthScale, 2);
@@ -251,6 +264,18 @@ namespace Metraj
                         {
                             double z = Outline[0].Z;
                             var Ozellik = (e is FoundationSingle ? TemelOzellik.Tekil : TemelOzellik.Surekli) | TemelOzellik.KalipVar;
+                            if (e is FoundationContinuous && Math.Abs(Outline[1].Z - z) > 1e-6)
+                            {
+                                // A strip on a slope: EgimDilim level steps along it, each at the
+                                // level of its middle.
+                                Vec2 Nok(int a, int b, double t) => new Vec2(Outline[a].X + (Outline[b].X - Outline[a].X) * t, Outline[a].Y + (Outline[b].Y - Outline[a].Y) * t);
+                                for (int i = 0; i < EgimDilim; i++)
+                                {
+                                    double t0 = (double)i / EgimDilim, t1 = (i + 1.0) / EgimDilim, zi = z + (Outline[1].Z - z) * (i + 0.5) / EgimDilim;
+                                    TemBil.Add(new TemKarsBilPoligon(new List<Vec2> { Nok(0, 1, t0), Nok(0, 1, t1), Nok(3, 2, t1), Nok(3, 2, t0) }, zi, zi + Height, Ozellik, e));
+                                }
+                                continue;
+                            }
                             TemBil.Add(e is FoundationSingle tek && tek.Rotation % 90 == 0
                                 ? new TemKarsBilDikdortgen { Min = new Vec3(Outline.Min(p => p.X), Outline.Min(p => p.Y), z), Max = new Vec3(Outline.Max(p => p.X), Outline.Max(p => p.Y), z + Height), BottomZ = z, TopZ = z + Height, Ozellik = Ozellik, Foundation = e }
                                 : new TemKarsBilPoligon(Outline.Select(p => new Vec2(p.X, p.Y)).ToList(), z, z + Height, Ozellik, e));

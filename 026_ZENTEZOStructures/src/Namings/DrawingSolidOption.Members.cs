@@ -69,6 +69,18 @@ namespace ZENTEZO.Structures.Namings
         {
             lock (breps) breps[element] = elementbreps;
         }
+
+        /// <summary>
+        /// Drops the solids the shared options keep for the element, whose body has changed.
+        /// </summary>
+        public static void RemoveOptions(StructureElement element)
+        {
+            foreach (var option in new[] { Normal, FillOpenings, DefaultOption })
+            {
+                lock (option.solids) option.solids.Remove(element);
+                lock (option.breps) option.breps.Remove(element);
+            }
+        }
     }
 
     /// <summary>

@@ -27,5 +27,10 @@ namespace ZENTEZO.Structures.StructureElements
         /// </summary>
         protected System.Collections.Generic.List<Walls.Door> _openings = new System.Collections.Generic.List<Walls.Door>();
 
+        /// <summary>
+        /// The openings (doors) cut into the shape, as its last update found them.
+        /// </summary>
+        public System.Collections.Generic.IReadOnlyList<Walls.Door> Openings => _openings;
+
     }
 }

@@ -66,6 +66,9 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             // The normal comes from the plane of the outline, so P1 equal to P2 gives no
             // usable plane.
             Normal = wire.CalculatePlane().Normal;
+            // The body follows the door's new place: its own and the kept ones are built again.
+            _wallSolid = null;
+            DrawingSolidOption.RemoveOptions(this);
         }
 
         public override double GetThickness()

@@ -26,7 +26,12 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             bool In(Vector3d p) => (p - P1).Dot(line.XDirection) is double x && x > -1e-6 && x < (P2 - P1).Length + 1e-6 && Math.Abs((p - P1).Dot(line.YDirection)) <= Thickness / 2;
             _openings = Structure?.Elements.OfType<Door>().Where(d => In(d.P1) && In(d.P2)).ToList() ?? new List<Door>();
             foreach (var door in _openings)
+            {
                 door._thicknes = Thickness;
+                Namings.DrawingSolidOption.RemoveOptions(door);
+            }
+            // The wall's kept bodies are cut again at its openings' present places.
+            Namings.DrawingSolidOption.RemoveOptions(this);
         }
 
         /// <summary>
