@@ -84,6 +84,8 @@ namespace Tests
 
             Assert.Equal(11.6, hacim, 6);
             Assert.Equal(14, kalip, 6);
+            // Of the footings' C25/30, 2500 kg/m3 x 9.81 = 24.525 kN/m3: 11.6 x 24.525 = 284.49 kN.
+            Assert.Equal(284.49, hacim * MetrajBA.TemKarsBil.TemelBetonBirimAgirlik(structure), 3);
         }
 
         // Two footings 0.6 m high, 2 x 3 m about (0, 0) and 2 x 2 m about (1.5, 0), overlap on

@@ -172,7 +172,7 @@ namespace ZENTEZO.Editor
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
                 ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType().Select(w => (w.Key, w.Value * structure.Density)))),
-                ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork }); }));
+                ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork, footings * Metraj.MetrajBA.TemKarsBil.TemelBetonBirimAgirlik(structure) }); }));
             AddMenu("Reports",
                 ("Steel design", () => Report(ReportManager.Create_steel_full)),
                 ("Steel members in detail", () => Report(ReportManager.Create_steel_elementdetail)),

@@ -11,6 +11,7 @@ using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
 
 namespace Metraj
 {
@@ -247,7 +248,10 @@ namespace Metraj
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static float TemelBetonBirimAgirlik(Structure yapi)
             {
-                return 0;
+                // The unit weight (kN/m3) of the footings' concrete: the first footing's, strip's
+                // or mat slab's material, else the program's concrete.
+                var Malzeme = yapi.Elements.Select(e => (e as FoundationSingle)?.Material ?? (e as FoundationContinuous)?.Material as FrameConcreteMaterial ?? (e as MatSlab)?.Material).FirstOrDefault(m => m != null);
+                return Malzeme?.BirimHacimAgırlık ?? (float)FrameMaterial.ConcreteVolumeWeight;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
