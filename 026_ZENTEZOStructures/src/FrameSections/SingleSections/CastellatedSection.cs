@@ -60,7 +60,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public WideFlangeSection BaseSection { get; set; }
         public override SectionBound GetBound()
         {
-            return CreateEquivalentWideSection().GetBound();
+            return Equivalent().GetBound();
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return CreateEquivalentWideSection().GetSectionShapeData(type);
+            return Equivalent().GetSectionShapeData(type);
         }
 
         public override SectionConectionPlaneInfo[] GetConnectionPlanesInfo(bool isherşeyial = false)
@@ -95,6 +95,21 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             return new WideFlangeSection(BaseSection.h + H, BaseSection.tw, BaseSection.tf, BaseSection.b) { r1 = BaseSection.r1 };
         }
+        [System.NonSerialized]
+        WideFlangeSection equivalent;
+
+        /// <summary>
+        /// The section at a web post for the checks that only read it, worked out again only when
+        /// the base profile or H has changed (each new one works out its values from its outline).
+        /// </summary>
+        WideFlangeSection Equivalent()
+        {
+            var e = equivalent;
+            if (e == null || e.h != BaseSection.h + H || e.tw != BaseSection.tw || e.tf != BaseSection.tf || e.b != BaseSection.b || e.r1 != BaseSection.r1)
+                equivalent = e = CreateEquivalentWideSection();
+            return e;
+        }
+
         /// <summary>
         /// Explicit cast only; a null section throws NullReferenceException when
         /// CreateEquivalentWideSection is called on it.
@@ -151,7 +166,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float d { get;  } 
         public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
         {
-            return CreateEquivalentWideSection().GetAiscSectionClass(material);
+            return Equivalent().GetAiscSectionClass(material);
         }
         /// <summary>
         /// Returns whatever Eurocode.alpha gives for the material's Fy and E and the passed Fcr.
@@ -162,11 +177,11 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         }
         public override Ec3_ctpair[] GetEc3_ctpairs()
         {
-            return CreateEquivalentWideSection().GetEc3_ctpairs();
+            return Equivalent().GetEc3_ctpairs();
         }
         public override void GetEcBucklingCurve(FrameSteelMaterial malzemesteel,out BucklingCurveEc BuckCurve2, out BucklingCurveEc BuckCurve3)
         {
-            CreateEquivalentWideSection().GetEcBucklingCurve(malzemesteel, out BuckCurve2, out BuckCurve3);
+            Equivalent().GetEcBucklingCurve(malzemesteel, out BuckCurve2, out BuckCurve3);
         }
     }
 }
