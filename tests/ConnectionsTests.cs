@@ -35,7 +35,8 @@ namespace Tests
             // 20 below (280) long, on the column's face (x = 190 / 2 = 95), the beam cut at it; two
             // M20 bolts at each flange, on the plate's mid plane (x 105), a quarter of
             // the width (30) off the web, half the distance between the flanges' mid planes
-            // ((240 - 9.8) / 2 = 115.1) off the axis; grip 2 x 9.8 + 25 gives the 45 long bolt.
+            // ((240 - 9.8) / 2 = 115.1) off the axis; grip 20 + 10 (the plate and the column's
+            // flange) + 25 gives the 55 long bolt.
             var endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             Assert.Equal(3, structure.Frames.Count);
@@ -44,7 +45,7 @@ namespace Tests
             Assert.Equal("PL20x120x280", endplate.EndPlate.GetSectionString());
             var bolts = ((BoltFrameEndPlate)Assert.Single(endplate.Bolts)).AllBolts;
             Assert.Equal(4, bolts.Count);
-            Assert.All(bolts, b => Assert.Equal(45, b.Length));
+            Assert.All(bolts, b => Assert.Equal(55, b.Length));
             Assert.All(bolts, b => Assert.Equal(20, b.BoltDiameter));
             Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(105, 30, 3000 - 115.1)) < 1e-3);
             Assert.Single(endplate.Cuts);
@@ -1369,7 +1370,8 @@ namespace Tests
         // 20 + 20 = 280 long (z 3000 -/+ 140): each on its own beam's side, face to face at the
         // joint (the first beam's 1980 to 2000, the
         // second's 2000 to 2020), each beam cut at its plate's outer face (1980, 2020); the bolts
-        // on the second beam's plate's mid plane (2010). Made 25 thick by the user, the first
+        // on the second beam's plate's mid plane (2010), through both: 20 + 20 + 25 = 65 long. Made
+        // 25 thick by the user, the first
         // beam's plate keeps it through a rebuild: 2000 - 25 = 1975. The welded one
         // (BeamBeamSpliceEndPlateWeld) lays its one plate, PL 20 x 120 x 280, on the first beam's
         // side.
@@ -1386,7 +1388,7 @@ namespace Tests
             Assert.Equal((1980d, 2000d, 2860d, 3140d), Box(splice.EndPlate2));
             Assert.Equal((2000d, 2020d, 2860d, 3140d), Box(splice.EndPlate1));
             Assert.Equal(new[] { 1980d, 2020d }, new[] { beam1, beam2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
-            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal(2010, b.Point.X, 6));
+            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal((2010, 65f), (System.Math.Round(b.Point.X, 6), b.Length)));
             splice.EndPlate2.Thickness = 25;
             splice.UpdateConnection();
             Assert.Equal((1975d, 2000d), (Box(splice.EndPlate2).Item1, Box(splice.EndPlate2).Item2));
@@ -2214,6 +2216,28 @@ namespace Tests
             joint.CreateConnection(main, sub);
             Assert.Equal((10f, 210.4, 200.2), (joint.ShearPlate.Thickness, System.Math.Round(joint.ShearPlate.Height, 3), System.Math.Round(joint.ShearPlate.Width, 3)));
         }
+        // An IPE240 (web 6.2, flanges 9.8) along y from the mid-span of an IPE300 (flanges 10.7):
+        // the bolted full-depth fin plate of the welded one's sizes, 10 thick on the secondary
+        // beam's web (x 2986.9 to 2996.9), 300 - 2 x 10.7 - 10 = 268.6 high (z 3000 -/+ 134.3),
+        // 300 - 9.8 - 30 = 260.2 long from 9.8 + 15 = 24.8 (y to 285), welded to the IPE300; its
+        // 2 x 2 M20 bolts at its mid plane (x 2991.9), 1.5 x 22 = 33 in from its edges (y 57.8,
+        // 252; z 3000 -/+ 101.3), grip 10 + 6.2 + 25 = 41.2 giving the 45 long bolt.
+        [Fact]
+        public void FullDepthFinPlateIsBoltedThroughTheSecondaryBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamFinPlateFull { Structure = structure };
+            joint.CreateConnection(main, sub);
+            var c = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (2986.9, 2996.9), (24.8, 285d), (2865.7, 3134.3) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            Assert.Equal(new[] { (2991.9, 57.8, 2898.7, 45f), (2991.9, 57.8, 3101.3, 45f), (2991.9, 252d, 2898.7, 45f), (2991.9, 252d, 3101.3, 45f) },
+                joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            Assert.Same(main, ((ZENTEZO.Structures.Connections.Connectors.Welds.Weld)Assert.Single(joint.Welds)).MainPart);
+        }
         // The welded stiffened end plate of two IPE240 (A = 3718.48 mm²) in line at x 6000: the
         // plate of the bolted sister's sizes (20 thick, 120 wide, 240 + 2 x 20 = 280 long) closes
         // the main beam's end, x 6000 to 6020; the secondary beam is cut at its face:
@@ -2315,7 +2339,8 @@ namespace Tests
             Assert.All(joint.bolt_gövde_ana1.AllBolts, b => Assert.Equal(50f, b.Length));
         }
         // Two IPE240 from both sides of an IPE300's mid-span (web 7.1): each end plate (20 thick)
-        // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55.
+        // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55; the bolts
+        // through both plates and the web between them: 20 + 7.1 + 20 + 25 = 72.1 gives the 75.
         [Fact]
         public void DoubleEndPlatesStandOnBothFacesOfTheMainBeamsWeb()
         {
@@ -2329,6 +2354,7 @@ namespace Tests
             var joint = new BeamBeamDoubleEndPlate { Structure = structure };
             joint.CreateConnection(main, sub1, sub2);
             Assert.Equal(new[] { (3.55, 23.55), (-23.55, -3.55) }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.Y, 3)).ToArray()).Select(y => (y.Min(), y.Max())));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
         }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
@@ -2386,7 +2412,8 @@ namespace Tests
         // A secondary IPE240 beam (in mm) ending at 6000 on the mid-span of a 12000 long main
         // beam across it: its end plate of the defaults (20 thick, 120 wide, 280 high) on the
         // main beam's web face (6000 - 6.2 / 2 = 5996.9), x from 5976.9; the 2 x 2 M20 bolts at
-        // the plate's mid plane (x 5986.9), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis.
+        // the plate's mid plane (x 5986.9), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis,
+        // through the plate and the main beam's web: 20 + 6.2 + 25 = 51.2 gives the 55 long bolt.
         [Fact]
         public void SecondaryBeamAtTheMainBeamsMidSpanGetsItsEndPlate()
         {
@@ -2403,6 +2430,7 @@ namespace Tests
             Assert.Equal(new[] { (5976.9, 5996.9), (-60d, 60d), (2860d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
             Assert.Equal(new[] { (5986.9, -30d, 2884.9), (5986.9, -30d, 3115.1), (5986.9, 30d, 2884.9), (5986.9, 30d, 3115.1) },
                 joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(joint.BoltEndPlate.AllBolts, b => Assert.Equal(55f, b.Length));
         }
 
         // Two HEA300 crane beams (290 deep, flanges 300 x 14) ending 20 either side of an HEA300

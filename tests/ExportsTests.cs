@@ -169,7 +169,8 @@ namespace Tests
         }
 
         // The portal with a 200x200x10 box second column, and at the first the end plate of the
-        // beam (PL20x120x280, x from -20 to 0, z from 2860 to 3140) with four M20 bolts 45 long,
+        // beam (PL20x120x280, x from -20 to 0, z from 2860 to 3140) with four M20 bolts 55 long
+        // (through the plate and the HEA200 column's 10 flange: 20 + 10 + 25),
         // written to IFC in metres, read back and imported.
         [Fact]
         public void PortalFrameIsWrittenToIfcAndImportedBack()
@@ -197,7 +198,7 @@ namespace Tests
             Assert.Equal((0.095, 2.86, 3.14), (Math.Round(corners.Min(p => p.X), 9), Math.Round(corners.Min(p => p.Z), 9), Math.Round(corners.Max(p => p.Z), 9)));
             var bolts = ifc.Instances.OfType<IfcMechanicalFastener>().ToArray();
             Assert.Equal(4, bolts.Length);
-            Assert.All(bolts, b => Assert.Equal((0.02, 0.045), (b.NominalDiameter.Value, Math.Round(b.NominalLength.Value, 9))));
+            Assert.All(bolts, b => Assert.Equal((0.02, 0.055), (b.NominalDiameter.Value, Math.Round(b.NominalLength.Value, 9))));
             Assert.Contains(bolts, b => new Vector3d(b.ObjectPlacement.RelativePlacement.Location.X, b.ObjectPlacement.RelativePlacement.Location.Y, b.ObjectPlacement.RelativePlacement.Location.Z).DistanceTo(new Vector3d(0.105, 0.03, 2.8849)) < 1e-6);
 
             var frames = new BimImporter(file).getElements().Cast<Frame>().ToArray();

@@ -23,7 +23,8 @@ namespace Tests
     {
         // A column and a beam on one HEA200 section and one S235 material, joined by an end plate
         // (as in ConnectionsTests: 20 thick, the beam's width 200 wide, its height 190 plus 2 x 20
-        // long, so PL20x200x230; four bolts 2 x 10 + 25 = 45 long) and one load case, saved
+        // long, so PL20x200x230; four bolts through the plate and the column's
+        // flange, 20 + 10 + 25 = 55 long) and one load case, saved
         // to a file and opened again: the ends, the section's name and area, the material's name,
         // the plate, bolts and load case come back, and both members still share the one section
         // and the one material.
@@ -61,7 +62,7 @@ namespace Tests
             Assert.Equal("PL20x200x230", endplate2.EndPlate.GetSectionString());
             var bolts = ((BoltFrameEndPlate)Assert.Single(endplate2.Bolts)).AllBolts;
             Assert.Equal(4, bolts.Count);
-            Assert.All(bolts, b => Assert.Equal(45, b.Length));
+            Assert.All(bolts, b => Assert.Equal(55, b.Length));
             Assert.Equal("G", Assert.Single(opened.LoadManager.LoadCases).Name);
         }
 

@@ -53,11 +53,11 @@ namespace Tests
             Assert.Equal(120, plates[0].PlatePoints.Max(p => p.Y) - plates[0].PlatePoints.Min(p => p.Y), 6);
             Assert.All(yapi.welds, w => Assert.Same(b3, w.Main[0]));
             Assert.Equal(new[] { 115.0, 5885.0 }, yapi.planecuts.Select(c => c.Origin.X).OrderBy(x => x));
-            // Each bolt group ties its column to its plate: 2 x 2 M20, 45 long, rows 2 x 115.1
-            // apart, columns 2 x 30 apart.
+            // Each bolt group ties its column to its plate: 2 x 2 M20, 55 long (the plate and the
+            // column's flange, 20 + 10 + 25), rows 2 x 115.1 apart, columns 2 x 30 apart.
             var bolt = yapi.bolts[0];
             Assert.Equal(new PartData[] { yapi.elemanlar[0], plates[0] }, bolt.ConnectedElements);
-            Assert.Equal((20.0, 45.0), (bolt.BoltSize, bolt.CutLenght.Value));
+            Assert.Equal((20.0, 55.0), (bolt.BoltSize, bolt.CutLenght.Value));
             Assert.Equal(new[] { 0, 230.2 }, bolt.XDistances.Select(d => System.Math.Round(d, 3)));
             Assert.Equal(new[] { 0, 60.0 }, bolt.YDistances.Select(d => System.Math.Round(d, 3)));
 

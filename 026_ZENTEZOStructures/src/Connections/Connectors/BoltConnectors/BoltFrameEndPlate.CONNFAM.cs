@@ -54,6 +54,26 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public double HaunchDepth { get; set; }
 
+        /// <summary>
+        /// Grip of the bolts: the plates they pass through and, where the plate stands on a
+        /// member's face with no plate of its own beam behind it (one plate, or the other beam's
+        /// on the member's far face), that member's wall: its web where the face is across its
+        /// web, else its flange.
+        /// </summary>
+        public float Grip
+        {
+            get
+            {
+                var grip = (Plate1?.Thickness ?? 0) + (Plate2?.Thickness ?? 0);
+                if (Plate1?.OnColumnFace is StructureElements.Frames.Frame member && (Plate2 == null || Plate2.ReferenceFrame != Plate1.ReferenceFrame))
+                {
+                    var normal = ((ConnectionParts.BaseParts.PartPlate)Plate1).Normal;
+                    grip += (float)(member.Section is FrameSections.SingleSections.WideFlangeSection && System.Math.Abs(normal.Dot(member.DirectionY.Normalize())) > 0.5 ? member.Section.tw : member.Section?.tfs ?? 0);
+                }
+                return grip;
+            }
+        }
+
         private void MoveBoltsToPlate()
         {
             if (Plate1 == null || Frame == null)

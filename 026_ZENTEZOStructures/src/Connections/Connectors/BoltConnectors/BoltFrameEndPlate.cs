@@ -114,9 +114,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
                     foreach (var bt in yer)
                     {
-                        // The bolt is looked up in the standard length list using A + 25; e.g. A
-                        // 40 looks up 65.
-                        var bltlt = BoltLibrary.GetBoltMin(bt.A + 25, BoltLibrary.StandartBoltLenghtList);
+                        // The bolt is looked up in the standard length list using the grip + 25; e.g. a
+                        // grip of 40 looks up 65.
+                        var bltlt = BoltLibrary.GetBoltMin(Grip + 25, BoltLibrary.StandartBoltLenghtList);
                         SetDimension(bltlt.BoltLength, bltlt.BoltDiameter);
 
                         Matrix = Frame.Matrix;

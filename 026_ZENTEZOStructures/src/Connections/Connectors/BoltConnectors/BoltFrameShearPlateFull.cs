@@ -47,6 +47,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         protected override void createwbolts()
         {
             var lst = new List<BoltLinear>();
+            var grip = (shearplate1?.Thickness ?? 0) + (shearplate2?.Thickness ?? 0) + (float)(2 * (Frame?.GetWebHalfThickness() ?? 0));
 
             // Either plate may be null. Each plate that is present is handled on its own.
             if (shearplate1 != null)
@@ -57,10 +58,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 var cr = shearplate1.CreateCopy();
                 cr.BoltGroups.Clear();
                 cr.SetBasePoint();
-                // BolttPoints must hold at least one entry after SetBasePoint.
-                var btu = shearplate1.BolttPoints[0];
-                CreateBolts(btu, cr, shearplate1);
-                // The attached bolts are read after CreateBolts and are left on the plate.
+                // The bolts are laid on the first plate (LayBoltsOnPlate, as the fin plate's), through
+                // both plates and the frame's web, and are left on the plate.
+                shearplate1.AttachedBolts.Clear();
+                LayBoltsOnPlate(shearplate1, grip, 0);
                 lst.AddRange(shearplate1.AttachedBolts);
             }
 
@@ -70,8 +71,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 var cr = shearplate2.CreateCopy();
                 cr.BoltGroups.Clear();
                 cr.SetBasePoint();
-                var btu = shearplate2.BolttPoints[0];
-                CreateBolts(btu, cr, shearplate2);
+                shearplate2.AttachedBolts.Clear();
+                if (shearplate1 == null)
+                    LayBoltsOnPlate(shearplate2, grip, 0);
                 lst.AddRange(shearplate2.AttachedBolts);
             }
 
@@ -80,7 +82,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         public override ConnectionElement CreateCopy()
         {
-            return new BoltFrameShearPlateFull { Matrix = Matrix, Frame = Frame, shearplate1 = shearplate1, };
+            var copy = new BoltFrameShearPlateFull { Matrix = Matrix, Frame = Frame, shearplate1 = shearplate1, shearplate2 = shearplate2, Point = Point, Direction1 = Direction1, Direction2 = Direction2 };
+            copy.SetDimension(Length, BoltDiameter);
+            return copy;
         }
     }
 }
