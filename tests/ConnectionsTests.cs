@@ -2356,6 +2356,25 @@ namespace Tests
             Assert.Equal(new[] { (3.55, 23.55), (-23.55, -3.55) }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.Y, 3)).ToArray()).Select(y => (y.Min(), y.Max())));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
         }
+        // The same two IPE240 on the IPE300 joined by the full-depth shear moment joint: its top
+        // plate as thick as its 10 thick shear plates (was 0); the M20 bolts laid on the first
+        // shear plate through both and the IPE300's web: 10 + 7.1 + 10 + 25 = 52.1 gives the 55.
+        [Fact]
+        public void FullDepthShearMomentJointSizesItsTopPlateAndBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub1 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), ipe240, steel);
+            var sub2 = new SteelBeam(new Vector3d(3000, -4000, 3000), new Vector3d(3000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new BeamBeamDoubleFullShearMoment { Structure = structure };
+            joint.CreateConnection(main, sub1, sub2);
+            Assert.Equal((10f, 10f), (joint.ShearPlate1.Thickness, joint.PlateTop.Thickness));
+            Assert.NotEmpty(joint.Bolt.AllBolts);
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((55f, 20f, 8.55), (b.Length, b.BoltDiameter, System.Math.Round(b.Point.Y, 3))));
+        }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
@@ -2711,12 +2730,13 @@ namespace Tests
             Assert.Equal(2, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => w.MainPart == rafter && joint.Parts.Contains(w.WeldedPart)));
         }
 
-        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed outside its end by a
-        // round plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x
-        // (20 + 2) = 166): the second pipe's from x 1980 to 2000, the first's from 2000 to 2020;
-        // four M20 bolts a quarter turn apart on the circle midway between the pipe's side and the
-        // plates' edge ((166 + 100) / 2 = 133), at the first plate's mid plane (x 1990), grip 20 +
-        // 20 + 25 = 65 giving the 65 long bolt.
+        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed at its end by a round
+        // plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x (20 + 2) =
+        // 166), on its own side of the joint: the second pipe's from x 2000 to 2020, the first's
+        // from 1980 to 2000, each pipe cut at its plate's inner face (2020, 1980); four M20 bolts a
+        // quarter turn apart on the circle midway between the pipe's side and the plates' edge
+        // ((166 + 100) / 2 = 133), at the first plate's mid plane (x 2010), grip 20 + 20 + 25 = 65
+        // giving the 65 long bolt.
         [Fact]
         public void PipeSpliceBoltsItsRoundPlatesOnACircle()
         {
@@ -2732,9 +2752,10 @@ namespace Tests
                 var corners = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return new[] { (System.Math.Round(corners.Min(c => c.X), 3), System.Math.Round(corners.Max(c => c.X), 3)), (System.Math.Round(corners.Max(c => System.Math.Sqrt(c.Y * c.Y + (c.Z - 3000) * (c.Z - 3000))), 3), 0d) };
             }
-            Assert.Equal(new[] { (1980d, 2000d), (166d, 0d) }, along(joint.EndPlate1));
-            Assert.Equal(new[] { (2000d, 2020d), (166d, 0d) }, along(joint.EndPlate2));
-            Assert.Equal(new[] { (1990d, -133d, 3000d), (1990d, 0d, 2867d), (1990d, 0d, 3133d), (1990d, 133d, 3000d) },
+            Assert.Equal(new[] { (2000d, 2020d), (166d, 0d) }, along(joint.EndPlate1));
+            Assert.Equal(new[] { (1980d, 2000d), (166d, 0d) }, along(joint.EndPlate2));
+            Assert.Equal(new[] { 1980d, 2020d }, new[] { pipe1, pipe2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
+            Assert.Equal(new[] { (2010d, -133d, 3000d), (2010d, 0d, 2867d), (2010d, 0d, 3133d), (2010d, 133d, 3000d) },
                 joint.Bolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3) + 0, System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Equal((65f, 20f), (joint.Bolt.Length, joint.Bolt.BoltDiameter));
         }

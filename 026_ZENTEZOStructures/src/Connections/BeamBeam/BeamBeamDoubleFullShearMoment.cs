@@ -54,7 +54,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
             // Takes both shear plates, so it has to be built after them. Its right offset copies
             // ShearPlate1's WideOfset.
-            PlateTop = new SplicePlate("SpliceTop", Base, r2, ShearPlate1, ShearPlate2) { Width = Profile1.Height / 3, HorizentalOfsetLeft = Profile1.Rootradius * 2 + 30, HorizentalOfsetRight = ShearPlate1.WideOfset }; parts.Add(PlateTop);
+            // As thick as the shear plates, as the fin plate moment joint's top plate.
+            PlateTop = new SplicePlate("SpliceTop", Base, r2, ShearPlate1, ShearPlate2) { Width = Profile1.Height / 3, HorizentalOfsetLeft = Profile1.Rootradius * 2 + 30, HorizentalOfsetRight = ShearPlate1.WideOfset, Thickness = thickness }; parts.Add(PlateTop);
             // Half of Profile1's clear depth minus 30. Height 400 and Depth 20 give 150. The value
             // sets PlateTop's height and the bolt gage limit.
             var s = ((Profile1.Height - 2 * Profile1.Depth) * 0.5f) - 30;

@@ -68,6 +68,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             // edge distances of its M20 bolts (1.5 (d + 2) each), the bolts between them.
             var endplate1 = new PartPlateFrameEndRadial(Beam2, Beam2.I.Equals(Beam1.I, 10) || Beam2.I.Equals(Beam1.J, 10)) { Thickness = 20, R = BaseProfileSB.HullDiameter / 2 + 2 * 1.5f * (20 + 2) };
             var endplate2 = new PartPlateFrameEndRadial(Beam1, Beam1.I.Equals(Beam2.I, 10) || Beam1.I.Equals(Beam2.J, 10)) { Thickness = 20, R = BaseProfileMB.HullDiameter / 2 + 2 * 1.5f * (20 + 2) };
+            // Each on its own pipe's side of the joint, not past its end: the pipe cut at it.
+            endplate1.Dir = -endplate1.Dir; endplate2.Dir = -endplate2.Dir;
             // The end plate diameter is 1.1 × the hull diameter, so 200 gives 220.
             var endplate1Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material, Diameter = BaseProfileSB.HullDiameter * 1.1f };
             endplate1Matrix.SplicePosition = BeamSpliceGussetPosition.End;
@@ -154,6 +156,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             // between the section's side and the plates' edge.
             Bolt = new BoltPlatePlateCircle(EndPlate1, EndPlate2) { R = (EndPlate1.R + (float)Beam2.Width / 2) / 2, NRadial = new FrameArray.SplitInfo { RayCount = 4, Values = new[] { 1 } } };
             Parts.Add(Bolt);
+            AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(Beam2, EndPlate1, true), new ConnectionCuts.CutFrameElementPlane(Beam1, EndPlate2, true));
 
         }
 
