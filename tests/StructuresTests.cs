@@ -1474,6 +1474,28 @@ namespace Tests
 
             Assert.Equal(328e-6, analyzer.RequiredAsBottom[0], 5e-6);
         }
+
+        // A square slab 8 m, clamped on all four edges, under 1.4 G, G = 5 kN/m²: the moment
+        // at the middle of a clamped edge, from the table of clamped square plates, is
+        // -0.0513 q a² = -0.0513 · 7 · 8² = -22.98 kNm/m (at the centres of the shells along the
+        // edge, 0.25 m inside it, it is much less); a = 180 - √(180² - 2 · 22.98e6 / 14.17) =
+        // 9.25 mm, As = 14.17 · 9.25 / 365.2 = 359 mm²/m at the top, each way.
+        [Fact]
+        public void FloorAnalyzerSizesTheTopBarsAtTheClampedEdge()
+        {
+            var structure = new Structure(false, true);
+            var analyzer = new ZENTEZO.Structures.Design.FloorAnalyzer { Floor = Slab(structure, 8000, 8000) };
+            foreach (var y in new[] { 0, 8000 })
+                analyzer.Floor.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(new Vector3d(0, y, 3000)), new NodeSt(new Vector3d(8000, y, 3000))));
+            analyzer.Floor.ConcreRebarInfo.PasPayı = 20;
+
+            analyzer.PrepareAnalyzeModel();
+            analyzer.Analyze();
+            analyzer.CalculateReinforcement();
+
+            Assert.Equal(359e-6, analyzer.RequiredAsTop[0], 5e-6);
+            Assert.Equal(359e-6, analyzer.RequiredAsTop[1], 5e-6);
+        }
     }
 
     public class CraneMacroJobTests

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
@@ -45,8 +47,8 @@ namespace ZENTEZO.Structures.Design
 
         /// <summary>
         /// The largest sagging and hogging moments M11, M22 (N·m per m) at the floor's shells'
-        /// centres, each with its tension bars per metre (TS 500 7.1, b = 1 m): the block depth a
-        /// from Md = 0.85 fcd b a (d - a/2), As = 0.85 fcd b a / fyd, fcd = fck / 1.5,
+        /// centres and nodes (each shell's centre values carried to its corners, NodeMoments),
+        /// each with its tension bars per metre (TS 500 7.1, b = 1 m): the block depth a from Md = 0.85 fcd b a (d - a/2), As = 0.85 fcd b a / fyd, fcd = fck / 1.5,
         /// fyd = fyk / 1.15, d = t less the cover; at least 0.0015 b t each way (two-way slab,
         /// 11.4.3), NaN where the section can't carry Md on tension bars.
         /// </summary>
@@ -54,9 +56,10 @@ namespace ZENTEZO.Structures.Design
         {
             // A shell's M11, M22 are positive where its top (the side its normal points to) is
             // pulled: sagging is their negative where the normal points up.
-            var moments = model.GetElementsAll().OfType<ShellFE>().Where(s => s.PhysicalElement == Floor)
-                .Select(s => (forces: s.GetResults().CalculateForces(combination), sagging: s.Normal.Z > 0 ? -1 : 1)).Where(m => m.forces != null)
-                .Select(m => new[] { m.forces[3] * m.sagging, m.forces[4] * m.sagging }).ToArray();
+            var shells = model.GetElementsAll().OfType<ShellFE>().Where(s => s.PhysicalElement == Floor)
+                .Select(s => (shell: s, forces: s.GetResults().CalculateForces(combination), sagging: s.Normal.Z > 0 ? -1 : 1)).Where(m => m.forces != null).ToArray();
+            var moments = NodeMoments(shells.Select(m => (m.shell, new[] { m.forces[3], m.forces[4] })).ToArray())
+                .Select((m, i) => m.Select(v => new[] { v[0] * shells[i].sagging, v[1] * shells[i].sagging })).SelectMany(m => m).ToArray();
             var info = Floor.ConcreRebarInfo;
             var rebar = DataBases.RebarMaterialDataBase.s420;
             double scale = Floor.Structure.LengthScale, t = Floor.GetFloorConcreteHeight() * scale, d = t - (info?.PasPayı ?? 0) * scale;
@@ -68,6 +71,33 @@ namespace ZENTEZO.Structures.Design
             }
             RequiredAsBottom = new[] { 0, 1 }.Select(i => Required(moments.Max(m => Math.Max(0, m[i])))).ToArray();
             RequiredAsTop = new[] { 0, 1 }.Select(i => Required(moments.Max(m => Math.Max(0, -m[i])))).ToArray();
+        }
+
+        /// <summary>
+        /// The shells' values read at their centres, and at each of their nodes: each shell's own
+        /// value carried along the surface (a second-degree one in its axes 1 and 2 through its
+        /// centre) fitted by least squares to the centres of the shells round it (those sharing a
+        /// node with it and with them), so that a moment at a clamped edge or over a support is
+        /// read there and not half a shell inside it.
+        /// </summary>
+        static double[][][] NodeMoments((ShellFE shell, double[] values)[] shells)
+        {
+            Vector3d Centre(ShellFE s) => s.Nodes.Aggregate(new Vector3d(0, 0, 0), (a, n) => a + n.Position) * (1.0 / s.Nodes.Length);
+            var centres = shells.Select(m => Centre(m.shell)).ToArray();
+            var bynode = Enumerable.Range(0, shells.Length).SelectMany(i => shells[i].shell.Nodes.Select(n => (n, i))).ToLookup(x => x.n, x => x.i);
+            IEnumerable<int> Round(int i) => shells[i].shell.Nodes.SelectMany(n => bynode[n]);
+            return Enumerable.Range(0, shells.Length).Select(i =>
+            {
+                Vector3d e1 = shells[i].shell.Axis.axis1, e2 = shells[i].shell.Axis.axis2;
+                double[] Terms(Vector3d p) { double x = (p - centres[i]).Dot(e1), y = (p - centres[i]).Dot(e2); return new[] { x, y, x * x, x * y, y * y }; }
+                var near = Round(i).SelectMany(Round).Distinct().Where(j => j != i).ToArray();
+                if (near.Length == 0)
+                    return new[] { shells[i].values };
+                // The least squares' pseudo-inverse: a strip one shell wide fits the slope along it.
+                var fit = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build.DenseOfRowArrays(near.Select(j => Terms(centres[j]))).PseudoInverse();
+                return new[] { shells[i].values }.Concat(shells[i].shell.Nodes.Select(n => shells[i].values.Select((v, k) =>
+                    v + fit.Multiply(MathNet.Numerics.LinearAlgebra.Vector<double>.Build.DenseOfEnumerable(near.Select(j => shells[j].values[k] - v))).DotProduct(MathNet.Numerics.LinearAlgebra.Vector<double>.Build.DenseOfArray(Terms(n.Position)))).ToArray())).ToArray();
+            }).ToArray();
         }
     }
 }
