@@ -2767,6 +2767,7 @@ namespace Tests
     using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
     using ZENTEZO.Structures.Connections.Foundations;
     using ZENTEZO.Structures.Tools.CopyOperations;
+    using ZENTEZO.Structures.UndoRedo;
 
     public class SmartCopyTests
     {
@@ -2799,6 +2800,33 @@ namespace Tests
             Assert.Single(second.containconnections);
             Assert.Empty(columnbase.containconnections);
             Assert.Single(second.Parts);
+        }
+    }
+
+    public class CopyPropertyTests
+    {
+        // A beam's section (HEA 200: 190 deep, 200 wide) and steel (S355) copied to a second
+        // beam of the model, 240 x 120 in S235, 5000 beside it: the second is 190 x 200 in S355
+        // and keeps its own ends; undone, it is 240 x 120 in S235 again.
+        [Fact]
+        public void CopyPropertyGivesTheSectionAndSteelToTheOtherBeam()
+        {
+            var structure = new Structure(false, true);
+            var source = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S355"));
+            var target = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { source, target });
+
+            using (var step = ITransaction.Begin("Copy properties"))
+            {
+                ElementpropertyCopier.Copyproperty(source, new object[] { target }, true);
+                step.Commit();
+            }
+
+            var bound = target.SectionProfileModel.GetBound();
+            Assert.Equal((190.0, 200.0, "S355"), (bound.Height, bound.Width, target.FrameMaterial.Name));
+            Assert.Equal((new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000)), (target.StartPoint, target.EndPoint));
+            UndoRedoManager.CurrentManager.Undo();
+            Assert.Equal((240.0, 120.0, "S235"), (target.SectionProfileModel.GetBound().Height, target.SectionProfileModel.GetBound().Width, target.FrameMaterial.Name));
         }
     }
 }

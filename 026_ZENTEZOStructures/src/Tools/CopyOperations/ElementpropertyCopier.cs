@@ -298,22 +298,57 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
         }
 
 
+        /// <summary>
+        /// The element written field by field by the model's Saver (BinaryFormatter reads every
+        /// method of the element's types, and those that name WPF types stop it under Mono);
+        /// reading the stream back gives a copy apart from the model.
+        /// </summary>
         private static System.IO.MemoryStream CreatElementPropertyStream(StructureElement maindetail)
         {
-            var BinaryFormatter = new BinaryFormatter();
             System.IO.MemoryStream ms1 = new MemoryStream();
-            BinaryFormatter.Serialize(ms1, maindetail);
+            new ZENTEZO.Serialization.Saver(ms1, new ZENTEZO.Serialization.DataBaseObjeWriter[0]).SaveObjectGraphBinary(maindetail);
             ms1.Seek(0, SeekOrigin.Begin);
             return ms1;
+        }
+
+        /// <summary>
+        /// The kinds of value an element's properties are copied with: what the member editor
+        /// edits (section, material, end releases, supports, design parameters). The element's
+        /// place (its ends, offsets and axes), ids, loads and links to other elements stay its own.
+        /// </summary>
+        static readonly Type[] copiedkinds = { typeof(ZENTEZO.Structures.FrameSections.SectionContainer), typeof(SectionDesigner.AnalysisSection), typeof(ZENTEZO.Structures.Materials.MaterialBase),
+            typeof(ZENTEZO.FiniteElements.FrameEndRelease), typeof(ZENTEZO.FiniteElements.NodeRestraint), typeof(ZENTEZO.Structures.StructureElements.Frames.FrameDesignParemeters) };
+
+        /// <summary>
+        /// The element's writable properties of the copied kinds, listed type by type (listing them
+        /// all at once loads the WPF types some of them name, which Mono lacks); the section
+        /// containers last, so that a section set after them does not take their place.
+        /// </summary>
+        static System.Reflection.PropertyInfo[] CopiedProperties(Type type)
+        {
+            var properties = new List<System.Reflection.PropertyInfo>();
+            for (var t = type; t != typeof(object); t = t.BaseType)
+                foreach (var p in t.GetProperties(System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+                {
+                    try
+                    {
+                        if (p.GetSetMethod() != null && p.GetGetMethod() != null && p.GetIndexParameters().Length == 0 && copiedkinds.Any(k => k.IsAssignableFrom(p.PropertyType)))
+                            properties.Add(p);
+                    }
+                    catch (FileNotFoundException)
+                    {
+                    }
+                }
+            return properties.OrderBy(p => typeof(ZENTEZO.Structures.FrameSections.SectionContainer).IsAssignableFrom(p.PropertyType)).ToArray();
         }
         private static void CopyElementProperty(MemoryStream stream, StructureElement[] otherdetails)
         {
             //object init with streamheres
-            var BinaryFormatter = new BinaryFormatter();
-            // Deserializes one clone, which is shared by all the parallel targets below.
-            var c1 = BinaryFormatter.Deserialize(stream) as StructureElement;
+            // Reads one clone, which is shared by all the parallel targets below.
+            var c1 = new ZENTEZO.Serialization.Saver(stream, new ZENTEZO.Serialization.DataBaseObjeWriter[0]).OpenObjectGraphBinary()[0] as StructureElement;
 
             stream.Seek(0, SeekOrigin.Begin);
+            var properties = CopiedProperties(c1.GetType());
 
             // Targets are handled concurrently. ChangeReferenceCopy writes into each target's own
             // fields, and the shared clone c1 is only read.
@@ -326,9 +361,21 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
                 #region Create Data table for chaning
                 var s1 = System.DateTime.Now;
                 // The map is always empty, so only references to the clone itself are replaced.
-                // Element properties are not set by this method.
                 Dictionary<StructureElement, StructureElement> dic = new Dictionary<StructureElement, StructureElement>();
                 var s2 = System.DateTime.Now;
+                #endregion
+
+                #region Step 1: Take From Streams
+                // A property the target's type does not have (a beam's own, onto a column) is left.
+                foreach (var pd in properties.Where(p => p.DeclaringType.IsInstanceOfType(other)))
+                {
+                    var val = pd.GetValue(c1);
+                    if (val == null)
+                    {
+                        continue;
+                    }
+                    pd.SetValue(other, val);
+                }
                 #endregion
 
                 var s4 = System.DateTime.Now;
