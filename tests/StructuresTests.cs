@@ -1525,6 +1525,28 @@ namespace Tests
 
             Assert.Equal(328e-6, analyzer.RequiredAsBottom[0], 5e-6);
         }
+
+        // A square slab 8 m, clamped on all four edges, under 1.4 G, G = 5 kN/m²: the moment
+        // at the middle of a clamped edge, from the table of clamped square plates, is
+        // -0.0513 q a² = -0.0513 · 7 · 8² = -22.98 kNm/m (at the centres of the shells along the
+        // edge, 0.25 m inside it, it is much less); a = 180 - √(180² - 2 · 22.98e6 / 14.17) =
+        // 9.25 mm, As = 14.17 · 9.25 / 365.2 = 359 mm²/m at the top, each way.
+        [Fact]
+        public void FloorAnalyzerSizesTheTopBarsAtTheClampedEdge()
+        {
+            var structure = new Structure(false, true);
+            var analyzer = new ZENTEZO.Structures.Design.FloorAnalyzer { Floor = Slab(structure, 8000, 8000) };
+            foreach (var y in new[] { 0, 8000 })
+                analyzer.Floor.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(new Vector3d(0, y, 3000)), new NodeSt(new Vector3d(8000, y, 3000))));
+            analyzer.Floor.ConcreRebarInfo.PasPayı = 20;
+
+            analyzer.PrepareAnalyzeModel();
+            analyzer.Analyze();
+            analyzer.CalculateReinforcement();
+
+            Assert.Equal(359e-6, analyzer.RequiredAsTop[0], 5e-6);
+            Assert.Equal(359e-6, analyzer.RequiredAsTop[1], 5e-6);
+        }
     }
 
     public class CraneMacroJobTests
@@ -2796,6 +2818,7 @@ namespace Tests
     using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
     using ZENTEZO.Structures.Connections.Foundations;
     using ZENTEZO.Structures.Tools.CopyOperations;
+    using ZENTEZO.Structures.UndoRedo;
 
     public class SmartCopyTests
     {
@@ -2828,6 +2851,33 @@ namespace Tests
             Assert.Single(second.containconnections);
             Assert.Empty(columnbase.containconnections);
             Assert.Single(second.Parts);
+        }
+    }
+
+    public class CopyPropertyTests
+    {
+        // A beam's section (HEA 200: 190 deep, 200 wide) and steel (S355) copied to a second
+        // beam of the model, 240 x 120 in S235, 5000 beside it: the second is 190 x 200 in S355
+        // and keeps its own ends; undone, it is 240 x 120 in S235 again.
+        [Fact]
+        public void CopyPropertyGivesTheSectionAndSteelToTheOtherBeam()
+        {
+            var structure = new Structure(false, true);
+            var source = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S355"));
+            var target = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { source, target });
+
+            using (var step = ITransaction.Begin("Copy properties"))
+            {
+                ElementpropertyCopier.Copyproperty(source, new object[] { target }, true);
+                step.Commit();
+            }
+
+            var bound = target.SectionProfileModel.GetBound();
+            Assert.Equal((190.0, 200.0, "S355"), (bound.Height, bound.Width, target.FrameMaterial.Name));
+            Assert.Equal((new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000)), (target.StartPoint, target.EndPoint));
+            UndoRedoManager.CurrentManager.Undo();
+            Assert.Equal((240.0, 120.0, "S235"), (target.SectionProfileModel.GetBound().Height, target.SectionProfileModel.GetBound().Width, target.FrameMaterial.Name));
         }
     }
 }
