@@ -897,6 +897,24 @@ namespace Tests
         // to 355, z from 2640 to 2880), and its end plate of the defaults, 20 thick, 120 wide,
         // from 20 over the beam (3140) to 20 under the haunch (2620): 520 long, on the beam's end
         // against the column's face (x from 95 to 115); each plate's 2 x 2 bolts at the flanges.
+        // The menu's "connection of a chosen family": the haunched column joint is among the
+        // families offered (the abstract haunch base is not), and made on the selection column,
+        // beam1, beam2 it lays Beam2's end plate against the column's face as the user's own
+        // parameters do (x from 95 to 115, z from 2620 to 3140).
+        [Fact]
+        public void MenuFamilyIsMadeOnTheSelectedMembersInOrder()
+        {
+            var (structure, column, beam1, beam2) = ColumnBetweenTwoIpe240s();
+            var families = ZENTEZO.Structures.Connections.ConnectionCreateHelper.GetMenuConnectionTypes();
+            Assert.Contains(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), families);
+            Assert.DoesNotContain(typeof(ZENTEZO.Structures.Connections.BeamSplices.DoubleBeamColumnHaunchBase), families);
+            var joint = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam1, beam2 }));
+            var c = joint.EndPlate2.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            // The beams taken in the column's place: no joint.
+            Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam1, beam2, column }));
+        }
+
         [Fact]
         public void ColumnHaunchLaysAHaunchAndABoltedEndPlateOnEachBeam()
         {

@@ -98,6 +98,7 @@ namespace ZENTEZO.Editor
             AddMenu("Connections",
                 ("Auto connection types", () => { var selector = new ConnetionSelector(); selector.SetData(new AutoConnectionManager(structure).creaters.SelectMany(c => c.GetConnectionTips()).ToArray()); ShowInPanel("Auto connections", selector); }),
                 ("Create auto connections", () => new AutoConnectionManager(Selected.Length > 0 ? Selected : structure.Elements.ToArray<object>()).CreateAutoConnections(structure, true)),
+                ("Connection of a chosen family on the selected members...", () => { var elements = Selected.OfType<StructureElement>().ToArray(); var families = new ListBox { ItemsSource = ConnectionCreateHelper.GetMenuConnectionTypes(), DisplayMemberPath = "Name" }; families.SelectionChanged += (s, e) => { var detail = ConnectionCreateHelper.CreateWithElements((Type)families.SelectedItem, structure, elements); if (detail != null) AddStructuralObjects(detail); }; ShowInPanel("Connection families", families); }),
                 ("Support plate detail on the selected frame", () => AddDetail<FrameSupportPlateDetail>(d => d.CreateDetail(Frames[0]))),
                 ("Shear studs on the selected frame", () => AddDetail<ShearStudsDetail>(d => d.CreateDetail(Frames[0]))),
                 ("Radial top plate on the selected column", () => AddDetail<ColumnTopPlateRadialDetail>(d => d.CreateDetail(Frames.OfType<SteelColumn>().First()))),

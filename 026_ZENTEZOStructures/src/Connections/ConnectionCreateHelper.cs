@@ -5,6 +5,7 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 
 namespace ZENTEZO.Structures.Connections
@@ -63,6 +64,34 @@ namespace ZENTEZO.Structures.Connections
         private static IntersectionType testequals<T>(List<T> elements1, T[] elements2)
         {
             return default(IntersectionType);
+        }
+
+        /// <summary>
+        /// The connection families the "create connection" command offers: the non-abstract
+        /// details with a parameterless constructor that show themselves in the menu.
+        /// </summary>
+        public static Type[] GetMenuConnectionTypes()
+        {
+            Type[] types;
+            try { types = typeof(DetailBase).Assembly.GetTypes(); }
+            // The types that load where a library some others use is missing (WPF under Mono).
+            catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            return types.Where(t => typeof(DetailBase).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null && ((DetailBase)Activator.CreateInstance(t)).IsVisibleForMenü()).ToArray();
+        }
+
+        /// <summary>
+        /// A connection of the family made on the elements, taken in order one for each of its
+        /// construction parameters; null when the family cannot be made on them.
+        /// </summary>
+        public static DetailBase CreateWithElements(Type type, Structure structure, ZENTEZO.Structures.StructureElements.StructureElement[] elements)
+        {
+            var detail = (DetailBase)Activator.CreateInstance(type);
+            detail.Structure = structure;
+            var parameters = detail.GetConstructorparameter() ?? new ConnectionCreaterParameterBase[0];
+            var i = 0;
+            foreach (var parameter in parameters.OfType<ConnectionCreaterParameterElement>())
+                parameter.SelectedElements = i < elements.Length ? new[] { elements[i++] } : new ZENTEZO.Structures.StructureElements.StructureElement[0];
+            return detail.CreateWithConcturcutionparameters(parameters) ? detail : null;
         }
 
     }
