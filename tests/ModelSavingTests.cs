@@ -199,6 +199,42 @@ namespace Tests
             Assert.Equal((120f, 12f), ((float)read.ShearPlate.B, (float)read.ShearPlate.Thickness));
         }
 
+        // The general joints through the detail saver: the bolted joint of an IPE240 resting on
+        // another (its two M20 bolts at x 3000 -/+ 27, y 30 on the contact face z 3120) and the
+        // anchor joint of an HEA200 on a strip (its 322 x 332 x 20 base plate over 5 x 4
+        // anchors), each read into the model opened again on the opened members with its parts.
+        [Fact]
+        public void GeneralJointsKeepTheirBoltsAndAnchorsThroughTheDetailSaver()
+        {
+            Structure Model()
+            {
+                var model = new Structure(false, true);
+                var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+                model.AddElements(new StructureBaseElement[] { new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, new FrameSteelMaterial("S235")), new SteelBeam(new Vector3d(3000, 0, 3240), new Vector3d(3000, 4000, 3240), ipe240, new FrameSteelMaterial("S235")),
+                    new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0)) { B = 1000, D2 = 300 }, new SteelColumn(new Vector3d(3000, 10000, 0), new Vector3d(3000, 10000, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235")) });
+                return model;
+            }
+            var structure = Model();
+            var bolted = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralBoltConnection { Structure = structure };
+            bolted.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
+            var anchored = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralAnchorConnection { Structure = structure };
+            anchored.CreateConnection((Frame)structure.Elements[2], (Frame)structure.Elements[3]);
+            var stream = new MemoryStream();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { bolted, anchored }, new StringDataWriter(stream));
+            stream.Position = 0;
+            var opened = Model();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+
+            var bolted2 = Assert.IsType<ZENTEZO.Structures.Connections.GeneralConnection.GeneralBoltConnection>(opened.Connections.First());
+            Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)bolted2.Main, (StructureBaseElement)bolted2.Sub));
+            Assert.Equal(new[] { (2973d, 30d, 3120d), (3027d, 30d, 3120d) }, bolted2.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            var anchored2 = Assert.IsType<ZENTEZO.Structures.Connections.GeneralConnection.GeneralAnchorConnection>(opened.Connections.Last());
+            var plate = Assert.IsType<ZENTEZO.Structures.Connections.Foundations.PartBasePlateBoxSection>(Assert.Single(anchored2.Parts));
+            Assert.Equal((322f, 332f, 20f), (plate.Height, plate.Width, plate.Thickness));
+            Assert.Same(opened.Elements[2], anchored2.Bolt.foundation);
+            Assert.Equal(20, Assert.Single(anchored2.Anchors).Calculate3dBoltPositions().Length);
+        }
+
         // A bolt group of 3 bolts set 60 and 80 apart, the third deleted, saved and read back: its
         // bolts stand at 0 and 60 (the third would be at 60 + 80 = 140).
         [Fact]
