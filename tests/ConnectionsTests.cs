@@ -1776,6 +1776,30 @@ namespace Tests
             Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
         }
 
+        // A pipe brace (D 114, wall 4) from the corner of a column (HEA200, face x = 95) and a
+        // beam (IPE240, bottom face z = 2880) at 45°: the two-frame pipe joint's plate (half
+        // width 57, 57 x 0.7071 = 40.31 across each face) clears the column face
+        // (95 + 40.31) / 0.7071 = 191.35 and the beam face (120 + 40.31) / 0.7071 = 226.71 along
+        // the brace; from there and a weld (4) it runs 114 on the gusset's face (y = 4): its bolt
+        // at its middle, 287.71 along, (203.44, 4, 2796.56); the brace ends with it, 344.71
+        // along: x = 243.74. The gusset stops at the beam (Chord2).
+        [Fact]
+        public void TwoFramePipeBraceTakesThePlateClearOfBothFaces()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 0), new CirclePipeSection(57, 4), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam, brace });
+            var joint = new BraceConnectionTwoFramePipe { Structure = structure };
+            joint.CreateConnection(new Frame[] { column, beam }, brace);
+            Assert.Equal((beam, 4f), (joint.BracePlate.Chord2, joint.BracePlate.Thickness));
+            var bolt = Assert.Single(Assert.Single(joint.BoltsSubFrame).AllBolts).Point;
+            Assert.Equal((203.44, 4d, 2796.56), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal(243.74, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
+        }
+
         // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
         // end joint's parts, as worked out above: the gusset 4 thick on the face at (95, 0, 1000),
         // the brace's plate on its face with one bolt at (177.37, 4, 1118.25), the brace cut at

@@ -59,12 +59,24 @@ namespace ZENTEZO.Structures.Connections.Brace
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            // As the brace end on a pipe (BraceConnectionEndPipe): the gusset the brace shares with
+            // the main frames, else the one made for the first brace; as at the two-frame joint
+            // (BraceConnectionTwoFrame) it stops at the second main frame's face.
+            if (sb1GussetThickness <= 0)
+                SetDefaults();
+            BracePlate = Findplates(SubFrame[0], mainFrame).OfType<BraceGusset>().FirstOrDefault() ?? InitBraceGusset();
+            BracePlate.Chord2 = BracePlate.Chord2 ?? mainFrame.ElementAtOrDefault(1);
+            BracePlate.Create();
+            PipePlates = LayPipePlates(BracePlate, false);
+            BoltsSubFrame = BoltPipePlates(BracePlate, PipePlates);
+            CreateCut();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            CutPipeEnds(PipePlates);
         }
 
         public override string ConnectionType
@@ -78,8 +90,8 @@ namespace ZENTEZO.Structures.Connections.Brace
 System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetDefaults()
         {
-            // Only the shared base defaults apply; this type adds none of its own.
             SetDefaultsBase();
+            SetInitBraceGussetDefaults();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
