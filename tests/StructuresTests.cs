@@ -2879,5 +2879,53 @@ namespace Tests
             UndoRedoManager.CurrentManager.Undo();
             Assert.Equal((240.0, 120.0, "S235"), (target.SectionProfileModel.GetBound().Height, target.SectionProfileModel.GetBound().Width, target.FrameMaterial.Name));
         }
+
+        // Two end plate joints (ConnectionColumnToBeam1) on two columns 5000 apart, the first's
+        // plate made 25 thick: copied, the second's plate is PL25 x 200 x 230 (its default width
+        // 200 and 190 + 2 x 20 long) and it stays on its own column and beam.
+        [Fact]
+        public void CopyPropertyGivesTheEndPlateToTheOtherJoint()
+        {
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" };
+            var steel = new FrameSteelMaterial("S235");
+            var members = new Frame[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea, steel), new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), hea, steel),
+                new SteelColumn(new Vector3d(0, 5000, 0), new Vector3d(0, 5000, 3000), hea, steel), new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), hea, steel) };
+            structure.AddElements(members);
+            var first = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            first.CreateConnection(members[0], members[1]);
+            var second = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            second.CreateConnection(members[2], members[3]);
+            first.EndPlate.Thickness = 25;
+
+            ElementpropertyCopier.Copyproperty(first, new object[] { second }, true);
+
+            Assert.Equal("PL25x200x230", second.EndPlate.GetSectionString());
+            Assert.Equal((members[2], members[3]), (second.Column, second.Beam));
+        }
+
+        // Two purlin groups of IPE 160s, on rafters at y = 0 and 6000 and at y = 10000 and 16000,
+        // the first's section made IPE 200: copied, the second's section is IPE 200 and its
+        // purlins still run from y = 10000 to 16000.
+        [Fact]
+        public void CopyPropertyGivesTheSectionToTheOtherPurlinGroup()
+        {
+            ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin Group(double y)
+            {
+                var group = new ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin();
+                group.CreatePurlin(new SteelBeam(new Vector3d(0, y, 3000), new Vector3d(10000, y, 3000), null, null), new SteelBeam(new Vector3d(0, y + 6000, 3000), new Vector3d(10000, y + 6000, 3000), null, null));
+                return group;
+            }
+            var first = Group(0);
+            var second = Group(10000);
+            var frames = second.GetGroupFrames();
+            first.SectionSelector = ZENTEZO.Structures.FrameSections.SectionSelector.FromCatalogue("Flange", "IPE200");
+
+            ElementpropertyCopier.Copyproperty(first, new object[] { second }, true);
+
+            Assert.Equal("IPE200", second.SectionSelector.Section.Name);
+            Assert.Equal(frames, second.GetGroupFrames());
+            Assert.All(second.GetGroupFrames(), f => Assert.Equal((10000.0, 16000.0), (f.Start.y, f.End.y)));
+        }
     }
 }

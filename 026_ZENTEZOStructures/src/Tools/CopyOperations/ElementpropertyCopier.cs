@@ -215,86 +215,25 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
             all = onlystructure.Concat(onlydetail).Concat(onlydetailnotanalysis).ToArray();
         }
 
+        /// <summary>
+        /// The detail's settings (its values and its parts', not the members it joins) written by
+        /// the detail settings saver, as the main window's "Save settings" writes them.
+        /// </summary>
         private static MemoryStream CreatDetailPropertyStream(DetailBase maindetail)
         {
-            var BinaryFormatter = new BinaryFormatter();
             System.IO.MemoryStream ms1 = new MemoryStream();
-            // BinaryFormatter needs the whole object graph to be [Serializable]. Deserializing the
-            // stream gives a deep copy that is separate from the model.
-            BinaryFormatter.Serialize(ms1, maindetail);
-            ms1.Seek(0, SeekOrigin.Begin);
-            return ms1;
+            Saving.Dets.DetailSettingSavercs.SaveDetailsSettings(new[] { maindetail }, new Saving.StringDataWriter(ms1));
+            return new MemoryStream(ms1.ToArray());
         }
 
         private static void CopyDetailProperty(MemoryStream stream, params DetailBase[] otherdetails)
         {
-            //object init with streamheres
-            var BinaryFormatter = new BinaryFormatter();
-            // Deserializing gives a detached clone c1. Its member elements are clones too, so they
-            // must be mapped back to the target's own elements below.
-            var c1 = BinaryFormatter.Deserialize(stream) as DetailBase;
-
-            // Rewinding lets the same stream be read again by a later call.
+            // The saved settings go onto each target of the source's type, laid out again on the
+            // target's own members (DetailSettingSavercs.ReadDetailsSettings).
+            var datas = new StreamReader(stream).ReadToEnd().Split(new[] { Saving.StringDataWriter.GroupDataSeperatorString }, StringSplitOptions.None);
             stream.Seek(0, SeekOrigin.Begin);
-            DetailBase c11 = c1;
-            getdetailelements(c11, out var structures, out var detailelements, out var onlydetailinit, out var _);
-
-            //varible inits
-            PropertyDescriptorCollection pdc1 = TypeDescriptor.GetProperties(c1);
-
             foreach (DetailBase element in otherdetails)
-            {
-                DetailBase other = element;
-
-                #region Get Original Elements
-                getdetailelements(other, out var structuresother, out var detailelementsother, out var onlydetailinitother, out var _);
-                #endregion
-
-                #region Create Data table for chaning
-                Dictionary<StructureElement, StructureElement> dic = new Dictionary<StructureElement, StructureElement>();
-                // Indexing structuresother[i] requires each target to have at least as many
-                // elements in each role as the source. Otherwise it throws IndexOutOfRange.
-                for (int i = 0; i < structures.Length; i++)
-                {
-                    dic.Add(structures[i], structuresother[i]);
-                }
-                for (int i = 0; i < detailelements.Length; i++)
-                {
-                    dic.Add(detailelements[i], detailelementsother[i]);
-                }
-                for (int i = 0; i < onlydetailinit.Length; i++)
-                {
-                    dic.Add(onlydetailinit[i], onlydetailinitother[i]);
-                }
-                #endregion
-
-                #region Step 1: Take From Streams
-                foreach (var item in pdc1)
-                {
-                    if (item is PropertyDescriptor pd)
-                    {
-                        var val = pd.GetValue(c1);
-                        // Element references and nulls are skipped. Only other values go across,
-                        // so a null in the source never clears a value on the target.
-                        if (val is StructureElement || val is StructureElement[] || val == null)
-                        {
-                            continue;
-                        }
-                        pd.SetValue(other, val);
-                    }
-                }
-                #endregion 
-
-                #region Step 2: Change Refererences
-                // Any object field of the target that now refers to the clone itself is pointed
-                // back at the target.
-                CopyReflectionHelper.ChangeReferenceCopy(other, c1, other);
-                foreach (var item in dic)
-                {
-                    CopyReflectionHelper.ChangeReferenceCopy(other, item.Key, item.Value);
-                }
-                #endregion
-            }
+                Saving.Dets.DetailSettingSavercs.ReadDetailsSettings(datas, element);
         }
 
 
@@ -324,15 +263,15 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
         /// all at once loads the WPF types some of them name, which Mono lacks); the section
         /// containers last, so that a section set after them does not take their place.
         /// </summary>
-        static System.Reflection.PropertyInfo[] CopiedProperties(Type type)
+        static System.Reflection.PropertyInfo[] CopiedProperties(Type type, Func<Type, bool> copied = null, Type root = null)
         {
             var properties = new List<System.Reflection.PropertyInfo>();
-            for (var t = type; t != typeof(object); t = t.BaseType)
+            for (var t = type; t != (root ?? typeof(object)); t = t.BaseType)
                 foreach (var p in t.GetProperties(System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
                 {
                     try
                     {
-                        if (p.GetSetMethod() != null && p.GetGetMethod() != null && p.GetIndexParameters().Length == 0 && copiedkinds.Any(k => k.IsAssignableFrom(p.PropertyType)))
+                        if (p.GetSetMethod() != null && p.GetGetMethod() != null && p.GetIndexParameters().Length == 0 && (copied ?? (k => copiedkinds.Any(c => c.IsAssignableFrom(k))))(p.PropertyType))
                             properties.Add(p);
                     }
                     catch (FileNotFoundException)
@@ -394,25 +333,25 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
 
         private static void CreateGroupPropertyStream(ZENTEZO.Structures.StructureGroups.StructureGroup maindetail, out System.IO.MemoryStream streammain, out System.IO.MemoryStream streamcopy)
         {
-            var BinaryFormatter = new BinaryFormatter();
+            // Written by the model's Saver, as an element's copy is (CreatElementPropertyStream).
             streamcopy = new MemoryStream();
             streammain = new MemoryStream();
-            BinaryFormatter.Serialize(streammain, maindetail);
+            new ZENTEZO.Serialization.Saver(streammain, new ZENTEZO.Serialization.DataBaseObjeWriter[0]).SaveObjectGraphBinary(maindetail);
             streammain.Seek(0, SeekOrigin.Begin);
             // streamcopy is left at its end position. Any reader has to seek it to 0 first.
-            BinaryFormatter.Serialize(streamcopy, maindetail);
+            new ZENTEZO.Serialization.Saver(streamcopy, new ZENTEZO.Serialization.DataBaseObjeWriter[0]).SaveObjectGraphBinary(maindetail);
         }
 
+
+        static readonly Type[] groupkinds = { typeof(ZENTEZO.Structures.FrameSections.SectionSelector), typeof(ZENTEZO.Structures.Materials.MaterialBase), typeof(ZENTEZO.Structures.FrameArray.SplitInfo),
+            typeof(ZENTEZO.Structures.FrameArray.SplitInfo[]), typeof(ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection) };
 
         private static void CopyGroupProperty(System.IO.MemoryStream streammain, System.IO.MemoryStream streamcopy, ZENTEZO.Structures.StructureGroups.StructureGroup otherdetails)
         {
             //object init with streamheres
-            var BinaryFormatter = new BinaryFormatter();
-            var c1 = BinaryFormatter.Deserialize(streammain) as ZENTEZO.Structures.StructureGroups.StructureGroup;
+            var c1 = new ZENTEZO.Serialization.Saver(streammain, new ZENTEZO.Serialization.DataBaseObjeWriter[0]).OpenObjectGraphBinary()[0] as ZENTEZO.Structures.StructureGroups.StructureGroup;
             streammain.Seek(0, SeekOrigin.Begin);
 
-            //varible inits
-            PropertyDescriptorCollection pdc1 = TypeDescriptor.GetProperties(c1);
             ZENTEZO.Structures.StructureGroups.StructureGroup other = otherdetails as ZENTEZO.Structures.StructureGroups.StructureGroup;
 
 
@@ -435,13 +374,14 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
             #endregion
 
             #region Step 1: Take From Streams
-            foreach (var item in pdc1)
+            // The group's settings: the properties its own type adds to StructureGroup (whose own
+            // are its id, name, layers and links), of numbers, switches, sections, material and
+            // divisions, not its points, axes, members or detail; listed type by type as an
+            // element's are. Any setter exception is ignored, so a property that fails to copy
+            // keeps the target's old value without notice.
+            foreach (var pd in CopiedProperties(c1.GetType(), t => t.IsPrimitive || t.IsEnum || groupkinds.Any(k => k.IsAssignableFrom(t)), typeof(ZENTEZO.Structures.StructureGroups.StructureGroup)).Where(p => p.DeclaringType.IsInstanceOfType(other)))
             {
-                if (item is PropertyDescriptor pd)
                 {
-                    // Read-only properties are skipped. Any setter exception is ignored, so a
-                    // property that fails to copy keeps the target's old value without notice.
-                    if (pd.IsReadOnly == true) continue;
                     var val = pd.GetValue(c1);
                     if (val is StructureElement || val is StructureElement[] || val is DetailBase || val is DetailBase[] || val == null)
                     {
