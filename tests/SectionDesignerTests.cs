@@ -356,6 +356,19 @@ namespace Tests
             Assert.Equal(1551.49, angle.Area, 1.0);
         }
 
+        // The catalogue's IPE 300 as a member's section (FromCatalogue, as the selector gives it),
+        // root radius 15: A = 2·150·10.7 + (300 − 2·10.7)·7.1 + (4 − π)·15² = 5381.2 mm²,
+        // EN 10365's 53.8 cm²; Iy 8356 cm⁴ (sharp roots give 5188 mm², 3.6% light). The outline's
+        // 16 chords a fillet leave (π/4 − 8·sin(π/32))·15² = 0.28 mm² more a root: 5382.3 mm², and
+        // 4·0.28·(150 − 10.7 − 4.4)² = 2.0e4 mm⁴ more about y: 8358 cm⁴.
+        [Fact]
+        public void CatalogueWideFlangeShapeHasItsRootRadii()
+        {
+            var ipe = ZENTEZO.Structures.FrameSections.SectionSelector.FromCatalogue("Flange", "IPE300").Section;
+            Assert.Equal(5382.3, ipe.Area, 0.5);
+            Assert.Equal(8356e4 + 2.0e4, ipe.Iy, 0.5e4);
+        }
+
         // A new bolt connector takes the ISO 4014 assembly: an M20 bolt has the 22 mm normal hole,
         // so its least pitch is max(2.5·22, 40) = 55; its ISO 4032 nut is 18 high, its ISO 7089
         // washers 3 thick (read through WasherBase).

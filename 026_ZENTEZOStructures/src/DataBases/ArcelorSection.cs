@@ -117,7 +117,16 @@ namespace ZENTEZO.Structures.DataBases
 
     public class ArselorFlange : ArcelorSection, IWideFlange
     {
-        protected override GeometricSection CreateShape() => new WideFlangeSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, SectionName = SectionName };
+        /// <summary>
+        /// The I of the row's sizes with its root radius, its values worked out with it (as the
+        /// table's area).
+        /// </summary>
+        protected override GeometricSection CreateShape()
+        {
+            var flange = new WideFlangeSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, SectionName = SectionName };
+            flange.UpdateSectionMeshanicalProperty();
+            return flange;
+        }
 
         public WideFlangeSection GetWideFlange() => (WideFlangeSection)Shape;
     }
