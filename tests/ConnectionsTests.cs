@@ -2890,6 +2890,34 @@ namespace Tests
             Assert.Equal((50f, 45f), (joint.bolt_gövde1.Length, joint.bolt_gövde_ana1.Length));
         }
 
+        // Two IPE240 ending on both faces of a HEA200 column's web (6.5, faces y -/+3.25): each
+        // end plate (20 thick) on the web's face on its beam's side, y -23.25 to -3.25 and 3.25 to
+        // 23.25; the four bolts through both plates and the web: 20 + 6.5 + 20 + 25 = 71.5 gives 75.
+        [Fact]
+        public void EndPlateEndPlateLaysBothPlatesOnTheColumnWebAndBoltsThemTogether()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(0, -4000, 3000), new Vector3d(0, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(0, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAlınAlın { Structure = structure };
+            joint.CreateConnection(column, beam1, beam2);
+            joint.SetParts();
+            (double, double) y(ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle p) { var c = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(q => System.Math.Round(q.Y, 3)).ToArray(); return (c.Min(), c.Max()); }
+            Assert.Equal(new[] { (-23.25, -3.25), (3.25, 23.25) }, new[] { y(joint.EndPlate1), y(joint.EndPlate2) });
+            Assert.Equal(4, joint.Bolt.AllBolts.Count);
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
+
+            var cut = new ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionEndPlateEndPlate { Structure = structure };
+            cut.CreateConnection(column, beam1, beam2);
+            cut.SetParts();
+            Assert.Equal(new[] { (-23.25, -3.25), (3.25, 23.25) }, new[] { y(cut.EndPlate1), y(cut.EndPlate2) });
+            Assert.Equal(new object[] { beam1, beam2 }, cut.Cuts.OfType<CutFrameElementPlane>().Select(c => (object)c.ParentElement));
+            Assert.All(cut.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
+        }
+
         // An IPE 240-like beam (240 x 120) on the face (x = 200) of a 400 x 400 concrete column at
         // z = 3000 by a SteelBeamConcreteHaunchConnection of its defaults: the plate on the
         // concrete (PlateBase) 0.018 m thick, its middle at x = 200 + 18 / 2 = 209; the haunch

@@ -38,9 +38,17 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         #region override methods
 
 
+        /// <summary>
+        /// Each beam's end closed by a plate of its end plate defaults, welded all round, on the
+        /// column's face on its side; the bolts through both plates.
+        /// </summary>
         public override void SetPartsInner()
         {
-           
+            EndPlate1 = new PartPlateFrameEndRectangle("DBC-EndPlate1", Beam1, Utility.ReferanceSide.H2) { OnColumnFace = Column }; Parts.Add(EndPlate1);
+            EndPlate1.SetDefault(); EndPlate1.Weld21.SetDefault();
+            EndPlate2 = new PartPlateFrameEndRectangle("DBC-EndPlate2", Beam2, Utility.ReferanceSide.H2) { OnColumnFace = Column }; Parts.Add(EndPlate2);
+            EndPlate2.SetDefault(); EndPlate2.Weld21.SetDefault();
+            Bolt = new BoltFrameEndPlate(Beam1, EndPlate1, EndPlate2) { Name = "DBC-Bolt" }; Parts.Add(Bolt);
         }
 
 

@@ -60,13 +60,15 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         }
 
         /// <summary>
-        /// Only assigns the column and the two beams. Relations and parts are not built here.
+        /// Only assigns the column and the two beams, the connection's members. Relations and
+        /// parts are not built here.
         /// </summary>
         public void CreateConnection(SteelColumn column, SteelBeam beam1, SteelBeam beam2)
         {
             this.Column = column;
             this.Beam1 = beam1;
             this.Beam2 = beam2;
+            SetConnectionStructureElements(column, beam1, beam2);
         }
 
         public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)

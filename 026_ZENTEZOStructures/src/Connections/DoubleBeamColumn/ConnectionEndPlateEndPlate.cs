@@ -17,18 +17,18 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         }
         public ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle EndPlate1
         {
-            get { return null; }
-            set { }
+            get { return endPlate1; }
+            set { endPlate1 = value; }
         }
         public ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle EndPlate2
         {
-            get { return null; }
-            set { }
+            get { return endPlate2; }
+            set { endPlate2 = value; }
         }
         public ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltFrameEndPlate Bolt
         {
-            get { return null; }
-            set { }
+            get { return bolt; }
+            set { bolt = value; }
         }
 
         /// <summary>
@@ -46,8 +46,19 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane cut;
         ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane cut2;
 
+        /// <summary>
+        /// Each beam's end closed by a plate of its end plate defaults, welded all round, on the
+        /// column's face on its side, the beam cut back to its plate; the bolts through both plates.
+        /// </summary>
         public override void SetPartsInner()
         {
+            endPlate1 = new ConnectionParts.EndPlate.PartPlateFrameEndRectangle("DBC-EndPlate1", Beam1, Utility.ReferanceSide.H2) { OnColumnFace = Column }; Parts.Add(endPlate1);
+            endPlate1.SetDefault(); endPlate1.Weld21.SetDefault();
+            endPlate2 = new ConnectionParts.EndPlate.PartPlateFrameEndRectangle("DBC-EndPlate2", Beam2, Utility.ReferanceSide.H2) { OnColumnFace = Column }; Parts.Add(endPlate2);
+            endPlate2.SetDefault(); endPlate2.Weld21.SetDefault();
+            cut = new ConnectionCuts.CutFrameElementPlane(Beam1, endPlate1, true); Parts.Add(cut);
+            cut2 = new ConnectionCuts.CutFrameElementPlane(Beam2, endPlate2, true); Parts.Add(cut2);
+            bolt = new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltFrameEndPlate(Beam1, endPlate1, endPlate2) { Name = "DBC-Bolt" }; Parts.Add(bolt);
         }
 
         public override void SetDefaults()
