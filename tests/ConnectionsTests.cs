@@ -157,6 +157,46 @@ namespace Tests
 
     public class AutoConnectionTests
     {
+        // Two portal frames (HEA200 columns, IPE240 rafters at z 3000 from x 0 to 10000) 6000
+        // apart along y, a purlin group (IPE160: 160 deep, web 5) on their rafters in 2 panels:
+        // its purlins at x 0, 5000, 10000 reach the rafters' flange edges (y 60 and 5940). The
+        // purlin auto-connection joins each end by the angle joint: two L150x100x15 angles on the
+        // web's faces (x 5000 -/+ 2.5, out 100 to 4897.5 and 5102.5), from the purlin's top
+        // (3000 + 80) down 150, 2 x 50 = 100 into the purlin from its end (y 5840 to 5940 at the
+        // second rafter), each 15 x (150 + 100 - 15) x 100 mm³ x 7850 kg/m³ = 2.767 kg; its
+        // M22 x 50 bolt 50 in from the purlin's end on its axis (y 5890), at every end.
+        [Fact]
+        public void PurlinAutoConnectionJoinsEachPurlinEndByItsAngles()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafters = new[] { 0d, 6000d }.Select(y => new SteelBeam(new Vector3d(0, y, 3000), new Vector3d(10000, y, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel)).ToArray();
+            foreach (var rafter in rafters)
+                structure.AddElements(new StructureBaseElement[] { rafter, new SteelColumn(rafter.StartPoint - new Vector3d(0, 0, 3000), rafter.StartPoint, new WideFlangeSection(190, 6.5f, 10, 200), steel),
+                    new SteelColumn(rafter.EndPoint - new Vector3d(0, 0, 3000), rafter.EndPoint, new WideFlangeSection(190, 6.5f, 10, 200), steel) });
+            var purlin = new ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin();
+            purlin.SplitInfo.N = 2;
+            purlin.CreatePurlin(rafters[0], rafters[1]);
+            structure.AddElements(purlin);
+            new PurlinGirtConnectionCreater().CreateDetails(structure, new object[] { purlin }, true, false);
+
+            var joints = structure.Connections.Cast<ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle>().ToArray();
+            Assert.Equal(6, joints.Length);
+            var joint = joints.Single(j => j.EndPoint.DistanceTo(new Vector3d(5000, 5940, 3000)) < 1e-6);
+            Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
+            (double, double)[] box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var corners = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (4897.5, 4997.5), (5840d, 5940d), (2930d, 3080d) }, box(joint.angel));
+            Assert.Equal(new[] { (5002.5, 5102.5), (5840d, 5940d), (2930d, 3080d) }, box(joint.angel2));
+            Assert.Equal(2.767, System.Math.Round(joint.angel.GetWeight(), 3));
+            var bolt = Assert.Single(joint.Bolt.AllBolts);
+            Assert.Equal((5000d, 5890d, 3000d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
+            Assert.All(joints, j => Assert.Equal(50, Assert.Single(j.Bolt.AllBolts).Point.DistanceTo(j.EndPoint), 6));
+        }
+
         // A space truss node: a sphere, its clone and three members on the sphere. The auto
         // connections weld onto the clone the 1 + 3 = 4 other beams; the sphere's own detail fits
         // no clones (none is derived from the clone) and is left out as empty.

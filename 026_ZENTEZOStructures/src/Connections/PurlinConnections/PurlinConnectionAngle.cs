@@ -123,6 +123,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             Bolt.Frame = SubFrame;
             Bolt.Angel1 = angel;
             Bolt.Angel2 = angel2;
+            // The angles run twice the bolt's 50 into the purlin, the bolt in their middle.
+            angel.L = angel2.L = 2 * 50;
             foreach (var part in new ConnectionElement[] { angel, angel2, Bolt })
                 Parts.Add(part);
 

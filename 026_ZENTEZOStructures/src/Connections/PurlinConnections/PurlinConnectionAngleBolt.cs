@@ -82,6 +82,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             var veticallength =(ParentConnectedBeamFrames.Width / 2.0) - 20 - 40;
             Bolt.VerticalTopDistance2 = veticallength;
             Bolt.Lmin = 50;
+            // The angles run twice Lmin into the purlin, the rows in their middle.
+            angel.L = angel2.L = (float)(2 * Bolt.Lmin);
 
             // Registers the bolt with the connection's bolt list.
             this.SetBoots.Add(Bolt);

@@ -102,6 +102,9 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             BoltSub2.SetAngelOfXyPlane(Math.PI);
             BoltSub2.Frame = SubFrame2;
             BoltSub2.Angel1 = angel2;
+            // The angle runs twice the bolts' distance into each purlin, each bolt in the middle
+            // of its half.
+            angel2.L = (float)(4 * (ra + rw + d / 2));
             foreach (var part in new ConnectionElement[] { angel2, BoltSub1, BoltSub2 })
                 Parts.Add(part);
 

@@ -35,6 +35,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             angel2.SetPart();
             BoltSub1 = Rows(SubFrame1);
             BoltSub2 = Rows(SubFrame2);
+            // The angle runs twice Lmin into each purlin, each purlin's rows in the middle of its half.
+            angel2.L = (float)(4 * BoltSub1.Lmin);
             foreach (var part in new ConnectionElement[] { angel2, BoltSub1, BoltSub2 })
                 Parts.Add(part);
         }

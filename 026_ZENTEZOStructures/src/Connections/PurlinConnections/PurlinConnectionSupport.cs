@@ -38,11 +38,23 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
         public static Point3d operator +(Point3d a, Vector3d b) => new Point3d(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
 
         /// <summary>
-        /// Turns the point about the center by the Euler angles (about X, then Y, then Z).
+        /// Turns the point about the center by the Euler angles (about X, then Y, then Z), in the
+        /// axes of a purlin connection: Y into its (first) purlin from the main frame, Z the
+        /// purlin's Z, X across them (Y x Z).
         /// </summary>
         public void Transform(Point3d center, Euler euler, DetailBase connection)
         {
-            this = center + euler.Rotate(this - center);
+            Point3d turned = center + euler.Rotate(this - center);
+            var main = (connection as PurlinConnectionBase)?.MainFrame ?? (connection as PurlinDoubleConnectionBase)?.MainFrame;
+            var purlin = (connection as PurlinConnectionBase)?.SubFrame ?? (connection as PurlinDoubleConnectionBase)?.SubFrame1;
+            if (main == null || purlin == null)
+            {
+                this = turned;
+                return;
+            }
+            var y = main.LengthTo(purlin.StartPoint).Length <= main.LengthTo(purlin.EndPoint).Length ? purlin.DirectionX : -purlin.DirectionX;
+            var z = purlin.DirectionZ;
+            this = y.Cross(z) * turned.X + y * turned.Y + z * turned.Z;
         }
     }
 
