@@ -2723,6 +2723,30 @@ namespace Tests
             Assert.Equal(2, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => w.MainPart == rafter && joint.Parts.Contains(w.WeldedPart)));
         }
 
+        // The bolted cleat joints lay the cleat plate joint's cleats: an IPE160 purlin from the
+        // IPE240 rafter's axis at x 3000 along -y gets its cleat welded to the rafter and the
+        // purlin bolted as the double cleat joint's second purlin, at (3007.5, -110, 3000 -/+
+        // 29.6); the double bolted joint cleats both purlins.
+        [Fact]
+        public void PurlinBoltedCleatJointsLayTheCleatPlateJointsCleats()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 5000, 3000), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, -5000, 3000), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionCleatPlateBolt { Structure = structure };
+            joint.CreateConnection(rafter, purlin2);
+            var cleat = Assert.Single(joint.Parts);
+            Assert.Equal(new[] { (3007.5, -110d, 2970.4), (3007.5, -110d, 3029.6) },
+                Assert.Single(joint.Bolts).Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == cleat);
+            var both = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleCleatPlateBolt { Structure = structure };
+            both.CreateConnection(rafter, purlin1, purlin2);
+            Assert.Equal((2, 2), (both.Parts.Length, both.Bolts.Length));
+        }
+
         // Two 200 pipes (R 100) in line spliced at x = 2000: each closed outside its end by a
         // round plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x
         // (20 + 2) = 166): the second pipe's from x 1980 to 2000, the first's from 2000 to 2020;

@@ -52,8 +52,8 @@ namespace ZENTEZO.Structures.AutoConnections
         [MethodImpl(MethodImplOptions.NoInlining)]
         void CreateDefaultAutoConnect()
         {
-            var singles = new[] { typeof(PurlinConnectionAngle), typeof(PurlinConnectionAngleBolt), typeof(PurlinConnectionPlate), typeof(PurlinConnectionCleatPlate) };
-            var doubles = new[] { typeof(PurlinConnectionDoubleAngle), typeof(PurlinConnectionDoubleAngleBolt), typeof(PurlinConnectionDoublePlate), typeof(PurlinConnectionDoubleCleatPlate) };
+            var singles = new[] { typeof(PurlinConnectionAngle), typeof(PurlinConnectionAngleBolt), typeof(PurlinConnectionPlate), typeof(PurlinConnectionCleatPlate), typeof(PurlinConnectionCleatPlateBolt) };
+            var doubles = new[] { typeof(PurlinConnectionDoubleAngle), typeof(PurlinConnectionDoubleAngleBolt), typeof(PurlinConnectionDoublePlate), typeof(PurlinConnectionDoubleCleatPlate), typeof(PurlinConnectionDoubleCleatPlateBolt) };
             ctg = new ConnectionTypeLinker(typeof(PurlinConnectionAngle), singles, "Normal Mafsallı");
             cth = new ConnectionTypeLinker(typeof(PurlinConnectionDoubleAngle), doubles, "Çok Parçalı Mafsallı");
             cti = new ConnectionTypeLinker(typeof(PurlinConnectionAngle), singles, "Sağlamlaştırılmış Mafsallı");

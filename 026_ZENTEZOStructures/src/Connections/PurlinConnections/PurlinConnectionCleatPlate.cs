@@ -75,6 +75,18 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
                 SizeCleat(CleatPlate, SubFrame);
         }
 
+        /// <summary>
+        /// A cleat of the default sizes for the purlin, welded to the main frame, the purlin's
+        /// web bolted to it.
+        /// </summary>
+        internal static BoltFrameShearPlate LayCleat(Connection connection, Frame main, Frame purlin)
+        {
+            var cleat = new PartShearPlate(purlin, main.DistanceToAxis(purlin.I.Point) <= main.DistanceToAxis(purlin.J.Point), default(ShearPlatePosition), main);
+            connection.AddConnectionElements(cleat);
+            SizeCleat(cleat, purlin);
+            return WeldAndBolt(connection, main, purlin, cleat);
+        }
+
         internal static void SizeCleat(PartShearPlate cleat, Frame purlin)
         {
             var profile = new FrameProfileDetails(purlin.Section);

@@ -9,15 +9,14 @@ using UnitConversionLib;
 namespace ZENTEZO.Structures.Connections.PurlinConnections
 {
     /// <summary>
-    /// Two-frame purlin joint whose SetPartsInner and SetDefaults are empty. It places no parts and
-    /// sets no ConnectionPoints of its own.
+    /// Two-frame purlin joint: the purlin's cleat as the cleat plate joint lays it.
     /// </summary>
     public class PurlinConnectionCleatPlateBolt : PurlinConnectionBase
     {
        
         public override void SetPartsInner()
         {
-          
+            PurlinConnectionCleatPlate.LayCleat(this, MainFrame, SubFrame);
         }
 
 

@@ -16,12 +16,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
         {
             // Each purlin's cleat as the single cleat plate joint lays it (PurlinConnectionCleatPlate).
             foreach (var purlin in new[] { SubFrame1, SubFrame2 })
-            {
-                var cleat = new ConnectionParts.ShearPlates.PartShearPlate(purlin, MainFrame.DistanceToAxis(purlin.I.Point) <= MainFrame.DistanceToAxis(purlin.J.Point), default, MainFrame);
-                Parts.Add(cleat);
-                PurlinConnectionCleatPlate.SizeCleat(cleat, purlin);
-                PurlinConnectionCleatPlate.WeldAndBolt(this, MainFrame, purlin, cleat);
-            }
+                PurlinConnectionCleatPlate.LayCleat(this, MainFrame, purlin);
 
         }
 

@@ -12,9 +12,13 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
     public class PurlinConnectionDoubleCleatPlateBolt : PurlinDoubleConnectionBase
     {
         public CutFrameFrameEnd EndCut { get; set; }
+        /// <summary>
+        /// Each purlin's cleat as the double cleat plate joint lays it (PurlinConnectionCleatPlate).
+        /// </summary>
         public override void SetPartsInner()
         {
-
+            foreach (var purlin in new[] { SubFrame1, SubFrame2 })
+                PurlinConnectionCleatPlate.LayCleat(this, MainFrame, purlin);
         }
 
         public override void SetDefaults()
