@@ -207,7 +207,7 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
-            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).RunDesign();
+            MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead)).RunDesign();
 
             var parts = structure.SteelFrameDesignResults.Single().Members.Single().Parts;
             Assert.Equal(0.4823, parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
@@ -236,15 +236,17 @@ namespace Tests
             Assert.Equal(0.4823, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
 
-        // The same column by the Turkish GKT (its combinations G, G + Q, ...; the AISC formulas
-        // with Ωc = 1.67): Pa = 50 kN over Pn / Ωc = 161.26 / 1.67 = 96.56 kN, ratio 0.5178.
+        // The same column by the Turkish GKT (its combinations G and G + Q, Q unloaded; the AISC
+        // formulas with Ωc = 1.67): Pa = 50 kN over Pn / Ωc = 161.26 / 1.67 = 96.56 kN, ratio 0.5178.
         [Fact]
         public void GktColumnRatioIsItsBucklingStrengthOverOmega()
         {
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(live);
             var code = new TsSteelGKT(structure, structure.DesignCodeGroup = new CodeGroup());
             var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
+            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
             structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
 
             code.RunDesign();
@@ -252,7 +254,7 @@ namespace Tests
             Assert.Equal(0.5178, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
 
-        // The same column by AISC ASD, under its combination D + 0.7E (D alone here): Pn = 59.18 x
+        // The same column by AISC ASD, under its combinations (D governs here): Pn = 59.18 x
         // 2724.8 = 161.26 kN, Pn / Ωc = 161.26 / 1.67 = 96.56 kN, Pa = 50 kN: ratio 0.5178.
         [Fact]
         public void AsdColumnRatioIsItsBucklingStrengthOverOmega()
@@ -260,14 +262,73 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
-            MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g), dead).RunDesign();
+            MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g), dead)).RunDesign();
 
             Assert.Equal(0.5178, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
+        }
+
+        // The window's design (Calculator) by LRFD ends with the code's own run under the
+        // designer's combinations, a failing beam or not. The pinned column above under D = L = 50
+        // kN: 1.2D + 1.6L = 140 kN governs over 1.4D = 70 kN, 140 / 145.12 = 0.9647. Beside it a
+        // 1 m cantilever of the same plates, fixed at its start, under D = L = 30 kN at its tip,
+        // fails: Lb = 1 m < Lp = 1.76 iy √(E / Fy) = 1.20 m, φ Mn = φ Mp = 0.9 x 235 x 209659.6 =
+        // 44.343 kNm against Mu = 84 kNm.
+        [Fact]
+        public void LrfdRunTakesTheDesignersCombinationsBesideAFailingBeam()
+        {
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(live);
+            structure.Elements.OfType<SteelColumn>().Single().AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            var beam = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), MemberModels.Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            structure.AddElements(beam);
+            foreach (var loadcase in new[] { dead, live })
+                beam.AddLoad(new TekilLoadsFrame(loadcase, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 1 });
+            structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            var group = structure.DesignCodeGroup = new CodeGroup();
+            var code = new AiscLrdfDesigner(structure, group);
+            group.SteelCode = code;
+            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
+            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
+
+            new Calculator(true).Calculate(structure);
+
+            Assert.False(code.Beams.AllChecksOk);
+            Assert.Equal(0.9647, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
     }
 
     public class Ec3DesignTests
     {
+        // EC3, GKT and YDKT design from two combinations without earthquake at least: one static
+        // combination beside a seismic one throws "Combination Count Less"; with a second static
+        // one both are taken, the seismic one left out.
+        [Fact]
+        public void SteelCodesNeedTwoStaticCombinations()
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead };
+            var quake = new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake };
+            structure.LoadManager.Add(dead, quake);
+            var ultimate = new LoadCombination("1.35G");
+            ultimate.AddLoadCases(dead, 1.35f);
+            var seismic = new LoadCombination("G+E");
+            seismic.AddLoadCases(dead, 1);
+            seismic.AddLoadCases(quake, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, seismic);
+            var codes = new SteelCodeBase[] { new Ec3Designer(structure, new CodeGroup()), new TsSteelGKT(structure, new CodeGroup()), new TsSteelYDKT(structure, new CodeGroup()) };
+
+            foreach (var code in codes)
+                Assert.Equal("Combination Count Less", Assert.Throws<System.Exception>(() => code.GetDesignCombinations()).Message);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(service);
+            foreach (var code in codes)
+                Assert.Equal(new[] { ultimate, service }, code.GetDesignCombinations());
+        }
+
         // A welded I 524 x 200 (tw 5, tf 12 mm) of S235 in bending alone: its web c / t = 500 / 5 =
         // 100 lies between 83 ε and 124 ε (ψ = -1) of Table 5.2, class 3; its flanges (97.5 / 12 = 8.1
         // ≤ 9 ε) are class 1.
@@ -730,13 +791,25 @@ namespace Tests
         }
 
         /// <summary>
-        /// The model under 1.35G, solved and designed by EC3.
+        /// The code's combinations of the analysed cases added to the model, as the window's design
+        /// adds them.
+        /// </summary>
+        internal static T WithItsCombinations<T>(T code) where T : CodeDesignerBase
+        {
+            code.Yapı.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(code.STSolver).OfType<LoadCombination>().ToArray());
+            return code;
+        }
+
+        /// <summary>
+        /// The model under 1.35G and G, solved and designed by EC3.
         /// </summary>
         internal static Ec3Designer Ec3Designed(Structure structure, LoadCaseStatic dead, out LoadCombination ultimate)
         {
             ultimate = new LoadCombination("1.35G");
             ultimate.AddLoadCases(dead, 1.35f);
-            structure.LoadManager.AddLoadCombination(ultimate);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, service);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
             var group = new CodeGroup();
             var code = new Ec3Designer(structure, group);
@@ -1120,6 +1193,75 @@ namespace Tests
             var result = Assert.Single(column.Informations.OfType<ConcreteColumnResultTs>());
             Assert.Equal(3825.3, result.RequiredAs * 1e6, 0.5);
             Assert.Equal(0.5977, result.CapacityRatio, 1e-4);
+        }
+
+        // A concrete cantilever column 400 x 400 mm, 3 m, C25, S420, cover 50, under G = 2000 kN
+        // and E = 40 kN along X at its head, G + E: its storey (itself) sways along X, drift Δ ≈
+        // 40000 x 3³ / (3 x 64533 kNm²) = 5.6 mm, ϕ = 2000 x 0.0056 / (40 x 3) = 0.093 > 0.05 (7.6.2),
+        // so lk / i = 3 / 0.12 = 25 > 22 is slender (braced it would not be: 25 ≤ 34 - 12 x 0):
+        // Rm = 1, ΣNk = π² 0.4 x 64533 / 2 / 3² = 14153.7 kN, βs = 1 / (1 - 1.3 x 2000 / 14153.7) =
+        // 1.22504, Md = 1.22504 x 120 = 147.00 kNm (7.6.3). It holds at c = 342.1 mm (a = 290.8 mm,
+        // block 1647.9 kN, near bars at fyd, far ones at -13.9 MPa): As = 2005.4 mm², ratio 0.3133.
+        [Fact]
+        public void SwayingColumnIsMagnifiedByItsStoreysBetaS()
+        {
+            var column = Ts500Column(new RectangleSection(400, 400), new NodeRestraint(true, true, true, true, true, true), new NodeRestraint(false, false, false, false, false, false), 2000000, 0, out var structure, out var dead, out _);
+            var quake = new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake, ExternalCase = false };
+            structure.LoadManager.Add(quake);
+            column.AddLoad(new TekilLoadsFrame(quake, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 40000, LoadDistance = 1 });
+            var seismic = new LoadCombination("G+E");
+            seismic.AddLoadCases(dead, 1);
+            seismic.AddLoadCases(quake, 1);
+            structure.LoadManager.AddLoadCombination(seismic);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, quake }, out _);
+
+            new TsConcrete(structure, new CodeGroup()).RunDesign();
+
+            var result = Assert.Single(column.Informations.OfType<ConcreteColumnResultTs>());
+            Assert.Equal(2005.4, result.RequiredAs * 1e6, 0.5);
+        }
+
+        // A circular concrete column Ø500 mm, pinned, 3 m, C25, S420, cover 50, under G = 1500 kN
+        // and Q = 562.5 kN, Nd = 3000 kN: six bars evenly round it (7.4.1) under the resultant of
+        // Nd (15 + 0.03 x 500 mm) = 90 kNm about each axis, magnified: i = 0.25 D, lk / i = 24 > 22,
+        // Rm = 0.7, Ic = π 0.5⁴ / 64, Nk = π² 0.4 Ec Ic / 1.7 / 3² = 23946.6 kN, β = 1 / (1 - 1.3 x
+        // 3000 / 23946.6) = 1.19455, Md = √2 x 1.19455 x 90 = 152.04 kNm; the circle's compressed
+        // segment and the bars give As = 3237.3 mm² (c = 449.5 mm), ratio 3237.3 / (4 % x 196349.5) = 0.4122.
+        [Fact]
+        public void CircularColumnTakesTheResultantMoment()
+        {
+            var column = Ts500Column(new CircleSection(250), new NodeRestraint(true, true, true, false, false, true), new NodeRestraint(true, true, false, false, false, false), 1500000, 562500, out var structure, out var dead, out var live);
+            var ultimate = new LoadCombination("1.4G+1.6Q");
+            ultimate.AddLoadCases(dead, 1.4f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(ultimate);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+
+            new TsConcrete(structure, new CodeGroup()).RunDesign();
+
+            var result = Assert.Single(column.Informations.OfType<ConcreteColumnResultTs>());
+            Assert.Equal(3237.3, result.RequiredAs * 1e6, 0.5);
+            Assert.Equal(0.4122, result.CapacityRatio, 1e-4);
+        }
+
+        /// <summary>
+        /// A 3 m C25 column of the section (cover 50) with its foot and head restraints, G and Q
+        /// (N) at its head.
+        /// </summary>
+        static ConcreteColumn Ts500Column(SectionDesigner.GeometricSection section, NodeRestraint foot, NodeRestraint head, float g, float q, out Structure structure, out LoadCaseStatic dead, out LoadCaseStatic live)
+        {
+            structure = new Structure(false, true);
+            var concrete = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), section, concrete) { Start_Restrain = foot, End_Restrain = head };
+            column.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(column) { PasPayı = 50 };
+            structure.AddElements(column);
+            dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = g, LoadDistance = 1 });
+            if (q != 0)
+                column.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = q, LoadDistance = 1 });
+            return column;
         }
     }
 
