@@ -35,7 +35,8 @@ namespace Tests
             // 20 below (280) long, on the column's face (x = 190 / 2 = 95), the beam cut at it; two
             // M20 bolts at each flange, on the plate's mid plane (x 105), a quarter of
             // the width (30) off the web, half the distance between the flanges' mid planes
-            // ((240 - 9.8) / 2 = 115.1) off the axis; grip 2 x 9.8 + 25 gives the 45 long bolt.
+            // ((240 - 9.8) / 2 = 115.1) off the axis; grip 20 + 10 (the plate and the column's
+            // flange) + 25 gives the 55 long bolt.
             var endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             Assert.Equal(3, structure.Frames.Count);
@@ -44,7 +45,7 @@ namespace Tests
             Assert.Equal("PL20x120x280", endplate.EndPlate.GetSectionString());
             var bolts = ((BoltFrameEndPlate)Assert.Single(endplate.Bolts)).AllBolts;
             Assert.Equal(4, bolts.Count);
-            Assert.All(bolts, b => Assert.Equal(45, b.Length));
+            Assert.All(bolts, b => Assert.Equal(55, b.Length));
             Assert.All(bolts, b => Assert.Equal(20, b.BoltDiameter));
             Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(105, 30, 3000 - 115.1)) < 1e-3);
             Assert.Single(endplate.Cuts);
@@ -1095,9 +1096,12 @@ namespace Tests
         }
 
         // The same beam by ConnectionAlın1 (its first parts: bolts, end plate, cut, three welds,
-        // four stiffeners): the plate as ConnectionEndPlate1's (x 95 to 115, 4 bolts); the column's
+        // four stiffeners): the end plate of its own sizes, 2 x 190 + 2 x 6.5 = 393 long along the
+        // column (z 3000 -/+ 196.5) and 3 x 9.8 = 29.4 thick (x 95 to 124.4), 4 bolts; the column's
         // stiffeners at the beam's flanges, as thick: z 3120 - 9.8 = 3110.2 to 3120 and 2880 to
-        // 2889.8, from the web's face (3.25) to the flange's edge (100), two each side.
+        // 2889.8, from the web's face (3.25) to the flange's edge (100), two each side; of its
+        // defaults' plate sizes, 6.5 thick (the column's web), out (120 - 6.5) / 2 = 56.75 left
+        // (to 60) and 1.5 times that, 85.125, right (to 88.375).
         [Fact]
         public void EndPlateAlın1StiffensTheColumnAtTheBeamFlanges()
         {
@@ -1108,13 +1112,20 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın1 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();
-            Assert.Equal(("PL20x120x280", 4, 3, 1), (joint.EndPlate.GetSectionString(), joint.BoltEndPlate.AllBolts.Count, joint.Welds.Length, joint.Cuts.Length));
+            Assert.Equal(("PL29.4x120x393", 4, 3, 1), (joint.EndPlate.GetSectionString(), joint.BoltEndPlate.AllBolts.Count, joint.Welds.Length, joint.Cuts.Length));
             (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
             {
                 var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return (System.Math.Round(c.Min(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Max(p => System.Math.Abs(p.Y)), 3), System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3));
             }
-            Assert.Equal(new[] { (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 3110.2, 3120d), (3.25, 100d, 3110.2, 3120d) }, new[] { joint.StiffnerTopleft, joint.StiffnerTopRight, joint.StiffnerBottomleft, joint.StiffnerBottomRight }.Select(Box).OrderBy(b => b));
+            var plate = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((95d, 124.4, 2803.5, 3196.5), (System.Math.Round(plate.Min(p => p.X), 3), System.Math.Round(plate.Max(p => p.X), 3), System.Math.Round(plate.Min(p => p.Z), 3), System.Math.Round(plate.Max(p => p.Z), 3)));
+            var stiffeners = new[] { joint.StiffnerTopleft, joint.StiffnerTopRight, joint.StiffnerBottomleft, joint.StiffnerBottomRight };
+            Assert.Equal(new[] { (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 2880d, 2889.8), (3.25, 100d, 3110.2, 3120d), (3.25, 100d, 3110.2, 3120d) }, stiffeners.Select(Box).OrderBy(b => b));
+            joint.SetDefaults();
+            foreach (var stiffener in stiffeners)
+                stiffener.Create();
+            Assert.Equal(new[] { (3.25, 60d, 3111.85, 3118.35), (3.25, 88.375, 3111.85, 3118.35), (3.25, 60d, 2881.65, 2888.15), (3.25, 88.375, 2881.65, 2888.15) }, stiffeners.Select(Box));
         }
 
         // The same beam by ConnectionAlın2, the end plate reaching 2 x 1.5 x (20 + 2) = 66 over and
@@ -1178,9 +1189,15 @@ namespace Tests
             Assert.Equal(4, bolted.BoltEndPlate.AllBolts.Count);
             Assert.All(bolted.BoltEndPlate.AllBolts, b => Assert.Equal(33.25, b.Point.Y, 6));
             Assert.Equal(43.25, System.Math.Abs(CutAt(beam2)));
-            // ConnectionWeakDirEndPlate1 and ConnectionWeakDirEndPlateWelded lay the same plates.
-            Assert.Equal((23.25, 43.25, 280d), Box(Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlate1>(out _).EndPlate));
-            Assert.Equal((3.25, 23.25, 280d), Box(Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlateWelded>(out _).EndPlate));
+            // ConnectionWeakDirEndPlate1 and ConnectionWeakDirEndPlateWelded lay the same plates,
+            // and on their end plate's face (y 43.25, welded 23.25) ConnectionShear's: 100 along
+            // the beam, a web shear plate 200 high and plates 15 thick over and under the beam.
+            var endplate = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlate1>(out _);
+            var weldedplate = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeakDirEndPlateWelded>(out _);
+            Assert.Equal(((23.25, 43.25, 280d), (3.25, 23.25, 280d)), (Box(endplate.EndPlate), Box(weldedplate.EndPlate)));
+            (double, double, double)[] Plates(ZENTEZO.Structures.Connections.DetailBase joint) => joint.Parts.Where(p => p is ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates.PartShearPlate || p is ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates.PartShearPlateFullDepth).Select(Box).ToArray();
+            Assert.Equal(new[] { (43.25, 143.25, 200d), (43.25, 143.25, 15d), (43.25, 143.25, 15d) }, Plates(endplate));
+            Assert.Equal(new[] { (23.25, 123.25, 200d), (23.25, 123.25, 15d), (23.25, 123.25, 15d) }, Plates(weldedplate));
         }
 
         // ConnectionShear: an IPE240 beam (web 6.2, 120 wide) from the axis of a HEA200 column
@@ -1207,6 +1224,69 @@ namespace Tests
             Assert.Equal(((95d, 195d, -60d, 60d, 3120d, 3135d), (95d, 195d, -60d, 60d, 2865d, 2880d)), (Box(joint.TopShear), Box(joint.BottomShear)));
             Assert.Equal((3, 4, 1), (joint.Bolts.Length, joint.Welds.Length, joint.Cuts.Length));
             Assert.Equal(115, System.Math.Abs(Assert.Single(beam.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(0, 0, 0))), 6);
+        }
+
+        // An IPE240 beam (120 wide, web 6.2) rising from the axis of a HEA200 column (its face x =
+        // 95) at 3 in 4 (along (0.8, 0, 0.6)): ConnectionShear's plates (100 along the beam) laid
+        // along its slope, their sides on the face along the column: the web plates from x 95 to
+        // 95 + 0.8 x 100 = 175; the flange plates (15 thick square to the flange) from 95 to 175 +
+        // 0.6 x 15 = 184. ConnectionAlın2's ribs (66 x 66) against its 20 thick end plate (x 115),
+        // from 115 to 115 + 0.8 x 66 = 167.8, over the top flange and under the bottom one.
+        [Fact]
+        public void PlatesOnASlopingBeamStandAlongTheColumnFace()
+        {
+            T Joint<T>() where T : ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionBeamToColumnMidBase, new()
+            {
+                var structure = new Structure(false, true);
+                var steel = new FrameSteelMaterial("S235");
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+                var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 7500), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+                structure.AddElements(new StructureBaseElement[] { column, beam });
+                var joint = new T { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+                joint.SetParts();
+                return joint;
+            }
+            (double, double) X(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3));
+            }
+            var shear = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionShear>();
+            Assert.Equal(new[] { (95d, 175d), (95d, 175d), (95d, 184d), (95d, 184d) }, new[] { shear.LeftShear, shear.RightShear, shear.TopShear, shear.BottomShear }.Select(X));
+            var ribs = Joint<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAlın2>();
+            Assert.Equal(new[] { (115d, 167.8), (115d, 167.8) }, new[] { ribs.GussetTop, ribs.GussetBottom }.Select(X));
+        }
+
+        // A 6 m beam (w = 10 kN/m) from the face of a column held at its head, on a roller at its
+        // far end, by the end plate joint: a moment joint holds the beam (a propped cantilever,
+        // -wL²/8 at the column, through the stiff arm to the column's axis); where the joint's end release frees the bending, the beam is
+        // simply supported (no moment at the column).
+        [Theory]
+        [InlineData(false, -10000 * 6 * 6 / 8.0)]
+        [InlineData(true, 0)]
+        public void ColumnBeamMomentJointHoldsTheBeam(bool released, double moment)
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 77 };
+            WideFlangeSection Section(float h, float tw, float tf, float b) => new WideFlangeSection(h, tw, tf, b) { ShearAreaY = 0, ShearAreaZ = 0 };
+            var held = new ZENTEZO.FiniteElements.NodeRestraint(true, true, true, true, true, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Section(190, 6.5f, 10, 200), steel) { Start_Restrain = held, End_Restrain = held };
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6095, 0, 3000), Section(240, 6.2f, 9.8f, 120), steel) { End_Restrain = new ZENTEZO.FiniteElements.NodeRestraint(false, true, true, true, false, false) };
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ConnectionColumnToBeam1 { Structure = structure };
+            joint.CreateConnection(column, beam);
+            if (released)
+                joint.UserEndRelease = new ZENTEZO.FiniteElements.FrameEndRelease(false, false, false, false, true, true);
+            structure.AddElements(joint);
+            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("G") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new ZENTEZO.FiniteElements.Loads.FrameLoads.YayılıLoadsFrame(dead, ZENTEZO.FiniteElements.Loads.FrameLoads.LoadType.Force, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity, ZENTEZO.FiniteElements.Loads.LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new ZENTEZO.FiniteElements.Solvers.Solver(fe).SolveLinearStatic(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(moment, fe.FindFrame(beam.Start * 0.001, beam.End * 0.001).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 0);
         }
 
         // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
@@ -1409,7 +1489,8 @@ namespace Tests
         // 20 + 20 = 280 long (z 3000 -/+ 140): each on its own beam's side, face to face at the
         // joint (the first beam's 1980 to 2000, the
         // second's 2000 to 2020), each beam cut at its plate's outer face (1980, 2020); the bolts
-        // on the second beam's plate's mid plane (2010). Made 25 thick by the user, the first
+        // on the second beam's plate's mid plane (2010), through both: 20 + 20 + 25 = 65 long. Made
+        // 25 thick by the user, the first
         // beam's plate keeps it through a rebuild: 2000 - 25 = 1975. The welded one
         // (BeamBeamSpliceEndPlateWeld) lays its one plate, PL 20 x 120 x 280, on the first beam's
         // side.
@@ -1426,7 +1507,7 @@ namespace Tests
             Assert.Equal((1980d, 2000d, 2860d, 3140d), Box(splice.EndPlate2));
             Assert.Equal((2000d, 2020d, 2860d, 3140d), Box(splice.EndPlate1));
             Assert.Equal(new[] { 1980d, 2020d }, new[] { beam1, beam2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
-            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal(2010, b.Point.X, 6));
+            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal((2010, 65f), (System.Math.Round(b.Point.X, 6), b.Length)));
             splice.EndPlate2.Thickness = 25;
             splice.UpdateConnection();
             Assert.Equal((1975d, 2000d), (Box(splice.EndPlate2).Item1, Box(splice.EndPlate2).Item2));
@@ -2272,6 +2353,28 @@ namespace Tests
             joint.CreateConnection(main, sub);
             Assert.Equal((10f, 210.4, 200.2), (joint.ShearPlate.Thickness, System.Math.Round(joint.ShearPlate.Height, 3), System.Math.Round(joint.ShearPlate.Width, 3)));
         }
+        // An IPE240 (web 6.2, flanges 9.8) along y from the mid-span of an IPE300 (flanges 10.7):
+        // the bolted full-depth fin plate of the welded one's sizes, 10 thick on the secondary
+        // beam's web (x 2986.9 to 2996.9), 300 - 2 x 10.7 - 10 = 268.6 high (z 3000 -/+ 134.3),
+        // 300 - 9.8 - 30 = 260.2 long from 9.8 + 15 = 24.8 (y to 285), welded to the IPE300; its
+        // 2 x 2 M20 bolts at its mid plane (x 2991.9), 1.5 x 22 = 33 in from its edges (y 57.8,
+        // 252; z 3000 -/+ 101.3), grip 10 + 6.2 + 25 = 41.2 giving the 45 long bolt.
+        [Fact]
+        public void FullDepthFinPlateIsBoltedThroughTheSecondaryBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamFinPlateFull { Structure = structure };
+            joint.CreateConnection(main, sub);
+            var c = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (2986.9, 2996.9), (24.8, 285d), (2865.7, 3134.3) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            Assert.Equal(new[] { (2991.9, 57.8, 2898.7, 45f), (2991.9, 57.8, 3101.3, 45f), (2991.9, 252d, 2898.7, 45f), (2991.9, 252d, 3101.3, 45f) },
+                joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            Assert.Same(main, ((ZENTEZO.Structures.Connections.Connectors.Welds.Weld)Assert.Single(joint.Welds)).MainPart);
+        }
         // The welded stiffened end plate of two IPE240 (A = 3718.48 mm²) in line at x 6000: the
         // plate of the bolted sister's sizes (20 thick, 120 wide, 240 + 2 x 20 = 280 long) closes
         // the main beam's end, x 6000 to 6020; the secondary beam is cut at its face:
@@ -2373,7 +2476,8 @@ namespace Tests
             Assert.All(joint.bolt_gövde_ana1.AllBolts, b => Assert.Equal(50f, b.Length));
         }
         // Two IPE240 from both sides of an IPE300's mid-span (web 7.1): each end plate (20 thick)
-        // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55.
+        // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55; the bolts
+        // through both plates and the web between them: 20 + 7.1 + 20 + 25 = 72.1 gives the 75.
         [Fact]
         public void DoubleEndPlatesStandOnBothFacesOfTheMainBeamsWeb()
         {
@@ -2387,6 +2491,26 @@ namespace Tests
             var joint = new BeamBeamDoubleEndPlate { Structure = structure };
             joint.CreateConnection(main, sub1, sub2);
             Assert.Equal(new[] { (3.55, 23.55), (-23.55, -3.55) }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.Y, 3)).ToArray()).Select(y => (y.Min(), y.Max())));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
+        }
+        // The same two IPE240 on the IPE300 joined by the full-depth shear moment joint: its top
+        // plate as thick as its 10 thick shear plates (was 0); the M20 bolts laid on the first
+        // shear plate through both and the IPE300's web: 10 + 7.1 + 10 + 25 = 52.1 gives the 55.
+        [Fact]
+        public void FullDepthShearMomentJointSizesItsTopPlateAndBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub1 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), ipe240, steel);
+            var sub2 = new SteelBeam(new Vector3d(3000, -4000, 3000), new Vector3d(3000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new BeamBeamDoubleFullShearMoment { Structure = structure };
+            joint.CreateConnection(main, sub1, sub2);
+            Assert.Equal((10f, 10f), (joint.ShearPlate1.Thickness, joint.PlateTop.Thickness));
+            Assert.NotEmpty(joint.Bolt.AllBolts);
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((55f, 20f, 8.55), (b.Length, b.BoltDiameter, System.Math.Round(b.Point.Y, 3))));
         }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
@@ -2444,7 +2568,8 @@ namespace Tests
         // A secondary IPE240 beam (in mm) ending at 6000 on the mid-span of a 12000 long main
         // beam across it: its end plate of the defaults (20 thick, 120 wide, 280 high) on the
         // main beam's web face (6000 - 6.2 / 2 = 5996.9), x from 5976.9; the 2 x 2 M20 bolts at
-        // the plate's mid plane (x 5986.9), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis.
+        // the plate's mid plane (x 5986.9), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis,
+        // through the plate and the main beam's web: 20 + 6.2 + 25 = 51.2 gives the 55 long bolt.
         [Fact]
         public void SecondaryBeamAtTheMainBeamsMidSpanGetsItsEndPlate()
         {
@@ -2461,6 +2586,7 @@ namespace Tests
             Assert.Equal(new[] { (5976.9, 5996.9), (-60d, 60d), (2860d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
             Assert.Equal(new[] { (5986.9, -30d, 2884.9), (5986.9, -30d, 3115.1), (5986.9, 30d, 2884.9), (5986.9, 30d, 3115.1) },
                 joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(joint.BoltEndPlate.AllBolts, b => Assert.Equal(55f, b.Length));
         }
 
         // Two HEA300 crane beams (290 deep, flanges 300 x 14) ending 20 either side of an HEA300
@@ -2765,12 +2891,13 @@ namespace Tests
             Assert.Equal((2, 2), (both.Parts.Length, both.Bolts.Length));
         }
 
-        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed outside its end by a
-        // round plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x
-        // (20 + 2) = 166): the second pipe's from x 1980 to 2000, the first's from 2000 to 2020;
-        // four M20 bolts a quarter turn apart on the circle midway between the pipe's side and the
-        // plates' edge ((166 + 100) / 2 = 133), at the first plate's mid plane (x 1990), grip 20 +
-        // 20 + 25 = 65 giving the 65 long bolt.
+        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed at its end by a round
+        // plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x (20 + 2) =
+        // 166), on its own side of the joint: the second pipe's from x 2000 to 2020, the first's
+        // from 1980 to 2000, each pipe cut at its plate's inner face (2020, 1980); four M20 bolts a
+        // quarter turn apart on the circle midway between the pipe's side and the plates' edge
+        // ((166 + 100) / 2 = 133), at the first plate's mid plane (x 2010), grip 20 + 20 + 25 = 65
+        // giving the 65 long bolt.
         [Fact]
         public void PipeSpliceBoltsItsRoundPlatesOnACircle()
         {
@@ -2786,9 +2913,10 @@ namespace Tests
                 var corners = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return new[] { (System.Math.Round(corners.Min(c => c.X), 3), System.Math.Round(corners.Max(c => c.X), 3)), (System.Math.Round(corners.Max(c => System.Math.Sqrt(c.Y * c.Y + (c.Z - 3000) * (c.Z - 3000))), 3), 0d) };
             }
-            Assert.Equal(new[] { (1980d, 2000d), (166d, 0d) }, along(joint.EndPlate1));
-            Assert.Equal(new[] { (2000d, 2020d), (166d, 0d) }, along(joint.EndPlate2));
-            Assert.Equal(new[] { (1990d, -133d, 3000d), (1990d, 0d, 2867d), (1990d, 0d, 3133d), (1990d, 133d, 3000d) },
+            Assert.Equal(new[] { (2000d, 2020d), (166d, 0d) }, along(joint.EndPlate1));
+            Assert.Equal(new[] { (1980d, 2000d), (166d, 0d) }, along(joint.EndPlate2));
+            Assert.Equal(new[] { 1980d, 2020d }, new[] { pipe1, pipe2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
+            Assert.Equal(new[] { (2010d, -133d, 3000d), (2010d, 0d, 2867d), (2010d, 0d, 3133d), (2010d, 133d, 3000d) },
                 joint.Bolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3) + 0, System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Equal((65f, 20f), (joint.Bolt.Length, joint.Bolt.BoltDiameter));
         }
