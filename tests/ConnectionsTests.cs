@@ -938,6 +938,24 @@ namespace Tests
         // to 355, z from 2640 to 2880), and its end plate of the defaults, 20 thick, 120 wide,
         // from 20 over the beam (3140) to 20 under the haunch (2620): 520 long, on the beam's end
         // against the column's face (x from 95 to 115); each plate's 2 x 2 bolts at the flanges.
+        // The menu's "connection of a chosen family": the haunched column joint is among the
+        // families offered (the abstract haunch base is not), and made on the selection column,
+        // beam1, beam2 it lays Beam2's end plate against the column's face as the user's own
+        // parameters do (x from 95 to 115, z from 2620 to 3140).
+        [Fact]
+        public void MenuFamilyIsMadeOnTheSelectedMembersInOrder()
+        {
+            var (structure, column, beam1, beam2) = ColumnBetweenTwoIpe240s();
+            var families = ZENTEZO.Structures.Connections.ConnectionCreateHelper.GetMenuConnectionTypes();
+            Assert.Contains(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), families);
+            Assert.DoesNotContain(typeof(ZENTEZO.Structures.Connections.BeamSplices.DoubleBeamColumnHaunchBase), families);
+            var joint = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam1, beam2 }));
+            var c = joint.EndPlate2.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            // The beams taken in the column's place: no joint.
+            Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam1, beam2, column }));
+        }
+
         [Fact]
         public void ColumnHaunchLaysAHaunchAndABoltedEndPlateOnEachBeam()
         {
@@ -1814,6 +1832,30 @@ namespace Tests
             second.CreateConnection(column, brace);
             Assert.Same(gusset, second.BracePlate);
             Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
+        }
+
+        // A pipe brace (D 114, wall 4) from the corner of a column (HEA200, face x = 95) and a
+        // beam (IPE240, bottom face z = 2880) at 45°: the two-frame pipe joint's plate (half
+        // width 57, 57 x 0.7071 = 40.31 across each face) clears the column face
+        // (95 + 40.31) / 0.7071 = 191.35 and the beam face (120 + 40.31) / 0.7071 = 226.71 along
+        // the brace; from there and a weld (4) it runs 114 on the gusset's face (y = 4): its bolt
+        // at its middle, 287.71 along, (203.44, 4, 2796.56); the brace ends with it, 344.71
+        // along: x = 243.74. The gusset stops at the beam (Chord2).
+        [Fact]
+        public void TwoFramePipeBraceTakesThePlateClearOfBothFaces()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 0), new CirclePipeSection(57, 4), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam, brace });
+            var joint = new BraceConnectionTwoFramePipe { Structure = structure };
+            joint.CreateConnection(new Frame[] { column, beam }, brace);
+            Assert.Equal((beam, 4f), (joint.BracePlate.Chord2, joint.BracePlate.Thickness));
+            var bolt = Assert.Single(Assert.Single(joint.BoltsSubFrame).AllBolts).Point;
+            Assert.Equal((203.44, 4d, 2796.56), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal(243.74, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
         }
 
         // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
