@@ -1800,6 +1800,31 @@ namespace Tests
             Assert.Equal(243.74, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
         }
 
+        // Two pipe braces (D 114, wall 4) leaving a beam (IPE240, bottom face z = 2880) at its
+        // middle at 45°, one to each side: one gusset, 4 thick, on the beam's face under the node
+        // (3000, 0, 2880), round both; each brace's plate (half width 57 clears the face
+        // 57 x cot 45° = 57) starts 120 / 0.7071 + 57 + 4 (weld) = 230.71 along it and runs 114:
+        // the bolt at its middle, 287.71 along (203.44 each way), 35 long (grip 4 + 4 + 25 = 33),
+        // side 1's plate on the gusset's face (y = 4), side 2's on its other face (y = -4); each
+        // brace ends 344.71 along it, cut parallel to the face: z = 3000 - 243.74 = 2756.26.
+        [Fact]
+        public void TwoSidePipeBracesShareOneGussetOnItsTwoFaces()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var brace1 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(0, 0, 0), new CirclePipeSection(57, 4), steel);
+            var brace2 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(6000, 0, 0), new CirclePipeSection(57, 4), steel);
+            structure.AddElements(new StructureBaseElement[] { beam, brace1, brace2 });
+            var joint = new BraceConnectionTwoSidePipe { Structure = structure };
+            joint.CreateConnection(beam, new Frame[] { brace1 }, new Frame[] { brace2 });
+            Assert.Equal((4f, new Vector3d(3000, 0, 2880)), (joint.BracePlate.Thickness, joint.BracePlate.Position));
+            var bolts = joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2).Select(b => Assert.Single(b.AllBolts)).Select(b => (System.Math.Round(b.Point.X, 2), System.Math.Round(b.Point.Y, 2), System.Math.Round(b.Point.Z, 2), b.Length));
+            Assert.Equal(new[] { (2796.56, 4d, 2796.56, 35f), (3203.44, -4d, 2796.56, 35f) }, bolts);
+            var cuts = new[] { brace1, brace2 }.Select(b => System.Math.Round(b.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.Z, 2));
+            Assert.Equal(new[] { 2756.26, 2756.26 }, cuts);
+        }
+
         // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
         // end joint's parts, as worked out above: the gusset 4 thick on the face at (95, 0, 1000),
         // the brace's plate on its face with one bolt at (177.37, 4, 1118.25), the brace cut at
@@ -2076,6 +2101,30 @@ namespace Tests
 
     public class TrussConnectionTests
     {
+        // A truss's bottom chord (pipe D 114) starting on the top (z 4000) of a pipe column
+        // (D 168.2, wall 5), its top chord 400 above, joined by the pipe column top joint: as the
+        // column top joint, the column's top plate, 20 thick, as wide as the column (168.2) and
+        // 168.2 + 2 x 20 = 208.2 long along the chord, the truss's bottom plate on it (20 thick)
+        // under the bottom chord, four M20 through the two, 33 in from each edge (x -/+ 71.1,
+        // y -/+ 51.1) at z 4010, 65 long (grip 2 x 20 + 25).
+        [Fact]
+        public void PipeColumnTopJointLaysTheTopAndBottomPlates()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new CirclePipeSection(84.1f, 5), steel);
+            var bottom = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000), new CirclePipeSection(57, 4), steel);
+            var top = new SteelBeam(new Vector3d(0, 0, 4400), new Vector3d(8000, 0, 4400), new CirclePipeSection(57, 4), steel);
+            var diagonal = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(1000, 0, 4400), new CirclePipeSection(30, 3), steel);
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnectionPipe { Structure = new Structure(false, true) };
+            joint.Structure.AddElements(new StructureBaseElement[] { column, bottom, top, diagonal });
+            joint.CreateConnection(new[] { column }, top, bottom, new Frame[] { diagonal });
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ColumnTopPlate, joint.TrussBottomPlate }, joint.Parts);
+            Assert.Equal((20f, 168.2f, 208.2f), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght));
+            Assert.Equal((bottom, 20f), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.Thickness));
+            Assert.Equal(new[] { (-71.1, -51.1, 4010d, 65f), (-71.1, 51.1, 4010d, 65f), (71.1, -51.1, 4010d, 65f), (71.1, 51.1, 4010d, 65f) },
+                joint.BoltBottomPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(b => b));
+        }
+
         // A vertical (2000, 4000 to 5000) on a chord along X at 4000, both 100 x 100 (web 6,
         // flange 8), joined by a truss gusset joint: the gusset stands in their plane (X along
         // the chord, Y up) on the chord's face, z 4000 + 100 / 2 = 4050. Its top runs across the

@@ -473,14 +473,31 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-
+            // As the brace end on a pipe (BraceConnectionEndPipe): one gusset on the main frame round
+            // both sides' braces, clear of its faces for either side; each brace's plate on it, the
+            // second side's on its other face (as the two-sided joint's, BraceConnectionTwoSide),
+            // bolted through the two.
+            if (sb1GussetThickness <= 0)
+                SetDefaults();
+            var braces = SubFrame1.Concat(SubFrame2).ToArray();
+            BracePlate = new BraceGusset(braces[0], mainFrame[0]) { asal = braces, Thickness = sb1GussetThickness, FrameLenght = sbPlate1Height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(braces.Max(brace => ConnectionBraceBase.FaceClearance(mainFrame, brace, brace.Width / 2))) };
+            BracePlate.Create();
+            Parts.Add(BracePlate);
+            PipePlates1 = SubFrame1.Select(brace => new PipeBracePlate(brace, BracePlate) { HOut = sbPlate1Height, Thickness = sb1GussetThickness }).ToArray();
+            PipePlates2 = SubFrame2.Select(brace => new PipeBracePlate(brace, BracePlate) { HOut = sbPlate1Height, Thickness = sb1GussetThickness, ischangedir = true }).ToArray();
+            BoltsSubFrame1 = PipePlates1.Select(plate => new BoltPlatePlate(plate, BracePlate)).ToArray();
+            BoltsSubFrame2 = PipePlates2.Select(plate => new BoltPlatePlate(plate, BracePlate)).ToArray();
+            foreach (var part in PipePlates1.Concat(PipePlates2).Cast<ConnectionElement>().Concat(BoltsSubFrame1).Concat(BoltsSubFrame2))
+                Parts.Add(part);
+            CreateCut();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
-
+            foreach (var plate in PipePlates1.Concat(PipePlates2))
+                Parts.Add(ConnectionBraceBase.PipeEndCut(mainFrame[0], plate));
         }
 
         public override string ConnectionType
@@ -495,6 +512,8 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetDefaults()
         {
             SetDefaultsBase();
+            if (SubFrame1?.FirstOrDefault()?.ActualSection is SectionDesigner.GeometricSection section)
+                (_, sbPlate1Height, sb1GussetThickness, _) = BraceConnectionEnd.SocketSizes(section);
         }
 
         public float FrameGussetSpace

@@ -263,7 +263,12 @@ namespace ZENTEZO.Structures.Connections.Brace
         protected void CutPipeEnds(PipeBracePlate[] plates)
         {
             foreach (var plate in plates)
-                Parts.Add(new CutFrameElementPlane(new CutFrame(plate.Frame, (float)((plate.Position - plate.MainPlate.Position).Dot(plate.MainPlate.TopDirection) + plate.HOut * plate.MainDirection.Dot(plate.MainPlate.TopDirection)), 0, default, PlaneCutOptionMulti.partialrayparallel), new CutMain(mainFrame[0], 0, PlaneCutOptionMulti.partialrayparallel)));
+                Parts.Add(PipeEndCut(mainFrame[0], plate));
+        }
+
+        internal static CutFrameElementPlane PipeEndCut(Frame main, PipeBracePlate plate)
+        {
+            return new CutFrameElementPlane(new CutFrame(plate.Frame, (float)((plate.Position - plate.MainPlate.Position).Dot(plate.MainPlate.TopDirection) + plate.HOut * plate.MainDirection.Dot(plate.MainPlate.TopDirection)), 0, default, PlaneCutOptionMulti.partialrayparallel), new CutMain(main, 0, PlaneCutOptionMulti.partialrayparallel));
         }
     }
 }

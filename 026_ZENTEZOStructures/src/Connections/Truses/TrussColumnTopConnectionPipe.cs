@@ -68,9 +68,19 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         public BoltPlatePlate BoltBottomPlate { get; set;}
 
+        /// <summary>
+        /// As on the column top joint (TrussColumnTopConnection): the column's top closed by a
+        /// plate of the end plate defaults, the truss's bottom plate laid on it under the bottom
+        /// chord, the two bolted together.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            ColumnTopPlate = new PartPlateFrameEndRectangle("TC-TopPlate", Column[0], Utility.ReferanceSide.H2); Parts.Add(ColumnTopPlate);
+            ColumnTopPlate.SetDefault();
+            TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column[0], BottomFrame, Utility.ReferanceSide.H2); Parts.Add(TrussBottomPlate);
+            TrussBottomPlate.SetDefault();
+            BoltBottomPlate = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate); Parts.Add(BoltBottomPlate);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
