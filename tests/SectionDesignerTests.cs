@@ -362,11 +362,16 @@ namespace Tests
         // 16 chords a fillet leave (π/4 − 8·sin(π/32))·15² = 0.28 mm² more a root: 5382.3 mm², and
         // 4·0.28·(150 − 10.7 − 4.4)² = 2.0e4 mm⁴ more about y: 8358 cm⁴.
         [Fact]
-        public void CatalogueWideFlangeShapeHasItsRootRadii()
+        public void CatalogueShapesHaveTheirRootRadii()
         {
             var ipe = ZENTEZO.Structures.FrameSections.SectionSelector.FromCatalogue("Flange", "IPE300").Section;
             Assert.Equal(5382.3, ipe.Area, 0.5);
             Assert.Equal(8356e4 + 2.0e4, ipe.Iy, 0.5e4);
+            // The catalogue's UPN 200 classes its parts past its roots (r1 11.5): the flange
+            // outstand c = 75 − 8.5 − 11.5 = 55, the web's c = 200 − 2·11.5 − 2·11.5 = 154 (the
+            // table's d).
+            var upn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Channel", "UPN200").CreateShapeCopy().GetEc3_ctpairs();
+            Assert.Equal((55.0, 154.0), (Math.Round(upn[0].Outstand, 3), Math.Round(upn[1].Outstand, 3)));
         }
 
         // A new bolt connector takes the ISO 4014 assembly: an M20 bolt has the 22 mm normal hole,

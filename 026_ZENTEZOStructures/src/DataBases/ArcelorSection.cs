@@ -151,7 +151,7 @@ namespace ZENTEZO.Structures.DataBases
 
     public class ArcelorChannel : ArcelorSection
     {
-        protected override GeometricSection CreateShape() => new ChannelSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { SectionName = SectionName };
+        protected override GeometricSection CreateShape() => new ChannelSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, r2 = (float)Ust_cascade_r2, SectionName = SectionName };
     }
 
     public class ArcelorChannelTaper : ArcelorChannel { }
