@@ -35,7 +35,8 @@ namespace Tests
             // 20 below (280) long, on the column's face (x = 190 / 2 = 95), the beam cut at it; two
             // M20 bolts at each flange, on the plate's mid plane (x 105), a quarter of
             // the width (30) off the web, half the distance between the flanges' mid planes
-            // ((240 - 9.8) / 2 = 115.1) off the axis; grip 2 x 9.8 + 25 gives the 45 long bolt.
+            // ((240 - 9.8) / 2 = 115.1) off the axis; grip 20 + 10 (the plate and the column's
+            // flange) + 25 gives the 55 long bolt.
             var endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             Assert.Equal(3, structure.Frames.Count);
@@ -44,7 +45,7 @@ namespace Tests
             Assert.Equal("PL20x120x280", endplate.EndPlate.GetSectionString());
             var bolts = ((BoltFrameEndPlate)Assert.Single(endplate.Bolts)).AllBolts;
             Assert.Equal(4, bolts.Count);
-            Assert.All(bolts, b => Assert.Equal(45, b.Length));
+            Assert.All(bolts, b => Assert.Equal(55, b.Length));
             Assert.All(bolts, b => Assert.Equal(20, b.BoltDiameter));
             Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(105, 30, 3000 - 115.1)) < 1e-3);
             Assert.Single(endplate.Cuts);
@@ -897,6 +898,24 @@ namespace Tests
         // to 355, z from 2640 to 2880), and its end plate of the defaults, 20 thick, 120 wide,
         // from 20 over the beam (3140) to 20 under the haunch (2620): 520 long, on the beam's end
         // against the column's face (x from 95 to 115); each plate's 2 x 2 bolts at the flanges.
+        // The menu's "connection of a chosen family": the haunched column joint is among the
+        // families offered (the abstract haunch base is not), and made on the selection column,
+        // beam1, beam2 it lays Beam2's end plate against the column's face as the user's own
+        // parameters do (x from 95 to 115, z from 2620 to 3140).
+        [Fact]
+        public void MenuFamilyIsMadeOnTheSelectedMembersInOrder()
+        {
+            var (structure, column, beam1, beam2) = ColumnBetweenTwoIpe240s();
+            var families = ZENTEZO.Structures.Connections.ConnectionCreateHelper.GetMenuConnectionTypes();
+            Assert.Contains(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), families);
+            Assert.DoesNotContain(typeof(ZENTEZO.Structures.Connections.BeamSplices.DoubleBeamColumnHaunchBase), families);
+            var joint = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam1, beam2 }));
+            var c = joint.EndPlate2.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            // The beams taken in the column's place: no joint.
+            Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam1, beam2, column }));
+        }
+
         [Fact]
         public void ColumnHaunchLaysAHaunchAndABoltedEndPlateOnEachBeam()
         {
@@ -1448,7 +1467,8 @@ namespace Tests
         // 20 + 20 = 280 long (z 3000 -/+ 140): each on its own beam's side, face to face at the
         // joint (the first beam's 1980 to 2000, the
         // second's 2000 to 2020), each beam cut at its plate's outer face (1980, 2020); the bolts
-        // on the second beam's plate's mid plane (2010). Made 25 thick by the user, the first
+        // on the second beam's plate's mid plane (2010), through both: 20 + 20 + 25 = 65 long. Made
+        // 25 thick by the user, the first
         // beam's plate keeps it through a rebuild: 2000 - 25 = 1975. The welded one
         // (BeamBeamSpliceEndPlateWeld) lays its one plate, PL 20 x 120 x 280, on the first beam's
         // side.
@@ -1465,7 +1485,7 @@ namespace Tests
             Assert.Equal((1980d, 2000d, 2860d, 3140d), Box(splice.EndPlate2));
             Assert.Equal((2000d, 2020d, 2860d, 3140d), Box(splice.EndPlate1));
             Assert.Equal(new[] { 1980d, 2020d }, new[] { beam1, beam2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
-            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal(2010, b.Point.X, 6));
+            Assert.All(splice.Bolt.AllBolts, b => Assert.Equal((2010, 65f), (System.Math.Round(b.Point.X, 6), b.Length)));
             splice.EndPlate2.Thickness = 25;
             splice.UpdateConnection();
             Assert.Equal((1975d, 2000d), (Box(splice.EndPlate2).Item1, Box(splice.EndPlate2).Item2));
@@ -1772,6 +1792,30 @@ namespace Tests
             second.CreateConnection(column, brace);
             Assert.Same(gusset, second.BracePlate);
             Assert.Equal((-4d, 40f), (second.PipePlates2[0].Position.Y, Assert.Single(second.BoltsSubFrame[0].AllBolts).Length));
+        }
+
+        // A pipe brace (D 114, wall 4) from the corner of a column (HEA200, face x = 95) and a
+        // beam (IPE240, bottom face z = 2880) at 45°: the two-frame pipe joint's plate (half
+        // width 57, 57 x 0.7071 = 40.31 across each face) clears the column face
+        // (95 + 40.31) / 0.7071 = 191.35 and the beam face (120 + 40.31) / 0.7071 = 226.71 along
+        // the brace; from there and a weld (4) it runs 114 on the gusset's face (y = 4): its bolt
+        // at its middle, 287.71 along, (203.44, 4, 2796.56); the brace ends with it, 344.71
+        // along: x = 243.74. The gusset stops at the beam (Chord2).
+        [Fact]
+        public void TwoFramePipeBraceTakesThePlateClearOfBothFaces()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 0), new CirclePipeSection(57, 4), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam, brace });
+            var joint = new BraceConnectionTwoFramePipe { Structure = structure };
+            joint.CreateConnection(new Frame[] { column, beam }, brace);
+            Assert.Equal((beam, 4f), (joint.BracePlate.Chord2, joint.BracePlate.Thickness));
+            var bolt = Assert.Single(Assert.Single(joint.BoltsSubFrame).AllBolts).Point;
+            Assert.Equal((203.44, 4d, 2796.56), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
+            Assert.Equal(243.74, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.X, 2));
         }
 
         // The anchored pipe end joint of that brace (D 114, wall 4) on the column lays the pipe
@@ -2311,6 +2355,28 @@ namespace Tests
             joint.CreateConnection(main, sub);
             Assert.Equal((10f, 210.4, 200.2), (joint.ShearPlate.Thickness, System.Math.Round(joint.ShearPlate.Height, 3), System.Math.Round(joint.ShearPlate.Width, 3)));
         }
+        // An IPE240 (web 6.2, flanges 9.8) along y from the mid-span of an IPE300 (flanges 10.7):
+        // the bolted full-depth fin plate of the welded one's sizes, 10 thick on the secondary
+        // beam's web (x 2986.9 to 2996.9), 300 - 2 x 10.7 - 10 = 268.6 high (z 3000 -/+ 134.3),
+        // 300 - 9.8 - 30 = 260.2 long from 9.8 + 15 = 24.8 (y to 285), welded to the IPE300; its
+        // 2 x 2 M20 bolts at its mid plane (x 2991.9), 1.5 x 22 = 33 in from its edges (y 57.8,
+        // 252; z 3000 -/+ 101.3), grip 10 + 6.2 + 25 = 41.2 giving the 45 long bolt.
+        [Fact]
+        public void FullDepthFinPlateIsBoltedThroughTheSecondaryBeamsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamFinPlateFull { Structure = structure };
+            joint.CreateConnection(main, sub);
+            var c = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (2986.9, 2996.9), (24.8, 285d), (2865.7, 3134.3) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            Assert.Equal(new[] { (2991.9, 57.8, 2898.7, 45f), (2991.9, 57.8, 3101.3, 45f), (2991.9, 252d, 2898.7, 45f), (2991.9, 252d, 3101.3, 45f) },
+                joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            Assert.Same(main, ((ZENTEZO.Structures.Connections.Connectors.Welds.Weld)Assert.Single(joint.Welds)).MainPart);
+        }
         // The welded stiffened end plate of two IPE240 (A = 3718.48 mm²) in line at x 6000: the
         // plate of the bolted sister's sizes (20 thick, 120 wide, 240 + 2 x 20 = 280 long) closes
         // the main beam's end, x 6000 to 6020; the secondary beam is cut at its face:
@@ -2412,7 +2478,8 @@ namespace Tests
             Assert.All(joint.bolt_gövde_ana1.AllBolts, b => Assert.Equal(50f, b.Length));
         }
         // Two IPE240 from both sides of an IPE300's mid-span (web 7.1): each end plate (20 thick)
-        // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55.
+        // on the main beam's web face on its side, y 3.55 to 23.55 and -23.55 to -3.55; the bolts
+        // through both plates and the web between them: 20 + 7.1 + 20 + 25 = 72.1 gives the 75.
         [Fact]
         public void DoubleEndPlatesStandOnBothFacesOfTheMainBeamsWeb()
         {
@@ -2426,6 +2493,26 @@ namespace Tests
             var joint = new BeamBeamDoubleEndPlate { Structure = structure };
             joint.CreateConnection(main, sub1, sub2);
             Assert.Equal(new[] { (3.55, 23.55), (-23.55, -3.55) }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.Y, 3)).ToArray()).Select(y => (y.Min(), y.Max())));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
+        }
+        // The same two IPE240 on the IPE300 joined by the full-depth shear moment joint: its top
+        // plate as thick as its 10 thick shear plates (was 0); the M20 bolts laid on the first
+        // shear plate through both and the IPE300's web: 10 + 7.1 + 10 + 25 = 52.1 gives the 55.
+        [Fact]
+        public void FullDepthShearMomentJointSizesItsTopPlateAndBolts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var sub1 = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 4000, 3000), ipe240, steel);
+            var sub2 = new SteelBeam(new Vector3d(3000, -4000, 3000), new Vector3d(3000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new BeamBeamDoubleFullShearMoment { Structure = structure };
+            joint.CreateConnection(main, sub1, sub2);
+            Assert.Equal((10f, 10f), (joint.ShearPlate1.Thickness, joint.PlateTop.Thickness));
+            Assert.NotEmpty(joint.Bolt.AllBolts);
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((55f, 20f, 8.55), (b.Length, b.BoltDiameter, System.Math.Round(b.Point.Y, 3))));
         }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
@@ -2483,7 +2570,8 @@ namespace Tests
         // A secondary IPE240 beam (in mm) ending at 6000 on the mid-span of a 12000 long main
         // beam across it: its end plate of the defaults (20 thick, 120 wide, 280 high) on the
         // main beam's web face (6000 - 6.2 / 2 = 5996.9), x from 5976.9; the 2 x 2 M20 bolts at
-        // the plate's mid plane (x 5986.9), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis.
+        // the plate's mid plane (x 5986.9), 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis,
+        // through the plate and the main beam's web: 20 + 6.2 + 25 = 51.2 gives the 55 long bolt.
         [Fact]
         public void SecondaryBeamAtTheMainBeamsMidSpanGetsItsEndPlate()
         {
@@ -2500,6 +2588,7 @@ namespace Tests
             Assert.Equal(new[] { (5976.9, 5996.9), (-60d, 60d), (2860d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
             Assert.Equal(new[] { (5986.9, -30d, 2884.9), (5986.9, -30d, 3115.1), (5986.9, 30d, 2884.9), (5986.9, 30d, 3115.1) },
                 joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(joint.BoltEndPlate.AllBolts, b => Assert.Equal(55f, b.Length));
         }
 
         // Two HEA300 crane beams (290 deep, flanges 300 x 14) ending 20 either side of an HEA300
@@ -2780,12 +2869,13 @@ namespace Tests
             Assert.Equal(2, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => w.MainPart == rafter && joint.Parts.Contains(w.WeldedPart)));
         }
 
-        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed outside its end by a
-        // round plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x
-        // (20 + 2) = 166): the second pipe's from x 1980 to 2000, the first's from 2000 to 2020;
-        // four M20 bolts a quarter turn apart on the circle midway between the pipe's side and the
-        // plates' edge ((166 + 100) / 2 = 133), at the first plate's mid plane (x 1990), grip 20 +
-        // 20 + 25 = 65 giving the 65 long bolt.
+        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed at its end by a round
+        // plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x (20 + 2) =
+        // 166), on its own side of the joint: the second pipe's from x 2000 to 2020, the first's
+        // from 1980 to 2000, each pipe cut at its plate's inner face (2020, 1980); four M20 bolts a
+        // quarter turn apart on the circle midway between the pipe's side and the plates' edge
+        // ((166 + 100) / 2 = 133), at the first plate's mid plane (x 2010), grip 20 + 20 + 25 = 65
+        // giving the 65 long bolt.
         [Fact]
         public void PipeSpliceBoltsItsRoundPlatesOnACircle()
         {
@@ -2801,9 +2891,10 @@ namespace Tests
                 var corners = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return new[] { (System.Math.Round(corners.Min(c => c.X), 3), System.Math.Round(corners.Max(c => c.X), 3)), (System.Math.Round(corners.Max(c => System.Math.Sqrt(c.Y * c.Y + (c.Z - 3000) * (c.Z - 3000))), 3), 0d) };
             }
-            Assert.Equal(new[] { (1980d, 2000d), (166d, 0d) }, along(joint.EndPlate1));
-            Assert.Equal(new[] { (2000d, 2020d), (166d, 0d) }, along(joint.EndPlate2));
-            Assert.Equal(new[] { (1990d, -133d, 3000d), (1990d, 0d, 2867d), (1990d, 0d, 3133d), (1990d, 133d, 3000d) },
+            Assert.Equal(new[] { (2000d, 2020d), (166d, 0d) }, along(joint.EndPlate1));
+            Assert.Equal(new[] { (1980d, 2000d), (166d, 0d) }, along(joint.EndPlate2));
+            Assert.Equal(new[] { 1980d, 2020d }, new[] { pipe1, pipe2 }.Select(b => System.Math.Round(Assert.Single(b.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Origin.X, 6)));
+            Assert.Equal(new[] { (2010d, -133d, 3000d), (2010d, 0d, 2867d), (2010d, 0d, 3133d), (2010d, 133d, 3000d) },
                 joint.Bolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3) + 0, System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Equal((65f, 20f), (joint.Bolt.Length, joint.Bolt.BoltDiameter));
         }
@@ -2839,6 +2930,34 @@ namespace Tests
             var corners = joint.angel1left.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal(new[] { (-195d, -95d), (3.1, 103.1), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal((50f, 45f), (joint.bolt_gövde1.Length, joint.bolt_gövde_ana1.Length));
+        }
+
+        // Two IPE240 ending on both faces of a HEA200 column's web (6.5, faces y -/+3.25): each
+        // end plate (20 thick) on the web's face on its beam's side, y -23.25 to -3.25 and 3.25 to
+        // 23.25; the four bolts through both plates and the web: 20 + 6.5 + 20 + 25 = 71.5 gives 75.
+        [Fact]
+        public void EndPlateEndPlateLaysBothPlatesOnTheColumnWebAndBoltsThemTogether()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(0, -4000, 3000), new Vector3d(0, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(0, 4000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAlınAlın { Structure = structure };
+            joint.CreateConnection(column, beam1, beam2);
+            joint.SetParts();
+            (double, double) y(ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle p) { var c = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(q => System.Math.Round(q.Y, 3)).ToArray(); return (c.Min(), c.Max()); }
+            Assert.Equal(new[] { (-23.25, -3.25), (3.25, 23.25) }, new[] { y(joint.EndPlate1), y(joint.EndPlate2) });
+            Assert.Equal(4, joint.Bolt.AllBolts.Count);
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
+
+            var cut = new ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionEndPlateEndPlate { Structure = structure };
+            cut.CreateConnection(column, beam1, beam2);
+            cut.SetParts();
+            Assert.Equal(new[] { (-23.25, -3.25), (3.25, 23.25) }, new[] { y(cut.EndPlate1), y(cut.EndPlate2) });
+            Assert.Equal(new object[] { beam1, beam2 }, cut.Cuts.OfType<CutFrameElementPlane>().Select(c => (object)c.ParentElement));
+            Assert.All(cut.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
         }
 
         // An IPE 240-like beam (240 x 120) on the face (x = 200) of a 400 x 400 concrete column at

@@ -142,6 +142,26 @@ namespace Tests
             Assert.Equal(1.98e9, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(DrawingSolidOption.DefaultOption)))), 0);
         }
 
+        // That wall and door, drawn, then the door moved 2000 up (z 2000 to 4100): the wall's body
+        // is cut where the door now is, only its lower 1000 within the wall's 3000,
+        // 2.4e9 - 1000 x 1000 x 200 = 2.2e9 mm³.
+        [Fact]
+        public void MovedDoorIsCutWhereItNowIs()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(100, 0, 0), new Vector3d(3900, 0, 0), 3000, 3000) { Thickness = 200 };
+            var door = new ZENTEZO.Structures.StructureElements.Walls.Door(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0), 2100);
+            new Structure(false, true).AddElements(new StructureBaseElement[] { wall, door });
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { door, wall });
+            Assert.Equal(1.98e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+            Assert.Equal(1.98e9, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(DrawingSolidOption.DefaultOption)))), 0);
+
+            door.Move(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 0, 2000)) });
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { door, wall });
+
+            Assert.Equal(2.2e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
+            Assert.Equal(2.2e9, FrameModelTests.Volume(new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(DrawingSolidOption.DefaultOption)))), 0);
+        }
+
         // A 200 thick wall on the X axis: its line is its centre (the outline runs 100 past both
         // ends), so its model body and its drawing body both span y = -100 to +100.
         [Fact]
@@ -1505,6 +1525,28 @@ namespace Tests
 
             Assert.Equal(328e-6, analyzer.RequiredAsBottom[0], 5e-6);
         }
+
+        // A square slab 8 m, clamped on all four edges, under 1.4 G, G = 5 kN/m²: the moment
+        // at the middle of a clamped edge, from the table of clamped square plates, is
+        // -0.0513 q a² = -0.0513 · 7 · 8² = -22.98 kNm/m (at the centres of the shells along the
+        // edge, 0.25 m inside it, it is much less); a = 180 - √(180² - 2 · 22.98e6 / 14.17) =
+        // 9.25 mm, As = 14.17 · 9.25 / 365.2 = 359 mm²/m at the top, each way.
+        [Fact]
+        public void FloorAnalyzerSizesTheTopBarsAtTheClampedEdge()
+        {
+            var structure = new Structure(false, true);
+            var analyzer = new ZENTEZO.Structures.Design.FloorAnalyzer { Floor = Slab(structure, 8000, 8000) };
+            foreach (var y in new[] { 0, 8000 })
+                analyzer.Floor.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(new Vector3d(0, y, 3000)), new NodeSt(new Vector3d(8000, y, 3000))));
+            analyzer.Floor.ConcreRebarInfo.PasPayı = 20;
+
+            analyzer.PrepareAnalyzeModel();
+            analyzer.Analyze();
+            analyzer.CalculateReinforcement();
+
+            Assert.Equal(359e-6, analyzer.RequiredAsTop[0], 5e-6);
+            Assert.Equal(359e-6, analyzer.RequiredAsTop[1], 5e-6);
+        }
     }
 
     public class CraneMacroJobTests
@@ -2776,6 +2818,7 @@ namespace Tests
     using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
     using ZENTEZO.Structures.Connections.Foundations;
     using ZENTEZO.Structures.Tools.CopyOperations;
+    using ZENTEZO.Structures.UndoRedo;
 
     public class SmartCopyTests
     {
@@ -2808,6 +2851,81 @@ namespace Tests
             Assert.Single(second.containconnections);
             Assert.Empty(columnbase.containconnections);
             Assert.Single(second.Parts);
+        }
+    }
+
+    public class CopyPropertyTests
+    {
+        // A beam's section (HEA 200: 190 deep, 200 wide) and steel (S355) copied to a second
+        // beam of the model, 240 x 120 in S235, 5000 beside it: the second is 190 x 200 in S355
+        // and keeps its own ends; undone, it is 240 x 120 in S235 again.
+        [Fact]
+        public void CopyPropertyGivesTheSectionAndSteelToTheOtherBeam()
+        {
+            var structure = new Structure(false, true);
+            var source = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S355"));
+            var target = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { source, target });
+
+            using (var step = ITransaction.Begin("Copy properties"))
+            {
+                ElementpropertyCopier.Copyproperty(source, new object[] { target }, true);
+                step.Commit();
+            }
+
+            var bound = target.SectionProfileModel.GetBound();
+            Assert.Equal((190.0, 200.0, "S355"), (bound.Height, bound.Width, target.FrameMaterial.Name));
+            Assert.Equal((new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000)), (target.StartPoint, target.EndPoint));
+            UndoRedoManager.CurrentManager.Undo();
+            Assert.Equal((240.0, 120.0, "S235"), (target.SectionProfileModel.GetBound().Height, target.SectionProfileModel.GetBound().Width, target.FrameMaterial.Name));
+        }
+
+        // Two end plate joints (ConnectionColumnToBeam1) on two columns 5000 apart, the first's
+        // plate made 25 thick: copied, the second's plate is PL25 x 200 x 230 (its default width
+        // 200 and 190 + 2 x 20 long) and it stays on its own column and beam.
+        [Fact]
+        public void CopyPropertyGivesTheEndPlateToTheOtherJoint()
+        {
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" };
+            var steel = new FrameSteelMaterial("S235");
+            var members = new Frame[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea, steel), new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), hea, steel),
+                new SteelColumn(new Vector3d(0, 5000, 0), new Vector3d(0, 5000, 3000), hea, steel), new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), hea, steel) };
+            structure.AddElements(members);
+            var first = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            first.CreateConnection(members[0], members[1]);
+            var second = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            second.CreateConnection(members[2], members[3]);
+            first.EndPlate.Thickness = 25;
+
+            ElementpropertyCopier.Copyproperty(first, new object[] { second }, true);
+
+            Assert.Equal("PL25x200x230", second.EndPlate.GetSectionString());
+            Assert.Equal((members[2], members[3]), (second.Column, second.Beam));
+        }
+
+        // Two purlin groups of IPE 160s, on rafters at y = 0 and 6000 and at y = 10000 and 16000,
+        // the first's section made IPE 200: copied, the second's section is IPE 200 and its
+        // purlins still run from y = 10000 to 16000.
+        [Fact]
+        public void CopyPropertyGivesTheSectionToTheOtherPurlinGroup()
+        {
+            ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin Group(double y)
+            {
+                var group = new ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin();
+                group.CreatePurlin(new SteelBeam(new Vector3d(0, y, 3000), new Vector3d(10000, y, 3000), null, null), new SteelBeam(new Vector3d(0, y + 6000, 3000), new Vector3d(10000, y + 6000, 3000), null, null));
+                return group;
+            }
+            var first = Group(0);
+            var second = Group(10000);
+            var frames = second.GetGroupFrames();
+            first.SectionSelector = ZENTEZO.Structures.FrameSections.SectionSelector.FromCatalogue("Flange", "IPE200");
+
+            ElementpropertyCopier.Copyproperty(first, new object[] { second }, true);
+
+            Assert.Equal("IPE200", second.SectionSelector.Section.Name);
+            Assert.Equal(frames, second.GetGroupFrames());
+            Assert.All(second.GetGroupFrames(), f => Assert.Equal((10000.0, 16000.0), (f.Start.y, f.End.y)));
         }
     }
 }
