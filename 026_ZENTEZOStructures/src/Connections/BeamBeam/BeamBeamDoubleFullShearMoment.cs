@@ -33,7 +33,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             ReferanceSide r2 = ReferanceSide.web2_H1;
 
             //Plate
-            float length = (float)(Frame2.Length - Profile1.Depth - 15);
+            // Full depth: as long as the main beam's clear web between its flanges (h - 2 tf).
+            float length = (float)(Profile1.Height - 2 * Profile1.Depth);
             float lengthOfset = (float)(Profile1.Depth - 5);
             // Profile2's height minus 2.1 times its depth. Height 400 and Depth 20 give 358.
             float height = (float)(Profile2.Height - 2.1 * (Profile2.Depth));
