@@ -2342,6 +2342,58 @@ namespace Tests
                 Assert.Equal(at, (System.Math.Round(edge.Position.X, 3), System.Math.Round(edge.Position.Y, 3), System.Math.Round(edge.Position.Z, 3)));
             }
         }
+
+        // An IPE 240 (240 x 120) lying on the top (z = 3000) of a 400 x 400 concrete column, its
+        // start on the column's axis; the top plate given 400 x 400 x 20, the bottom plate 120
+        // wide, 400 long, 20 thick. The top plate lies flat on the column top (its normal down,
+        // its middle at z = 3000 + 20 / 2 = 3010); the bottom plate runs from the beam's end on the
+        // column, x = 0 to 400; the default 2 x 2 M20 anchors stand an edge distance
+        // 1.5 x (20 + 2) = 33 outside the beam's section on the top plate: x = +/-(120 + 33) =
+        // +/-153, y = +/-(60 + 33) = +/-93.
+        [Fact]
+        public void BeamOnConcreteColumnTopLaysItsTopPlateFlatAndAnchored()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2 { Structure = structure };
+            (joint.PlateWidth.Value, joint.PlateLength.Value, joint.PlateThikness.Value) = (400, 400, 20);
+            (joint.BottomPlateWidth.Value, joint.BottomPlateLength.Value, joint.BottomPlateThk.Value) = (120, 400, 20);
+            joint.CreateConnection(column, beam);
+            joint.SetParts();
+
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ColumnTopPlate, joint.TrussBottomPlate }, joint.Parts);
+            Assert.Equal((new Vector3d(0, 0, 3010), new Vector3d(0, 0, -1)), (joint.ColumnTopPlate.PartPosition, joint.ColumnTopPlate.Normal));
+            Assert.Equal(new Vector3d(0, 0, 3000), joint.TrussBottomPlate.PartPosition);
+            Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
+            Assert.Equal(new[] { (-153d, -93d, 3010d), (-153d, 93d, 3010d), (153d, -93d, 3010d), (153d, 93d, 3010d) },
+                joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+        }
+
+        // The same beam ending on the column's axis ((-3000, 0) to (0, 0)), in the two sister
+        // joints: the top plate flat at z = 3010, the bottom plate from the beam's end on the
+        // column, x = -400 to 0, its four anchors on the top plate.
+        [Fact]
+        public void BeamEndingOnConcreteColumnTopTakesItsBottomPlateFromThatEnd()
+        {
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(-3000, 0, 3000), new Vector3d(0, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            var single = new ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection { Structure = new Structure(false, true) };
+            single.CreateConnection(column, beam);
+            var multi = new ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnectionMulti { Structure = new Structure(false, true) };
+            multi.CreateConnection(column, beam);
+            foreach (var joint in new ZENTEZO.Structures.Connections.Connection[] { single, multi })
+            {
+                (joint.PlateWidth.Value, joint.PlateLength.Value, joint.PlateThikness.Value) = (400, 400, 20);
+                (joint.BottomPlateWidth.Value, joint.BottomPlateLength.Value, joint.BottomPlateThk.Value) = (120, 400, 20);
+                joint.SetParts();
+                var plates = joint.Parts.Cast<ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate>().ToArray();
+                Assert.Equal((new Vector3d(0, 0, 3010), 1d), (plates[0].PartPosition, System.Math.Abs(plates[0].Normal.Z)));
+                Assert.Equal(new Vector3d(-400, 0, 3000), Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.TrussBottomPlate>(plates[1]).PartPosition);
+                Assert.Equal(4, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
+            }
+        }
     }
 }
 

@@ -8,6 +8,8 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Models;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {
@@ -29,6 +31,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateConnection(Frame column, Frame bottom)
         {
+            this.Column = column;
+            this.BottomFrame = bottom;
         }
 
         /// <summary>
@@ -54,6 +58,20 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            // As BeamConcreteColumnTopConnection2: the plate flat on the column top, the bottom
+            // plate from the beam's end on the column, the anchors on the top plate.
+            this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value, this.Color);
+            this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
+            this.TrussBottomPlate.AckPlatedirectionMax();
+            this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, this.Column.DistanceToAxis(this.BottomFrame.DrawEnd) < this.Column.DistanceToAxis(this.BottomFrame.DrawStart));
+            this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * this.BottomFrame.PlateTolerans.Value));
+            this.Anchor = this.Anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
+            (this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
+            this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value, true);
+            this.CreateCut();
+            this.SetConstraint(new ConctraintFeedBack());
+            createstiffener();
+            this.CreateWeld();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -76,6 +94,9 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
+            this.ColumnCut.Frame = this.Column;
+            this.ColumnCut.ToolityTextAdd($"<font color='Yellow'>Frame Cut</font>", CutFrame.ResultTextMeassage.CutStatus);
+            feedback.Add(ColumnCut, Column, nameof(Column));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

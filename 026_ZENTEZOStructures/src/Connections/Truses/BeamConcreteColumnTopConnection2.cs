@@ -6,6 +6,8 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.Truses
@@ -49,16 +51,20 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void SetPartsInner()
 		{
-			// The plate is remapped through a frame that keeps X and maps local Y to -Z.
-			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value,this.PlateThikness.Value,this.Color).LocalToAbsolute(new PlacementFrame(new Vector3d(0,0,0),new Vector3d(1,0,0),new Vector3d(0,0,-1)));
+			// The plate is turned half about its X axis (Y to -Y, its normal to -Z): it still lies
+			// flat on the column top.
+			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value,this.PlateThikness.Value,this.Color).LocalToAbsolute(new PlacementFrame(new Vector3d(0,0,0),new Vector3d(1,0,0),new Vector3d(0,-1,0)));
 			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
 
 			this.TrussBottomPlate.AckPlatedirectionMax();
-			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value,true);
+			// From the beam's end on the column.
+			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value,this.Column.DistanceToAxis(this.BottomFrame.DrawEnd) < this.Column.DistanceToAxis(this.BottomFrame.DrawStart));
 			// BottomFrame.Tag must be a Frame. The cut spans the plate tolerance along Y.
 			this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * this.BottomFrame.PlateTolerans.Value));
-			// The anchors hold the bottom plate to the column.
-			this.Anchor=new AnchorFoundBasePlate(this.Column, this.TrussBottomPlate);
+			// The anchors hold the bottom plate and the top plate to the column: M20, 2 by 2 until
+			// set, laid out on the top plate as a column base's (AnchorFoundBasePlateBox).
+			this.Anchor = this.Anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
+			(this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
 
 
 			// Offset by the negated plate thickness. The cut must exist before SetConstraint,

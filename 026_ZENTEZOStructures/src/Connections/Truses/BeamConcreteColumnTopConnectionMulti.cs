@@ -5,6 +5,8 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.Truses
@@ -54,12 +56,15 @@ namespace ZENTEZO.Structures.Connections.Truses
 			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value, this.Color);
 			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame[0], this.BottomPlateWidth.Value , this.BottomPlateThk.Value, this.Color, false);
 			this.TrussBottomPlate.AckPlatedirectionMax();
-			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, false);
+			// From the first beam's end on the column.
+			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, this.Column.DistanceToAxis(this.BottomFrame[0].DrawEnd) < this.Column.DistanceToAxis(this.BottomFrame[0].DrawStart));
 		
 			// The cut spans the first bottom frame's plate tolerance along its Y axis.
 			this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame[0]), new PlacementFrame(this.BottomFrame[0]).Translate(this.BottomFrame[0].YAxis * (this.BottomFrame[0].PlateTolerans.Value)));
 
-			this.Anchor=new AnchorFoundBasePlate(this.Column, this.TrussBottomPlate);
+			// As BeamConcreteColumnTopConnection2: M20, 2 by 2 until set, laid out on the top plate.
+			this.Anchor = this.Anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
+			(this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
 
 			// Must be created before SetConstraint, which writes its frame and tooltip.
 			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value, true);
