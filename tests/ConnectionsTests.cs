@@ -2396,7 +2396,8 @@ namespace Tests
         // start on the column's axis; the top plate given 400 x 400 x 20, the bottom plate 120
         // wide, 400 long, 20 thick. The top plate lies flat on the column top (its normal down,
         // its middle at z = 3000 + 20 / 2 = 3010); the bottom plate runs from the beam's end on the
-        // column, x = 0 to 400; the default 2 x 2 M20 anchors stand an edge distance
+        // column, x = 0 to 400, flat under the beam's bottom flange (its middle at z = 3000 -
+        // 240 / 2 - 20 / 2 = 2870); the default 2 x 2 M20 anchors stand an edge distance
         // 1.5 x (20 + 2) = 33 outside the beam's section on the top plate: x = +/-(120 + 33) =
         // +/-153, y = +/-(60 + 33) = +/-93.
         [Fact]
@@ -2414,7 +2415,7 @@ namespace Tests
 
             Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ColumnTopPlate, joint.TrussBottomPlate }, joint.Parts);
             Assert.Equal((new Vector3d(0, 0, 3010), new Vector3d(0, 0, -1)), (joint.ColumnTopPlate.PartPosition, joint.ColumnTopPlate.Normal));
-            Assert.Equal(new Vector3d(0, 0, 3000), joint.TrussBottomPlate.PartPosition);
+            Assert.Equal((new Vector3d(0, 0, 2870), 1d), (joint.TrussBottomPlate.PartPosition, System.Math.Abs(joint.TrussBottomPlate.Normal.Z)));
             Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
             Assert.Equal(new[] { (-153d, -93d, 3010d), (-153d, 93d, 3010d), (153d, -93d, 3010d), (153d, 93d, 3010d) },
                 joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
@@ -2422,7 +2423,7 @@ namespace Tests
 
         // The same beam ending on the column's axis ((-3000, 0) to (0, 0)), in the two sister
         // joints: the top plate flat at z = 3010, the bottom plate from the beam's end on the
-        // column, x = -400 to 0, its four anchors on the top plate.
+        // column, x = -400 to 0, flat under the beam (z = 2870), its four anchors on the top plate.
         [Fact]
         public void BeamEndingOnConcreteColumnTopTakesItsBottomPlateFromThatEnd()
         {
@@ -2439,9 +2440,35 @@ namespace Tests
                 joint.SetParts();
                 var plates = joint.Parts.Cast<ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate>().ToArray();
                 Assert.Equal((new Vector3d(0, 0, 3010), 1d), (plates[0].PartPosition, System.Math.Abs(plates[0].Normal.Z)));
-                Assert.Equal(new Vector3d(-400, 0, 3000), Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.TrussBottomPlate>(plates[1]).PartPosition);
+                Assert.Equal(new Vector3d(-400, 0, 2870), Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.TrussBottomPlate>(plates[1]).PartPosition);
                 Assert.Equal(4, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
             }
+        }
+
+        // The same column and beam, the family made on them as the menu makes it (the column, then
+        // the beam), no size given: the top plate the column's section, 400 x 400, 20 thick as the
+        // family's sample, flat on the column top (x and y from -200 to 200, z from 3000 to 3020);
+        // the bottom plate as wide as the beam (120), as long as the column is deep along it (400),
+        // 20 thick, flat under the beam's bottom flange (z = 3000 - 240 / 2 = 2880): x from 0 to
+        // 400, y from -60 to 60, z from 2860 to 2880. Made on the beam alone: no joint.
+        [Fact]
+        public void BeamOnConcreteColumnTopFromTheMenuTakesItsPlatesFromTheSections()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            var type = typeof(ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2);
+            Assert.Contains(type, ZENTEZO.Structures.Connections.ConnectionCreateHelper.GetMenuConnectionTypes());
+            var joint = Assert.IsType<ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam }));
+            Assert.Equal(new[] { (-200d, 200d), (-200d, 200d), (3000d, 3020d) }, Box(joint.ColumnTopPlate));
+            Assert.Equal(new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) }, Box(joint.TrussBottomPlate));
+            Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam }));
         }
     }
 }

@@ -43,5 +43,22 @@ namespace ZENTEZO.Structures.Connections
             BottomPlateLength.Value = at(7);
             BottomPlateWidth.Value = at(8);
         }
+
+        /// <summary>
+        /// The plate sizes not yet set (0) of a beam lying on a column's top, from the two
+        /// members' sections: the top plate the column's section (its width across the column's
+        /// Y, its length along its Z), the bottom plate as wide as the beam and as long as the
+        /// column is deep along the beam; both 20 thick, as the families' samples.
+        /// </summary>
+        protected void SetColumnTopPlateDefaults(StructureElements.Frames.Frame column, StructureElements.Frames.Frame beam)
+        {
+            void unset(PlateValue size, double value) { if (size.Value <= 0) size.Value = value; }
+            unset(PlateThikness, 20);
+            unset(PlateWidth, column.Width);
+            unset(PlateLength, column.Height);
+            unset(BottomPlateThk, 20);
+            unset(BottomPlateWidth, beam.Width);
+            unset(BottomPlateLength, 2 * column.HalfExtent(beam.DirectionX));
+        }
     }
 }

@@ -59,9 +59,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         public override void SetPartsInner()
         {
             // As BeamConcreteColumnTopConnection2: the plate flat on the column top, the bottom
-            // plate from the beam's end on the column, the anchors on the top plate.
+            // plate flat under the beam from its end on the column, the anchors on the top plate.
+            this.SetColumnTopPlateDefaults(this.Column, this.BottomFrame);
             this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value, this.Color);
             this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
+            this.TrussBottomPlate.LayUnderFlange(this.BottomFrame);
             this.TrussBottomPlate.AckPlatedirectionMax();
             this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, this.Column.DistanceToAxis(this.BottomFrame.DrawEnd) < this.Column.DistanceToAxis(this.BottomFrame.DrawStart));
             this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * this.BottomFrame.PlateTolerans.Value));
@@ -118,12 +120,21 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ConnectionCreaterParameterBase[] GetConstructorparameter()
         {
-            return default(ConnectionCreaterParameterBase[]);
+            return new[] { GetConstructorParameter(Column), GetConstructorParameter(BottomFrame) };
         }
 
+        /// <summary>
+        /// Made on the column and the beam lying on its top, in that order, with its defaults;
+        /// false when either is missing.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
         {
+            if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is Frame column) || !(GetParameter(parameters[1]) is Frame bottom))
+                return false;
+            this.CreateConnection(column, bottom);
+            this.SetDefaults();
+            this.SetParts();
             return true;
         }
 

@@ -51,10 +51,14 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void SetPartsInner()
 		{
+			// Sizes not set come from the column's and the beam's sections.
+			this.SetColumnTopPlateDefaults(this.Column, this.BottomFrame);
 			// The plate is turned half about its X axis (Y to -Y, its normal to -Z): it still lies
 			// flat on the column top.
 			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value,this.PlateThikness.Value,this.Color).LocalToAbsolute(new PlacementFrame(new Vector3d(0,0,0),new Vector3d(1,0,0),new Vector3d(0,-1,0)));
 			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
+			// Flat under the beam's bottom flange.
+			this.TrussBottomPlate.LayUnderFlange(this.BottomFrame);
 
 			this.TrussBottomPlate.AckPlatedirectionMax();
 			// From the beam's end on the column.
@@ -121,12 +125,21 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
 		{
-			return null;
+			return new[] { GetConstructorParameter(this.Column), GetConstructorParameter(this.BottomFrame) };
 		}
 
+		/// <summary>
+		/// Made on the column and the beam lying on its top, in that order, with its defaults;
+		/// false when either is missing.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
 		{
+			if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is Frame column) || !(GetParameter(parameters[1]) is Frame bottom))
+				return false;
+			this.CreateConnection(column, bottom);
+			this.SetDefaults();
+			this.SetParts();
 			return true;
 		}
 

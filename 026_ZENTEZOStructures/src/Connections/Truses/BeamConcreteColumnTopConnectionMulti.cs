@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
@@ -51,10 +52,14 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void SetPartsInner()
 		{
+			// Sizes not set come from the column's and the beam's sections.
+			this.SetColumnTopPlateDefaults(this.Column, this.BottomFrame[0]);
 			// Unlike BeamConcreteColumnTopConnection2, the plate is not remapped to another axis
 			// set.
 			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value, this.Color);
 			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame[0], this.BottomPlateWidth.Value , this.BottomPlateThk.Value, this.Color, false);
+			// Flat under the beam's bottom flange.
+			this.TrussBottomPlate.LayUnderFlange(this.BottomFrame[0]);
 			this.TrussBottomPlate.AckPlatedirectionMax();
 			// From the first beam's end on the column.
 			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, this.Column.DistanceToAxis(this.BottomFrame[0].DrawEnd) < this.Column.DistanceToAxis(this.BottomFrame[0].DrawStart));
@@ -120,12 +125,22 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
 		{
 		
-			return null;
+			return new[] { GetConstructorParameter(this.Column), GetConstructorParameter(this.BottomFrame?.FirstOrDefault()) };
 		}
 
+		/// <summary>
+		/// Made on the column and the beams lying on its top (the parameters after the column's),
+		/// with its defaults; false when the column or the beams are missing.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
 		{
+			var bottom = parameters?.Skip(1).OfType<ConnectionCreaterParameterElement>().SelectMany(p => p.SelectedElements).OfType<Frame>().ToArray();
+			if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is Frame column) || bottom.Length == 0)
+				return false;
+			this.CreateConnection(column, bottom);
+			this.SetDefaults();
+			this.SetParts();
 			return true;
 		}
 

@@ -76,6 +76,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         }
 
         /// <summary>
+        /// Lays the plate flat under the member's bottom flange (a beam's lying on a column's
+        /// top): its piece runs along the member, its top face on the flange's underside, its
+        /// width centred across the member, its normal up along the member's Z.
+        /// </summary>
+        public void LayUnderFlange(Frame frame)
+        {
+            Piece = new Truses.PlacedFrame(new Truses.PlacementFrame(frame.DrawStart - frame.DirectionZ * (frame.Height / 2 + Thickness / 2), frame.DirectionX, -frame.DirectionZ, frame.DirectionY), frame.Length);
+            Centered = true;
+            Piece.PlaceRectanglePlate(this, PlateWidth, Thickness, Centered);
+        }
+
+        /// <summary>
         /// Makes the plate the given length along its piece (from the piece's far end when
         /// fromend).
         /// </summary>
