@@ -3041,6 +3041,33 @@ namespace Tests
             Assert.Equal((2, 2), (both.Parts.Length, both.Bolts.Length));
         }
 
+        // An IPE160 purlin (web 5) on an IPE240 rafter, ending over its axis at (3000, 0, 3200):
+        // the angle base plate joint lays the angle joint's first angle (L150X100X15, 2 x 50
+        // long) with its M22 x 50 bolt 50 in from the purlin's end, and under the angle's foot a
+        // plate on the rafter's top (z 3120) 160 - 150 = 10 thick, 100 long into the purlin
+        // (y 0 to 100) and 100 wide out from the purlin's web face (2.5 to 102.5 off x 3000),
+        // on the angle's side.
+        [Fact]
+        public void PurlinAngleBasePlateJointLaysItsAngleOnItsBasePlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3200), new Vector3d(3000, 0, 3200), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBasePlate { Structure = structure };
+            joint.CreateConnection(rafter, purlin);
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.angel, joint.BasePlate }, joint.Parts);
+            var bolt = Assert.Single(joint.Bolt.AllBolts);
+            Assert.Equal((3000d, 50d, 3200d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
+            double[] Range(ZENTEZO.Structures.Connections.ConnectionParts.Part part, System.Func<Vector3d, double> axis) { var values = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(axis(p), 6)).ToArray(); return new[] { values.Min(), values.Max() }; }
+            Assert.Equal(new[] { 3120d, 3130d }, Range(joint.BasePlate, p => p.Z));
+            Assert.Equal(new[] { 0d, 100d }, Range(joint.BasePlate, p => p.Y));
+            var side = System.Math.Sign(Range(joint.angel, p => p.X - 3000).Sum());
+            Assert.Equal(side > 0 ? new[] { 3002.5, 3102.5 } : new[] { 2897.5, 2997.5 }, Range(joint.BasePlate, p => p.X));
+            Assert.Equal(3130, Range(joint.angel, p => p.Z)[0], 6);
+        }
+
         // Two 200 pipes (R 100) in line spliced at x = 2000: each closed at its end by a round
         // plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x (20 + 2) =
         // 166), on its own side of the joint: the second pipe's from x 2000 to 2020, the first's

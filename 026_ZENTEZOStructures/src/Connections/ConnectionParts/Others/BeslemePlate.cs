@@ -499,6 +499,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
                 // The normal is perpendicular both to the main member direction and to GetDefaultL
                 // of that direction.
                 NormalDirection = Geometry3d.VectorAlgebra.Vector3dCross(n1, n2);
+                if (Angle != null)
+                    SetOutline();
 
                 // Cleared after each positioning pass.
                 IsChangePosition = false;
