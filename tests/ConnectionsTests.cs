@@ -1533,6 +1533,33 @@ namespace Tests
             welded.CreateConnection(beam1, beam2);
             Assert.Equal(("PL20x120x280", 1980d, 2000d), (welded.EndPlate.GetSectionString(), Box(welded.EndPlate).Item1, Box(welded.EndPlate).Item2));
         }
+
+        // The gusset splice on the same beams: its four plates, two on each end plate, each of
+        // its end plate's outline and thickness (PL 20 x 120 x 280): 120 x 280 x 20 mm3 x 7850
+        // kg/m3 = 5.2752 kg a plate, 21.1008 kg the four. The pipe splice on two 100 radius pipes:
+        // a plate on each round end plate (36 sides, R 100 + 2 x 1.5 x 22 = 166, 20 thick):
+        // 18 x 166² x sin 10° = 86130.9 mm2, 13.5225 kg a plate, 27.0451 kg the two.
+        [Fact]
+        public void SpliceGussetAndPipeSplicePlatesHaveTheirBodyAndWeight()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var pipe1 = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(2000, 5000, 3000), new CirclePipeSection(100, 8), steel);
+            var pipe2 = new SteelBeam(new Vector3d(2000, 5000, 3000), new Vector3d(4000, 5000, 3000), new CirclePipeSection(100, 8), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2, pipe1, pipe2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltGusset { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            var gusset = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset>(splice.SpliceGussetPart);
+            Assert.All(gusset.Plates, p => Assert.Equal((20f, 120 * 280d, 5.2752), (p.Thickness, p.GetArea(), System.Math.Round(p.GetWeight(), 4))));
+            Assert.Equal((4, 21.1008), (gusset.GetTechDrawingSolid(null).Length, System.Math.Round(gusset.GetWeight(), 4)));
+            var pipesplice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltPipe { Structure = structure };
+            pipesplice.CreateConnection(pipe1, pipe2);
+            var pipe = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.PipeSplice>(pipesplice.SpliceGussetPart);
+            Assert.All(pipe.Plates, p => Assert.Equal((20f, 86130.9, 13.5225), (p.Thickness, System.Math.Round(p.GetArea(), 1), System.Math.Round(p.GetWeight(), 4))));
+            Assert.Equal((2, 27.0451), (pipe.GetTechDrawingSolid(null).Length, System.Math.Round(pipe.GetWeight(), 4)));
+        }
     }
 }
 

@@ -65,6 +65,44 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     public class SpliceGusset : PartPlate
     {
         public PartPlate[] Plates { get; } = { new PartPlate(), new PartPlate(), new PartPlate(), new PartPlate() };
+
+        protected override void CreateInner() => LayPlates(Plates);
+
+        protected override void UpdateInner() => CreateInner();
+
+        /// <summary>
+        /// The body of the splice is its plates' bodies, its weight theirs.
+        /// </summary>
+        protected override ZENTEZO.SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption option, out bool assingautoparentobject) => PlateSolids(Plates, option, out assingautoparentobject);
+
+        public override double GetWeight() => Plates.Sum(p => p.GetWeight());
+
+        /// <summary>
+        /// Each plate laid on the face of the plate it was put on (PlaceAbove / PlaceBelow), once
+        /// that one is laid: PlateHeight along its main direction and PlateWidth along its top
+        /// direction, Thickness thick; unless given, the outline and thickness of the plate it is
+        /// on (an end plate's 20 x 120 x 280 gives each plate on it PL 20 x 120 x 280).
+        /// </summary>
+        internal static void LayPlates(PartPlate[] plates)
+        {
+            foreach (var plate in plates)
+            {
+                var host = plate.PlacedOn;
+                if (host?.PlatePoints == null)
+                    continue;
+                if (plate.Thickness <= 0)
+                    plate.Thickness = host.Thickness;
+                if (plate.PlacedFace > 0) host.PlaceAbove(plate); else host.PlaceBelow(plate);
+                var (h, w) = (plate.PlateHeight / 2, plate.PlateWidth / 2);
+                plate.SetPlatePoints(h > 0 && w > 0 ? new[] { new Vector2d(-h, -w), new Vector2d(h, -w), new Vector2d(h, w), new Vector2d(-h, w) } : host.GetNotChamferedPoints());
+            }
+        }
+
+        internal static ZENTEZO.SolidL.Solid[] PlateSolids(PartPlate[] plates, Namings.DrawingSolidOption option, out bool assingautoparentobject)
+        {
+            assingautoparentobject = false;
+            return plates.SelectMany(p => p.GetTechDrawingSolid(option) ?? new ZENTEZO.SolidL.Solid[0]).ToArray();
+        }
     }
 
     /// <summary>
@@ -73,5 +111,13 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     public class PipeSplice : PartPlate
     {
         public PartPlate[] Plates { get; } = { new PartPlate(), new PartPlate() };
+
+        protected override void CreateInner() => SpliceGusset.LayPlates(Plates);
+
+        protected override void UpdateInner() => CreateInner();
+
+        protected override ZENTEZO.SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption option, out bool assingautoparentobject) => SpliceGusset.PlateSolids(Plates, option, out assingautoparentobject);
+
+        public override double GetWeight() => Plates.Sum(p => p.GetWeight());
     }
 }

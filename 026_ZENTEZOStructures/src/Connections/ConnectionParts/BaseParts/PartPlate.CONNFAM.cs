@@ -84,6 +84,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
             }
             if (!(element is PartPlate p))
                 return;
+            (p.PlacedOn, p.PlacedFace) = (this, face);
             p.MainDirection = MainDirection;
             p.TopDirection = TopDirection;
             p.Normal = Normal;
@@ -92,6 +93,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
                 pos = pos + MainDirection * (side.X * Length / 2.0) + TopDirection * (side.Y * Length / 2.0);
             p.Position = pos;
         }
+
+        /// <summary>
+        /// The plate this one was last put on (PlaceAbove / PlaceBelow), and on which face of it
+        /// (1 its upper, -1 its lower); none for a plate put on no other.
+        /// </summary>
+        public PartPlate PlacedOn { get; private set; }
+
+        public int PlacedFace { get; private set; }
 
         /// <summary>
         /// Moves the element (a plate) so that it starts at the plate's back end (against its main
