@@ -3068,6 +3068,30 @@ namespace Tests
             Assert.Equal(3130, Range(joint.angel, p => p.Z)[0], 6);
         }
 
+        // Two IPE160 purlins on an IPE240 rafter meeting over its axis at (3000, 0, 3200), one
+        // along +y, one along -y: the double angle base plate joint lays the double angle joint's
+        // angle (4 x 36 = 144 long, half into each purlin) with an M22 x 50 bolt 36 in from the
+        // joint in each purlin's web (y 36 and -36), and under the angle's foot the base plate
+        // on the rafter's top 10 thick (z 3120 to 3130), 144 long (y -72 to 72).
+        [Fact]
+        public void PurlinDoubleAngleBasePlateJointLaysItsAngleAcrossBothPurlins()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 0, 3200), new Vector3d(3000, 5000, 3200), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3200), new Vector3d(3000, -5000, 3200), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngleBasePlate { Structure = structure };
+            joint.CreateConnection(rafter, purlin1, purlin2);
+            Assert.Equal(new[] { 36d, -36d }, new[] { joint.BoltSub1, joint.BoltSub2 }.Select(b => System.Math.Round(Assert.Single(b.AllBolts).Point.Y, 6)));
+            Assert.All(new[] { joint.BoltSub1, joint.BoltSub2 }, b => Assert.Equal((3000d, 3200d, 22f, 50f), (System.Math.Round(b.AllBolts.Single().Point.X, 6), System.Math.Round(b.AllBolts.Single().Point.Z, 6), b.AllBolts.Single().BoltDiameter, b.AllBolts.Single().Length)));
+            double[] Range(ZENTEZO.Structures.Connections.ConnectionParts.Part part, System.Func<Vector3d, double> axis) { var values = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(axis(p), 6)).ToArray(); return new[] { values.Min(), values.Max() }; }
+            var angle = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Angles.PartAngleAsık>().Single();
+            Assert.Equal(new[] { -72d, 72d }, Range(angle, p => p.Y));
+            Assert.Equal(new[] { 3120d, 3130d, -72d, 72d }, Range(joint.BasePlate, p => p.Z).Concat(Range(joint.BasePlate, p => p.Y)));
+        }
+
         // Two 200 pipes (R 100) in line spliced at x = 2000: each closed at its end by a round
         // plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x (20 + 2) =
         // 166), on its own side of the joint: the second pipe's from x 2000 to 2020, the first's

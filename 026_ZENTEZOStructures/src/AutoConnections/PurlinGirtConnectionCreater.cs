@@ -52,8 +52,8 @@ namespace ZENTEZO.Structures.AutoConnections
         [MethodImpl(MethodImplOptions.NoInlining)]
         void CreateDefaultAutoConnect()
         {
-            var singles = new[] { typeof(PurlinConnectionAngle), typeof(PurlinConnectionAngleBolt), typeof(PurlinConnectionPlate), typeof(PurlinConnectionCleatPlate), typeof(PurlinConnectionCleatPlateBolt) };
-            var doubles = new[] { typeof(PurlinConnectionDoubleAngle), typeof(PurlinConnectionDoubleAngleBolt), typeof(PurlinConnectionDoublePlate), typeof(PurlinConnectionDoubleCleatPlate), typeof(PurlinConnectionDoubleCleatPlateBolt) };
+            var singles = new[] { typeof(PurlinConnectionAngle), typeof(PurlinConnectionAngleBolt), typeof(PurlinConnectionPlate), typeof(PurlinConnectionCleatPlate), typeof(PurlinConnectionCleatPlateBolt), typeof(PurlinConnectionAngleBasePlate) };
+            var doubles = new[] { typeof(PurlinConnectionDoubleAngle), typeof(PurlinConnectionDoubleAngleBolt), typeof(PurlinConnectionDoublePlate), typeof(PurlinConnectionDoubleCleatPlate), typeof(PurlinConnectionDoubleCleatPlateBolt), typeof(PurlinConnectionDoubleAngleBasePlate) };
             ctg = new ConnectionTypeLinker(typeof(PurlinConnectionAngle), singles, "Normal Mafsallı");
             cth = new ConnectionTypeLinker(typeof(PurlinConnectionDoubleAngle), doubles, "Çok Parçalı Mafsallı");
             cti = new ConnectionTypeLinker(typeof(PurlinConnectionAngle), singles, "Sağlamlaştırılmış Mafsallı");
