@@ -2639,9 +2639,11 @@ namespace Tests
         // The same two IPE240 on the IPE300 joined by the full-depth shear moment joint: its top
         // plate as thick as its 10 thick shear plates (was 0); each shear plate as long as the
         // IPE300's clear web, 300 - 2 x 10.7 = 278.6 (was the secondary beam's 4000 less 25.7),
-        // so the joint stays connected. The M20 bolts laid on the first shear plate through both
+        // so the joint stays connected, laid along the IPE300 from the joint (the secondary
+        // beams' ends at x 3000; not from the IPE300's end at 6000), 10.7 - 5 = 5.7 in from it:
+        // x 2994.3 to 2715.7. The M20 bolts laid on the first shear plate through both
         // and the IPE300's web: 10 + 7.1 + 10 + 25 = 52.1 gives the 55; a new group's 2 by 2,
-        // 1.5 x 22 = 33 in from the plate's edges: 33 and 245.6 from its end, and on its
+        // 1.5 x 22 = 33 in from the plate's edges: x 2961.3 and 2748.7, and on its
         // 240 - 2.1 x 9.8 = 219.42 height about 9.8 - 35 = -25.2 off the axis (z 2974.8),
         // 219.42 / 2 - 33 = 76.71 above and below: z 2898.09 and 3051.51.
         [Fact]
@@ -2657,9 +2659,9 @@ namespace Tests
             var joint = new BeamBeamDoubleFullShearMoment { Structure = structure };
             joint.CreateConnection(main, sub1, sub2);
             Assert.Equal((10f, 10f), (joint.ShearPlate1.Thickness, joint.PlateTop.Thickness));
-            var xs = joint.ShearPlate1.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => c.X).ToArray();
-            Assert.Equal(278.6, xs.Max() - xs.Min(), 3);
-            Assert.Equal(new[] { (33d, 2898.09), (33d, 3051.51), (245.6, 2898.09), (245.6, 3051.51) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X - xs.Min(), 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            var xs = new[] { joint.ShearPlate1, joint.ShearPlate2 }.Select(p => p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.X, 3)).ToArray());
+            Assert.Equal(new[] { (2715.7, 2994.3), (2715.7, 2994.3) }, xs.Select(x => (x.Min(), x.Max())));
+            Assert.Equal(new[] { (2748.7, 2898.09), (2748.7, 3051.51), (2961.3, 2898.09), (2961.3, 3051.51) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((55f, 20f, 8.55), (b.Length, b.BoltDiameter, System.Math.Round(b.Point.Y, 3))));
         }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:

@@ -32,10 +32,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         }
 
         /// <summary>
-        /// True when the member meets the connection's other members with its start (its start
-        /// is the nearer of its ends to them).
-        /// </summary>
-        /// <summary>
         /// The steel of a part that has none of its own: that of the member it is on (else of its
         /// connection's base member), else the structure's default steel.
         /// </summary>
@@ -45,12 +41,30 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
             return frame?.Material as Materials.FrameSteelMaterial ?? (Structure != null ? DefaultMaterials.defaultsteelmaterial : null);
         }
 
+        /// <summary>
+        /// True when the member meets the connection's other members with its start (its start
+        /// is the nearer of its ends to them).
+        /// </summary>
         protected bool IsConnectedAtStart(Frame frame)
         {
             var others = ParentConnection?.ConnectionStructureElements.OfType<Frame>().Where(x => x != frame).ToArray() ?? new Frame[0];
             if (others.Length == 0)
                 return false;
             return others.Min(x => x.DistanceToAxis(frame.DrawStart)) < others.Min(x => x.DistanceToAxis(frame.DrawEnd));
+        }
+
+        /// <summary>
+        /// The point of the member's axis the connection stands at: its connected end, or, where
+        /// the member runs on through the joint (an end of another member on its axis, within 10,
+        /// more than 10 in from its ends: a secondary beam framing into a girder's span), the
+        /// point of its axis there.
+        /// </summary>
+        protected Graphics.Vector3d JointOn(Frame frame)
+        {
+            var length = frame.DrawStart.DistanceTo(frame.DrawEnd);
+            var along = ParentConnection?.ConnectionStructureElements.OfType<Frame>().Where(x => x != frame).SelectMany(x => new[] { x.DrawStart, x.DrawEnd })
+                .Where(p => frame.DistanceToAxis(p) <= 10).Select(p => (p - frame.DrawStart).Dot(frame.DirectionX)).Where(t => t > 10 && t < length - 10).ToArray() ?? new double[0];
+            return along.Length > 0 ? frame.DrawStart + frame.DirectionX * along[0] : IsConnectedAtStart(frame) ? frame.DrawStart : frame.DrawEnd;
         }
 
         /// <summary>

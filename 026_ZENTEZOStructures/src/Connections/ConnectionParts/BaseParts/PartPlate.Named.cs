@@ -17,8 +17,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         /// <summary>
         /// Lays the plate on the face of its member given by NewPlane (else by its reference
         /// side), its back face on that face: length along the member, starting lengthofset in
-        /// from the member's connected end, height across it, its middle heightofset off the
-        /// member's axis.
+        /// from the member's connected end (from the joint on a member running on through it),
+        /// height across it, its middle heightofset off the member's axis.
         /// </summary>
         protected void LayOnMemberFace(double length, double height, double lengthofset, double heightofset)
         {
@@ -27,7 +27,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
                 return;
             var plane = NewPlane ?? frame.GetPlaneFromSide(ReferenceSide);
             var atstart = IsConnectedAtStart(frame);
-            var end = atstart ? frame.DrawStart : frame.DrawEnd;
+            var end = JointOn(frame);
             MainDirection = atstart ? frame.DirectionX : -frame.DirectionX;
             Normal = plane.Normal.Normalize();
             TopDirection = Normal.Cross(MainDirection).Normalize();
