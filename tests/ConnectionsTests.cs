@@ -1244,6 +1244,30 @@ namespace Tests
             Assert.Equal(115, System.Math.Abs(Assert.Single(beam.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(0, 0, 0))), 6);
         }
 
+        // The same beam along y, meeting the column's web (its face on the weak axis y = 6.5 / 2 =
+        // 3.25): ConnectionShear's plates from the web's face, 100 along the beam (y 3.25 to
+        // 103.25), each side of the beam's web (x 3.1 to 18.1) and over and under the beam (120
+        // wide, between the column's flanges, x -60 to 60); the beam cut 20 off the face (23.25).
+        [Fact]
+        public void ShearPlatesOnTheColumnWebStartAtItsFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(0, 6000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionShear { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            (double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return (System.Math.Round(c.Min(p => p.X), 3), System.Math.Round(c.Max(p => p.X), 3), System.Math.Round(c.Min(p => p.Y), 3), System.Math.Round(c.Max(p => p.Y), 3));
+            }
+            Assert.Equal(new[] { (-18.1, -3.1, 3.25, 103.25), (3.1, 18.1, 3.25, 103.25) }, new[] { joint.LeftShear, joint.RightShear }.Select(Box).OrderBy(b => b));
+            Assert.Equal(new[] { (-60d, 60d, 3.25, 103.25), (-60d, 60d, 3.25, 103.25) }, new[] { joint.TopShear, joint.BottomShear }.Select(Box));
+            Assert.Equal(23.25, System.Math.Abs(Assert.Single(beam.Cuts.OfType<CutFrameEndGeneral>()).CutPlane.Value.Distance(new Vector3d(0, 0, 0))), 6);
+        }
+
         // An IPE240 beam (120 wide, web 6.2) rising from the axis of a HEA200 column (its face x =
         // 95) at 3 in 4 (along (0.8, 0, 0.6)): ConnectionShear's plates (100 along the beam) laid
         // along its slope, their sides on the face along the column: the web plates from x 95 to

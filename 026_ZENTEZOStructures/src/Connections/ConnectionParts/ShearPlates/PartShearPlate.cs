@@ -360,8 +360,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
         /// <summary>
         /// Lays the plate on the frame's web, B along the frame from the face of the element it is
-        /// bound to (a member's half section along the frame off its axis; along a sloping
-        /// frame's slope) and LengthOfset beyond it, H0 high about the frame's axis.
+        /// bound to (a member's half section along the frame off its axis, a column's face the
+        /// frame meets, its web's on the weak axis (Frame.FaceDistance); along a sloping frame's
+        /// slope) and LengthOfset beyond it, H0 high about the frame's axis.
         /// </summary>
         protected override void CreateInner()
         {
@@ -374,7 +375,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
             {
                 var toaxis = main.DrawStart - end;
                 face = (toaxis - main.DirectionX * toaxis.Dot(main.DirectionX)).Dot(along)
-                    + System.Math.Abs(main.DirectionZ.Dot(along)) * main.Height / 2 + System.Math.Abs(main.DirectionY.Dot(along)) * main.Width / 2;
+                    + (main is Column ? main.FaceDistance(along) : System.Math.Abs(main.DirectionZ.Dot(along)) * main.Height / 2 + System.Math.Abs(main.DirectionY.Dot(along)) * main.Width / 2);
             }
             LayOnMemberFace(B, H0, face + LengthOfset, 0);
             // A frame meeting the member at a slope in a plane along the member's axis (a sloping
@@ -386,7 +387,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
             {
                 var n = (along - column.DirectionX * along.Dot(column.DirectionX)).Normalize();
                 var side = Position - MainDirection * (B / 2);
-                var facedistance = System.Math.Abs(column.DirectionZ.Dot(n)) * column.Height / 2 + System.Math.Abs(column.DirectionY.Dot(n)) * column.Width / 2;
+                var facedistance = column is Column ? column.FaceDistance(n) : System.Math.Abs(column.DirectionZ.Dot(n)) * column.Height / 2 + System.Math.Abs(column.DirectionY.Dot(n)) * column.Width / 2;
                 Position += MainDirection * ((facedistance - (side - column.DrawStart).Dot(n) + System.Math.Abs(Normal.Dot(n)) * Thickness / 2) / MainDirection.Dot(n) + LengthOfset);
                 var lean = -TopDirection.Dot(n) / MainDirection.Dot(n) * H0 / 2;
                 SetPlatePoints(new Vector2d(-B / 2 - lean, -H0 / 2), new Vector2d(B / 2 - lean, -H0 / 2), new Vector2d(B / 2 + lean, H0 / 2), new Vector2d(-B / 2 + lean, H0 / 2));
