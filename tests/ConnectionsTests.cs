@@ -1559,6 +1559,30 @@ namespace Tests
             var pipe = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.PipeSplice>(pipesplice.SpliceGussetPart);
             Assert.All(pipe.Plates, p => Assert.Equal((20f, 86130.9, 13.5225), (p.Thickness, System.Math.Round(p.GetArea(), 1), System.Math.Round(p.GetWeight(), 4))));
             Assert.Equal((2, 27.0451), (pipe.GetTechDrawingSolid(null).Length, System.Math.Round(pipe.GetWeight(), 4)));
+            // each round end plate welded to its own pipe
+            Assert.Equal(new object[] { pipe2, pipe1 }, pipesplice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Where(w => w.WeldedPart == pipesplice.EndPlate1 || w.WeldedPart == pipesplice.EndPlate2).Select(w => w.MainPart));
+        }
+
+        // The welded gusset splice (BeamBeamSpliceWeld) on the same beams: its four plates across
+        // the joint as BeamSplice2's, 10 thick, 252.4 long (1873.8 to 2126.2): on the flanges 120
+        // wide (z 3120 to 3130 and 2870 to 2880), 252.4 x 120 x 10 mm3 x 7850 kg/m3 = 2.3776 kg;
+        // on the web's faces (y 3.1 to 13.1) 220.4 wide, 4.3669 kg; 13.489 kg in all; each plate
+        // welded to both beams: 8 welds.
+        [Fact]
+        public void WeldedGussetSpliceLaysItsFourPlatesAcrossTheJoint()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceWeld { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            var plates = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset>(splice.SpliceGussetPart).Plates;
+            Assert.Equal(new[] { (1873.8, 2126.2, 3120d, 3130d), (1873.8, 2126.2, 2870d, 2880d), (1873.8, 2126.2, 2889.8, 3110.2), (1873.8, 2126.2, 2889.8, 3110.2) }, plates.Select(Box));
+            Assert.Equal((3.1, 13.1), (System.Math.Round(plates[2].GetTechDrawingSolid(null).Single().Faces.SelectMany(f => f.Bound.Points).Min(c => c.Y), 1), System.Math.Round(plates[2].GetTechDrawingSolid(null).Single().Faces.SelectMany(f => f.Bound.Points).Max(c => c.Y), 1)));
+            Assert.Equal(new[] { 2.3776, 2.3776, 4.3669, 4.3669, 13.489 }, plates.Concat(new[] { splice.SpliceGussetPart }).Select(p => System.Math.Round(p.GetWeight(), 4)));
+            Assert.Equal(8, splice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => (w.MainPart == beam1 || w.MainPart == beam2) && plates.Contains(w.WeldedPart)));
         }
     }
 }

@@ -48,10 +48,10 @@ namespace ZENTEZO.Editor.Connections.BeamSplices
             this.editor_boltproperty.SetData(bolts, objects);
 
             // Each weld editor gets the welds between two parts of each splice: a beam or an end
-            // plate with its end plate or gusset; the editors named with 2 take the second end
-            // plate and the second gusset.
-            this.editor_weldbeamplate.SetData(WeldsBetween(conns, c => c.EndPlate1, c => c.Beam1));
-            this.editor_weldbeamplate2.SetData(WeldsBetween(conns, c => c.EndPlate2, c => c.Beam2));
+            // plate with its end plate or gusset (EndPlate1 closes Beam2, EndPlate2 Beam1); the
+            // editors named with 2 take the second end plate and the second gusset.
+            this.editor_weldbeamplate.SetData(WeldsBetween(conns, c => c.EndPlate1, c => c.Beam2));
+            this.editor_weldbeamplate2.SetData(WeldsBetween(conns, c => c.EndPlate2, c => c.Beam1));
             this.editor_weldgussetbeam.SetData(WeldsBetween(conns, c => Gusset(c, 0), c => c.Beam1));
             this.editor_weldgussetbeam2.SetData(WeldsBetween(conns, c => Gusset(c, 1), c => c.Beam2));
             this.editor_weldgussetendplate.SetData(WeldsBetween(conns, c => Gusset(c, 0), c => c.EndPlate1));

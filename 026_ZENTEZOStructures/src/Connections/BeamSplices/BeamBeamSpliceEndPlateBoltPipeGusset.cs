@@ -157,6 +157,9 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             Bolt = new BoltPlatePlateCircle(EndPlate1, EndPlate2) { R = (EndPlate1.R + (float)Beam2.Width / 2) / 2, NRadial = new FrameArray.SplitInfo { RayCount = 4, Values = new[] { 1 } } };
             Parts.Add(Bolt);
             AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(Beam2, EndPlate1, true), new ConnectionCuts.CutFrameElementPlane(Beam1, EndPlate2, true));
+            // Each end plate welded to its own pipe.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Beam2 }, EndPlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Beam1 }, EndPlate2);
 
         }
 

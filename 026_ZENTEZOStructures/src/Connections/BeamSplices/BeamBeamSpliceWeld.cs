@@ -49,7 +49,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
             Parts.Add(spltGusset);
-
+            // Each plate welded to both beams, as BeamSplice2's.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Beam1, Beam2 }, spltGusset.Plates);
 
 
         }

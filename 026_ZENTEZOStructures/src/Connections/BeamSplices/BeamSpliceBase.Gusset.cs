@@ -66,9 +66,46 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     {
         public PartPlate[] Plates { get; } = { new PartPlate(), new PartPlate(), new PartPlate(), new PartPlate() };
 
-        protected override void CreateInner() => LayPlates(Plates);
+        protected override void CreateInner()
+        {
+            LayPlates(Plates);
+            if (ParentConnection is BeamSpliceBase joint && joint.Beam1 != null && joint.Beam2 != null)
+                LayAcrossJoint(joint.Beam1, joint.Beam2);
+        }
 
         protected override void UpdateInner() => CreateInner();
+
+        /// <summary>
+        /// The plates put on no other plate (the welded splice's) lie across the joint on the
+        /// first beam's faces, as BeamSplice2's splice plates: 0 and 1 on the top and the bottom
+        /// flange's outer face, as wide as the flange; 2 and 3 on each face of the web, as wide as
+        /// the web between the flanges (a 240 section with 9.8 flanges gives 220.4); each as long
+        /// as the section is high plus two web thicknesses (with a 6.2 web 252.4), half each side
+        /// of the joint, 10 thick, unless its own PlateHeight (length), PlateWidth and Thickness
+        /// are given.
+        /// </summary>
+        private void LayAcrossJoint(Frame beam, Frame other)
+        {
+            var atstart = System.Math.Min(beam.DrawStart.DistanceTo(other.DrawStart), beam.DrawStart.DistanceTo(other.DrawEnd)) < System.Math.Min(beam.DrawEnd.DistanceTo(other.DrawStart), beam.DrawEnd.DistanceTo(other.DrawEnd));
+            var end = atstart ? beam.DrawStart : beam.DrawEnd;
+            var section = beam.Section;
+            Vector3d x = beam.DirectionX.Normalize(), y = beam.DirectionY.Normalize(), z = beam.DirectionZ.Normalize();
+            var faces = new[] { (z, y, section.Height / 2, section.FlangeWidth), (-z, y, section.Height / 2, section.FlangeWidth), (y, z, section.WebThickness / 2, section.Height - 2 * section.tfs), (-y, z, section.WebThickness / 2, section.Height - 2 * section.tfs) };
+            for (var i = 0; i < Plates.Length; i++)
+            {
+                var plate = Plates[i];
+                if (plate.PlacedOn != null)
+                    continue;
+                var (normal, top, face, width) = faces[i];
+                if (plate.Thickness <= 0)
+                    plate.Thickness = 10;
+                var l = (plate.PlateHeight > 0 ? plate.PlateHeight : section.Height + 2 * section.WebThickness) / 2;
+                var w = (plate.PlateWidth > 0 ? plate.PlateWidth : width) / 2;
+                (plate.MainDirection, plate.TopDirection, plate.Normal) = (x, top, normal);
+                plate.Position = end + normal * (face + plate.Thickness / 2.0);
+                plate.SetPlatePoints(new Vector2d(-l, -w), new Vector2d(l, -w), new Vector2d(l, w), new Vector2d(-l, w));
+            }
+        }
 
         /// <summary>
         /// The body of the splice is its plates' bodies, its weight theirs.
