@@ -374,6 +374,31 @@ namespace Tests
             Assert.Equal((55.0, 154.0), (Math.Round(upn[0].Outstand, 3), Math.Round(upn[1].Outstand, 3)));
         }
 
+        // The catalogue's IPN and UPN as members' sections have their flanges' sloped inner faces
+        // (k = cot(α/2) − (π − α)/2 a corner's rounding, per r²). IPN 200 (b 90, tw 7.5, tf 11.3,
+        // r1 7.5, r2 4.5): 14%, tf b/4 = 22.5 from the toe, so 8.15 at the toe and 13.925 at the
+        // web; α = 98°, k = 0.1537: A = 200·90 − 82.5·(200 − 22.075) + 4·(7.5² − 4.5²)·0.1537 =
+        // 3343.3 mm², the table's 33.4 cm², Iy 2140 cm⁴, Iz 117 cm⁴ (parallel flanges: 3413 mm²).
+        // UPN 200 (b 75, tw 8.5, tf 11.5, r1 11.5, r2 6): 8%, tf b/2 = 37.5 from the toe, 8.5 to
+        // 13.82; α = 94.57°, k = 0.1774: A = 200·75 − 66.5·(200 − 22.32) + 2·(11.5² − 6²)·0.1774 =
+        // 3218.4 mm², the table's 32.2 cm², Iy 1910 cm⁴, Iz 148 cm⁴. UPN 320 (b 100, tw 14, tf 17.5,
+        // r1 17.5, r2 8.75): 5%, tf (b − tw)/2 = 43 from the toe; α = 92.86°, k = 0.1908: A =
+        // 320·100 − 86·285 + 2·(17.5² − 8.75²)·0.1908 = 7577.6 mm², the table's 75.8 cm².
+        [Fact]
+        public void CatalogueIpnAndUpnHaveTheirSlopedFlanges()
+        {
+            var ipn = ZENTEZO.Structures.FrameSections.SectionSelector.FromCatalogue("Tapper_Flange", "IPN200").Section;
+            Assert.Equal(3343.3, ipn.Area, 1.0);
+            Assert.Equal(2140e4, ipn.Iy, 3e4);
+            Assert.Equal(117e4, ipn.Iz, 1e4);
+            Assert.Equal(11.3f, ((IWideFlange)ipn).GetWideFlange().tf);
+            var upn = ZENTEZO.Structures.FrameSections.SectionSelector.FromCatalogue("Tapper_Channel", "UPN200").Section;
+            Assert.Equal(3218.4, upn.Area, 1.0);
+            Assert.Equal(1910e4, upn.Iy, 2e4);
+            Assert.Equal(148e4, upn.Iz, 1e4);
+            Assert.Equal(7577.6, ZENTEZO.Structures.FrameSections.SectionSelector.FromCatalogue("Tapper_Channel", "UPN320").Section.Area, 1.0);
+        }
+
         // A new bolt connector takes the ISO 4014 assembly: an M20 bolt has the 22 mm normal hole,
         // so its least pitch is max(2.5·22, 40) = 55; its ISO 4032 nut is 18 high, its ISO 7089
         // washers 3 thick (read through WasherBase).

@@ -118,20 +118,37 @@ namespace ZENTEZO.Structures.DataBases
     public class ArselorFlange : ArcelorSection, IWideFlange
     {
         /// <summary>
-        /// The I of the row's sizes with its root radius, its values worked out with it (as the
-        /// table's area).
+        /// The I of the row's sizes with its root and toe radii and its flanges' slope, its values
+        /// worked out with them (as the table's area).
         /// </summary>
         protected override GeometricSection CreateShape()
         {
-            var flange = new WideFlangeSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, SectionName = SectionName };
+            var flange = new WideFlangeSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, r2 = (float)Ust_cascade_r2, FlangeSlope = FlangeSlope, tfFromToe = tfFromToe, SectionName = SectionName };
             flange.UpdateSectionMeshanicalProperty();
             return flange;
         }
 
         public WideFlangeSection GetWideFlange() => (WideFlangeSection)Shape;
+
+        /// <summary>
+        /// The slope of the flanges' inner faces, and how far from their toes tf is measured
+        /// (parallel flanges: none).
+        /// </summary>
+        protected virtual float FlangeSlope => 0;
+
+        protected virtual float tfFromToe => 0;
     }
 
-    public class ArcelorFlangeTaper : ArselorFlange { }
+    /// <summary>
+    /// An IPN: its flanges' inner faces slope 14%, tf measured b/4 from their toes; so its
+    /// outline gives the table's area, Iy and Iz.
+    /// </summary>
+    public class ArcelorFlangeTaper : ArselorFlange
+    {
+        protected override float FlangeSlope => 0.14f;
+
+        protected override float tfFromToe => (float)B / 4;
+    }
 
     public class ArcelorAngle : ArcelorSection
     {
@@ -151,10 +168,37 @@ namespace ZENTEZO.Structures.DataBases
 
     public class ArcelorChannel : ArcelorSection
     {
-        protected override GeometricSection CreateShape() => new ChannelSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, r2 = (float)Ust_cascade_r2, SectionName = SectionName };
+        /// <summary>
+        /// The channel of the row's sizes with its root and toe radii and its flanges' slope, its
+        /// values worked out with them (as the table's area).
+        /// </summary>
+        protected override GeometricSection CreateShape()
+        {
+            var channel = new ChannelSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, r2 = (float)Ust_cascade_r2, FlangeSlope = FlangeSlope, tfFromToe = tfFromToe, SectionName = SectionName };
+            channel.UpdateSectionMeshanicalProperty();
+            return channel;
+        }
+
+        /// <summary>
+        /// The slope of the flanges' inner faces, and how far from their toes tf is measured
+        /// (parallel flanges: none).
+        /// </summary>
+        protected virtual float FlangeSlope => 0;
+
+        protected virtual float tfFromToe => 0;
     }
 
-    public class ArcelorChannelTaper : ArcelorChannel { }
+    /// <summary>
+    /// A UPN: its flanges' inner faces slope 8%, tf measured b/2 from their toes; from 320 deep
+    /// 5%, tf measured halfway along the flange past the web, (b - tw)/2 from the toes. So its
+    /// outline gives the table's area, Iy and Iz.
+    /// </summary>
+    public class ArcelorChannelTaper : ArcelorChannel
+    {
+        protected override float FlangeSlope => H > 300 ? 0.05f : 0.08f;
+
+        protected override float tfFromToe => (float)(H > 300 ? (B - Thickness) / 2 : B / 2);
+    }
 }
 
 namespace ZENTEZO.Structures.DataBases

@@ -93,12 +93,13 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             var c = (ChannelSection)section;
             (h, d, b, tw, tf, r1, r2, SectionName) = (c.h, c.d, c.b, c.tw, c.tf, c.r1, c.r2, c.SectionName);
+            (FlangeSlope, tfFromToe) = (c.FlangeSlope, c.tfFromToe);
             UpdateSectionMeshanicalProperty();
         }
 
         /// <summary>
         /// The channel of the series (UNP: the catalogue's UPN) of that height and flange width,
-        /// with the catalogue's thicknesses.
+        /// with the catalogue's thicknesses, radii and flange slope.
         /// </summary>
         public ChannelSection(ChannelSections series, double h, double b)
             : this((ChannelSection)((DataBases.ArcelorSection)System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Tapper_Channel").Sections, s => s.SectionName == "UPN" + h && ((DataBases.ArcelorSection)s).B == b)).CreateShapeCopy())
@@ -108,6 +109,8 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         private ChannelSection(ChannelSection catalogued) : this(catalogued.h, catalogued.tw, catalogued.tf, catalogued.b)
         {
             SectionName = catalogued.SectionName;
+            (r1, r2, FlangeSlope, tfFromToe) = (catalogued.r1, catalogued.r2, catalogued.FlangeSlope, catalogued.tfFromToe);
+            UpdateSectionMeshanicalProperty();
         }
 
         /// <summary>

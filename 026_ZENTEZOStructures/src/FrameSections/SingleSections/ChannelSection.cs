@@ -2,6 +2,7 @@ using CoreApi.Design.SectionClass;
 using SectionDesigner;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Materials;
 
@@ -38,6 +39,16 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float tf { get; set; }
         public float r1 { get; set; }
         public float r2 { get; set; }
+
+        /// <summary>
+        /// The slope of the flanges' inner faces (UPN: 8%, 0.08); 0 for parallel flanges.
+        /// </summary>
+        public float FlangeSlope { get; set; }
+
+        /// <summary>
+        /// Where tf is measured on sloped flanges: its distance from the flange's toe (UPN: b/2).
+        /// </summary>
+        public float tfFromToe { get; set; }
         public float d { get; set; }
         public float ys { get; set; }
         public float ym { get; set; }
@@ -52,16 +63,21 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         /// <summary>
         /// The [ with the back of its web on x = 0 and its mid-height on y = 0, the flanges b wide
-        /// and tf thick, the web tw thick.
+        /// and tf thick, the web tw thick, with its root radii r1 and toe radii r2; sloped flanges
+        /// (FlangeSlope) are tf thick tfFromToe from their toes.
         /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            double y = h / 2.0, f = y - tf;
-            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(new[]
-            {
-                new Vector2d(0, -y), new Vector2d(b, -y), new Vector2d(b, -f), new Vector2d(tw, -f), new Vector2d(tw, f),
-                new Vector2d(b, f), new Vector2d(b, y), new Vector2d(0, y), new Vector2d(0, -y),
-            }, 0));
+            // The lower half, then mirrored: the toe (b, t - y) and the root (tw, t + s(b - tw) - y) of
+            // the bottom flange, t its thickness at the toe, each rounded in n chords (16 or 4).
+            double y = h / 2.0, t = tf - FlangeSlope * tfFromToe;
+            bool round = type != SectionPolygonPointsType.WithoutCornerRadius;
+            int n = type == SectionPolygonPointsType.LowQuality || type == SectionPolygonPointsType.Preview ? 4 : 16;
+            Vector2d toe = new Vector2d(b, t - y), root = new Vector2d(tw, t + FlangeSlope * (b - tw) - y);
+            var half = new System.Collections.Generic.List<Vector2d> { new Vector2d(0, -y), new Vector2d(b, -y) };
+            half.AddRange(WideFlangeSection.RoundCorner(toe, half[1], root, round ? r2 : 0, n));
+            half.AddRange(WideFlangeSection.RoundCorner(root, toe, new Vector2d(tw, 0), round ? r1 : 0, n));
+            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(half.Concat(Enumerable.Reverse(half).Select(p => new Vector2d(p.X, -p.Y))).Concat(new[] { half[0] }).ToArray(), 0));
         }
 
         public override SectionFeMeshInfo[] GetFeMeshInfos()

@@ -42,6 +42,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             var w = (WideFlangeSection)section;
             (h, d, b, tw, tf, r1, SectionName) = (w.h, w.d, w.b, w.tw, w.tf, w.r1, w.SectionName);
+            (r2, FlangeSlope, tfFromToe) = (w.r2, w.FlangeSlope, w.tfFromToe);
             UpdateSectionMeshanicalProperty();
         }
     }

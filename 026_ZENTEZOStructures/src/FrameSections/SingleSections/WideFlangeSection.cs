@@ -82,6 +82,16 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     [Localizable(true)] public float r2 { get; set; }
 
     /// <summary>
+    /// The slope of the flanges' inner faces (IPN: 14%, 0.14); 0 for parallel flanges.
+    /// </summary>
+    public float FlangeSlope { get; set; }
+
+    /// <summary>
+    /// Where tf is measured on sloped flanges: its distance from the flange's toe (IPN: b/4).
+    /// </summary>
+    public float tfFromToe { get; set; }
+
+    /// <summary>
     /// ReadOnly(true) affects property grids and designers only; the public setter still lets code
     /// and deserialisers assign Ss.
     /// </summary>
@@ -106,19 +116,45 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     /// <summary>
     /// The I outline (flanges b x tf, web tw), centred on the origin and closed on its first
-    /// point; the root radii are left out.
+    /// point, with its root radii r1 and toe radii r2; sloped flanges (FlangeSlope) are tf thick
+    /// tfFromToe from their toes.
     /// </summary>
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
     {
-        // The lower right quarter, then mirrored: the root fillet of radius r1 (centre (w + r, r - f))
-        // runs from the flange's inner face to the web in n chords (16, as a circle's quarter, or 4).
-        double x = b / 2.0, y = h / 2.0, w = tw / 2.0, f = y - tf, r = type == SectionPolygonPointsType.WithoutCornerRadius ? 0 : r1;
-        int n = r > 0 ? (type == SectionPolygonPointsType.LowQuality || type == SectionPolygonPointsType.Preview ? 4 : 16) : 0;
-        var quarter = new System.Collections.Generic.List<Vector2d> { new Vector2d(x, -y), new Vector2d(x, -f) };
-        for (int k = 0; k <= n; k++)
-            quarter.Add(new Vector2d(w + r - r * System.Math.Sin(k * System.Math.PI / 2 / System.Math.Max(n, 1)), r - f - r * System.Math.Cos(k * System.Math.PI / 2 / System.Math.Max(n, 1))));
+        // The lower right quarter, then mirrored: the toe (x, t - y) and the root (w, t + s(x - w) - y)
+        // of the bottom flange, t its thickness at the toe, each rounded in n chords (16 or 4).
+        double x = b / 2.0, y = h / 2.0, w = tw / 2.0, t = tf - FlangeSlope * tfFromToe;
+        bool round = type != SectionPolygonPointsType.WithoutCornerRadius;
+        int n = type == SectionPolygonPointsType.LowQuality || type == SectionPolygonPointsType.Preview ? 4 : 16;
+        Vector2d toe = new Vector2d(x, t - y), root = new Vector2d(w, t + FlangeSlope * (x - w) - y);
+        var quarter = new System.Collections.Generic.List<Vector2d> { new Vector2d(x, -y) };
+        quarter.AddRange(RoundCorner(toe, quarter[0], root, round ? r2 : 0, n));
+        quarter.AddRange(RoundCorner(root, toe, new Vector2d(w, 0), round ? r1 : 0, n));
         var right = quarter.Concat(Enumerable.Reverse(quarter).Select(p => new Vector2d(p.X, -p.Y))).ToList();
         return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(right.Concat(Enumerable.Reverse(right).Select(p => new Vector2d(-p.X, p.Y))).Concat(new[] { right[0] }).ToArray(), 0));
+    }
+
+    /// <summary>
+    /// The corner p between the sides to previous and to next, rounded by r in n chords: the arc
+    /// from its tangent point on the first side to that on the second (p itself where r is 0).
+    /// </summary>
+    internal static System.Collections.Generic.IEnumerable<Vector2d> RoundCorner(Vector2d p, Vector2d previous, Vector2d next, double r, int n)
+    {
+        Vector2d u = (previous - p).Normalize(), v = (next - p).Normalize();
+        if (r <= 0)
+        {
+            yield return p;
+            yield break;
+        }
+        double half = System.Math.Acos(Vector2d.Dot(u, v)) / 2;
+        var centre = p + (u + v).Normalize() * (r / System.Math.Sin(half));
+        Vector2d a = p + u * (r / System.Math.Tan(half)) - centre, e = p + v * (r / System.Math.Tan(half)) - centre;
+        double sweep = a.GetAngleTo(e);
+        for (int k = 0; k <= n; k++)
+        {
+            double angle = sweep * k / n, c = System.Math.Cos(angle), s = System.Math.Sin(angle);
+            yield return centre + new Vector2d(a.X * c - a.Y * s, a.X * s + a.Y * c);
+        }
     }
 
     public override SectionFeMeshInfo[] GetFeMeshInfos() { return null; }
