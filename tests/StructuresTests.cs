@@ -118,6 +118,27 @@ namespace Tests
             Assert.Equal(new Vector3d(-100, 0, 0), wall.Wires[0].GetPoints()[0]);
         }
 
+        // 1000 columns (over the copier's 200, so copied in parallel), each under its own 1 kN
+        // load, copied 5 m along Y: every copy carries exactly its column's load.
+        [Fact]
+        public void ParallelCopyPutsEachColumnsLoadOnItsCopy()
+        {
+            var structure = new Structure(false, true);
+            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("G");
+            var section = new WideFlangeSection(190, 6.5f, 10, 200);
+            var steel = new FrameSteelMaterial("S235");
+            var columns = Enumerable.Range(0, 1000).Select(i => new SteelColumn(new Vector3d(1000 * i, 0, 0), new Vector3d(1000 * i, 0, 3000), section, steel)).ToArray();
+            structure.AddElements(columns);
+            foreach (var column in columns)
+                column.AddLoad(new ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame(dead, ZENTEZO.FiniteElements.Loads.FrameLoads.LoadType.Force, ZENTEZO.FiniteElements.Loads.FrameLoads.FramePointLoadDirection.Gravity, ZENTEZO.FiniteElements.Loads.LoadAddType.User) { LoadValue = 1000, LoadDistance = 1 });
+
+            var copies = new ZENTEZO.Structures.CopyOperations.Copyer(structure, columns, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy().CopyiedElements;
+
+            Assert.Equal(1000, copies.Length);
+            Assert.All(copies, copy => Assert.Same(Assert.Single(copy.BaseElement.AppliedLoads), Assert.Single(copy.AppliedLoads)));
+        }
+
         // A wall on (100,0,0)-(3900,0,0), 3000 high and 200 thick: its outline runs 100 past both
         // ends, 4000 x 3000, so its closed body is 4 x 3 x 0.2 = 2.4 m³ = 2.4e9 mm³.
         [Fact]

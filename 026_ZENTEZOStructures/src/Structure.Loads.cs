@@ -24,26 +24,32 @@ namespace ZENTEZO.Structures
     {
         readonly Dictionary<object, List<Load>> loads = new Dictionary<object, List<Load>>();
 
+        // The copier (Copyer) reads and adds loads from its parallel bodies: one caller at a time.
         public void AddLoad(object obj, Load load)
         {
-            if (!loads.TryGetValue(obj, out var list))
+            lock (loads)
             {
-                loads[obj] = list = new List<Load>();
+                if (!loads.TryGetValue(obj, out var list))
+                {
+                    loads[obj] = list = new List<Load>();
+                }
+                list.Add(load);
             }
-            list.Add(load);
         }
 
         public void RemoveLoad(Load load)
         {
-            foreach (var list in loads.Values)
-            {
-                list.Remove(load);
-            }
+            lock (loads)
+                foreach (var list in loads.Values)
+                {
+                    list.Remove(load);
+                }
         }
 
         public Load[] GetLoads(object obj)
         {
-            return loads.TryGetValue(obj, out var list) ? list.ToArray() : new Load[0];
+            lock (loads)
+                return loads.TryGetValue(obj, out var list) ? list.ToArray() : new Load[0];
         }
     }
 }
