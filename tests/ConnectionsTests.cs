@@ -2544,6 +2544,10 @@ namespace Tests
             Assert.Equal(new[] { (-200d, 200d), (-200d, 200d), (3000d, 3020d) }, Box(joint.ColumnTopPlate));
             Assert.Equal(new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) }, Box(joint.TrussBottomPlate));
             Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam }));
+            // The sister on a concrete column alone (BeamCutConcreteColumnTopConnection): the same
+            // plates.
+            var cut = Assert.IsType<ZENTEZO.Structures.Connections.Truses.BeamCutConcreteColumnTopConnection>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.Truses.BeamCutConcreteColumnTopConnection), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam }));
+            Assert.Equal(new[] { new[] { (-200d, 200d), (-200d, 200d), (3000d, 3020d) }, new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) } }, new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { cut.ColumnTopPlate, cut.TrussBottomPlate }.Select(Box));
         }
     }
 }

@@ -46,10 +46,14 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void SetPartsInner()
 		{
+			// Sizes not set come from the column's and the beam's sections.
+			this.SetColumnTopPlateDefaults(this.Column, this.BottomFrame);
 			// Built without axis remapping. Its rotation comes from the column's BetaAngle in
 			// SetConstraint.
 			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value,this.Color);
 			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
+			// Flat under the beam's bottom flange.
+			this.TrussBottomPlate.LayUnderFlange(this.BottomFrame);
 			this.TrussBottomPlate.AckPlatedirectionMax();
 			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, false);
 			// The cut spans the bottom frame's plate tolerance along its Y axis.
@@ -116,13 +120,21 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
 		{
 			
-			return null;
+			return new[] { GetConstructorParameter(this.Column), GetConstructorParameter(this.BottomFrame) };
 		}
 
+		/// <summary>
+		/// Made on the concrete column and the beam lying on its top, in that order, with its
+		/// defaults; false when either is missing.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
 		{
-			
+			if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is ConcreteColumn column) || !(GetParameter(parameters[1]) is Frame bottom))
+				return false;
+			this.CreateConnection(column, bottom);
+			this.SetDefaults();
+			this.SetParts();
 			return true;
 		}
 
