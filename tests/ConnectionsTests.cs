@@ -2525,7 +2525,7 @@ namespace Tests
         // family's sample, flat on the column top (x and y from -200 to 200, z from 3000 to 3020);
         // the bottom plate as wide as the beam (120), as long as the column is deep along it (400),
         // 20 thick, flat under the beam's bottom flange (z = 3000 - 240 / 2 = 2880): x from 0 to
-        // 400, y from -60 to 60, z from 2860 to 2880. Made on the beam alone: no joint.
+        // 400, y from -60 to 60, z from 2860 to 2880. The beam taken in the column's place: no joint.
         [Fact]
         public void BeamOnConcreteColumnTopFromTheMenuTakesItsPlatesFromTheSections()
         {
@@ -2543,7 +2543,7 @@ namespace Tests
             var joint = Assert.IsType<ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam }));
             Assert.Equal(new[] { (-200d, 200d), (-200d, 200d), (3000d, 3020d) }, Box(joint.ColumnTopPlate));
             Assert.Equal(new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) }, Box(joint.TrussBottomPlate));
-            Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam }));
+            Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam, column }));
             // The sister on a concrete column alone (BeamCutConcreteColumnTopConnection): the same
             // plates.
             var cut = Assert.IsType<ZENTEZO.Structures.Connections.Truses.BeamCutConcreteColumnTopConnection>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.Truses.BeamCutConcreteColumnTopConnection), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam }));

@@ -125,12 +125,12 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         /// <summary>
         /// Made on the column and the beam lying on its top, in that order, with its defaults;
-        /// false when either is missing.
+        /// false when either is missing or the first is no column.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
         {
-            if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is Frame column) || !(GetParameter(parameters[1]) is Frame bottom))
+            if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is Column column) || !(GetParameter(parameters[1]) is Frame bottom))
                 return false;
             this.CreateConnection(column, bottom);
             this.SetDefaults();

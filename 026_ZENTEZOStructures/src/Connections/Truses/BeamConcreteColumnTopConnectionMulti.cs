@@ -130,13 +130,14 @@ namespace ZENTEZO.Structures.Connections.Truses
 
 		/// <summary>
 		/// Made on the column and the beams lying on its top (the parameters after the column's),
-		/// with its defaults; false when the column or the beams are missing.
+		/// with its defaults; false when the column or the beams are missing, or the first is no
+		/// column.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
 		{
 			var bottom = parameters?.Skip(1).OfType<ConnectionCreaterParameterElement>().SelectMany(p => p.SelectedElements).OfType<Frame>().ToArray();
-			if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is Frame column) || bottom.Length == 0)
+			if (parameters == null || parameters.Length < 2 || !(GetParameter(parameters[0]) is Column column) || bottom.Length == 0)
 				return false;
 			this.CreateConnection(column, bottom);
 			this.SetDefaults();
