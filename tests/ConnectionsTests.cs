@@ -2443,6 +2443,39 @@ namespace Tests
                 Assert.Equal(4, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
             }
         }
+
+        // A pipe truss (chords and diagonal D 114, wall 4) on a 400 x 400 concrete column's top
+        // (z 4000): its bottom chord from the column's axis along X, its diagonal up at 45°. As
+        // on a steel column top, the column's top plate, 20 thick, 400 wide, 400 + 2 x 20 = 440
+        // long, its middle at z 4010, the truss's bottom plate, 20, on it (z 4030); 2 x 2 M20
+        // anchors an edge distance 1.5 x 22 = 33 outside the chord's section (114) on the top
+        // plate: x, y = -/+(57 + 33) = -/+90, z 4010. The pipe's brace plate stands on the chord
+        // (z 4057), as thick as the wall (4); the diagonal's plate on it starts past the chord's
+        // face 57 / 0.7071 + 57 (its half width x cot 45°) + 4 (weld) = 141.61 along it and runs
+        // 114: one bolt at its middle, 198.61 along, (140.44, -4, 4140.44), 35 long (4 + 4 + 25).
+        [Fact]
+        public void PipeTrussOnConcreteColumnTopLaysPlatesAnchorsAndSlottedPipe()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var bottom = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000), new CirclePipeSection(57, 4), steel);
+            var top = new SteelBeam(new Vector3d(0, 0, 5000), new Vector3d(8000, 0, 5000), new CirclePipeSection(57, 4), steel);
+            var diagonal = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(1000, 0, 5000), new CirclePipeSection(57, 4), steel);
+            var joint = new TrussConcreteColumnTopConnectionPipe { Structure = new Structure(false, true) };
+            joint.Structure.AddElements(new StructureBaseElement[] { column, bottom, top, diagonal });
+            joint.CreateConnection(column, top, bottom, new Frame[] { diagonal });
+
+            Assert.Equal((20f, 400f, 440f, new Vector3d(0, 0, 4010)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
+            Assert.Equal((bottom, new Vector3d(0, 0, 4030)), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.PartPosition));
+            Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
+            Assert.Equal(new[] { (-90d, -90d, 4010d), (-90d, 90d, 4010d), (90d, -90d, 4010d), (90d, 90d, 4010d) },
+                joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            Assert.Equal((4f, new Vector3d(0, 0, 4057)), (joint.BracePlate.Thickness, joint.BracePlate.PartPosition));
+            var plate = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.Others.PipeBracePlate>());
+            Assert.Equal((diagonal, 100.13, 4100.13), (plate.Frame, System.Math.Round(plate.PartPosition.X, 2), System.Math.Round(plate.PartPosition.Z, 2)));
+            var bolt = Assert.Single(Assert.Single(joint.GetAllElements().OfType<BoltPlatePlate>()).AllBolts);
+            Assert.Equal((140.44, -4d, 4140.44, 35f), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2), bolt.Length));
+        }
     }
 }
 

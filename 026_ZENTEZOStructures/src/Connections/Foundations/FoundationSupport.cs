@@ -356,7 +356,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// <summary>
         /// Lays the anchors out on the connection's base plate (a steel beam's on concrete, or a
         /// general anchor joint's: the plate in slot 0 on the beam's end, under the sub frame; a
-        /// column top's: the plate in slot 0 on the column, under the beam lying on it):
+        /// column top's: the plate in slot 0 on the column, under the beam lying on it, or under
+        /// the truss's chord its bottom plate is laid for):
         /// the outer ones an edge distance outside the column's level cut (the beam's section),
         /// the others evenly between them.
         /// </summary>
@@ -366,7 +367,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
             var general = (ParentConnection as GeneralConnection.GeneralAnchorConnection)?.Sub;
             var column = connection?.Columns?.FirstOrDefault() ?? general ?? (ParentConnection as SteelConcreteConnections.SteelBeamConcreteEndPlateBase)?.Beam
                 ?? (ParentConnection as Truses.BeamConcreteColumnTopConnection2)?.BottomFrame ?? (ParentConnection as Truses.BeamConcreteColumnTopConnection)?.BottomFrame
-                ?? (ParentConnection as Truses.BeamConcreteColumnTopConnectionMulti)?.BottomFrame?.FirstOrDefault();
+                ?? (ParentConnection as Truses.BeamConcreteColumnTopConnectionMulti)?.BottomFrame?.FirstOrDefault()
+                ?? AncHorParts.OfType<ConnectionParts.EndPlate.TrussBottomPlate>().FirstOrDefault()?.DirFrame;
             var plate = connection?.BasePlate ?? Plates[0];
             if (column == null || plate == null)
                 return;

@@ -13,6 +13,12 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using System.Linq;
+using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Models;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {
@@ -34,6 +40,13 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateConnection(ConcreteColumn column, Frame top, Frame bottom, Frame[] subframes)
         {
+            // As the pipe column top (TrussColumnTopConnectionPipe): the members are kept, then
+            // the connection is made between the column and them.
+            Column = column;
+            TopFrame = top;
+            BottomFrame = bottom;
+            SubFrames = subframes;
+            CreateConnection(new Frame[] { column, top, bottom }.Concat(subframes).ToArray());
         }
 
         public ZENTEZO.Structures.StructureElements.Frames.ConcreteColumn Column { get; set; }
@@ -68,6 +81,50 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            // The column top as on a concrete column (LayOnConcreteColumnTop); the pipe members
+            // slotted over the brace plate on the bottom chord, as a pipe brace on its gusset
+            // (BraceConnectionTwoSidePipe): the plate as thick as their wall, each pipe's plate
+            // on it its depth long, bolted through the two, the pipe cut where its plate ends.
+            (ColumnTopPlate, TrussBottomPlate, Anchor) = LayOnConcreteColumnTop(this, Column, BottomFrame, Anchor);
+            var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(SubFrames[0].ActualSection as SectionDesigner.GeometricSection);
+            var chord = new[] { BottomFrame };
+            BracePlate = new BraceGusset(SubFrames[0], BottomFrame) { asal = SubFrames, Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(SubFrames.Max(pipe => ConnectionBraceBase.FaceClearance(chord, pipe, pipe.Width / 2))) };
+            BracePlate.Create();
+            Parts.Add(BracePlate);
+            foreach (var pipe in SubFrames)
+            {
+                var plate = new PipeBracePlate(pipe, BracePlate) { HOut = height, Thickness = thickness };
+                Parts.Add(plate);
+                Parts.Add(new BoltPlatePlate(plate, BracePlate));
+                Parts.Add(ConnectionBraceBase.PipeEndCut(BottomFrame, plate));
+            }
+            CreateCut();
+            CreateWeld();
+        }
+
+        /// <summary>
+        /// Lays a truss's end on a concrete column's top as on a steel one
+        /// (TrussColumnTopConnectionPipe): the column's top closed by a plate of the end plate
+        /// defaults, the truss's bottom plate on it under the bottom chord; the two held to the
+        /// column by anchors laid on the top plate round the chord (as the beam on a concrete
+        /// column top, BeamConcreteColumnTopConnection2): M20, 2 by 2 until set.
+        /// </summary>
+        internal static (PartPlateFrameEndRectangle top, TrussBottomPlate bottom, AnchorFoundBasePlate anchor) LayOnConcreteColumnTop(Connection connection, Frame column, Frame chord, AnchorFoundBasePlate anchor, string suffix = "")
+        {
+            var top = connection.GetAllElements().OfType<PartPlateFrameEndRectangle>().FirstOrDefault(p => p.PartName == "TC-TopPlate");
+            if (top == null)
+            {
+                top = new PartPlateFrameEndRectangle("TC-TopPlate", column, Utility.ReferanceSide.H2);
+                connection.AddConnectionElementsInner(top);
+                top.SetDefault();
+            }
+            var bottom = new TrussBottomPlate("TC-BottomPlate" + suffix, column, chord, Utility.ReferanceSide.H2);
+            connection.AddConnectionElementsInner(bottom);
+            bottom.SetDefault();
+            anchor = anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
+            (anchor.foundation, anchor.AncHorParts, anchor.Plates[0]) = (column, new IContainModel[] { bottom }, top);
+            connection.AddConnectionElementsInner(anchor);
+            return (top, bottom, anchor);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -80,6 +137,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate, as the beam on a concrete column top's.
+            ColumnCut = new CutFrame(Column, ColumnTopPlate, -ColumnTopPlate.Thickness, true);
         }
 
         public float TwoPlateOfset { get; set; }
