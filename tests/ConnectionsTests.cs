@@ -2476,6 +2476,38 @@ namespace Tests
             var bolt = Assert.Single(Assert.Single(joint.GetAllElements().OfType<BoltPlatePlate>()).AllBolts);
             Assert.Equal((140.44, -4d, 4140.44, 35f), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2), bolt.Length));
         }
+
+        // Two trusses (chords and diagonals 100 x 100, flanges 8) meeting on a 500 x 500 concrete
+        // column's top (z 4000), one each way along X. The column's top plate as above: 20 thick,
+        // 500 wide, 500 + 2 x 20 = 540 long, at z 4010. Each truss's bottom plate flat on it
+        // (z 4030) under its chord, the two AraMesafe (its default 50) apart: from 25 off the
+        // axis to the top plate's end, 270 - 25 = 245 long, 500 wide, its middle 25 + 122.5 =
+        // 147.5 off the axis; its 2 x 2 M20 anchors 33 outside its chord's section: x = 147.5 -/+
+        // (50 + 33), 64.5 and 230.5, y -/+83. Each brace plate on its chord's top face (z 4050)
+        // at the node, as thick as the diagonal's flange (8), tied to that truss's bottom plate.
+        [Fact]
+        public void TwoTrussesOnConcreteColumnTopLayTheirPlatesApartWithTheirAnchors()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new RectangleSection(500, 500), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            SteelBeam member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), new WideFlangeSection(100, 6, 8, 100), steel);
+            var (bottom1, top1, diagonal1) = (member(0, 4000, -8000, 4000), member(0, 5000, -8000, 5000), member(0, 4000, -1000, 5000));
+            var (bottom2, top2, diagonal2) = (member(0, 4000, 8000, 4000), member(0, 5000, 8000, 5000), member(0, 4000, 1000, 5000));
+            var joint = new TrussConcreteColumnTwoTopConnection { Structure = new Structure(false, true) };
+            joint.Structure.AddElements(new StructureBaseElement[] { column, bottom1, top1, diagonal1, bottom2, top2, diagonal2 });
+            joint.CreateConnection(new Column[] { column }, top1, bottom1, new Frame[] { diagonal1 }, top2, bottom2, new Frame[] { diagonal2 });
+
+            Assert.Equal((20f, 500f, 540f, new Vector3d(0, 0, 4010)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
+            foreach (var (plate, anchor, brace, chord, x) in new[] { (joint.TrussBottomPlate1, joint.Anchor1, joint.BracePlate1, bottom1, -1), (joint.TrussBottomPlate2, joint.Anchor2, joint.BracePlate2, bottom2, 1) })
+            {
+                Assert.Equal((chord, 20f, new Vector3d(147.5 * x, 0, 4030)), (plate.DirFrame, plate.Thickness, plate.PartPosition));
+                Assert.Equal(new[] { (-245d, -500d), (245d, 500d) }, new[] { (2 * plate.PlatePoints.Min(p => p.X), 2 * plate.PlatePoints.Min(p => p.Y)), (2 * plate.PlatePoints.Max(p => p.X), 2 * plate.PlatePoints.Max(p => p.Y)) });
+                Assert.Equal(new[] { (64.5, -83d), (64.5, 83d), (230.5, -83d), (230.5, 83d) },
+                    anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X * x, 3), System.Math.Round(p.Y, 3))).OrderBy(p => p));
+                Assert.Equal((chord, plate, 8f, new Vector3d(0, 0, 4050)), (brace.Chord1, brace.EndPlate, brace.Thickness, brace.PartPosition));
+            }
+            Assert.Equal(2, joint.Anchors.Length);
+        }
     }
 }
 

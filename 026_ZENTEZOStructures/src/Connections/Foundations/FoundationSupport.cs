@@ -368,7 +368,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
             var column = connection?.Columns?.FirstOrDefault() ?? general ?? (ParentConnection as SteelConcreteConnections.SteelBeamConcreteEndPlateBase)?.Beam
                 ?? (ParentConnection as Truses.BeamConcreteColumnTopConnection2)?.BottomFrame ?? (ParentConnection as Truses.BeamConcreteColumnTopConnection)?.BottomFrame
                 ?? (ParentConnection as Truses.BeamConcreteColumnTopConnectionMulti)?.BottomFrame?.FirstOrDefault()
-                ?? AncHorParts.OfType<ConnectionParts.EndPlate.TrussBottomPlate>().FirstOrDefault()?.DirFrame;
+                ?? Plates.Take(1).Concat(AncHorParts).OfType<ConnectionParts.EndPlate.TrussBottomPlate>().FirstOrDefault()?.DirFrame;
             var plate = connection?.BasePlate ?? Plates[0];
             if (column == null || plate == null)
                 return;

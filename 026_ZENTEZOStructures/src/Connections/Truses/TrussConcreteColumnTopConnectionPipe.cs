@@ -85,7 +85,11 @@ namespace ZENTEZO.Structures.Connections.Truses
             // slotted over the brace plate on the bottom chord, as a pipe brace on its gusset
             // (BraceConnectionTwoSidePipe): the plate as thick as their wall, each pipe's plate
             // on it its depth long, bolted through the two, the pipe cut where its plate ends.
-            (ColumnTopPlate, TrussBottomPlate, Anchor) = LayOnConcreteColumnTop(this, Column, BottomFrame, Anchor);
+            ColumnTopPlate = LayColumnTopPlate(this, Column);
+            TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column, BottomFrame, Utility.ReferanceSide.H2);
+            Parts.Add(TrussBottomPlate);
+            TrussBottomPlate.SetDefault();
+            Anchor = AnchorToColumn(this, Column, Anchor, ColumnTopPlate, TrussBottomPlate);
             var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(SubFrames[0].ActualSection as SectionDesigner.GeometricSection);
             var chord = new[] { BottomFrame };
             BracePlate = new BraceGusset(SubFrames[0], BottomFrame) { asal = SubFrames, Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(SubFrames.Max(pipe => ConnectionBraceBase.FaceClearance(chord, pipe, pipe.Width / 2))) };
@@ -103,28 +107,28 @@ namespace ZENTEZO.Structures.Connections.Truses
         }
 
         /// <summary>
-        /// Lays a truss's end on a concrete column's top as on a steel one
-        /// (TrussColumnTopConnectionPipe): the column's top closed by a plate of the end plate
-        /// defaults, the truss's bottom plate on it under the bottom chord; the two held to the
-        /// column by anchors laid on the top plate round the chord (as the beam on a concrete
-        /// column top, BeamConcreteColumnTopConnection2): M20, 2 by 2 until set.
+        /// A concrete column's top closed as a steel one's (TrussColumnTopConnectionPipe): by a
+        /// plate of the end plate defaults on its end, the truss's bottom plates laid on it.
         /// </summary>
-        internal static (PartPlateFrameEndRectangle top, TrussBottomPlate bottom, AnchorFoundBasePlate anchor) LayOnConcreteColumnTop(Connection connection, Frame column, Frame chord, AnchorFoundBasePlate anchor, string suffix = "")
+        internal static PartPlateFrameEndRectangle LayColumnTopPlate(Connection connection, Frame column)
         {
-            var top = connection.GetAllElements().OfType<PartPlateFrameEndRectangle>().FirstOrDefault(p => p.PartName == "TC-TopPlate");
-            if (top == null)
-            {
-                top = new PartPlateFrameEndRectangle("TC-TopPlate", column, Utility.ReferanceSide.H2);
-                connection.AddConnectionElementsInner(top);
-                top.SetDefault();
-            }
-            var bottom = new TrussBottomPlate("TC-BottomPlate" + suffix, column, chord, Utility.ReferanceSide.H2);
-            connection.AddConnectionElementsInner(bottom);
-            bottom.SetDefault();
+            var top = new PartPlateFrameEndRectangle("TC-TopPlate", column, Utility.ReferanceSide.H2);
+            connection.AddConnectionElementsInner(top);
+            top.SetDefault();
+            return top;
+        }
+
+        /// <summary>
+        /// The anchors holding a truss's plates to the concrete column, as the beam's on a
+        /// concrete column top (BeamConcreteColumnTopConnection2): M20, 2 by 2 until set, laid on
+        /// the plate round the truss's chord (that of its bottom plate), through the other plate.
+        /// </summary>
+        internal static AnchorFoundBasePlate AnchorToColumn(Connection connection, Frame column, AnchorFoundBasePlate anchor, ConnectionParts.BaseParts.PartPlate plate, ConnectionParts.BaseParts.PartPlate through)
+        {
             anchor = anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
-            (anchor.foundation, anchor.AncHorParts, anchor.Plates[0]) = (column, new IContainModel[] { bottom }, top);
+            (anchor.foundation, anchor.AncHorParts, anchor.Plates[0]) = (column, new IContainModel[] { through }, plate);
             connection.AddConnectionElementsInner(anchor);
-            return (top, bottom, anchor);
+            return anchor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

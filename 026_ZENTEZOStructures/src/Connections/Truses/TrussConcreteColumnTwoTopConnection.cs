@@ -10,6 +10,9 @@ using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Connections;
 using System.Runtime.CompilerServices;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.Foundations;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {
@@ -48,6 +51,59 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            // As the pipe truss on a concrete column top (TrussConcreteColumnTopConnectionPipe):
+            // the column's top plate, then each truss's bottom plate on it under its bottom chord,
+            // its anchors laid on it through the top plate, and its brace plate on the chord round
+            // its sub frames, tied to its bottom plate. The defaults (SetDefaults: the trusses'
+            // plates' distance, the anchors') are set once, on the anchors made for them.
+            if (AraMesafe <= 0)
+            {
+                (Anchor1, Anchor2) = (Anchor1 ?? new AnchorFoundBasePlateBox(20, 2, 2), Anchor2 ?? new AnchorFoundBasePlateBox(20, 2, 2));
+                SetDefaults();
+            }
+            ColumnTopPlate = TrussConcreteColumnTopConnectionPipe.LayColumnTopPlate(this, Column[0]);
+            Anchor1 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor1, TrussBottomPlate1 = LayBottomPlate(BottomFrame1), ColumnTopPlate);
+            Anchor2 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor2, TrussBottomPlate2 = LayBottomPlate(BottomFrame2), ColumnTopPlate);
+            BracePlate1 = LayBracePlate(BottomFrame1, SubFrames1, TrussBottomPlate1);
+            BracePlate2 = LayBracePlate(BottomFrame2, SubFrames2, TrussBottomPlate2);
+            CreateCut();
+            CreateWeld();
+        }
+
+        /// <summary>
+        /// A truss's bottom plate flat on the column's top plate under its bottom chord: from
+        /// AraMesafe / 2 off the column's axis (the two trusses' plates AraMesafe apart) to the
+        /// top plate's end along the chord, across the top plate's whole width, as thick as it.
+        /// </summary>
+        private TrussBottomPlate LayBottomPlate(Frame chord)
+        {
+            var column = Column[0];
+            var near = column.DistanceToAxis(chord.DrawStart) <= column.DistanceToAxis(chord.DrawEnd) ? chord.DrawStart : chord.DrawEnd;
+            var top = column.DrawStart.DistanceTo(near) < column.DrawEnd.DistanceTo(near) ? column.DrawStart : column.DrawEnd;
+            var up = (top * 2 - column.DrawStart - column.DrawEnd).Normalize();
+            var along = chord.DrawStart + chord.DrawEnd - near * 2;
+            along = (along - up * along.Dot(up)).Normalize();
+            var across = up.Cross(along);
+            double size(Vector3d way) => System.Math.Abs(way.Dot(column.DirectionZ)) * ColumnTopPlate.Lenght + System.Math.Abs(way.Dot(column.DirectionY)) * ColumnTopPlate.Width;
+            var plate = new TrussBottomPlate { DirFrame = chord, Thickness = ColumnTopPlate.Thickness, MainDirection = along, TopDirection = across, Normal = up };
+            double length = size(along) / 2 - AraMesafe / 2, width = size(across);
+            ((ConnectionParts.BaseParts.PartPlate)plate).Position = top + up * (ColumnTopPlate.Thickness + plate.Thickness / 2) + along * ((AraMesafe + length) / 2);
+            plate.SetPlatePoints(new Vector2d(-length / 2, -width / 2), new Vector2d(length / 2, -width / 2), new Vector2d(length / 2, width / 2), new Vector2d(-length / 2, width / 2));
+            Parts.Add(plate);
+            return plate;
+        }
+
+        /// <summary>
+        /// A truss's brace plate on its chord round its sub frames, sized as a brace's gusset
+        /// (BraceConnectionEnd.SocketSizes): as thick as the first sub frame's thickest wall, the
+        /// sub frames over it their depth past where they clear the chord's face.
+        /// </summary>
+        private TrussColumnTopBracePlate LayBracePlate(Frame chord, Frame[] subframes, TrussBottomPlate plate)
+        {
+            var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(subframes[0].ActualSection as SectionDesigner.GeometricSection);
+            var brace = new TrussColumnTopBracePlate(chord, subframes, plate) { Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(subframes.Max(sub => ConnectionBraceBase.FaceClearance(new[] { chord }, sub, sub.Width / 2))) };
+            Parts.Add(brace);
+            return brace;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,9 +14,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
     {
         internal TrussColumnTopBracePlate() : base() { }
 
-        public TrussColumnTopBracePlate(Frame chord, Frame[] subframes, TrussBottomPlate plate) : base()
+        /// <summary>
+        /// The brace plate on the truss's chord round its sub frames, tied to the truss's bottom
+        /// plate.
+        /// </summary>
+        public TrussColumnTopBracePlate(Frame chord, Frame[] subframes, TrussBottomPlate plate) : base(subframes[0], chord)
         {
-
+            asal = subframes;
+            EndPlate = plate;
         }
 
         /// <summary>
@@ -40,9 +45,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         public float FrameEndOfset { get; set; } = 8.0f;
 
 
+        /// <summary>
+        /// The brace gusset's outline on its chord (made only on one: BraceGusset.CreateInner).
+        /// </summary>
         protected override void CreatePlatePoints()
         {
-
+            base.CreatePlatePoints();
         }
 
         public override ConnectionElement CreateCopy()
