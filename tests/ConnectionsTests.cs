@@ -1533,6 +1533,33 @@ namespace Tests
             welded.CreateConnection(beam1, beam2);
             Assert.Equal(("PL20x120x280", 1980d, 2000d), (welded.EndPlate.GetSectionString(), Box(welded.EndPlate).Item1, Box(welded.EndPlate).Item2));
         }
+
+        // The gusset splice on the same beams: its four plates, two on each end plate, each of
+        // its end plate's outline and thickness (PL 20 x 120 x 280): 120 x 280 x 20 mm3 x 7850
+        // kg/m3 = 5.2752 kg a plate, 21.1008 kg the four. The pipe splice on two 100 radius pipes:
+        // a plate on each round end plate (36 sides, R 100 + 2 x 1.5 x 22 = 166, 20 thick):
+        // 18 x 166² x sin 10° = 86130.9 mm2, 13.5225 kg a plate, 27.0451 kg the two.
+        [Fact]
+        public void SpliceGussetAndPipeSplicePlatesHaveTheirBodyAndWeight()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var pipe1 = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(2000, 5000, 3000), new CirclePipeSection(100, 8), steel);
+            var pipe2 = new SteelBeam(new Vector3d(2000, 5000, 3000), new Vector3d(4000, 5000, 3000), new CirclePipeSection(100, 8), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2, pipe1, pipe2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltGusset { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            var gusset = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset>(splice.SpliceGussetPart);
+            Assert.All(gusset.Plates, p => Assert.Equal((20f, 120 * 280d, 5.2752), (p.Thickness, p.GetArea(), System.Math.Round(p.GetWeight(), 4))));
+            Assert.Equal((4, 21.1008), (gusset.GetTechDrawingSolid(null).Length, System.Math.Round(gusset.GetWeight(), 4)));
+            var pipesplice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltPipe { Structure = structure };
+            pipesplice.CreateConnection(pipe1, pipe2);
+            var pipe = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.PipeSplice>(pipesplice.SpliceGussetPart);
+            Assert.All(pipe.Plates, p => Assert.Equal((20f, 86130.9, 13.5225), (p.Thickness, System.Math.Round(p.GetArea(), 1), System.Math.Round(p.GetWeight(), 4))));
+            Assert.Equal((2, 27.0451), (pipe.GetTechDrawingSolid(null).Length, System.Math.Round(pipe.GetWeight(), 4)));
+        }
     }
 }
 
@@ -2704,9 +2731,11 @@ namespace Tests
         // The same two IPE240 on the IPE300 joined by the full-depth shear moment joint: its top
         // plate as thick as its 10 thick shear plates (was 0); each shear plate as long as the
         // IPE300's clear web, 300 - 2 x 10.7 = 278.6 (was the secondary beam's 4000 less 25.7),
-        // so the joint stays connected. The M20 bolts laid on the first shear plate through both
+        // so the joint stays connected, laid along the IPE300 from the joint (the secondary
+        // beams' ends at x 3000; not from the IPE300's end at 6000), 10.7 - 5 = 5.7 in from it:
+        // x 2994.3 to 2715.7. The M20 bolts laid on the first shear plate through both
         // and the IPE300's web: 10 + 7.1 + 10 + 25 = 52.1 gives the 55; a new group's 2 by 2,
-        // 1.5 x 22 = 33 in from the plate's edges: 33 and 245.6 from its end, and on its
+        // 1.5 x 22 = 33 in from the plate's edges: x 2961.3 and 2748.7, and on its
         // 240 - 2.1 x 9.8 = 219.42 height about 9.8 - 35 = -25.2 off the axis (z 2974.8),
         // 219.42 / 2 - 33 = 76.71 above and below: z 2898.09 and 3051.51.
         [Fact]
@@ -2722,9 +2751,9 @@ namespace Tests
             var joint = new BeamBeamDoubleFullShearMoment { Structure = structure };
             joint.CreateConnection(main, sub1, sub2);
             Assert.Equal((10f, 10f), (joint.ShearPlate1.Thickness, joint.PlateTop.Thickness));
-            var xs = joint.ShearPlate1.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => c.X).ToArray();
-            Assert.Equal(278.6, xs.Max() - xs.Min(), 3);
-            Assert.Equal(new[] { (33d, 2898.09), (33d, 3051.51), (245.6, 2898.09), (245.6, 3051.51) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X - xs.Min(), 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            var xs = new[] { joint.ShearPlate1, joint.ShearPlate2 }.Select(p => p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.X, 3)).ToArray());
+            Assert.Equal(new[] { (2715.7, 2994.3), (2715.7, 2994.3) }, xs.Select(x => (x.Min(), x.Max())));
+            Assert.Equal(new[] { (2748.7, 2898.09), (2748.7, 3051.51), (2961.3, 2898.09), (2961.3, 3051.51) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((55f, 20f, 8.55), (b.Length, b.BoltDiameter, System.Math.Round(b.Point.Y, 3))));
         }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
@@ -3131,6 +3160,30 @@ namespace Tests
             var side = System.Math.Sign(Range(joint.angel, p => p.X - 3000).Sum());
             Assert.Equal(side > 0 ? new[] { 3002.5, 3102.5 } : new[] { 2897.5, 2997.5 }, Range(joint.BasePlate, p => p.X));
             Assert.Equal(3130, Range(joint.angel, p => p.Z)[0], 6);
+        }
+
+        // Two IPE160 purlins on an IPE240 rafter meeting over its axis at (3000, 0, 3200), one
+        // along +y, one along -y: the double angle base plate joint lays the double angle joint's
+        // angle (4 x 36 = 144 long, half into each purlin) with an M22 x 50 bolt 36 in from the
+        // joint in each purlin's web (y 36 and -36), and under the angle's foot the base plate
+        // on the rafter's top 10 thick (z 3120 to 3130), 144 long (y -72 to 72).
+        [Fact]
+        public void PurlinDoubleAngleBasePlateJointLaysItsAngleAcrossBothPurlins()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 0, 3200), new Vector3d(3000, 5000, 3200), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3200), new Vector3d(3000, -5000, 3200), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngleBasePlate { Structure = structure };
+            joint.CreateConnection(rafter, purlin1, purlin2);
+            Assert.Equal(new[] { 36d, -36d }, new[] { joint.BoltSub1, joint.BoltSub2 }.Select(b => System.Math.Round(Assert.Single(b.AllBolts).Point.Y, 6)));
+            Assert.All(new[] { joint.BoltSub1, joint.BoltSub2 }, b => Assert.Equal((3000d, 3200d, 22f, 50f), (System.Math.Round(b.AllBolts.Single().Point.X, 6), System.Math.Round(b.AllBolts.Single().Point.Z, 6), b.AllBolts.Single().BoltDiameter, b.AllBolts.Single().Length)));
+            double[] Range(ZENTEZO.Structures.Connections.ConnectionParts.Part part, System.Func<Vector3d, double> axis) { var values = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(axis(p), 6)).ToArray(); return new[] { values.Min(), values.Max() }; }
+            var angle = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Angles.PartAngleAsık>().Single();
+            Assert.Equal(new[] { -72d, 72d }, Range(angle, p => p.Y));
+            Assert.Equal(new[] { 3120d, 3130d, -72d, 72d }, Range(joint.BasePlate, p => p.Z).Concat(Range(joint.BasePlate, p => p.Y)));
         }
 
         // Two 200 pipes (R 100) in line spliced at x = 2000: each closed at its end by a round
