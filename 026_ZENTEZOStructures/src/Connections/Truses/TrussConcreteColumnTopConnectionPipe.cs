@@ -81,10 +81,10 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-            // The column top as on a concrete column (LayOnConcreteColumnTop); the pipe members
-            // slotted over the brace plate on the bottom chord, as a pipe brace on its gusset
-            // (BraceConnectionTwoSidePipe): the plate as thick as their wall, each pipe's plate
-            // on it its depth long, bolted through the two, the pipe cut where its plate ends.
+            // The column top as on a concrete column (LayColumnTopPlate, AnchorToColumn); the pipe
+            // members slotted over the brace plate on the bottom chord, as a pipe brace on its
+            // gusset (BraceConnectionTwoSidePipe): the plate as thick as their wall, each pipe's
+            // plate on it its depth long, bolted through the two, the pipe cut where it ends.
             ColumnTopPlate = LayColumnTopPlate(this, Column);
             TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column, BottomFrame, Utility.ReferanceSide.H2);
             Parts.Add(TrussBottomPlate);
