@@ -1559,6 +1559,30 @@ namespace Tests
             var pipe = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.PipeSplice>(pipesplice.SpliceGussetPart);
             Assert.All(pipe.Plates, p => Assert.Equal((20f, 86130.9, 13.5225), (p.Thickness, System.Math.Round(p.GetArea(), 1), System.Math.Round(p.GetWeight(), 4))));
             Assert.Equal((2, 27.0451), (pipe.GetTechDrawingSolid(null).Length, System.Math.Round(pipe.GetWeight(), 4)));
+            // each round end plate welded to its own pipe
+            Assert.Equal(new object[] { pipe2, pipe1 }, pipesplice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Where(w => w.WeldedPart == pipesplice.EndPlate1 || w.WeldedPart == pipesplice.EndPlate2).Select(w => w.MainPart));
+        }
+
+        // The welded gusset splice (BeamBeamSpliceWeld) on the same beams: its four plates across
+        // the joint as BeamSplice2's, 10 thick, 252.4 long (1873.8 to 2126.2): on the flanges 120
+        // wide (z 3120 to 3130 and 2870 to 2880), 252.4 x 120 x 10 mm3 x 7850 kg/m3 = 2.3776 kg;
+        // on the web's faces (y 3.1 to 13.1) 220.4 wide, 4.3669 kg; 13.489 kg in all; each plate
+        // welded to both beams: 8 welds.
+        [Fact]
+        public void WeldedGussetSpliceLaysItsFourPlatesAcrossTheJoint()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var splice = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceWeld { Structure = structure };
+            splice.CreateConnection(beam1, beam2);
+            var plates = Assert.IsType<ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset>(splice.SpliceGussetPart).Plates;
+            Assert.Equal(new[] { (1873.8, 2126.2, 3120d, 3130d), (1873.8, 2126.2, 2870d, 2880d), (1873.8, 2126.2, 2889.8, 3110.2), (1873.8, 2126.2, 2889.8, 3110.2) }, plates.Select(Box));
+            Assert.Equal((3.1, 13.1), (System.Math.Round(plates[2].GetTechDrawingSolid(null).Single().Faces.SelectMany(f => f.Bound.Points).Min(c => c.Y), 1), System.Math.Round(plates[2].GetTechDrawingSolid(null).Single().Faces.SelectMany(f => f.Bound.Points).Max(c => c.Y), 1)));
+            Assert.Equal(new[] { 2.3776, 2.3776, 4.3669, 4.3669, 13.489 }, plates.Concat(new[] { splice.SpliceGussetPart }).Select(p => System.Math.Round(p.GetWeight(), 4)));
+            Assert.Equal(8, splice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => (w.MainPart == beam1 || w.MainPart == beam2) && plates.Contains(w.WeldedPart)));
         }
     }
 }
@@ -2423,7 +2447,8 @@ namespace Tests
         // start on the column's axis; the top plate given 400 x 400 x 20, the bottom plate 120
         // wide, 400 long, 20 thick. The top plate lies flat on the column top (its normal down,
         // its middle at z = 3000 + 20 / 2 = 3010); the bottom plate runs from the beam's end on the
-        // column, x = 0 to 400; the default 2 x 2 M20 anchors stand an edge distance
+        // column, x = 0 to 400, flat under the beam's bottom flange (its middle at z = 3000 -
+        // 240 / 2 - 20 / 2 = 2870); the default 2 x 2 M20 anchors stand an edge distance
         // 1.5 x (20 + 2) = 33 outside the beam's section on the top plate: x = +/-(120 + 33) =
         // +/-153, y = +/-(60 + 33) = +/-93.
         [Fact]
@@ -2441,7 +2466,7 @@ namespace Tests
 
             Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ColumnTopPlate, joint.TrussBottomPlate }, joint.Parts);
             Assert.Equal((new Vector3d(0, 0, 3010), new Vector3d(0, 0, -1)), (joint.ColumnTopPlate.PartPosition, joint.ColumnTopPlate.Normal));
-            Assert.Equal(new Vector3d(0, 0, 3000), joint.TrussBottomPlate.PartPosition);
+            Assert.Equal((new Vector3d(0, 0, 2870), 1d), (joint.TrussBottomPlate.PartPosition, System.Math.Abs(joint.TrussBottomPlate.Normal.Z)));
             Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
             Assert.Equal(new[] { (-153d, -93d, 3010d), (-153d, 93d, 3010d), (153d, -93d, 3010d), (153d, 93d, 3010d) },
                 joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
@@ -2449,7 +2474,7 @@ namespace Tests
 
         // The same beam ending on the column's axis ((-3000, 0) to (0, 0)), in the two sister
         // joints: the top plate flat at z = 3010, the bottom plate from the beam's end on the
-        // column, x = -400 to 0, its four anchors on the top plate.
+        // column, x = -400 to 0, flat under the beam (z = 2870), its four anchors on the top plate.
         [Fact]
         public void BeamEndingOnConcreteColumnTopTakesItsBottomPlateFromThatEnd()
         {
@@ -2466,7 +2491,7 @@ namespace Tests
                 joint.SetParts();
                 var plates = joint.Parts.Cast<ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate>().ToArray();
                 Assert.Equal((new Vector3d(0, 0, 3010), 1d), (plates[0].PartPosition, System.Math.Abs(plates[0].Normal.Z)));
-                Assert.Equal(new Vector3d(-400, 0, 3000), Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.TrussBottomPlate>(plates[1]).PartPosition);
+                Assert.Equal(new Vector3d(-400, 0, 2870), Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.TrussBottomPlate>(plates[1]).PartPosition);
                 Assert.Equal(4, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
             }
         }
@@ -2534,6 +2559,30 @@ namespace Tests
                 Assert.Equal((chord, plate, 8f, new Vector3d(0, 0, 4050)), (brace.Chord1, brace.EndPlate, brace.Thickness, brace.PartPosition));
             }
             Assert.Equal(2, joint.Anchors.Length);
+        // The same column and beam, the family made on them as the menu makes it (the column, then
+        // the beam), no size given: the top plate the column's section, 400 x 400, 20 thick as the
+        // family's sample, flat on the column top (x and y from -200 to 200, z from 3000 to 3020);
+        // the bottom plate as wide as the beam (120), as long as the column is deep along it (400),
+        // 20 thick, flat under the beam's bottom flange (z = 3000 - 240 / 2 = 2880): x from 0 to
+        // 400, y from -60 to 60, z from 2860 to 2880. Made on the beam alone: no joint.
+        [Fact]
+        public void BeamOnConcreteColumnTopFromTheMenuTakesItsPlatesFromTheSections()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            var type = typeof(ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2);
+            Assert.Contains(type, ZENTEZO.Structures.Connections.ConnectionCreateHelper.GetMenuConnectionTypes());
+            var joint = Assert.IsType<ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam }));
+            Assert.Equal(new[] { (-200d, 200d), (-200d, 200d), (3000d, 3020d) }, Box(joint.ColumnTopPlate));
+            Assert.Equal(new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) }, Box(joint.TrussBottomPlate));
+            Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam }));
         }
     }
 }
