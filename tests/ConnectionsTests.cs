@@ -2559,6 +2559,8 @@ namespace Tests
                 Assert.Equal((chord, plate, 8f, new Vector3d(0, 0, 4050)), (brace.Chord1, brace.EndPlate, brace.Thickness, brace.PartPosition));
             }
             Assert.Equal(2, joint.Anchors.Length);
+        }
+
         // The same column and beam, the family made on them as the menu makes it (the column, then
         // the beam), no size given: the top plate the column's section, 400 x 400, 20 thick as the
         // family's sample, flat on the column top (x and y from -200 to 200, z from 3000 to 3020);
