@@ -13,6 +13,12 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using System.Linq;
+using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Models;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {
@@ -34,6 +40,13 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateConnection(ConcreteColumn column, Frame top, Frame bottom, Frame[] subframes)
         {
+            // As the pipe column top (TrussColumnTopConnectionPipe): the members are kept, then
+            // the connection is made between the column and them.
+            Column = column;
+            TopFrame = top;
+            BottomFrame = bottom;
+            SubFrames = subframes;
+            CreateConnection(new Frame[] { column, top, bottom }.Concat(subframes).ToArray());
         }
 
         public ZENTEZO.Structures.StructureElements.Frames.ConcreteColumn Column { get; set; }
@@ -68,6 +81,54 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            // The column top as on a concrete column (LayColumnTopPlate, AnchorToColumn); the pipe
+            // members slotted over the brace plate on the bottom chord, as a pipe brace on its
+            // gusset (BraceConnectionTwoSidePipe): the plate as thick as their wall, each pipe's
+            // plate on it its depth long, bolted through the two, the pipe cut where it ends.
+            ColumnTopPlate = LayColumnTopPlate(this, Column);
+            TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column, BottomFrame, Utility.ReferanceSide.H2);
+            Parts.Add(TrussBottomPlate);
+            TrussBottomPlate.SetDefault();
+            Anchor = AnchorToColumn(this, Column, Anchor, ColumnTopPlate, TrussBottomPlate);
+            var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(SubFrames[0].ActualSection as SectionDesigner.GeometricSection);
+            var chord = new[] { BottomFrame };
+            BracePlate = new BraceGusset(SubFrames[0], BottomFrame) { asal = SubFrames, Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(SubFrames.Max(pipe => ConnectionBraceBase.FaceClearance(chord, pipe, pipe.Width / 2))) };
+            BracePlate.Create();
+            Parts.Add(BracePlate);
+            foreach (var pipe in SubFrames)
+            {
+                var plate = new PipeBracePlate(pipe, BracePlate) { HOut = height, Thickness = thickness };
+                Parts.Add(plate);
+                Parts.Add(new BoltPlatePlate(plate, BracePlate));
+                Parts.Add(ConnectionBraceBase.PipeEndCut(BottomFrame, plate));
+            }
+            CreateCut();
+            CreateWeld();
+        }
+
+        /// <summary>
+        /// A concrete column's top closed as a steel one's (TrussColumnTopConnectionPipe): by a
+        /// plate of the end plate defaults on its end, the truss's bottom plates laid on it.
+        /// </summary>
+        internal static PartPlateFrameEndRectangle LayColumnTopPlate(Connection connection, Frame column)
+        {
+            var top = new PartPlateFrameEndRectangle("TC-TopPlate", column, Utility.ReferanceSide.H2);
+            connection.AddConnectionElementsInner(top);
+            top.SetDefault();
+            return top;
+        }
+
+        /// <summary>
+        /// The anchors holding a truss's plates to the concrete column, as the beam's on a
+        /// concrete column top (BeamConcreteColumnTopConnection2): M20, 2 by 2 until set, laid on
+        /// the plate round the truss's chord (that of its bottom plate), through the other plate.
+        /// </summary>
+        internal static AnchorFoundBasePlate AnchorToColumn(Connection connection, Frame column, AnchorFoundBasePlate anchor, ConnectionParts.BaseParts.PartPlate plate, ConnectionParts.BaseParts.PartPlate through)
+        {
+            anchor = anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
+            (anchor.foundation, anchor.AncHorParts, anchor.Plates[0]) = (column, new IContainModel[] { through }, plate);
+            connection.AddConnectionElementsInner(anchor);
+            return anchor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -80,6 +141,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate, as the beam on a concrete column top's.
+            ColumnCut = new CutFrame(Column, ColumnTopPlate, -ColumnTopPlate.Thickness, true);
         }
 
         public float TwoPlateOfset { get; set; }
