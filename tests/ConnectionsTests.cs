@@ -2553,6 +2553,32 @@ namespace Tests
             Assert.Equal((140.44, -4d, 4140.44, 35f), (System.Math.Round(bolt.Point.X, 2), System.Math.Round(bolt.Point.Y, 2), System.Math.Round(bolt.Point.Z, 2), bolt.Length));
         }
 
+        // A truss (chords and diagonal 160 high, 100 wide) on a 400 x 400 concrete column's top
+        // (z 4000), its bottom chord from the column's axis along X. As its pipe sister: the
+        // column's top plate 20 thick, 400 wide, 400 + 2 x 20 = 440 long, at z 4010; the truss's
+        // bottom plate, 20, on it (z 4030) for its chord; 2 x 2 M20 anchors 33 outside the chord's
+        // section on the top plate: x = -/+(80 + 33) = -/+113, y = -/+(50 + 33) = -/+83, z 4010.
+        // Its brace plate on the chord's top face (z 4080) at the node, as thick as the
+        // diagonal's flange (8).
+        [Fact]
+        public void TrussOnConcreteColumnTopLaysItsPlatesAndAnchorsAtTheJoint()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            SteelBeam member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), new WideFlangeSection(160, 6, 8, 100), steel);
+            var (bottom, top, diagonal) = (member(0, 4000, 8000, 4000), member(0, 5000, 8000, 5000), member(0, 4000, 1000, 5000));
+            var joint = new TrussConcreteColumnTopConnection { Structure = new Structure(false, true) };
+            joint.Structure.AddElements(new StructureBaseElement[] { column, bottom, top, diagonal });
+            joint.CreateConnection(column, top, bottom, new Frame[] { diagonal });
+
+            Assert.Equal((20f, 400f, 440f, new Vector3d(0, 0, 4010)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
+            Assert.Equal((bottom, 20f, new Vector3d(0, 0, 4030)), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.Thickness, joint.TrussBottomPlate.PartPosition));
+            Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
+            Assert.Equal(new[] { (-113d, -83d, 4010d), (-113d, 83d, 4010d), (113d, -83d, 4010d), (113d, 83d, 4010d) },
+                joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            Assert.Equal((8f, new Vector3d(0, 0, 4080)), (joint.BracePlate.Thickness, joint.BracePlate.PartPosition));
+        }
+
         // Two trusses (chords and diagonals 100 x 100, flanges 8) meeting on a 500 x 500 concrete
         // column's top (z 4000), one each way along X. The column's top plate as above: 20 thick,
         // 500 wide, 500 + 2 x 20 = 540 long, at z 4010. Each truss's bottom plate flat on it

@@ -48,7 +48,9 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         /// <summary>
         /// Parts are created only in the call that finds BracePlate null. Parts is emptied at the
-        /// start of every call.
+        /// start of every call. They are laid as its sisters' (TrussConcreteColumnTopConnectionPipe,
+        /// TrussConcreteColumnTwoTopConnection): the brace plate on the bottom chord, the column's
+        /// top plate, the truss's bottom plate on it and the anchors through the two.
         /// </summary>
         public override void SetPartsInner()
         {
@@ -58,7 +60,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
             if (BracePlate == null)
             {
-                BracePlate = new TrussColumnTopBracePlate();
+                BracePlate = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame, SubFrames, TrussBottomPlate);
                 BracePlate.CreatePart(ColumnSide.Side2);
                 // The brace plate takes only the bottom cut. This connection has no column cut
                 // pair.
@@ -69,7 +71,7 @@ namespace ZENTEZO.Structures.Connections.Truses
                 // The top plate is trimmed by the brace plate's core cut side in both branches.
                 if (ColumnTopPlate == null)
                 {
-                    ColumnTopPlate = new PartPlateFrameEndRectangle();
+                    ColumnTopPlate = TrussConcreteColumnTopConnectionPipe.LayColumnTopPlate(this, Column);
                     ColumnTopPlate.CreatePart(ColumnSide.Side2);
                     ColumnTopPlate.ApplyCut(BracePlate.CoreCutSide, GeometryType.NotSet);
 
@@ -83,16 +85,18 @@ namespace ZENTEZO.Structures.Connections.Truses
                 // The bottom plate and the anchor are added uncut.
                 if (TrussBottomPlate == null)
                 {
-                    TrussBottomPlate = new TrussBottomPlate();
+                    TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column, BottomFrame, Utility.ReferanceSide.H2);
                     TrussBottomPlate.CreatePart();
 
                     Parts.Add(TrussBottomPlate);
+                    TrussBottomPlate.SetDefault();
+                    ((TrussColumnTopBracePlate)BracePlate).EndPlate = TrussBottomPlate;
                 }
 
 
                 if (Anchor == null)
                 {
-                    Anchor = new AnchorFoundBasePlate();
+                    Anchor = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column, Anchor, ColumnTopPlate, TrussBottomPlate);
                     Anchor.CreatePart();
 
                     Parts.Add(Anchor);

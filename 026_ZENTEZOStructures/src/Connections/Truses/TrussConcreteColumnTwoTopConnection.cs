@@ -64,8 +64,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             ColumnTopPlate = TrussConcreteColumnTopConnectionPipe.LayColumnTopPlate(this, Column[0]);
             Anchor1 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor1, TrussBottomPlate1 = LayBottomPlate(BottomFrame1), ColumnTopPlate);
             Anchor2 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor2, TrussBottomPlate2 = LayBottomPlate(BottomFrame2), ColumnTopPlate);
-            BracePlate1 = LayBracePlate(BottomFrame1, SubFrames1, TrussBottomPlate1);
-            BracePlate2 = LayBracePlate(BottomFrame2, SubFrames2, TrussBottomPlate2);
+            BracePlate1 = LayBracePlate(this, BottomFrame1, SubFrames1, TrussBottomPlate1);
+            BracePlate2 = LayBracePlate(this, BottomFrame2, SubFrames2, TrussBottomPlate2);
             CreateCut();
             CreateWeld();
         }
@@ -98,11 +98,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// (BraceConnectionEnd.SocketSizes): as thick as the first sub frame's thickest wall, the
         /// sub frames over it their depth past where they clear the chord's face.
         /// </summary>
-        private TrussColumnTopBracePlate LayBracePlate(Frame chord, Frame[] subframes, TrussBottomPlate plate)
+        internal static TrussColumnTopBracePlate LayBracePlate(Connection connection, Frame chord, Frame[] subframes, TrussBottomPlate plate)
         {
             var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(subframes[0].ActualSection as SectionDesigner.GeometricSection);
             var brace = new TrussColumnTopBracePlate(chord, subframes, plate) { Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(subframes.Max(sub => ConnectionBraceBase.FaceClearance(new[] { chord }, sub, sub.Width / 2))) };
-            Parts.Add(brace);
+            connection.AddConnectionElementsInner(brace);
             return brace;
         }
 
