@@ -2496,6 +2496,26 @@ namespace Tests
                 joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
+        // The same beam on the column's top in the single family (BeamConcreteColumnTopConnection),
+        // its plates sized from the sections: the bottom plate 120 wide under the beam's bottom
+        // flange from its end on the column, x 0 to 400. The one weld joins the beam to it: the
+        // beam's end (x 0) stands on the plate's top face (z 3000 - 120 = 2880), welded across
+        // its flange's underside, 120 long; its far end (x 3000) is off the plate.
+        [Fact]
+        public void BeamOnConcreteColumnTopIsWeldedToItsBottomPlateAtItsEnd()
+        {
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            var joint = new ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, beam);
+            joint.SetParts();
+
+            var weld = Assert.IsType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(Assert.Single(joint.Welds));
+            Assert.Equal((beam, joint.TrussBottomPlate), (weld.MainPart, weld.WeldedPart));
+            var piece = Assert.Single(weld.WeldParts).WeldSurface.Points;
+            Assert.Equal((120d, 0d, 2880d), (System.Math.Round(piece[0].DistanceTo(piece[1]), 3), piece[0].X, piece[0].Z));
+        }
+
         // The same beam ending on the column's axis ((-3000, 0) to (0, 0)), in the two sister
         // joints: the top plate flat at z = 3010, the bottom plate from the beam's end on the
         // column, x = -400 to 0, flat under the beam (z = 2870), its four anchors on the top plate.

@@ -84,6 +84,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateWeld()
         {
+            // The beam welded to its bottom plate; the plates are anchored to the concrete.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new IContainModel[] { this.BottomFrame }, this.TrussBottomPlate);
         }
 
         public CutFrame ColumnCut { get; set; }

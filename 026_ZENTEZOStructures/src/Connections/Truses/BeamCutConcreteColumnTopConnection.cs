@@ -74,6 +74,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 
 			
 			
+			// The beam welded to its bottom plate; the plates are anchored to the concrete.
+			new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { this.BottomFrame }, this.TrussBottomPlate);
 		}
 
 		/// <summary>

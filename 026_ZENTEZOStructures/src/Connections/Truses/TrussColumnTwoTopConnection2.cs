@@ -262,6 +262,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         private void CreateWeld()
         {
 
+            // The top plate welded to the column it closes (that of CreateCut), each truss's bottom
+            // plate and brace plate to its bottom chord.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Columnistart ? Column[0] : Column[1] }, ColumnTopPlate);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1, BracePlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2, BracePlate2);
         }
         public float AraMesafe { get; set; } = 10;
 

@@ -116,6 +116,9 @@ namespace ZENTEZO.Structures.Connections.Truses
         private void CreateWeld()
         {
 
+            // The truss's bottom plate and brace plate welded to its bottom chord; the column's top
+            // plate is anchored to the concrete.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame }, TrussBottomPlate, BracePlate);
         }
 
         #endregion

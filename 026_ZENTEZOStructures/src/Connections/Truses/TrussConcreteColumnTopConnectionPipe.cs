@@ -82,22 +82,20 @@ namespace ZENTEZO.Structures.Connections.Truses
         public override void SetPartsInner()
         {
             // The column top as on a concrete column (LayColumnTopPlate, AnchorToColumn); the pipe
-            // members slotted over the brace plate on the bottom chord, as a pipe brace on its
-            // gusset (BraceConnectionTwoSidePipe): the plate as thick as their wall, each pipe's
+            // members slotted over the brace plate on the bottom chord (LayBracePlate, tied to the
+            // bottom plate), as a pipe brace on its gusset (BraceConnectionTwoSidePipe): the plate
+            // as thick as their wall, each pipe's
             // plate on it its depth long, bolted through the two, the pipe cut where it ends.
             ColumnTopPlate = LayColumnTopPlate(this, Column);
             TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column, BottomFrame, Utility.ReferanceSide.H2);
             Parts.Add(TrussBottomPlate);
             TrussBottomPlate.SetDefault();
             Anchor = AnchorToColumn(this, Column, Anchor, ColumnTopPlate, TrussBottomPlate);
-            var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(SubFrames[0].ActualSection as SectionDesigner.GeometricSection);
-            var chord = new[] { BottomFrame };
-            BracePlate = new BraceGusset(SubFrames[0], BottomFrame) { asal = SubFrames, Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(SubFrames.Max(pipe => ConnectionBraceBase.FaceClearance(chord, pipe, pipe.Width / 2))) };
+            BracePlate = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame, SubFrames, TrussBottomPlate);
             BracePlate.Create();
-            Parts.Add(BracePlate);
             foreach (var pipe in SubFrames)
             {
-                var plate = new PipeBracePlate(pipe, BracePlate) { HOut = height, Thickness = thickness };
+                var plate = new PipeBracePlate(pipe, BracePlate) { HOut = BracePlate.FrameLenght, Thickness = BracePlate.Thickness };
                 Parts.Add(plate);
                 Parts.Add(new BoltPlatePlate(plate, BracePlate));
                 Parts.Add(ConnectionBraceBase.PipeEndCut(BottomFrame, plate));
@@ -134,6 +132,9 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateWeld()
         {
+            // As TrussConcreteColumnTopConnection: the bottom plate and the brace plate on the
+            // bottom chord.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new IContainModel[] { BottomFrame }, TrussBottomPlate, BracePlate);
         }
 
         public CutFrame ColumnCut { get; set; }

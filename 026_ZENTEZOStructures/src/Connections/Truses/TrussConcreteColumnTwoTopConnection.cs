@@ -110,6 +110,9 @@ namespace ZENTEZO.Structures.Connections.Truses
         void CreateWeld()
         {
           
+            // Each truss's bottom plate and brace plate welded to its bottom chord.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1, BracePlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2, BracePlate2);
         }
 
         public float AraMesafe { get; set; }

@@ -100,7 +100,12 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
             if (part is PartPlate plate)
             {
                 var normal = plate.Normal.Normalized;
-                return new[] { 1.0, -1.0 }.Select(s => System.Tuple.Create(normal, (System.Func<Vector3d, double, bool>)((p, tol) => System.Math.Abs((p - plate.Position - normal * (s * plate.Thickness / 2.0)).Dot(normal)) < tol))).ToArray();
+                // Within the box of its outline: a member lying along the plate stands on it at
+                // its end over the plate, not at its far end.
+                var outline = plate.PlatePoints ?? new Vector2d[0];
+                bool within(Vector3d p, double tol) => outline.Length < 2 || plate.ConvertPoint_3d_to_2d(p - plate.Position) is Vector2d q
+                    && q.X > outline.Min(o => o.X) - tol && q.X < outline.Max(o => o.X) + tol && q.Y > outline.Min(o => o.Y) - tol && q.Y < outline.Max(o => o.Y) + tol;
+                return new[] { 1.0, -1.0 }.Select(s => System.Tuple.Create(normal, (System.Func<Vector3d, double, bool>)((p, tol) => System.Math.Abs((p - plate.Position - normal * (s * plate.Thickness / 2.0)).Dot(normal)) < tol && within(p, tol)))).ToArray();
             }
             if (part is Frame frame && SectionOutlines(frame) is Vector3d[][] outlines)
             {
