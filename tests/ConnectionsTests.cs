@@ -2469,10 +2469,10 @@ namespace Tests
 
         // An IPE 240 (240 x 120) lying on the top (z = 3000) of a 400 x 400 concrete column, its
         // start on the column's axis; the top plate given 400 x 400 x 20, the bottom plate 120
-        // wide, 400 long, 20 thick. The top plate lies flat on the column top (its normal down,
-        // its middle at z = 3000 + 20 / 2 = 3010); the bottom plate runs from the beam's end on the
-        // column, x = 0 to 400, flat under the beam's bottom flange (its middle at z = 3000 -
-        // 240 / 2 - 20 / 2 = 2870); the default 2 x 2 M20 anchors stand an edge distance
+        // wide, 400 long, 20 thick. The bottom plate runs from the beam's end on the column, x = 0
+        // to 400, flat under the beam's bottom flange (its middle at z = 3000 - 240 / 2 - 20 / 2 =
+        // 2870); the column cut down under it, the top plate flat on the cut (its normal down, its
+        // middle at z = 2870 - 20 = 2850); the default 2 x 2 M20 anchors stand an edge distance
         // 1.5 x (20 + 2) = 33 outside the beam's section on the top plate: x = +/-(120 + 33) =
         // +/-153, y = +/-(60 + 33) = +/-93.
         [Fact]
@@ -2489,15 +2489,15 @@ namespace Tests
             joint.SetParts();
 
             Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ColumnTopPlate, joint.TrussBottomPlate }, joint.Parts);
-            Assert.Equal((new Vector3d(0, 0, 3010), new Vector3d(0, 0, -1)), (joint.ColumnTopPlate.PartPosition, joint.ColumnTopPlate.Normal));
+            Assert.Equal((new Vector3d(0, 0, 2850), new Vector3d(0, 0, -1)), (joint.ColumnTopPlate.PartPosition, joint.ColumnTopPlate.Normal));
             Assert.Equal((new Vector3d(0, 0, 2870), 1d), (joint.TrussBottomPlate.PartPosition, System.Math.Abs(joint.TrussBottomPlate.Normal.Z)));
             Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
-            Assert.Equal(new[] { (-153d, -93d, 3010d), (-153d, 93d, 3010d), (153d, -93d, 3010d), (153d, 93d, 3010d) },
+            Assert.Equal(new[] { (-153d, -93d, 2850d), (-153d, 93d, 2850d), (153d, -93d, 2850d), (153d, 93d, 2850d) },
                 joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
         // The same beam ending on the column's axis ((-3000, 0) to (0, 0)), in the two sister
-        // joints: the top plate flat at z = 3010, the bottom plate from the beam's end on the
+        // joints: the top plate flat at z = 2850, the bottom plate from the beam's end on the
         // column, x = -400 to 0, flat under the beam (z = 2870), its four anchors on the top plate.
         [Fact]
         public void BeamEndingOnConcreteColumnTopTakesItsBottomPlateFromThatEnd()
@@ -2514,9 +2514,31 @@ namespace Tests
                 (joint.BottomPlateWidth.Value, joint.BottomPlateLength.Value, joint.BottomPlateThk.Value) = (120, 400, 20);
                 joint.SetParts();
                 var plates = joint.Parts.Cast<ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate>().ToArray();
-                Assert.Equal((new Vector3d(0, 0, 3010), 1d), (plates[0].PartPosition, System.Math.Abs(plates[0].Normal.Z)));
+                Assert.Equal((new Vector3d(0, 0, 2850), 1d), (plates[0].PartPosition, System.Math.Abs(plates[0].Normal.Z)));
                 Assert.Equal(new Vector3d(-400, 0, 2870), Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.TrussBottomPlate>(plates[1]).PartPosition);
                 Assert.Equal(4, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
+            }
+        }
+
+        // The IPE 240 (240 x 120) on the 400 x 400 concrete column's top (z 3000), plates 20 thick,
+        // drawn two ways. Its axis at the column's top: its bottom flange at 3000 - 120 = 2880, the
+        // bottom plate under it (2860 to 2880, middle 2870), the column cut down 120 + 20 + 20 =
+        // 160 and the top plate on the cut (2840 to 2860, middle 2850). Set on the top plate (its
+        // axis at 3000 + 20 + 20 + 120 = 3160): the column uncut, the top plate on its top (3000
+        // to 3020, middle 3010), the bottom plate on it (middle 3030), under the flange at 3040.
+        [Fact]
+        public void BeamDrawnAtConcreteColumnTopStacksItsPlatesOnTheColumnCutUnderIt()
+        {
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            foreach (var (z, cut, top, bottom) in new[] { (3000d, 160f, 2850d, 2870d), (3160d, 0f, 3010d, 3030d) })
+            {
+                var beam = new SteelBeam(new Vector3d(0, 0, z), new Vector3d(3000, 0, z), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+                var joint = new ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection { Structure = new Structure(false, true) };
+                joint.CreateConnection(column, beam);
+                (joint.PlateWidth.Value, joint.PlateLength.Value, joint.PlateThikness.Value) = (400, 400, 20);
+                (joint.BottomPlateWidth.Value, joint.BottomPlateLength.Value, joint.BottomPlateThk.Value) = (120, 400, 20);
+                joint.SetParts();
+                Assert.Equal((cut, top, bottom), (joint.ColumnCut.GetTotalEndCutOfset(), joint.ColumnTopPlate.PartPosition.Z, joint.TrussBottomPlate.PartPosition.Z));
             }
         }
 
@@ -2613,10 +2635,10 @@ namespace Tests
 
         // The same column and beam, the family made on them as the menu makes it (the column, then
         // the beam), no size given: the top plate the column's section, 400 x 400, 20 thick as the
-        // family's sample, flat on the column top (x and y from -200 to 200, z from 3000 to 3020);
-        // the bottom plate as wide as the beam (120), as long as the column is deep along it (400),
-        // 20 thick, flat under the beam's bottom flange (z = 3000 - 240 / 2 = 2880): x from 0 to
-        // 400, y from -60 to 60, z from 2860 to 2880. The beam taken in the column's place: no joint.
+        // family's sample, flat on the column cut down under the bottom plate (x and y from -200
+        // to 200, z from 2840 to 2860); the bottom plate as wide as the beam (120), as long as the
+        // column is deep along it (400), 20 thick, flat under the beam's bottom flange (z = 3000 -
+        // 240 / 2 = 2880): x from 0 to 400, y from -60 to 60, z from 2860 to 2880. The beam taken in the column's place: no joint.
         [Fact]
         public void BeamOnConcreteColumnTopFromTheMenuTakesItsPlatesFromTheSections()
         {
@@ -2632,13 +2654,13 @@ namespace Tests
             var type = typeof(ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2);
             Assert.Contains(type, ZENTEZO.Structures.Connections.ConnectionCreateHelper.GetMenuConnectionTypes());
             var joint = Assert.IsType<ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection2>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam }));
-            Assert.Equal(new[] { (-200d, 200d), (-200d, 200d), (3000d, 3020d) }, Box(joint.ColumnTopPlate));
+            Assert.Equal(new[] { (-200d, 200d), (-200d, 200d), (2840d, 2860d) }, Box(joint.ColumnTopPlate));
             Assert.Equal(new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) }, Box(joint.TrussBottomPlate));
             Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam, column }));
             // The sister on a concrete column alone (BeamCutConcreteColumnTopConnection): the same
             // plates.
             var cut = Assert.IsType<ZENTEZO.Structures.Connections.Truses.BeamCutConcreteColumnTopConnection>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.Truses.BeamCutConcreteColumnTopConnection), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam }));
-            Assert.Equal(new[] { new[] { (-200d, 200d), (-200d, 200d), (3000d, 3020d) }, new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) } }, new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { cut.ColumnTopPlate, cut.TrussBottomPlate }.Select(Box));
+            Assert.Equal(new[] { new[] { (-200d, 200d), (-200d, 200d), (2840d, 2860d) }, new[] { (0d, 400d), (-60d, 60d), (2860d, 2880d) } }, new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { cut.ColumnTopPlate, cut.TrussBottomPlate }.Select(Box));
         }
     }
 }

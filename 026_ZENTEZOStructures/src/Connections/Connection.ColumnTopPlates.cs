@@ -60,5 +60,20 @@ namespace ZENTEZO.Structures.Connections
             unset(BottomPlateWidth, beam.Width);
             unset(BottomPlateLength, 2 * column.HalfExtent(beam.DirectionX));
         }
+
+        /// <summary>
+        /// Under a beam drawn with its axis at (or below) the column's top, the column is cut down
+        /// and its top plate laid on the cut, as a steel column's top plate is aligned to the
+        /// beam's inner face (ConnectionHaunchCornerWelded, TopPlateAlingOption.InternalFace): the
+        /// top plate, the bottom plate and the beam's bottom flange then stack in order. Returns
+        /// how far the column is cut down: 0 for a beam set on the top plate.
+        /// </summary>
+        protected double CutColumnUnderBeam(ConnectionParts.EndPlate.PartPlateFrameEndRectangle top, StructureElements.Frames.Frame column, StructureElements.Frames.Frame beam)
+        {
+            var (end, other) = beam.DistanceToAxis(column.DrawStart) < beam.DistanceToAxis(column.DrawEnd) ? (column.DrawStart, column.DrawEnd) : (column.DrawEnd, column.DrawStart);
+            var flange = beam.DrawStart + beam.DirectionX * (end - beam.DrawStart).Dot(beam.DirectionX) - beam.DirectionZ * (beam.Height / 2);
+            top.EndCutBack = (float)System.Math.Max(0, (end - flange).Dot((end - other).Normalize()) + BottomPlateThk.Value + PlateThikness.Value);
+            return top.EndCutBack;
+        }
     }
 }

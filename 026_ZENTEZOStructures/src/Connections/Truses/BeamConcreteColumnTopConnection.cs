@@ -69,7 +69,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * this.BottomFrame.PlateTolerans.Value));
             this.Anchor = this.Anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
             (this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
-            this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value, true);
+            this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value + this.CutColumnUnderBeam(this.ColumnTopPlate, this.Column, this.BottomFrame), true);
             this.CreateCut();
             this.SetConstraint(new ConctraintFeedBack());
             createstiffener();

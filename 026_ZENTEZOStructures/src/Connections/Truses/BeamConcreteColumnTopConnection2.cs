@@ -73,7 +73,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
 			// Offset by the negated plate thickness. The cut must exist before SetConstraint,
 			// which writes to it.
-			this.ColumnCut = new CutFrame(this.Column,this.ColumnTopPlate,-this.PlateThikness.Value,true);
+			this.ColumnCut = new CutFrame(this.Column,this.ColumnTopPlate,-this.PlateThikness.Value + this.CutColumnUnderBeam(this.ColumnTopPlate, this.Column, this.BottomFrame), true);
 			this.CreateCut();
 			// Registers the cut against Column under the name "Column".
 			this.SetConstraint(new ConctraintFeedBack());

@@ -72,7 +72,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 			(this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
 
 			// Must be created before SetConstraint, which writes its frame and tooltip.
-			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value, true);
+			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value + this.CutColumnUnderBeam(this.ColumnTopPlate, this.Column, this.BottomFrame[0]), true);
 			this.SetConstraint(new ConctraintFeedBack());
 			// Stiffeners and welds follow the constraint step, so they see the finished cut.
 			createstiffener();

@@ -13,5 +13,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// Distance of the plate from the column start.
         /// </summary>
         public float DistanceToColumnStart { get; set; }
+
+        /// <summary>
+        /// How far its member's end is cut back under the plate (a column cut down under a beam
+        /// drawn at its top): the plate lies on the cut end.
+        /// </summary>
+        public float EndCutBack { get; set; }
     }
 }

@@ -142,7 +142,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             TopDirection = frame.DirectionY;
             var stack = ParentConnection?.Parts.OfType<PartPlateFrameEndRectangle>().Where(p => p.ReferenceFrame == frame && p.PartName != null).ToArray() ?? new PartPlateFrameEndRectangle[0];
             var before = stack.TakeWhile(p => p != this).Sum(p => p.Thickness);
-            var end = atstart ? frame.DrawStart : frame.DrawEnd;
+            var end = (atstart ? frame.DrawStart : frame.DrawEnd) - Normal * EndCutBack;
             var along = Normal;
             // On the column's face (its flange's, or its web's on the weak axis), in its plane (square to the
             // column's axis, along it, even under a sloping beam): the stack's outer face on it,
