@@ -2565,9 +2565,11 @@ namespace Tests
         // A pipe truss (chords and diagonal D 114, wall 4) on a 400 x 400 concrete column's top
         // (z 4000): its bottom chord from the column's axis along X, its diagonal up at 45°. As
         // on a steel column top, the column's top plate, 20 thick, 400 wide, 400 + 2 x 20 = 440
-        // long, its middle at z 4010, the truss's bottom plate, 20, on it (z 4030); 2 x 2 M20
+        // long, the truss's bottom plate, 20, on it under the chord (its underside 4000 - 57 =
+        // 3943, the plate's middle 3933): the column cut down 57 + 20 + 20 = 97, the top plate's
+        // middle at 3913; 2 x 2 M20
         // anchors an edge distance 1.5 x 22 = 33 outside the chord's section (114) on the top
-        // plate: x, y = -/+(57 + 33) = -/+90, z 4010. The pipe's brace plate stands on the chord
+        // plate: x, y = -/+(57 + 33) = -/+90, z 3913. The pipe's brace plate stands on the chord
         // (z 4057), as thick as the wall (4); the diagonal's plate on it starts past the chord's
         // face 57 / 0.7071 + 57 (its half width x cot 45°) + 4 (weld) = 141.61 along it and runs
         // 114: one bolt at its middle, 198.61 along, (140.44, -4, 4140.44), 35 long (4 + 4 + 25).
@@ -2583,10 +2585,10 @@ namespace Tests
             joint.Structure.AddElements(new StructureBaseElement[] { column, bottom, top, diagonal });
             joint.CreateConnection(column, top, bottom, new Frame[] { diagonal });
 
-            Assert.Equal((20f, 400f, 440f, new Vector3d(0, 0, 4010)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
-            Assert.Equal((bottom, new Vector3d(0, 0, 4030)), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.PartPosition));
+            Assert.Equal((20f, 400f, 440f, new Vector3d(0, 0, 3913)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
+            Assert.Equal((bottom, new Vector3d(0, 0, 3933), 97f), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.PartPosition, joint.ColumnCut.GetTotalEndCutOfset()));
             Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
-            Assert.Equal(new[] { (-90d, -90d, 4010d), (-90d, 90d, 4010d), (90d, -90d, 4010d), (90d, 90d, 4010d) },
+            Assert.Equal(new[] { (-90d, -90d, 3913d), (-90d, 90d, 3913d), (90d, -90d, 3913d), (90d, 90d, 3913d) },
                 joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Equal((4f, new Vector3d(0, 0, 4057)), (joint.BracePlate.Thickness, joint.BracePlate.PartPosition));
             var plate = Assert.Single(joint.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.Others.PipeBracePlate>());
@@ -2597,11 +2599,13 @@ namespace Tests
 
         // A truss (chords and diagonal 160 high, 100 wide) on a 400 x 400 concrete column's top
         // (z 4000), its bottom chord from the column's axis along X. As its pipe sister: the
-        // column's top plate 20 thick, 400 wide, 400 + 2 x 20 = 440 long, at z 4010; the truss's
-        // bottom plate, 20, on it (z 4030) for its chord; 2 x 2 M20 anchors 33 outside the chord's
-        // section on the top plate: x = -/+(80 + 33) = -/+113, y = -/+(50 + 33) = -/+83, z 4010.
-        // Its brace plate on the chord's top face (z 4080) at the node, as thick as the
-        // diagonal's flange (8).
+        // column's top plate 20 thick, 400 wide, 400 + 2 x 20 = 440 long; the truss's bottom
+        // plate, 20, on it under the chord (its underside 4000 - 80 = 3920, the plate's middle
+        // 3910), the column cut down 80 + 20 + 20 = 120, the top plate's middle at 3890; 2 x 2 M20
+        // anchors 33 outside the chord's section on the top plate: x = -/+(80 + 33) = -/+113, y =
+        // -/+(50 + 33) = -/+83, z 3890. Its brace plate on the chord's top face (z 4080) at the
+        // node, as thick as the diagonal's flange (8). The chord welded to its bottom plate at its
+        // end on it (x 0), across its flange's underside (z 3920), 100 long.
         [Fact]
         public void TrussOnConcreteColumnTopLaysItsPlatesAndAnchorsAtTheJoint()
         {
@@ -2613,20 +2617,22 @@ namespace Tests
             joint.Structure.AddElements(new StructureBaseElement[] { column, bottom, top, diagonal });
             joint.CreateConnection(column, top, bottom, new Frame[] { diagonal });
 
-            Assert.Equal((20f, 400f, 440f, new Vector3d(0, 0, 4010)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
-            Assert.Equal((bottom, 20f, new Vector3d(0, 0, 4030)), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.Thickness, joint.TrussBottomPlate.PartPosition));
+            Assert.Equal((20f, 400f, 440f, new Vector3d(0, 0, 3890)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
+            Assert.Equal((bottom, 20f, new Vector3d(0, 0, 3910)), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.Thickness, joint.TrussBottomPlate.PartPosition));
             Assert.Same(joint.Anchor, Assert.Single(joint.Anchors));
-            Assert.Equal(new[] { (-113d, -83d, 4010d), (-113d, 83d, 4010d), (113d, -83d, 4010d), (113d, 83d, 4010d) },
+            Assert.Equal(new[] { (-113d, -83d, 3890d), (-113d, 83d, 3890d), (113d, -83d, 3890d), (113d, 83d, 3890d) },
                 joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Equal((8f, new Vector3d(0, 0, 4080)), (joint.BracePlate.Thickness, joint.BracePlate.PartPosition));
+            var piece = Assert.Single(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Single(w => w.WeldedPart == joint.TrussBottomPlate).WeldParts).WeldSurface.Points;
+            Assert.Equal((100d, 0d, 3920d), (System.Math.Round(piece[0].DistanceTo(piece[1]), 3), System.Math.Round(piece[0].X, 3), System.Math.Round(piece[0].Z, 3)));
         }
 
         // Two trusses (chords and diagonals 100 x 100, flanges 8) meeting on a 500 x 500 concrete
         // column's top (z 4000), one each way along X. The column's top plate as above: 20 thick,
-        // 500 wide, 500 + 2 x 20 = 540 long, at z 4010. Each truss's bottom plate flat on it
-        // (z 4030) under its chord, the two AraMesafe (its default 50) apart: from 25 off the
-        // axis to the top plate's end, 270 - 25 = 245 long, 500 wide, its middle 25 + 122.5 =
-        // 147.5 off the axis; its 2 x 2 M20 anchors 33 outside its chord's section: x = 147.5 -/+
+        // 500 wide, 500 + 2 x 20 = 540 long, on the column cut down 50 + 20 + 20 = 90 (z 3920).
+        // Each truss's bottom plate flat on it (z 3940) under its chord (3950), the two
+        // AraMesafe (its default 50) apart: from 25 off the axis to the top plate's end, 270 - 25
+        // = 245 long, 500 wide, its middle 25 + 122.5 = 147.5 off the axis; its 2 x 2 M20 anchors 33 outside its chord's section: x = 147.5 -/+
         // (50 + 33), 64.5 and 230.5, y -/+83. Each brace plate on its chord's top face (z 4050)
         // at the node, as thick as the diagonal's flange (8), tied to that truss's bottom plate.
         [Fact]
@@ -2641,10 +2647,10 @@ namespace Tests
             joint.Structure.AddElements(new StructureBaseElement[] { column, bottom1, top1, diagonal1, bottom2, top2, diagonal2 });
             joint.CreateConnection(new Column[] { column }, top1, bottom1, new Frame[] { diagonal1 }, top2, bottom2, new Frame[] { diagonal2 });
 
-            Assert.Equal((20f, 500f, 540f, new Vector3d(0, 0, 4010)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
+            Assert.Equal((20f, 500f, 540f, new Vector3d(0, 0, 3920)), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght, joint.ColumnTopPlate.PartPosition));
             foreach (var (plate, anchor, brace, chord, x) in new[] { (joint.TrussBottomPlate1, joint.Anchor1, joint.BracePlate1, bottom1, -1), (joint.TrussBottomPlate2, joint.Anchor2, joint.BracePlate2, bottom2, 1) })
             {
-                Assert.Equal((chord, 20f, new Vector3d(147.5 * x, 0, 4030)), (plate.DirFrame, plate.Thickness, plate.PartPosition));
+                Assert.Equal((chord, 20f, new Vector3d(147.5 * x, 0, 3940)), (plate.DirFrame, plate.Thickness, plate.PartPosition));
                 Assert.Equal(new[] { (-245d, -500d), (245d, 500d) }, new[] { (2 * plate.PlatePoints.Min(p => p.X), 2 * plate.PlatePoints.Min(p => p.Y)), (2 * plate.PlatePoints.Max(p => p.X), 2 * plate.PlatePoints.Max(p => p.Y)) });
                 Assert.Equal(new[] { (64.5, -83d), (64.5, 83d), (230.5, -83d), (230.5, 83d) },
                     anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X * x, 3), System.Math.Round(p.Y, 3))).OrderBy(p => p));

@@ -66,13 +66,17 @@ namespace ZENTEZO.Structures.Connections
         /// and its top plate laid on the cut, as a steel column's top plate is aligned to the
         /// beam's inner face (ConnectionHaunchCornerWelded, TopPlateAlingOption.InternalFace): the
         /// top plate, the bottom plate and the beam's bottom flange then stack in order. Returns
-        /// how far the column is cut down: 0 for a beam set on the top plate.
+        /// how far the column is cut down: 0 for a beam set on the top plate. A truss's bottom
+        /// plate stacked on the top plate on the column's end (bottom) is cut back with it, the
+        /// two plates' own thicknesses taken.
         /// </summary>
-        protected double CutColumnUnderBeam(ConnectionParts.EndPlate.PartPlateFrameEndRectangle top, StructureElements.Frames.Frame column, StructureElements.Frames.Frame beam)
+        protected double CutColumnUnderBeam(ConnectionParts.EndPlate.PartPlateFrameEndRectangle top, StructureElements.Frames.Frame column, StructureElements.Frames.Frame beam, ConnectionParts.EndPlate.PartPlateFrameEndRectangle bottom = null)
         {
             var (end, other) = beam.DistanceToAxis(column.DrawStart) < beam.DistanceToAxis(column.DrawEnd) ? (column.DrawStart, column.DrawEnd) : (column.DrawEnd, column.DrawStart);
             var flange = beam.DrawStart + beam.DirectionX * (end - beam.DrawStart).Dot(beam.DirectionX) - beam.DirectionZ * (beam.Height / 2);
-            top.EndCutBack = (float)System.Math.Max(0, (end - flange).Dot((end - other).Normalize()) + BottomPlateThk.Value + PlateThikness.Value);
+            top.EndCutBack = (float)System.Math.Max(0, (end - flange).Dot((end - other).Normalize()) + (bottom == null ? BottomPlateThk.Value + PlateThikness.Value : bottom.Thickness + top.Thickness));
+            if (bottom != null)
+                bottom.EndCutBack = top.EndCutBack;
             return top.EndCutBack;
         }
     }

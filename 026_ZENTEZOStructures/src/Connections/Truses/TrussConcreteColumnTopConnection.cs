@@ -92,6 +92,9 @@ namespace ZENTEZO.Structures.Connections.Truses
                     TrussBottomPlate.SetDefault();
                     ((TrussColumnTopBracePlate)BracePlate).EndPlate = TrussBottomPlate;
                 }
+                // Under a chord drawn at the column's top, the two plates stack on the column cut
+                // down under it (as a beam's, BeamConcreteColumnTopConnection).
+                CutColumnUnderBeam(ColumnTopPlate, Column, BottomFrame, TrussBottomPlate);
 
 
                 if (Anchor == null)

@@ -90,6 +90,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column, BottomFrame, Utility.ReferanceSide.H2);
             Parts.Add(TrussBottomPlate);
             TrussBottomPlate.SetDefault();
+            CutColumnUnderBeam(ColumnTopPlate, Column, BottomFrame, TrussBottomPlate);
             Anchor = AnchorToColumn(this, Column, Anchor, ColumnTopPlate, TrussBottomPlate);
             BracePlate = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame, SubFrames, TrussBottomPlate);
             BracePlate.Create();
@@ -142,8 +143,9 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
-            // The column cut at its top plate, as the beam on a concrete column top's.
-            ColumnCut = new CutFrame(Column, ColumnTopPlate, -ColumnTopPlate.Thickness, true);
+            // The column cut at its top plate, as the beam on a concrete column top's (cut down
+            // under a chord drawn at its top).
+            ColumnCut = new CutFrame(Column, ColumnTopPlate, -ColumnTopPlate.Thickness + ColumnTopPlate.EndCutBack, true);
         }
 
         public float TwoPlateOfset { get; set; }

@@ -73,7 +73,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// <summary>
         /// A truss's bottom plate flat on the column's top plate under its bottom chord: from
         /// AraMesafe / 2 off the column's axis (the two trusses' plates AraMesafe apart) to the
-        /// top plate's end along the chord, across the top plate's whole width, as thick as it.
+        /// top plate's end along the chord, across the top plate's whole width, as thick as it;
+        /// the two on the column cut down under a chord drawn at its top (CutColumnUnderBeam).
         /// </summary>
         private TrussBottomPlate LayBottomPlate(Frame chord)
         {
@@ -87,7 +88,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             double size(Vector3d way) => System.Math.Abs(way.Dot(column.DirectionZ)) * ColumnTopPlate.Lenght + System.Math.Abs(way.Dot(column.DirectionY)) * ColumnTopPlate.Width;
             var plate = new TrussBottomPlate { DirFrame = chord, Thickness = ColumnTopPlate.Thickness, MainDirection = along, TopDirection = across, Normal = up };
             double length = size(along) / 2 - AraMesafe / 2, width = size(across);
-            ((ConnectionParts.BaseParts.PartPlate)plate).Position = top + up * (ColumnTopPlate.Thickness + plate.Thickness / 2) + along * ((AraMesafe + length) / 2);
+            CutColumnUnderBeam(ColumnTopPlate, column, chord, plate);
+            ((ConnectionParts.BaseParts.PartPlate)plate).Position = top + up * (ColumnTopPlate.Thickness + plate.Thickness / 2 - plate.EndCutBack) + along * ((AraMesafe + length) / 2);
             plate.SetPlatePoints(new Vector2d(-length / 2, -width / 2), new Vector2d(length / 2, -width / 2), new Vector2d(length / 2, width / 2), new Vector2d(-length / 2, width / 2));
             Parts.Add(plate);
             return plate;
