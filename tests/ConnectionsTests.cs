@@ -2326,6 +2326,27 @@ namespace Tests
             Assert.Equal(new[] { (2071d, 2081d), (-56d, -6d), (4030d, 4070d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
         }
 
+        // A truss's bottom chord (100 x 100) set on the plates of the column top joint on an
+        // HEA200 column (top z 4000): the top plate 4000 to 4020, the bottom plate 4020 to 4040,
+        // the chord's axis 4040 + 100 / 2 = 4090, from the column's axis along X. The chord is
+        // welded to the bottom plate at its end on it (x 0), across its flange's underside (z
+        // 4040), 100 long.
+        [Fact]
+        public void ColumnTopJointWeldsTheChordToItsBottomPlate()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            SteelBeam member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), new WideFlangeSection(100, 6, 8, 100), steel);
+            var (bottom, top) = (member(0, 4090, 8000, 4090), member(0, 4490, 8000, 4490));
+            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection { Structure = new Structure(false, true) };
+            joint.CreateConnection(new[] { column }, top, bottom, new Frame[0]);
+
+            var weld = Assert.Single(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>());
+            Assert.Equal((bottom, joint.TrussBottomPlate), (weld.MainPart, weld.WeldedPart));
+            var piece = Assert.Single(weld.WeldParts).WeldSurface.Points;
+            Assert.Equal((100d, 0d, 4040d), (System.Math.Round(piece[0].DistanceTo(piece[1]), 3), System.Math.Round(piece[0].X, 3), System.Math.Round(piece[0].Z, 3)));
+        }
+
         // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
         // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
         // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate

@@ -186,7 +186,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             BoltParts.Add(0, TopPlateBolt1);
             BoltParts.Add(1, TopPlateBolt2);
             BoltParts.Add(2, BoltEdgePlateEdgePlate);
-
+            CreateWeld();
         }
 
 
@@ -211,6 +211,10 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateWeld()
         {
+            // Each truss's bottom chord welded to its bottom plate, as on a concrete column
+            // (TrussConcreteColumnTwoTopConnection).
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
         }
 
 
@@ -425,7 +429,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         /// <summary>
         /// The column's top closed by a plate of the end plate defaults, the truss's bottom plate
-        /// laid on it under the bottom chord, the two bolted together.
+        /// laid on it under the bottom chord, the two bolted together, the chord welded to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
@@ -435,11 +439,14 @@ namespace ZENTEZO.Structures.Connections.Truses
             TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column[0], BottomFrame, Utility.ReferanceSide.H2); Parts.Add(TrussBottomPlate);
             TrussBottomPlate.SetDefault();
             BoltBottomPlate = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate); Parts.Add(BoltBottomPlate);
+            CreateWeld();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateWeld()
         {
+            // The bottom chord welded to the truss's bottom plate (TrussConcreteColumnTopConnection).
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame }, TrussBottomPlate);
         }
 
         public ConnectionCuts.CutElements.CutFrame[] ColumnCut { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
