@@ -2330,21 +2330,27 @@ namespace Tests
         // HEA200 column (top z 4000): the top plate 4000 to 4020, the bottom plate 4020 to 4040,
         // the chord's axis 4040 + 100 / 2 = 4090, from the column's axis along X. The chord is
         // welded to the bottom plate at its end on it (x 0), across its flange's underside (z
-        // 4040), 100 long.
+        // 4040), 100 long. Drawn at the column's top (z 4000), as the truss auto-creater draws
+        // it, the column is cut down 50 + 20 + 20 = 90: the top plate 3910 to 3930 (its middle
+        // 3920), the bottom plate 3930 to 3950 (3940), the weld at 3950.
         [Fact]
         public void ColumnTopJointWeldsTheChordToItsBottomPlate()
         {
             var steel = new FrameSteelMaterial("S235");
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            SteelBeam member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), new WideFlangeSection(100, 6, 8, 100), steel);
-            var (bottom, top) = (member(0, 4090, 8000, 4090), member(0, 4490, 8000, 4490));
-            var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection { Structure = new Structure(false, true) };
-            joint.CreateConnection(new[] { column }, top, bottom, new Frame[0]);
+            foreach (var (z, cut) in new[] { (4090d, 0d), (4000d, 90d) })
+            {
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+                SteelBeam member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), new WideFlangeSection(100, 6, 8, 100), steel);
+                var (bottom, top) = (member(0, z, 8000, z), member(0, z + 400, 8000, z + 400));
+                var joint = new ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection { Structure = new Structure(false, true) };
+                joint.CreateConnection(new[] { column }, top, bottom, new Frame[0]);
 
-            var weld = Assert.Single(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>());
-            Assert.Equal((bottom, joint.TrussBottomPlate), (weld.MainPart, weld.WeldedPart));
-            var piece = Assert.Single(weld.WeldParts).WeldSurface.Points;
-            Assert.Equal((100d, 0d, 4040d), (System.Math.Round(piece[0].DistanceTo(piece[1]), 3), System.Math.Round(piece[0].X, 3), System.Math.Round(piece[0].Z, 3)));
+                Assert.Equal((4010 - cut, 4030 - cut, (float)cut), (joint.ColumnTopPlate.PartPosition.Z, joint.TrussBottomPlate.PartPosition.Z, Assert.Single(joint.ColumnCut).GetTotalEndCutOfset()));
+                var weld = Assert.Single(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>());
+                Assert.Equal((bottom, joint.TrussBottomPlate), (weld.MainPart, weld.WeldedPart));
+                var piece = Assert.Single(weld.WeldParts).WeldSurface.Points;
+                Assert.Equal((100d, 0d, 4040 - cut), (System.Math.Round(piece[0].DistanceTo(piece[1]), 3), System.Math.Round(piece[0].X, 3), System.Math.Round(piece[0].Z, 3)));
+            }
         }
 
         // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200

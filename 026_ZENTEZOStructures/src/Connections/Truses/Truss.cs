@@ -438,6 +438,10 @@ namespace ZENTEZO.Structures.Connections.Truses
             ColumnTopPlate.SetDefault();
             TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column[0], BottomFrame, Utility.ReferanceSide.H2); Parts.Add(TrussBottomPlate);
             TrussBottomPlate.SetDefault();
+            // Under a chord drawn at the column's top (as the truss auto-creater draws it), the
+            // two plates stack on the column cut down under it (TrussConcreteColumnTopConnection).
+            CutColumnUnderBeam(ColumnTopPlate, Column[0], BottomFrame, TrussBottomPlate);
+            CreateCut();
             BoltBottomPlate = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate); Parts.Add(BoltBottomPlate);
             CreateWeld();
         }
@@ -454,6 +458,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate (TrussConcreteColumnTopConnectionPipe).
+            ColumnCut = new[] { new ConnectionCuts.CutElements.CutFrame(Column[0], ColumnTopPlate, -ColumnTopPlate.Thickness + ColumnTopPlate.EndCutBack, true) };
         }
         public float TwoPlateOfset { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 
