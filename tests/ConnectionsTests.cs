@@ -253,9 +253,11 @@ namespace Tests
         // on the top chord members, and the truss creater joins each end to the chord it ends on
         // by a gusset joint: 10 joints, five on the bottom chord, each vertical in two, each
         // holding its gusset on its chord and linked to its chord and vertical. Each column top gets its top plate (the end plate
-        // defaults: 20 thick, 190 + 2 x 20 = 230 by 200, z 4000 to 4020) with the truss's bottom
-        // plate on it (4020 to 4040), bolted together by 2 x 2 M20 x 65 (grip 40 + 25) 1.5 x 22 =
-        // 33 in from the plate's edges: x -/+ 82, y -/+ 67 off the column's axis, at z 4010.
+        // defaults: 20 thick, 190 + 2 x 20 = 230 by 200) with the truss's bottom plate on it, the
+        // column cut down 50 + 20 + 20 = 90 under the bottom chord (100 deep) drawn at its top
+        // (4000): the top plate 3910 to 3930, the bottom plate 3930 to 3950, bolted together by
+        // 2 x 2 M20 x 65 (grip 40 + 25) 1.5 x 22 = 33 in from the plate's edges: x -/+ 82, y -/+
+        // 67 off the column's axis, at z 3920.
         [Fact]
         public void TrussOnColumnsIsJoinedAtItsVerticalsAndSeatedOnTheColumnTops()
         {
@@ -289,17 +291,20 @@ namespace Tests
             {
                 Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { t.ColumnTopPlate, t.TrussBottomPlate }, t.Parts);
                 Assert.Equal((20f, 230f, 200f), (t.ColumnTopPlate.Thickness, t.ColumnTopPlate.Lenght, t.ColumnTopPlate.Width));
-                Assert.Equal(new[] { (-82d, -67d, 4010d, 65f), (-82d, 67d, 4010d, 65f), (82d, -67d, 4010d, 65f), (82d, 67d, 4010d, 65f) },
+                Assert.Equal(new[] { (-82d, -67d, 3920d, 65f), (-82d, 67d, 3920d, 65f), (82d, -67d, 3920d, 65f), (82d, 67d, 3920d, 65f) },
                     t.BoltBottomPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X - t.Column[0].StartPoint.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
             });
         }
 
         // Two such trusses (0 to 8000 and 8000 to 16000) on three HEA200 columns: the middle
-        // column, where both bottom chords end, gets the two-top connection. Its top plate and
-        // the two trusses' bottom plates take the end plate defaults on the column: 20 thick,
-        // 190 + 2 x 20 = 230 by 200; each edge plate stands on its own truss's bottom plate.
-        // Each bottom plate is bolted to the top plate as the single truss's: 2 x 2 M20 x 65 at
-        // x 8000 -/+ 82, y -/+ 67, z 4010.
+        // column, where both bottom chords end, gets the two-top connection. Its top plate takes
+        // the end plate defaults on the column: 20 thick, 190 + 2 x 20 = 230 by 200, on the
+        // column cut down 90 under the chords (3910 to 3930, as the single truss's); each truss's
+        // bottom plate lies on its half of it, 230 / 2 = 115 by 200 by 20, from the column's axis
+        // along its chord, and its edge plate stands on it. Each bottom plate is bolted to the top
+        // plate through its own outline, M20 x 65 (grip 40 + 25) 33 in from its edges: along the
+        // chord 115 - 2 x 33 = 49 holds no two bolts 2.4 x 22 = 52.8 apart, so one at its middle
+        // (x 8000 -/+ 57.5), across it two (y -/+ 67), at its mid plane (z 3940).
         [Fact]
         public void TwoTrussesOnOneColumnGetTheTwoTopConnection()
         {
@@ -321,11 +326,12 @@ namespace Tests
 
             var two = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussColumnTwoTopConnection>());
             Assert.Same(columns[1], two.Column.Single());
-            Assert.All(new ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle[] { two.ColumnTopPlate, two.TrussBottomPlate1, two.TrussBottomPlate2 },
-                p => Assert.Equal((20f, 230f, 200f), (p.Thickness, p.Lenght, p.Width)));
+            Assert.Equal(new[] { (20f, 230f, 200f), (20f, 115f, 200f), (20f, 115f, 200f) }, new ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle[] { two.ColumnTopPlate, two.TrussBottomPlate1, two.TrussBottomPlate2 }
+                .Select(p => (p.Thickness, p.Lenght, p.Width)));
             Assert.Equal((two.TrussBottomPlate1, two.TrussBottomPlate2), (two.EdgePlate1.ParentPlate, two.EdgePlate2.ParentPlate));
-            Assert.All(new[] { two.TopPlateBolt1, two.TopPlateBolt2 }, g => Assert.Equal(new[] { (7918d, -67d, 4010d, 65f), (7918d, 67d, 4010d, 65f), (8082d, -67d, 4010d, 65f), (8082d, 67d, 4010d, 65f) },
-                g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p)));
+            foreach (var (g, x) in new[] { (two.TopPlateBolt1, 7942.5), (two.TopPlateBolt2, 8057.5) })
+                Assert.Equal(new[] { (x, -67d, 3940d, 65f), (x, 67d, 3940d, 65f) },
+                    g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
         }
 
         // The first truss template from (0, 0, 4000) to (8000, 0, 4000) on two HEA200 columns:
@@ -2353,14 +2359,17 @@ namespace Tests
             }
         }
 
-        // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
-        // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
-        // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate
-        // stands up from its bottom plate over the column's axis facing the other's: as wide as
-        // the plate (y -/+ 100), 200 high, 20 thick: x 7980 to 8000, z 4040 to 4240, and x 8000 to
-        // 8020, z 4060 to 4260. Their 2 x 2 M20 go 33 in from the first's edges (y -/+ 67, z 4073
-        // and 4207) at its mid plane (x 7990), 20 + 20 + 25 = 65 long. The top plate bolts relate
-        // to the column top plate they bolt the bottom plates to.
+        // Two trusses' bottom chords (0 to 8000 and 8000 to 16000, 100 deep, drawn at the column's
+        // top, 4000, in mm) on an HEA200 column: the column cut down 50 + 20 + 20 = 90, its top
+        // plate (the end plate defaults, 230 x 200 x 20) 3910 to 3930, each truss's bottom plate
+        // on its half of it, 3930 to 3950 under its chord: from the column's axis to the top
+        // plate's end, 230 / 2 = 115 long (x 7885 to 8000 and 8000 to 8115), 200 wide. Each edge
+        // plate stands up from its bottom plate's inner end over the column's axis facing the
+        // other's: as wide as the plate (y -/+ 100), 200 high, 20 thick: x 7980 to 8000 and 8000
+        // to 8020, z 3950 to 4150. Their 2 x 2 M20 go 33 in from the first's edges (y -/+ 67, z
+        // 3983 and 4117) at its mid plane (x 7990), 20 + 20 + 25 = 65 long. Each chord welded to
+        // its bottom plate at its end on it (x 8000), across its flange's underside (z 3950), 100
+        // long. The top plate bolts relate to the column top plate they bolt the bottom plates to.
         [Fact]
         public void TwoTopEdgePlatesStandOverTheColumnAndAreBoltedTogether()
         {
@@ -2375,10 +2384,18 @@ namespace Tests
                 var corners = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))).ToArray();
             };
-            Assert.Equal(new[] { (7980d, 8000d), (-100d, 100d), (4040d, 4240d) }, box(two.EdgePlate1));
-            Assert.Equal(new[] { (8000d, 8020d), (-100d, 100d), (4060d, 4260d) }, box(two.EdgePlate2));
-            Assert.Equal(new[] { (7990d, -67d, 4073d, 65f), (7990d, -67d, 4207d, 65f), (7990d, 67d, 4073d, 65f), (7990d, 67d, 4207d, 65f) },
+            Assert.Equal(new[] { (7885d, 8115d), (-100d, 100d), (3910d, 3930d) }, box(two.ColumnTopPlate));
+            Assert.Equal(new[] { (7885d, 8000d), (-100d, 100d), (3930d, 3950d) }, box(two.TrussBottomPlate1));
+            Assert.Equal(new[] { (8000d, 8115d), (-100d, 100d), (3930d, 3950d) }, box(two.TrussBottomPlate2));
+            Assert.Equal(new[] { (7980d, 8000d), (-100d, 100d), (3950d, 4150d) }, box(two.EdgePlate1));
+            Assert.Equal(new[] { (8000d, 8020d), (-100d, 100d), (3950d, 4150d) }, box(two.EdgePlate2));
+            Assert.Equal(new[] { (7990d, -67d, 3983d, 65f), (7990d, -67d, 4117d, 65f), (7990d, 67d, 3983d, 65f), (7990d, 67d, 4117d, 65f) },
                 two.BoltEdgePlateEdgePlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            foreach (var (chord, plate) in new[] { (chords[0], two.TrussBottomPlate1), (chords[1], two.TrussBottomPlate2) })
+            {
+                var piece = Assert.Single(two.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Single(w => w.MainPart == chord && w.WeldedPart == plate).WeldParts).WeldSurface.Points;
+                Assert.Equal((100d, 8000d, 3950d), (System.Math.Round(piece[0].DistanceTo(piece[1]), 3), System.Math.Round(piece[0].X, 3), System.Math.Round(piece[0].Z, 3)));
+            }
             two.Beam = chords[0];
             two.SetDefaults();
             Assert.Same(two.ColumnTopPlate, two.TopPlateBolt1.CreaterParameters.OfType<DataBaseParameter>().Single().RelatedElement);

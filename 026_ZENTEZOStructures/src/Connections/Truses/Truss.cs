@@ -162,11 +162,11 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.GussetParts.Add(2, this.ColumnTopPlate);
 
 
-            // Each truss's bottom plate laid on the column top plate, as the single column top lays its one.
-            this.TrussBottomPlate1 = new TrussBottomPlate("TrussBottomPlate1", Column[0], BottomFrame1, Utility.ReferanceSide.H2);
-            TrussBottomPlate1.SetDefault();
-            this.TrussBottomPlate2 = new TrussBottomPlate("TrussBottomPlate2", Column[0], BottomFrame2, Utility.ReferanceSide.H2);
-            TrussBottomPlate2.SetDefault();
+            // Each truss's bottom plate laid on its half of the column top plate under its chord, as
+            // on a concrete column: the two meet over the column's axis, where their edge plates are
+            // bolted together, the column cut down under chords drawn at its top.
+            this.TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, 0);
+            this.TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, 0);
             // Bottom plates go in PlatePartsTwoPart, apart from the edge plates in PlateParts.
             // Each collection keys its parts from 0.
             PlatePartsTwoPart.Add(0, TrussBottomPlate1);
@@ -179,9 +179,10 @@ namespace ZENTEZO.Structures.Connections.Truses
             SizeEdgePlate(EdgePlate1, TrussBottomPlate1, BottomFrame1);
             SizeEdgePlate(EdgePlate2, TrussBottomPlate2, BottomFrame2);
 
-            // Each bottom plate bolted to the column top plate, as the single column top bolts its one.
-            this.TopPlateBolt1 = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate1) { Name = "TopPlateBolt1" };
-            this.TopPlateBolt2 = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate2) { Name = "TopPlateBolt2" };
+            // Each bottom plate bolted to the column top plate, as the single column top bolts its one,
+            // through its own outline.
+            this.TopPlateBolt1 = new BoltPlatePlate(TrussBottomPlate1, ColumnTopPlate) { Name = "TopPlateBolt1" };
+            this.TopPlateBolt2 = new BoltPlatePlate(TrussBottomPlate2, ColumnTopPlate) { Name = "TopPlateBolt2" };
             this.BoltEdgePlateEdgePlate = new BoltPlatePlate(EdgePlate1, EdgePlate2) { Name = "BoltEdgePlateEdgePlate" };
             BoltParts.Add(0, TopPlateBolt1);
             BoltParts.Add(1, TopPlateBolt2);
@@ -192,12 +193,13 @@ namespace ZENTEZO.Structures.Connections.Truses
 
 
         /// <summary>
-        /// The edge plate stands up from the middle of its bottom plate (over the column's axis),
+        /// The edge plate stands up from the inner end of its bottom plate (over the column's axis),
         /// facing the other truss's, across the bottom plate's width, 200 high (the 200 by 200 of
         /// SetDefaults) and as thick as the bottom plate.
         /// </summary>
         private void SizeEdgePlate(PartPlatePlateEdgeRectanglePlate edge, TrussBottomPlate bottom, ZENTEZO.Structures.StructureElements.Frames.Frame chord)
         {
+            bottom.Bleft = bottom.Lenght / 2;
             var top = Column[0].EndPoint;
             var up = (top - Column[0].StartPoint).Normalize();
             var toward = top - (chord.StartPoint.DistanceTo(top) > chord.EndPoint.DistanceTo(top) ? chord.StartPoint : chord.EndPoint);

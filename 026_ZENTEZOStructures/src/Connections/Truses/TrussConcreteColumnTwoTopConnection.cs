@@ -62,37 +62,12 @@ namespace ZENTEZO.Structures.Connections.Truses
                 SetDefaults();
             }
             ColumnTopPlate = TrussConcreteColumnTopConnectionPipe.LayColumnTopPlate(this, Column[0]);
-            Anchor1 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor1, TrussBottomPlate1 = LayBottomPlate(BottomFrame1), ColumnTopPlate);
-            Anchor2 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor2, TrussBottomPlate2 = LayBottomPlate(BottomFrame2), ColumnTopPlate);
+            Anchor1 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor1, TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, AraMesafe), ColumnTopPlate);
+            Anchor2 = TrussConcreteColumnTopConnectionPipe.AnchorToColumn(this, Column[0], Anchor2, TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, AraMesafe), ColumnTopPlate);
             BracePlate1 = LayBracePlate(this, BottomFrame1, SubFrames1, TrussBottomPlate1);
             BracePlate2 = LayBracePlate(this, BottomFrame2, SubFrames2, TrussBottomPlate2);
             CreateCut();
             CreateWeld();
-        }
-
-        /// <summary>
-        /// A truss's bottom plate flat on the column's top plate under its bottom chord: from
-        /// AraMesafe / 2 off the column's axis (the two trusses' plates AraMesafe apart) to the
-        /// top plate's end along the chord, across the top plate's whole width, as thick as it;
-        /// the two on the column cut down under a chord drawn at its top (CutColumnUnderBeam).
-        /// </summary>
-        private TrussBottomPlate LayBottomPlate(Frame chord)
-        {
-            var column = Column[0];
-            var near = column.DistanceToAxis(chord.DrawStart) <= column.DistanceToAxis(chord.DrawEnd) ? chord.DrawStart : chord.DrawEnd;
-            var top = column.DrawStart.DistanceTo(near) < column.DrawEnd.DistanceTo(near) ? column.DrawStart : column.DrawEnd;
-            var up = (top * 2 - column.DrawStart - column.DrawEnd).Normalize();
-            var along = chord.DrawStart + chord.DrawEnd - near * 2;
-            along = (along - up * along.Dot(up)).Normalize();
-            var across = up.Cross(along);
-            double size(Vector3d way) => System.Math.Abs(way.Dot(column.DirectionZ)) * ColumnTopPlate.Lenght + System.Math.Abs(way.Dot(column.DirectionY)) * ColumnTopPlate.Width;
-            var plate = new TrussBottomPlate { DirFrame = chord, Thickness = ColumnTopPlate.Thickness, MainDirection = along, TopDirection = across, Normal = up };
-            double length = size(along) / 2 - AraMesafe / 2, width = size(across);
-            CutColumnUnderBeam(ColumnTopPlate, column, chord, plate);
-            ((ConnectionParts.BaseParts.PartPlate)plate).Position = top + up * (ColumnTopPlate.Thickness + plate.Thickness / 2 - plate.EndCutBack) + along * ((AraMesafe + length) / 2);
-            plate.SetPlatePoints(new Vector2d(-length / 2, -width / 2), new Vector2d(length / 2, -width / 2), new Vector2d(length / 2, width / 2), new Vector2d(-length / 2, width / 2));
-            Parts.Add(plate);
-            return plate;
         }
 
         /// <summary>
