@@ -103,8 +103,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
                 // Within the box of its outline: a member lying along the plate stands on it at
                 // its end over the plate, not at its far end.
                 var outline = plate.PlatePoints ?? new Vector2d[0];
-                bool within(Vector3d p, double tol) => outline.Length < 2 || plate.ConvertPoint_3d_to_2d(p - plate.Position) is Vector2d q
-                    && q.X > outline.Min(o => o.X) - tol && q.X < outline.Max(o => o.X) + tol && q.Y > outline.Min(o => o.Y) - tol && q.Y < outline.Max(o => o.Y) + tol;
+                var box = outline.Length < 2 ? null : new[] { outline.Min(o => o.X), outline.Max(o => o.X), outline.Min(o => o.Y), outline.Max(o => o.Y) };
+                bool within(Vector3d p, double tol) => box == null || plate.ConvertPoint_3d_to_2d(p - plate.Position) is Vector2d q
+                    && q.X > box[0] - tol && q.X < box[1] + tol && q.Y > box[2] - tol && q.Y < box[3] + tol;
                 return new[] { 1.0, -1.0 }.Select(s => System.Tuple.Create(normal, (System.Func<Vector3d, double, bool>)((p, tol) => System.Math.Abs((p - plate.Position - normal * (s * plate.Thickness / 2.0)).Dot(normal)) < tol && within(p, tol)))).ToArray();
             }
             if (part is Frame frame && SectionOutlines(frame) is Vector3d[][] outlines)
