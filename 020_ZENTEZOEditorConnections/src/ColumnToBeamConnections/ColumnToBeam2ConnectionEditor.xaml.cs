@@ -7,6 +7,7 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.ColumnSplices;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 
 namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
 {
@@ -36,6 +37,10 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
             endplateeditor.SetSource(conns.Select(c => c.ColumnEndPlate).ToArray());
             boltedit.SetData(bolts);
 
+            // The column's web stiffeners the connection made, the first and the second of each.
+            var stiffeners = conns.Select(c => c.GetAllElements().OfType<PartStiffener>().ToArray()).ToArray();
+            editor_stiffener_size.setdata(stiffeners.Where(s => s.Length > 0).Select(s => s[0]).ToArray());
+            editor_stiffener_size2.setdata(stiffeners.Where(s => s.Length > 1).Select(s => s[1]).ToArray());
         }
 
         public string Header => "Column To Beam Connection";

@@ -10,7 +10,7 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
     /// <summary>
     /// Interaction logic for TrussColumnTopRectangleConnectionDoubleEditor.xaml
     /// </summary>
-    [EditorType(typeof(TrussColumnTwoRectangleTopPipe))]
+    [EditorType(typeof(TrussColumnTwoRectangleTopConnection), typeof(TrussColumnTwoRectangleTopPipe))]
     public partial class TrussColumnTopRectangleConnectionDouble2Editor : UserControl, IEditorControl
     {
         public TrussColumnTopRectangleConnectionDouble2Editor()
@@ -20,10 +20,21 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
 
         /// <summary>
         /// The column's top plate, the distance between the two plates, the two brace plates and
-        /// whether each side's gusset is made, on every selected connection.
+        /// whether each side's gusset is made, on every selected connection (the plate and the
+        /// pipe families alike).
         /// </summary>
         public void SetSource(params object[] objects)
         {
+            var rectangles = objects.OfType<TrussColumnTwoRectangleTopConnection>().ToArray();
+            if (rectangles.Length > 0)
+            {
+                editor_plate.SetSource(rectangles.Select(o => o.ColumnTopPlate).ToArray());
+                textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTwoRectangleTopConnection, float>(rectangles, o => o.TwoPlateOfset).ToBinding());
+                editor_platebrace.SetData(rectangles.Select(o => o.BracePlate1).ToArray());
+                editor_platebrace2.SetData(rectangles.Select(o => o.BracePlate2).ToArray());
+                checkbox_creategusset1.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoRectangleTopConnection, bool>(rectangles, o => o.IsVisibleFrontGusset).ToBinding());
+                checkbox_creategusset2.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoRectangleTopConnection, bool>(rectangles, o => o.IsVisibleBackGusset).ToBinding());
+            }
             var cons = objects.OfType<TrussColumnTwoRectangleTopPipe>().ToArray();
             if (cons.Length == 0)
                 return;

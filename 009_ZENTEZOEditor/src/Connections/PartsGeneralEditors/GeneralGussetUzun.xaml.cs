@@ -1,5 +1,6 @@
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -27,16 +28,9 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            foreach (var obj in objects)
-                {
                 // Only PartFoundationStiffnerUzun instances, including derived types, reach
                 // editor_plate. Null entries fail the type test and are ignored.
-                if (obj is PartFoundationStiffnerUzun part)
-                    {                   
-                    this.editor_plate.Initialize(this, part, nameof(PartFoundationStiffnerUzun.Material));
-                    this.editor_plate.Initialize(this, part);
-                }
-            }
+                this.editor_plate.SetData(objects.OfType<PartFoundationStiffnerUzun>().ToArray());
         }
         /// <summary>
         /// Header text. Header can be used for appending editors to the expander control.

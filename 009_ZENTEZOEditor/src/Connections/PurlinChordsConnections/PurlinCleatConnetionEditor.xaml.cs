@@ -5,11 +5,11 @@ using System.Windows.Controls;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Enums;
 using ZENTEZO.Structures.Sections;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
 {
+	[EditorType(typeof(PurlinConnectionCleatPlate), typeof(PurlinConnectionCleatPlateBolt))]
 	public partial class PurlinCleatConnectionEditor : UserControl, IEditorControl
 	{
 		public PurlinCleatConnectionEditor()
@@ -25,13 +25,13 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
 
 			if (objects.Length == 0)
 				throw new Exception("object is null");
-			// Any other array type loads nothing and raises no error.
-			if (objects is PurlinCleatConnection[])
+			// The single cleat connections of the selection, with or without bolts; any other
+			// object loads nothing and raises no error.
+			var connecions = objects.OfType<PurlinConnectionBase>().Where(c => c is PurlinConnectionCleatPlate || c is PurlinConnectionCleatPlateBolt).ToArray();
+			if (connecions.Length > 0)
 			{
-				var connecions = objects as PurlinCleatConnection[];
-
-				cleat_editor.SetSource(connecions.Select(x => x.Cleat).ToArray());
-				subframe1_bolt_property_editor.SetSource(connecions.Select(x => x.Bolt).ToArray());
+				cleat_editor.SetData(connecions.SelectMany(x => x.Parts.OfType<Structures.Connections.ConnectionParts.Others.Cleat>()).ToArray());
+				subframe1_bolt_property_editor.SetData(connecions.SelectMany(x => x.Bolts).ToArray(), connecions);
 			}
 
 
