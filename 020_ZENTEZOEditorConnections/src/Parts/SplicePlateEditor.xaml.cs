@@ -63,6 +63,9 @@ namespace ZENTEZO.Editor.Connections.Parts
             editor_bb.SetBinding(TextBox.TextProperty, Bb.ToBinding());
             checkbox_topofsetfix.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<SplicePlate, bool>(plate, p => p.IsTopOfsetFix).ToBinding());
             checkbox_bottomofsetfix.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<SplicePlate, bool>(plate, p => p.IsBottomOfsetFix).ToBinding());
+            // The plate keeps one pair of flags for both its sides, as it keeps one width.
+            checkbox_topofsetfix2.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<SplicePlate, bool>(plate, p => p.IsTopOfsetFix).ToBinding());
+            checkbox_bottomofsetfix2.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<SplicePlate, bool>(plate, p => p.IsBottomOfsetFix).ToBinding());
             editor_partsizemode.SetData(plate);
 
 

@@ -30,6 +30,9 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         public void SetSource(params object[] objects)
         {
             editor_splice.SetData(objects.OfType<PartShearPlate>().ToArray());
+            // Index 0 is the only AccordionItem in the XAML.
+            if (objects.OfType<PartShearPlate>().Any())
+                this.explorer.SetExpanderText(0, "Shear Plate");
         }
 
         /// <summary>

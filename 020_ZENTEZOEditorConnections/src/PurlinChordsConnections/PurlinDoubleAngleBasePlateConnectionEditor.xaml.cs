@@ -27,6 +27,7 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
             var connections = objects.OfType<PurlinConnectionDoubleAngleBasePlate>().ToArray();
             if (connections.Length == 0)
                 return;
+            angel_editor.SetData(connections.SelectMany(o => o.Parts.OfType<Structures.Connections.ConnectionParts.Angles.PartAngleAsık>()).ToArray());
             angelbaseplate_editor.SetData(connections.Select(o => o.BasePlate).ToArray());
             var bolts = connections.SelectMany(o => new[] { o.BoltSub1, o.BoltSub2 }).ToArray();
             subframe1_bolt_property_editor.SetSource(bolts);
