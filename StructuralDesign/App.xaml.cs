@@ -11,5 +11,15 @@ namespace StructuralDesign
             CoreApi.AutoSaving.AutoSavable.AutoSaveAndLoad.LoadAllAttributedMethods();
             new StructuralDesignMainWindow().Show();
         }
+
+        /// <summary>
+        /// An error a job's own code raises (its checks included) is shown by its message and the
+        /// program goes on.
+        /// </summary>
+        private void Application_DispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.GetBaseException().Message, "Error");
+            e.Handled = true;
+        }
     }
 }

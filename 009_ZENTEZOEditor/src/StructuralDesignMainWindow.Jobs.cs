@@ -92,12 +92,12 @@ namespace ZENTEZO.Editor
                 ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
-                ("Rods on the selected frames", () => AddStructuralObjects(new Structures.StructureGroups.Rods.RodGroup(Frames))),
+                ("Rods on the selected frames", () => { AddStructuralObjects(new Structures.StructureGroups.Rods.RodGroup(Frames)); UpdateStructuralObjects(); }),
                 ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); formwork.Calculate(); AddStructuralObjects(formwork); }));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",
                 ("Auto connection types", () => { var selector = new ConnetionSelector(); selector.SetData(new AutoConnectionManager(structure).creaters.SelectMany(c => c.GetConnectionTips()).ToArray()); ShowInPanel("Auto connections", selector); }),
-                ("Create auto connections", () => new AutoConnectionManager(Selected.Length > 0 ? Selected : structure.Elements.ToArray<object>()).CreateAutoConnections(structure, true)),
+                ("Create auto connections", () => (Selected.Length > 0 ? new AutoConnectionManager(Selected) : new AutoConnectionManager(structure)).CreateAutoConnections(structure, true)),
                 ("Connection of a chosen family on the selected members...", () => { var elements = Selected.OfType<StructureElement>().ToArray(); var families = new ListBox { ItemsSource = ConnectionCreateHelper.GetMenuConnectionTypes(), DisplayMemberPath = "Name" }; families.SelectionChanged += (s, e) => { var detail = ConnectionCreateHelper.CreateWithElements((Type)families.SelectedItem, structure, elements); if (detail != null) AddStructuralObjects(detail); }; ShowInPanel("Connection families", families); }),
                 ("Support plate detail on the selected frame", () => AddDetail<FrameSupportPlateDetail>(d => d.CreateDetail(Frames[0]))),
                 ("Shear studs on the selected frame", () => AddDetail<ShearStudsDetail>(d => d.CreateDetail(Frames[0]))),
@@ -119,14 +119,14 @@ namespace ZENTEZO.Editor
             AddMenu("Analysis",
                 ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
                 ("Automatic loads", () => structure.GetFiniteElementStructure().CreateAutomaticLoad()),
-                ("Earthquake parameters (TBDY 2018)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo); ShowInPanel(header, content); }),
+                ("Earthquake parameters (TBDY 2018)...", () => { var info = earthquakeinfo; info.Sds = Ask("SDS"); info.Sd1 = Ask("SD1"); info.I = Ask("Importance factor I"); info.BuildingTypeX = (Ea2018BuildType)(int)Ask("System along X (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BuildingTypeY = (Ea2018BuildType)(int)Ask("System along Y (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
                 ("Equivalent earthquake loads (TBDY 2018)", () => { var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
                 ("Response spectrum cases (TBDY 2018)", () => structure.LoadManager.Add(new TsEarthQuake2018(structure, Group, earthquakeinfo).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
-                ("Earthquake parameters (TDY 2007)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo2007); ShowInPanel(header, content); }),
+                ("Earthquake parameters (TDY 2007)...", () => { var info = earthquakeinfo2007; info.A0 = Ask("A0"); info.I = Ask("Importance factor I"); info.ZeminSınıfı = (ZeminSınıfı)(int)Ask("Site class (0 Z1, 1 Z2, 2 Z3, 3 Z4)"); info.Ta = Ask("TA, the plateau's start (s, 0 from the site class)"); info.Tb = Ask("TB, the plateau's end (s, 0 from the site class)"); info.StructureTypeX = (StructureType)(int)Ask("System along X (1 CEL1, 2 CEL2, 3 CEL3, 4 CEL4, 5 CEL5, 6 CEL6, 7 CEL8, 8 CEL9, 9 BET1, 10 BET2, 11 BET3)"); info.StructureTypeY = (StructureType)(int)Ask("System along Y (1 CEL1, 2 CEL2, 3 CEL3, 4 CEL4, 5 CEL5, 6 CEL6, 7 CEL8, 8 CEL9, 9 BET1, 10 BET2, 11 BET3)"); info.eksantiriste = Ask("Accidental eccentricity (share of the storey's width)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
                 ("Equivalent earthquake loads (TDY 2007)", () => { var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
                 ("Response spectrum cases (TDY 2007)", () => structure.LoadManager.Add(new TsEarthQuake2007(structure, Group, earthquakeinfo2007).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Storey drift checks (TDY 2007)", () => StoryDrifts(new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 })),
-                ("Earthquake parameters (EC8)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfoEc8); ShowInPanel(header, content); }),
+                ("Earthquake parameters (EC8)...", () => { var info = earthquakeinfoEc8; info.A0 = Ask("A0 (agR / g)"); info.I = Ask("Importance factor γI"); info.Ta = Ask("TA, the plateau's start (s)"); info.Tb = Ask("TB, the plateau's end (s)"); info.Rx = Ask("Behaviour factor q along X"); info.Ry = Ask("Behaviour factor q along Y"); info.StructureTypeX = Ask("Steel moment frame along X (1 yes, 0 no)") == 1 ? StructureType.yndüğümnoktalımoment : StructureType.SteelStructure; info.ye = Ask("Accidental eccentricity (share of the storey's width)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
                 ("Equivalent earthquake loads (EC8)", () => { var code = new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
                 ("Response spectrum cases (EC8)", () => structure.LoadManager.Add(new EarthquakeEc8(structure, Group, earthquakeinfoEc8).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Storey drift checks (EC8)", () => StoryDrifts(new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 })),
@@ -160,8 +160,8 @@ namespace ZENTEZO.Editor
                 ("Turkish YDKT", () => Design((s, g) => new TsSteelYDKT(s, g))),
                 ("Turkish GKT", () => Design((s, g) => new TsSteelGKT(s, g))),
                 ("Beam deflections (last design)", () => ShowList("Deflections", new Designer.Deflection.DeflectionControl(Group.SteelCode).Calculate())),
-                ("TS 500 concrete", () => { new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _); (Group.ConcreteCode = new TsConcrete(structure, Group)).RunDesign(); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
-                ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
+                ("TS 500 concrete", () => { var code = new TsConcrete(structure, Group); var solver = new Solver(structure.GetFiniteElementStructure()); solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _); structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray()); (Group.ConcreteCode = code).RunDesign(); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
+                ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunForceAnal(null, structure.GetFiniteElementStructure()); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
             AddMenu("Drawings",
                 ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
                 ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
@@ -169,7 +169,7 @@ namespace ZENTEZO.Editor
                 ("Arrangement drawings along the grid lines...", () => Save("DXF|*.dxf", file => ArrangementDrawings(file))),
                 ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
                 ("Older drawings...", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", new KilitKontrol.KilitSteel().Kontrol(), 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
-                ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
+                ("DXF open...", () => Open("DXF|*.dxf", file => { ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }); cadlines = CadLines(dxf); })),
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
                 ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType().Select(w => (w.Key, w.Value * structure.Density)))),
@@ -196,7 +196,7 @@ namespace ZENTEZO.Editor
                 ("Building import...", () => Open("Building|*.*", file => { using (var reader = new StreamReader(file)) ShowList("Building", new[] { BuildInfo.ReadInfo(reader, out _) }); })));
             AddMenu("Help",
                 ("Calculator", () => new Genel.HesapMak().Show()),
-                ("Updates", () => new Window { Title = "Updates", Content = new updatelibrary.UpdateControl() }.Show()),
+                ("Updates", () => { var update = new updatelibrary.UpdateControl(); var window = new Window { Title = "Updates", Content = update }; window.ContentRendered += (s, e) => update.startupdate(); window.Show(); }),
                 ("Licence lock", () => new KilitKontrol.FKilitBilgisi().ShowDialog()),
                 ("Student licence", () => new KilitKontrol.FOgrenEditor().ShowDialog()));
         }
@@ -216,13 +216,26 @@ namespace ZENTEZO.Editor
         /// </summary>
         DrawingBase dxf = new DrawingBase();
 
+        /// <summary>
+        /// The lines of the drawing last opened, listed and drawn to be selected and converted
+        /// (those converted are no longer selectable).
+        /// </summary>
+        Graphics.Drawing.Entities.LinedEntities.LinedEntityCad[] cadlines = new Graphics.Drawing.Entities.LinedEntities.LinedEntityCad[0];
+
+        /// <summary>
+        /// A CAD line on each segment of the drawing's lines and polylines, in the file's
+        /// coordinates (the drawing holds Y negated).
+        /// </summary>
+        static Graphics.Drawing.Entities.LinedEntities.LinedEntityCad[] CadLines(DrawingBase drawing) => drawing.Entities.Where(e => e is nDrawing.Line || e is nDrawing.PoliLine).SelectMany(e => e.ToLines())
+            .Select(l => new Graphics.Drawing.Entities.LinedEntities.LinedEntityCad(new Graphics.Vector3d(l[0].X, -l[0].Y, 0), new Graphics.Vector3d(l[1].X, -l[1].Y, 0))).ToArray();
+
         void AddMenu(string header, params (string header, Action job)[] items)
         {
             var menuitem = new MenuItem { Header = header };
             foreach (var (itemheader, job) in items)
             {
                 var item = new MenuItem { Header = itemheader };
-                item.Click += (s, e) => { job(); UpdateView(); };
+                item.Click += (s, e) => { try { job(); } finally { UpdateView(); } };
                 menuitem.Items.Add(item);
             }
             menu.Items.Add(menuitem);

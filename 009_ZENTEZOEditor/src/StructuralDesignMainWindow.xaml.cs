@@ -53,17 +53,19 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The view and the list take the model's members, groups and connections as they are now.
+        /// The view and the list take the model's members, groups, connections and load cases as
+        /// they are now, and the CAD lines still to convert.
         /// </summary>
         void UpdateView()
         {
-            var objects = structure.Elements.Cast<object>().Concat(structure.StructureGroups).Concat(structure.Details).ToArray();
+            var objects = structure.Elements.Cast<object>().Concat(structure.StructureGroups).Concat(structure.Details).Concat(structure.LoadManager.LoadCases).Concat(cadlines.Where(l => l.IsSelectable)).ToArray();
             foreach (var o in modelobjects.Except(objects).ToArray())
                 modelobjects.Remove(o);
             foreach (var o in objects.Except(modelobjects).ToArray())
                 modelobjects.Add(o);
             draw.DrawnEntities.Clear();
             draw.DrawElements(objects.OfType<IDrawableObject>());
+            draw.DrawnEntities.Add(new Drawing.Entities.EntityGroup(objects.OfType<Entity>().ToArray()));
         }
 
         object[] Selected => modellist.SelectedItems.Cast<object>().ToArray();
