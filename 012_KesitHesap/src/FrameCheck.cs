@@ -81,8 +81,10 @@ namespace KesitHesap
                 Iw = Kes.WarpingConstant * s4 * s2;
                 Wely = Kes.ElasticModulusY * s3;
                 Welz = Kes.ElasticModulusZ * s3;
-                Wply = Kes.PlasticModulusY > 0 ? Kes.PlasticModulusY * s3 : Wely;
-                Wplz = Kes.PlasticModulusZ > 0 ? Kes.PlasticModulusZ * s3 : Welz;
+                // A section built from its sizes holds no plastic moduli: its outline's (in m).
+                var pr = Kes.PlasticModulusY > 0 && Kes.PlasticModulusZ > 0 ? null : Kes.GetSectionProperties(s);
+                Wply = Kes.PlasticModulusY > 0 ? Kes.PlasticModulusY * s3 : pr.Wplx > 0 ? pr.Wplx : Wely;
+                Wplz = Kes.PlasticModulusZ > 0 ? Kes.PlasticModulusZ * s3 : pr.Wply > 0 ? pr.Wply : Welz;
                 var wf = (Kes as IWideFlange)?.GetWideFlange();
                 if (wf != null)
                 {

@@ -270,7 +270,7 @@ namespace YapiCizim
             TemelCizim.SurekTemOnc(str, null, false, out List<FoundationContinuous> sureks, null);
             List<double> kotlar = hepsi.Select(t => t.Z).Concat(sureks.Select(t => t.Z)).ToList();
             List<Frame> kolonlar = str.Frames.OfType<Frame>().Where(fr => Math.Abs(fr.DirectionX.z) > 0.99 && kotlar.Any(z => Math.Abs(Math.Min(fr.DrawStart.z, fr.DrawEnd.z) - z) < 1e-3)).ToList();
-            CizimBlok blk = GenelYerlesim3D(-Vector3d.ZAxis, Vector3d.YAxis, strHld, format, o, null, kolonlar);
+            CizimBlok blk = GenelYerlesim3D(-Vector3d.ZAxis, Vector3d.YAxis, strHld, format, o, null, kolonlar, OlcuVer: false);
             GenelCizimYonet yonet = new GenelCizimYonet(-Vector3d.ZAxis, Vector3d.YAxis) { Origin = kolonlar.Count > 0 ? kolonlar[0].DrawStart : Vector3d.Zero };
             yonet.SetPaper(blk.Olcek * str.LengthScale);
             orta = new List<Vec2>();
@@ -300,6 +300,22 @@ namespace YapiCizim
             TemelCizim.AksCiz(str, blk.AEC, o, blk.Olcek * str.LengthScale, genis, out _, out _);
             foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
                 e.Move(kaydir.X, kaydir.Y);
+            // Under and left of the plan: the grid lines' spacings (those along Y across it, those
+            // along X up it) in a chain, then the footings' overall length and width.
+            Vec2[] tem = blk.AEC.Entities.Where(e => e.Layer == o.ds.LayTemel).SelectMany(e => e.Bounds()).ToArray();
+            bnd = blk.CalcBounds();
+            for (int yon = 0; yon < 2; yon++)
+            {
+                Func<Vec2, double> u = p => yon == 0 ? p.X : p.Y;
+                Func<double, double, Vec2> P = (a, v) => yon == 0 ? new Vec2(a, v) : new Vec2(v, a);
+                List<double> aks = str.AksSystem.Axes.Where(g => Math.Abs(yon == 0 ? g.Direction.Y : g.Direction.X) > 0.999)
+                    .Select(g => u(yonet.Mod2PapP(new Vector3d(g.FirstPoint.X, g.FirstPoint.Y, 0)))).OrderBy(v => v).Distinct().ToList();
+                double v0 = yon == 0 ? bnd[0].Y : bnd[0].X;
+                for (int i = 1; i < aks.Count; i++)
+                    OlcuEkle(blk.AEC, P(aks[i - 1], v0), P(aks[i], v0), P(aks[i - 1], v0 - o.OlcuCizUzak), blk.Olcek, o);
+                if (tem.Length > 0)
+                    OlcuEkle(blk.AEC, P(tem.Min(u), v0), P(tem.Max(u), v0), P(tem.Min(u), v0 - 2 * o.OlcuCizUzak), blk.Olcek, o);
+            }
             return blk;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -475,7 +491,7 @@ namespace YapiCizim
             // The plate seen square to its face, its mark and description under it; with OlcuVer
             // its width and height dimensioned.
             GenelCizimYonet yonet = new GenelCizimYonet(-plt.Normal, plt.TopDirection) { Origin = plt.Position };
-            yonet.SetPaper(Olcek);
+            yonet.SetPaper(Olcek * strHld.Yapi.LengthScale);
             yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blok.AEC, o.ds.LayLevDet, new HashSet<string>());
             Vec2[] bnd = blok.CalcBounds();
             if (OlcuVer && bnd[1].X > bnd[0].X)
@@ -548,7 +564,10 @@ namespace YapiCizim
                     konu = YapiElm is StructureGroup ? "MAKAS - ÇAPRAZ" : "GENEL";
                     break;
             }
-            blk.Name = konu + " " + (YapiElm is StructureGroup || YapiElm is DetailBase ? YapiElm.ToString() : Metraj.MetrajYonet.PozIsim(YapiElm)) + (KopyaSa > 1 ? " (" + KopyaSa + " ADET)" : "");
+            // A connection titled by the marks of the members it joins, a group by its name.
+            string baslik = YapiElm is DetailBase bir ? string.Join(" - ", (bir.ConnectionStructureElements ?? new StructureElement[0]).OfType<Frame>().Select(Metraj.MetrajYonet.PozIsim).Distinct())
+                : YapiElm is StructureGroup grp ? GrupIsim(grp) : Metraj.MetrajYonet.PozIsim(YapiElm);
+            blk.Name = konu + " " + baslik + (KopyaSa > 1 ? " (" + KopyaSa + " ADET)" : "");
             Vec2[] bnd = blk.CalcBounds();
             double h = o.ds.txtOnemli.Height;
             Text t = blk.AEC.AddText(new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak2 - h), blk.Name);
@@ -560,6 +579,11 @@ namespace YapiCizim
             return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
                 YapiBilgiAl(strHld.Yapi, 0, konu + " ÇİZİMİ", konu, FirmaIsim), null);
         }
+
+        /// <summary>
+        /// A group's name, else its kind's (a truss's or a brace group's type).
+        /// </summary>
+        static string GrupIsim(StructureGroup g) => string.IsNullOrWhiteSpace(g.Name) ? g.GetType().Name : g.Name;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool TekFrameMontaj(Object MainFrm, StrctDataHolder strHld, DrawingFormats format, Vector3d Look, CizimOps o, List<CizimBlok> Bloklar, DrawingAssembly[] DiffAssmAll)
@@ -579,13 +603,14 @@ namespace YapiCizim
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef, double BuyutOran = 1, bool KaynakCiz = true)
+        internal static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef, double BuyutOran = 1, bool KaynakCiz = true, bool OlcuVer = true)
         {
             // The members of the target (a member, a group, a connection, a list of members; all
             // of the structure without one), seen along Look: a member or a connection at the
             // section scale, more at the axis scale, with the overall dimensions, the members'
             // names when there are several, and the parts counted into the block's part list; a
-            // connection's welds marked when KaynakCiz.
+            // connection's welds marked when KaynakCiz; the overall dimensions left out without
+            // OlcuVer.
             List<Frame> frames = new List<Frame>();
             switch (CizHedef)
             {
@@ -611,12 +636,14 @@ namespace YapiCizim
             yonet.SetPaper(olcek * strHld.Yapi.LengthScale);
             CizimBlok blk = new CizimBlok(format) { Olcek = olcek, IcerikTanitici = CizHedef?.ToString() };
             BakisCizTeknik(yonet, KesimCizBil.CizimAyar.Yok, strHld, blk, o, false, mt, frames, null, null, false);
+            Vec2[] kutu = CizHedef is DetailBase kutulu ? KutuyaKirp(kutulu, frames, yonet, blk) : null;
 
             ElemanAltMetraj em = new ElemanAltMetraj { KopyaSa = 1, Yapi = strHld.Yapi };
             foreach (Frame fr in frames)
             {
                 em.AddMetrEski(fr);
-                foreach (Part p in AddParts(fr)) em.AddMetrEski(p);
+                // A connection lists its own parts alone (below).
+                if (!(CizHedef is DetailBase)) foreach (Part p in AddParts(fr)) em.AddMetrEski(p);
             }
             if (CizHedef is DetailBase con)
                 foreach (Part p in con.JointParts)
@@ -634,6 +661,24 @@ namespace YapiCizim
                         Vector3d ust = p - a.Plates[0].Normal * (a.Plates[0].Thickness / 2);
                         blk.AEC.AddLine(yonet.Mod2PapP(ust), yonet.Mod2PapP(ust + a.Plates[0].Normal * a.Shape.L), o.ds.LayElmEksen);
                     }
+            // Its bolts: each one's shank, d wide, along its axis Length from the face of the plate
+            // it holds (seen end on, a circle of d).
+            if (CizHedef is DetailBase bulonlu)
+                foreach (BoltConnector b in bulonlu.Bolts.OfType<BoltConnector>())
+                {
+                    Vector3d n = b.BoltAxis().Normalize();
+                    PartPlate plt = b.ConnectedPart?.OfType<PartPlate>().FirstOrDefault();
+                    foreach (Vector3d p in b.Calculate3dBoltPositions())
+                    {
+                        Vector3d bas = p - n * ((plt?.Thickness ?? 0) / 2);
+                        double r = b.Diameter / 2 * olcek * strHld.Yapi.LengthScale;
+                        Vec2 a = yonet.Mod2PapP(bas), e = yonet.Mod2PapP(bas + n * b.Length);
+                        if ((e - a).Length < r)
+                            blk.AEC.Circles.Add(a, r).Layer = o.ds.LayBir;
+                        else
+                            blk.AEC.PoliLines.Add(new[] { a - (e - a).NormalisedVal().Ccw90() * r, e - (e - a).NormalisedVal().Ccw90() * r, e + (e - a).NormalisedVal().Ccw90() * r, a + (e - a).NormalisedVal().Ccw90() * r }, true).Layer = o.ds.LayBir;
+                    }
+                }
             if (CizHedef is DetailBase kaynakli && KaynakCiz)
                 KaynakIsaretleriCiz(kaynakli, yonet, blk, o);
             blk.Metraj = em;
@@ -643,6 +688,7 @@ namespace YapiCizim
                 foreach (Frame fr in frames)
                 {
                     Vec2 a = yonet.Mod2PapP(fr.DrawStart), b = yonet.Mod2PapP(fr.DrawEnd);
+                    if (kutu != null && !Kirp(ref a, ref b, kutu[0], kutu[1])) continue;
                     Vec2 yon = (b - a).NormalisedVal();
                     if (yon.X < -1e-9 || (Math.Abs(yon.X) <= 1e-9 && yon.Y < 0)) yon = -yon;
                     Text t = blk.AEC.AddText((a + b) / 2 + new Vec2(-yon.Y, yon.X) * h, Metraj.MetrajYonet.PozIsim(fr));
@@ -654,17 +700,64 @@ namespace YapiCizim
                 }
 
             Vec2[] bnd = blk.CalcBounds();
-            if (bnd[1].X - bnd[0].X > 1e-9)
+            if (OlcuVer && bnd[1].X - bnd[0].X > 1e-9)
             {
                 OlcuEkle(blk.AEC, bnd[0], new Vec2(bnd[1].X, bnd[0].Y), new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak), olcek, o);
             }
-            if (frames.Count > 1 && bnd[1].Y - bnd[0].Y > 1e-9)
+            if (OlcuVer && frames.Count > 1 && bnd[1].Y - bnd[0].Y > 1e-9)
             {
                 OlcuEkle(blk.AEC, new Vec2(bnd[1].X, bnd[0].Y), bnd[1], new Vec2(bnd[1].X + o.OlcuCizUzak, bnd[0].Y), olcek, o);
             }
             return blk;
         }
         #endregion
+
+        /// <summary>
+        /// Cuts the lines drawn of a connection's members to its box (its parts' box grown by its
+        /// deepest member's section) as the view sees it; lines wholly outside it go. Gives the
+        /// box's corners on the paper (null for a connection without parts).
+        /// </summary>
+        static Vec2[] KutuyaKirp(DetailBase con, List<Frame> frames, GenelCizimYonet yonet, CizimBlok blk)
+        {
+            ZENTEZO.Graphics.BoundingBox k = con.BoundingBox;
+            double m = frames.Select(f => f.Section?.Height ?? 0).DefaultIfEmpty(0).Max();
+            if (k.Max.X - k.Min.X + k.Max.Y - k.Min.Y + k.Max.Z - k.Min.Z <= 0) return null;
+            List<Vec2> kose = new List<Vec2>();
+            foreach (double x in new[] { k.Min.X - m, k.Max.X + m })
+                foreach (double y in new[] { k.Min.Y - m, k.Max.Y + m })
+                    foreach (double z in new[] { k.Min.Z - m, k.Max.Z + m })
+                        kose.Add(yonet.Mod2PapP(new Vector3d(x, y, z)));
+            Vec2 lo = new Vec2(kose.Min(p => p.X), kose.Min(p => p.Y)), hi = new Vec2(kose.Max(p => p.X), kose.Max(p => p.Y));
+            foreach (Line l in blk.AEC.Entities.OfType<Line>().ToList())
+            {
+                Vec2 a = l.Point1, b = l.Point2;
+                if (Kirp(ref a, ref b, lo, hi))
+                {
+                    (l.Point1, l.Point2) = (a, b);
+                    continue;
+                }
+                blk.AEC.Entities.Remove(l);
+                blk.AEC.Lines.Remove(l);
+                foreach (CizimBlok.FrameCizBil f in blk.Frames ?? new List<CizimBlok.FrameCizBil>()) f.Entities.Remove(l);
+            }
+            return new[] { lo, hi };
+        }
+
+        /// <summary>
+        /// The part of the segment a-b within the box lo..hi (Liang-Barsky); false where none is.
+        /// </summary>
+        static bool Kirp(ref Vec2 a, ref Vec2 b, Vec2 lo, Vec2 hi)
+        {
+            Vec2 d = b - a;
+            double t0 = 0, t1 = 1;
+            foreach ((double p, double q) in new[] { (-d.X, a.X - lo.X), (d.X, hi.X - a.X), (-d.Y, a.Y - lo.Y), (d.Y, hi.Y - a.Y) })
+                if (Math.Abs(p) < 1e-15) { if (q < 0) return false; }
+                else if (p < 0) t0 = Math.Max(t0, q / p);
+                else t1 = Math.Min(t1, q / p);
+            if (t0 > t1) return false;
+            (a, b) = (a + d * t0, a + d * t1);
+            return true;
+        }
 
         /// <summary>
         /// The marks of a connection's welds, each up and to the right of the point it shows;

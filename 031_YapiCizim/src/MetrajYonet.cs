@@ -8,6 +8,7 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace Metraj
@@ -19,12 +20,19 @@ namespace Metraj
     internal class MetrajYonet
     {
         /// <summary>
-        /// The mark a part is listed under: its part name, else its section's name.
+        /// The mark a part is listed under: its part name, else its section's name; a single
+        /// footing its name, else TK and the number of its size among the structure's footings.
         /// </summary>
         internal static string PozIsim(object eleman)
         {
             string isim = (eleman as IDrawingPart)?.Naming?.PartNameDisplay;
             if (!string.IsNullOrWhiteSpace(isim)) return isim;
+            if (eleman is FoundationSingle tem)
+            {
+                if (!string.IsNullOrWhiteSpace(tem.Name) || tem.Structure == null) return string.IsNullOrWhiteSpace(tem.Name) ? NamingPrefixOptions.FoundationSinglePrefix : tem.Name;
+                TemelCizim.TekTemGrp(tem.Structure, null, false, null, null, out List<FoundationSingle> tems, out _, out List<List<int>> grup, out _, null);
+                return NamingPrefixOptions.FoundationSinglePrefix + (grup.FindIndex(g => g.Contains(tems.IndexOf(tem))) + 1);
+            }
             return (eleman as Frame)?.Section?.SectionName ?? eleman?.GetType().Name;
         }
 
@@ -97,6 +105,16 @@ namespace Metraj
                         return (PozIsim(p), "PL" + Math.Round(p.Thickness) + "x" + Math.Round(Math.Min(enX, enY)), Math.Round(Math.Max(enX, enY)), Math.Abs(alan) / 2 * p.Thickness * 1e-9 * yogunluk);
                     case BoltConnector b:
                         return (PozIsim(b), "M" + Math.Round(b.Diameter), Math.Round(b.Length), double.NaN);
+                    case FoundationSingle t:
+                        // Its size (mm) and its concrete's weight: the blocks' and the sloped
+                        // part's (prismoid) volume in m³ times the unit weight (kN/m³) over g.
+                        double s = t.Structure?.LengthScale ?? 0.001, hacim = t.GetSegments().Sum(k => Math.Abs((k.Outline[1] - k.Outline[0]).Cross(k.Outline[3] - k.Outline[0]).Length) * k.Height);
+                        if (t.GetSlope() is var (alt, ust))
+                        {
+                            double a1 = (alt[1] - alt[0]).Length, b1 = (alt[3] - alt[0]).Length, a2 = (ust[1] - ust[0]).Length, b2 = (ust[3] - ust[0]).Length;
+                            hacim += (ust[0].Z - alt[0].Z) / 6 * (a1 * b1 + a2 * b2 + (a1 + a2) * (b1 + b2));
+                        }
+                        return (PozIsim(t), Math.Round(t.Bx * s * 1000) + "x" + Math.Round(t.By * s * 1000) + "x" + Math.Round(t.H * s * 1000), 0, hacim * s * s * s * t.Material.BirimHacimAgırlık / 9.81 * 1000);
                     default:
                         return (PozIsim(eleman), "", 0, double.NaN);
                 }

@@ -2102,7 +2102,7 @@ namespace KesitHesap.Conn.Temp
             if (dbase == null || csBulLevh == null) return;
             var cs = csBulLevh;
             dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (basınç +)", "{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (compression +)", cs.Komb, cs.Axial, cs.Moment, cs.BasincElemaniSonuc0.Force));
-            bulday?.CiktiOlus(b, dbase, (float)(cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0), 0, (float)GKBulon);
+            bulday?.CiktiOlus(b, dbase, (float)(cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0), Ankrajli ? 0 : (float)(cs.BasincElemaniSonuc0.Force / Math.Max(1, cs.BulonSonuc.Length)), (float)GKBulon);
             ankKenet?.CiktiOlus(b, dbase);
             if (!float.IsNaN(GKBasinc))
                 dbase.Add(DesignMap.Localize("Basınçta eşdeğer T parçaları (6.2.5): c = {0:0.##} mm, başlık {1:0} mm², gövde {2:0} mm², Fc,fl,Rd = {3:0.##} kN, Nc,Rd = {4:0.##} kN, güvenlik {5:0.###}", "Equivalent T-stubs in compression (6.2.5): c = {0:0.##} mm, flange {1:0} mm², web {2:0} mm², Fc,fl,Rd = {3:0.##} kN, Nc,Rd = {4:0.##} kN, safety {5:0.###}",
