@@ -108,6 +108,40 @@ namespace Tests
 
         static MapFrameSonuclar Sonuc(string ad) => DesignMap.desmap.Frames.Single(f => f.Name == ad).output.Sonuclar;
 
+        // An HEA 200 built from its sizes alone (190 x 200, tw 6.5, tf 10, no roots), simply
+        // supported over 2 m, to YDKT: its outline's plastic modulus Zx = 200 · 10 · 180 + 6.5 ·
+        // 170² / 4 = 406962.5 mm³; compact (b / 2tf = 10 ≤ 0.38 √(E / Fy) = 11.09), Lb = 2 m under
+        // Lp = 1.76 ry √(E / Fy) = 2.62 m (ry = 51.1 mm): φMn = 0.9 Fy Zx = 86.07 kNm.
+        [Fact]
+        public void SectionBuiltFromItsSizesBendsWithItsPlasticModulus()
+        {
+            var kod = MainData.mdata.Code.DesCodeStl;
+            MainData.mdata.Code.DesCodeStl = MainData.Codes.DesignCodesStl.YDKT;
+            try
+            {
+                var yapi = new Structure(false, true);
+                var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235") { fy = 235, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 })
+                {
+                    Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+                };
+                yapi.AddElements(beam);
+                var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                yapi.LoadManager.Add(dead);
+                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
+
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                Assert.Equal(86.07, Sonuc("B1").EgilBurkBasit().Mc.X, 2);
+            }
+            finally
+            {
+                MainData.mdata.Code.DesCodeStl = kod;
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
+
         // The Turkish steel code's YDKT (E = 200000 MPa) under 1.4G. Beam: Mu = 1.4 · 2 · 6² / 8 =
         // 12.6 kNm, Vu = 8.4 kN; Cb = 12.5 / (2.5 + 3 · 0.75 + 4 + 3 · 0.75) = 1.136; rts =
         // √(√(Iz Cw) / Sx) = 2.646 cm, Lr = 4.31 m < Lb = 6 m, so Fcr = Cb π² E / (Lb/rts)² √(1 +
@@ -590,7 +624,7 @@ namespace Tests
             Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Levha, conn.yet);
             Assert.Contains("Mj,Rd = 29.66 kNm", text);
             Assert.Contains("Sj,ini = 8092.5 kNm/rad", text);
-            Assert.Contains("Ft = 111.94", text);
+            Assert.Contains("Fv = 6.75 kN, Ft = 111.94", text);
             Assert.Contains("σ = 89.427", text);
             Assert.Matches("(güvenlik|safety) 1.199", text);
             Assert.Matches("FT,Rd = 268.54 kN; .* 147.65 kN", text);

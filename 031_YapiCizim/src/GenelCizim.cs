@@ -674,9 +674,12 @@ namespace YapiCizim
                         double r = b.Diameter / 2 * olcek * strHld.Yapi.LengthScale;
                         Vec2 a = yonet.Mod2PapP(bas), e = yonet.Mod2PapP(bas + n * b.Length);
                         if ((e - a).Length < r)
+                        {
                             blk.AEC.Circles.Add(a, r).Layer = o.ds.LayBir;
-                        else
-                            blk.AEC.PoliLines.Add(new[] { a - (e - a).NormalisedVal().Ccw90() * r, e - (e - a).NormalisedVal().Ccw90() * r, e + (e - a).NormalisedVal().Ccw90() * r, a + (e - a).NormalisedVal().Ccw90() * r }, true).Layer = o.ds.LayBir;
+                            continue;
+                        }
+                        Vec2 yan = (e - a).NormalisedVal().Ccw90() * r;
+                        blk.AEC.PoliLines.Add(new[] { a - yan, e - yan, e + yan, a + yan }, true).Layer = o.ds.LayBir;
                     }
                 }
             if (CizHedef is DetailBase kaynakli && KaynakCiz)

@@ -29,7 +29,8 @@ namespace Metraj
             if (!string.IsNullOrWhiteSpace(isim)) return isim;
             if (eleman is FoundationSingle tem)
             {
-                if (!string.IsNullOrWhiteSpace(tem.Name) || tem.Structure == null) return string.IsNullOrWhiteSpace(tem.Name) ? NamingPrefixOptions.FoundationSinglePrefix : tem.Name;
+                if (!string.IsNullOrWhiteSpace(tem.Name)) return tem.Name;
+                if (tem.Structure == null) return NamingPrefixOptions.FoundationSinglePrefix;
                 TemelCizim.TekTemGrp(tem.Structure, null, false, null, null, out List<FoundationSingle> tems, out _, out List<List<int>> grup, out _, null);
                 return NamingPrefixOptions.FoundationSinglePrefix + (grup.FindIndex(g => g.Contains(tems.IndexOf(tem))) + 1);
             }
