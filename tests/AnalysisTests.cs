@@ -233,6 +233,23 @@ namespace Tests
             Assert.Equal(peak, modal.Results.Max(r => Math.Abs(head.GetDisplacement(r)[0])), peak * 1e-3);
         }
 
+        // The window's "Time history..." on the cantilever, the record read from its file (1 m/s²
+        // along X from t = 0 to 2 s), solved on the modes with the case's damping ζ = 0.05: the
+        // head swings up to (1 + e^(-ζπ/√(1-ζ²))) a M / k = 1.854468 a M / k.
+        [Fact]
+        public void TimeHistoryItemSolvesTheRecordOfItsFile()
+        {
+            WeightlessCantilever(out var column);
+            var structure = column.StructureParent;
+            var file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "0 1\n2 1\n");
+
+            var fe = structure.GetFiniteElementStructure(); var history = new LoadCaseTimeHistory { Name = System.IO.Path.GetFileNameWithoutExtension(file), Function = new TimeHistoryFunction(file), ModalCase = new LoadCaseModal { Name = "MODAL" } }; fe.LoadManager.Add(history); new Solver(fe).SolveTimeHistory(new[] { history });
+
+            double peak = 1.854468 * 100000 / 9.81 / (3 * E * Iy / 64);
+            Assert.Equal(peak, history.Results.Max(r => Math.Abs(fe.FindNode(M(column.End)).GetDisplacement(r)[0])), peak * 1e-3);
+        }
+
         // The cantilever under a flat spectrum of 2 m/s² along X: its one mode along X takes all of
         // M, so the base shear is M·Sa and the head moves M·Sa·L³ / 3EI.
         [Fact]
@@ -435,6 +452,39 @@ namespace Tests
             Assert.Equal(-100000 * 3 / (E * Area), fe.FindNode(M(column.End)).GetDisplacement(staged)[2], 9);
             Assert.Equal(0, beamfe.GetResult(staged).CalculateForceAtRelativeDistance(0)[4], 6);
             Assert.Equal(-100000, columnfe.GetResult(staged).CalculateForceAtRelativeDistance(0.5)[0], 6);
+        }
+
+        // The window's "Construction stages" on two 3 m columns stacked on the middle of the strip
+        // footing below (storeys at 3 and 6 m), P = 100 kN of the dead case at each head: the
+        // footing is built first, then each storey's column, taking its head's P. The upper head
+        // moves by what its own P does, w + 2PL/EA (w the footing's sinking under P, Hetényi),
+        // not 2w + 3PL/EA as when built at once; the upper column carries P, the lower 2P.
+        [Fact]
+        public void ConstructionStagesItemBuildsTheFoundationThenEachStorey()
+        {
+            var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
+            structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(12000, 0, 0)) { B = 1000, D2 = 200, D3 = 300 };
+            strip.Section = new RectangleSection(1000, 500) { ShearAreaY = 0, ShearAreaZ = 0 };
+            var lower = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), Ipe(), Steel());
+            var upper = new SteelColumn(new Vector3d(6000, 0, 3000), new Vector3d(6000, 0, 6000), Ipe(), Steel());
+            structure.AddElements(new StructureBaseElement[] { strip, lower, upper });
+            structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(3000f), new ZENTEZO.Structures.Grids.Story(6000f));
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            foreach (var column in new[] { lower, upper })
+                column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+
+            var fe = structure.GetFiniteElementStructure(); fe.LoadManager.Add(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Where(c => c.CaseType == LoadCaseType.Dead).Select(c => new StagedConstructionLoad(c, new ZENTEZO.Structures.Loads.AutomaticStagedConstruction(structure).Calculate())).ToArray()); new Solver(fe).SolveStagedConstructions();
+
+            var staged = fe.LoadManager.LoadCases.OfType<StagedConstructionLoad>().Single();
+            Assert.Equal(new[] { "Foundation", "3000", "6000" }, staged.Groups.Where(g => g.FiniteElements.Length > 0).Select(g => g.Name));
+            Assert.All(staged.Groups[0].FiniteElements, e => Assert.Same(strip, e.PhysicalElement));
+            double kb = 2e7, EI = 3.1e10 * 0.5 * 0.5 * 0.5 / 12, l = Math.Pow(kb / (4 * EI), 0.25), L = 12 * l, P = 100000;
+            double w = P * l / (2 * kb) * (Math.Cosh(L) + Math.Cos(L) + 2) / (Math.Sinh(L) + Math.Sin(L));
+            Assert.Equal(-(w + 2 * P * 3 / (E * Area)), fe.FindNode(M(upper.End)).GetDisplacement(staged)[2], 8);
+            Assert.Equal(-P, fe.FindFrame(M(upper.Start), M(upper.End)).GetResult(staged).CalculateForceAtRelativeDistance(0.5)[0], 6);
+            Assert.Equal(-2 * P, fe.FindFrame(M(lower.Start), M(lower.End)).GetResult(staged).CalculateForceAtRelativeDistance(0.5)[0], 6);
         }
     
         // A concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0, 25 kN/m³),

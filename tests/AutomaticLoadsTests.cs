@@ -222,6 +222,24 @@ namespace Tests
             Assert.Equal(0.225 * vtex, Fx(near), 3);
         }
 
+        // EN 1998-1 3.2.2.5 past TC: the portal (6339.91 kg at 4 m; A0 0.4, I 1, TC (Tb) 0.2 s,
+        // q 4, a moment frame): T1 = 0.24042 s, Sd = 3.924 × 2.5 / 4 × 0.2 / 0.24042 = 2.04021
+        // m/s², Fb = 6339.91 × 2.04021 = 12934.75 N. With TC 0.6 s, past TD = 2 s at q 1.5:
+        // Sd(2.5 s) = 3.924 × 2.5 / 1.5 × 0.6 × 2 / 2.5² = 1.25568; at q 4 it is under β ag =
+        // 0.2 × 3.924 = 0.7848, which it takes.
+        [Fact]
+        public void Ec8SpectrumPastTcFallsAsTcOverT()
+        {
+            var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.2f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment };
+            var code = new EsdegerDepremEc8 { Yapı = Portal(out _), Info = info };
+
+            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
+            info.Tb = 0.6f;
+
+            Assert.Equal(12934.75, vtex, 1);
+            Assert.Equal(new[] { 1.25568, 0.7848 }, new[] { code.Calculate_Sar(true, 2.5, 1.5), code.Calculate_Sar(true, 2.5) }, new DoubleComparer(5));
+        }
+
         // Two 4 m columns stacked, 100 kN at 4 and at 8 m; EC8 (as above) with the basement top at
         // 4 m over the lowest node: the code gives a 4 m basement, so only the top counts, m =
         // 100000 / 9.81 + 22.370 × 2 = 10238.42 kg, H = 4 m, T1 = 0.24042 s on the plateau,
@@ -355,6 +373,24 @@ namespace Tests
             Assert.Equal(7149.0, ex.CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
         }
 
+        // The window's "Response spectrum cases (TBDY 2018)" then "Response spectrum" on the portal
+        // (as above): the modal, EX and EY cases the first adds stay in the model when the second
+        // builds its finite-element model anew, and are solved on it: EX's base shear 7149.0 N.
+        [Fact]
+        public void ResponseSpectrumCasesReachTheResponseSpectrumItem()
+        {
+            var structure = Portal(out _);
+            var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
+            structure.LoadManager.Add(new TsEarthQuake2018(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _));
+
+            var fe = structure.GetFiniteElementStructure();
+            var cases = structure.LoadManager.LoadCases.OfType<LoadCaseResponseSpectrum>().ToArray();
+            new Solver(fe).SolveResponseSpectrum(cases);
+
+            Assert.Equal(new[] { "MODAL", "EX", "EY" }, structure.LoadManager.LoadCases.Where(c => !(c is LoadCaseStatic)).Select(c => c.Name));
+            Assert.Equal(7149.0, cases[0].CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
+        }
+
         // The TDY 2007 cases of the portal (A0 0.4, I 1, TA 0.15, TB 0.4 s, R 5): at T = 1 s,
         // S = 2.5 × (0.4 / 1)^0.8 = 1.20112, A = 0.48045, Sar = 0.48045 × 9.81 / 5 = 0.94264 m/s².
         // Along X the sway mode (T ≈ 0.52 s, Sar ≈ 1.6 m/s², about 10.1 kN) is above 0.80 Vt =
@@ -436,7 +472,8 @@ namespace Tests
 
         // The EC8 response spectrum cases of the portal (storeys at 0 and 4 m; A0 0.4, I 1, TA 0.1,
         // TB 0.6 s, q 4) tabulate Sar(T): at T = 0, A = 0.4 and Ra = 1.5, 0.4 × 9.81 / 1.5 =
-        // 2.616 m/s²; at T = 1 s, A = 0.4 × 2.5 × 0.6^0.8 = 0.66454 and Ra = q, 1.62978 m/s².
+        // 2.616 m/s²; at T = 1 s past TC (EN 1998-1 3.2.2.5), 0.4 × 9.81 × 2.5 / 4 × 0.6 / 1 =
+        // 1.47150 m/s².
         [Fact]
         public void Ec8ResponseSpectrumCasesTabulateTheReducedSpectrum()
         {
@@ -449,7 +486,7 @@ namespace Tests
             var ex = (LoadCaseResponseSpectrum)cases[0];
             Assert.NotNull(ex.ModalCase);
             Assert.Equal(2.616, ex.GetSpectralAcceleration(0), 6);
-            Assert.Equal(1.62978, ex.GetSpectralAcceleration(1.0), 5);
+            Assert.Equal(1.47150, ex.GetSpectralAcceleration(1.0), 5);
         }
 
         class DoubleComparer : System.Collections.Generic.IEqualityComparer<double>
@@ -769,6 +806,31 @@ namespace Tests
             double Fz(LoadCaseStatic c) => roof.Meshes.Sum(s => s.CalculateLoadGlobal(c).Split(s.NodeCount).Sum(f => f[2]));
             Assert.Equal(-27000, Fz(snow), 1);
             Assert.Equal(8269.3, Fz(wind), 1);
+        }
+
+        // The window's "Automatic loads" on the portal under a flat 6 × 4 m roof sheeting, with a
+        // dead case of the self weight: the sheeting's load shape (no material, no section) takes
+        // no weight of its own; a 0.2 m slab's shape of 25 kN/m³ takes 0.2 × 25 = 5 kN/m²
+        // downward, 5 × 24 m² = 120 kN on its shells.
+        [Fact]
+        public void AutomaticLoadsWeighSlabsDownwardAndPassOverSheeting()
+        {
+            var structure = Portal(out _);
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
+            var dead = new LoadCaseStatic("DEAD") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            structure.LoadManager.Add(dead);
+            var fe = structure.GetFiniteElementStructure();
+            var sheeting = fe.Shapes.Single();
+            var slab = new Slab();
+            slab.Material.BirimHacimAgırlık = 25000;
+            var roof = new SurfaceShape(new[] { new Vector3d(0, 0, 8), new Vector3d(6, 0, 8), new Vector3d(6, 4, 8), new Vector3d(0, 4, 8) }, null) { PhysicalElement = slab };
+            fe.AddShapes(roof);
+            fe.CreateMesh();
+
+            fe.CreateAutomaticLoad();
+
+            Assert.Empty(sheeting.Loads);
+            Assert.Equal(-120000, roof.Meshes.Sum(s => s.CalculateLoadGlobal(dead).Split(s.NodeCount).Sum(f => f[2])), 1);
         }
 
         class Slab : IPhysicalElement, ISectionElement, IHaveMaterial

@@ -34,14 +34,16 @@ namespace ZENTEZO.FiniteElements.Shapes
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Load CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
         {
-            // The physical element must have both a material and a section, or this throws.
-            var mat = (this.PhysicalElement as IHaveMaterial).Material;
-            var a = (this.PhysicalElement as ISectionElement).Section;
+            // A surface without a material and a section (a sheeting's load shape) has no weight
+            // here.
+            var mat = (this.PhysicalElement as IHaveMaterial)?.Material;
+            var a = (this.PhysicalElement as ISectionElement)?.Section;
+            if (mat == null || a == null) return null;
             var loadname = a.isim + $" KabukSelfWeigtLoad X (1,0,0)*{mat.BirimHacimAgırlık}";
 
            // Load per area is thickness (m) times unit weight (N/m³), in kN/m² as the code loads'
            // surface loads. Example: 0.2 × 25000 = 5000 N/m², 5 kN/m².
-           return new SurfaceLoad(pattern, (float)(a.h_membrane * mat.BirimHacimAgırlık * scale / 1000), LoadAddType.SelfWeight, YayılıLoadDirection.X);
+           return new SurfaceLoad(pattern, (float)(a.h_membrane * mat.BirimHacimAgırlık * scale / 1000), LoadAddType.SelfWeight, YayılıLoadDirection.Gravity);
             
         }
         public float BirimAlanAgırlıgı { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }

@@ -234,7 +234,7 @@ namespace ZENTEZO.FiniteElements.Solvers
             foreach (var staged in yapı.LoadManager.LoadCases.OfType<StagedConstructionLoad>())
             {
                 RaiseCallBack("Aşamalı yapım: " + staged.Name);
-                new StagedConstructionSolver(staged, yapı).Solve();
+                new StagedConstructionSolver(staged, yapı) { springs = SetSpringStifness }.Solve();
                 if (!LoadCase.LoadCaseList.Contains(staged)) LoadCase.LoadCaseList.Add(staged);
             }
         }

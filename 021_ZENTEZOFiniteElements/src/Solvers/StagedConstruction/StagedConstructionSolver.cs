@@ -38,6 +38,11 @@ namespace ZENTEZO.FiniteElements.Solvers.StagedConstruction
         readonly List<FiniteElement> active = new List<FiniteElement>();
         readonly HashSet<NodeFE> loadednodes = new HashSet<NodeFE>();
         double[] total;
+
+        /// <summary>
+        /// Adds the model's springs (footings' soil, node springs) to a stage's stiffness.
+        /// </summary>
+        internal System.Action<SparseMatrix> springs;
         public StagedConstructionSolver(StagedConstructionLoad stagedload, FeStructure yapı)
         {
             this.stagedload = stagedload;
@@ -81,7 +86,9 @@ namespace ZENTEZO.FiniteElements.Solvers.StagedConstruction
             var elements = gr.UseElementForload && gr.LoadElements != null ? gr.LoadElements : gr.FiniteElements;
             CalculateLoadVector(stagedload.MainLoad, elements, null, gr.LoadNodes ?? getnodes(gr.FiniteElements), load, gr.LoadTip);
             var delta = new double[n];
-            new Pardiso(MatrixType.ComplexSymmetric, Solver.ToSparse(rows), null).Solve(load, delta);
+            var matrix = Solver.ToSparse(rows);
+            springs?.Invoke(matrix);
+            new Pardiso(MatrixType.ComplexSymmetric, matrix, null).Solve(load, delta);
             for (int i = 0; i < n; i++) total[i] += delta[i];
             stagedload.StageTotals[stage] = (double[])total.Clone();
             gr.SetDisplacement(stagedload.StageTotals[stage]);

@@ -45,12 +45,13 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// </summary>
         private LoadCaseResponseSpectrum EkBurulmaDurumuNoKo012(bool xdirection)
         {
-            modal ??= new LoadCaseModal { Name = "MODAL" };
+            modal ??= new LoadCaseModal { Name = "MODAL", ExternalCase = false };
             var periods = Enumerable.Range(0, 1001).Select(i => i * 0.01).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();
             var name = xdirection ? "EX" : "EY";
             return new LoadCaseResponseSpectrum(modal, xdirection ? CaseDirection.X : CaseDirection.Y)
             {
                 Name = name,
+                ExternalCase = false,
                 CombinationType = ModeCombinationType.CQC,
                 SpectrumPeriods = periods,
                 SpectrumAccelerations = periods.Select(t => Calculate_Sar(xdirection, t)).ToArray(),

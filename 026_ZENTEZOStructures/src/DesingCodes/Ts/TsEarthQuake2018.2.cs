@@ -63,7 +63,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         private LoadCaseModal CreateModalLoadCase()
         {
-            return new LoadCaseModal { Name = "MODAL" };
+            return new LoadCaseModal { Name = "MODAL", ExternalCase = false };
         }
 
         private float GetFrameFactor(ZENTEZO.Structures.StructureElements.Frames.Frame frame, float value, CerceveTıpı cerceveTipi, CaprazTıpı caprazTipi)

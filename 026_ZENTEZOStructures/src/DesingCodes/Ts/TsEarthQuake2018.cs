@@ -153,6 +153,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
             LoadCaseResponseSpectrum create(string name, CaseDirection direction, bool x) => new LoadCaseResponseSpectrum(modal, direction)
             {
                 Name = name,
+                ExternalCase = false,
                 CombinationType = ModeCombinationType.CQC,
                 SpectrumPeriods = periods,
                 SpectrumAccelerations = periods.Select(t => Calculate_Sar(x, spectrum, t)).ToArray(),

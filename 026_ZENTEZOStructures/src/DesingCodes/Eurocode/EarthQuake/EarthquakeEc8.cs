@@ -366,7 +366,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             // The cases rest on one modal case and tabulate Sar(T) of the code values (every
             // 0.02 s up to 10 s, with TA and TB).
             float Rx = (float)Yapı.State.DepremState.DynamicX.ksiX, Ry= (float)Yapı.State.DepremState.DynamicY.ksiY;
-            var modal = new LoadCaseModal { Name = "MODAL" };
+            var modal = new LoadCaseModal { Name = "MODAL", ExternalCase = false };
             var periods = Enumerable.Range(0, 501).Select(i => i * 0.02).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();
             var loadx = new LoadCaseResponseSpectrum(string.Format("{0}_EX", 102))
             {
@@ -374,6 +374,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
                 Description = Info.StructureTypeX.ToString(),
                 Value = Rx,
                 ModalCase = modal, Direction = CaseDirection.X, SpectrumDirection = SpectrumDirection.X,
+                ExternalCase = false,
                 SpectrumPeriods = periods, SpectrumAccelerations = periods.Select(t => Calculate_Sar(true, t, Info.Rx)).ToArray(),
             };
 
@@ -383,6 +384,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
                 Description = Info.StructureTypeY.ToString(),
                 Value = Ry,
                 ModalCase = modal, Direction = CaseDirection.Y, SpectrumDirection = SpectrumDirection.Y,
+                ExternalCase = false,
                 SpectrumPeriods = periods, SpectrumAccelerations = periods.Select(t => Calculate_Sar(false, t, Info.Ry)).ToArray(),
             };
 

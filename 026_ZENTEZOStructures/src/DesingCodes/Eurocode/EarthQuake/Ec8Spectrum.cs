@@ -12,12 +12,19 @@ namespace ZENTEZO.Structures.DesingCodes
 
         /// <summary>
         /// Reduced spectral acceleration Sar(T) in m/s²: A(T)·g / Ra(T), with the spectrum periods
-        /// TA, TB of the code values and R given, or the code's for the direction.
+        /// TA, TB of the code values (EN 1998-1's TB, TC) and R given, or the code's for the
+        /// direction. Past TC, EN 1998-1 3.2.2.5 (4): ag 2.5 / q TC / T up to TD, ag 2.5 / q
+        /// TC TD / T² beyond, not under β ag (TD 2.0 s of Table 3.2's type 1 spectrum, β 0.2).
         /// </summary>
         protected double using1(bool xdirection, double T, double? userR)
         {
             var info = Ec8Info;
             var R = info.calculate_Ra(T, xdirection, userR);
+            if (T > info.Tb)
+            {
+                double ag = info.A0 * info.I * 9.81, TD = 2.0;
+                return Math.Max(ag * 2.5 / R * info.Tb / T * Math.Min(1, TD / T), 0.2 * ag);
+            }
             return Etki_B_TablosuDegerleri.InterpolateSar(ZeminSınıfı.ZA, R, T, info.Ta, info.Tb, info.ye, info.A0, info.I, info.Cz, info.DepremZeminGerilmeArttırım);
         }
 
