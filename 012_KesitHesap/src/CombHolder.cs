@@ -4,10 +4,11 @@ namespace KesitHesap
 {
     using Structures = ZENTEZO.Structures.StructureElements;
     using Veri = ZENTEZO.Structures.Connections;
+    using Res = KesitHesap.Conn.FuncConn;
     using static KesitKontrol;
     using static DesignMap;
 
-    public partial class CombHolder
+    public class CombHolder
     {
         public List<CombEk> Combs;
         private string acikl;
@@ -76,6 +77,17 @@ namespace KesitHesap
         /// </summary>
         internal bool BirlesimKapasiteKombinasyonuEkle(Structures.Frames.Frame EndFrame, Veri.DetailBase conn, bool AnaTasarimOncesi, ref MapFrame mapbeam, int SolUc)
         {
+            return true;
+        }
+
+
+        /// <summary>
+        /// capTdy is set to null before true is returned, so a true result does not guarantee a
+        /// load came back.
+        /// </summary>
+        internal bool BirlesimKapasiteKombinasyonuEkle(bool Ankastre, MapFrame mapbeam, Structures.Frames.Frame beam, Veri.DetailBase cnn, Tesir[] FrmConnectorForces, out Res.ConnCapLoad capTdy)
+        {
+            capTdy = null;
             return true;
         }
     }

@@ -22,7 +22,7 @@ using Tesir = ZENTEZO.FiniteElements.Results.FrameResult;
 
 namespace KesitHesap
 {
-    public partial class KesitKontrol : Savable
+    public class KesitKontrol : Savable
     {
         /// <summary>
         /// Not serialized, so this list does not survive a save and load with the rest of
@@ -725,6 +725,19 @@ namespace KesitHesap
             DesignMap.desmap.Conns = DesignMap.desmap.Yapi.Connections.Select(c => ConnectionGeneral.GenerateConnCalc(c, pre)).Where(c => c != null).ToArray();
         }
 
+        /// <summary>
+        /// There are no parameters to infer T from, so every call must name T explicitly.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static List<AyniTasarimBase> BenzerGruplandir<T>() where T : IConnectionAyniTasar
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        List<AyniTasarimBase> BirlesimGrupOlustur()
+        {
+            return null;
+        }
         #endregion
     }
 }

@@ -24,7 +24,7 @@ namespace KesitHesap
     /// Shared base for the code-specific structure checks; TS500StrucCheck derives from it. It is
     /// abstract, so only a subclass is ever created.
     /// </summary>
-    public abstract partial class TasarStrucCheck : Savable
+    public abstract class TasarStrucCheck : Savable
     {
         /// <summary>
         /// DirectSolver ile bütün olay SÇHTD 2007'deki gibi bir sonuç veriyor.
@@ -58,6 +58,9 @@ namespace KesitHesap
         /// </summary>
         [NonSerialized]
         internal Dictionary<Frame, List<TS648FrameCheck.KirisTutYuzey>> KirYuzTut;
+
+        [NonSerialized]
+        internal Dictionary<DetailBase, SolidWeldConnection.DuzlemSistemi> BoruKutuBirlesKontrol;
 
         [NonSerialized]
         internal Dictionary<FloorKompozit, DosemeKirisleri> DosemeKirisHeps;

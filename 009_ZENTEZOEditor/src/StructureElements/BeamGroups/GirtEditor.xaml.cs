@@ -27,7 +27,6 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         }
         public void SetSource(params object[] objects)
         {
-           // Cast throws if any selected object is not a Girt.
            beamgroups = objects.OfType<Girt>().ToArray();
             checkbox_creategergi.DataContext = new MultiValueProperty(nameof(Girt.IsCreateRod), beamgroups);
             checkbox_createsheeting.DataContext = new MultiValueProperty(nameof(Girt.IsCreateSheeting), beamgroups);
