@@ -729,10 +729,10 @@ namespace Tests
             Assert.Single(new[] { 1, 3, 5 }.Select(i => members[i].Naming.GetName()).Distinct());
         }
 
-        // Inner plates of a laced member (two 6 m chords 0.4 m apart, in m): the battens detail
-        // lays 4 plates 0.5 high and 0.5 wide (its batten distance, 0.5) and 2 plates 0.35 high
-        // and 0.1 + 0.015 = 0.115 wide, 0.015 thick, all past the chords' middle; the inner
-        // plates copy them at the chords' back end, each at least as high as the gap (0.4).
+        // Inner plates of a laced member (two 6 m chords 0.4 m apart, in a m model): the battens
+        // detail lays its battens 0.35 high, 0.015 thick, across the 0.4 gap, from 0.1 every 0.5,
+        // (6 - 2 x 0.1 - 0.35) / 0.5 = 10.9, so 11 pairs; the inner plates copy the 6 pairs
+        // before the chords' middle and the 5 after it, each at least as high as the gap (0.4).
         [Fact]
         public void InnerPlatesOfALacedMemberTakeTheBattensSizesAndTheGap()
         {
@@ -740,14 +740,14 @@ namespace Tests
             var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
             var chord1 = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0), section, steel);
             var chord2 = new SteelBeam(new Vector3d(0, 0.4, 0), new Vector3d(6, 0.4, 0), section, steel);
+            new Structure(false, true) { LengthUnit = "M" }.AddElements(new ZENTEZO.Structures.StructureBaseElement[] { chord1, chord2 });
             new ZENTEZO.Structures.Details.GroupFrameBattens().CreateDetail(chord1, chord2);
             var inner = new ZENTEZO.Structures.Details.GroupFrameInnerPlateDetail();
             inner.CreateDetail(chord1, chord2);
 
             var sizes = inner.BaseParts.Select(p => (System.Math.Round(p.Height, 4), p.Thickness, System.Math.Round(p.Width, 4))).ToArray();
-            Assert.Equal(4, sizes.Count(x => x == (0.5, 0.015f, 0.5)));
-            Assert.Equal(2, sizes.Count(x => x == (0.4, 0.015f, 0.115)));
-            Assert.Equal(6, sizes.Length);
+            Assert.Equal(22, sizes.Count(x => x == (0.4, 0.015f, 0.4)));
+            Assert.Equal(22, sizes.Length);
         }
     }
 }

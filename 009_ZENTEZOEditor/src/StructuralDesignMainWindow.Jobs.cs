@@ -99,12 +99,9 @@ namespace ZENTEZO.Editor
                 ("Auto connection types", () => { var selector = new ConnetionSelector(); selector.SetData(new AutoConnectionManager(structure).creaters.SelectMany(c => c.GetConnectionTips()).ToArray()); ShowInPanel("Auto connections", selector); }),
                 ("Create auto connections", () => new AutoConnectionManager(Selected.Length > 0 ? Selected : structure.Elements.ToArray<object>()).CreateAutoConnections(structure, true)),
                 ("Connection of a chosen family on the selected members...", () => { var elements = Selected.OfType<StructureElement>().ToArray(); var families = new ListBox { ItemsSource = ConnectionCreateHelper.GetMenuConnectionTypes(), DisplayMemberPath = "Name" }; families.SelectionChanged += (s, e) => { var detail = ConnectionCreateHelper.CreateWithElements((Type)families.SelectedItem, structure, elements); if (detail != null) AddStructuralObjects(detail); }; ShowInPanel("Connection families", families); }),
-                ("Support plate detail on the selected frame", () => AddDetail<FrameSupportPlateDetail>(d => d.CreateDetail(Frames[0]))),
                 ("Shear studs on the selected frame", () => AddDetail<ShearStudsDetail>(d => d.CreateDetail(Frames[0]))),
                 ("Radial top plate on the selected column", () => AddDetail<ColumnTopPlateRadialDetail>(d => d.CreateDetail(Frames.OfType<SteelColumn>().First()))),
-                ("Battens between the two selected frames", () => AddDetail<GroupFrameBattens>(d => d.CreateDetail(Frames[0], Frames[1]))),
-                ("Inner plates between the two selected frames", () => AddDetail<GroupFrameInnerPlateDetail>(d => d.CreateDetail(Frames[0], Frames[1]))),
-                ("Rod detail on the selected frame and rod", () => AddDetail<PurlinRodDetail>(d => d.CreateDetail(Frames[0], Frames[1]))));
+                ("Battens between the two selected frames", () => AddDetail<GroupFrameBattens>(d => d.CreateDetail(Frames[0], Frames[1]))));
             AddMenu("Tools",
                 ("Numbering", () => NamerManagerAssembly.NameStructure(structure, true)),
                 ("Identical parts", () => new CongruentManager(structure).CalculateAll(0, 100)),

@@ -49,11 +49,13 @@ namespace ZENTEZO.Structures.Details
         }
 
         /// <summary>
-        /// Puts the plate's local offset into the frame's axes.
+        /// Lays the plate's outline in the axes: its width along xaxis, its height along yaxis.
         /// </summary>
         public void RotateToCordinate(Vector3d xaxis, Vector3d yaxis)
         {
             Direction = xaxis;
+            TopDirection = yaxis;
+            Normal = xaxis.Cross(yaxis).Normalize();
         }
     }
 

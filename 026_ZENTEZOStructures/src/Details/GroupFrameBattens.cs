@@ -51,8 +51,6 @@ namespace ZENTEZO.Structures.Details
                 this.UpdateConnection();
 
                 this.ConstraintType = ConstraintTypeEnum.SameLocals;
-                // This must be set before SetPartsInner, since getpoints and getpoints2 branch on
-                // it.
                 this.InvertBattenDirection = invertbatten;
 
                 this.CreatePartsAndConnection(true);
@@ -97,13 +95,18 @@ namespace ZENTEZO.Structures.Details
             }
         }
         /// <summary>
+        /// Metres in one unit of the model's lengths (the first frame's structure's, mm when it has
+        /// none): the sizes below default to metre values in the model's unit.
+        /// </summary>
+        float LengthScale => (float)(ParentFrame1?.Structure?.LengthScale ?? 0.001);
+        /// <summary>
         /// Distance between plate.
         /// </summary>
         public float Distance
         {
             get
             {
-                return GetPropertyValue(nameof(Distance), 0.1f);
+                return GetPropertyValue(nameof(Distance), 0.1f / LengthScale);
             }
             set
             {
@@ -114,7 +117,7 @@ namespace ZENTEZO.Structures.Details
         {
             get
             {
-                return GetPropertyValue(nameof(PlateB), 0.1f);
+                return GetPropertyValue(nameof(PlateB), 0.1f / LengthScale);
             }
             set
             {
@@ -125,7 +128,7 @@ namespace ZENTEZO.Structures.Details
         {
             get
             {
-                return GetPropertyValue(nameof(PlateThickness), 0.015f);
+                return GetPropertyValue(nameof(PlateThickness), 0.015f / LengthScale);
             }
             set
             {
@@ -155,13 +158,13 @@ namespace ZENTEZO.Structures.Details
             }
         }
         /// <summary>
-        /// Defaults to 0.100 when unset.
+        /// Defaults to 0.100 m when unset.
         /// </summary>
         public float BaslangıcOfset
         {
             get
             {
-                return GetPropertyValue(nameof(BaslangıcOfset), 0.100f);
+                return GetPropertyValue(nameof(BaslangıcOfset), 0.100f / LengthScale);
             }
             set
             {
@@ -202,108 +205,45 @@ namespace ZENTEZO.Structures.Details
             {
                 var d = PlateThickness;
 
-                var dist1 = GetPropertyValue("BattenDistance", 0.5f);
-                // width1 is this detail's own Distance, not the batten Distance read into dist1.
-                var width1 = Distance;
-                var sd = GetPropertyValue("BattenPlateB", 0.35f);
+                // The battens' height along the frames.
+                var sd = GetPropertyValue("BattenPlateB", 0.35f / LengthScale);
+                var gap = Gap;
 
 
-                // getpoints always returns four points, and one plate is placed at each.
+                // One batten on each face of the pair at each point getpoints gives, across the
+                // gap from the first frame's axis to the second's.
                 var pt11 = getpoints(0);
                 foreach (var item in pt11)
                 {
                     var pl = new BattenPlate();
                     pl.Position = item;
-                    pl.Height = dist1;
+                    pl.Height = sd;
                     pl.Thickness = d;
                     pl.plateweldTickness = GetPropertyValue("BattenWeldThicknes", 7f);
                     var battenextension = new BattenExtension(GetPropertyValue("BattenExtension", 0f));
-                    // Here BattenWidth gets (dist1, width1, PlateThickness). The second loop
-                    // passes (width1 + d, dist1, PlateThickness) instead.
-                    pl.Width = battenextension.BattenWidth(dist1, width1, PlateThickness);
+                    pl.Width = battenextension.BattenWidth((float)gap.Length, Distance, PlateThickness);
                     parts.Add(pl);
-                }
-                // getpoints2 returns two point pairs. Each plate sits at the first point of its
-                // pair.
-                var pt22 = getpoints2(0);
-                foreach (var item1 in pt22)
-                {
-                    var pl1 = new BattenPlate();
-                    pl1.Position = item1[0];
-                    pl1.Height = sd;
-                    pl1.Thickness = d;
-
-                    // A plate counts as horizontal when its pair's X coordinates differ by less
-                    // than 0.001.
-                    pl1.isHorizantal = Math.Abs(item1[0].X - item1[1].X) < 0.001;
-                    pl1.plateweldTickness = GetPropertyValue("BattenWeldThicknes", 7f);
-                    if (pl1.isHorizantal == false) pl1.plateweldTickness = Math.Max(pl1.plateweldTickness, pl1.Thickness / 2);
-
-                    var battenextension = new BattenExtension(GetPropertyValue("BattenExtension", 0f));
-                    pl1.Width = battenextension.BattenWidth(width1 + d, dist1, PlateThickness);
-                    parts.Add(pl1);
                 }
 
                 foreach (var item in parts.OfType<BattenPlate>())
                 {
-                    // The order matters: rotate the mesh, offset it in local axes, then move it
-                    // into the frame's coordinate system. Example: Distance 0.1 gives an offset of
-                    // (0.1, 0.1, 0) plus 0.01 along the frame X axis.
-                    item.MeshRotateY(90);
-                    item.Offset(new Vector3d(Distance, Distance, 0).Add(this.ParentFrame1.DirectionX * 0.01f));
-                    item.RotateToCordinate(ParentFrame1.DirectionX, ParentFrame1.DirectionY);
+                    // Its width across the gap, its height along the frames.
+                    item.RotateToCordinate(gap.Normalize(), ParentFrame1.DirectionX);
                 }
                
             }
 
         }
 
-        private Graphics.Vector3d[][] getpoints2(float splitditance)
+        /// <summary>
+        /// From the first frame's axis to the second's, square to the first frame.
+        /// </summary>
+        Vector3d Gap
         {
-
-            var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
-
-            var direction = ParentFrame1.DirectionX;
-
-
-            var distance = GetPropertyValue("BattenDistance", 0.5f);
-            int catnokta = (int)(gottendistance / distance);
-
-            // Example: Distance 0.1, PlateB 0.1 and ProfilYuksekligi 0.3 give 0.1 - 0.05 + 0.15 =
-            // 0.2, so the left and right points are mid ± 0.2 in Y.
-            var bslangıc = Distance - PlateB / 2 + (ParentFrame1.ProfilYuksekligi / 2d);
-            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
-            var mid = Vector3d.Mid(this.ParentFrame1.Start, this.ParentFrame1.End);
-            var leftpoint = mid.AddY(bslangıc);
-            var rightpoint = mid.AddY(-bslangıc);
-            // The second pair is shifted by half the batten distance along the frame X axis.
-            // Example: 0.5 gives 0.25.
-            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
-            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
-
-            // Not inverted: the first pair is split by bitiş and the second by PlateThickness.
-            // Inverted: the first pair by PlateThickness and the second by bitiş minus half the
-            // distance.
-            if (InvertBattenDirection == false)
+            get
             {
-                var lst1 = splittwopoints(leftpoint, rightpoint, (float)bitiş);
-                var lst2 = splittwopoints(pt1, pt2, this.PlateThickness);
-                var pnts = lst1.Concat(lst2).ToArray();
-                // splittwopoints always returns two points, so pnts always has exactly four.
-                return new Vector3d[][]
-                {
-                     new Vector3d[] {pnts[0],pnts[1]}  , new Vector3d[] {pnts[2],pnts[3]}
-                };
-            }
-            else
-            {
-                var lst1 = splittwopoints(leftpoint, rightpoint, this.PlateThickness);
-                var lst2 = splittwopoints(pt1, pt2, (float)(bitiş - distance / 2));
-                var pnts = lst1.Concat(lst2).ToArray();
-                return new Vector3d[][]
-                {
-                     new Vector3d[] {pnts[0],pnts[1]}  , new Vector3d[] {pnts[2],pnts[3]}
-                };
+                var gap = ParentFrame2.Start - ParentFrame1.Start;
+                return gap - ParentFrame1.DirectionX * gap.Dot(ParentFrame1.DirectionX);
             }
         }
 
@@ -311,48 +251,25 @@ namespace ZENTEZO.Structures.Details
         {
         }
 
+        /// <summary>
+        /// The battens' corners on the first frame's axis: from BaslangıcOfset along it every
+        /// BattenDistance, as many as end BaslangıcOfset before its end, one on each face of the
+        /// pair (the frame's half size across the plane of the two axes and half the thickness
+        /// out of it), set back by the extension across the gap.
+        /// </summary>
         private Graphics.Vector3d[] getpoints(float splitditance)
         {
-            var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
-
             var direction = ParentFrame1.DirectionX;
 
 
-            var distance = GetPropertyValue("BattenDistance", 0.5f);
-            int catnokta = (int)(gottendistance / distance);
+            var distance = GetPropertyValue("BattenDistance", 0.5f / LengthScale);
+            var height = GetPropertyValue("BattenPlateB", 0.35f / LengthScale);
+            int catnokta = (int)((ParentFrame1.FrameLength - 2 * BaslangıcOfset - height) / distance + 1e-6) + 1;
 
-            // Unlike getpoints2, half the profile height is not added here. Example: 0.1 - 0.05 =
-            // 0.05.
-            var bslangıc = Distance - PlateB / 2;
-            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
-            var mid = Vector3d.Mid(this.ParentFrame1.Start, this.ParentFrame1.End);
-            var leftpoint = mid.AddY(bslangıc);
-            var rightpoint = mid.AddY(-bslangıc);
-            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
-            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
-
-            if (InvertBattenDirection == false)
-            {
-                return splittwopoints(leftpoint, rightpoint, (float)bitiş).Concat(splittwopoints(pt1, pt2, this.PlateThickness)).ToArray();
-            }
-            else
-            {
-                return splittwopoints(leftpoint, rightpoint, this.PlateThickness).Concat(splittwopoints(pt1, pt2, (float)(bitiş - distance / 2))).ToArray();
-            }
-        }
-
-
-        /// <summary>
-        /// Moves each point toward the other by distance along p1→p2. Example: (0,1,0), (0,-1,0)
-        /// and 0.2 give (0,0.8,0) and (0,-0.8,0). A distance over half the gap makes the points
-        /// cross.
-        /// </summary>
-        private Graphics.Vector3d[] splittwopoints(Graphics.Vector3d p1, Graphics.Vector3d p2, float distance)
-        {
-            var direc = p1.To(p2).GetUnitVector().Multiply(distance);
-            var pt1 = p1.Add(direc);
-            var pt2 = p2.Add(-direc);
-            return new Graphics.Vector3d[] { pt1, pt2 }; ;
+            var normal = direction.Cross(Gap).Normalize();
+            var side = Math.Abs(normal.Dot(ParentFrame1.DirectionY)) * ParentFrame1.Width / 2 + Math.Abs(normal.Dot(ParentFrame1.DirectionZ)) * ParentFrame1.Height / 2 + PlateThickness / 2;
+            var start = ParentFrame1.Start - Gap.Normalize() * GetPropertyValue("BattenExtension", 0f);
+            return Enumerable.Range(0, Math.Max(catnokta, 0)).SelectMany(i => new[] { side, -side }.Select(face => start + direction * (BaslangıcOfset + i * distance) + normal * face)).ToArray();
         }
 
         #endregion

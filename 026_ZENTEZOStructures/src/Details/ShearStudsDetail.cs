@@ -19,11 +19,16 @@ namespace ZENTEZO.Structures.Details
 {
 	/// <summary>
 	/// Places shear studs along one frame member. The offsets, spacing and stud sizes are kept by
-	/// the detail and start at zero.
+	/// the detail; they start as a 19 stud 100 long under a 32 x 10 head (ISO 13918), 200 apart
+	/// from 100 in from each end, one a row in the flange's middle (in mm, in the model's unit).
 	/// </summary>
 	public class ShearStudsDetail : Detail
 	{
 		#region --Properties
+		/// <summary>
+		/// Model units in a millimetre (by the frame's structure's LengthScale, mm when it has none).
+		/// </summary>
+		float mm => (float)(0.001 / (ParentFrame?.Structure?.LengthScale ?? 0.001));
 		/// <summary>
 		/// The frame the detail stands on, null before the detail is made.
 		/// </summary>
@@ -45,7 +50,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(StartOfset), 0f);
+				return GetPropertyValue(nameof(StartOfset), 100 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -58,7 +63,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(EndOfset), 0f);
+				return GetPropertyValue(nameof(EndOfset), 100 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -71,7 +76,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(Distance), 0f);
+				return GetPropertyValue(nameof(Distance), 200 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -126,7 +131,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(Studh), 0f);
+				return GetPropertyValue(nameof(Studh), 100 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -139,7 +144,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(Studtvida), 0f);
+				return GetPropertyValue(nameof(Studtvida), 10 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -152,7 +157,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(StudD), 0f);
+				return GetPropertyValue(nameof(StudD), 19 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -165,7 +170,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(StudDvida), 0f);
+				return GetPropertyValue(nameof(StudDvida), 32 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -267,7 +272,7 @@ namespace ZENTEZO.Structures.Details
 			double span = frame.Length - StartOfset - EndOfset;
 			if (span < 0)
 				return new Vector3[0];
-			int rows = Distance > 0 ? (int)System.Math.Floor(span / Distance + 1e-9) + 1 : 1;
+			int rows = Distance > 0 ? (int)System.Math.Floor(span / Distance + 1e-6) + 1 : 1;
 			float width = findsidewidth();
 			var sides = SplitCountSide > 0
 				? Enumerable.Range(0, SplitCountSide + 1).Select(i => -frame.Width / 2 + StartOfsetSide + i * width / SplitCountSide).ToArray()

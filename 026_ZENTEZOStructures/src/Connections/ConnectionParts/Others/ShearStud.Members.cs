@@ -24,24 +24,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         bool HasEntity => ParentFrame != null && MainFrame != null;
 
         /// <summary>
-        /// The stud's solid as it is processed: a 20 mm cylinder along the parent member.
+        /// The stud's solid as it is processed: its shank, d across, h up from its point on the
+        /// main member's top.
         /// </summary>
-        Solid AuxilaryData => ParentFrame == null ? new Solid(new SolidFace[0]) : StudSolids.Cylinder(ParentFrame.PartLocation, ParentFrame.ToLocation, 10, 10);
+        Solid AuxilaryData => MainFrame == null ? new Solid(new SolidFace[0]) : StudSolids.Cylinder(FramePosition, FramePosition + MainFrame.DirectionZ * h, d / 2, d / 2);
 
         /// <summary>
         /// The stud's model: the main member's model it is welded on.
         /// </summary>
         Model Model => MainFrame?.GetModel();
-
-        /// <summary>
-        /// The direction across dir in its vertical plane (up when dir is level).
-        /// </summary>
-        static Vector3d parametric(Vector3d dir)
-        {
-            var side = dir.Cross(Vector3d.ZAxis);
-            if (side.Length < 1e-9) return Vector3d.XAxis;
-            return side.Cross(dir).Normalize();
-        }
     }
 
     /// <summary>
@@ -56,7 +47,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             var dir = len < 1e-9 ? Vector3d.ZAxis : axis / len;
             var x = Math.Abs(dir.Dot(Vector3d.XAxis)) < 0.9 ? dir.Cross(Vector3d.XAxis).Normalize() : dir.Cross(Vector3d.YAxis).Normalize();
             var y = dir.Cross(x);
-            return Solid.CreateElipsExtrudeSolid(dir, p1, x * r1, y * r1, len, 12, 1, true);
+            return Solid.CreateElipsExtrudeSolid(dir, p1, x * r1, y * r1, len, 2 * Math.PI, 12, true);
         }
 
         /// <summary>
@@ -71,16 +62,5 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             solid.Faces = Cylinder(p1, p2, r1, r2).Faces;
         }
-
-        /// <summary>
-        /// A unit vector perpendicular to both vectors.
-        /// </summary>
-        public static Vector3d getPerpendicularVectorWith(this Vector3d a, Vector3d b)
-        {
-            var c = a.Cross(b);
-            return c.Length < 1e-9 ? c : c.Normalize();
-        }
-
-        public static double dotProduct(this Vector3d a, Vector3d b) => a.Dot(b);
     }
 }

@@ -49,50 +49,21 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         }
 
         /// <summary>
-        /// Derives the stud axis from ParentFrame's two ends, each moved along ParentFrame's
-        /// direction by SideOfset and then along parametric(orthDir) by t. topuzüst is çivialt
-        /// mirrored through çiviüst: çivialt (0,0,0) and çiviüst (0,0,100) give topuzüst (0,0,200).
+        /// The stud stands on MainFrame's top face at FramePosition (çivialt), along the frame's
+        /// top direction v1: its shank h up to çiviüst, its head tvida more up to topuzüst.
         /// </summary>
         private void calculatepoints(out Vector3d çivialt, out Vector3d çiviüst, out Vector3d topuzüst, out Vector3d maindir, out Vector3d otherdir,out Vector3d v1)
         {
-            Vector3d yön = MainFrame.Direction;
-            var orthDir = ParentFrame.Direction;
-            float t;
-            // Math.Abs drops the sign, so the shift below always runs the same way along
-            // parametric(orthDir), whichever side MainFrame's start lies on.
-            t = Math.Abs((float)MainFrame.LengthTo(ParentFrame.PartLocation).Length);
-            çivialt = ParentFrame.PartLocation + orthDir*SideOfset+ parametric(orthDir) * t;
-            çiviüst = ParentFrame.ToLocation + orthDir * SideOfset + parametric(orthDir) * t;
-            topuzüst = 2 * çiviüst - çivialt;
-            v1 = çiviüst.getPerpendicularVectorWith(yön);
-            Vector3d v2 = Vector3d.CrossProduct(yön, v1);
-            // The stud stands on the main member's top: half its height from the axis.
-            v1 *= MainFrame.Height / 2;
-            v2 *= MainFrame.Height / 2;
-
-            // Picks whichever of v1 and -v1 has a negative dot product with the çivialt-to-çiviüst
-            // axis, so the shifts below do not depend on the sign that getPerpendicularVectorWith
-            // returned.
-            var tsoy1 = (çiviüst - çivialt).dotProduct(v1) < 0 ? v1 : -v1;
-            var tsoy2 = (çiviüst - çivialt).dotProduct(v2) < 0 ? v2 : -v2;
-            topuzüst += tsoy1 + tsoy2;
-            // The three points move by different multiples of the same offsets: topuzüst by +1,
-            // çiviüst by -4 and çivialt by -15.
-            çiviüst -= 4 * tsoy1 + 4 * tsoy2;
-            çivialt -= 15 * tsoy1 + 15 * tsoy2;
-
-
-            // Computed after the shifts, so maindir follows the moved points rather than the frame
-            // ends.
-            maindir = (çiviüst - çivialt).Normalize();
-            otherdir = maindir.getPerpendicularVectorWith(v2);
-            return;
-
-
+            v1 = MainFrame.DirectionZ;
+            çivialt = FramePosition;
+            çiviüst = çivialt + v1 * h;
+            topuzüst = çiviüst + v1 * tvida;
+            maindir = v1;
+            otherdir = MainFrame.DirectionX;
         }
         /// <summary>
         /// ProcessingSolid gives one copy of AuxilaryData as it stands. Every other option gives
-        /// four cylinders, each built by ReSet on a copy.
+        /// the shank (d across) and the head (dvida across), each built by ReSet on a copy.
         /// </summary>
         protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)
         {
@@ -103,16 +74,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             }
             calculatepoints(out Vector3d çivialt, out Vector3d çiviüst,out Vector3d topuzüst,out Vector3d maindir,out Vector3d otherdir,out Vector3d v1);
             var s = AuxilaryData.Copy() as Solid;
-            // 20 / 2 is integer division, which gives exactly 10. The other radii use float
-            // literals.
-            s.ReSet(çivialt, çiviüst, 20 / 2, 20 / 2);
+            s.ReSet(çivialt, çiviüst, d / 2, d / 2);
             Solid s2 = s.Copy() as Solid;
-            s2.ReSet(çiviüst, çiviüst+v1*5, 29f / 2, 29f / 2);
-            Solid s3 = s.Copy() as Solid;
-            s3.ReSet(çiviüst-v1*5, çiviüst-v1*15,18.25f / 2, 18.25f / 2);
-            Solid s4 = s.Copy() as Solid;
-            s4.ReSet(çiviüst - v1 * 15, topuzüst , 20 / 2, 20 / 2);
-            return new Solid[4] { s,s2,s3,s4 };
+            s2.ReSet(çiviüst, topuzüst, dvida / 2, dvida / 2);
+            return new Solid[2] { s,s2 };
         }
 
         /// <summary>
