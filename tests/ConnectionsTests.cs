@@ -163,9 +163,10 @@ namespace Tests
         // its purlins at x 0, 5000, 10000 reach the rafters' flange edges (y 60 and 5940). The
         // purlin auto-connection joins each end by the angle joint: two L150x100x15 angles on the
         // web's faces (x 5000 -/+ 2.5, out 100 to 4897.5 and 5102.5), from the purlin's top
-        // (3000 + 80) down 150, 2 x 50 = 100 into the purlin from its end (y 5840 to 5940 at the
-        // second rafter), each 15 x (150 + 100 - 15) x 100 mm³ x 7850 kg/m³ = 2.767 kg; its
-        // M22 x 50 bolt 50 in from the purlin's end on its axis (y 5890), at every end.
+        // (3000 + 80) down 150, from the rafter's web face (6000 - 6.2 / 2 = 5996.9) to 2 x 50 =
+        // 100 into the purlin from its end (y 5840 at the second rafter): 156.9 long, each 15 x
+        // (150 + 100 - 15) x 156.9 mm³ x 7850 kg/m³ = 4.342 kg; its M22 x 50 bolt 50 in from the
+        // purlin's end on its axis (y 5890), at every end.
         [Fact]
         public void PurlinAutoConnectionJoinsEachPurlinEndByItsAngles()
         {
@@ -190,9 +191,9 @@ namespace Tests
                 var corners = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))).ToArray();
             }
-            Assert.Equal(new[] { (4897.5, 4997.5), (5840d, 5940d), (2930d, 3080d) }, box(joint.angel));
-            Assert.Equal(new[] { (5002.5, 5102.5), (5840d, 5940d), (2930d, 3080d) }, box(joint.angel2));
-            Assert.Equal(2.767, System.Math.Round(joint.angel.GetWeight(), 3));
+            Assert.Equal(new[] { (4897.5, 4997.5), (5840d, 5996.9), (2930d, 3080d) }, box(joint.angel));
+            Assert.Equal(new[] { (5002.5, 5102.5), (5840d, 5996.9), (2930d, 3080d) }, box(joint.angel2));
+            Assert.Equal(4.342, System.Math.Round(joint.angel.GetWeight(), 3));
             var bolt = Assert.Single(joint.Bolt.AllBolts);
             Assert.Equal((5000d, 5890d, 3000d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
             Assert.All(joints, j => Assert.Equal(50, Assert.Single(j.Bolt.AllBolts).Point.DistanceTo(j.EndPoint), 6));
@@ -3141,8 +3142,9 @@ namespace Tests
         }
 
         // A purlin (IPE120) on an IPE240 rafter, ending on it at (3000, 0, 3120): the angle joint
-        // lays its two angles and its named bolt (M22 x 50) at the purlin's end moved by
-        // (0, 0, 50) (the bolted angle joint's Lmin) turned 270° about x round the origin: (0, 50, 0).
+        // cuts the purlin back to the rafter's web face (6.2 / 2 = 3.1) and lays its two angles and
+        // its named bolt (M22 x 50) at the purlin's cut end moved by (0, 0, 50) (the bolted angle
+        // joint's Lmin) turned 270° about x round the origin: (0, 3.1 + 50, 0).
         [Fact]
         public void PurlinAngleJointBoltsThePurlinsEnd()
         {
@@ -3155,7 +3157,7 @@ namespace Tests
             joint.CreateConnection(rafter, purlin);
             Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
             var bolt = Assert.Single(joint.Bolt.AllBolts);
-            Assert.Equal((3000d, 50d, 3120d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
+            Assert.Equal((3000d, 53.1, 3120d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
         // An IPE120 purlin (web 4.4) ending on an IPE240 rafter (web 6.2) at (3000, 0, 3120): the

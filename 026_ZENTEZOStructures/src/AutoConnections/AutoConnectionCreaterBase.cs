@@ -28,7 +28,12 @@ namespace ZENTEZO.Structures.AutoConnections
         private void CreateDetailsforaction(Structure yapı, object[] objects, bool addstructure, bool addgraphics)
         {
             Structure = yapı;
-            Details = RemoveEmtyConnection(CreateDetailsInner(objects));
+            var made = RemoveEmtyConnection(CreateDetailsInner(objects));
+            // A joint already made on the same members is skipped: it leaves its members again.
+            Details = made.Where(x => !ConnectionCreateHelper.IsExistSameConnectionFull(x)).ToArray();
+            foreach (var detail in made.Except(Details))
+                foreach (var element in detail.ConnectionStructureElements)
+                    element.RemoveConnection(detail);
             if (addstructure)
                 yapı.AddDetails(Details);
             if (addgraphics)
@@ -54,7 +59,7 @@ namespace ZENTEZO.Structures.AutoConnections
 
         public abstract ConnectionTypeLinker[] GetConnectionTips();
 
-        private DetailBase[] RemoveEmtyConnection(DetailBase[] details)
+        internal static DetailBase[] RemoveEmtyConnection(DetailBase[] details)
         {
             return (details ?? new DetailBase[0]).Where(x => x != null && !(x is EmptyConnection) && (x.JointParts.Length > 0 || x.Connectors.Any() || x.ElementInfos?.Length > 0)).ToArray();
         }

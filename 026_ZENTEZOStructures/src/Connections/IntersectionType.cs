@@ -1,9 +1,13 @@
 namespace ZENTEZO.Structures.Connections
 {
     /// <summary>
-    /// Result type of ConnectionCreateHelper's list comparison; the code names no value.
+    /// How two lists meet in ConnectionCreateHelper's comparison: no item in common, some in
+    /// common, or the same items.
     /// </summary>
     public enum IntersectionType
     {
+        None,
+        Intersect,
+        Equal,
     }
 }

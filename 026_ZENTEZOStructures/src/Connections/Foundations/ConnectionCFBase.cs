@@ -36,7 +36,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
         public void CreateConnection(Frame column, IAncharableObject temel)
         {
-
+            CreateConnection(new[] { column }, temel);
         }
         /// <summary>
         /// Columns and AnchorConcreteElement are assigned before SetConnectionRelations and

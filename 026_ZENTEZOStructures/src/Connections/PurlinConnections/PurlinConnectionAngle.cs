@@ -32,6 +32,16 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             var euler = new Euler(-this.SubFrame.StartEndEulerAngles.X, this.SubFrame.StartEndEulerAngles.Y, this.SubFrame.StartEndEulerAngles.Z);
 
             var index1 = this.MainFrame.GetLocalpointIndex(this, this.EndPoint);
+            // How far the purlin's end stops short of the main frame's face it comes to (its web's,
+            // or its flange's where it comes in across the flanges), along the purlin (below 0
+            // where it reaches into it: the end cut cuts it back to the face).
+            bool atstart = this.EndPoint == this.SubFrame.StartPoint;
+            var along = (atstart ? this.SubFrame.DirectionX : -this.SubFrame.DirectionX).Normalize();
+            bool onweb = Math.Abs(along.Dot(this.MainFrame.DirectionY.Normalize())) >= Math.Abs(along.Dot(this.MainFrame.DirectionZ.Normalize()));
+            var face = (onweb ? this.MainFrame.DirectionY : this.MainFrame.DirectionZ).Normalize();
+            face = face * Math.Sign(along.Dot(face));
+            var gap = ((this.EndPoint - this.MainFrame.DrawStart).Dot(face) - (onweb ? this.MainFrame.GetWebHalfThickness() : this.MainFrame.Height / 2)) / along.Dot(face);
+            var cutback = Math.Max(0, -gap);
 
 
 
@@ -101,18 +111,18 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
             // With φ = (π/2 - asecim)/2, lp = 15 / cos φ. For asecim = 0, φ = π/4 and lp ≈ 21.2.
             lp = 15 / Math.Cos((Math.PI / 2 - asecim) / 2);
-            var endCut = new CutFrameFrameEnd(this, null, new Point3d(0,
+            var endCut = new CutFrameFrameEnd(this, null, new Point3d(atstart ? cutback : -cutback,
                                                                     this.SubFrame.sectionProperties.h / 2 - this.gooffset - lp + 15 * Math.Sin((Math.PI / 2 - asecim) / 2) * angel.Section.Z,
                                                                     angel.Section.Y-10-15 * Math.Cos((Math.PI / 2 - asecim) / 2) * angel.Section.Z -ra- (rw - 15 * Math.Sin((Math.PI / 2 - asecim) / 2) * angel.Section.Z)
 ),
-                                                                     Math.PI / 2 - asecim, FrameEnds.End);
+                                                                     Math.PI / 2 - asecim, atstart ? FrameEnds.Start : FrameEnds.End);
             endCut.SetParametersApplied(true);
 
             Euler euler339 = new Euler(3 * Math.PI / 2, 0, 0);
 
-            // The offset 50 along local Z (Lmin of the bolted angle joint's rows) is turned by
-            // euler339 about the origin and then shifted by EndPoint.
-            f = new Point3d(0, 0, 50);
+            // The offset 50 along local Z (Lmin of the bolted angle joint's rows) into the purlin
+            // from its cut end is turned by euler339 about the origin and then shifted by EndPoint.
+            f = new Point3d(0, 0, 50 + cutback);
 
             f.Transform(Point3d.O, euler339, this);
             f = this.EndPoint + f;
@@ -123,8 +133,10 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             Bolt.Frame = SubFrame;
             Bolt.Angel1 = angel;
             Bolt.Angel2 = angel2;
-            // The angles run twice the bolt's 50 into the purlin, the bolt in their middle.
-            angel.L = angel2.L = 2 * 50;
+            // The angles stand from the web face and run twice the bolt's 50 into the purlin past
+            // its cut end, the bolt in the middle of that.
+            angel.StartOfset = angel2.StartOfset = (float)gap;
+            angel.L = angel2.L = (float)(2 * 50 + Math.Max(0, gap));
             foreach (var part in new ConnectionElement[] { angel, angel2, Bolt })
                 Parts.Add(part);
 

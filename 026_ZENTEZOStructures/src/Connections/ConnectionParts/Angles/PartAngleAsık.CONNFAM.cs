@@ -24,7 +24,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
         /// The angle's L outline (long leg Z up the purlin's web face from the purlin's top, short
         /// leg Y out from the web at its foot, thickness T), on the web's side of the purlin's Y
         /// axis (the other side for the second angle of a bolt group), L long into the purlin from
-        /// its end on the main frame (half of it into the second purlin where two meet).
+        /// its end on the main frame (half of it into the second purlin where two meet), its start
+        /// StartOfset back from that end towards the main frame.
         /// </summary>
         protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
         {
@@ -36,7 +37,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             var along = atstart ? purlin.DirectionX : -purlin.DirectionX;
             var side = purlin.DirectionY * (ParentConnection?.Bolts.OfType<Connectors.BoltConnectors.BoltFrameAngel>().Any(b => b.Angel2 == this) == true ? -1 : 1);
             var up = purlin.DirectionZ;
-            var heel = (atstart ? purlin.DrawStart : purlin.DrawEnd) + side * purlin.GetWebHalfThickness() + up * (purlin.Height / 2 - Section.Z) - along * (subframe2 != null ? L / 2 : 0);
+            var heel = (atstart ? purlin.DrawStart : purlin.DrawEnd) + side * purlin.GetWebHalfThickness() + up * (purlin.Height / 2 - Section.Z) - along * (subframe2 != null ? L / 2 : StartOfset);
             var outline = new[] { (0, 0), (Section.Y, 0), (Section.Y, Section.T), (Section.T, Section.T), (Section.T, Section.Z), (0, Section.Z) }.Select(p => heel + side * p.Item1 + up * p.Item2).ToArray();
             return new[] { Solid.CreateExtrudeSolid(outline, along, L) };
         }
