@@ -1487,7 +1487,7 @@ namespace Tests
 
         // A slab x by y, 200 thick, at 3000 (C25: E 30250, 25 kN/m³), clamped on its edges at x = 0
         // and x, in a structure whose dead case takes its weight.
-        static ZENTEZO.Structures.StructureElements.Floors.FloorConcrete Slab(Structure structure, double x, double y)
+        internal static ZENTEZO.Structures.StructureElements.Floors.FloorConcrete Slab(Structure structure, double x, double y)
         {
             Vector3d P(double a, double b) => new Vector3d(a, b, 3000);
             var floor = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(P(0, 0), P(x, 0), P(x, y), P(0, y)))
@@ -1910,7 +1910,7 @@ namespace Tests
         }
 
         // A new structure has its axes, base story and the DEAD and LIVE load cases. Three axes added
-        // out of order are sorted and named A, B, C from west to east; two stories are sorted by
+        // out of order are sorted and numbered 1, 2, 3 from west to east; two stories are sorted by
         // level. The error check finds the member of zero length (which it deletes) and the one
         // without a section.
         [Fact]
@@ -1925,7 +1925,7 @@ namespace Tests
             var axes = new[] { 10.0, 0, 5 }.Select(x => new GridLineX(new Vector2d(x, 0), new Vector2d(x, 8), null)).ToArray();
             grids.AddGrids(axes);
             grids.AddStories(new Story(6f), new Story(3f));
-            Assert.Equal(new[] { "A", "B", "C" }, grids.Grids.Select(g => g.Label));
+            Assert.Equal(new[] { "1", "2", "3" }, grids.Grids.Select(g => g.Label));
             Assert.Equal(new[] { 0.0, 5, 10 }, grids.Axes.Select(g => g.Location));
             Assert.Equal(new[] { 3f, 6f }, grids.Stories.Select(s => s.StoryHeight));
 

@@ -197,15 +197,17 @@ namespace ZENTEZO.Structures.Grids
         }
 
         /// <summary>
-        /// GridXNameType picks the scheme for both X and Y lines; any other value gives null.
+        /// GridXNameType picks the scheme of the X lines, the Y lines take the other one (numbers
+        /// one way, letters the other); a line of another kind gets null.
         /// </summary>
         public static string GetAutoGridName(GridLine grid,GridSystem system)
         {
-            if(system.GridXNameType == GridSystem.GridNameType.Alphabetical)
+            var type = grid is GridLineY ? (system.GridXNameType == GridSystem.GridNameType.Numeric ? GridSystem.GridNameType.Alphabetical : GridSystem.GridNameType.Numeric) : system.GridXNameType;
+            if(type == GridSystem.GridNameType.Alphabetical)
             {               
                 return getcharname(grid, system);
             }
-            else if (system.GridXNameType == GridSystem.GridNameType.Numeric)
+            else if (type == GridSystem.GridNameType.Numeric)
             {
                 return getnumbername(grid, system);
             }
@@ -241,9 +243,9 @@ namespace ZENTEZO.Structures.Grids
                 }
                 else if(grid is GridLineY)
                 {
-                    // The index is the count of Y lines with a greater Location, so the line with
-                    // the largest Location gets "A".
-                    var eastygrids = grids.OfType<GridLineY>().Where(m => m.Location > grid.Location).OrderBy(m => m.Location);
+                    // The index is the count of Y lines with a smaller Location, so the line with
+                    // the smallest Location gets "A".
+                    var eastygrids = grids.OfType<GridLineY>().Where(m => m.Location < grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 
@@ -261,8 +263,8 @@ namespace ZENTEZO.Structures.Grids
         }
 
         /// <summary>
-        /// Mirrors getcharname with the sides swapped: the X line with the largest Location gets
-        /// "1", the Y line with the smallest gets "1".
+        /// As getcharname with numbers: the X line and the Y line with the smallest Location get
+        /// "1".
         /// </summary>
         private static string getnumbername(GridLine grid,GridSystem system)
         {
@@ -272,7 +274,7 @@ namespace ZENTEZO.Structures.Grids
             {
                 if (grid is GridLineX)
                 {
-                    var eastygrids = grids.OfType<GridLineX>().Where(m => m.Location > grid.Location).OrderBy(m => m.Location);
+                    var eastygrids = grids.OfType<GridLineX>().Where(m => m.Location < grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 

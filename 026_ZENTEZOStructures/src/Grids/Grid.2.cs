@@ -37,9 +37,13 @@ namespace ZENTEZO.Structures.Grids
 
         }
 
+        /// <summary>
+        /// A grid given a name keeps it: it is not named automatically.
+        /// </summary>
         public Grid(string Label)
         {
             label = Label;
+            isautoname = Label == null;
         }
         public bool IsAutoname
         {

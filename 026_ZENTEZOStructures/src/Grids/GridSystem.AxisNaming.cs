@@ -24,9 +24,10 @@ namespace ZENTEZO.Structures.Grids
         }
 
         /// <summary>
-        /// Axes named with letters or numbers; letters by default.
+        /// The X axes named with numbers or letters, the Y axes with the other; numbers by default
+        /// (as the default axes 1 and A of a new structure).
         /// </summary>
-        public GridNameType GridXNameType { get; set; } = GridNameType.Alphabetical;
+        public GridNameType GridXNameType { get; set; } = GridNameType.Numeric;
 
         /// <summary>
         /// The direction the names run in.

@@ -207,7 +207,7 @@ namespace ZENTEZO.Structures.StructureGroups
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public StructureElement[] GetDependedElements()
+        public virtual StructureElement[] GetDependedElements()
         {
             List<StructureElement> els = new List<StructureElement>();
 
@@ -221,6 +221,17 @@ namespace ZENTEZO.Structures.StructureGroups
             }
 
             return els.ToArray();
+        }
+
+        /// <summary>
+        /// After a member the group is laid on (GetDependedElements) changed, the group is laid
+        /// again on it; a group that keeps no members of its own is built again from its
+        /// parameters.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal virtual void LayOnDependedElements()
+        {
+            UpdateStructureGroups();
         }
 
         public string Name { [MethodImpl(MethodImplOptions.NoInlining)]

@@ -58,12 +58,16 @@ namespace ZENTEZO.Structures.Updaters
             return details;
         }
         /// <summary>
-        /// Groups are matched by sharing at least one element with the given set.
+        /// Groups are matched by sharing at least one element with the given set, or by being
+        /// laid on one of them (their depended elements); those are laid again on it.
         /// </summary>
         private static StructureGroup[] FindDependencyGroups(Structure master, params StructureElement[] elements)
         {
             var groups = master.StructureGroups.Where(x => x.HaveCommonElement(elements)).ToArray();
-            return groups;
+            var laidon = master.StructureGroups.Where(x => x.GetDependedElements().Any(elements.Contains)).ToArray();
+            foreach (var group in laidon)
+                group.LayOnDependedElements();
+            return groups.Union(laidon).ToArray();
         }
     }
 }

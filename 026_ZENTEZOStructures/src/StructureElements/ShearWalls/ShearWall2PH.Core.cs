@@ -52,6 +52,18 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         }
 
         /// <summary>
+        /// The wall's plan at its top (H2 above its axis): the axis widened by the thickness, half
+        /// on each side, as the wall is aligned on its center.
+        /// </summary>
+        SolidL.SolidFaceBrep GetTopPlanFace(double thickness)
+        {
+            var side = UnitVector.Cross(UpVector) * (thickness / 2);
+            var top = UpVector * H2;
+            var corners = new[] { P1 + top - side, P2 + top - side, P2 + top + side, P1 + top + side };
+            return new SolidL.SolidFaceBrep(corners.Select((p, i) => (SolidL.Curves.Curves3dBase)new SolidL.CurveBrep(p, corners[(i + 1) % 4])).ToArray());
+        }
+
+        /// <summary>
         /// Offset of the wall face from its axis: the horizontal offset.
         /// </summary>
         double BaseOfsetControl(bool isgraphicpoint = true)

@@ -82,6 +82,8 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         {
             var wall = new ShearWall2PH { Material = DefaultMaterials.defaultconcretematerial };
             wall.CreateSampleElement();
+            // The wall's solid stands as thick as its section.
+            wall.Thickness = wall.FeThickness;
             wall.CreateWall2PH(column1.Start, column2.Start, (float)column1.Length, (float)column2.Length);
             return wall;
         }
@@ -168,15 +170,15 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         }
 
         /// <summary>
-        /// Extrudes the center face against UpVector by H2 + topofset + sideofset. With H2 = 3 and
-        /// the default offsets, that is 3.0011.
+        /// Extrudes the center face (the wall's plan at its top, thickness wide) against UpVector
+        /// by H2 + topofset + sideofset. With H2 = 3 and the default offsets, that is 3.0011.
         /// </summary>
         internal SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption, float thickness, float topofset, float sideofset)
         {
 
             var cutSolids = new List<SolidBrep>();
        
-            var brep = GetBrepfaceinner(true);
+            var brep = GetTopPlanFace(thickness);
 
             SolidBrep solidView = GetExtrudedBrep(brep, UpVector, -(H2 + topofset+ sideofset));
             cutSolids.Add(solidView);

@@ -40,5 +40,10 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// main frame lies on the first, the second on the second.
         /// </summary>
         protected Frame[] SourceFrames { get; set; }
+
+        /// <summary>
+        /// The members the group is laid on (SourceFrames), which it follows when they change.
+        /// </summary>
+        public override StructureElement[] GetDependedElements() => SourceFrames ?? base.GetDependedElements();
     }
 }

@@ -51,7 +51,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
         public Frame MainFrame1 { get; set; } = null;
         public Frame MainFrame2 { get; set; } = null;
-        public FrameSteelMaterial Material { get; set; } = null;
+        public FrameSteelMaterial Material { get; set; } = DefaultMaterials.defaultsteelmaterial;
         public ArcDirection ArcDirection { get; set; } = default;
         /// <summary>
         /// Zero means no arc is applied. In CreatePointsFromFrames, -1 makes each frame move by its
@@ -97,6 +97,8 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             g.MainFrame1 = moved(MainFrame1);
             g.MainFrame2 = moved(MainFrame2);
             g.MainFrames = new[] { g.MainFrame1, g.MainFrame2 };
+            // The copy lies on its moved main frames, not on the members this group was laid on.
+            g.SourceFrames = null;
             data.SetNewGroup(g);
             return g;
         }

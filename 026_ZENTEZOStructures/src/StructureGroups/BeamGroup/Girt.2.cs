@@ -86,6 +86,10 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                        columns[0].GetMaxPoint());
         }
         /// <summary>
+        /// Laid again on its two columns as they now stand.
+        /// </summary>
+        protected internal override void LayOnDependedElements() => CreateGirt(SourceFrames);
+        /// <summary>
         /// Align types are set only when StPointAlingType is null, so a group that already carries
         /// alignment keeps it on rebuild.
         /// </summary>

@@ -38,6 +38,10 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             base.CreateChanges();
         }
    
+        /// <summary>
+        /// Laid again on its two beams as they now stand.
+        /// </summary>
+        protected internal override void LayOnDependedElements() => CreatePurlin(SourceFrames);
         public void CreatePurlin(params Frame[] beams)
         {
             // Any count other than two beams is ignored and nothing is created.

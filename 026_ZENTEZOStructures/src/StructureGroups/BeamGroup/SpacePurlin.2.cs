@@ -61,6 +61,10 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         {
             base.CreateChanges();
         }
+        /// <summary>
+        /// Laid again on its two beams as they now stand.
+        /// </summary>
+        protected internal override void LayOnDependedElements() => CreatePurlin(SourceFrames);
         public void CreatePurlin(params Frame[] beams)
         {
             // Only exactly two beams are accepted; anything else returns without building.

@@ -8,7 +8,9 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.StructureGroups.FormWorks
 {
@@ -67,9 +69,29 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
             [MethodImpl(MethodImplOptions.NoInlining)] get { return this.SurfaceElement; }
         }
 
+        /// <summary>
+        /// The props the calculation gives: a grid of them at its spacing R each way, centred on
+        /// the floor's plan (as many each way as Calculate counts), each a member standing from
+        /// the formwork's base (the floor's Kalıp_BaseKot, which the calculation reaches from)
+        /// up to the floor's underside.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void UpdateStructureGroupsInner()
         {
+            base.UpdateStructureGroupsInner();
+            if (SurfaceElement?.Structure == null)
+                return;
+            Calculate();
+            var points = SurfaceElement.Bound.GetPoints();
+            double step = R / SurfaceElement.Structure.LengthScale, top = points.Min(p => p.Z) - H;
+            double[] Along(System.Func<Vector3d, double> along)
+            {
+                double min = points.Min(along), max = points.Max(along);
+                int n = (int)System.Math.Ceiling((max - min) / step - 1e-6);
+                return System.Linq.Enumerable.Range(0, n).Select(i => (min + max) / 2 + (i - (n - 1) / 2.0) * step).ToArray();
+            }
+            var props = Along(p => p.X).SelectMany(x => Along(p => p.Y).Select(y => (StructureElement)new SteelColumn(new Vector3d(x, y, SurfaceElement.Kalıp_BaseKot), new Vector3d(x, y, top), DikmeKesitDış, DefaultMaterials.defaultsteelmaterial)));
+            ElementList.AddElements(props.ToArray(), "Props");
         }
 
         #region props

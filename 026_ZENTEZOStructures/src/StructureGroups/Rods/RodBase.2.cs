@@ -18,10 +18,11 @@ public abstract partial class RodBase : StructureGroup
     protected float roddistance;
     protected static string RodBeamsKey = "RodFrames";
     protected RodSpanType rodspantype;
-    protected FrameSteelMaterial material;
+    protected FrameSteelMaterial material = DefaultMaterials.defaultsteelmaterial;
     protected Frame[] mainframes;
     protected float rodextend;
-    protected SectionSelector sectionselector;
+    // A new rod group's rods are 16 mm round bars.
+    protected SectionSelector sectionselector = new SectionSelector(new FrameSections.SingleSections.CircleSection(8));
     internal bool ischengenormal = false;
     public override string MenuGroupType => null;
 

@@ -34,11 +34,20 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// </summary>
         protected virtual void CreteAndUpdateChord()
         {
+            LayChordsOnChordPoints();
+            CreateTrussPart();
+        }
+
+        /// <summary>
+        /// The chords that have chord points laid on them as they now are (the families' chords,
+        /// without chord points, keep theirs).
+        /// </summary>
+        void LayChordsOnChordPoints()
+        {
             var axis = TrussCurve;
             var up = TrussUpDirection(axis.StartPoint, axis.EndPoint) / (Structure?.LengthScale ?? 0.001);
             TopChord.LayOnChordPoints(axis.StartPoint, axis.EndPoint, up);
             BottomChord.LayOnChordPoints(axis.StartPoint, axis.EndPoint, up);
-            CreateTrussPart();
         }
 
         protected internal virtual void CreateTrussPartInner()
@@ -260,6 +269,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             // The clone shares this truss's chords and parts: the copy gets its own to lay anew.
             ReflectionManager.CloneTo(topchord, instance.topchord = new Chord());
             ReflectionManager.CloneTo(bottomchord, instance.bottomchord = new Chord());
+            instance.topchord.ChordPoints = topchord.ChordPoints?.Select(p => p.CreateCopy()).ToArray();
+            instance.bottomchord.ChordPoints = bottomchord.ChordPoints?.Select(p => p.CreateCopy()).ToArray();
             instance.parts = new List<ArrayFrame>();
             instance.material =Material;
             instance.isenableautoslopeangle = isenableautoslopeangle;

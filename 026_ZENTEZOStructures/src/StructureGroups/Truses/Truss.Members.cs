@@ -24,6 +24,16 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         public Column RefrenceColumn2 => trusscolumn2;
 
         /// <summary>
+        /// The columns the truss is laid on, whose heads it follows when they change.
+        /// </summary>
+        public override StructureElements.StructureElement[] GetDependedElements() => new StructureElements.StructureElement[] { trusscolumn1, trusscolumn2 };
+
+        /// <summary>
+        /// Laid again between its columns' heads as they now stand, as the main window lays it.
+        /// </summary>
+        protected internal override void LayOnDependedElements() => CreateTruss(trusscolumn1.End, trusscolumn2.End, trusscolumn1, trusscolumn2);
+
+        /// <summary>
         /// The split settings of the diagonals the copies of the truss take over.
         /// </summary>
         internal SplitInfo splitinfodata = new SplitInfo();
@@ -127,11 +137,17 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// The verticals whose chord 1 end is the lower one, and those whose chord 1 end is the
         /// upper one.
         /// </summary>
-        public Frame[] PosVerticalFrames => PartFrames(p => p is ArrayDikme).Where(f => f.Start.z <= f.End.z).ToArray();
+        public Frame[] PosVerticalFrames => PartFrames(IsVerticalPart).Where(f => f.Start.z <= f.End.z).ToArray();
 
-        public Frame[] NegVerticalFrames => PartFrames(p => p is ArrayDikme).Where(f => f.Start.z > f.End.z).ToArray();
+        public Frame[] NegVerticalFrames => PartFrames(IsVerticalPart).Where(f => f.Start.z > f.End.z).ToArray();
 
-        public Frame[] AllDiagonalFrames => PartFrames(p => !(p is ArrayDikme));
+        public Frame[] AllDiagonalFrames => PartFrames(p => !IsVerticalPart(p));
+
+        /// <summary>
+        /// A part of verticals: one joining each division point of chord 1 to the same division
+        /// point of chord 2 (ArrayDikme, and ArrayX, which TrussPartCapraz lays).
+        /// </summary>
+        static bool IsVerticalPart(ArrayFrame part) => part is ArrayDikme || part is ArrayX;
 
         /// <summary>
         /// All members of the truss: the chords, then the parts.
@@ -156,7 +172,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             var made = new List<Frame>();
             foreach (var part in parts)
             {
-                var isvertical = part is ArrayDikme;
+                var isvertical = IsVerticalPart(part);
                 var section = (isvertical ? SectionVertical : SectionDiagonal)?.Section;
                 var points = part.GetSegmentPoints();
                 var frames = new List<Frame>();
@@ -189,6 +205,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         protected override void UpdateStructureGroupsInner()
         {
             base.UpdateStructureGroupsInner();
+            LayChordsOnChordPoints();
             CreateOrUpdateFrames();
         }
 

@@ -104,7 +104,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             Truss gablemakas = new Truss();
             // Gable, Warren and Pratt share the same chord points and inner shape. Only the part
             // type differs: TrussPartCapraz, TrussPartZigZag and TrussPartEgik.
-            gablemakas.BottomChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0, 0.4f), new TrusChordPoint(0.5f, 1), new TrusChordPoint(1, 0.4f) };
+            gablemakas.BottomChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0f, 0f), new TrusChordPoint(1, 0) };
             gablemakas.InnerChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0f, 0.4f), new TrusChordPoint(0.5f, 1), new TrusChordPoint(1, 0.4f) };
 
             TrussPartCapraz captras1 = new TrussPartCapraz();
@@ -115,7 +115,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
             //--------------Warren-------
             Truss warren = new Truss();
-            warren.BottomChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0, 0.4f), new TrusChordPoint(0.5f, 1), new TrusChordPoint(1, 0.4f) };
+            warren.BottomChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0f, 0f), new TrusChordPoint(1, 0) };
             warren.InnerChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0f, 0.4f), new TrusChordPoint(0.5f, 1), new TrusChordPoint(1, 0.4f) };
 
             TrussPartZigZag zapraz = new TrussPartZigZag();
@@ -125,7 +125,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             outtruse.Add(warren);
             //---------------Pratt----------------
             Truss pratt = new Truss();
-            pratt.BottomChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0, 0.4f), new TrusChordPoint(0.5f, 1), new TrusChordPoint(1, 0.4f) };
+            pratt.BottomChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0f, 0f), new TrusChordPoint(1, 0) };
             pratt.InnerChord.ChordPoints = new TrusChordPoint[] { new TrusChordPoint(0f, 0.4f), new TrusChordPoint(0.5f, 1), new TrusChordPoint(1, 0.4f) };
 
             TrussPartEgik eGIK = new TrussPartEgik();

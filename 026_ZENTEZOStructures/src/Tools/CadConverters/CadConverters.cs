@@ -11,7 +11,8 @@ namespace ZENTEZO.Structures.Tools.CadConverters
 {
     /// <summary>
     /// Turns the lines of CAD objects (drawn or read from a DXF file) into model objects. The
-    /// members made have no section or material yet; the user gives them afterwards.
+    /// members made take the catalogue's default I section (its first row, each member its own
+    /// copy) and the default steel; the user changes them afterwards.
     /// </summary>
     public abstract class CadConverterBase
     {
@@ -63,6 +64,7 @@ namespace ZENTEZO.Structures.Tools.CadConverters
             {
                 var beam = new SteelBeam();
                 beam.CreateFrame(d.Start, d.End);
+                (beam.Section, beam.Material) = (FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD(), DefaultMaterials.defaultsteelmaterial);
                 return (StructureElement)beam;
             }).ToArray();
             Yapı.AddElements(beams);
@@ -205,6 +207,7 @@ namespace ZENTEZO.Structures.Tools.CadConverters
                     column.CreateFrame(d.Start, d.End);
                 else
                     column.CreateFrame(d.End, d.Start);
+                (column.Section, column.Material) = (FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD(), DefaultMaterials.defaultsteelmaterial);
                 return (StructureElement)column;
             }).ToArray();
             Yapı.AddElements(columns);

@@ -283,17 +283,21 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
         private static void CopyElementProperty(MemoryStream stream, StructureElement[] otherdetails)
         {
             //object init with streamheres
-            // Reads one clone, which is shared by all the parallel targets below.
             var c1 = new ZENTEZO.Serialization.Saver(stream, new ZENTEZO.Serialization.DataBaseObjeWriter[0]).OpenObjectGraphBinary()[0] as StructureElement;
 
             stream.Seek(0, SeekOrigin.Begin);
             var properties = CopiedProperties(c1.GetType());
+            // Each target takes the values of a clone of its own (read one after another), so no
+            // two targets share a section or material object.
+            var bytes = stream.ToArray();
+            var clones = otherdetails.Distinct().ToDictionary(t => t, t => new ZENTEZO.Serialization.Saver(new MemoryStream(bytes), new ZENTEZO.Serialization.DataBaseObjeWriter[0]).OpenObjectGraphBinary()[0] as StructureElement);
 
             // Targets are handled concurrently. ChangeReferenceCopy writes into each target's own
-            // fields, and the shared clone c1 is only read.
+            // fields, and each target's clone is only read.
             Parallel.ForEach(otherdetails, (element) =>
             {
                 StructureElement other = element as StructureElement;
+                var clone = clones[element];
 
                 var s3 = System.DateTime.Now;
 
@@ -308,7 +312,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
                 // A property the target's type does not have (a beam's own, onto a column) is left.
                 foreach (var pd in properties.Where(p => p.DeclaringType.IsInstanceOfType(other)))
                 {
-                    var val = pd.GetValue(c1);
+                    var val = pd.GetValue(clone);
                     if (val == null)
                     {
                         continue;
@@ -319,7 +323,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
 
                 var s4 = System.DateTime.Now;
                 #region Step 2: Change Refererences
-                CopyReflectionHelper.ChangeReferenceCopy(other, c1, other);
+                CopyReflectionHelper.ChangeReferenceCopy(other, clone, other);
                 foreach (var item in dic)
                 {
                     CopyReflectionHelper.ChangeReferenceCopy(other, item.Key, item.Value);

@@ -1,0 +1,251 @@
+using System.Linq;
+using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Grids;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureGroups.BeamGroup;
+using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.Tools.CadConverters;
+using ZENTEZO.Structures.Tools.CopyOperations;
+using ZENTEZO.Structures.UndoRedo;
+using ZENTEZO.Structures.Updaters;
+
+namespace Tests
+{
+    /// <summary>
+    /// The Trusses, Create, Tools and Edit menu items of the main window, each through the calls
+    /// its menu item makes (StructuralDesignMainWindow.Jobs.cs), on a steel frame: two HEA 200
+    /// columns 4000 high and 6000 apart in a mm model the window holds (its current container's).
+    /// </summary>
+    public class GroupAndToolJobsTests : System.IDisposable
+    {
+        readonly Structure structure = new Structure(false, true);
+        readonly SteelColumn c1, c2;
+
+        public GroupAndToolJobsTests()
+        {
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200);
+            c1 = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), hea, new FrameSteelMaterial("S235"));
+            c2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 4000), hea, new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { c1, c2 });
+        }
+
+        public void Dispose() => Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
+
+        // The menu's AddTruss: a copy of the template laid between the two columns' heads.
+        Truss AddTruss(Truss template)
+        {
+            var truss = (Truss)template.CreateCopyProperties();
+            truss.CreateTruss(c1.End, c2.End, c1, c2);
+            structure.AddElements(truss);
+            return truss;
+        }
+
+        // The menu's UpdateStructuralObjects on a group.
+        static void UpdateStructuralObjects(StructureGroup group)
+        {
+            group.UpdateStructureGroups();
+            Updater.UpdateObjectTree(new object[] { group });
+        }
+
+        static (double, double, double) P(Vector3d p) => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3), System.Math.Round(p.z, 3));
+
+        // Gable, Warren and Pratt on the columns: the bottom chord flat from head to head,
+        // (0,0,4000)-(6000,0,4000), the top chord 400 above its ends rising to 1000 above mid-span,
+        // (3000,0,5000); 2 top chord members, 1 bottom chord and the 4 panels' web: Gable's 5
+        // verticals (8 members), Warren's and Pratt's 4 diagonals (7), none twice.
+        [Fact]
+        public void TrussTemplatesStandOnAFlatBottomChord()
+        {
+            var templates = TrussManager.GetTruss();
+            foreach (var (name, count) in new[] { ("Gable", 8), ("Warren", 7), ("Pratt", 7) })
+            {
+                var truss = AddTruss(templates.Single(t => t.GroupName == name));
+
+                var chord = Assert.Single(truss.BottomChordBeams);
+                Assert.Equal(((0.0, 0.0, 4000.0), (6000.0, 0.0, 4000.0)), (P(chord.Start), P(chord.End)));
+                Assert.Equal(new[] { ((0.0, 0.0, 4400.0), (3000.0, 0.0, 5000.0)), ((3000.0, 0.0, 5000.0), (6000.0, 0.0, 4400.0)) }, truss.TopChordBeams.Select(f => (P(f.Start), P(f.End))));
+                var frames = truss.GetAllFrames();
+                Assert.Equal(count, frames.Length);
+                Assert.Equal(count, frames.Select(f => string.Join(" ", new[] { P(f.Start), P(f.End) }.OrderBy(p => p))).Distinct().Count());
+            }
+        }
+
+        // The first template on the columns, its inner chord's middle point raised from 1 to
+        // 1.5 m and updated: the top chord runs (0,0,4400)-(3000,0,5500)-(6000,0,4400) and the
+        // middle vertical is 1500 long; the menu's template keeps its 1 m.
+        [Fact]
+        public void TrussHeightChangeIsBuiltOnUpdate()
+        {
+            var template = TrussManager.GetTruss()[0];
+            var truss = AddTruss(template);
+
+            truss.InnerChord.ChordPoints[1].Height = 1.5f;
+            UpdateStructuralObjects(truss);
+
+            Assert.Equal(new[] { ((0.0, 0.0, 4400.0), (3000.0, 0.0, 5500.0)), ((3000.0, 0.0, 5500.0), (6000.0, 0.0, 4400.0)) }, truss.TopChordBeams.Select(f => (P(f.Start), P(f.End))));
+            Assert.Contains(1500.0, truss.PosVerticalFrames.Concat(truss.NegVerticalFrames).Select(f => System.Math.Round(f.Length, 3)));
+            Assert.Equal(1f, template.InnerChord.ChordPoints[1].Height);
+        }
+
+        // The first template's verticals given the catalogue's second I section and updated: its
+        // 5 verticals (at x 0, 1500, 3000, 4500, 6000) are IPE100, its 3 chord members stay IPE80.
+        [Fact]
+        public void TrussVerticalsTakeTheVerticalSection()
+        {
+            var truss = AddTruss(TrussManager.GetTruss()[0]);
+
+            truss.SectionVertical = new ZENTEZO.Structures.StructureGroups.Truses.Sections.VerticalDiagonalSection(WideFlangeSectionStd.WideFlangeSectionD(1));
+            UpdateStructuralObjects(truss);
+
+            var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams).ToArray();
+            Assert.Equal(new[] { 0.0, 1500, 3000, 4500, 6000 }, verticals.Select(f => System.Math.Round(f.Start.x, 3)).OrderBy(x => x));
+            Assert.All(verticals, f => Assert.Equal("IPE100", f.Section.SectionName));
+            Assert.All(truss.TopChordBeams.Concat(truss.BottomChordBeams), f => Assert.Equal("IPE80", f.Section.SectionName));
+        }
+
+        // The girt between the two columns: its girts are IPE 160 in the program's default steel,
+        // the first of the material table, S235 (fy 235); its rods 16 mm round bars (radius 8) in
+        // S235.
+        [Fact]
+        public void GirtAndRodMembersTakeTheDefaultSteel()
+        {
+            var girt = new Girt(new Frame[] { c1, c2 });
+            structure.AddElements(girt);
+
+            var girts = girt.GetGroupFrames();
+            var rods = girt.ElementList.GetAll<Frame>().Except(girts).ToArray();
+            Assert.NotEmpty(rods);
+            Assert.All(girts, f => Assert.Equal(("IPE160", "S235", 235f), (f.Section.SectionName, f.FrameMaterial.Name, ((FrameSteelMaterial)f.FrameMaterial).fy)));
+            Assert.All(rods, f => Assert.Equal((8f, "S235"), (((CircleSection)f.Section).R, f.FrameMaterial.Name)));
+        }
+
+        // The shear wall between the columns: its section's 300 thick, from foot to foot (6000)
+        // and 4000 high: a solid of 300 x 6000 x 4000 = 7.2e9 mm³.
+        [Fact]
+        public void ShearWallBetweenColumnsHasItsSolid()
+        {
+            var wall = ZENTEZO.Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(c1, c2);
+            structure.AddElements(wall);
+
+            Assert.Equal(300f, wall.Thickness);
+            var solid = new ZENTEZO.SolidL.Solid(Assert.Single(wall.GetBrepSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption())));
+            Assert.Equal(7.2e9, FrameModelTests.Volume(solid), 7.2e9 * 1e-6);
+        }
+
+        // Formwork of main props under the 5 m x 4 m slab, 200 thick, at 3000, with the shipped
+        // prop table (30 kN, spacing 1.8 m, ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 3 · 3 props): the props stand
+        // 1800 apart centred on the plan, at x 700, 2500, 4300 and y 200, 2000, 3800, each from
+        // the ground to the slab's underside, 3000 - 200 = 2800.
+        [Fact]
+        public void FloorFormworkLaysItsProps()
+        {
+            var floor = FormWorkJobTests.Slab(structure, 5000, 4000);
+
+            var formwork = new ZENTEZO.Structures.StructureGroups.FormWorks.FloorScaffold(floor, (ZENTEZO.Structures.StructureGroups.FormWorks.DikmeTipi)0, 0);
+            formwork.Calculate();
+            structure.AddElements(formwork);
+
+            var props = formwork.Elements.OfType<Frame>().ToArray();
+            var expected = new[] { 700.0, 2500, 4300 }.SelectMany(x => new[] { 200.0, 2000, 3800 }.Select(y => ((x, y, 0.0), (x, y, 2800.0))));
+            Assert.Equal(expected.OrderBy(p => p), props.Select(f => (P(f.Start), P(f.End))).OrderBy(p => p));
+        }
+
+        // CAD lines to grids in a new model (its axes 1 at x = 0 and A at y = 0): a line at
+        // x = 6000 and one at y = 4000 become axes 2 and B; 1 and A keep their names.
+        [Fact]
+        public void CadLinesToGridsNumberOneWayAndLetterTheOther()
+        {
+            var model = new Structure();
+            new ConverterManager(model).ConvertGrids(new object[] { new LinedEntityCad(new Vector3d(6000, 0, 0), new Vector3d(6000, 8000, 0)), new LinedEntityCad(new Vector3d(0, 4000, 0), new Vector3d(10000, 4000, 0)) }, true);
+
+            Assert.Equal(new[] { ("1", 0.0), ("2", 6000) }, model.AksSystem.Axes.OfType<GridLineX>().Select(g => (g.Label, g.Location)));
+            Assert.Equal(new[] { ("A", 0.0), ("B", 4000) }, model.AksSystem.Axes.OfType<GridLineY>().Select(g => (g.Label, g.Location)));
+        }
+
+        // The grid system given axes 1 and 2 (x 0, 6000) and A and B (y 0, 6000), then an unnamed
+        // axis at x = 12000 and one at y = 12000: the given names stay, the new ones are 3 and C.
+        [Fact]
+        public void GridSystemKeepsGivenNames()
+        {
+            var grids = structure.AksSystem;
+            grids.ClearAll();
+            GridLine X(double x, string label) => new GridLineX(new Vector2d(x, 0), new Vector2d(x, 12000), label);
+            GridLine Y(double y, string label) => new GridLineY(new Vector2d(0, y), new Vector2d(12000, y), label);
+            grids.AddGrids(X(0, "1"), X(6000, "2"), Y(0, "A"), Y(6000, "B"));
+            grids.AddGrids(X(12000, null), Y(12000, null));
+
+            Assert.Equal(new[] { "1", "2", "3", "A", "B", "C" }, grids.Axes.Select(g => g.Label));
+        }
+
+        // CAD lines to beams and to columns: each member the catalogue's default I section, its
+        // first row IPE80 (h 80, b 46), a copy of its own, in the default steel S235.
+        [Fact]
+        public void CadLinesBecomeMembersOfTheDefaultSectionAndSteel()
+        {
+            var model = new Structure(false, true);
+            var converter = new ConverterManager(model);
+            converter.ConvertBeams(new object[] { new LinedEntityCad(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000)), new LinedEntityCad(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000)) }, true, default);
+            converter.ConvertColumn(new object[] { new LinedEntityCad(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000)) }, true, default);
+
+            var members = model.Elements.OfType<Frame>().ToArray();
+            Assert.Equal(3, members.Length);
+            Assert.All(members, f => Assert.Equal(("IPE80", 80f, 46f, "S235"), (f.Section.SectionName, ((WideFlangeSection)f.Section).h, ((WideFlangeSection)f.Section).b, f.FrameMaterial.Name)));
+            Assert.NotSame(members[0].Section, members[1].Section);
+        }
+
+        // A beam's HEA 200 (190 x 200) in S355 copied to two beams: each holds a section of its
+        // own, 190 x 200; the source made an IPE 300 (300 x 150) and copied again: both are
+        // 300 x 150.
+        [Fact]
+        public void CopyPropertiesGivesEachTargetItsOwnCopy()
+        {
+            SteelBeam Beam(double y, WideFlangeSection section, string steel) => new SteelBeam(new Vector3d(0, y, 4000), new Vector3d(6000, y, 4000), section, new FrameSteelMaterial(steel));
+            var source = Beam(0, new WideFlangeSection(190, 6.5f, 10, 200), "S355");
+            var targets = new[] { Beam(3000, new WideFlangeSection(240, 6.2f, 9.8f, 120), "S235"), Beam(6000, new WideFlangeSection(240, 6.2f, 9.8f, 120), "S235") };
+            structure.AddElements(new StructureBaseElement[] { source, targets[0], targets[1] });
+            void Copy()
+            {
+                using (var step = ITransaction.Begin("Copy properties"))
+                {
+                    ElementpropertyCopier.Copyproperty(source, targets, true);
+                    step.Commit();
+                }
+            }
+
+            Copy();
+            Assert.NotSame(targets[0].Section, targets[1].Section);
+            Assert.All(targets, t => Assert.Equal((190.0, 200.0, "S355"), (t.SectionProfileModel.GetBound().Height, t.SectionProfileModel.GetBound().Width, t.FrameMaterial.Name)));
+            source.Section = new WideFlangeSection(300, 7.1f, 10.7f, 150);
+            Copy();
+            Assert.All(targets, t => Assert.Equal((300.0, 150.0), (t.SectionProfileModel.GetBound().Height, t.SectionProfileModel.GetBound().Width)));
+        }
+
+        // A girt (4 panels) and the first truss template laid on the two columns, the second
+        // column moved 1000 along X and updated: the 5 girts at 0, 1000, ..., 4000 run
+        // 7000 long to it, the truss's bottom chord from (0,0,4000) to its head (7000,0,4000).
+        [Fact]
+        public void GroupsLaidOnAColumnFollowIt()
+        {
+            var girt = new Girt(new Frame[] { c1, c2 });
+            structure.AddElements(girt);
+            var truss = AddTruss(TrussManager.GetTruss()[0]);
+
+            c2.Translate(new Vector3d(1000, 0, 0));
+            Updater.UpdateObjectTree(new object[] { c2 });
+
+            Assert.Equal(new[] { 0.0, 1000, 2000, 3000, 4000 }, girt.GetGroupFrames().Select(f => System.Math.Round(f.Start.z, 3)).OrderBy(z => z));
+            Assert.All(girt.GetGroupFrames(), f => Assert.Equal(7000, f.Length, 3));
+            var chord = Assert.Single(truss.BottomChordBeams);
+            Assert.Equal(((0.0, 0.0, 4000.0), (7000.0, 0.0, 4000.0)), (P(chord.Start), P(chord.End)));
+            Assert.Subset(structure.Elements.ToHashSet(), girt.GetGroupFrames().Cast<StructureElement>().ToHashSet());
+        }
+    }
+}
