@@ -215,7 +215,7 @@ namespace Tests
         // solid, the I outline (12 corners) along the member, 12 sides of 2 triangles and 2 ends of
         // 12 - 2 = 10, 44 triangles a member, in steel blue (70, 130, 180). Turned z-up to glTF's
         // y-up, it spans x -95 to 6095 (the columns' depth along x), y 0 to 3000 + 120 and z -(+-100)
-        // (the columns' flanges). With the first column's end plate (as in the IFC test), six faces more.
+        // (the columns' flanges). With the first column's end plate (as in the IFC test), six faces more, and its bolts.
         [Fact]
         public void PortalFrameIsWrittenToGltfAsItsMeshes()
         {
@@ -238,8 +238,15 @@ namespace Tests
             new GLtfExporter().Write(withDetails, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray());
             // As the menu writes it, with the details: the end plate's box on the HEA200's face, x 95 to 115, z 2860 to 3140, 120 wide.
             var added = ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Skip(3 * 14).ToArray();
-            Assert.Equal(6, added.Length);
-            var plate = added.SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
+            Assert.Equal(6 + 4 * 14, added.Length);
+            // Its four M20 bolts after it, 14 faces each (12 sides, 2 ends): 20 across, 55 long (as in the IFC test)
+            // along x centred on the plate (105 -/+ 27.5), 115.1 off the beam's axis and 30 off its web each side (as in
+            // the part drawing); the joint in its grey (128, 128, 128), as the members in theirs.
+            Assert.All(added, n => Assert.Equal(new System.Numerics.Vector4(128, 128, 128, 255) / 255f, n.Mesh.Primitives.Single().Material.FindChannel("BaseColor").Value.Color));
+            var bolts = added.Skip(6).Select((n, i) => (n, i)).GroupBy(x => x.i / 14).Select(g => g.SelectMany(x => x.n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, x.n.WorldMatrix))).ToArray())
+                .Select(b => (Math.Round(b.Min(p => p.X), 3), Math.Round(b.Max(p => p.X), 3), Math.Round(b.Min(p => p.Y), 3), Math.Round(b.Max(p => p.Y), 3), Math.Round(b.Min(p => p.Z), 3), Math.Round(b.Max(p => p.Z), 3))).OrderBy(b => b);
+            Assert.Equal(new[] { (77.5, 132.5, 2874.9, 2894.9, -40d, -20d), (77.5, 132.5, 2874.9, 2894.9, 20d, 40d), (77.5, 132.5, 3105.1, 3125.1, -40d, -20d), (77.5, 132.5, 3105.1, 3125.1, 20d, 40d) }, bolts);
+            var plate = added.Take(6).SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
             Assert.Equal(new[] { 95f, 115, 2860, 3140, -60, 60 }, new[] { plate.Min(p => p.X), plate.Max(p => p.X), plate.Min(p => p.Y), plate.Max(p => p.Y), plate.Min(p => p.Z), plate.Max(p => p.Z) }.Select(v => (float)Math.Round(v, 3)));
         }
 

@@ -167,7 +167,7 @@ namespace ZENTEZO.Editor
                 ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
                 ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
                 ("Arrangement drawings along the grid lines...", () => Save("DXF|*.dxf", file => ArrangementDrawings(file))),
-                ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
+                ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(Selected.OfType<IDrawingPart>().First().Naming.ParentAssembly, CadDrawing.DrawViewType.Back)); viewer.Show(); }),
                 ("Older drawings...", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", new KilitKontrol.KilitSteel().Kontrol(), 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
                 ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
@@ -417,19 +417,22 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The assembly drawing of the selected parts; with sections, each view's sections and a
-        /// connection detail of each plate.
+        /// The assembly drawing of the selected parts' own assemblies (those the numbering made),
+        /// the first on the page, the others on its subpages; with sections, each view's sections
+        /// and a connection detail of each plate, once each.
         /// </summary>
         void ShopDrawing(string file, bool sections = false)
         {
-            var assembly = new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray());
-            var page = new DrawingPage(DrawingType.Assembly, assembly);
-            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
+            var assemblies = Selected.OfType<IDrawingPart>().Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
+            var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
+            for (int i = 0; i < assemblies.Length; i++)
+                new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
+            var detailed = new System.Collections.Generic.HashSet<object>();
             if (sections)
-                foreach (var view in page.GetAllDrawing())
+                foreach (var view in new[] { page }.Concat(page.SubPages).SelectMany(p => p.Drawings).ToArray())
                 {
                     new AutomaticMultiSectionFromDrawing().Create(view);
-                    foreach (var plate in view.drawingparts.OfType<CadDrawing.DrawingParts.PlatePart>().ToArray())
+                    foreach (var plate in view.drawingparts.OfType<CadDrawing.DrawingParts.PlatePart>().Where(p => detailed.Add(p.ParentObject)).ToArray())
                         new AutomaticConnectionDetailCreator(plate).Insert(new ZENTEZO.Graphics.Vector2d(0, 0));
                 }
             SavePages(file, page, TableType.Assembly, DrawingType.Assembly);

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using ZENTEZO.Structures;
 
 using CadDrawing.DrawingParts;
+using CadDrawing.DrawingPages;
 
 namespace CadDrawing.AutomaticCreator
 {
@@ -20,11 +21,13 @@ namespace CadDrawing.AutomaticCreator
         public void Create(DrawingBase drawing)
         {
             // A section across each frame and plate of the drawing (one for parts of one mark),
-            // in a row to the right of the drawing on its page; none where a section already cuts;
+            // in a row to the right of the drawing on its page; none where a section already cuts
+            // nor of a part a section of another view on the page cuts;
             // then the sections are named in order.
             var made = drawing.Connectors.Where(c => c.ParentDrawing == drawing).Select(c => c.TargetDrawing).OfType<SectionViewDrawing>().ToList();
+            var cut = (drawing.ParentPage?.PageElements ?? new PageElement[0]).OfType<SectionViewDrawing>().Where(s => s.MainDrawing != drawing).SelectMany(s => s.drawingparts).Select(p => p.ParentObject).ToList();
             var position = new ZENTEZO.Graphics.Vector2d(drawing.Origin.x + drawing.Width + 10, drawing.Origin.y);
-            foreach (var part in drawing.drawingparts.Where(p => p is PartFrameBase || p is PlatePart).GroupBy(p => p.Drawingpart?.Naming?.PartName ?? (object)p).Select(g => g.First()).ToArray())
+            foreach (var part in drawing.drawingparts.Where(p => (p is PartFrameBase || p is PlatePart) && !cut.Contains(p.ParentObject)).GroupBy(p => p.Drawingpart?.Naming?.PartName ?? (object)p).Select(g => g.First()).ToArray())
             {
                 var section = new AutomaticSectionCreator(part).Insert(position, true, made.ToArray());
                 if (section == null)

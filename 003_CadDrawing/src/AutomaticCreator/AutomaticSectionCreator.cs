@@ -65,19 +65,24 @@ namespace CadDrawing.AutomaticCreator
         /// Bound for a section through a frame member, taking the neighbouring parts into account.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private DrawingBound GetFrameSectionBound(Part[] parts, FramePartBase frame) { return CutAcross(parts, parts.FirstOrDefault(p => frame != null && p.ParentObject == frame) ?? part); }
+        private DrawingBound GetFrameSectionBound(Part[] parts, FramePartBase frame) { return CutAcross(parts, parts.FirstOrDefault(p => frame != null && p.ParentObject == frame) ?? part, part.ParentObject is ZENTEZO.Structures.StructureElements.Frames.Frame member ? member.EndPoint - member.StartPoint : (Vector3d?)null); }
 
         /// <summary>
-        /// The line across the cut part's longer side at its middle, over the part and the parts it
-        /// crosses there beside it (as far as the part's own width past it), ExtendLength past
-        /// them: its ends (model points on the main drawing) are p1 and p2.
+        /// The line across the cut part's longer side (a member's axis, none where the member is
+        /// seen end on) at its middle, over the part and the parts it crosses there beside it (as
+        /// far as the part's own width past it), ExtendLength past them: its ends (model points on
+        /// the main drawing) are p1 and p2.
         /// </summary>
-        DrawingBound CutAcross(Part[] parts, Part cut)
+        DrawingBound CutAcross(Part[] parts, Part cut, Vector3d? axis = null)
         {
             var b = cut.PartBound;
             if (b == null)
                 return null;
-            bool alongx = b.Right - b.Left >= b.Top - b.Bottom;
+            var view = cut.ParentDrawing.ViewInfo;
+            double ax = axis?.Dot(view.Right) ?? b.Right - b.Left, ay = axis?.Dot(view.Up) ?? b.Top - b.Bottom;
+            if (axis != null && System.Math.Abs(ax) + System.Math.Abs(ay) < 1e-6 * axis.Value.Length)
+                return null;
+            bool alongx = System.Math.Abs(ax) >= System.Math.Abs(ay);
             double at = alongx ? (b.Left + b.Right) / 2 : (b.Bottom + b.Top) / 2;
             double min = alongx ? b.Bottom : b.Left, max = alongx ? b.Top : b.Right, width = max - min;
             double partmin = min, partmax = max;
@@ -94,7 +99,6 @@ namespace CadDrawing.AutomaticCreator
                 }
             }
             double ext = extendLength * DrawingBase.ModelToMilimeter;
-            var view = cut.ParentDrawing.ViewInfo;
             Vector3d ToModel(double along, double across) => view.UnProject((alongx ? new Vector3d(along, across, 0) : new Vector3d(across, along, 0)) / DrawingBase.ModelToMilimeter);
             var p1 = ToModel(at, min - ext);
             var p2 = ToModel(at, max + ext);

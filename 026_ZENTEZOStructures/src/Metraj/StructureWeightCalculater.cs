@@ -119,7 +119,8 @@ namespace ZENTEZO.Structures.Metraj
         }
 
         /// <summary>
-        /// Sums each connection's CalculateWeight result, the kilograms its parts report.
+        /// Sums the kilograms each connection's parts other than its plates (which
+        /// CalculateConnectionPlateWeight counts) and its connectors report.
         /// </summary>
         public double CalculateConnectionFrameWeight()
         {
@@ -129,7 +130,7 @@ namespace ZENTEZO.Structures.Metraj
             for (int i = 0; i < count; i++)
             {
                 var item = frames[i];
-                var framedesign = item.CalculateWeight();
+                var framedesign = item.JointParts.Where(p => !(p is PartPlate)).Sum(p => p.GetWeight()) + item.JointConnectors.Sum(c => c.GetWeight());
                 if (framedesign != 0)
                 {
                     weight += framedesign;

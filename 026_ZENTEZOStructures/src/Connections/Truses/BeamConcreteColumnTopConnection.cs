@@ -33,6 +33,7 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
             this.Column = column;
             this.BottomFrame = bottom;
+            SetConnectionStructureElements(column, bottom);
         }
 
         /// <summary>
@@ -108,7 +109,7 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
         }
 
-        public override string ConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public override string ConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get => "Beam ile Betonarme Kolon Üst Birleşim"; }
 
         /// <summary>
         /// Finite-element model data used to check this connection.

@@ -34,6 +34,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 		{
 			this.Column = column;
 			this.BottomFrame = bottom;
+			SetConnectionStructureElements(column, bottom);
 		}
 		
 		public Frame Column { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }

@@ -34,6 +34,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 		{
 			this.Column = column;
 			this.BottomFrame = bottom;
+			SetConnectionStructureElements(new[] { column }.Concat(bottom).ToArray());
 		}
 
 		

@@ -30,6 +30,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 		{
 			this.Column = column;
 			this.BottomFrame = bottom;
+			SetConnectionStructureElements(column, bottom);
 		}
 		
 		public ConcreteColumn Column { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }

@@ -160,7 +160,7 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
         }
 
-        public override string ConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public override string ConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get => "TrussConcreteColumnTopConnectionPipe"; }
 
         /// <summary>
         /// Finite-element model data used to check this connection.

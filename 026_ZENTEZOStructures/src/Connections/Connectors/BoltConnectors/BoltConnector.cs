@@ -73,8 +73,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         protected override SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
         {
             assingautoparentobject = false;
+            // Each bolt as its shank, of the bolt's diameter, through its hole.
             if (option.HasFlag(DrawingSolidOption.Solids))
-                return new[] { new SolidBrep(Bolt.GetDisplaySolid(false, true)), new SolidBrep(Nut1.GetDisplaySolid(false, true)), new SolidBrep(WasherBolt.GetDisplaySolid(false, true)), new SolidBrep(WasherNut1.GetDisplaySolid(false, true)) };
+                return HoleSolids(Bolt.Diameter).Select(StructureElements.ShapeElementBase.ToBrep).ToArray();
             return null;
         }
         protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)
@@ -197,10 +198,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         }
 
         /// <summary>
-        /// Each hole as a cylinder of its diameter along the bolts' axis, the bolt's length long,
-        /// centred on the hole.
+        /// Each hole as a cylinder of its diameter (or the one given) along the bolts' axis, the
+        /// bolt's length long, centred on the hole.
         /// </summary>
-        Solid[] HoleSolids()
+        Solid[] HoleSolids(float? diameter = null)
         {
             var axis = BoltAxis();
             if (axis.Length < 1e-9)
@@ -209,7 +210,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             var x = Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
             var y = axis.Cross(x);
             float length = this is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts[0].Length : 0;
-            return GetHoles().Select(h => Solid.CreateElipsExtrudeSolid(axis, h.Centre - axis * (length / 2), x * (h.Diameter / 2), y * (h.Diameter / 2), length, 2 * Math.PI, 12, true)).ToArray();
+            return GetHoles().Select(h => Solid.CreateElipsExtrudeSolid(axis, h.Centre - axis * (length / 2), x * ((diameter ?? h.Diameter) / 2), y * ((diameter ?? h.Diameter) / 2), length, 2 * Math.PI, 12, true)).ToArray();
         }
     }
 }

@@ -1,0 +1,163 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using CadDrawing;
+using CadDrawing.AutomaticCreator;
+using CadDrawing.DrawingParts;
+using CadDrawing.DrawingPages;
+using DevExpress.XtraReports.UI;
+using Doc;
+using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.Truses;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    // The shop drawings, reports and the beam-on-column-top joint of a portal: two HEB 200
+    // columns (3 m) and an IPE 300 beam (6 m) on their tops, S235.
+    public class ModelOutputsTests
+    {
+        static (Structure, SteelColumn, SteelBeam) Portal()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var heb200 = new WideFlangeSection(200, 9, 15, 200) { SectionName = "HEB200", Area = 7810 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), heb200, steel);
+            var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), heb200, steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150) { SectionName = "IPE300", Area = 5380 }, steel);
+            structure.AddElements(new StructureBaseElement[] { column, column2, beam });
+            return (structure, column, beam);
+        }
+
+        // The joint on the first column's top as the auto-connection creaters make it.
+        static BeamConcreteColumnTopConnection ColumnTopJoint(Structure structure, SteelColumn column, SteelBeam beam)
+        {
+            var joint = new BeamConcreteColumnTopConnection { Structure = structure };
+            joint.CreateConnection(column, beam);
+            joint.SetParts();
+            structure.Connections.Add(joint);
+            return joint;
+        }
+
+        // The window's ShopDrawing: the selected parts' own assemblies, the first on the page, the
+        // others on its subpages; with sections, each view's sections and plate details.
+        static DrawingPage ShopDrawing(IDrawingPart[] selected, bool sections)
+        {
+            var assemblies = selected.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
+            var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
+            for (int i = 0; i < assemblies.Length; i++)
+                new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
+            var detailed = new HashSet<object>();
+            if (sections)
+                foreach (var view in new[] { page }.Concat(page.SubPages).SelectMany(p => p.Drawings).ToArray())
+                {
+                    new AutomaticMultiSectionFromDrawing().Create(view);
+                    foreach (var plate in view.drawingparts.OfType<PlatePart>().Where(p => detailed.Add(p.ParentObject)).ToArray())
+                        new AutomaticConnectionDetailCreator(plate).Insert(new Vector2d(0, 0));
+                }
+            return page;
+        }
+
+        static string[] Texts(DrawingPage page)
+        {
+            var path = Path.GetTempFileName();
+            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "S1").CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly);
+            var texts = new List<string>();
+            foreach (var sheet in pages)
+            {
+                sheet.SaveDxf(path);
+                var dxf = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
+                texts.AddRange(Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]));
+            }
+            File.Delete(path);
+            return texts.ToArray();
+        }
+
+        // Numbered, the columns (alike) are PA1 in TA1 and the beam PA2 in TA2. The shop drawing
+        // of the selected column and beam draws those assemblies, the column's on the first sheet,
+        // the beam's on the next, and leaves the marks as they were: each listed "PA1 TA1" and
+        // "PA2 TA2" with its weight, 0.00781 m2 x 3 m x 7850 kg/m3 = 183.9 kg written 183 and
+        // 0.00538 m2 x 6 m x 7850 kg/m3 = 253.4 kg written 253; no sheet lists a new assembly.
+        [Fact]
+        public void ShopDrawingOfSelectedPartsKeepsTheNumberingMarks()
+        {
+            var (structure, column, beam) = Portal();
+            NamerManagerAssembly.NameStructure(structure, true);
+            var texts = Texts(ShopDrawing(new IDrawingPart[] { column, beam }, false));
+            Assert.Equal(("TA1", "TA2"), (column.Naming.ParentAssembly.Name, beam.Naming.ParentAssembly.Name));
+            Assert.Equal(new[] { "PA1 TA1", "HEB200", "183", "PA2 TA2", "IPE300", "253" }, texts.Where(t => t.Contains(" TA") || t.StartsWith("HEB") || t.StartsWith("IPE") || t == "183" || t == "253").Distinct());
+        }
+
+        // With sections: each member is cut once, across it, on its assembly's sheet (named A-A
+        // there): the column's section the HEB 200 outline, 200 x 200; the beam's the IPE 300,
+        // 300 deep and 150 wide.
+        [Fact]
+        public void ShopDrawingSectionsAreMadeOnceAcrossTheirMembers()
+        {
+            var (structure, column, beam) = Portal();
+            NamerManagerAssembly.NameStructure(structure, true);
+            var page = ShopDrawing(new IDrawingPart[] { column, beam }, true);
+            var sections = new[] { page }.Concat(page.SubPages).SelectMany(p => p.PageElements.OfType<SectionViewDrawing>()).ToArray();
+            Assert.Equal(new[] { "A-A", "A-A" }, sections.Select(s => s.DisplayName));
+            var cut = sections.Select(s => s.drawingparts.Single()).Select(p => (p.ParentObject, new[] { p.PartBound.Right - p.PartBound.Left, p.PartBound.Top - p.PartBound.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v).ToArray())).ToArray();
+            Assert.Equal(new object[] { column, beam }, cut.Select(c => c.ParentObject));
+            Assert.Equal(new[] { new[] { 200d, 200 }, new[] { 150d, 300 } }, cut.Select(c => c.Item2));
+        }
+
+        // The beam on the column's top: the column's top plate (the column's 200 x 200, 20) under
+        // the beam's bottom plate (its 150 wide flange by the column's 200, 20), under the beam's
+        // bottom flange at 3000 - 150 = 2850, so the joint's box spans z 2810 to 2850 and x -100
+        // to 200. The connection drawing shows the column and the beam cut 50 past that box: the
+        // column (200 wide) from 50 under the top plate; seen from above the column is its
+        // 200 x 200 outline and the beam its 150 wide flange from its end (x 0) to 200 + 50 = 250.
+        [Fact]
+        public void ColumnTopConnectionDrawingShowsTheMembersCutAtItsBox()
+        {
+            var (structure, column, beam) = Portal();
+            var joint = ColumnTopJoint(structure, column, beam);
+            var page = new DrawingPage(DrawingType.Connection, joint);
+            new AutomaticDetailDrawingCreator(joint).Create(page);
+            var views = page.GetAllDrawing();
+            PartBound Drawn(DrawingBase view, object o) => view.drawingparts.Single(p => p.ParentObject == o).PartBound;
+            (double, double) Size(PartBound b) => (System.Math.Round(b.Right - b.Left, 3), System.Math.Round(b.Top - b.Bottom, 3));
+            Assert.Equal(Drawn(views[0], joint.ColumnTopPlate).Left - 50, Drawn(views[0], column).Left, 3);
+            Assert.Equal(200, Size(Drawn(views[0], column)).Item2);
+            Assert.Equal((200d, 200d), Size(Drawn(views[2], column)));
+            Assert.Equal((250d, 150d), Size(Drawn(views[2], beam)));
+        }
+
+        // The general report's quantities with the joint: the members 2 x 0.00781 m2 x 3 m +
+        // 0.00538 m2 x 6 m = 0.07914 m3 x 7850 kg/m3 = 621.25 kg; the joint's plates 0.2 x 0.2 x
+        // 0.02 m + 0.15 x 0.2 x 0.02 m = 0.0014 m3 x 7850 = 10.99 kg, its other parts (an anchor
+        // group and a weld, weightless) none: 632.24 kg in all, the joint counted once.
+        [Fact]
+        public void GeneralReportCountsTheJointsWeightOnce()
+        {
+            var (structure, column, beam) = Portal();
+            ColumnTopJoint(structure, column, beam);
+            var report = ReportManager.CreateGeneralReport(structure, new ReportOption());
+            var rows = report.Bands.OfType<DetailReportBand>().SelectMany(b => b.Bands.OfType<DetailBand>()).SelectMany(d => d.Controls.OfType<XRSubreport>())
+                .SelectMany(s => s.ReportSource.Bands.OfType<DetailReportBand>()).SelectMany(b => (b.DataSource as object[]) ?? new object[0]).OfType<KeyValuePair<string, double>>().ToDictionary(r => r.Key, r => r.Value);
+            Assert.Equal(0, rows["Connection members"], 3);
+            Assert.Equal(10.99, rows["Connection plates"], 3);
+            Assert.Equal(632.24, rows.Values.Sum(), 2);
+        }
+
+        // The connections report's row of the joint names its family, as its sisters on a
+        // concrete column name theirs: "Beam ile Betonarme Kolon Üst Birleşim".
+        [Fact]
+        public void ConnectionsReportRowCarriesTheConnectionsName()
+        {
+            var (structure, column, beam) = Portal();
+            ColumnTopJoint(structure, column, beam);
+            var table = ReportManager.CreateDetailReport(structure).Bands.OfType<DetailReportBand>().Single();
+            var row = (Doc.ReportData.ConnectionData)Assert.Single((object[])table.DataSource);
+            Assert.Equal("Beam ile Betonarme Kolon Üst Birleşim", row.Connection.ToString());
+        }
+    }
+}
