@@ -46,9 +46,9 @@ namespace Tests
 
         // The window's ShopDrawing: the selected parts' own assemblies, the first on the page, the
         // others on its subpages; with sections, each view's sections and plate details.
-        static DrawingPage ShopDrawing(IDrawingPart[] selected, bool sections)
+        static DrawingPage ShopDrawing(IDrawingPart[] parts, bool sections)
         {
-            var assemblies = selected.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
+            var assemblies = parts.All(p => p.Naming.ParentAssembly == null) ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
             var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
             for (int i = 0; i < assemblies.Length; i++)
                 new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);

@@ -167,7 +167,7 @@ namespace ZENTEZO.Editor
                 ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
                 ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
                 ("Arrangement drawings along the grid lines...", () => Save("DXF|*.dxf", file => ArrangementDrawings(file))),
-                ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(Selected.OfType<IDrawingPart>().First().Naming.ParentAssembly, CadDrawing.DrawViewType.Back)); viewer.Show(); }),
+                ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(Selected.OfType<IDrawingPart>().First().Naming.ParentAssembly ?? new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
                 ("Older drawings...", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", new KilitKontrol.KilitSteel().Kontrol(), 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
                 ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
@@ -417,13 +417,14 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The assembly drawing of the selected parts' own assemblies (those the numbering made),
-        /// the first on the page, the others on its subpages; with sections, each view's sections
-        /// and a connection detail of each plate, once each.
+        /// The assembly drawing of the selected parts' own assemblies (those the numbering made; parts
+        /// not numbered yet, one of them all), the first on the page, the others on its subpages;
+        /// with sections, each view's sections and a connection detail of each plate, once each.
         /// </summary>
         void ShopDrawing(string file, bool sections = false)
         {
-            var assemblies = Selected.OfType<IDrawingPart>().Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
+            var parts = Selected.OfType<IDrawingPart>().ToArray();
+            var assemblies = parts.All(p => p.Naming.ParentAssembly == null) ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
             var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
             for (int i = 0; i < assemblies.Length; i++)
                 new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
