@@ -93,20 +93,20 @@ namespace Tests
             Assert.Equal(new[] { "PA1 TA1", "HEB200", "183", "PA2 TA2", "IPE300", "253" }, texts.Where(t => t.Contains(" TA") || t.StartsWith("HEB") || t.StartsWith("IPE") || t == "183" || t == "253").Distinct());
         }
 
-        // With sections: each member is cut once, across it, on its assembly's sheet (named A-A
-        // there): the column's section the HEB 200 outline, 200 x 200; the beam's the IPE 300,
-        // 300 deep and 150 wide.
+        // With sections, of the column and the beam not numbered yet (drawn as one assembly): each
+        // member is cut once, across it, though both views show it (the first, from above, shows
+        // the column end on), the names running over the page: A-A the beam's IPE 300, 300 deep
+        // and 150 wide, B-B the column's HEB 200 outline, 200 x 200.
         [Fact]
         public void ShopDrawingSectionsAreMadeOnceAcrossTheirMembers()
         {
-            var (structure, column, beam) = Portal();
-            NamerManagerAssembly.NameStructure(structure, true);
+            var (_, column, beam) = Portal();
             var page = ShopDrawing(new IDrawingPart[] { column, beam }, true);
-            var sections = new[] { page }.Concat(page.SubPages).SelectMany(p => p.PageElements.OfType<SectionViewDrawing>()).ToArray();
-            Assert.Equal(new[] { "A-A", "A-A" }, sections.Select(s => s.DisplayName));
+            var sections = page.PageElements.OfType<SectionViewDrawing>().ToArray();
+            Assert.Equal(new[] { "A-A", "B-B" }, sections.Select(s => s.DisplayName));
             var cut = sections.Select(s => s.drawingparts.Single()).Select(p => (p.ParentObject, new[] { p.PartBound.Right - p.PartBound.Left, p.PartBound.Top - p.PartBound.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v).ToArray())).ToArray();
-            Assert.Equal(new object[] { column, beam }, cut.Select(c => c.ParentObject));
-            Assert.Equal(new[] { new[] { 200d, 200 }, new[] { 150d, 300 } }, cut.Select(c => c.Item2));
+            Assert.Equal(new object[] { beam, column }, cut.Select(c => c.ParentObject));
+            Assert.Equal(new[] { new[] { 150d, 300 }, new[] { 200d, 200 } }, cut.Select(c => c.Item2));
         }
 
         // The beam on the column's top: the column's top plate (the column's 200 x 200, 20) under

@@ -6,7 +6,8 @@ namespace CadDrawing.DrawingConnectors
     public class NamingManager
     {
         /// <summary>
-        /// A null element, or an element with no connectors, leaves all names unchanged.
+        /// A null element, or an element with no connectors, leaves all names unchanged; the names
+        /// run over the views of the element's page, so no two views on it share one.
         /// </summary>
         public static void AutoSetNames(PageElement drawing)
         {
@@ -14,7 +15,7 @@ namespace CadDrawing.DrawingConnectors
             {
                 return;
             }
-            var cons = GetConnectors(drawing);
+            var cons = (drawing.ParentPage?.PageElements ?? new[] { drawing }).SelectMany(GetConnectors).ToArray();
             if (cons != null)
             {
 
