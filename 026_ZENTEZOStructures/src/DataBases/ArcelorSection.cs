@@ -5,8 +5,8 @@ namespace ZENTEZO.Structures.DataBases
 {
     /// <summary>
     /// A section of the steel maker's catalogue: the values of one catalogue row. The area, the
-    /// inertias about y and z, the torsion and warping constants, the section moduli and the
-    /// shear areas are the section's own values; the rest are kept as read. Its outline is the
+    /// inertias and radii of gyration about y and z, the torsion and warping constants, the
+    /// section moduli and the shear areas are the section's own values; the rest are kept as read. Its outline is the
     /// single section of its kind with the row's dimensions, so a member can take it.
     /// </summary>
     public abstract class ArcelorSection : GeometricSection
@@ -29,6 +29,26 @@ namespace ZENTEZO.Structures.DataBases
         {
             return Shape.GetSectionShapeData(type);
         }
+
+        /// <summary>
+        /// A copy is the program's own section of the row's shape, so the design checks that
+        /// copy the member's section see its kind and sizes (a wide flange's flanges and web).
+        /// </summary>
+        public override AnalysisSection CreateCopy() => CreateShapeCopy();
+
+        // The design checks read the row's shape as they read the program's own section of it:
+        // its plates' thicknesses, its parts' classes and its buckling curves.
+        public override float GetMinThicknes() => Shape.GetMinThicknes();
+
+        public override float GetMaxThicknes() => Shape.GetMaxThicknes();
+
+        public override SectionDesigner.Design.Ec3_ctpair[] GetEc3_ctpairs() => Shape.GetEc3_ctpairs();
+
+        public override void GetEcBucklingCurve(ZENTEZO.Structures.Materials.FrameSteelMaterial material, out CoreApi.Design.SectionClass.BucklingCurveEc eksen2, out CoreApi.Design.SectionClass.BucklingCurveEc eksen3) => Shape.GetEcBucklingCurve(material, out eksen2, out eksen3);
+
+        public override CoreApi.Design.SectionClass.AiscSectionClass GetAiscSectionClass(ZENTEZO.Structures.Materials.FrameMaterial material) => Shape.GetAiscSectionClass(material);
+
+        public override double GetAiscCompressionEffectiveArea(ZENTEZO.Structures.Materials.FrameMaterial material, double Fcr) => Shape.GetAiscCompressionEffectiveArea(material, Fcr);
 
         public string GroupName { get; set; }
 
@@ -72,9 +92,12 @@ namespace ZENTEZO.Structures.DataBases
 
         public double IX_to_A { get; set; }
 
-        public double IY_to_A { get; set; }
+        /// <summary>
+        /// The table's radii of gyration about y and z (√(I / A)) are the section's own.
+        /// </summary>
+        public double IY_to_A { get => RadiusOfGyrationY; set => RadiusOfGyrationY = (float)value; }
 
-        public double IZ_to_A { get; set; }
+        public double IZ_to_A { get => RadiusOfGyrationZ; set => RadiusOfGyrationZ = (float)value; }
 
         public double Iw { get => WarpingConstant; set => WarpingConstant = (float)value; }
 

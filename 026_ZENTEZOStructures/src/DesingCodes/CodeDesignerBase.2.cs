@@ -12,7 +12,6 @@ namespace ZENTEZO.Structures.DesingCodes
 {
     public abstract partial class CodeDesignerBase : CodeDesigner
     {
-        [NonSerialized]
         private Structure yapı;
         public Structure Yapı
         {
