@@ -565,10 +565,10 @@ namespace Designer
                     ((ZENTEZO.Structures.Connections.DetailBetam)item).Alpha = alpha_;
                     ((Ec3Detail)item).PrimaryMemberIsSafe = false;
 
-                    // If both ends are hinged, the girder check is short-circuited, so a missing
-                    // girder is tolerated only then. Otherwise a null girder throws here.
+                    // A detail that carries none of the beams (a column base) has no girder to
+                    // check: it is designed below when it has no design yet.
                     if ((item.PrimaryMemberStartHingly && item.PrimaryMemberEndHingly) ||
-                        item.DesignPrimerGirderForConnection.Check(SteelFrameDesigner.PartialComboName_Ec3_Control) == false)
+                        item.DesignPrimerGirderForConnection?.Check(SteelFrameDesigner.PartialComboName_Ec3_Control) == false)
                     {
                         item.Calculate();
                         // A full connection calculation marks beam control to run after connection

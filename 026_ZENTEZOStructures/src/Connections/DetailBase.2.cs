@@ -931,8 +931,9 @@ namespace ZENTEZO.Structures.Connections
             foreach (var frame in ConnectionStructureElements.OfType<StructureElements.Frames.Frame>())
                 foreach (var act in frame.SetFeedBack.BeforeSecondaryOperationActs.Where(a => !a.Relations.Any(r => r.Element == this && r.Frame == frame)))
                     act.Add(this, frame, ConnectionType);
-            // The parts first: the connectors and the cuts are laid out on them.
-            foreach (var element in parts.Cast<ConnectionElement>().Concat(connector).Concat(cuts).ToArray())
+            // The parts first: the connectors and the cuts are laid out on them; the welds last,
+            // along the members' ends as they are cut.
+            foreach (var element in parts.Cast<ConnectionElement>().Concat(connector.Where(c => !(c is Connectors.Welds.Weld))).Concat(cuts).Concat(connector.OfType<Connectors.Welds.Weld>()).ToArray())
                 element.Create();
         }
 

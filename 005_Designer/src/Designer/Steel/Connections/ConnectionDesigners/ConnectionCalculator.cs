@@ -15,6 +15,7 @@ using ZENTEZO.Structures.Connections.BeamColumnMids;
 using ZENTEZO.Structures.Connections.BeamSplices;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.Foundations;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.PurlinConnections;
 using ZENTEZO.Structures.StructureElements;
@@ -72,6 +73,10 @@ public static class ConnectionCalculator
 			else if (detail is ConnectionBraceTwoSideBase base7)
 			{
 				CalculateBraceBaseTwoSide(base7, kombinations);
+			}
+			else if (detail is ConnectionCFBase columnbase)
+			{
+				CalculateColumnBase(columnbase, kombinations);
 			}
 		}
 	}
@@ -147,6 +152,13 @@ public static class ConnectionCalculator
 				foreach (ElementConnector connector9 in base6.Elements)
 				{
 					connector9.DesignReport = connector9.Calculator.Check();
+				}
+			}
+			else if (detail is ConnectionCFBase base7)
+			{
+				foreach (ElementConnector connector10 in base7.Elements)
+				{
+					connector10.DesignReport = connector10.Calculator.Check();
 				}
 			}
 		}
@@ -485,6 +497,28 @@ public static class ConnectionCalculator
 		foreach (var kombinations2 in kombinations)
 		{
 			info.Calculate(kombinations2);
+		}
+		ConnectionGeneralController.Control(detail);
+		AddInfoNotDesign(detail);
+		detail.FormulasMustBeChange();
+	}
+
+	/// <summary>
+	/// Column base: each column owns the base plate, and its weld on the plate takes the forces
+	/// at its foot.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private static void CalculateColumnBase(ConnectionCFBase detail, LoadCombination[] kombinations)
+	{
+		FrameConnectionInfo info = new();
+		foreach (var column in detail.Columns ?? [])
+		{
+			info.AddForceInfo(new FrameForceInfo(column, detail.BasePlate));
+			info.CreateWeldDesignData(column, detail.BasePlate);
+		}
+		foreach (var kombination in kombinations)
+		{
+			info.Calculate(kombination);
 		}
 		ConnectionGeneralController.Control(detail);
 		AddInfoNotDesign(detail);
