@@ -6,8 +6,9 @@ namespace ZENTEZO.Structures.DataBases
     /// <summary>
     /// A section of the steel maker's catalogue: the values of one catalogue row. The area, the
     /// inertias and radii of gyration about y and z, the torsion and warping constants, the
-    /// section moduli and the shear areas are the section's own values; the rest are kept as read. Its outline is the
-    /// single section of its kind with the row's dimensions, so a member can take it.
+    /// section moduli and the shear areas are the section's own values; the rest are kept as
+    /// read. Its outline is the single section of its kind with the row's dimensions, so a member
+    /// can take it.
     /// </summary>
     public abstract class ArcelorSection : GeometricSection
     {
