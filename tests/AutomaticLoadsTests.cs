@@ -484,7 +484,8 @@ namespace Tests
             var cases = new EarthquakeEc8(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _);
 
             var ex = (LoadCaseResponseSpectrum)cases[0];
-            Assert.NotNull(ex.ModalCase);
+            // The modal case comes with them, for the window's "Modal".
+            Assert.Same(ex.ModalCase, cases[2]);
             Assert.Equal(2.616, ex.GetSpectralAcceleration(0), 6);
             Assert.Equal(1.47150, ex.GetSpectralAcceleration(1.0), 5);
         }

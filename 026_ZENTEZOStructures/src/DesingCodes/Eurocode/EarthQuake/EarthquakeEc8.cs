@@ -353,7 +353,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         }
         /// <summary>
         /// Runs the response spectrum analysis once. It then processes each spectrum work item,
-        /// updates the static and dynamic parts of the state, and returns the EX and EY load cases.
+        /// updates the static and dynamic parts of the state, and returns the EX and EY load cases
+        /// and their modal case.
         /// </summary>
         public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
         {
@@ -628,7 +629,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
 
 
-            return [loadx, loady];
+            return [loadx, loady, modal];
         }
 
         /// <summary>
