@@ -48,8 +48,8 @@ namespace Tests
         // 9.8) / 2 = 115.1 off the axis. The base plate on the column, then its footing, as
         // FoundationConnectionCreater makes it: its 5 x 4 M20 anchors 1.5 x 22 = 33 outside the
         // section (95 + 33 = 128, 100 + 33 = 133 off the axis), the plate 33 beyond them: 190 + 4
-        // x 33 = 322 by 200 + 4 x 33 = 332, 20 thick. On the column alone (no footing) it is not
-        // made.
+        // x 33 = 322 by 200 + 4 x 33 = 332, 20 thick. On the column alone it stands on the
+        // footing under it, as that creater finds it.
         [Fact]
         public void MenuMakesTheEndPlateAndTheBasePlateOnTheSelectedMembers()
         {
@@ -65,7 +65,8 @@ namespace Tests
             Assert.Equal((322f, 332f, 20f), (columnbase.BasePlate.Height, columnbase.BasePlate.Width, columnbase.BasePlate.Thickness));
             var anchors = Assert.Single(columnbase.Anchors).Calculate3dBoltPositions();
             Assert.Equal((20, 128d, 133d), (anchors.Length, anchors.Max(a => System.Math.Round(System.Math.Abs(a.X), 6)), anchors.Max(a => System.Math.Round(System.Math.Abs(a.Y), 6))));
-            Assert.Null(ConnectionCreateHelper.CreateWithElements(typeof(ConnectionCF1), structure, new StructureElement[] { column }));
+            var alone = Assert.IsType<ConnectionCF1>(ConnectionCreateHelper.CreateWithElements(typeof(ConnectionCF1), structure, new StructureElement[] { column }));
+            Assert.Equal((footing, 322f, 332f), (alone.AnchorConcreteElement, alone.BasePlate.Height, alone.BasePlate.Width));
         }
 
         // "Create auto connections" on the whole model, twice: the first run makes a base under

@@ -96,6 +96,14 @@ namespace ZENTEZO.Structures.Connections
         {
             var detail = (DetailBase)Activator.CreateInstance(type);
             detail.Structure = structure;
+            // A column base on its columns alone stands where FoundationConnectionCreater stands
+            // it: on the footing under them, else on a concrete block.
+            if ((detail is Foundations.ConnectionCFBase || detail is Foundations.ConnectionCFCircleBase) && !elements.OfType<StructureElements.Foundation.IAncharableObject>().Any())
+            {
+                var creater = new AutoConnections.FoundationConnectionCreater { ConnectionTypeFoundation = new ConnectionTypeLinker(type, new[] { type }, null) };
+                creater.CreateDetails(structure, elements, false, false);
+                return creater.Details.FirstOrDefault();
+            }
             var making = type.GetMethods().Where(m => m.Name == "CreateConnection" && !m.IsStatic).Select(m => (method: m, arguments: TakeInOrder(m.GetParameters(), elements)))
                 .Where(m => m.arguments != null).OrderByDescending(m => m.arguments.Sum(a => a is Array array ? array.Length : 1)).FirstOrDefault();
             if (making.method != null)
