@@ -26,8 +26,8 @@ namespace Tests
         // Shear studs on an IPE240 beam (240 deep, 120 wide) 6000 long at z 3000, the detail's
         // defaults: 100 in from each end every 200, (6000 - 2 x 100) / 200 + 1 = 30 studs at
         // x = 100, 300, ..., 5900, one in the flange's middle (y 0); each on the top flange,
-        // 3000 + 240 / 2 = 3120, its 100 shank up to 3220 and its 10 head up to 3230, the head
-        // 32 across: x and y within 16 of its point.
+        // 3000 + 240 / 2 = 3120, its 100 shank up to 3220 and its 5 head up to 3225, the head
+        // 29 across: x and y within 14.5 of its point.
         [Fact]
         public void ShearStudsStandOnTheTopFlangeAtTheDetailsSpacing()
         {
@@ -39,7 +39,7 @@ namespace Tests
             structure.AddElements(detail);
 
             var studs = detail.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.Others.ShearStud>().Select(Box).OrderBy(b => b.Item1).ToArray();
-            Assert.Equal(Enumerable.Range(0, 30).Select(i => (100 + 200 * i - 16d, 100 + 200 * i + 16d, -16d, 16d, 3120d, 3230d)), studs);
+            Assert.Equal(Enumerable.Range(0, 30).Select(i => (100 + 200 * i - 14.5, 100 + 200 * i + 14.5, -14.5, 14.5, 3120d, 3225d)), studs);
         }
 
         // Battens between two HEA200 columns (190 deep along X, 200 wide along Y) 3000 high at

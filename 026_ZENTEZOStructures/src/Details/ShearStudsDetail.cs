@@ -19,8 +19,9 @@ namespace ZENTEZO.Structures.Details
 {
 	/// <summary>
 	/// Places shear studs along one frame member. The offsets, spacing and stud sizes are kept by
-	/// the detail; they start as a 19 stud 100 long under a 32 x 10 head (ISO 13918), 200 apart
-	/// from 100 in from each end, one a row in the flange's middle (in mm, in the model's unit).
+	/// the detail; they start as the stud ShearStud once drew, 20 across under a 29 x 5 head, 100
+	/// long, 200 apart from 100 in from each end, one a row in the flange's middle (in mm, in the
+	/// model's unit).
 	/// </summary>
 	public class ShearStudsDetail : Detail
 	{
@@ -144,7 +145,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(Studtvida), 10 * mm);
+				return GetPropertyValue(nameof(Studtvida), 5 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -157,7 +158,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(StudD), 19 * mm);
+				return GetPropertyValue(nameof(StudD), 20 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -170,7 +171,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(StudDvida), 32 * mm);
+				return GetPropertyValue(nameof(StudDvida), 29 * mm);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
