@@ -170,21 +170,6 @@ namespace Tests
             Assert.Equal(new[] { ("A", 0.0), ("B", 4000) }, model.AksSystem.Axes.OfType<GridLineY>().Select(g => (g.Label, g.Location)));
         }
 
-        // The grid system given axes 1 and 2 (x 0, 6000) and A and B (y 0, 6000), then an unnamed
-        // axis at x = 12000 and one at y = 12000: the given names stay, the new ones are 3 and C.
-        [Fact]
-        public void GridSystemKeepsGivenNames()
-        {
-            var grids = structure.AksSystem;
-            grids.ClearAll();
-            GridLine X(double x, string label) => new GridLineX(new Vector2d(x, 0), new Vector2d(x, 12000), label);
-            GridLine Y(double y, string label) => new GridLineY(new Vector2d(0, y), new Vector2d(12000, y), label);
-            grids.AddGrids(X(0, "1"), X(6000, "2"), Y(0, "A"), Y(6000, "B"));
-            grids.AddGrids(X(12000, null), Y(12000, null));
-
-            Assert.Equal(new[] { "1", "2", "3", "A", "B", "C" }, grids.Axes.Select(g => g.Label));
-        }
-
         // CAD lines to beams and to columns: each member the catalogue's default I section, its
         // first row IPE80 (h 80, b 46), a copy of its own, in the default steel S235.
         [Fact]

@@ -113,8 +113,9 @@ namespace Tests
         // the beam's bottom plate (its 150 wide flange by the column's 200, 20), under the beam's
         // bottom flange at 3000 - 150 = 2850, so the joint's box spans z 2810 to 2850 and x -100
         // to 200. The connection drawing shows the column and the beam cut 50 past that box: the
-        // column (200 wide) from 50 under the top plate; seen from above the column is its
-        // 200 x 200 outline and the beam its 150 wide flange from its end (x 0) to 200 + 50 = 250.
+        // column (200 wide) from 50 under the top plate up to its cut top under the plate, 2810
+        // (3000 - 150 - 20 - 20), so 50 long; seen from above the column is its 200 x 200
+        // outline and the beam its 150 wide flange from its end (x 0) to 200 + 50 = 250.
         [Fact]
         public void ColumnTopConnectionDrawingShowsTheMembersCutAtItsBox()
         {
@@ -126,7 +127,7 @@ namespace Tests
             PartBound Drawn(DrawingBase view, object o) => view.drawingparts.Single(p => p.ParentObject == o).PartBound;
             (double, double) Size(PartBound b) => (System.Math.Round(b.Right - b.Left, 3), System.Math.Round(b.Top - b.Bottom, 3));
             Assert.Equal(Drawn(views[0], joint.ColumnTopPlate).Left - 50, Drawn(views[0], column).Left, 3);
-            Assert.Equal(200, Size(Drawn(views[0], column)).Item2);
+            Assert.Equal((50d, 200d), Size(Drawn(views[0], column)));
             Assert.Equal((200d, 200d), Size(Drawn(views[2], column)));
             Assert.Equal((250d, 150d), Size(Drawn(views[2], beam)));
         }
@@ -140,6 +141,8 @@ namespace Tests
         {
             var (structure, column, beam) = Portal();
             ColumnTopJoint(structure, column, beam);
+            // The window's structure is the one its reports' analysis tables read.
+            Structure.CurrentUIStructure = structure;
             var report = ReportManager.CreateGeneralReport(structure, new ReportOption());
             var rows = report.Bands.OfType<DetailReportBand>().SelectMany(b => b.Bands.OfType<DetailBand>()).SelectMany(d => d.Controls.OfType<XRSubreport>())
                 .SelectMany(s => s.ReportSource.Bands.OfType<DetailReportBand>()).SelectMany(b => (b.DataSource as object[]) ?? new object[0]).OfType<KeyValuePair<string, double>>().ToDictionary(r => r.Key, r => r.Value);

@@ -94,6 +94,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate's underside, where ColumnCut puts its end.
+            this.Parts.Add(new ConnectionCuts.CutFrameElementPlane(this.Column, this.ColumnTopPlate, true));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
