@@ -100,6 +100,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual void CreateCut()
 		{
+			// The column cut at its top plate's underside, where ColumnCut puts its end.
+			this.Parts.Add(new CutFrameElementPlane(this.Column, this.ColumnTopPlate, true));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -88,6 +88,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 		protected virtual void CreateCut()
 		{
 			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value + this.CutColumnUnderBeam(this.ColumnTopPlate, this.Column, this.BottomFrame), true);
+			// The column cut at its top plate's underside, where ColumnCut puts its end.
+			this.Parts.Add(new CutFrameElementPlane(this.Column, this.ColumnTopPlate, true));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
