@@ -45,10 +45,12 @@ namespace Tests
         }
 
         // The window's ShopDrawing: the selected parts' own assemblies, the first on the page, the
-        // others on its subpages; with sections, each view's sections and plate details.
-        static DrawingPage ShopDrawing(IDrawingPart[] parts, bool sections)
+        // others on its subpages; with sections, each view's sections and plate details; the page
+        // and the texts of its sheets as saved.
+        static (DrawingPage, string[]) ShopDrawing(IDrawingPart[] parts, bool sections)
         {
-            var assemblies = parts.All(p => p.Naming.ParentAssembly == null) ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
+            var unnumbered = parts.All(p => p.Naming.ParentAssembly == null);
+            var assemblies = unnumbered ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
             var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
             for (int i = 0; i < assemblies.Length; i++)
                 new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
@@ -60,7 +62,11 @@ namespace Tests
                     foreach (var plate in view.drawingparts.OfType<PlatePart>().Where(p => detailed.Add(p.ParentObject)).ToArray())
                         new AutomaticConnectionDetailCreator(plate).Insert(new Vector2d(0, 0));
                 }
-            return page;
+            var texts = Texts(page);
+            if (unnumbered)
+                foreach (var part in parts)
+                    part.Naming.ParentAssembly = null;
+            return (page, texts);
         }
 
         static string[] Texts(DrawingPage page)
@@ -83,12 +89,15 @@ namespace Tests
         // the beam's on the next, and leaves the marks as they were: each listed "PA1 TA1" and
         // "PA2 TA2" with its weight, 0.00781 m2 x 3 m x 7850 kg/m3 = 183.9 kg written 183 and
         // 0.00538 m2 x 6 m x 7850 kg/m3 = 253.4 kg written 253; no sheet lists a new assembly.
+        // Drawn before the numbering (as one assembly), they are left in none.
         [Fact]
         public void ShopDrawingOfSelectedPartsKeepsTheNumberingMarks()
         {
             var (structure, column, beam) = Portal();
+            ShopDrawing(new IDrawingPart[] { column, beam }, false);
+            Assert.Equal((null, null), (column.Naming.ParentAssembly, beam.Naming.ParentAssembly));
             NamerManagerAssembly.NameStructure(structure, true);
-            var texts = Texts(ShopDrawing(new IDrawingPart[] { column, beam }, false));
+            var (_, texts) = ShopDrawing(new IDrawingPart[] { column, beam }, false);
             Assert.Equal(("TA1", "TA2"), (column.Naming.ParentAssembly.Name, beam.Naming.ParentAssembly.Name));
             Assert.Equal(new[] { "PA1 TA1", "HEB200", "183", "PA2 TA2", "IPE300", "253" }, texts.Where(t => t.Contains(" TA") || t.StartsWith("HEB") || t.StartsWith("IPE") || t == "183" || t == "253").Distinct());
         }
@@ -101,7 +110,7 @@ namespace Tests
         public void ShopDrawingSectionsAreMadeOnceAcrossTheirMembers()
         {
             var (_, column, beam) = Portal();
-            var page = ShopDrawing(new IDrawingPart[] { column, beam }, true);
+            var (page, _) = ShopDrawing(new IDrawingPart[] { column, beam }, true);
             var sections = page.PageElements.OfType<SectionViewDrawing>().ToArray();
             Assert.Equal(new[] { "A-A", "B-B" }, sections.Select(s => s.DisplayName));
             var cut = sections.Select(s => s.drawingparts.Single()).Select(p => (p.ParentObject, new[] { p.PartBound.Right - p.PartBound.Left, p.PartBound.Top - p.PartBound.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v).ToArray())).ToArray();

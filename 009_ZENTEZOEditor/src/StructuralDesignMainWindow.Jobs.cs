@@ -428,13 +428,14 @@ namespace ZENTEZO.Editor
 
         /// <summary>
         /// The assembly drawing of the selected parts' own assemblies (those the numbering made; parts
-        /// not numbered yet, one of them all), the first on the page, the others on its subpages;
+        /// not numbered yet, one of them all, for the drawing only), the first on the page, the others on its subpages;
         /// with sections, each view's sections and a connection detail of each plate, once each.
         /// </summary>
         void ShopDrawing(string file, bool sections = false)
         {
             var parts = Selected.OfType<IDrawingPart>().ToArray();
-            var assemblies = parts.All(p => p.Naming.ParentAssembly == null) ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
+            var unnumbered = parts.All(p => p.Naming.ParentAssembly == null);
+            var assemblies = unnumbered ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
             var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
             for (int i = 0; i < assemblies.Length; i++)
                 new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
@@ -447,6 +448,10 @@ namespace ZENTEZO.Editor
                         new AutomaticConnectionDetailCreator(plate).Insert(new ZENTEZO.Graphics.Vector2d(0, 0));
                 }
             SavePages(file, page, TableType.Assembly, DrawingType.Assembly);
+            // Parts not numbered yet are left as they were, in no assembly.
+            if (unnumbered)
+                foreach (var part in parts)
+                    part.Naming.ParentAssembly = null;
         }
 
         void ConnectionDrawing(string file)
