@@ -24,8 +24,7 @@ namespace Tests
     {
         static (Structure, SteelColumn, SteelBeam) Portal()
         {
-            // The window's model is the current one (File > New), which the reports read.
-            var structure = Structure.CurrentUIStructure = new Structure(false, true);
+            var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
             var heb200 = new WideFlangeSection(200, 9, 15, 200) { SectionName = "HEB200", Area = 7810 };
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), heb200, steel);
