@@ -219,7 +219,7 @@ namespace Tests
         [Fact]
         public void PortalFrameIsWrittenToGltfAsItsMeshes()
         {
-            var (structure, column, _, beam) = Portal();
+            var (structure, column, column2, beam) = Portal();
             var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
             new GLtfExporter().Write(file, structure.Elements.ToArray());
             var model = ModelRoot.Load(file);
@@ -243,11 +243,21 @@ namespace Tests
             // along x centred on the plate (105 -/+ 27.5), 115.1 off the beam's axis and 30 off its web each side (as in
             // the part drawing); the joint in its grey (128, 128, 128), as the members in theirs.
             Assert.All(added, n => Assert.Equal(new System.Numerics.Vector4(128, 128, 128, 255) / 255f, n.Mesh.Primitives.Single().Material.FindChannel("BaseColor").Value.Color));
-            var bolts = added.Skip(6).Select((n, i) => (n, i)).GroupBy(x => x.i / 14).Select(g => g.SelectMany(x => x.n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, x.n.WorldMatrix))).ToArray())
+            IEnumerable<(double, double, double, double, double, double)> Boxes(IEnumerable<Node> nodes) => nodes.Select((n, i) => (n, i)).GroupBy(x => x.i / 14).Select(g => g.SelectMany(x => x.n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, x.n.WorldMatrix))).ToArray())
                 .Select(b => (Math.Round(b.Min(p => p.X), 3), Math.Round(b.Max(p => p.X), 3), Math.Round(b.Min(p => p.Y), 3), Math.Round(b.Max(p => p.Y), 3), Math.Round(b.Min(p => p.Z), 3), Math.Round(b.Max(p => p.Z), 3))).OrderBy(b => b);
-            Assert.Equal(new[] { (77.5, 132.5, 2874.9, 2894.9, -40d, -20d), (77.5, 132.5, 2874.9, 2894.9, 20d, 40d), (77.5, 132.5, 3105.1, 3125.1, -40d, -20d), (77.5, 132.5, 3105.1, 3125.1, 20d, 40d) }, bolts);
+            Assert.Equal(new[] { (77.5, 132.5, 2874.9, 2894.9, -40d, -20d), (77.5, 132.5, 2874.9, 2894.9, 20d, 40d), (77.5, 132.5, 3105.1, 3125.1, -40d, -20d), (77.5, 132.5, 3105.1, 3125.1, 20d, 40d) }, Boxes(added.Skip(6)));
             var plate = added.Take(6).SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
             Assert.Equal(new[] { 95f, 115, 2860, 3140, -60, 60 }, new[] { plate.Min(p => p.X), plate.Max(p => p.X), plate.Min(p => p.Y), plate.Max(p => p.Y), plate.Min(p => p.Z), plate.Max(p => p.Z) }.Select(v => (float)Math.Round(v, 3)));
+
+            // The beam on the second column's top, as the Connections menu makes the family on the selected column and
+            // beam: its 2 x 2 M20 anchors last, each its shank (14 faces), 20 across and 20 x 20 = 400 long, from its hole
+            // at the mid plane of the column's 20 top plate (under the beam's 20 bottom plate under its flange at
+            // 3000 - 120: 2850) down to 2450, 1.5 x (20 + 2) = 33 outside the IPE240's 240 x 120: x 6000 -/+ (120 + 33),
+            // z -/+ (60 + 33).
+            structure.AddElements(new StructureBaseElement[] { ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection), structure, new StructureElement[] { column2, beam }) });
+            new GLtfExporter().Write(withDetails, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray());
+            Assert.Equal(new[] { (5837d, 5857d, 2450d, 2850d, -103d, -83d), (5837d, 5857d, 2450d, 2850d, 83d, 103d), (6143d, 6163d, 2450d, 2850d, -103d, -83d), (6143d, 6163d, 2450d, 2850d, 83d, 103d) },
+                Boxes(ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Reverse().Take(4 * 14)));
         }
 
         // The portal written to STL as the menu does (each member's solid, in mm) and read back:

@@ -330,14 +330,14 @@ namespace ZENTEZO.Structures.Connections
         EntityGroup drawinEnt = new EntityGroup();
 
         /// <summary>
-        /// The solids of the detail's enabled parts and connectors (its bolts as their solids), drawn
+        /// The solids of the detail's enabled parts and connectors (its bolts and anchors as their solids), drawn
         /// as StructureElement.CreateEntity draws a member, in the connection's colour.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateEntity()
         {
             drawinEnt.Clear();
-            drawinEnt.Add(GetAllVisibleElements().Where(x => !(x is Cut)).SelectMany(x => x.GetBrepSolid(x is BoltConnector ? Namings.DrawingSolidOption.Solids : Namings.DrawingSolidOption.DefaultOption) ?? new SolidBrep[0]).ToArray());
+            drawinEnt.Add(GetAllVisibleElements().Where(x => !(x is Cut)).SelectMany(x => x.GetBrepSolid(x is BoltAnchorBase ? Namings.DrawingSolidOption.Solids : Namings.DrawingSolidOption.DefaultOption) ?? new SolidBrep[0]).ToArray());
             foreach (var entity in drawinEnt.Entities)
                 entity.SetColor((this as Connection)?.Color ?? System.Drawing.Color.Gray);
         }

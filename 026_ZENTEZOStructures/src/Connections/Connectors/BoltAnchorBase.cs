@@ -207,5 +207,21 @@ namespace ZENTEZO.Structures.Connections.Connectors
             var axis = CalculateNormal();
             return axis.Length >= 1e-9 ? axis : ConnectedPart?.OfType<PartPlate>().Select(p => (Vector3d)p.Normal).FirstOrDefault() ?? default;
         }
+
+        /// <summary>
+        /// Each hole as a cylinder of its diameter (or the one given) along the bolts' axis, the
+        /// bolt's length (or the one given) long, centred on the hole (or from it along the axis).
+        /// </summary>
+        protected SolidL.Solid[] HoleSolids(float? diameter = null, float? length = null, bool fromhole = false)
+        {
+            var axis = BoltAxis();
+            if (axis.Length < 1e-9)
+                return new SolidL.Solid[0];
+            axis = axis.Normalize();
+            var x = System.Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
+            var y = axis.Cross(x);
+            float l = length ?? (this is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts[0].Length : 0);
+            return GetHoles().Select(h => SolidL.Solid.CreateElipsExtrudeSolid(axis, h.Centre - axis * (fromhole ? 0 : l / 2), x * ((diameter ?? h.Diameter) / 2), y * ((diameter ?? h.Diameter) / 2), l, 2 * System.Math.PI, 12, true)).ToArray();
+        }
     }
 }

@@ -196,21 +196,5 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             return (float)(delta + Connecteditem1.ConnectionTotalThickness + Connecteditem2.ConnectionTotalThickness);
 
         }
-
-        /// <summary>
-        /// Each hole as a cylinder of its diameter (or the one given) along the bolts' axis, the
-        /// bolt's length long, centred on the hole.
-        /// </summary>
-        Solid[] HoleSolids(float? diameter = null)
-        {
-            var axis = BoltAxis();
-            if (axis.Length < 1e-9)
-                return new Solid[0];
-            axis = axis.Normalize();
-            var x = Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
-            var y = axis.Cross(x);
-            float length = this is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts[0].Length : 0;
-            return GetHoles().Select(h => Solid.CreateElipsExtrudeSolid(axis, h.Centre - axis * (length / 2), x * ((diameter ?? h.Diameter) / 2), y * ((diameter ?? h.Diameter) / 2), length, 2 * Math.PI, 12, true)).ToArray();
-        }
     }
 }
