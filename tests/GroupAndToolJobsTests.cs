@@ -150,7 +150,6 @@ namespace Tests
             var floor = FormWorkJobTests.Slab(structure, 5000, 4000);
 
             var formwork = new ZENTEZO.Structures.StructureGroups.FormWorks.FloorScaffold(floor, (ZENTEZO.Structures.StructureGroups.FormWorks.DikmeTipi)0, 0);
-            formwork.Calculate();
             structure.AddElements(formwork);
 
             var props = formwork.Elements.OfType<Frame>().ToArray();

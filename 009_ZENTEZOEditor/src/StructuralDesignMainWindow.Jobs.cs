@@ -93,7 +93,7 @@ namespace ZENTEZO.Editor
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
                 ("Rods on the selected frames", () => { AddStructuralObjects(new Structures.StructureGroups.Rods.RodGroup(Frames)); UpdateStructuralObjects(); }),
-                ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); formwork.Calculate(); AddStructuralObjects(formwork); }));
+                ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",
                 ("Auto connection types", () => { var selector = new ConnetionSelector(); selector.SetData(new AutoConnectionManager(structure).creaters.SelectMany(c => c.GetConnectionTips()).ToArray()); ShowInPanel("Auto connections", selector); }),
