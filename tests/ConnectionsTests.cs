@@ -805,8 +805,10 @@ namespace Tests
         // IPE240 beam (flanges 9.8) meets it at 3000: a plate on each side of the column's web, as
         // thick as the web, from the beam's bottom to its top (z from 2880 to 3120), across the
         // web between the flanges (190 - 2 x 10 = 170); on each side a stiffener in line with
-        // each beam flange (z 3000 -/+ (240 - 9.8) / 2 = 3115.1 and 2884.9, 9.8 thick), between
-        // the column's flanges, from the web's face to the flange's edge (3.25 to 100 off the axis).
+        // each beam flange (z 3000 -/+ (240 - 9.8) / 2 = 3115.1 and 2884.9, 9.8 thick) and one in
+        // line with the haunch's flange (240 deep, its corner at 2880 - 240 = 2640, 9.8 under it),
+        // between the column's flanges, from the web's face to the flange's edge (3.25 to 100 off
+        // the axis).
         [Fact]
         public void CornerHaunchLaysTheColumnsWebPlatesAndStiffeners()
         {
@@ -827,12 +829,12 @@ namespace Tests
             Assert.All(new[] { joint.WebPlateLeft, joint.WebPlateRight }, p => Assert.Equal(new[] { (-85d, 85d), (3.25, 9.75), (2880d, 3120d) }, Box(p)));
             Assert.Equal(-joint.WebPlateLeft.Normal, joint.WebPlateRight.Normal);
             var stiffeners = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>().Select(Box).OrderBy(b => b[2]).ToArray();
-            Assert.Equal(4, stiffeners.Length);
+            Assert.Equal(6, stiffeners.Length);
             Assert.All(stiffeners, b => Assert.Equal(((-85d, 85d), (3.25, 100d)), (b[0], b[1])));
             var sides = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>()
                 .Select(p => System.Math.Sign(p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Average(q => q.Y)));
-            Assert.Equal(new[] { -1, -1, 1, 1 }, sides.OrderBy(x => x));
-            Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
+            Assert.Equal(new[] { -1, -1, -1, 1, 1, 1 }, sides.OrderBy(x => x));
+            Assert.Equal(new[] { (2630.2, 2640d), (2630.2, 2640d), (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
         }
 
         // An IPE240 beam (240 deep) from an HEA200 column's axis at 3000: the welded gusset joint
@@ -1338,9 +1340,11 @@ namespace Tests
             Assert.Equal(moment, fe.FindFrame(beam.Start * 0.001, beam.End * 0.001).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 0);
         }
 
-        // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam on each side at 3000:
-        // the multi-beam joint lays a web stiffener for each beam, of a new rule's 10 thick and
-        // 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10 = 170 deep, z 2995 to 3005.
+        // A HEA200 column (190 deep, web 6.5, flanges 10) with an IPE240 beam (flanges 9.8) on each
+        // side at 3000: the multi-beam joint lays the column's web stiffeners for each beam, in line
+        // with its flanges (mid planes 3000 +/- (240 - 9.8) / 2 = 3115.1 and 2884.9), of a new
+        // rule's 10 thick and 70 out from the web: 2 x (6.5 / 2 + 70) = 146.5 across, 190 - 2 x 10
+        // = 170 deep, z 3110.1 to 3120.1 and 2879.9 to 2889.9.
         [Fact]
         public void MultiBeamJointStiffensTheColumnWebAtEachBeam()
         {
@@ -1353,12 +1357,13 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, left, right });
             var joint = new ConnectionColumnToBeamMulti1 { Structure = structure };
             joint.CreateConnection(column, left, right);
-            Assert.Equal(2, joint.Parts.Length);
-            Assert.All(joint.Parts, p =>
+            Assert.Equal(4, joint.Parts.Length);
+            Assert.Equal(new[] { 3110.1, 2879.9, 3110.1, 2879.9 }, joint.Parts.Select(p =>
             {
                 var s = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
-                Assert.Equal((-85d, 85d, -73.25d, 73.25d, 2995d, 3005d), (System.Math.Round(s.Min(q => q.X), 6), System.Math.Round(s.Max(q => q.X), 6), System.Math.Round(s.Min(q => q.Y), 6), System.Math.Round(s.Max(q => q.Y), 6), System.Math.Round(s.Min(q => q.Z), 6), System.Math.Round(s.Max(q => q.Z), 6)));
-            });
+                Assert.Equal((-85d, 85d, -73.25d, 73.25d, 10d), (System.Math.Round(s.Min(q => q.X), 6), System.Math.Round(s.Max(q => q.X), 6), System.Math.Round(s.Min(q => q.Y), 6), System.Math.Round(s.Max(q => q.Y), 6), System.Math.Round(s.Max(q => q.Z) - s.Min(q => q.Z), 6)));
+                return System.Math.Round(s.Min(q => q.Z), 6);
+            }));
         }
 
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
@@ -1403,8 +1408,8 @@ namespace Tests
             // beam's plate bolted by the 2 x 2 grid; the column's plate welded to the column.
             var second = new ConnectionColumnToBeam2 { Structure = structure };
             second.CreateConnection(column, beam);
-            // Its web stiffener, of a new rule's 10 thick and 70 out from the web: across the web
-            // 2 x (6.5 / 2 + 70) = 146.5, between the flanges 190 - 2 x 10 = 170, in the beam's axis.
+            // Its web stiffener at the beam's top flange, of a new rule's 10 thick and 70 out from
+            // the web: across the web 2 x (6.5 / 2 + 70) = 146.5, between the flanges 190 - 2 x 10 = 170.
             var stiffener = Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>(second.Parts[0]);
             var s = stiffener.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal((170d, 146.5d, 10d), (System.Math.Round(s.Max(p => p.X) - s.Min(p => p.X), 6), System.Math.Round(s.Max(p => p.Y) - s.Min(p => p.Y), 6), System.Math.Round(s.Max(p => p.Z) - s.Min(p => p.Z), 6)));

@@ -37,7 +37,8 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
             endplateeditor.SetSource(conns.Select(c => c.ColumnEndPlate).ToArray());
             boltedit.SetData(bolts);
 
-            // The column's web stiffeners the connection made, the first and the second of each.
+            // The column's web stiffeners the connection made, at the beam's top flange and at its
+            // bottom flange.
             var stiffeners = conns.Select(c => c.GetAllElements().OfType<PartStiffener>().ToArray()).ToArray();
             editor_stiffener_size.setdata(stiffeners.Where(s => s.Length > 0).Select(s => s[0]).ToArray());
             editor_stiffener_size2.setdata(stiffeners.Where(s => s.Length > 1).Select(s => s[1]).ToArray());

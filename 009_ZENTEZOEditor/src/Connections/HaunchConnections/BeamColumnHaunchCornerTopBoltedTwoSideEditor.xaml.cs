@@ -32,9 +32,10 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
         }
         /// <summary>
         /// Each editor gets the parts of both beams of every selected two-sided corner: the two end
-        /// plates, the two haunches, the column's stiffeners at the beams' top flanges (under the
-        /// top plate) and bottom flanges (held by the web plates), the web plates and the end
-        /// plates' top and bottom bolts.
+        /// plates, the two haunches, the column's stiffeners (held by the web plates) at the beams'
+        /// bottom flanges and their haunches' flanges (those at the top flanges, under the top
+        /// plate, have no panel here; no other part is a column stiffener, so the Column
+        /// Stiffener panel stays empty), the web plates and the end plates' top and bottom bolts.
         /// </summary>
         public void SetSource(params object[] objects)
         {
@@ -46,8 +47,8 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
                 connecions.SelectMany(c => new[] { c.GussetTriangleBottomPlate, c.GussetTriangleBottomPlate2 }).Where(p => p != null).ToArray());
             var left = connecions.Select(c => c.WebPlateLeft).Where(p => p != null).ToArray();
             var right = connecions.Select(c => c.WebPlateRight).Where(p => p != null).ToArray();
-            editor_stiffener_mid.SetSource(left.Concat(right).ToArray(), 0);
-            editor_stiffener_bottom.SetSource(left.Concat(right).ToArray(), 1);
+            editor_stiffener_mid.SetSource(left.Concat(right).ToArray(), 1);
+            editor_stiffener_bottom.SetSource(left.Concat(right).ToArray(), 2);
             if (left.Length > 0)
                 editor_webplate_size.SetData(left, right);
             var top = connecions.SelectMany(c => new BoltLinear[] { c.BoltTop, c.BoltTop2 }).Where(b => b != null).ToArray();

@@ -30,8 +30,10 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
         }
         /// <summary>
         /// Each editor gets its part of every selected welded corner: the column's top plate
-        /// (its alignment and offset), the haunch, the column's stiffeners at the beam's top and
-        /// bottom flanges (held by the web plates) and the web plates.
+        /// (its alignment and offset), the haunch, the column's stiffeners (held by the web plates)
+        /// at the beam's top flange, its bottom flange and the haunch's flange, and the web plates.
+        /// No part of the joint is a column stiffener besides these, so the Column Stiffener
+        /// panel stays empty.
         /// </summary>
         public void SetSource(params object[] objects)
         {
@@ -44,7 +46,8 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
             var left = connecions.Select(c => c.WebPlateLeft).Where(p => p != null).ToArray();
             var right = connecions.Select(c => c.WebPlateRight).Where(p => p != null).ToArray();
             editor_stiffener_top.SetSource(left.Concat(right).ToArray(), 0);
-            editor_stiffener_bottom.SetSource(left.Concat(right).ToArray(), 1);
+            editor_stiffener_mid.SetSource(left.Concat(right).ToArray(), 1);
+            editor_stiffener_bottom.SetSource(left.Concat(right).ToArray(), 2);
             if (left.Length > 0)
                 editor_webplate_size.SetData(left, right.Length > 0 ? right : left);
         }

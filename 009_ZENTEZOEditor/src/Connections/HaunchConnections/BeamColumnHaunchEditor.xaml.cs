@@ -32,8 +32,10 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
         /// <summary>
         /// Each editor gets its part of every selected haunched end plate connection: the end
         /// plate, the haunch's triangle gusset and its bottom plate, the top gusset, the column's
-        /// stiffeners at the beam's flanges (held by the web plates), the web plates, and the bolts
-        /// (the two upper groups as the top pattern, the bottom group in the haunch).
+        /// stiffeners (held by the web plates) at the beam's top flange, its bottom flange and the
+        /// haunch's flange, the web plates, and the bolts (the two upper groups as the top
+        /// pattern, the bottom group in the haunch). No part of the joint is a column stiffener
+        /// besides these, so the Column Stiffener panel stays empty.
         /// </summary>
         public void SetSource(params object[] objects)
         {
@@ -46,7 +48,8 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
             editor_gusset.SetData(connecions.Select(c => c.GussetTop).Where(p => p != null).ToArray(), objects);
             var webplates = connecions.SelectMany(c => new[] { c.WebPlateLeft, c.WebPlateRight }).Where(p => p != null).ToArray();
             editor_stiffener_top.SetSource(webplates, 0);
-            editor_stiffener_bottom.SetSource(webplates, 1);
+            editor_stiffener_mid.SetSource(webplates, 1);
+            editor_stiffener_bottom.SetSource(webplates, 2);
             if (webplates.Length > 0)
                 editor_webplate_size.SetData(connecions.Select(c => c.WebPlateLeft ?? c.WebPlateRight).Where(p => p != null).ToArray(),
                     connecions.Select(c => c.WebPlateRight ?? c.WebPlateLeft).Where(p => p != null).ToArray());

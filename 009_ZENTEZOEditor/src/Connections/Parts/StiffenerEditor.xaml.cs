@@ -61,7 +61,7 @@ namespace ZENTEZO.Editor.Connections.Parts
 
         /// <summary>
         /// The column stiffeners that the web plates hold at the beam's top (0) or bottom (1)
-        /// flange; nothing when no plate has made them.
+        /// flange, or at a haunch the haunch's flange (2); nothing when no plate has made them.
         /// </summary>
         public void SetSource(WebPlate[] webplates, int flange)
         {

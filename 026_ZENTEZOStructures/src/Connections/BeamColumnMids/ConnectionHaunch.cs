@@ -76,7 +76,8 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         /// beam's end against the plate, the plate reaching down over it and up over the beam by
         /// twice the top bolts' edge distance (2 x 1.5 x (20 + 2) = 66 for M20); the bolts
         /// through the plate: BoltTop over the top flange, BoltMidTop under it, BoltBottom at the
-        /// haunch's flange; the plates welded to the beam and the haunch's to the end plate.
+        /// haunch's flange; the plates welded to the beam and the haunch's to the end plate; the
+        /// column's stiffeners in line with the haunch's flange.
         /// </summary>
         private void CreateBottomHaunch()
         {
@@ -87,6 +88,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
             GussetTriangle.LayHaunch(GussetTriangleBottomPlate, beam, FlangeColumnRight, false, true, EndPlate.Thickness);
+            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle.Height), WebPlateRight.CreateHaunchStiffener(GussetTriangle.Height));
             EndPlate.BottomDifference += (float)GussetTriangle.Height;
             EndPlate.Lenght += (float)GussetTriangle.Height + 66 - EndPlate.TopDifference;
             EndPlate.TopDifference = 66;

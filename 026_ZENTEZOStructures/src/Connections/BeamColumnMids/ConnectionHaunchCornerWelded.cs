@@ -122,7 +122,8 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         /// <summary>
         /// The triangle gusset takes the next part number and its bottom plate takes the one after;
-        /// the haunch stands under the beam at the column's face, welded to the beam.
+        /// the haunch stands under the beam at the column's face, welded to the beam; the column's
+        /// stiffeners in line with its flange.
         /// </summary>
         private void CreateBottomHaunch()
         {
@@ -130,6 +131,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
             GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, Column, false, true);
+            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle.Height), WebPlateRight.CreateHaunchStiffener(GussetTriangle.Height));
             AddConnectionElementsInner(new Weld(Beam, GussetTriangle), new Weld(Beam, GussetTriangleBottomPlate));
         }
 

@@ -137,26 +137,29 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public List<PartStiffener> Created { get; } = new List<PartStiffener>();
 
         /// <summary>
-        /// A web stiffener of the column at the beam, of the given thickness and height.
+        /// The column's web stiffeners at the beam, in line with its top and then its bottom
+        /// flange (PartStiffener.AtBeamFlange), each across the web, of the given thickness and
+        /// height.
         /// </summary>
-        public PartStiffener CreateColumnStiffener(Frame column, Frame beam, double thickness, double height)
+        public PartStiffener[] CreateColumnStiffener(Frame column, Frame beam, double thickness, double height)
         {
-            var stiffener = new PartStiffener(column, beam.DrawStart, default(StiffenerDock))
+            return new[] { true, false }.Select(top =>
             {
-                Thickness = (float)thickness,
-                PlateHeight = height,
-            };
-            connection.AddConnectionElementsInner(stiffener);
-            Created.Add(stiffener);
-            return stiffener;
+                var stiffener = new PartStiffener().AtBeamFlange(column, beam, top, null);
+                stiffener.Thickness = (float)thickness;
+                stiffener.PlateHeight = height;
+                connection.AddConnectionElementsInner(stiffener);
+                Created.Add(stiffener);
+                return stiffener;
+            }).ToArray();
         }
 
         /// <summary>
-        /// A web stiffener of the column at each beam.
+        /// The column's web stiffeners at each beam.
         /// </summary>
         public PartStiffener[] CreateColumnStiffener(Frame column, IEnumerable<Frame> beams, double thickness, double height)
         {
-            return (beams ?? new Frame[0]).Select(beam => CreateColumnStiffener(column, beam, thickness, height)).ToArray();
+            return (beams ?? new Frame[0]).SelectMany(beam => CreateColumnStiffener(column, beam, thickness, height)).ToArray();
         }
     }
 

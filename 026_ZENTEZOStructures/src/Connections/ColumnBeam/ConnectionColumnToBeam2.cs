@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>
     /// Column-to-beam joint with column end plate, beam bottom plate and bolts, and the column web
-    /// stiffener.
+    /// stiffeners at the beam's flanges.
     /// </summary>
     public partial class ConnectionColumnToBeam2 : ConnectionColumnToBeamMid
     {

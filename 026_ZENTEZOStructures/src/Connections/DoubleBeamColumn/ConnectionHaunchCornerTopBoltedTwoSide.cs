@@ -82,7 +82,8 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
 
         /// <summary>
         /// Each beam gets its own triangle gusset and bottom plate, under it at the column's
-        /// face, welded to it. The parts suffixed 2 always belong to Beam2.
+        /// face, welded to it, and the column's stiffeners in line with its flange on its web plate's
+        /// side. The parts suffixed 2 always belong to Beam2.
         /// </summary>
         private void CreateBottomHaunch()
         {
@@ -92,6 +93,7 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
             GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(Beam2, Column);
             GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam1, Column, false, true);
             GussetTriangle2.LayHaunch(GussetTriangleBottomPlate2, Beam2, Column, false, true);
+            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle.Height), WebPlateRight.CreateHaunchStiffener(GussetTriangle2.Height));
             AddConnectionElementsInner(new Weld(Beam1, GussetTriangle), new Weld(Beam1, GussetTriangleBottomPlate), new Weld(Beam2, GussetTriangle2), new Weld(Beam2, GussetTriangleBottomPlate2));
         }
 

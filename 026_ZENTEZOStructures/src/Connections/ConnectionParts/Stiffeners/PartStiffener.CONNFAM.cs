@@ -33,15 +33,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 
         /// <summary>
         /// Lays the stiffener on the column at the mid plane of the beam's flange (top or bottom)
-        /// where the beam meets it, on its side of the web (left: the column's Y side), as thick
-        /// as the flange.
+        /// where the beam meets it, on its side of the web (left: the column's Y side; neither: on
+        /// the web, so across both its sides), as thick as the flange.
         /// </summary>
-        public PartStiffener AtBeamFlange(Frame column, Frame beam, bool top, bool left)
+        public PartStiffener AtBeamFlange(Frame column, Frame beam, bool top, bool? left)
         {
             var end = column.DistanceToAxis(beam.DrawStart) < column.DistanceToAxis(beam.DrawEnd) ? beam.DrawStart : beam.DrawEnd;
             Frame = column;
             Dock = StiffenerDock.UpFlange;
-            Location = end + beam.DirectionZ * ((top ? 1 : -1) * (beam.Height - beam.Section.tf) / 2) + column.DirectionY * ((left ? 1 : -1) * column.Width / 2);
+            Location = end + beam.DirectionZ * ((top ? 1 : -1) * (beam.Height - beam.Section.tf) / 2) + column.DirectionY * ((left == null ? 0 : left.Value ? 1 : -1) * column.Width / 2);
             Thickness = (float)beam.Section.tf;
             return this;
         }

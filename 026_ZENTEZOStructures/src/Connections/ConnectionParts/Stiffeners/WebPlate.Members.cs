@@ -21,7 +21,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 
         /// <summary>
         /// The column's stiffeners in line with the beam's top and bottom flanges (at their mid
-        /// planes, as thick as they are) on the plate's side of the web, made by CreateStiffeners.
+        /// planes, as thick as they are) on the plate's side of the web, made by CreateStiffeners;
+        /// at a haunch, then the one in line with its flange (CreateHaunchStiffener).
         /// </summary>
         public System.Collections.Generic.List<PartStiffener> Stiffeners { get; } = new System.Collections.Generic.List<PartStiffener>();
 
@@ -31,6 +32,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
             // Each on the plate's side of the web.
             foreach (var top in new[] { true, false })
                 Stiffeners.Add(new PartStiffener().AtBeamFlange(Frame, _plateframe, top, IsLeft));
+        }
+
+        /// <summary>
+        /// At a haunch of the given height under the beam, the column's stiffener in line with the
+        /// haunch's flange (as thick as the beam's, its mid plane half that under the haunch's
+        /// corner on the column): the one at the beam's bottom flange moved down by the haunch's
+        /// height and the flange's thickness.
+        /// </summary>
+        public PartStiffener CreateHaunchStiffener(double haunch)
+        {
+            var stiffener = new PartStiffener().AtBeamFlange(Frame, _plateframe, false, IsLeft);
+            stiffener.Location -= _plateframe.DirectionZ * (haunch + stiffener.Thickness);
+            Stiffeners.Add(stiffener);
+            return stiffener;
         }
 
         /// <summary>
