@@ -69,6 +69,34 @@ namespace Tests
             Assert.Equal((footing, 322f, 332f), (alone.AnchorConcreteElement, alone.BasePlate.Height, alone.BasePlate.Width));
         }
 
+        // The base plate made by the menu on the HEA200 (190 x 200) and its footing, its left
+        // border set to 100 as the base plate panel writes it (its other borders at 2 x 33 = 66)
+        // and the joint redrawn as the panel redraws it: 200 + 100 + 66 = 366 wide, still 190 +
+        // 2 x 66 = 322 long, reaching 100 + 100 = 200 to its left of the axis (y +, the column's
+        // width axis pointing to y -) and 100 + 66 = 166 to its right; its anchors still 128 and
+        // 133 off the column axis.
+        [Fact]
+        public void BasePlateBorderSetInThePanelWidensThePlate()
+        {
+            var (structure, column, _, _, footing) = Portal();
+            var columnbase = Assert.IsType<ConnectionCF1>(ConnectionCreateHelper.CreateWithElements(typeof(ConnectionCF1), structure, new StructureElement[] { column, footing }));
+            columnbase.BasePlate.Bleft = 100;
+            var current = Global.DegiskenlikMerkezi.CurrentContainer.Structure;
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            try
+            {
+                ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { columnbase.BasePlate });
+            }
+            finally
+            {
+                Global.DegiskenlikMerkezi.CurrentContainer.Structure = current;
+            }
+            Assert.Equal((322f, 366f), (columnbase.BasePlate.Height, columnbase.BasePlate.Width));
+            Assert.Equal(new[] { (-161d, 161d), (-166d, 200d), (-20d, 0d) }, Box(columnbase.BasePlate));
+            var anchors = Assert.Single(columnbase.Anchors).Calculate3dBoltPositions();
+            Assert.Equal((128d, 133d, 133d), (anchors.Max(a => System.Math.Round(System.Math.Abs(a.X), 6)), anchors.Max(a => System.Math.Round(a.Y, 6)), -anchors.Min(a => System.Math.Round(a.Y, 6))));
+        }
+
         // "Create auto connections" on the whole model, twice: the first run makes a base under
         // each column and an end plate at each of the beam's ends (4 joints, the beam cut at both
         // column faces: 6000 - 2 x 115 = 5770 long); the second finds each joint made and makes

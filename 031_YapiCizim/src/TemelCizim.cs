@@ -219,7 +219,7 @@ namespace YapiCizim
 				// anchors' holes in it, their places dimensioned in a chain under it and left of it
 				// and the plate's sides beyond those; Metrajli writes the anchors' count under it,
 				// with their diameter and length where they have a shape.
-				Vector3d m = TabanLevha.Position;
+				Vector3d m = ((PartPlate)TabanLevha).Position;
 				List<Vec2> yer = Anchor.Calculate3dBoltPositions().Select(p => new Vec2((p - m).Dot(TabanLevha.MainDirection), (p - m).Dot(TabanLevha.TopDirection)) * Olcek).ToList();
 				double bx = TabanLevha.Height / 2 * Olcek, by = TabanLevha.Width / 2 * Olcek;
 				d.PoliLines.Add(true, new Vec2(-bx, -by), new Vec2(bx, -by), new Vec2(bx, by), new Vec2(-bx, by)).Layer = SilikCiz ? o.ds.LayGizli : o.ds.LayLevDet;

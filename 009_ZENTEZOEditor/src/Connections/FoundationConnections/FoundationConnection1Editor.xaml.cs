@@ -25,15 +25,15 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
             InitializeComponent();
         }
         /// <summary>
-        /// Each editor gets its part of every selected column base: concrete plate, shear key,
-        /// concrete hole and anchors. The base plate is a column base plate, which the end plate
-        /// editor beside them does not edit.
+        /// Each editor gets its part of every selected column base: base plate, concrete plate,
+        /// shear key, concrete hole and anchors.
         /// </summary>
         public void SetSource(params object[] objects)
         {
             connecions = objects.OfType<ConnectionCF1>().ToArray();
             if (connecions.Length == 0)
                 return;
+            editor_baseplate.SetData(connecions.Select(c => c.BasePlate).Where(p => p != null).ToArray());
             editor_concreteplate.SetData(connecions.Select(c => c.concrete).Where(p => p != null).ToArray());
             editor_shearframe.SetData(connecions.Select(c => c.ShearFrame).Where(p => p != null).ToArray());
             editor_cuthole.SetData(connecions.Select(c => c.Hole).Where(p => p != null).ToArray());

@@ -380,7 +380,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
             Distances2 = Columns > 1 ? Enumerable.Repeat(span2 / (Columns - 1), Columns - 1).ToArray() : new float[0];
             Plane1 = new PlaneD(plate.Position, plate.MainDirection);
             Plane2 = new PlaneD(plate.Position, plate.TopDirection);
-            Position = plate.Position - plate.MainDirection * (Rows > 1 ? span1 / 2 : 0) - plate.TopDirection * (Columns > 1 ? span2 / 2 : 0);
+            // Round the column axis: a column base plate's middle stands off it by half the
+            // difference of the plate's opposite borders.
+            var box = plate as ConnectionParts.EndPlate.PartPlateColumnBase;
+            var axis = box == null ? plate.Position : plate.Position - plate.MainDirection * ((box.HTop - box.HBottom) / 2) - plate.TopDirection * ((box.BRight - box.Bleft) / 2);
+            Position = axis - plate.MainDirection * (Rows > 1 ? span1 / 2 : 0) - plate.TopDirection * (Columns > 1 ? span2 / 2 : 0);
         }
 
         protected override void UpdateInner()
@@ -477,9 +481,10 @@ namespace ZENTEZO.Structures.Connections.Foundations
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {
     /// <summary>
-    /// Base plate of a column, placed relative to the column axis.
+    /// Base plate of a column, placed relative to the column axis: a rectangular plate at the
+    /// column's end, as its radial sister is a radial one, so the end plate panel edits it.
     /// </summary>
-    public class PartPlateColumnBase : PartPlate, Foundations.IColumnBasePart
+    public class PartPlateColumnBase : PartPlateFrameEndRectangle, Foundations.IColumnBasePart
     {
         public Foundations.Point CordinatesWRTColumn { get; private set; }
 
@@ -499,16 +504,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         }
 
         /// <summary>
-        /// Size of the plate along the column section's height and along its width.
+        /// Size of the plate along the column section's height (its length as an end plate) and,
+        /// as Width, along its width.
         /// </summary>
-        public float Height { get; set; }
-        public float Width { get; set; }
+        public float Height { get => Lenght; set => Lenght = value; }
 
         /// <summary>
         /// Lays the plate out under the foot of its connection's column (a general anchor joint's
-        /// sub frame, its anchors the joint's Bolt): as high and as wide as
-        /// the column section plus two edge distances of the anchors on each side (the anchors
-        /// stand one outside the section, the plate's edge one beyond them).
+        /// sub frame, its anchors the joint's Bolt): the column section (H along its height, B
+        /// along its width) and its borders beyond it, HTop and HBottom along the height, Bleft
+        /// and BRight along the width (BRight on the side the width axis points to), its middle
+        /// off the column axis by half the difference of opposite borders. A border left at what
+        /// the plate was last laid with takes two edge distances of the anchors plus Margin (the
+        /// anchors stand one outside the section, the plate's edge one beyond them); one set
+        /// otherwise (the base plate panel) stays.
         /// </summary>
         protected override void CreateInner()
         {
@@ -518,11 +527,21 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             if (column == null)
                 return;
             var e = ((connection?.Anchor ?? general.Bolt) as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
+            var border = 2 * e + Margin;
+            float Follow(float b) => b == laidborder ? border : b;
+            (HTop, HBottom, Bleft, BRight, laidborder) = (Follow(HTop), Follow(HBottom), Follow(Bleft), Follow(BRight), border);
             var level = Foundations.ColumnFoot.LevelSize(column);
-            Height = level.Height + 4 * e + 2 * Margin;
-            Width = level.Width + 4 * e + 2 * Margin;
-            Foundations.ColumnFoot.Place(this, column, CordinatesWRTColumn, Height, Width, 0);
+            (H, B) = (level.Height, level.Width);
+            Height = H + HTop + HBottom;
+            Width = B + Bleft + BRight;
+            var at = (CordinatesWRTColumn ?? new Foundations.Point(0, 0)).GetTranslatedPoint((HTop - HBottom) / 2, (BRight - Bleft) / 2);
+            Foundations.ColumnFoot.Place(this, column, at, Height, Width, 0);
         }
+
+        /// <summary>
+        /// The border the plate was last laid with by its anchors (0 before it is laid).
+        /// </summary>
+        private float laidborder;
 
         protected override void UpdateInner()
         {
