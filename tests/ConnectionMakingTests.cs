@@ -4,8 +4,10 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.BeamColumnMids;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.DoubleBeamColumn;
 using ZENTEZO.Structures.Connections.Foundations;
 using ZENTEZO.Structures.Connections.PurlinConnections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -67,6 +69,36 @@ namespace Tests
             Assert.Equal((20, 128d, 133d), (anchors.Length, anchors.Max(a => System.Math.Round(System.Math.Abs(a.X), 6)), anchors.Max(a => System.Math.Round(System.Math.Abs(a.Y), 6))));
             var alone = Assert.IsType<ConnectionCF1>(ConnectionCreateHelper.CreateWithElements(typeof(ConnectionCF1), structure, new StructureElement[] { column }));
             Assert.Equal((footing, 322f, 332f), (alone.AnchorConcreteElement, alone.BasePlate.Height, alone.BasePlate.Width));
+        }
+
+        // A HEA200 column (190 deep) 3500 high with IPE240 beams (120 wide) from its axis at z
+        // 3000, one each way along x. ConnectionEndPlate1 on the column and the right beam: its
+        // end plate of its defaults (ConnectionColumnToBeam1's), 20 thick, 120 wide, 240 + 2 x 20
+        // = 280 long, on the column's face (x 95 to 115, z 2860 to 3140), bolted by 2 x 2.
+        // ConnectionEndPlateEndPlate on the column and both beams: each beam's plate on the
+        // column's face on its side (x -115 to -95, 95 to 115), each beam cut at it (6000 - 115 =
+        // 5885 long).
+        [Fact]
+        public void MenuMakesTheBeamToColumnMidAndTwoBeamFamiliesOnTheirMembers()
+        {
+            (Structure, StructureElement[]) Model()
+            {
+                var structure = new Structure(false, true);
+                var steel = new FrameSteelMaterial("S235");
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+                var beams = new[] { -6000d, 6000d }.Select(x => new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(x, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel)).ToArray();
+                structure.AddElements(beams.Prepend<StructureBaseElement>(column).ToArray());
+                return (structure, beams.Prepend<StructureElement>(column).ToArray());
+            }
+            var (structure, members) = Model();
+            var endplate = Assert.IsType<ConnectionEndPlate1>(ConnectionCreateHelper.CreateWithElements(typeof(ConnectionEndPlate1), structure, new[] { members[0], members[2] }));
+            Assert.Equal(("PL20x120x280", 4), (endplate.EndPlate.GetSectionString(), endplate.BoltEndPlate.AllBolts.Count));
+            Assert.Equal(new[] { (95d, 115d), (-60d, 60d), (2860d, 3140d) }, Box(endplate.EndPlate));
+
+            (structure, members) = Model();
+            var both = Assert.IsType<ConnectionEndPlateEndPlate>(ConnectionCreateHelper.CreateWithElements(typeof(ConnectionEndPlateEndPlate), structure, members));
+            Assert.Equal(new[] { (-115d, -95d), (95d, 115d) }, new[] { both.EndPlate1, both.EndPlate2 }.Select(p => Box(p)[0]));
+            Assert.Equal(new[] { 5885d, 5885d }, members.Skip(1).Select(b => System.Math.Round(((Frame)b).CutLength, 6)));
         }
 
         // "Create auto connections" on the whole model, twice: the first run makes a base under

@@ -22,6 +22,16 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         private Frame[] parentBeams = new Frame[0];
 
         /// <summary>
+        /// The members are set before the parts, which read them; the parts take their defaults
+        /// as they are laid.
+        /// </summary>
+        public void CreateConnection(Frame column, params Frame[] beams)
+        {
+            ParentColumn = column; ParentBeams = beams;
+            SetParts();
+        }
+
+        /// <summary>
         /// The beam's end plate of its defaults (ConnectionColumnToBeam1's) on the column's face,
         /// the beam cut at it.
         /// </summary>

@@ -60,8 +60,8 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         }
 
         /// <summary>
-        /// Only assigns the column and the two beams, the connection's members. Relations and
-        /// parts are not built here.
+        /// Assigns the column and the two beams, the connection's members, then lays the parts,
+        /// which read them.
         /// </summary>
         public void CreateConnection(SteelColumn column, SteelBeam beam1, SteelBeam beam2)
         {
@@ -69,6 +69,7 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
             this.Beam1 = beam1;
             this.Beam2 = beam2;
             SetConnectionStructureElements(column, beam1, beam2);
+            SetParts();
         }
 
         public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
