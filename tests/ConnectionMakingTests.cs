@@ -129,6 +129,24 @@ namespace Tests
             Assert.Equal(new[] { 5885d, 5885d }, members.Skip(1).Select(b => System.Math.Round(((Frame)b).CutLength, 6)));
         }
 
+        // The second box base (ConnectionCFBox) on an SHS 200x10 column alone, as the column
+        // bases are made (on a concrete block): its shear frame hangs under its base plate, 20
+        // along X and 40 along Y off the axis; four gussets on the plate's top (z 0 to 10 + 6 =
+        // 16), the first 0.8 x 12 = 9.6 square centred 20 + 6 / sqrt 2 = 24.243 along X and 40 +
+        // 200 / 2 + 4.243 = 144.243 off the axis (x 19.443 to 29.043), the third 40 square, 20 +
+        // 40 = 60 off along X (x 40 to 80), 40 off along Y (20 to 60).
+        [Fact]
+        public void MenuMakesTheBoxColumnBaseOnTheColumnAlone()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column });
+            var box = Assert.IsType<ConnectionCFBox>(ConnectionCreateHelper.CreateWithElements(typeof(ConnectionCFBox), structure, new StructureElement[] { column }));
+            Assert.Equal((box.BasePlate, 20f, 40f), (box.ShearFrame.ParentPlate, box.ShearFrame.OfsetX, box.ShearFrame.OfsetY));
+            Assert.Equal(new[] { (19.443, 29.043), (0d, 16d) }, new[] { Box(box.GussetPlates[0])[0], Box(box.GussetPlates[0])[2] });
+            Assert.Equal(new[] { (40d, 80d), (20d, 60d), (0d, 16d) }, Box(box.GussetPlates[2]));
+        }
+
         // "Create auto connections" on the whole model, twice: the first run makes a base under
         // each column and an end plate at each of the beam's ends (4 joints, the beam cut at both
         // column faces: 6000 - 2 x 115 = 5770 long); the second finds each joint made and makes

@@ -140,6 +140,12 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 
 
+            // The shear frame hangs under the base plate; CreateGussetPlate sets its offset.
+            if (ShearFrame == null)
+            {
+                ShearFrame = new FoundationShearFrame(BasePlate);
+            }
+
             // Welds and gussets come last because they take the base plate and anchor built above.
             this.CreateWelds();
             this.CreateGussetPlate();
