@@ -87,7 +87,8 @@ namespace ZENTEZO.Structures.Connections
 
         /// <summary>
         /// A connection of the family made on the elements as the auto-connection creaters make it:
-        /// by its CreateConnection on members that takes the most of the elements in order. Where
+        /// by its CreateConnection (a detail's CreateDetail) on members that takes the most of the
+        /// elements in order. Where
         /// it has none or that makes nothing, the elements go in order one to each of its
         /// construction parameters. Null when the family cannot be made on them or comes out
         /// empty (as the creaters drop it).
@@ -104,7 +105,7 @@ namespace ZENTEZO.Structures.Connections
                 creater.CreateDetails(structure, elements, false, false);
                 return creater.Details.FirstOrDefault();
             }
-            var making = type.GetMethods().Where(m => m.Name == "CreateConnection" && !m.IsStatic).Select(m => (method: m, arguments: TakeInOrder(m.GetParameters(), elements)))
+            var making = type.GetMethods().Where(m => (m.Name == "CreateConnection" || m.Name == "CreateDetail") && !m.IsStatic).Select(m => (method: m, arguments: TakeInOrder(m.GetParameters(), elements)))
                 .Where(m => m.arguments != null).OrderByDescending(m => m.arguments.Sum(a => a is Array array ? array.Length : 1)).FirstOrDefault();
             if (making.method != null)
             {
@@ -124,7 +125,8 @@ namespace ZENTEZO.Structures.Connections
 
         /// <summary>
         /// The elements, in order, as the arguments of a making on members: one to each member
-        /// parameter, an array parameter taking one (the last taking all that are left); null
+        /// parameter, an array parameter taking one (the last taking all that are left), an
+        /// optional other parameter its default; null
         /// where a parameter is no member or an element does not fit its parameter.
         /// </summary>
         static object[] TakeInOrder(System.Reflection.ParameterInfo[] parameters, ZENTEZO.Structures.StructureElements.StructureElement[] elements)
@@ -135,6 +137,11 @@ namespace ZENTEZO.Structures.Connections
             {
                 var type = parameters[p].ParameterType;
                 var item = type.IsArray ? type.GetElementType() : type;
+                if (parameters[p].IsOptional && !typeof(ZENTEZO.Structures.StructureElements.StructureElement).IsAssignableFrom(item))
+                {
+                    arguments[p] = parameters[p].DefaultValue;
+                    continue;
+                }
                 if (!typeof(ZENTEZO.Structures.StructureElements.StructureElement).IsAssignableFrom(item) && !item.IsInterface)
                     return null;
                 var count = !type.IsArray ? 1 : p == parameters.Length - 1 ? elements.Skip(i).TakeWhile(item.IsInstanceOfType).Count() : 1;
