@@ -48,6 +48,7 @@ namespace Tests
 
             var battens = Assert.IsType<GroupFrameBattens>(ConnectionCreateHelper.CreateWithElements(typeof(GroupFrameBattens), structure, beams));
             Assert.Equal(22, battens.Parts.Count());
+            Assert.All(battens.Parts.Cast<BattenPlate>(), p => Assert.Equal(350f, p.Height, 3));
         }
     }
 }
