@@ -74,5 +74,22 @@ namespace Tests
             corner.SetParts();
             Assert.Equal(((2630.2, 2640d), (2539.3, 2550d)), (Box(corner.WebPlateLeft.Stiffeners[2])[1], Box(corner.WebPlateRight.Stiffeners[2])[1]));
         }
+
+        // Under a rafter rising 7 in 24 (cos 0.96) from the column's axis at 3000, the stiffeners
+        // stand where the flanges' mid planes meet the column's face (95 off the axis, the axis
+        // there at 3000 + 95 x 7 / 24 = 3027.7083): 3027.7083 +/- 115.1 / 0.96 = 3147.6042 and
+        // 2907.8125, 9.8 thick; the haunch's corner on the end plate's face (95 + 20 = 115, the
+        // beam's bottom face there at 3000 + 115 x 7 / 24 - 120 / 0.96 = 2908.5417) 240 / 0.96
+        // = 250 lower, at 2658.5417, the stiffener 9.8 under it.
+        [Fact]
+        public void HaunchJointsStiffenTheColumnAtTheSlopingBeamsFlangesOnItsFace()
+        {
+            var (structure, column, _) = ColumnAndBeam();
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4800, 0, 4400), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { rafter });
+            var joint = new ConnectionHaunch { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { rafter } };
+            joint.SetParts();
+            Assert.Equal(new[] { (3142.704, 3152.504), (2902.913, 2912.713), (2648.742, 2658.542) }, joint.WebPlateLeft.Stiffeners.Select(s => Box(s)[1]));
+        }
     }
 }

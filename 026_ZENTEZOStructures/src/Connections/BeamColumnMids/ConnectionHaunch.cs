@@ -88,7 +88,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
             GussetTriangle.LayHaunch(GussetTriangleBottomPlate, beam, FlangeColumnRight, false, true, EndPlate.Thickness);
-            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle.Height), WebPlateRight.CreateHaunchStiffener(GussetTriangle.Height));
+            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle), WebPlateRight.CreateHaunchStiffener(GussetTriangle));
             EndPlate.BottomDifference += (float)GussetTriangle.Height;
             EndPlate.Lenght += (float)GussetTriangle.Height + 66 - EndPlate.TopDifference;
             EndPlate.TopDifference = 66;

@@ -131,7 +131,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
             GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, Column, false, true);
-            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle.Height), WebPlateRight.CreateHaunchStiffener(GussetTriangle.Height));
+            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle), WebPlateRight.CreateHaunchStiffener(GussetTriangle));
             AddConnectionElementsInner(new Weld(Beam, GussetTriangle), new Weld(Beam, GussetTriangleBottomPlate));
         }
 

@@ -93,7 +93,7 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
             GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(Beam2, Column);
             GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam1, Column, false, true);
             GussetTriangle2.LayHaunch(GussetTriangleBottomPlate2, Beam2, Column, false, true);
-            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle.Height), WebPlateRight.CreateHaunchStiffener(GussetTriangle2.Height));
+            AddConnectionElementsInner(WebPlateLeft.CreateHaunchStiffener(GussetTriangle), WebPlateRight.CreateHaunchStiffener(GussetTriangle2));
             AddConnectionElementsInner(new Weld(Beam1, GussetTriangle), new Weld(Beam1, GussetTriangleBottomPlate), new Weld(Beam2, GussetTriangle2), new Weld(Beam2, GussetTriangleBottomPlate2));
         }
 

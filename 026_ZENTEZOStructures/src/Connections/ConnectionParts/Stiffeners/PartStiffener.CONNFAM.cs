@@ -34,14 +34,21 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         /// <summary>
         /// Lays the stiffener on the column at the mid plane of the beam's flange (top or bottom)
         /// where the beam meets it, on its side of the web (left: the column's Y side; neither: on
-        /// the web, so across both its sides), as thick as the flange.
+        /// the web, so across both its sides), as thick as the flange. Under a sloping beam it
+        /// stands where the flange's mid plane meets the column's face (its rise from the axis
+        /// to the face on).
         /// </summary>
         public PartStiffener AtBeamFlange(Frame column, Frame beam, bool top, bool? left)
         {
             var end = column.DistanceToAxis(beam.DrawStart) < column.DistanceToAxis(beam.DrawEnd) ? beam.DrawStart : beam.DrawEnd;
             Frame = column;
             Dock = StiffenerDock.UpFlange;
-            Location = end + beam.DirectionZ * ((top ? 1 : -1) * (beam.Height - beam.Section.tf) / 2) + column.DirectionY * ((left == null ? 0 : left.Value ? 1 : -1) * column.Width / 2);
+            var flange = end + beam.DirectionZ * ((top ? 1 : -1) * (beam.Height - beam.Section.tf) / 2);
+            Location = flange + column.DirectionY * ((left == null ? 0 : left.Value ? 1 : -1) * column.Width / 2);
+            var along = end == beam.DrawStart ? beam.DirectionX : -beam.DirectionX;
+            var axis = column.DirectionX;
+            var n = (along - axis * along.Dot(axis)).Normalize();
+            Location += axis * (along.Dot(axis) * System.Math.Max(0, (column.FaceDistance(n) - (flange - column.DrawStart).Dot(n)) / along.Dot(n)));
             Thickness = (float)beam.Section.tf;
             return this;
         }

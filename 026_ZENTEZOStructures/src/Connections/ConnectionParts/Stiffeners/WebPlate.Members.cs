@@ -35,15 +35,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         }
 
         /// <summary>
-        /// At a haunch of the given height under the beam, the column's stiffener in line with the
-        /// haunch's flange (as thick as the beam's, its mid plane half that under the haunch's
-        /// corner on the column): the one at the beam's bottom flange moved down by the haunch's
-        /// height and the flange's thickness.
+        /// At the haunch under the beam, the column's stiffener in line with the haunch's flange
+        /// (as thick as the beam's, its mid plane half that under the haunch's corner on the
+        /// column): the one at the beam's bottom flange moved along the column to there.
         /// </summary>
-        public PartStiffener CreateHaunchStiffener(double haunch)
+        public PartStiffener CreateHaunchStiffener(Gussets.PartGussetTriangle haunch)
         {
             var stiffener = new PartStiffener().AtBeamFlange(Frame, _plateframe, false, IsLeft);
-            stiffener.Location -= _plateframe.DirectionZ * (haunch + stiffener.Thickness);
+            var corner = haunch.Position + haunch.MainDirection * (haunch.Lean * haunch.Height) + haunch.TopDirection * haunch.Height;
+            stiffener.Location += Frame.DirectionX * ((corner - stiffener.Location).Dot(Frame.DirectionX) + System.Math.Sign(haunch.TopDirection.Dot(Frame.DirectionX)) * stiffener.Thickness / 2);
             Stiffeners.Add(stiffener);
             return stiffener;
         }
