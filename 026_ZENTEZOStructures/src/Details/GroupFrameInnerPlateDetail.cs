@@ -192,8 +192,7 @@ namespace ZENTEZO.Structures.Details
 
         private Vector3d[] getmidpoints(float splitditance)
         {
-            // Fills midpoints before it is read below. When the first node is not IsOrthagonalXorY
-            // the field keeps its earlier value, which is null before the first run.
+            // Fills midpoints before it is read below.
             GetPlatePoints();
             var pnts = this.ParentFrame1.GroundPlateBaseNodes;
             var start = pnts.First().ToVerctor3d();
@@ -218,7 +217,8 @@ namespace ZENTEZO.Structures.Details
         }
 
         private void GetPlatePoints() {
-            var pnts = this.ParentFrame1.GroundPlateBaseNodes;
+            // The nodes in the frame's own place, from its start: the start at 0 along it.
+            var pnts = this.ParentFrame1.GroundPlateBaseNodes.Select(p => p - this.ParentFrame1.DrawStart).ToArray();
             if (pnts[0].ToVerctor3d().IsOrthagonalXorY)
             {
                 midpoints = new Vector3d[2];

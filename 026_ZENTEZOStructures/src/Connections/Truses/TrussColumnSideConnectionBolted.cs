@@ -54,6 +54,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.Column = column;
             this.Chord = chord;
             this.SubFrames = subframes;
+            SetConnectionStructureElements(new[] { column, chord }.Concat(subframes).ToArray());
 
             this.SetPartsInnerNew();
         }

@@ -28,6 +28,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
             SubFrames1 = subframes;
             SubFrames2 = subframes2;
+            SetConnectionStructureElements(new[] { column, chord, chord2 }.Concat(subframes).Concat(subframes2).ToArray());
           
         }
         /// <summary>

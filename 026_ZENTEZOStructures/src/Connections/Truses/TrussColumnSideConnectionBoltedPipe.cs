@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -22,6 +23,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             Column = column;
             Chord = chord;
             SubFrames = subframes;
+            SetConnectionStructureElements(new[] { column, chord }.Concat(subframes).ToArray());
 
         }
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
@@ -35,6 +36,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 		    this.BottomFrame2 = bottom2;
 		    this.TopFrame2 = top2;
 		    this.SubFrames2 = subframes2;
+		    SetConnectionStructureElements(column.Concat(new[] { top1, bottom1 }).Concat(subframes1).Concat(new[] { top2, bottom2 }).Concat(subframes2).ToArray());
 		    SetGeometry();
 	    }
 	    /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
@@ -32,6 +33,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.BottomFrame = bottom;
             this.TopFrame = top;
             this.SubFrames = subframes;
+            SetConnectionStructureElements(new Frame[] { column, top, bottom }.Concat(subframes).ToArray());
             SetGeometry();
         }
         public ConcreteColumn Column { get; set; }
