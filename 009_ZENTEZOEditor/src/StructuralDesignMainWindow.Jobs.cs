@@ -273,11 +273,12 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The code's combinations of the structure's load cases, added to the structure.
+        /// The code's combinations of the structure's load cases, added to the structure (those
+        /// it has by name already are not added again).
         /// </summary>
         void Combinations(CodeDesignerBase code)
         {
-            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(new Solver(structure.GetFiniteElementStructure())).OfType<LoadCombination>().ToArray());
+            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(new Solver(structure.GetFiniteElementStructure())).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
         }
 
         /// <summary>
