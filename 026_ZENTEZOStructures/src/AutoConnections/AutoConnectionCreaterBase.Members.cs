@@ -65,14 +65,14 @@ namespace ZENTEZO.Structures.AutoConnections
 
         /// <summary>
         /// The joints of the groups' members on the frames they span between: the group's main
-        /// frames (each end joins the nearest), or, for a group with none, the model frames their
-        /// ends lie on.
+        /// frames, each the model member it lies along where there is one (each end joins the
+        /// nearest), or, for a group with none, the model frames their ends lie on.
         /// </summary>
         protected (Frame main, Frame[] subs, Vector3d point)[] FindJoints(FrameGroupBase group)
         {
             var frames = group.GetGroupFrames();
             if (group.MainFrames?.Length > 0)
-                return FindJoints(frames, group.MainFrames, (m, p) => true);
+                return FindJoints(frames, group.MainFrames.Select(m => Structure?.Elements.OfType<Frame>().FirstOrDefault(f => IsOnAxis(f, m.StartPoint) && IsOnAxis(f, m.EndPoint)) ?? m).ToArray(), (m, p) => true);
             return FindJoints(frames, Structure?.Elements.OfType<Frame>().Except(frames).ToArray() ?? new Frame[0], IsOnAxis);
         }
     }

@@ -40,7 +40,7 @@ namespace ZENTEZO.Structures.AutoConnections
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
             var columns = objects.OfType<SteelColumn>().ToArray();
-            return objects.OfType<SteelBeam>().Where(beam => !(beam.ParentGroup is StructureGroups.Truses.Truss || beam.ParentGroup is StructureGroups.Truses.Truss2))
+            return objects.OfType<SteelBeam>().Where(beam => !(beam.ParentGroup is StructureGroups.Truses.Truss || beam.ParentGroup is StructureGroups.Truses.Truss2 || beam.ParentGroup is StructureGroups.BraceGroups.BraceGroup))
                 .SelectMany(beam => new[] { beam.StartPoint, beam.EndPoint }
                     .Select(end => columns.FirstOrDefault(column => IsOnAxis(column, end)))
                     .Where(column => column != null)

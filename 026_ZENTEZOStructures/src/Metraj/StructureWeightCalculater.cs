@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.Metraj
                 if (framedesign != null)
                 {
                     var weight = framedesign.CrossSectionArea * length * Cube(yapı.LengthScale);
-                    typename = framedesign.ToString();
+                    typename = framedesign.ToString() ?? "";
                     if (result.ContainsKey(typename))
                     {
                         result[typename] += weight;

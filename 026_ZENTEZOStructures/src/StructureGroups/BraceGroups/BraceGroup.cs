@@ -38,7 +38,7 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
             get;
             set;
                
-        }
+        } = DefaultMaterials.defaultsteelmaterial;
 
 
         protected virtual void SetDefaults()
