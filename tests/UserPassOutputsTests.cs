@@ -4,12 +4,15 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.Connections.Foundations;
 using ZENTEZO.Structures.Connections.PurlinConnections;
 using ZENTEZO.Structures.Errors;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Metraj;
 using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
@@ -66,6 +69,27 @@ namespace Tests
             var joints = structure.Connections.Where(j => j.ConnectionStructureElements.Intersect(brace.Frames).Any()).ToArray();
             Assert.Equal(4, joints.Length);
             Assert.All(joints, j => Assert.IsType<BraceConnectionEnd>(j));
+        }
+
+        // The first column on a 1500 x 1500 x 500 footing, then Create auto connections and Find
+        // errors: the column's base plate joint welds the column to its plate with the joint's
+        // 6 mm leg, a weld with a size, so no error says it has none.
+        [Fact]
+        public void FindErrorsTakesTheBaseWeldsLegAsItsSize()
+        {
+            var (structure, _) = Wall();
+            var footing = new FoundationSingle(new Vector3d(0, 0, 0));
+            footing.ShapeX.BT = 1500;
+            footing.ShapeY.BT = 1500;
+            footing.h1 = 500;
+            structure.AddElements(footing);
+            new AutoConnectionManager(structure).CreateAutoConnections(structure, true);
+            var errors = new ErrorManager();
+            errors.Calculate(structure);
+
+            var weld = structure.Connections.OfType<ConnectionCFBase>().SelectMany(j => j.GetAllElements()).OfType<Weld>().First();
+            Assert.Equal(6, weld.FilletSizeValue);
+            Assert.DoesNotContain(errors.Errors, e => e.ParentObject == weld);
         }
 
         // Take-off > Steel weight with the X brace: the columns 2 x 6 m x 0.00538 m² x 7850 kg/m³

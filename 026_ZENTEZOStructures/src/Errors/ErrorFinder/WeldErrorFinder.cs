@@ -23,11 +23,11 @@ namespace ZENTEZO.Structures.Errors.ErrorFinder
         Weld[] welds => Yapı.connectionelements.OfType<Weld>().ToArray();
 
         /// <summary>
-        /// Welds with no throat on either side.
+        /// Welds with no size: no fillet size and no throat on either side.
         /// </summary>
         void zeroweldcontrol()
         {
-            foreach (var item in welds.Where(w => !(w.a1main > 0) && !(w.a2main > 0)))
+            foreach (var item in welds.Where(w => !(w.FilletSizeValue > 0) && !(w.a1main > 0) && !(w.a2main > 0)))
                 resultsall.Add(new Error(item, Language.GetTrans("Weld has no thickness")));
         }
 
