@@ -16,6 +16,7 @@ using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
+using ZENTEZO.Structures.Tools;
 
 namespace Tests
 {
@@ -90,6 +91,29 @@ namespace Tests
             var weld = structure.Connections.OfType<ConnectionCFBase>().SelectMany(j => j.GetAllElements()).OfType<Weld>().First();
             Assert.Equal(6, weld.FilletSizeValue);
             Assert.DoesNotContain(errors.Errors, e => e.ParentObject == weld);
+        }
+
+        // A shed of two frames 5 m apart: HEA 200 columns 6 m high at x 0 and 10000, two IPE 300
+        // rafters each meeting at the ridge (5000, 6500), one of them drawn from the ridge down.
+        // Create auto connections gives each knee an end plate 20 thick on the column's flange
+        // (95 off its axis), the rafter cut at the plate's inner face (95 + 20 = 115 off the
+        // axis); then Clash check finds no column and no end plate running into a rafter.
+        [Fact]
+        public void ClashCheckTakesTheRaftersCutAtTheirKneePlates()
+        {
+            var (structure, columns) = Wall();
+            var hea = columns[0].Section;
+            var ipe = new WideFlangeSection(300, 7.1f, 10.7f, 150) { SectionName = "IPE300", Area = 5380 };
+            foreach (var y in new[] { 0.0, 5000 })
+                structure.AddElements(new Frame[] { new SteelColumn(new Vector3d(10000, y, 0), new Vector3d(10000, y, 6000), hea, new FrameSteelMaterial("S235")),
+                    new SteelBeam(new Vector3d(0, y, 6000), new Vector3d(5000, y, 6500), ipe, new FrameSteelMaterial("S235")),
+                    new SteelBeam(new Vector3d(5000, y, 6500), new Vector3d(10000, y, 6000), ipe, new FrameSteelMaterial("S235")) });
+            new AutoConnectionManager(structure).CreateAutoConnections(structure, true);
+            var clash = new ClashCheckManager(structure);
+            clash.Run();
+
+            Assert.Equal(4, structure.Connections.Count(j => j.GetType().Name == "ConnectionColumnToBeam1"));
+            Assert.DoesNotContain(clash.Results, r => r.Obje1 is SteelColumn || r.Obje2 is SteelColumn || r.Obje1 is ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle || r.Obje2 is ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle);
         }
 
         // Take-off > Steel weight with the X brace: the columns 2 x 6 m x 0.00538 m² x 7850 kg/m³

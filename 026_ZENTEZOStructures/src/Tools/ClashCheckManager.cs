@@ -98,9 +98,9 @@ namespace ZENTEZO.Structures.Tools
                       clsobj.Solid = clsobj.Obje as Solid;
 
                       // Uses the object itself when it is a solid, otherwise the solid its model
-                      // holds.
+                      // holds (a member's as drawn, its ends on its joints' cuts).
                       if (clsobj.Solid == null)
-                          clsobj.Solid = (clsobj.Obje as ISolidModel).Solid;
+                          clsobj.Solid = clsobj.Obje is Frame frame ? Solid.CombineAll(frame.GetTechDrawingSolid(new Namings.DrawingSolidOption()) ?? new Solid[0]) : (clsobj.Obje as ISolidModel).Solid;
                   }
                  
                   else if (ii[i] is ClashObjeBase)
