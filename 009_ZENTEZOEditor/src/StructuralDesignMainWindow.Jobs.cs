@@ -157,7 +157,7 @@ namespace ZENTEZO.Editor
                 ("Turkish YDKT", () => Design((s, g) => new TsSteelYDKT(s, g))),
                 ("Turkish GKT", () => Design((s, g) => new TsSteelGKT(s, g))),
                 ("Beam deflections (last design)", () => ShowList("Deflections", new Designer.Deflection.DeflectionControl(Group.SteelCode).Calculate())),
-                ("TS 500 concrete", () => { var code = new TsConcrete(structure, Group); var solver = new Solver(structure.GetFiniteElementStructure()); solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _); structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray()); (Group.ConcreteCode = code).RunDesign(); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
+                ("TS 500 concrete", () => { var code = new TsConcrete(structure, Group); var solver = new Solver(structure.GetFiniteElementStructure()); solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _); Combinations(code, solver); (Group.ConcreteCode = code).RunDesign(); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
                 ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunForceAnal(null, structure.GetFiniteElementStructure()); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
             AddMenu("Drawings",
                 ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
@@ -273,12 +273,12 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The code's combinations of the structure's load cases, added to the structure (those
-        /// it has by name already are not added again).
+        /// The code's combinations of the structure's load cases (after the solver's analysis where
+        /// one is given), added to the structure (those it has by name already are not added again).
         /// </summary>
-        void Combinations(CodeDesignerBase code)
+        void Combinations(CodeDesignerBase code, Solver solver = null)
         {
-            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(new Solver(structure.GetFiniteElementStructure())).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
+            structure.LoadManager.AddLoadCombination((code.CreateLoadsAfterAnalysis(solver ?? new Solver(structure.GetFiniteElementStructure())) ?? new LoadCaseBase[0]).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace ZENTEZO.Editor
             group.EartQuakeCode = new Ec8_1(structure, group, earthquakeinfoEc8);
             var solver = new Solver(structure.GetFiniteElementStructure());
             solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
-            structure.LoadManager.AddLoadCombination((designer.CreateLoadsAfterAnalysis(solver) ?? new LoadCaseBase[0]).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
+            Combinations(designer, solver);
             new Calculator(true).CalculateSteel(structure, designer);
             new Calculator(true).Calculate(structure);
             ShowList("Design", designer.Frames.Concat(designer.Beams));
