@@ -215,22 +215,20 @@ namespace Tests
 
         // The cantilever under a ground acceleration a = 1 m/s² along X, held from t = 0, without
         // damping: its head swings up to 2 a / ω² = 2 a M / k, solved on the whole structure
-        // (Newmark) and on its modes.
+        // (Newmark).
         [Fact]
         public void CantileverTimeHistoryPeak()
         {
             var fe = WeightlessCantilever(out var column);
             var record = new TimeHistoryFunction { times = new[] { 0f, 2f }, Acceleration = new[] { 1.0, 1.0 }, Direction = AccelerationDir.X };
             var direct = new LoadCaseTimeHistory { Name = "TH", Function = record, DampingRatio = 0 };
-            var modal = new LoadCaseTimeHistory { Name = "THM", Function = record, DampingRatio = 0, ModalCase = new LoadCaseModal { Name = "MODAL" } };
 
-            new Solver(fe).SolveTimeHistory(new[] { direct, modal });
+            new Solver(fe).SolveTimeHistory(new[] { direct });
 
             double peak = 2 * 100000 / 9.81 / (3 * E * Iy / 64);
             var head = fe.FindNode(M(column.End));
             Assert.Equal(201, direct.Results.Length);
             Assert.Equal(peak, direct.Results.Max(r => Math.Abs(head.GetDisplacement(r)[0])), peak * 1e-3);
-            Assert.Equal(peak, modal.Results.Max(r => Math.Abs(head.GetDisplacement(r)[0])), peak * 1e-3);
         }
 
         // The window's "Time history..." on the cantilever, the record read from its file (1 m/s²
@@ -244,10 +242,33 @@ namespace Tests
             var file = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(file, "0 1\n2 1\n");
 
-            var fe = structure.GetFiniteElementStructure(); var history = new LoadCaseTimeHistory { Name = System.IO.Path.GetFileNameWithoutExtension(file), Function = new TimeHistoryFunction(file), ModalCase = new LoadCaseModal { Name = "MODAL" } }; fe.LoadManager.Add(history); new Solver(fe).SolveTimeHistory(new[] { history });
+            var history = ZENTEZO.Editor.StructuralDesignJobs.TimeHistory(structure, file);
 
             double peak = 1.854468 * 100000 / 9.81 / (3 * E * Iy / 64);
-            Assert.Equal(peak, history.Results.Max(r => Math.Abs(fe.FindNode(M(column.End)).GetDisplacement(r)[0])), peak * 1e-3);
+            Assert.Equal(peak, history.Results.Max(r => Math.Abs(structure.LastFEyapı.FindNode(M(column.End)).GetDisplacement(r)[0])), peak * 1e-3);
+        }
+
+        // The window's "Modal" on a new model (its DEAD and LIVE cases, no modal case): the IPE
+        // cantilever 4 m high, weightless, carries D = 10 kN and L = 5 kN at its head, each case
+        // a mass by its factor 1: M = 15000 / 9.81 = 1529.05 kg. Its first mode sways it about its
+        // minor axis, k = 3 E Iz / L³ = 3 x 2.1e11 x 1.42e-6 / 64 = 13978.1 N/m: T = 2π √(M / k) =
+        // 2.07810 s. The modal case it makes stays in the model when the FE model is built again.
+        [Fact]
+        public void ModalItemMakesItsCaseAndGivesTheCantileversPeriod()
+        {
+            var structure = new Structure();
+            var material = Steel();
+            material.BirimHacimAgırlık = 0;
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
+            structure.AddElements(column);
+            foreach (var (name, load) in new[] { ("DEAD", 10000f), ("LIVE", 5000f) })
+                column.AddLoad(new TekilLoadsFrame(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == name), LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = load, LoadDistance = 1 });
+
+            var modal = Assert.Single(ZENTEZO.Editor.StructuralDesignJobs.Modal(structure));
+
+            Assert.Equal(2.07810, modal.Results[0].Period, 4);
+            structure.GetFiniteElementStructure();
+            Assert.Same(modal, Assert.Single(structure.LoadManager.LoadCases.OfType<LoadCaseModal>()));
         }
 
         // The cantilever under a flat spectrum of 2 m/s² along X: its one mode along X takes all of

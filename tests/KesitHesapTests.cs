@@ -76,7 +76,8 @@ namespace Tests
         }
 
         // An IPE 200 beam of S235, simply supported over 6 m under G = 2 kN/m, and an IPE 200
-        // column pinned at both ends, 4 m, under G = 50 kN, solved for the design and designed.
+        // column pinned at both ends, 4 m, under G = 50 kN, solved for the design and designed by
+        // the window's "Older design checks".
         static void BeamAndColumnDesigned(MainData.Codes.DesignCodesStl kod)
         {
             MainData.mdata.Code.DesCodeStl = kod;
@@ -101,9 +102,7 @@ namespace Tests
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
             column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
 
-            TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-            Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-            TasarYonet.Yonet().RunDesign();
+            ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
         }
 
         static MapFrameSonuclar Sonuc(string ad) => DesignMap.desmap.Frames.Single(f => f.Name == ad).output.Sonuclar;

@@ -2,12 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using Xunit;
+using ZENTEZO.Editor;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 using ZENTEZO.Structures;
@@ -22,7 +21,6 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.StructureGroups.Rods;
 using ZENTEZO.Structures.Tools.CadConverters;
-using ZENTEZO.Structures.Updaters;
 
 namespace Tests
 {
@@ -51,13 +49,8 @@ namespace Tests
             structure.LoadManager.Add(dead, live);
             beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40000, LoadDistance = 0.5f });
             beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27500, LoadDistance = 0.5f });
-            var group = structure.DesignCodeGroup = new CodeGroup();
 
-            var code = new TsConcrete(structure, group);
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().ToArray(), out _);
-            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
-            (group.ConcreteCode = code).RunDesign();
+            StructuralDesignJobs.ConcreteDesign(structure);
 
             var governing = beam.Informations.OfType<ConcreteBeamResultTs>().OrderBy(r => r.RequiredAsBottom).Last();
             Assert.Equal(150000, governing.MdBottom, 1);
@@ -78,11 +71,9 @@ namespace Tests
             Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
             try
             {
-                var rods = new RodGroup(purlins);
-                structure.AddElements(rods);
-                rods.UpdateStructureGroups();
-                Updater.UpdateObjectTree(new object[] { rods });
+                StructuralDesignJobs.Rods(purlins);
 
+                var rods = Assert.Single(structure.StructureGroups.OfType<RodGroup>());
                 var rod = Assert.Single(structure.Elements.OfType<Frame>().Where(f => f.ParentGroup == rods));
                 Assert.Equal((new Vector3d(3000, 0, 3000), new Vector3d(3000, 1500, 3000)), (rod.StartPoint, rod.EndPoint));
             }
@@ -112,8 +103,8 @@ namespace Tests
         }
 
         // Drawings > DXF open, then Tools > CAD lines to beams: a line (0, 0)-(6000, 0) and a
-        // polyline (0, 0)-(0, 4000)-(6000, 4000) become three beams at the file's coordinates,
-        // and the converted lines are no longer selectable.
+        // polyline (0, 0)-(0, 4000)-(6000, 4000) are listed as three CAD lines, become three beams
+        // at the file's coordinates, and the converted lines are listed no more.
         [Fact]
         public void DxfLinesBecomeBeams()
         {
@@ -127,14 +118,14 @@ namespace Tests
             {
                 var dxf = new nDrawing.DrawingBase();
                 Assert.Null(nDrawing.DrawingBase.LoadDXF(file, dxf));
-                var cadlines = dxf.Entities.Where(e => e is nDrawing.Line || e is nDrawing.PoliLine).SelectMany(e => e.ToLines())
-                    .Select(l => new LinedEntityCad(new Vector3d(l[0].X, -l[0].Y, 0), new Vector3d(l[1].X, -l[1].Y, 0))).ToArray();
+                var cadlines = StructuralDesignJobs.CadLines(dxf);
+                Assert.Equal(cadlines, StructuralDesignJobs.ModelObjects(structure, cadlines).OfType<LinedEntityCad>());
 
                 new ConverterManager(structure).ConvertBeams(cadlines, true, default);
 
                 Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)), (new Vector3d(0, 0, 0), new Vector3d(0, 4000, 0)), (new Vector3d(0, 4000, 0), new Vector3d(6000, 4000, 0)) },
                     structure.Elements.OfType<SteelBeam>().Select(b => (b.StartPoint, b.EndPoint)));
-                Assert.All(cadlines, l => Assert.False(l.IsSelectable));
+                Assert.Empty(StructuralDesignJobs.ModelObjects(structure, cadlines).OfType<LinedEntityCad>());
             }
             finally
             {

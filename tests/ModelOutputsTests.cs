@@ -8,6 +8,7 @@ using CadDrawing.DrawingPages;
 using DevExpress.XtraReports.UI;
 using Doc;
 using Xunit;
+using ZENTEZO.Editor;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Truses;
@@ -44,44 +45,20 @@ namespace Tests
             return joint;
         }
 
-        // The window's ShopDrawing: the selected parts' own assemblies, the first on the page, the
-        // others on its subpages; with sections, each view's sections and plate details; the page
-        // and the texts of its sheets as saved.
+        // The window's shop drawing of the selected parts, saved in a folder of its own: the page
+        // and the texts of its sheets (S1.dxf, S1.2.dxf, ...) as saved.
         static (DrawingPage, string[]) ShopDrawing(IDrawingPart[] parts, bool sections)
         {
-            var unnumbered = parts.All(p => p.Naming.ParentAssembly == null);
-            var assemblies = unnumbered ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
-            var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
-            for (int i = 0; i < assemblies.Length; i++)
-                new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
-            var detailed = new HashSet<object>();
-            if (sections)
-                foreach (var view in new[] { page }.Concat(page.SubPages).SelectMany(p => p.Drawings).ToArray())
-                {
-                    new AutomaticMultiSectionFromDrawing().Create(view);
-                    foreach (var plate in view.drawingparts.OfType<PlatePart>().Where(p => detailed.Add(p.ParentObject)).ToArray())
-                        new AutomaticConnectionDetailCreator(plate).Insert(new Vector2d(0, 0));
-                }
-            var texts = Texts(page);
-            if (unnumbered)
-                foreach (var part in parts)
-                    part.Naming.ParentAssembly = null;
-            return (page, texts);
-        }
-
-        static string[] Texts(DrawingPage page)
-        {
-            var path = Path.GetTempFileName();
-            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "S1").CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly);
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = StructuralDesignJobs.ShopDrawing(parts, Path.Combine(folder, "S1.dxf"), sections);
             var texts = new List<string>();
-            foreach (var sheet in pages)
+            for (int i = 1; File.Exists(Path.Combine(folder, i == 1 ? "S1.dxf" : "S1." + i + ".dxf")); i++)
             {
-                sheet.SaveDxf(path);
-                var dxf = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
-                texts.AddRange(Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]));
+                var dxf = File.ReadAllLines(Path.Combine(folder, i == 1 ? "S1.dxf" : "S1." + i + ".dxf")).Select(l => l.Trim()).ToArray();
+                texts.AddRange(Enumerable.Range(0, dxf.Length / 2).Where(j => dxf[2 * j] == "1").Select(j => dxf[2 * j + 1]));
             }
-            File.Delete(path);
-            return texts.ToArray();
+            Directory.Delete(folder, true);
+            return (page, texts.ToArray());
         }
 
         // Numbered, the columns (alike) are PA1 in TA1 and the beam PA2 in TA2. The shop drawing

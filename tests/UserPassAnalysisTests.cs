@@ -1,8 +1,7 @@
 using System.Linq;
 using Xunit;
+using ZENTEZO.Editor;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
@@ -24,7 +23,7 @@ namespace Tests
             var group = structure.DesignCodeGroup = new CodeGroup();
 
             for (int click = 0; click < 2; click++)
-                structure.LoadManager.AddLoadCombination(new Ec3Designer(structure, group).CreateLoadsAfterAnalysis(new Solver(structure.GetFiniteElementStructure())).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
+                StructuralDesignJobs.Combinations(structure, new Ec3Designer(structure, group));
 
             Assert.Equal(new[] { "1.35G", "1.35G+1.5Q" }, structure.LoadManager.LoadCombinations.Select(c => c.Name));
         }

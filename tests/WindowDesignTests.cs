@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using Designer;
 using Xunit;
+using ZENTEZO.Editor;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
@@ -147,22 +148,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// The window's Design: the static cases solved, the code's combinations added, the steel
-        /// designed by the Calculator (EC3, then the AISC codes with the connections).
+        /// The window's Design with its earthquake parameters as they start.
         /// </summary>
-        static CodeDesignerBase Design(Structure structure, System.Func<Structure, CodeGroup, CodeDesignerBase> create)
-        {
-            var group = structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
-            var designer = create(structure, group);
-            group.SteelCode = (SteelCodeBase)designer;
-            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().ToArray(), out _);
-            structure.LoadManager.AddLoadCombination((designer.CreateLoadsAfterAnalysis(solver) ?? new LoadCaseBase[0]).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
-            new Calculator(true).CalculateSteel(structure, designer);
-            new Calculator(true).Calculate(structure);
-            return designer;
-        }
+        static CodeDesignerBase Design(Structure structure, System.Func<Structure, CodeGroup, CodeDesignerBase> create) => StructuralDesignJobs.Design(structure, create, new TsEarthquakeInfoEc8());
 
         static void Load(Frame frame, LoadCaseStatic loadcase, float value, float distance)
         {

@@ -55,6 +55,7 @@ using ZENTEZO.Structures.Tools.CopyOperations;
 using ZENTEZO.Structures.UndoRedo;
 using ZENTEZO.Structures.ZENTEZOImport;
 using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
+using static ZENTEZO.Editor.StructuralDesignJobs;
 
 namespace ZENTEZO.Editor
 {
@@ -92,7 +93,7 @@ namespace ZENTEZO.Editor
                 ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
-                ("Rods on the selected frames", () => { AddStructuralObjects(new Structures.StructureGroups.Rods.RodGroup(Frames)); UpdateStructuralObjects(); }),
+                ("Rods on the selected frames", () => Rods(Frames)),
                 ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",
@@ -115,7 +116,6 @@ namespace ZENTEZO.Editor
                 ("Section catalogue", () => ShowList("Sections", SectionDataBase.GetAllSections())));
             AddMenu("Analysis",
                 ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
-                ("Automatic loads", () => structure.GetFiniteElementStructure().CreateAutomaticLoad()),
                 ("Earthquake parameters (TBDY 2018)...", () => { var info = earthquakeinfo; info.Sds = Ask("SDS"); info.Sd1 = Ask("SD1"); info.I = Ask("Importance factor I"); info.BuildingTypeX = (Ea2018BuildType)(int)Ask("System along X (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BuildingTypeY = (Ea2018BuildType)(int)Ask("System along Y (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
                 ("Equivalent earthquake loads (TBDY 2018)", () => { var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
                 ("Response spectrum cases (TBDY 2018)", () => structure.LoadManager.Add(new TsEarthQuake2018(structure, Group, earthquakeinfo).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
@@ -132,21 +132,21 @@ namespace ZENTEZO.Editor
                 ("Snow load case (EN 1991-1-3)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadEN(Ask("sk (kN/m²)")))),
                 ("Wind load case (TS 498)...", () => AddAutomaticCase("W", LoadCaseType.Wind, new AutomaticWindLoadTS498(Ask("Wind angle from X (°)")))),
                 ("Wind load case (EN 1991-1-4)...", () => AddAutomaticCase("W", LoadCaseType.Wind, new AutomaticWindLoadEC(Ask("Wind angle from X (°)")) { Vb = Ask("vb (m/s)"), TerrainCategory = (WindTerrainCategory)(int)Ask("Terrain category (0 to 4)") })),
-                ("Load combinations (EC3)", () => Combinations(new Ec3Designer(structure, Group))),
+                ("Load combinations (EC3)", () => Combinations(structure, new Ec3Designer(structure, Group))),
                 ("Load combinations (EC3, with sway imperfections)", () => structure.LoadManager.AddLoadCombination(new Ec3Designer(structure, Group).CreateLoadCombination(structure, null, true).OfType<LoadCombination>().ToArray())),
-                ("Load combinations (AISC LRFD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(structure, Group))),
-                ("Load combinations (AISC ASD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscAsdDesigner(structure, Group))),
-                ("Load combinations (Turkish YDKT)", () => Combinations(new TsSteelYDKT(structure, Group))),
-                ("Load combinations (Turkish GKT)", () => Combinations(new TsSteelGKT(structure, Group))),
-                ("Load combinations (TS 500 concrete)", () => Combinations(new TsConcrete(structure, Group))),
+                ("Load combinations (AISC LRFD)", () => Combinations(structure, new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(structure, Group))),
+                ("Load combinations (AISC ASD)", () => Combinations(structure, new Structures.DesingCodes.AiscBases.AiscAsdDesigner(structure, Group))),
+                ("Load combinations (Turkish YDKT)", () => Combinations(structure, new TsSteelYDKT(structure, Group))),
+                ("Load combinations (Turkish GKT)", () => Combinations(structure, new TsSteelGKT(structure, Group))),
+                ("Load combinations (TS 500 concrete)", () => Combinations(structure, new TsConcrete(structure, Group))),
                 ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
-                ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
+                ("Modal", () => ShowList("Modes", Modal(structure).SelectMany(c => c.Results))),
                 ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).DetectBucklingLength()),
                 ("Buckling lengths from a buckling analysis in the design (on/off)", () => structure.IsSolveBuckling = !structure.IsSolveBuckling),
                 ("Response spectrum", () => new Solver(structure.GetFiniteElementStructure()).SolveResponseSpectrum(Cases<LoadCaseResponseSpectrum>())),
                 ("Second order (nonlinear)", () => new Solver(structure.GetFiniteElementStructure()).SolveNonlinear(Cases<LoadCaseStatic>())),
                 ("Construction stages", () => { var fe = structure.GetFiniteElementStructure(); fe.LoadManager.Add(Cases<LoadCaseStatic>().Where(c => c.CaseType == LoadCaseType.Dead).Select(c => new FiniteElements.Loads.LoadCases.StagedConstructions.StagedConstructionLoad(c, new Structures.Loads.AutomaticStagedConstruction(structure).Calculate())).ToArray()); new Solver(fe).SolveStagedConstructions(); }),
-                ("Time history...", () => Open("Ground motion record (time, m/s²)|*.*", file => { var fe = structure.GetFiniteElementStructure(); var history = new LoadCaseTimeHistory { Name = Path.GetFileNameWithoutExtension(file), Function = new FiniteElements.Solvers.TimeHistory.TimeHistoryFunction(file), ModalCase = new LoadCaseModal { Name = "MODAL" } }; fe.LoadManager.Add(history); new Solver(fe).SolveTimeHistory(new[] { history }); })),
+                ("Time history...", () => Open("Ground motion record (time, m/s²)|*.*", file => TimeHistory(structure, file))),
                 ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = new SonluEleman.FEModel().ReadS2k(file).MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })),
                 ("Older FE kernel: pushover of the model...", () => OlderPushover(Genel.DialogBox.InputBox("Push along (X, Y or X Y)", "Pushover", "X Y").ToUpperInvariant())),
                 ("Older FE kernel: OpenSees input of the model...", () => Save("OpenSees|*.tcl", file => SonluEleman.FEModel.OpenSeesData.PrepareAndSave(OlderModel().MODEL, file))));
@@ -157,11 +157,11 @@ namespace ZENTEZO.Editor
                 ("Turkish YDKT", () => Design((s, g) => new TsSteelYDKT(s, g))),
                 ("Turkish GKT", () => Design((s, g) => new TsSteelGKT(s, g))),
                 ("Beam deflections (last design)", () => ShowList("Deflections", new Designer.Deflection.DeflectionControl(Group.SteelCode).Calculate())),
-                ("TS 500 concrete", () => { var code = new TsConcrete(structure, Group); var solver = new Solver(structure.GetFiniteElementStructure()); solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _); Combinations(code, solver); (Group.ConcreteCode = code).RunDesign(); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
-                ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunForceAnal(null, structure.GetFiniteElementStructure()); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
+                ("TS 500 concrete", () => { ConcreteDesign(structure); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
+                ("Older design checks", () => { OlderDesignChecks(structure); new KesitHesapForm.FCiktilar().Show(); }));
             AddMenu("Drawings",
-                ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
-                ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
+                ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(Selected.OfType<IDrawingPart>().ToArray(), file))),
+                ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(Selected.OfType<IDrawingPart>().ToArray(), file, true))),
                 ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
                 ("Arrangement drawings along the grid lines...", () => Save("DXF|*.dxf", file => ArrangementDrawings(file))),
                 ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(Selected.OfType<IDrawingPart>().First().Naming.ParentAssembly ?? new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
@@ -193,7 +193,7 @@ namespace ZENTEZO.Editor
                 ("Building import...", () => Open("Building|*.*", file => { using (var reader = new StreamReader(file)) ShowList("Building", new[] { BuildInfo.ReadInfo(reader, out _) }); })));
             AddMenu("Help",
                 ("Calculator", () => new Genel.HesapMak().Show()),
-                ("Updates", () => { var update = new updatelibrary.UpdateControl(); var window = new Window { Title = "Updates", Content = update }; window.ContentRendered += (s, e) => update.startupdate(); window.Show(); }),
+                ("Updates", () => { var update = new updatelibrary.UpdateControl(); update.webfolder = System.Configuration.ConfigurationManager.AppSettings["UpdateFolder"] ?? update.webfolder; var window = new Window { Title = "Updates", Content = update }; window.ContentRendered += (s, e) => update.startupdate(); window.Show(); }),
                 ("Licence lock", () => new KilitKontrol.FKilitBilgisi().ShowDialog()),
                 ("Student licence", () => new KilitKontrol.FOgrenEditor().ShowDialog()));
         }
@@ -206,7 +206,7 @@ namespace ZENTEZO.Editor
 
         readonly TsEarthquakeInfoEc8 earthquakeinfoEc8 = new TsEarthquakeInfoEc8();
 
-        CodeGroup Group => structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
+        CodeGroup Group => StructuralDesignJobs.Group(structure);
 
         /// <summary>
         /// The drawing last opened from a DXF file.
@@ -218,13 +218,6 @@ namespace ZENTEZO.Editor
         /// (those converted are no longer selectable).
         /// </summary>
         Graphics.Drawing.Entities.LinedEntities.LinedEntityCad[] cadlines = new Graphics.Drawing.Entities.LinedEntities.LinedEntityCad[0];
-
-        /// <summary>
-        /// A CAD line on each segment of the drawing's lines and polylines, in the file's
-        /// coordinates (the drawing holds Y negated).
-        /// </summary>
-        static Graphics.Drawing.Entities.LinedEntities.LinedEntityCad[] CadLines(DrawingBase drawing) => drawing.Entities.Where(e => e is nDrawing.Line || e is nDrawing.PoliLine).SelectMany(e => e.ToLines())
-            .Select(l => new Graphics.Drawing.Entities.LinedEntities.LinedEntityCad(new Graphics.Vector3d(l[0].X, -l[0].Y, 0), new Graphics.Vector3d(l[1].X, -l[1].Y, 0))).ToArray();
 
         void AddMenu(string header, params (string header, Action job)[] items)
         {
@@ -260,7 +253,7 @@ namespace ZENTEZO.Editor
             ShowInPanel(header, new ListBox { ItemsSource = items });
         }
 
-        T[] Cases<T>() where T : LoadCaseBase => structure.LoadManager.LoadCases.OfType<T>().ToArray();
+        T[] Cases<T>() where T : LoadCaseBase => StructuralDesignJobs.Cases<T>(structure);
 
         float Ask(string prompt) => float.Parse(Genel.DialogBox.InputBox(prompt, "Load"));
 
@@ -270,15 +263,6 @@ namespace ZENTEZO.Editor
         void AddAutomaticCase(string name, LoadCaseType type, AutomaticLoad load)
         {
             structure.LoadManager.Add(new LoadCaseStatic(name) { CaseType = type, ExternalCase = false, AutomaticLoad = load });
-        }
-
-        /// <summary>
-        /// The code's combinations of the structure's load cases (after the solver's analysis where
-        /// one is given), added to the structure (those it has by name already are not added again).
-        /// </summary>
-        void Combinations(CodeDesignerBase code, Solver solver = null)
-        {
-            structure.LoadManager.AddLoadCombination((code.CreateLoadsAfterAnalysis(solver ?? new Solver(structure.GetFiniteElementStructure())) ?? new LoadCaseBase[0]).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
         }
 
         /// <summary>
@@ -385,20 +369,12 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// Analyses the model for its static load cases, makes the code's combinations and designs
-        /// the steel members by the code the function makes, in the structure's code group.
+        /// The steel design by the code the function makes (StructuralDesignJobs.Design), its
+        /// members listed.
         /// </summary>
         void Design(Func<Structure, CodeGroup, CodeDesignerBase> code)
         {
-            var group = Group;
-            var designer = code(structure, group);
-            group.SteelCode = (SteelCodeBase)designer;
-            group.EartQuakeCode = new Ec8_1(structure, group, earthquakeinfoEc8);
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
-            Combinations(designer, solver);
-            new Calculator(true).CalculateSteel(structure, designer);
-            new Calculator(true).Calculate(structure);
+            var designer = StructuralDesignJobs.Design(structure, code, earthquakeinfoEc8);
             ShowList("Design", designer.Frames.Concat(designer.Beams));
         }
 
@@ -427,34 +403,6 @@ namespace ZENTEZO.Editor
             AddStructuralObjects(truss);
         }
 
-        /// <summary>
-        /// The assembly drawing of the selected parts' own assemblies (those the numbering made; parts
-        /// not numbered yet, one of them all, for the drawing only), the first on the page, the others on its subpages;
-        /// with sections, each view's sections and a connection detail of each plate, once each.
-        /// </summary>
-        void ShopDrawing(string file, bool sections = false)
-        {
-            var parts = Selected.OfType<IDrawingPart>().ToArray();
-            var unnumbered = parts.All(p => p.Naming.ParentAssembly == null);
-            var assemblies = unnumbered ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
-            var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
-            for (int i = 0; i < assemblies.Length; i++)
-                new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
-            var detailed = new System.Collections.Generic.HashSet<object>();
-            if (sections)
-                foreach (var view in new[] { page }.Concat(page.SubPages).SelectMany(p => p.Drawings).ToArray())
-                {
-                    new AutomaticMultiSectionFromDrawing().Create(view);
-                    foreach (var plate in view.drawingparts.OfType<CadDrawing.DrawingParts.PlatePart>().Where(p => detailed.Add(p.ParentObject)).ToArray())
-                        new AutomaticConnectionDetailCreator(plate).Insert(new ZENTEZO.Graphics.Vector2d(0, 0));
-                }
-            SavePages(file, page, TableType.Assembly, DrawingType.Assembly);
-            // Parts not numbered yet are left as they were, in no assembly.
-            if (unnumbered)
-                foreach (var part in parts)
-                    part.Naming.ParentAssembly = null;
-        }
-
         void ConnectionDrawing(string file)
         {
             var detail = Selected.OfType<DetailBase>().First();
@@ -473,17 +421,6 @@ namespace ZENTEZO.Editor
             for (int i = 0; i < grids.Length; i++)
                 new AutomaticArrangementCreator(structure, grids[i]).Create(page, i > 0);
             SavePages(file, page, TableType.General, DrawingType.GeneralArrangement);
-        }
-
-        /// <summary>
-        /// The page laid out on sheets with its material list, the first sheet in the file, the
-        /// others beside it numbered.
-        /// </summary>
-        void SavePages(string file, DrawingPage page, TableType table, DrawingType type)
-        {
-            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, Path.GetFileNameWithoutExtension(file)).CreateMultidrawingPages(TableMode.Table, table, type);
-            for (int i = 0; i < pages.Length; i++)
-                pages[i].SaveDxf(i == 0 ? file : Path.ChangeExtension(file, (i + 1) + ".dxf"));
         }
 
         void Stl(string file)

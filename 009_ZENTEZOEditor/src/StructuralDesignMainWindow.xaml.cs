@@ -7,8 +7,6 @@ using Drawing;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.Updaters;
 
 namespace ZENTEZO.Editor
 {
@@ -20,11 +18,6 @@ namespace ZENTEZO.Editor
     public partial class StructuralDesignMainWindow : Window
     {
         static StructuralDesignMainWindow current;
-
-        /// <summary>
-        /// The objects given to AddStructuralObjects since the last UpdateStructuralObjects.
-        /// </summary>
-        static readonly List<StructureBaseElement> structuralobjects = new List<StructureBaseElement>();
 
         readonly WPFDraw draw = new WPFDraw();
         readonly ObservableCollection<object> modelobjects = new ObservableCollection<object>();
@@ -58,7 +51,7 @@ namespace ZENTEZO.Editor
         /// </summary>
         void UpdateView()
         {
-            var objects = structure.Elements.Cast<object>().Concat(structure.StructureGroups).Concat(structure.Details).Concat(structure.LoadManager.LoadCases).Concat(cadlines.Where(l => l.IsSelectable)).ToArray();
+            var objects = StructuralDesignJobs.ModelObjects(structure, cadlines);
             foreach (var o in modelobjects.Except(objects).ToArray())
                 modelobjects.Remove(o);
             foreach (var o in objects.Except(modelobjects).ToArray())
@@ -83,29 +76,21 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// Adds the objects to the model (once each) and the view, and keeps them for the next
-        /// UpdateStructuralObjects.
+        /// Adds the objects to the model (StructuralDesignJobs.AddStructuralObjects) and the view.
         /// </summary>
         public static void AddStructuralObjects(params StructureBaseElement[] objects)
         {
-            Global.DegiskenlikMerkezi.CurrentContainer.Structure?.AddElements(objects);
-            foreach (var o in objects)
-                if (!structuralobjects.Contains(o))
-                    structuralobjects.Add(o);
+            StructuralDesignJobs.AddStructuralObjects(objects);
             current?.UpdateView();
         }
 
         /// <summary>
-        /// Rebuilds the kept groups from their parameters, updates them and what depends on them,
+        /// Updates the objects added since the last call (StructuralDesignJobs.UpdateStructuralObjects)
         /// and shows the model again.
         /// </summary>
         public static void UpdateStructuralObjects()
         {
-            var objects = structuralobjects.ToArray();
-            structuralobjects.Clear();
-            foreach (var group in objects.OfType<StructureGroup>())
-                group.UpdateStructureGroups();
-            Updater.UpdateObjectTree(objects.Cast<object>().ToArray());
+            StructuralDesignJobs.UpdateStructuralObjects();
             current?.UpdateView();
         }
     }

@@ -17,7 +17,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         [MethodImpl(MethodImplOptions.NoInlining)]
 public LoadCaseModal()
         {
-            
+            // A modal case is the model's own: it stays in the model when the FE model is built.
+            ExternalCase = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

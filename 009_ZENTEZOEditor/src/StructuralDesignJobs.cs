@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using CadDrawing.AutomaticCreator;
+using CadDrawing.DrawingPages;
+using Designer;
+using nDrawing;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.FiniteElements.Solvers.TimeHistory;
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
+using ZENTEZO.Structures.DesingCodes.Ts;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureGroups.Rods;
+using ZENTEZO.Structures.Updaters;
+using Calculator = Designer.Calculator;
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
+
+namespace ZENTEZO.Editor
+{
+    /// <summary>
+    /// The main window's jobs that need no window (they touch no WPF type): the menu runs them on
+    /// its model and shows what they give.
+    /// </summary>
+    public static class StructuralDesignJobs
+    {
+        /// <summary>
+        /// The objects given to AddStructuralObjects since the last UpdateStructuralObjects.
+        /// </summary>
+        static readonly List<StructureBaseElement> structuralobjects = new List<StructureBaseElement>();
+
+        /// <summary>
+        /// Adds the objects to the documents' current model (once each), and keeps them for the
+        /// next UpdateStructuralObjects.
+        /// </summary>
+        public static void AddStructuralObjects(params StructureBaseElement[] objects)
+        {
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure?.AddElements(objects);
+            foreach (var o in objects)
+                if (!structuralobjects.Contains(o))
+                    structuralobjects.Add(o);
+        }
+
+        /// <summary>
+        /// Rebuilds the kept groups from their parameters, and updates them and what depends on them.
+        /// </summary>
+        public static void UpdateStructuralObjects()
+        {
+            var objects = structuralobjects.ToArray();
+            structuralobjects.Clear();
+            foreach (var group in objects.OfType<StructureGroup>())
+                group.UpdateStructureGroups();
+            Updater.UpdateObjectTree(objects.Cast<object>().ToArray());
+        }
+
+        /// <summary>
+        /// Rods on the frames, laid at once.
+        /// </summary>
+        public static void Rods(Frame[] frames)
+        {
+            AddStructuralObjects(new RodGroup(frames));
+            UpdateStructuralObjects();
+        }
+
+        /// <summary>
+        /// What the window lists and draws: the model's members, groups, connections and load cases
+        /// as they are now, and the CAD lines still to convert.
+        /// </summary>
+        public static object[] ModelObjects(Structure structure, LinedEntityCad[] cadlines) => structure.Elements.Cast<object>().Concat(structure.StructureGroups).Concat(structure.Details).Concat(structure.LoadManager.LoadCases).Concat(cadlines.Where(l => l.IsSelectable)).ToArray();
+
+        /// <summary>
+        /// A CAD line on each segment of the drawing's lines and polylines, in the file's
+        /// coordinates (the drawing holds Y negated), selectable until converted.
+        /// </summary>
+        public static LinedEntityCad[] CadLines(DrawingBase drawing) => drawing.Entities.Where(e => e is nDrawing.Line || e is nDrawing.PoliLine).SelectMany(e => e.ToLines())
+            .Select(l => new LinedEntityCad(new Graphics.Vector3d(l[0].X, -l[0].Y, 0), new Graphics.Vector3d(l[1].X, -l[1].Y, 0)) { IsSelectable = true }).ToArray();
+
+        public static T[] Cases<T>(Structure structure) where T : LoadCaseBase => structure.LoadManager.LoadCases.OfType<T>().ToArray();
+
+        public static CodeGroup Group(Structure structure) => structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
+
+        /// <summary>
+        /// The code's combinations of the structure's load cases (after the solver's analysis where
+        /// one is given), added to the structure (those it has by name already are not added again).
+        /// </summary>
+        public static void Combinations(Structure structure, CodeDesignerBase code, Solver solver = null)
+        {
+            structure.LoadManager.AddLoadCombination((code.CreateLoadsAfterAnalysis(solver ?? new Solver(structure.GetFiniteElementStructure())) ?? new LoadCaseBase[0]).OfType<LoadCombination>().Where(c => structure.LoadManager.LoadCombinations.All(d => d.Name != c.Name)).ToArray());
+        }
+
+        /// <summary>
+        /// The model's modal cases solved (a modal case MODAL made in the model first where it has
+        /// none).
+        /// </summary>
+        public static LoadCaseModal[] Modal(Structure structure)
+        {
+            var fe = structure.GetFiniteElementStructure();
+            if (Cases<LoadCaseModal>(structure).Length == 0)
+                structure.LoadManager.Add(new LoadCaseModal { Name = "MODAL" });
+            var cases = Cases<LoadCaseModal>(structure);
+            new Solver(fe).SolveModal(cases);
+            return cases;
+        }
+
+        /// <summary>
+        /// The ground motion of the record file (time, m/s²) solved on the modes, as the time
+        /// history case of the file's name.
+        /// </summary>
+        public static LoadCaseTimeHistory TimeHistory(Structure structure, string file)
+        {
+            var fe = structure.GetFiniteElementStructure();
+            var history = new LoadCaseTimeHistory { Name = Path.GetFileNameWithoutExtension(file), Function = new TimeHistoryFunction(file), ModalCase = new LoadCaseModal { Name = "MODAL" } };
+            fe.LoadManager.Add(history);
+            new Solver(fe).SolveTimeHistory(new[] { history });
+            return history;
+        }
+
+        /// <summary>
+        /// Analyses the model for its static load cases, makes the code's combinations and designs
+        /// the steel members by the code the function makes, in the structure's code group (its
+        /// earthquake code EC8 of the parameters given).
+        /// </summary>
+        public static CodeDesignerBase Design(Structure structure, Func<Structure, CodeGroup, CodeDesignerBase> code, TsEarthquakeInfoEc8 earthquakeinfo)
+        {
+            var group = Group(structure);
+            var designer = code(structure, group);
+            group.SteelCode = (SteelCodeBase)designer;
+            group.EartQuakeCode = new Ec8_1(structure, group, earthquakeinfo);
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(Cases<LoadCaseStatic>(structure), out _);
+            Combinations(structure, designer, solver);
+            new Calculator(true).CalculateSteel(structure, designer);
+            new Calculator(true).Calculate(structure);
+            return designer;
+        }
+
+        /// <summary>
+        /// Solves the static cases, adds TS 500's combinations and designs the concrete members.
+        /// </summary>
+        public static void ConcreteDesign(Structure structure)
+        {
+            var code = new TsConcrete(structure, Group(structure));
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(Cases<LoadCaseStatic>(structure), out _);
+            Combinations(structure, code, solver);
+            (Group(structure).ConcreteCode = code).RunDesign();
+        }
+
+        /// <summary>
+        /// The older design checks of the model, its static cases analysed first (RunForceAnal).
+        /// </summary>
+        public static void OlderDesignChecks(Structure structure)
+        {
+            KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure);
+            KesitHesap.TasarYonet.Yonet().RunForceAnal(null, structure.GetFiniteElementStructure());
+            KesitHesap.TasarYonet.Yonet().RunDesign();
+        }
+
+        /// <summary>
+        /// The assembly drawing of the parts' own assemblies (those the numbering made; parts
+        /// not numbered yet, one of them all, for the drawing only), the first on the page, the others on its subpages;
+        /// with sections, each view's sections and a connection detail of each plate, once each.
+        /// </summary>
+        public static DrawingPage ShopDrawing(IDrawingPart[] parts, string file, bool sections = false)
+        {
+            var unnumbered = parts.All(p => p.Naming.ParentAssembly == null);
+            var assemblies = unnumbered ? new[] { new DrawingAssembly(parts) } : parts.Select(p => p.Naming.ParentAssembly).Where(a => a != null).Distinct().ToArray();
+            var page = new DrawingPage(DrawingType.Assembly, assemblies[0]);
+            for (int i = 0; i < assemblies.Length; i++)
+                new AutomaticAssemblyCreator(assemblies[i], PartDetailAddingOption.None).Create(page, i > 0);
+            var detailed = new HashSet<object>();
+            if (sections)
+                foreach (var view in new[] { page }.Concat(page.SubPages).SelectMany(p => p.Drawings).ToArray())
+                {
+                    new AutomaticMultiSectionFromDrawing().Create(view);
+                    foreach (var plate in view.drawingparts.OfType<CadDrawing.DrawingParts.PlatePart>().Where(p => detailed.Add(p.ParentObject)).ToArray())
+                        new AutomaticConnectionDetailCreator(plate).Insert(new Graphics.Vector2d(0, 0));
+                }
+            SavePages(file, page, TableType.Assembly, DrawingType.Assembly);
+            // Parts not numbered yet are left as they were, in no assembly.
+            if (unnumbered)
+                foreach (var part in parts)
+                    part.Naming.ParentAssembly = null;
+            return page;
+        }
+
+        /// <summary>
+        /// The page laid out on sheets with its material list, the first sheet in the file, the
+        /// others beside it numbered.
+        /// </summary>
+        public static void SavePages(string file, DrawingPage page, TableType table, DrawingType type)
+        {
+            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, Path.GetFileNameWithoutExtension(file)).CreateMultidrawingPages(TableMode.Table, table, type);
+            for (int i = 0; i < pages.Length; i++)
+                pages[i].SaveDxf(i == 0 ? file : Path.ChangeExtension(file, (i + 1) + ".dxf"));
+        }
+    }
+}
