@@ -730,10 +730,12 @@ namespace Tests
             Assert.Single(new[] { 1, 3, 5 }.Select(i => members[i].Naming.GetName()).Distinct());
         }
 
-        // Inner plates of a laced member (two 6 m chords 0.4 m apart, in a m model): the battens
-        // detail lays its battens 0.35 high, 0.015 thick, across the 0.4 gap, from 0.1 every 0.5,
-        // (6 - 2 x 0.1 - 0.35) / 0.5 = 10.9, so 11 pairs; the inner plates copy the 6 pairs
-        // before the chords' middle and the 5 after it, each at least as high as the gap (0.4).
+        // Inner plates of a laced member (two 6 m chords 0.4 m apart, 0.2 deep, in a m model): the
+        // battens detail lays 4 plates 0.5 high and wide (its batten distance) and 2 plates 0.35
+        // high and 0.1 + 0.015 = 0.115 wide, 0.015 thick, from the chords' middle (3, 0) at
+        // (3.11, -5.8), (3.11, 6), (3.36, 0.135), (3.36, 0.065), (3.11, -5.6) and (3.36, 0.235)
+        // (worked as in MenuDetailsTests, in m); the inner plates copy each at least as high as
+        // the gap (0.4) and stand at it, moved their PlateDistance 0.1 in x and y.
         [Fact]
         public void InnerPlatesOfALacedMemberTakeTheBattensSizesAndTheGap()
         {
@@ -746,9 +748,8 @@ namespace Tests
             var inner = new ZENTEZO.Structures.Details.GroupFrameInnerPlateDetail();
             inner.CreateDetail(chord1, chord2);
 
-            var sizes = inner.BaseParts.Select(p => (System.Math.Round(p.Height, 4), p.Thickness, System.Math.Round(p.Width, 4))).ToArray();
-            Assert.Equal(22, sizes.Count(x => x == (0.4, 0.015f, 0.4)));
-            Assert.Equal(22, sizes.Length);
+            var plates = inner.BaseParts.Select(p => (System.Math.Round(p.Position.x, 4), System.Math.Round(p.Position.y, 4), System.Math.Round(p.Height, 4), p.Thickness, System.Math.Round(p.Width, 4))).ToArray();
+            Assert.Equal(new[] { (3.21, -5.7), (3.21, 6.1), (3.46, 0.235), (3.46, 0.165), (3.21, -5.5), (3.46, 0.335) }.Select((p, i) => i < 4 ? (p.Item1, p.Item2, 0.5, 0.015f, 0.5) : (p.Item1, p.Item2, 0.4, 0.015f, 0.115)), plates);
         }
     }
 }

@@ -25,10 +25,10 @@ namespace Tests
         // The details are made by their CreateDetail, as the menu's own detail items make them
         // (in mm). The top plate on an HEA200 column 3000 high: flush with the section
         // (PL20x200x190) on its top, z 3000 to 3020. The studs on an IPE240 beam 6000 long (their
-        // defaults: 100 from each end every 200, one a row on the axis): (6000 - 2 x 100) / 200 +
-        // 1 = 30, from x 100 to 5900, on the top flange (3000 + 240 / 2 = 3120). The battens of
-        // two such beams 400 apart, from 100 every 500, 350 high: (6000 - 2 x 100 - 350) / 500 =
-        // 10.9, so 11 pairs.
+        // defaults: from its ends every 200, one a row on the axis): 6000 / 200 + 1 = 31, from x 0
+        // to 6000, on the top flange (3000 + 240 / 2 = 3120). The battens of two such beams 400
+        // apart: four at getpoints' points 500 high (the batten distance) and two at getpoints2's
+        // 350 high.
         [Fact]
         public void MenuMakesTheDetailsOnTheirMembersByTheirCreateDetail()
         {
@@ -43,12 +43,11 @@ namespace Tests
             Assert.Equal(new[] { 3000d, 3020 }, Range(top.ColumnTopPlate, p => p.Z));
 
             var studs = Assert.IsType<ShearStudsDetail>(ConnectionCreateHelper.CreateWithElements(typeof(ShearStudsDetail), structure, new StructureElement[] { beams[0] })).Parts.OfType<ShearStud>().ToArray();
-            Assert.Equal((30, 100d, 5900d), (studs.Length, studs.Min(s => System.Math.Round(s.FramePosition.x, 3)), studs.Max(s => System.Math.Round(s.FramePosition.x, 3))));
+            Assert.Equal((31, 0d, 6000d), (studs.Length, studs.Min(s => System.Math.Round(s.FramePosition.x, 3)), studs.Max(s => System.Math.Round(s.FramePosition.x, 3))));
             Assert.All(studs, s => Assert.Equal((0d, 3120d), (System.Math.Round(s.FramePosition.y, 3), System.Math.Round(s.FramePosition.z, 3))));
 
             var battens = Assert.IsType<GroupFrameBattens>(ConnectionCreateHelper.CreateWithElements(typeof(GroupFrameBattens), structure, beams));
-            Assert.Equal(22, battens.Parts.Count());
-            Assert.All(battens.Parts.Cast<BattenPlate>(), p => Assert.Equal(350f, p.Height, 3));
+            Assert.Equal(new[] { 500d, 500, 500, 500, 350, 350 }, battens.Parts.Cast<BattenPlate>().Select(p => System.Math.Round(p.Height, 3)));
         }
     }
 }

@@ -57,11 +57,14 @@ namespace Tests
         }
 
         // Cover plates made from the menu on two 6 m chords 0.4 apart (in a m model) whose first
-        // starts at (1, 2, 3), off the axes, after their battens (11 pairs, 6 before the chords'
-        // middle): each plate stands PlateDistance / 2 = 0.05 in from the first chord's start,
-        // moved PlateDistance 0.1 in x and y: the 12 front ones at (1.15, 2.1, 3).
+        // starts at (1, 2, 3), off the axes, after their battens: from the chords' middle (4, 2, 3)
+        // the battens stand at (4.11, 2 - 5.9 + 0.1 = -3.8), (4.11, 8), (4.36, 2.135), (4.36,
+        // 2.065), (4.11, -3.6) and (4.36, 2.235) (worked as in MenuDetailsTests, in m: the chords'
+        // middle +/-0.05 and +/-0.15 in y, closed in by 5.95, 5.85 and 0.015, moved 0.1 in y and
+        // 0.11 in x); each cover plate stands at its own batten, moved PlateDistance 0.1 in x and
+        // y, at z 3.
         [Fact]
-        public void CoverPlatesStandFromTheFirstChordsStartOffTheAxes()
+        public void CoverPlatesStandEachAtItsBatten()
         {
             var structure = new Structure(false, true) { LengthUnit = "M" };
             var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
@@ -71,8 +74,8 @@ namespace Tests
 
             var cover = Assert.IsType<CoverPlate>(ConnectionCreateHelper.CreateWithElements(typeof(CoverPlate), structure, chords));
 
-            Assert.Equal(22, cover.BaseParts.Count);
-            Assert.Equal(12, cover.BaseParts.Count(p => p.Position.DistanceTo(new Vector3d(1.15, 2.1, 3)) < 1e-6));
+            var places = new[] { (4.21, -3.7), (4.21, 8.1), (4.46, 2.235), (4.46, 2.165), (4.21, -3.5), (4.46, 2.335) };
+            Assert.Equal(places.Select(p => (p.Item1, p.Item2, 3d)), cover.BaseParts.Select(p => (System.Math.Round(p.Position.x, 4), System.Math.Round(p.Position.y, 4), System.Math.Round(p.Position.z, 4))));
         }
     }
 }

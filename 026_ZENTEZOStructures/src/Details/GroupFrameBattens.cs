@@ -42,23 +42,28 @@ namespace ZENTEZO.Structures.Details
                 this.WriteErrorLine("Parent 1 frame not found");
                 return;
             }
+            using (var tran = ITransaction.Begin("Create Group frame battens"))
             {
                 // Both parents are set first, because the point calculations read ParentFrame1 and
                 // ParentFrame2.
                 ParentFrame1 = frame1;
                 ParentFrame2 = frame2;
-                this.SetConnectionStructureElements(frame1, frame2);
-                this.UpdateConnection();
+                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
+                this.IConnectionUpdate();
 
                 this.ConstraintType = ConstraintTypeEnum.SameLocals;
+                // This must be set before SetPartsInner, since getpoints and getpoints2 branch on
+                // it.
                 this.InvertBattenDirection = invertbatten;
 
-                this.CreatePartsAndConnection(true);
+                this.CalculationExecute(true);
+                this.Execute();
                 this.SetPartsInner();
                 this.CreateChanges();
-                this.SetConnectionStructureElements(frame1, frame2);
-                this.UpdateConnection();
+                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
+                this.IConnectionUpdate();
 
+                tran.Commit();
             }
         }
         public bool InvertBattenDirection
@@ -76,22 +81,22 @@ namespace ZENTEZO.Structures.Details
         {
             get
             {
-                return this.ParentElement as Frame;
+                return this.DetailConnection.ParentElement as Frame;
             }
             set
             {
-                this.ParentElement = value;
+                this.DetailConnection.ParentElement = value;
             }
         }
         public Frame ParentFrame2
         {
             get
             {
-                return this.ParentElement2 as Frame;
+                return this.DetailConnection.ParentElement2 as Frame;
             }
             set
             {
-                this.ParentElement2 = value;
+                this.DetailConnection.ParentElement2 = value;
             }
         }
         /// <summary>
@@ -158,13 +163,13 @@ namespace ZENTEZO.Structures.Details
             }
         }
         /// <summary>
-        /// Defaults to 0.100 m when unset.
+        /// Defaults to 0.100 when unset.
         /// </summary>
         public float BaslangıcOfset
         {
             get
             {
-                return GetPropertyValue(nameof(BaslangıcOfset), 0.100f / LengthScale);
+                return GetPropertyValue(nameof(BaslangıcOfset), 0.100f);
             }
             set
             {
@@ -205,45 +210,108 @@ namespace ZENTEZO.Structures.Details
             {
                 var d = PlateThickness;
 
-                // The battens' height along the frames.
+                var dist1 = GetPropertyValue("BattenDistance", 0.5f / LengthScale);
+                // width1 is this detail's own Distance, not the batten Distance read into dist1.
+                var width1 = Distance;
                 var sd = GetPropertyValue("BattenPlateB", 0.35f / LengthScale);
-                var gap = Gap;
 
 
-                // One batten on each face of the pair at each point getpoints gives, across the
-                // gap from the first frame's axis to the second's.
+                // getpoints always returns four points, and one plate is placed at each.
                 var pt11 = getpoints(0);
                 foreach (var item in pt11)
                 {
                     var pl = new BattenPlate();
                     pl.Position = item;
-                    pl.Height = sd;
+                    pl.Height = dist1;
                     pl.Thickness = d;
                     pl.plateweldTickness = GetPropertyValue("BattenWeldThicknes", 7f);
                     var battenextension = new BattenExtension(GetPropertyValue("BattenExtension", 0f));
-                    pl.Width = battenextension.BattenWidth((float)gap.Length, Distance, PlateThickness);
+                    // Here BattenWidth gets (dist1, width1, PlateThickness). The second loop
+                    // passes (width1 + d, dist1, PlateThickness) instead.
+                    pl.Width = battenextension.BattenWidth(dist1, width1, PlateThickness);
                     parts.Add(pl);
+                }
+                // getpoints2 returns two point pairs. Each plate sits at the first point of its
+                // pair.
+                var pt22 = getpoints2(0);
+                foreach (var item1 in pt22)
+                {
+                    var pl1 = new BattenPlate();
+                    pl1.Position = item1[0];
+                    pl1.Height = sd;
+                    pl1.Thickness = d;
+
+                    // A plate counts as horizontal when its pair's X coordinates differ by less
+                    // than 0.001.
+                    pl1.isHorizantal = Math.Abs(item1[0].X - item1[1].X) < 0.001;
+                    pl1.plateweldTickness = GetPropertyValue("BattenWeldThicknes", 7f);
+                    if (pl1.isHorizantal == false) pl1.plateweldTickness = Math.Max(pl1.plateweldTickness, pl1.Thickness / 2);
+
+                    var battenextension = new BattenExtension(GetPropertyValue("BattenExtension", 0f));
+                    pl1.Width = battenextension.BattenWidth(width1 + d, dist1, PlateThickness);
+                    parts.Add(pl1);
                 }
 
                 foreach (var item in parts.OfType<BattenPlate>())
                 {
-                    // Its width across the gap, its height along the frames.
-                    item.RotateToCordinate(gap.Normalize(), ParentFrame1.DirectionX);
+                    // The order matters: rotate the mesh, offset it in local axes, then move it
+                    // into the frame's coordinate system. Example: Distance 0.1 gives an offset of
+                    // (0.1, 0.1, 0) plus 0.01 along the frame X axis.
+                    item.MeshRotateY(90);
+                    item.Offset(new Vector3d(Distance, Distance, 0).Add(this.ParentFrame1.FrameXAxis * 0.01f / LengthScale));
+                    item.RotateToCordinate(ParentFrame1.DirectionX, ParentFrame1.DirectionY);
                 }
                
             }
 
         }
 
-        /// <summary>
-        /// From the first frame's axis to the second's, square to the first frame.
-        /// </summary>
-        Vector3d Gap
+        private Graphics.Vector3d[][] getpoints2(float splitditance)
         {
-            get
+
+            var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
+
+            var direction = ParentFrame1.FrameXAxis.ToVerctor3d();
+
+
+            var distance = GetPropertyValue("BattenDistance", 0.5f / LengthScale);
+            int catnokta = (int)(gottendistance / distance);
+
+            // Example: Distance 0.1, PlateB 0.1 and ProfilYuksekligi 0.3 give 0.1 - 0.05 + 0.15 =
+            // 0.2, so the left and right points are mid ± 0.2 in Y.
+            var bslangıc = Distance - PlateB / 2 + (ParentFrame1.ProfilYuksekligi / 2d);
+            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
+            var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
+            var leftpoint = mid.AddY(bslangıc);
+            var rightpoint = mid.AddY(-bslangıc);
+            // The second pair is shifted by half the batten distance along the frame X axis.
+            // Example: 0.5 gives 0.25.
+            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
+            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
+
+            // Not inverted: the first pair is split by bitiş and the second by PlateThickness.
+            // Inverted: the first pair by PlateThickness and the second by bitiş minus half the
+            // distance.
+            if (InvertBattenDirection == false)
             {
-                var gap = ParentFrame2.Start - ParentFrame1.Start;
-                return gap - ParentFrame1.DirectionX * gap.Dot(ParentFrame1.DirectionX);
+                var lst1 = splittwopoints(leftpoint, rightpoint, (float)bitiş);
+                var lst2 = splittwopoints(pt1, pt2, this.PlateThickness);
+                var pnts = lst1.Concat(lst2).ToArray();
+                // splittwopoints always returns two points, so pnts always has exactly four.
+                return new Vector3d[][]
+                {
+                     new Vector3d[] {pnts[0],pnts[1]}  , new Vector3d[] {pnts[2],pnts[3]}
+                };
+            }
+            else
+            {
+                var lst1 = splittwopoints(leftpoint, rightpoint, this.PlateThickness);
+                var lst2 = splittwopoints(pt1, pt2, (float)(bitiş - distance / 2));
+                var pnts = lst1.Concat(lst2).ToArray();
+                return new Vector3d[][]
+                {
+                     new Vector3d[] {pnts[0],pnts[1]}  , new Vector3d[] {pnts[2],pnts[3]}
+                };
             }
         }
 
@@ -251,25 +319,48 @@ namespace ZENTEZO.Structures.Details
         {
         }
 
-        /// <summary>
-        /// The battens' corners on the first frame's axis: from BaslangıcOfset along it every
-        /// BattenDistance, as many as end BaslangıcOfset before its end, one on each face of the
-        /// pair (the frame's half size across the plane of the two axes and half the thickness
-        /// out of it), set back by the extension across the gap.
-        /// </summary>
         private Graphics.Vector3d[] getpoints(float splitditance)
         {
-            var direction = ParentFrame1.DirectionX;
+            var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
+
+            var direction = ParentFrame1.FrameXAxis.ToVerctor3d();
 
 
             var distance = GetPropertyValue("BattenDistance", 0.5f / LengthScale);
-            var height = GetPropertyValue("BattenPlateB", 0.35f / LengthScale);
-            int catnokta = (int)((ParentFrame1.FrameLength - 2 * BaslangıcOfset - height) / distance + 1e-6) + 1;
+            int catnokta = (int)(gottendistance / distance);
 
-            var normal = direction.Cross(Gap).Normalize();
-            var side = Math.Abs(normal.Dot(ParentFrame1.DirectionY)) * ParentFrame1.Width / 2 + Math.Abs(normal.Dot(ParentFrame1.DirectionZ)) * ParentFrame1.Height / 2 + PlateThickness / 2;
-            var start = ParentFrame1.Start - Gap.Normalize() * GetPropertyValue("BattenExtension", 0f);
-            return Enumerable.Range(0, Math.Max(catnokta, 0)).SelectMany(i => new[] { side, -side }.Select(face => start + direction * (BaslangıcOfset + i * distance) + normal * face)).ToArray();
+            // Unlike getpoints2, half the profile height is not added here. Example: 0.1 - 0.05 =
+            // 0.05.
+            var bslangıc = Distance - PlateB / 2;
+            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
+            var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
+            var leftpoint = mid.AddY(bslangıc);
+            var rightpoint = mid.AddY(-bslangıc);
+            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
+            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
+
+            if (InvertBattenDirection == false)
+            {
+                return splittwopoints(leftpoint, rightpoint, (float)bitiş).Concat(splittwopoints(pt1, pt2, this.PlateThickness)).ToArray();
+            }
+            else
+            {
+                return splittwopoints(leftpoint, rightpoint, this.PlateThickness).Concat(splittwopoints(pt1, pt2, (float)(bitiş - distance / 2))).ToArray();
+            }
+        }
+
+
+        /// <summary>
+        /// Moves each point toward the other by distance along p1→p2. Example: (0,1,0), (0,-1,0)
+        /// and 0.2 give (0,0.8,0) and (0,-0.8,0). A distance over half the gap makes the points
+        /// cross.
+        /// </summary>
+        private Graphics.Vector3d[] splittwopoints(Graphics.Vector3d p1, Graphics.Vector3d p2, float distance)
+        {
+            var direc = p1.To(p2).GetUnitVector().Multiply(distance);
+            var pt1 = p1.Add(direc);
+            var pt2 = p2.Add(-direc);
+            return new Graphics.Vector3d[] { pt1, pt2 }; ;
         }
 
         #endregion

@@ -84,13 +84,18 @@ namespace ZENTEZO.Structures.Details
             }
         }
         /// <summary>
+        /// Metres in one unit of the model's lengths (the first frame's structure's, mm when it has
+        /// none): the offsets below default to metre values in the model's unit.
+        /// </summary>
+        float LengthScale => (float)(ParentFrame1?.Structure?.LengthScale ?? 0.001);
+        /// <summary>
         /// Used only for the second location, and only while UseSecontPlane is true.
         /// </summary>
         public float SecontPlateOfset
         {
             get
             {
-                return GetPropertyValue(nameof(SecontPlateOfset), 0.2f);
+                return GetPropertyValue(nameof(SecontPlateOfset), 0.2f / LengthScale);
             }
             set
             {
@@ -116,7 +121,7 @@ namespace ZENTEZO.Structures.Details
         {
             get
             {
-                return GetPropertyValue(nameof(PlateDistance), 0.1f);
+                return GetPropertyValue(nameof(PlateDistance), 0.1f / LengthScale);
             }
             set
             {
@@ -134,16 +139,16 @@ namespace ZENTEZO.Structures.Details
         public override void SetPartsInner()
         {//Sadece Fronta verilir
             this.BaseParts.Clear();
-            // getmidpoints reads and rewrites the midpoints field, so it must run before any plate
-            // uses it.
+            // getmidpoints reads and rewrites the midpoints field (the points along the first
+            // frame, from its start).
             midpoints = getmidpoints(0);
             if (UseSecontPlane)
             {
-                // All front plates share midpoints[0] and all back plates share midpoints[1].
+                // Each plate stands at the batten it copies, the front ones and the back ones.
                 foreach (var item in FrameBattens.EndPlates.FrontPlates)
                 {
                     var pl = new BattenPlate();
-                    pl.Position = midpoints[0];
+                    pl.Position = item.Position;
                     var dist = ParentFrame1.Distance(ParentFrame2);
                     // The height is at least the gap between the frames. Example: gap 0.3 and
                     // plate height 0.25 give 0.3.
@@ -156,7 +161,7 @@ namespace ZENTEZO.Structures.Details
                 foreach (var item in FrameBattens.EndPlates.BackPlates)
                 {
                     var pl = new BattenPlate();
-                    pl.Position = midpoints[1];
+                    pl.Position = item.Position;
                     var dist = ParentFrame1.Distance(ParentFrame2);
                     pl.Height = (float)Math.Max(dist, item.Height);
                     pl.Thickness = item.Thickness;
@@ -170,7 +175,7 @@ namespace ZENTEZO.Structures.Details
                 foreach (var item in FrameBattens.EndPlates.FrontPlates)
                 {
                     var pl = new BattenPlate();
-                    pl.Position = midpoints[0];
+                    pl.Position = item.Position;
                     var dist = ParentFrame1.Distance(ParentFrame2);
                     pl.Height = (float)Math.Max(dist, item.Height);
                     pl.Thickness = item.Thickness;

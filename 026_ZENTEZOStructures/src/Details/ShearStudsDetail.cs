@@ -19,9 +19,9 @@ namespace ZENTEZO.Structures.Details
 {
 	/// <summary>
 	/// Places shear studs along one frame member. The offsets, spacing and stud sizes are kept by
-	/// the detail; they start as the stud ShearStud once drew, 20 across under a 29 x 5 head, 100
-	/// long, 200 apart from 100 in from each end, one a row in the flange's middle (in mm, in the
-	/// model's unit).
+	/// the detail. The offsets start at 0, from the member's ends, one a row in the flange's
+	/// middle; as a 0 would lay no stud (or a single one), the stud starts as the stud ShearStud
+	/// draws, 20 across under a 29 x 5 head, 100 long, 200 apart (in mm, in the model's unit).
 	/// </summary>
 	public class ShearStudsDetail : Detail
 	{
@@ -51,7 +51,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(StartOfset), 100 * mm);
+				return GetPropertyValue(nameof(StartOfset), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -64,7 +64,7 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GetPropertyValue(nameof(EndOfset), 100 * mm);
+				return GetPropertyValue(nameof(EndOfset), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set

@@ -98,6 +98,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Vector3d FrameXAxis => DirectionX;
 
         /// <summary>
+        /// The middle of the frame's axis.
+        /// </summary>
+        public Vector3d FrameMidPoint => (DrawStart + DrawEnd) / 2;
+
+        /// <summary>
         /// The frame as a frame that is split (a SplittableFrameBase when it is one).
         /// </summary>
         public Frame GetSplittableFrame()

@@ -116,7 +116,10 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// </summary>
         public Vector3d Position { get => position ?? StartPoint; set => position = value; }
 
-        public double ProfilYuksekligi { get; set; }
+        /// <summary>
+        /// The height of the member's profile (its section's).
+        /// </summary>
+        public double ProfilYuksekligi => Height;
 
         public float RotationAngle { get; set; }
 

@@ -49,21 +49,28 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         }
 
         /// <summary>
-        /// The stud stands on MainFrame's top face at FramePosition (çivialt), along the frame's
-        /// top direction v1: its shank h up to çiviüst, its head tvida more up to topuzüst.
+        /// The stud stands on MainFrame's top face at FramePosition, moved along ParentFrame's
+        /// direction by SideOfset (çivialt), along the frame's top direction (maindir): its shank h
+        /// up to çiviüst, its head tvida more up to topuzüst. v1 is a millimetre along it in the
+        /// model's unit (the frame's structure's, mm when it has none).
         /// </summary>
         private void calculatepoints(out Vector3d çivialt, out Vector3d çiviüst, out Vector3d topuzüst, out Vector3d maindir, out Vector3d otherdir,out Vector3d v1)
         {
-            v1 = MainFrame.DirectionZ;
-            çivialt = FramePosition;
-            çiviüst = çivialt + v1 * h;
-            topuzüst = çiviüst + v1 * tvida;
-            maindir = v1;
-            otherdir = MainFrame.DirectionX;
+            Vector3d yön = MainFrame.Direction;
+            var orthDir = ParentFrame.Direction;
+            maindir = MainFrame.DirectionZ;
+            v1 = maindir * (0.001 / (MainFrame.Structure?.LengthScale ?? 0.001));
+            çivialt = FramePosition + orthDir*SideOfset;
+            çiviüst = çivialt + maindir * h;
+            topuzüst = çiviüst + maindir * tvida;
+            otherdir = yön;
+            return;
+
+
         }
         /// <summary>
         /// ProcessingSolid gives one copy of AuxilaryData as it stands. Every other option gives
-        /// the shank (d across) and the head (dvida across), each built by ReSet on a copy.
+        /// four cylinders, each built by ReSet on a copy.
         /// </summary>
         protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)
         {
@@ -74,10 +81,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             }
             calculatepoints(out Vector3d çivialt, out Vector3d çiviüst,out Vector3d topuzüst,out Vector3d maindir,out Vector3d otherdir,out Vector3d v1);
             var s = AuxilaryData.Copy() as Solid;
-            s.ReSet(çivialt, çiviüst, d / 2, d / 2);
+            // The sizes are in mm, mm a millimetre in the model's unit. 20 / 2 is integer
+            // division, which gives exactly 10. The other radii use float literals.
+            var mm = (float)v1.Length;
+            s.ReSet(çivialt, çiviüst, 20 / 2 * mm, 20 / 2 * mm);
             Solid s2 = s.Copy() as Solid;
-            s2.ReSet(çiviüst, topuzüst, dvida / 2, dvida / 2);
-            return new Solid[2] { s,s2 };
+            s2.ReSet(çiviüst, çiviüst+v1*5, 29f / 2 * mm, 29f / 2 * mm);
+            Solid s3 = s.Copy() as Solid;
+            s3.ReSet(çiviüst-v1*5, çiviüst-v1*15,18.25f / 2 * mm, 18.25f / 2 * mm);
+            Solid s4 = s.Copy() as Solid;
+            s4.ReSet(çiviüst - v1 * 15, topuzüst , 20 / 2 * mm, 20 / 2 * mm);
+            return new Solid[4] { s,s2,s3,s4 };
         }
 
         /// <summary>
