@@ -18,7 +18,7 @@ namespace Tests
     public class CadDrawingTests
     {
         // A 3 m HEA200 column standing on a 400 x 300 x 20 base plate.
-        static DrawingAssembly ColumnWithBasePlate()
+        internal static DrawingAssembly ColumnWithBasePlate()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
@@ -264,8 +264,9 @@ namespace Tests
             Assert.Contains("TA2", texts);
             // Grid lines 1 and 2 across it (x 0 and 6000) are drawn up to the 3000 high storey's
             // level, grid line A at 0 and 3000 (B behind it on the same lines, once): 4 lines; their spacing is
-            // dimensioned 6000 (the beam, cut at its end plate, is 5885), beside the members' sizes.
-            Assert.Equal(4, Enumerable.Range(0, texts.Length - 3).Count(i => texts[i] == "LINE" && texts[i + 2] == "Grid"));
+            // dimensioned 6000 (the beam, cut at its end plate, is 5885), beside the members' sizes
+            // (a line's handle, then its layer).
+            Assert.Equal(4, Enumerable.Range(0, texts.Length - 5).Count(i => texts[i] == "LINE" && texts[i + 4] == "Grid"));
             Assert.Contains("6000", texts);
             Assert.Contains("5885", texts);
         }

@@ -28,8 +28,9 @@ namespace Tests
 {
     public class DesignSaverTests
     {
-        // Design results saved for a block and opened again: the block gets the check back, with
-        // its checked part and its present value, and its steel frame results with their frames.
+        // Design results saved for a block and opened again: the block's check and its steel frame
+        // results give way to the opened ones (one set), with the checked part and present value,
+        // and the frames.
         [Fact]
         public void BlockCheckOpensWithItsSavedValue()
         {
@@ -56,10 +57,12 @@ namespace Tests
             new DesignSaver().Save(structure, dir, "model.design");
             new DesignSaver().Open(structure, dir, "model.design");
 
-            Assert.Equal(2, block.Designdata.Steelcontainers.Count);
-            Assert.Same(check.AspectData, block.Designdata.Steelcontainers[1].AspectData);
-            Assert.Equal(0.85f, block.Designdata.Steelcontainers[1].Present.Value);
-            var opened = block.Designdata.SteelFrameDesignResults[1];
+            var reopened = block.Designdata.Steelcontainers.Single();
+            Assert.NotSame(check, reopened);
+            Assert.Same(check.AspectData, reopened.AspectData);
+            Assert.Equal(0.85f, reopened.Present.Value);
+            var opened = block.Designdata.SteelFrameDesignResults.Single();
+            Assert.NotSame(result, opened);
             Assert.Equal(("LRFD", true, false), (opened.Title, opened.IsEarthQuake, opened.IsVirtual));
             Assert.Same(beam, opened.ParentFrame);
             Assert.Same(beam, opened.Members.Single().Frame);
@@ -81,7 +84,7 @@ namespace Tests
 
         // The LRFD design of a column keeps its result container, with the column, in each of the
         // structure's two blocks, in place of an earlier run's; the structure holds it once, so a
-        // save and open gives each block one more container, not one per block.
+        // save and open gives each block the opened container in place of its own, one each.
         [Fact]
         public void LrfdDesignKeepsItsResultsInTheBlocks()
         {
@@ -103,7 +106,8 @@ namespace Tests
             Structure.CurrentUIStructure = structure;
             new DesignSaver().Save(structure, dir, "blocks.design");
             new DesignSaver().Open(structure, dir, "blocks.design");
-            Assert.Equal(new[] { 2, 2 }, structure.YapıBlocks.Select(b => b.Designdata.SteelFrameDesignResults.Count));
+            Assert.Equal(new[] { 1, 1 }, structure.YapıBlocks.Select(b => b.Designdata.SteelFrameDesignResults.Count));
+            Assert.NotSame(result, block.Designdata.SteelFrameDesignResults.Single());
         }
     }
 

@@ -143,7 +143,7 @@ namespace Tests
         // Formwork of main props under the 5 m x 4 m slab, 200 thick, at 3000, with the shipped
         // prop table (30 kN, spacing 1.8 m, ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 3 · 3 props): the props stand
         // 1800 apart centred on the plan, at x 700, 2500, 4300 and y 200, 2000, 3800, each from
-        // the ground to the slab's underside, 3000 - 200 = 2800.
+        // the formwork's base (Kalıp_BaseKot, 0) to the slab's underside, 3000 - 200 = 2800.
         [Fact]
         public void FloorFormworkLaysItsProps()
         {

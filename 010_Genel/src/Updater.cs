@@ -718,9 +718,9 @@ namespace Genel
                      srccmd.Add( "copy /Y \"" + it.LocalFile + "\" \"" + it.RemoteFile + "\"" + "\r\ndel \"" + it.LocalFile + "\"" + time );
                  }
 
-                 srccmd.AddRange( "DELETE /f /q \"%File2Remove%\"".Split( '\r', '\n' ) );
+                 srccmd.AddRange( "DEL /f /q \"%File2Remove%\"".Split( '\r', '\n' ) );
 
-                 srccmd.Add( "tasklist /NH /FI \"IMAGENAME eq \"%MainFileUse%\"\" ^| find /I \"%MainFileUse%\"" );
+                 srccmd.Add( "tasklist /NH /FI \"IMAGENAME eq \"%MainFileUse%\"\" | find /I \"%MainFileUse%\"" );
 
                  srccmd.Add( "IF %ERRORLEVEL% EQU 0 (\r\n \ttaskkill /IM %MainFileUse% /F \r\n)" );
 

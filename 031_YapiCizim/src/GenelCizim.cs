@@ -2737,7 +2737,8 @@ namespace YapiCizim
             private void BasitYuzeyOlustur(Frame Frame)
             {
                 // The section's outline, counter-clockwise in the member's Y-Z plane, swept from its
-                // start to its end: one surface per outline edge and one at each end.
+                // start to its end as its joints' end cuts leave it (the length the part list
+                // weighs): one surface per outline edge and one at each end.
                 Vec2[] kesit;
                 SectionDesigner.GeometricSection sec = Frame.Section;
                 if (sec is ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection wf && wf.h > 0)
@@ -2758,13 +2759,14 @@ namespace YapiCizim
                         return;
                 }
                 Vector3d y = Frame.DirectionY, z = Frame.DirectionZ;
+                Vector3d start = Frame.DrawStart + Frame.DirectionX * Frame.CutEnd(true), end = Frame.DrawStart + Frame.DirectionX * Frame.CutEnd(false);
                 List<Vector3d> pts = new List<Vector3d>();
                 int n = kesit.Length;
                 int[] bas = new int[n], son = new int[n];
                 for (int i = 0; i < n; i++)
                 {
-                    bas[i] = NokNo(Frame.DrawStart + y * kesit[i].X + z * kesit[i].Y, pts);
-                    son[i] = NokNo(Frame.DrawEnd + y * kesit[i].X + z * kesit[i].Y, pts);
+                    bas[i] = NokNo(start + y * kesit[i].X + z * kesit[i].Y, pts);
+                    son[i] = NokNo(end + y * kesit[i].X + z * kesit[i].Y, pts);
                 }
                 for (int i = 0; i < n; i++)
                 {

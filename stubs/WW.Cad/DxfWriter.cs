@@ -1,6 +1,7 @@
-// Stand-in for the WW.Cad DXF library: writes a DxfModel as a plain ASCII DXF file (the AutoCAD
-// R12 layout: header, tables of line types, layers and text styles, blocks, entities), which CAD
-// programs open. Characters beyond ASCII are written as \U+XXXX.
+// Stand-in for the WW.Cad DXF library: writes a DxfModel as a plain ASCII DXF file (header,
+// tables of line types, layers and text styles, blocks, entities), which CAD programs open; for
+// AutoCAD 2000 (a model's default) the entities carry handles and 2D polylines are LWPOLYLINEs.
+// Characters beyond ASCII are written as \U+XXXX.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,10 +20,13 @@ namespace WW.Cad.IO
         readonly TextWriter w;
         readonly List<DxfBlock> dimensionBlocks = new List<DxfBlock>();
         readonly Dictionary<DxfDimension, DxfBlock> blockOfDimension = new Dictionary<DxfDimension, DxfBlock>();
+        readonly bool r2000;
+        int handle;
 
-        DxfWriter(TextWriter writer)
+        DxfWriter(TextWriter writer, DxfVersion version)
         {
             w = writer;
+            r2000 = version == DxfVersion.Dxf15;
         }
 
         public static void Write(string path, DxfModel model)
@@ -33,7 +37,7 @@ namespace WW.Cad.IO
 
         public static void Write(TextWriter writer, DxfModel model)
         {
-            var dxf = new DxfWriter(writer);
+            var dxf = new DxfWriter(writer, model.Version);
             // Dimensions are drawn into anonymous blocks first, so that the BLOCKS section holds them.
             var entities = model.Entities.Concat(model.Blocks.SelectMany(b => b.Entities)).ToList();
             foreach (var dim in entities.OfType<DxfDimension>())
@@ -136,6 +140,13 @@ namespace WW.Cad.IO
                 case DxfPolyline pl:
                     Polyline(e, pl.Closed, true, (pl.Vertices ?? new Vertex[0]).Select(v => v.Position));
                     break;
+                case DxfPolyline2D p2 when r2000:
+                    Head("LWPOLYLINE", e); Pair(90, (p2.Vertices ?? new Vector2d[0]).Length); Pair(70, p2.Closed ? 1 : 0);
+                    foreach (var corner in p2.Vertices ?? new Vector2d[0])
+                    {
+                        Pair(10, corner.x); Pair(20, corner.y);
+                    }
+                    break;
                 case DxfPolyline2D p2:
                     Polyline(e, p2.Closed, false, (p2.Vertices ?? new Vector2d[0]).Select(v => new Vector3d(v.x, v.y, 0)));
                     break;
@@ -226,6 +237,8 @@ namespace WW.Cad.IO
         void Head(string type, DxfEntity e)
         {
             Pair(0, type);
+            if (r2000)
+                Pair(5, (++handle).ToString("X"));
             Pair(8, e.Layer == null ? "0" : Name(e.Layer.Name));
             if (e.Color != null)
                 Pair(62, ColorIndex(e.Color.Value));

@@ -9,7 +9,7 @@ namespace WW.Cad.Model
     public class DxfModel
     {
         public DxfModel()
-            : this(DxfVersion.Dxf12)
+            : this(DxfVersion.Dxf15)
         {
         }
 

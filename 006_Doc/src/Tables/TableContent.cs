@@ -74,8 +74,8 @@ namespace Doc.Tables
             var fe = Yapı?.LastFEyapı;
             if (fe == null || !ShowBaseReaction)
                 return;
-            // The support reactions of each load case and combination.
-            var cases = fe.LoadCases.OfType<LoadCase>().Where(c => c is LoadCaseStatic || c is LoadCombination);
+            // The support reactions of each load case and combination that has results (solved).
+            var cases = fe.LoadCases.OfType<LoadCase>().Where(c => (c is LoadCaseStatic || c is LoadCombination) && c.GetDisplacment() != null);
             infos.Add(new TableInfo("Base reactions", cases.Select(c => (object)new LoadcaseReactions(fe, c)).ToArray()));
         }
     }

@@ -95,6 +95,8 @@ namespace ZENTEZO.Structures.FeStructures
             AutoRestraint.Calculate(elements, Structure.Details);
             var constraints = Structure.Details.Select(d => d.GetFemModelInfo()).Where(i => i != null).SelectMany(i => i.ForceConnectInfos).ToArray();
             ElementConnectorManager.ConnectAllStructure(Structure, constraints, connectsurface);
+            foreach (var formwork in Structure.StructureGroups.OfType<StructureGroups.FormWorks.FloorScaffold>())
+                formwork.LinkProps();
             connectionreleases = Structure.Details.Where(d => d.ReleaseInfoForExternal != null)
                 .SelectMany(d => d.ReleaseInfoForExternal.Values.SelectMany(r => r)).ToLookup(r => r.Frame);
             sortelements(elements);

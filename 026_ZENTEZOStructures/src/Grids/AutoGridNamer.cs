@@ -224,9 +224,9 @@ namespace ZENTEZO.Structures.Grids
             {
                 if(grid is GridLineX)
                 {
-                    // The index is the count of X lines west of this one, so the westmost line
-                    // gets "A". Example with locations 0, 5, 10: the line at 5 gets "B".
-                    var westxgrids = grids.OfType<GridLineX>().Where(m => m.Location <= grid.Location).OrderBy(m => m.Location);
+                    // The index is the count of automatic X lines west of this one, so the westmost
+                    // gets "A" (the first free name). Example with locations 0, 5, 10: the line at 5 gets "B".
+                    var westxgrids = grids.OfType<GridLineX>().Where(m => m.IsAutoname && m.Location <= grid.Location).OrderBy(m => m.Location);
 
                     int index = westxgrids.Count() - 1;
 
@@ -235,23 +235,23 @@ namespace ZENTEZO.Structures.Grids
 
                     // Unless XStartingNameState is Any, the name is index + 1 as digits. An index
                     // above 17900 is out of the letter table's range.
-                    string name = system.XStartingNameState == GridSystem.StartingNameState.Any ?
-                                                        characternames[index] :
-                                                        (index + 1).ToString();
+                    string name = unusedname(grid, system, index, i => system.XStartingNameState == GridSystem.StartingNameState.Any ?
+                                                        characternames[i] :
+                                                        (i + 1).ToString());
 
                     return name;
                 }
                 else if(grid is GridLineY)
                 {
-                    // The index is the count of Y lines with a smaller Location, so the line with
-                    // the smallest Location gets "A".
-                    var eastygrids = grids.OfType<GridLineY>().Where(m => m.Location < grid.Location).OrderBy(m => m.Location);
+                    // The index is the count of automatic Y lines with a smaller Location, so the
+                    // line with the smallest Location gets "A" (the first free name).
+                    var eastygrids = grids.OfType<GridLineY>().Where(m => m.IsAutoname && m.Location < grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 
-                    string name = system.XStartingNameState == GridSystem.StartingNameState.Any ?
-                                                        characternames[index] :
-                                                        (index + 1).ToString();
+                    string name = unusedname(grid, system, index, i => system.XStartingNameState == GridSystem.StartingNameState.Any ?
+                                                        characternames[i] :
+                                                        (i + 1).ToString());
 
                     return name;
                 }
@@ -260,6 +260,18 @@ namespace ZENTEZO.Structures.Grids
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// The index-th of the names that no kept (not automatically named) line of the grid's
+        /// kind holds: with 1 and 2 kept, the automatic lines take 3, 4, ... in order.
+        /// </summary>
+        private static string unusedname(GridLine grid, GridSystem system, int index, Func<int, string> name)
+        {
+            var kept = new HashSet<string>(system.Axes.Where(m => !m.IsAutoname && m.GetType() == grid.GetType()).Select(m => m.Label));
+            for (int i = 0, free = -1; ; i++)
+                if (!kept.Contains(name(i)) && ++free == index)
+                    return name(i);
         }
 
         /// <summary>
@@ -274,28 +286,28 @@ namespace ZENTEZO.Structures.Grids
             {
                 if (grid is GridLineX)
                 {
-                    var eastygrids = grids.OfType<GridLineX>().Where(m => m.Location < grid.Location).OrderBy(m => m.Location);
+                    var eastygrids = grids.OfType<GridLineX>().Where(m => m.IsAutoname && m.Location < grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 
-                    string name = system.XStartingNameState == GridSystem.StartingNameState.Any ?
-                                                            numericnames[index] :
-                                                            (index + 1).ToString();
+                    string name = unusedname(grid, system, index, i => system.XStartingNameState == GridSystem.StartingNameState.Any ?
+                                                            numericnames[i] :
+                                                            (i + 1).ToString());
 
                     return name;
                 }
                 else if (grid is GridLineY)
                 {
-                    var westxgrids = grids.OfType<GridLineY>().Where(m => m.Location <= grid.Location).OrderBy(m => m.Location);
+                    var westxgrids = grids.OfType<GridLineY>().Where(m => m.IsAutoname && m.Location <= grid.Location).OrderBy(m => m.Location);
 
                     int index = westxgrids.Count() - 1;
 
                     if (index < 0)
                         return null;
 
-                    string name = system.XStartingNameState == GridSystem.StartingNameState.Any ?
-                                                            numericnames[index] :
-                                                            (index + 1).ToString();
+                    string name = unusedname(grid, system, index, i => system.XStartingNameState == GridSystem.StartingNameState.Any ?
+                                                            numericnames[i] :
+                                                            (i + 1).ToString());
 
                     return name;
                 }

@@ -161,9 +161,9 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
                     if (containers == null || aspectid < 0 || aspectid >= containers.Count)
                         continue;
 
-                    // New containers are appended, so opening into a block that already holds
-                    // containers keeps the old ones as well.
+                    // The opened check takes the place of the block's check of the same part.
                     var container = new AllDesignInfoContainer(containers[aspectid]);
+                    blok.Designdata.Steelcontainers.RemoveAll(c => c.AspectData == container.AspectData);
                     blok.Designdata.Steelcontainers.Add(container);
                     container.Present.Value = present;
 
@@ -296,7 +296,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
         /// <summary>
         /// A container is added once per matching id in id_frames, so a repeated block id adds it
-        /// more than once.
+        /// more than once; it takes the place of the block's containers of the same members.
         /// </summary>
         void assingaisclrdfresult(SteelFrameResultContainer[] results)
         {
@@ -313,6 +313,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
                     {
                         if (id == yapıblok.Id)
                         {
+                            yapıblok.Designdata.SteelFrameDesignResults.RemoveAll(c => !results.Contains(c) && c.Members.Any(m => container.Members.Any(o => o.Frame == m.Frame)));
                             yapıblok.Designdata.SteelFrameDesignResults.Add(container);
                         }
                     }

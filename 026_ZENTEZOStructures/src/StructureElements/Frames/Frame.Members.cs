@@ -75,16 +75,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         PlaneD? EndCut(bool start) => Cuts?.OfType<Connections.ConnectionCuts.CutFrameEndGeneral>().FirstOrDefault(c => c.IsFrameStart == start && c.CutPlane != null)?.CutPlane;
 
         /// <summary>
+        /// Where the member's axis meets its end cut's plane at its start or end, as the distance
+        /// from DrawStart along it (0 or its length where it has none).
+        /// </summary>
+        public double CutEnd(bool start) => EndCut(start) is PlaneD plane && plane.IntersectLine(DrawStart, DrawStart + DirectionX, out var hit) ? (hit - DrawStart).Dot(DirectionX) : start ? 0 : Length;
+
+        /// <summary>
         /// The member's length along its axis between its end cuts' planes (to its end where it has none).
         /// </summary>
-        public double CutLength
-        {
-            get
-            {
-                double At(bool start, double end) => EndCut(start) is PlaneD plane && plane.IntersectLine(DrawStart, DrawStart + DirectionX, out var hit) ? (hit - DrawStart).Dot(DirectionX) : end;
-                return At(false, Length) - At(true, 0);
-            }
-        }
+        public double CutLength => CutEnd(false) - CutEnd(true);
 
         /// <summary>
         /// The member's weight in kilograms: its section's area times its length between its end

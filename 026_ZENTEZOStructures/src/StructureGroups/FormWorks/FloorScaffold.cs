@@ -90,8 +90,19 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
                 int n = (int)System.Math.Ceiling((max - min) / step - 1e-6);
                 return System.Linq.Enumerable.Range(0, n).Select(i => (min + max) / 2 + (i - (n - 1) / 2.0) * step).ToArray();
             }
-            var props = Along(p => p.X).SelectMany(x => Along(p => p.Y).Select(y => (StructureElement)new SteelColumn(new Vector3d(x, y, SurfaceElement.Kalıp_BaseKot), new Vector3d(x, y, top), DikmeKesitDış, DefaultMaterials.defaultsteelmaterial)));
+            var props = Along(p => p.X).SelectMany(x => Along(p => p.Y).Select(y => (StructureElement)new SteelColumn(new Vector3d(x, y, SurfaceElement.Kalıp_BaseKot), new Vector3d(x, y, top), DikmeKesitDış, DefaultMaterials.defaultsteelmaterial) { Automatic_Restrain = { Enabled = true } }));
             ElementList.AddElements(props.ToArray(), "Props");
+        }
+
+        /// <summary>
+        /// Each prop's head linked to the floor's plane above it, so that the props hold the
+        /// floor up in the analysis model (the floor's shells are meshed through the links' nodes).
+        /// </summary>
+        internal void LinkProps()
+        {
+            double z = SurfaceElement.Bound.GetPoints().Min(p => p.Z);
+            foreach (var prop in Elements.OfType<Frame>().Where(f => f.EndNode != null))
+                NodeLink.CreateNodelinkIfNot(prop.EndNode, new NodeSt(new Vector3d(prop.End.X, prop.End.Y, z)));
         }
 
         #region props
@@ -274,6 +285,8 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
             NdDikme = calculatesimplemethod.Dayanım;
             R = T = calculatesimplemethod.Aralık;
             GerekliAltiskeleSayısı = calculatesimplemethod.DikmeSayısı;
+            // The props' outer tube, of the table's row (radius and wall).
+            DikmeKesitDış = new CirclePipeSection(calculatesimplemethod.Dikme.DışÇap / 2, calculatesimplemethod.Dikme.DışEt);
         }
         #endregion
 

@@ -33,6 +33,11 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         public int DikmeSayısı { get; private set; }
 
         /// <summary>
+        /// The row of the prop table the props are taken from.
+        /// </summary>
+        public KalıpDikme Dikme { get; private set; }
+
+        /// <summary>
         /// g = γ t of the slab and q = 4 kN/m² of construction, each with the factor 1 (as the
         /// formwork's calculatekalıpload); a prop carries a square of side √(Dayanım / (g + q)),
         /// taken down to 5 cm, and the props stand in the cells of that grid over the floor's plan.
@@ -43,7 +48,8 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
             var points = Floor.Bound.GetPoints();
             double length = points.Min(p => p.Z) - t - Floor.Kalıp_BaseKot;
             Pmax = (float)(Floor.Material.BirimHacimAgırlık * t * s + 4);
-            Dayanım = (Floor.Structure.DesingLoadParameter?.DikmeDayanımlar ?? KalıpDikme.ReadTable()).Where(d => d.Tip == Tip && d.Uzunluk >= length).OrderBy(d => d.Uzunluk).First().Dayanım;
+            Dikme = (Floor.Structure.DesingLoadParameter?.DikmeDayanımlar ?? KalıpDikme.ReadTable()).Where(d => d.Tip == Tip && d.Uzunluk >= length).OrderBy(d => d.Uzunluk).First();
+            Dayanım = Dikme.Dayanım;
             Aralık = (float)(Math.Floor(Math.Sqrt(Dayanım / Pmax) / 0.05 + 1e-9) * 0.05);
             int Count(Func<Vector3d, double> along) => (int)Math.Ceiling((points.Max(along) - points.Min(along)) * s / Aralık - 1e-6);
             DikmeSayısı = Count(p => p.X) * Count(p => p.Y);
