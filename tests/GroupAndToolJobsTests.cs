@@ -39,21 +39,8 @@ namespace Tests
 
         public void Dispose() => Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
 
-        // The menu's AddTruss: a copy of the template laid between the two columns' heads.
-        Truss AddTruss(Truss template)
-        {
-            var truss = (Truss)template.CreateCopyProperties();
-            truss.CreateTruss(c1.End, c2.End, c1, c2);
-            structure.AddElements(truss);
-            return truss;
-        }
-
-        // The menu's UpdateStructuralObjects on a group.
-        static void UpdateStructuralObjects(StructureGroup group)
-        {
-            group.UpdateStructureGroups();
-            Updater.UpdateObjectTree(new object[] { group });
-        }
+        // The menu's AddTruss on the two columns.
+        Truss AddTruss(Truss template) => ZENTEZO.Editor.StructuralDesignJobs.AddTruss(template, new Column[] { c1, c2 });
 
         static (double, double, double) P(Vector3d p) => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3), System.Math.Round(p.z, 3));
 
@@ -88,7 +75,7 @@ namespace Tests
             var truss = AddTruss(template);
 
             truss.InnerChord.ChordPoints[1].Height = 1.5f;
-            UpdateStructuralObjects(truss);
+            ZENTEZO.Editor.StructuralDesignJobs.UpdateStructuralObjects();
 
             Assert.Equal(new[] { ((0.0, 0.0, 4400.0), (3000.0, 0.0, 5500.0)), ((3000.0, 0.0, 5500.0), (6000.0, 0.0, 4400.0)) }, truss.TopChordBeams.Select(f => (P(f.Start), P(f.End))));
             Assert.Contains(1500.0, truss.PosVerticalFrames.Concat(truss.NegVerticalFrames).Select(f => System.Math.Round(f.Length, 3)));
@@ -103,7 +90,7 @@ namespace Tests
             var truss = AddTruss(TrussManager.GetTruss()[0]);
 
             truss.SectionVertical = new ZENTEZO.Structures.StructureGroups.Truses.Sections.VerticalDiagonalSection(WideFlangeSectionStd.WideFlangeSectionD(1));
-            UpdateStructuralObjects(truss);
+            ZENTEZO.Editor.StructuralDesignJobs.UpdateStructuralObjects();
 
             var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams).ToArray();
             Assert.Equal(new[] { 0.0, 1500, 3000, 4500, 6000 }, verticals.Select(f => System.Math.Round(f.Start.x, 3)).OrderBy(x => x));

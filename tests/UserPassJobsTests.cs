@@ -106,9 +106,9 @@ namespace Tests
             Assert.Contains("126", read.Entities.OfType<Text>().Select(t => t.text));
         }
 
-        // File > New, a 4 m cantilever column (IPE 200 as AnalysisTests', in four members) with a
-        // modal case, Analysis > Modal alone, then Reports > Earthquake and > General: each shows
-        // the modal table, its first mode bending about the minor axis at
+        // File > New, a 4 m cantilever column (IPE 200 as AnalysisTests', in four members),
+        // Analysis > Modal alone (which makes the model's modal case), then Reports > Earthquake
+        // and > General: each shows the modal table, its first mode bending about the minor axis at
         // ω = 3.516 / L² · √(E I / m) = 3.516 / 16 · √(2.1e11 · 1.42e-6 / (77000 / 9.81 · 0.00285))
         // = 25.37 rad/s, T = 2π / ω = 0.2477 s; the static cases, not solved, give no reactions.
         [Fact]
@@ -121,9 +121,8 @@ namespace Tests
             var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, 1000 * i), new Vector3d(0, 0, 1000 * i + 1000), ipe, steel)).ToArray();
             columns[0].Start_Restrain = new NodeRestraint(true, true, true, true, true, true);
             structure.AddElements(columns);
-            structure.LoadManager.Add(new LoadCaseModal { Name = "MODAL", ExternalCase = false });
 
-            new Solver(structure.GetFiniteElementStructure()).SolveModal(structure.LoadManager.LoadCases.OfType<LoadCaseModal>().ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.Modal(structure);
 
             try
             {

@@ -18,8 +18,10 @@ using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.Rods;
+using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Updaters;
 using Calculator = Designer.Calculator;
+using Column = ZENTEZO.Structures.StructureElements.Frames.Column;
 using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 
 namespace ZENTEZO.Editor
@@ -45,6 +47,17 @@ namespace ZENTEZO.Editor
             foreach (var o in objects)
                 if (!structuralobjects.Contains(o))
                     structuralobjects.Add(o);
+        }
+
+        /// <summary>
+        /// A copy of the truss template laid between the two columns' heads, added to the model.
+        /// </summary>
+        public static Truss AddTruss(Truss template, Column[] columns)
+        {
+            var truss = (Truss)template.CreateCopyProperties();
+            truss.CreateTruss(columns[0].End, columns[1].End, columns[0], columns[1]);
+            AddStructuralObjects(truss);
+            return truss;
         }
 
         /// <summary>

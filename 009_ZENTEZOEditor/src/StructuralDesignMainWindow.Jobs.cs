@@ -397,10 +397,8 @@ namespace ZENTEZO.Editor
         /// </summary>
         void AddTruss(Truss template)
         {
-            var columns = Selected.OfType<Column>().ToArray();
-            var truss = (Truss)template.CreateCopyProperties();
-            truss.CreateTruss(columns[0].End, columns[1].End, columns[0], columns[1]);
-            AddStructuralObjects(truss);
+            StructuralDesignJobs.AddTruss(template, Selected.OfType<Column>().ToArray());
+            UpdateView();
         }
 
         void ConnectionDrawing(string file)
