@@ -55,7 +55,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         /// <summary>
         /// The main beam's end closed by the end plate (when enabled and the secondary beam ends
         /// there, not at mid-span), the secondary beam cut Ofset
-        /// off it; the fin plate on the secondary beam's web from the main beam's face, welded to
+        /// off it (else off the main beam's face, its web's); the fin plate on the secondary
+        /// beam's web from the main beam's face, welded to
         /// it, or, the beams in line, from the end plate's face, welded to the plate; the bolts
         /// through the fin plate and the web. Sizes the user gave the plate stay.
         /// </summary>
@@ -78,10 +79,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             {
                 ShearPlate.B = old.B; ShearPlate.H0 = old.H0; ShearPlate.Thickness = old.Thickness;
             }
-            if (EndPlate != null)
-            {
-                Cut = new CutFrameElementPlane(SubBeam, EndPlate, true) { CutOfset = Ofset }; Parts.Add(Cut);
-            }
+            Cut = EndPlate != null ? new CutFrameElementPlane(SubBeam, EndPlate, true) { CutOfset = Ofset } : CutFrameElementPlane.AtFace(SubBeam, MainBeam, Ofset); Parts.Add(Cut);
             ShearPlate.LengthOfset = EndPlate == null ? 0 : (float)System.Math.Abs(MainBeam.DirectionX.Dot(SubBeam.DirectionX)) * EndPlate.Thickness;
             new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { ShearPlate.LengthOfset > 0 ? (Models.IContainModel)EndPlate : MainBeam }, ShearPlate);
             BoltWeb = new BoltFrameShearPlate(SubBeam, ShearPlate); Parts.Add(BoltWeb);

@@ -360,9 +360,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
         /// <summary>
         /// Lays the plate on the frame's web, B along the frame from the face of the element it is
-        /// bound to (a member's half section along the frame off its axis, a column's face the
-        /// frame meets, its web's on the weak axis (Frame.FaceDistance); along a sloping frame's
-        /// slope) and LengthOfset beyond it, H0 high about the frame's axis.
+        /// bound to (the face of the member the frame meets, an I section's web on its weak axis
+        /// (Frame.FaceDistance); along a sloping frame's slope) and LengthOfset beyond it, H0 high
+        /// about the frame's axis.
         /// </summary>
         protected override void CreateInner()
         {
@@ -375,7 +375,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
             {
                 var toaxis = main.DrawStart - end;
                 face = (toaxis - main.DirectionX * toaxis.Dot(main.DirectionX)).Dot(along)
-                    + (main is Column ? main.FaceDistance(along) : System.Math.Abs(main.DirectionZ.Dot(along)) * main.Height / 2 + System.Math.Abs(main.DirectionY.Dot(along)) * main.Width / 2);
+                    + main.FaceDistance(along);
             }
             LayOnMemberFace(B, H0, face + LengthOfset, 0);
             // A frame meeting the member at a slope in a plane along the member's axis (a sloping
