@@ -226,10 +226,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             }
             if (Beam != null)
             {
-                // End plate height and haunch plate sizes track the beam section; skipped while
-                // Beam is null.
-                ConnectionRule.EndPlateHeight = Beam.ActualSection.gamadepth() ;
+                // End plate height and haunch plate sizes track the beam section (the end plate
+                // covers the beam and its haunches over and under it); skipped while Beam is null.
                 ConnectionRule.HaunchPlateHeight = Beam.ActualSection.h;
+                ConnectionRule.EndPlateHeight = Beam.ActualSection.gamadepth() + 2 * ConnectionRule.HaunchPlateHeight;
                 ConnectionRule.HaunchPlateWidth = Beam.ActualSection.gamawidth();
 
 

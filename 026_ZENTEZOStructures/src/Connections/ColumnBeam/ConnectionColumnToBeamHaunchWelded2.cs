@@ -221,10 +221,11 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             }
             if (Beam != null)
             {
-                // End plate height and haunch plate sizes follow the beam section. They are
-                // skipped while Beam is null.
-                ConnectionRule.EndPlateHeight = Beam.ActualSection.gamadepth();
+                // End plate height and haunch plate sizes follow the beam section (the end plate
+                // covers the beam and its haunches over and under it). They are skipped while
+                // Beam is null.
                 ConnectionRule.HaunchPlateHeight = Beam.ActualSection.h;
+                ConnectionRule.EndPlateHeight = Beam.ActualSection.gamadepth() + 2 * ConnectionRule.HaunchPlateHeight;
                 ConnectionRule.HaunchPlateWidth = Beam.ActualSection.gamawidth();
 
 
