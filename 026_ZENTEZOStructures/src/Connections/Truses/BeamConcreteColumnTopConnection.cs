@@ -69,7 +69,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, this.Column.DistanceToAxis(this.BottomFrame.DrawEnd) < this.Column.DistanceToAxis(this.BottomFrame.DrawStart));
             this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * this.BottomFrame.PlateTolerans.Value));
             this.Anchor = this.Anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
-            (this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
+            // Their foundation slot holds a foundation only (the anchors read it as one): a column is none.
+            (this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column is StructureElements.Foundation.IFoundation ? this.Column : null, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
             this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value + this.CutColumnUnderBeam(this.ColumnTopPlate, this.Column, this.BottomFrame), true);
             this.CreateCut();
             this.SetConstraint(new ConctraintFeedBack());

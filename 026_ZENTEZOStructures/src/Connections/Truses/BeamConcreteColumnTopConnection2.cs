@@ -69,7 +69,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 			// The anchors hold the bottom plate and the top plate to the column: M20, 2 by 2 until
 			// set, laid out on the top plate as a column base's (AnchorFoundBasePlateBox).
 			this.Anchor = this.Anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
-			(this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
+			// Their foundation slot holds a foundation only (the anchors read it as one): a column is none.
+			(this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column is StructureElements.Foundation.IFoundation ? this.Column : null, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
 
 
 			// Offset by the negated plate thickness. The cut must exist before SetConstraint,

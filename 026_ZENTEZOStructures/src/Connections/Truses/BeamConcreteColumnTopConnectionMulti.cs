@@ -70,7 +70,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 
 			// As BeamConcreteColumnTopConnection2: M20, 2 by 2 until set, laid out on the top plate.
 			this.Anchor = this.Anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
-			(this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
+			// Their foundation slot holds a foundation only (the anchors read it as one): a column is none.
+			(this.Anchor.foundation, this.Anchor.AncHorParts, this.Anchor.Plates[0]) = (this.Column is StructureElements.Foundation.IFoundation ? this.Column : null, new IContainModel[] { this.TrussBottomPlate }, this.ColumnTopPlate);
 
 			// Must be created before SetConstraint, which writes its frame and tooltip.
 			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value + this.CutColumnUnderBeam(this.ColumnTopPlate, this.Column, this.BottomFrame[0]), true);

@@ -121,11 +121,12 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// The anchors holding a truss's plates to the concrete column, as the beam's on a
         /// concrete column top (BeamConcreteColumnTopConnection2): M20, 2 by 2 until set, laid on
         /// the plate round the truss's chord (that of its bottom plate), through the other plate.
+        /// Their foundation slot holds the column only where it is a foundation.
         /// </summary>
         internal static AnchorFoundBasePlate AnchorToColumn(Connection connection, Frame column, AnchorFoundBasePlate anchor, ConnectionParts.BaseParts.PartPlate plate, ConnectionParts.BaseParts.PartPlate through)
         {
             anchor = anchor as AnchorFoundBasePlateBox ?? new AnchorFoundBasePlateBox(20, 2, 2);
-            (anchor.foundation, anchor.AncHorParts, anchor.Plates[0]) = (column, new IContainModel[] { through }, plate);
+            (anchor.foundation, anchor.AncHorParts, anchor.Plates[0]) = (column is StructureElements.Foundation.IFoundation ? column : null, new IContainModel[] { through }, plate);
             connection.AddConnectionElementsInner(anchor);
             return anchor;
         }
