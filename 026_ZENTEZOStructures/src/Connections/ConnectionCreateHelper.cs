@@ -105,8 +105,10 @@ namespace ZENTEZO.Structures.Connections
                 creater.CreateDetails(structure, elements, false, false);
                 return creater.Details.FirstOrDefault();
             }
-            var making = type.GetMethods().Where(m => (m.Name == "CreateConnection" || m.Name == "CreateDetail") && !m.IsStatic).Select(m => (method: m, arguments: TakeInOrder(m.GetParameters(), elements)))
-                .Where(m => m.arguments != null).OrderByDescending(m => m.arguments.Sum(a => a is Array array ? array.Length : 1)).FirstOrDefault();
+            // Of the makings taking as many members, the one taking most as its first (main) ones.
+            var mains = (detail as Brace.ConnectionBraceBase)?.MainFrameCount ?? 1;
+            var making = type.GetMethods().Where(m => (m.Name == "CreateConnection" || m.Name == "CreateDetail") && !m.IsStatic).Select(m => (method: m, arguments: TakeInOrder(m.GetParameters(), elements, mains)))
+                .Where(m => m.arguments != null).OrderByDescending(m => m.arguments.Sum(a => a is Array array ? array.Length : 1)).ThenByDescending(m => m.arguments.FirstOrDefault() is Array first ? first.Length : 1).FirstOrDefault();
             if (making.method != null)
             {
                 // A column base takes its defaults first, as FoundationConnectionCreater makes it.
@@ -125,11 +127,12 @@ namespace ZENTEZO.Structures.Connections
 
         /// <summary>
         /// The elements, in order, as the arguments of a making on members: one to each member
-        /// parameter, an array parameter taking one (the last taking all that are left), an
+        /// parameter, an array parameter taking one (the family's main frames, mains, where the
+        /// later parameters still get one each; the last taking all that are left), an
         /// optional other parameter its default; null
         /// where a parameter is no member or an element does not fit its parameter.
         /// </summary>
-        static object[] TakeInOrder(System.Reflection.ParameterInfo[] parameters, ZENTEZO.Structures.StructureElements.StructureElement[] elements)
+        static object[] TakeInOrder(System.Reflection.ParameterInfo[] parameters, ZENTEZO.Structures.StructureElements.StructureElement[] elements, int mains = 1)
         {
             var arguments = new object[parameters.Length];
             var i = 0;
@@ -144,7 +147,7 @@ namespace ZENTEZO.Structures.Connections
                 }
                 if (!typeof(ZENTEZO.Structures.StructureElements.StructureElement).IsAssignableFrom(item) && !item.IsInterface)
                     return null;
-                var count = !type.IsArray ? 1 : p == parameters.Length - 1 ? elements.Skip(i).TakeWhile(item.IsInstanceOfType).Count() : 1;
+                var count = !type.IsArray ? 1 : p == parameters.Length - 1 ? elements.Skip(i).TakeWhile(item.IsInstanceOfType).Count() : System.Math.Max(1, System.Math.Min(mains, elements.Length - i - (parameters.Length - 1 - p)));
                 var taken = elements.Skip(i).Take(count).ToArray();
                 if (taken.Length < count || !taken.All(item.IsInstanceOfType))
                     return null;
