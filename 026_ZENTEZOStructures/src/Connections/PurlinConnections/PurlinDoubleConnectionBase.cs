@@ -68,14 +68,16 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
         }
         /// <summary>
-        /// Only the first frame of each slot is used, and a slot that returns no frames throws at
-        /// [0].
+        /// Only the first frame of each slot is used; false (nothing made) when a slot holds no
+        /// frame.
         /// </summary>
         public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
         {
             var mainframe = this.GetFrames("MainFrame", parameters);
             var subframes1 = this.GetFrames("SubFrame1", parameters);
             var subframes2 = this.GetFrames("SubFrame2", parameters);
+            if (mainframe.Length == 0 || subframes1.Length == 0 || subframes2.Length == 0)
+                return false;
 
             this.CreateConnection(mainframe[0], subframes1[0], subframes2[0]);
 

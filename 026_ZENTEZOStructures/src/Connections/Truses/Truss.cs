@@ -33,9 +33,9 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-            // Both brace plates must exist. Otherwise no gusset is created, and BracePlate1 and
-            // BracePlate2 keep their previous values.
-            if (BracePlates[0] == null || BracePlates[1] == null) return;
+            // Both brace plates must exist (nothing fills them yet). Otherwise no gusset is
+            // created, and BracePlate1 and BracePlate2 keep their previous values.
+            if (BracePlates.ElementAtOrDefault(0) == null || BracePlates.ElementAtOrDefault(1) == null) return;
             BracePlate1 = new GussetShapeTypeCIrcularArc();
             BracePlate2 = new GussetShapeTypeCIrcularArc();
 
@@ -77,7 +77,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-            if (Limbs.Length < 0) return;
+            // No gusset without the two limbs (nothing fills them yet).
+            if (Limbs.Length < 2) return;
             // Only one gusset is made, at key 0, for the first limb marked IsBase. Limb 0 is
             // checked before limb 1. If neither is a base, no part is added.
             if (Limbs[0]?.IsBase == true)
@@ -191,24 +192,6 @@ namespace ZENTEZO.Structures.Connections.Truses
         }
 
 
-
-        /// <summary>
-        /// The edge plate stands up from the inner end of its bottom plate (over the column's axis),
-        /// facing the other truss's, across the bottom plate's width, 200 high (the 200 by 200 of
-        /// SetDefaults) and as thick as the bottom plate.
-        /// </summary>
-        private void SizeEdgePlate(PartPlatePlateEdgeRectanglePlate edge, TrussBottomPlate bottom, ZENTEZO.Structures.StructureElements.Frames.Frame chord)
-        {
-            bottom.Bleft = bottom.Lenght / 2;
-            var top = Column[0].EndPoint;
-            var up = (top - Column[0].StartPoint).Normalize();
-            var toward = top - (chord.StartPoint.DistanceTo(top) > chord.EndPoint.DistanceTo(top) ? chord.StartPoint : chord.EndPoint);
-            edge.EdgeDir = (toward - up * toward.Dot(up)).Normalize();
-            edge.Dir = up;
-            edge.B = bottom.Width;
-            edge.H = 200;
-            edge.Thickness = bottom.Thickness;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateWeld()

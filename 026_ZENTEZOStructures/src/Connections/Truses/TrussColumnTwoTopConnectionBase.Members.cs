@@ -43,5 +43,23 @@ namespace ZENTEZO.Structures.Connections.Truses
             Parts.Add(plate);
             return plate;
         }
+
+        /// <summary>
+        /// The edge plate stands up from the inner end of its bottom plate (over the column's axis),
+        /// facing the other truss's, across the bottom plate's width, 200 high (the 200 by 200 of
+        /// SetDefaults) and as thick as the bottom plate.
+        /// </summary>
+        protected void SizeEdgePlate(PartPlatePlateEdgeRectanglePlate edge, TrussBottomPlate bottom, Frame chord)
+        {
+            bottom.Bleft = bottom.Lenght / 2;
+            var top = Column[0].EndPoint;
+            var up = (top - Column[0].StartPoint).Normalize();
+            var toward = top - (chord.StartPoint.DistanceTo(top) > chord.EndPoint.DistanceTo(top) ? chord.StartPoint : chord.EndPoint);
+            edge.EdgeDir = (toward - up * toward.Dot(up)).Normalize();
+            edge.Dir = up;
+            edge.B = bottom.Width;
+            edge.H = 200;
+            edge.Thickness = bottom.Thickness;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
@@ -25,7 +26,31 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
             // The base parts come first so that an override of CreateCut finds them in place.
             base.SetPartsInner();
+            // A gusset on the chord for each of the first two braces (none before they are set).
+            BracePlate1 = LayGusset(SubFrame?.ElementAtOrDefault(0));
+            BracePlate2 = LayGusset(SubFrame?.ElementAtOrDefault(1));
             CreateCut();
+        }
+
+        /// <summary>
+        /// The gusset on the chord round the brace, as TrussConnection lays its one: sized for
+        /// the brace, 3/4" past the chord's face, a quarter of the chord's flange width beside
+        /// the brace on each side, fillet welded to the chord and its control plate; none
+        /// without a brace.
+        /// </summary>
+        BraceGusset LayGusset(Frame brace)
+        {
+            if (brace == null)
+                return null;
+            var gusset = new BraceGusset(brace, mainFrame[0]);
+            gusset.CreateGusset();
+            gusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(3 / 4f) { Unit = ZENTEZO.UnitConversionLib.LengthUnit.LengthUnit.Inch };
+            var side = mainFrame[0].GetSections()[0].GetFlangeWidth() / 4;
+            gusset.SecondSideTopDistance = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(side);
+            gusset.FirstSideTopDistance = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(side);
+            gusset.UpdateGussetSize();
+            gusset.WeldFillet(mainFrame[0].CreateWeldAuto(2), gusset.GetStructuralControllPlate().CreateWeldAuto(2));
+            return gusset;
         }
 
         /// <summary>
