@@ -27,13 +27,14 @@ namespace ZENTEZO.Structures.Details
 
 
         /// <summary>
-        /// The column's top closed by a radial plate 20 thick (as the rectangular top plate),
+        /// The column's top closed by a radial plate 20 mm thick (as the rectangular top plate),
+        /// in the model's unit (by the column's structure's LengthScale, mm when it has none),
         /// across the section's diagonal (its hull) widened by a tenth, as the pipe splices'
         /// radial end plates.
         /// </summary>
         public override void SetPartsInner()
         {
-            ColumnTopPlate = new PartPlateFrameEndRadial(ParentFrame, false) { Thickness = 20, R = (float)System.Math.Sqrt(ParentFrame.Height * ParentFrame.Height + ParentFrame.Width * ParentFrame.Width) * 1.1f / 2 };
+            ColumnTopPlate = new PartPlateFrameEndRadial(ParentFrame, false) { Thickness = (float)(0.02 / (ParentFrame.Structure?.LengthScale ?? 0.001)), R = (float)System.Math.Sqrt(ParentFrame.Height * ParentFrame.Height + ParentFrame.Width * ParentFrame.Width) * 1.1f / 2 };
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)
