@@ -1,0 +1,187 @@
+using System.Linq;
+using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.BeamBeam;
+using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.Truses;
+using ZENTEZO.Structures.Details;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    // Families made from "Connections > Connection of a chosen family on the selected members"
+    // (ConnectionCreateHelper.CreateWithElements) on the members in the order picked, in mm.
+    public class ConnectionFamiliesTests
+    {
+        static readonly FrameSteelMaterial Steel = new FrameSteelMaterial("S235");
+        static readonly WideFlangeSection Hea200 = new WideFlangeSection(190, 6.5f, 10, 200), Ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120), Chord = new WideFlangeSection(100, 6, 8, 100);
+
+        static T Make<T>(Structure structure, params Frame[] members) where T : DetailBase
+        {
+            structure.AddElements(members.Distinct().ToArray<StructureBaseElement>());
+            return Assert.IsType<T>(ConnectionCreateHelper.CreateWithElements(typeof(T), structure, members));
+        }
+
+        static (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+        {
+            var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+        }
+
+        static (double, double, double)[] Points(System.Collections.Generic.IEnumerable<Vector3d> points) =>
+            points.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p).ToArray();
+
+        // An IPE160 (160 deep, web 5, flanges 7.4) from y 4000 ending on an IPE240's axis at x
+        // 3000 (web 6.2): the fin plate 100 along it from the main beam's web face (y 3.1 to
+        // 103.1), 10 thick on its web's first side (the beam running along -y: x 3000 + 2.5 to
+        // 3012.5), 160 - 2 x (7.4 + 10) = 125.2 high (z 3000 -/+ 62.6); its bolts at the plate's
+        // mid plane (x 3007.5), one along it at its middle (y 53.1: 100 - 2 x 33 holds no two 52.8 apart), two
+        // across 33 in from its edges (z 3000 -/+ 29.6); the IPE160 cut 10 (Ofset) off the web
+        // face, at y 13.1: 4000 - 13.1 = 3986.9 long.
+        [Fact]
+        public void FinPlateStandsOnTheMainBeamsWebAndTheSecondaryBeamIsCutBackToIt()
+        {
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe240, Steel);
+            var secondary = new SteelBeam(new Vector3d(3000, 4000, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(160, 5, 7.4f, 82), Steel);
+            var joint = Make<BeamBeamFinPlate>(new Structure(false, true), main, secondary);
+            Assert.Equal(new[] { (3002.5, 3012.5), (3.1, 103.1), (2937.4, 3062.6) }, Box(joint.ShearPlate));
+            Assert.Equal(new[] { (3007.5, 53.1, 2970.4), (3007.5, 53.1, 3029.6) }, Points(joint.BoltWeb.AllBolts.Select(b => b.Point)));
+            Assert.Equal(3986.9, secondary.CutLength, 3);
+        }
+
+        // The haunched joint on an HEA200 column (190 deep) and an IPE240 beam at z 3000: its end
+        // plate 10 thick, the column's depth (190) wide, covering the beam (240) and the 240 deep
+        // haunches under and over it: 240 + 2 x 240 = 720 long, z 2640 to 3360 on the column's
+        // face (x 95 to 105), where the haunches start (x 105); its bolts at the flanges, (240 -
+        // 9.8) / 2 = 115.1 off the axis, inside it. The welded sister's plate the same.
+        [Fact]
+        public void HaunchEndPlateCoversTheBeamAndItsHaunches()
+        {
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), Hea200, Steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe240, Steel);
+            var structure = new Structure(false, true);
+            var joint = Make<ConnectionColumnToBeamHaunch>(structure, column, beam);
+            Assert.Equal("PL10x190x720", joint.EndPlate.GetSectionString());
+            Assert.Equal(new[] { (95d, 105d), (-95d, 95d), (2640d, 3360d) }, Box(joint.EndPlate));
+            Assert.Equal(new[] { (105d, 345d), (105d, 345d) }, new[] { joint.GussetTriangle, joint.GussetTriangle_Top }.Select(g => Box(g)[0]));
+            Assert.Equal(new[] { 2884.9, 3115.1 }, joint.BoltEndPlate.AllBolts.Select(b => System.Math.Round(b.Point.Z, 3)).Distinct().OrderBy(z => z));
+            Assert.Equal("PL10x190x720", Make<ConnectionColumnToBeamHaunchWelded2>(structure, column, beam).EndPlate.GetSectionString());
+        }
+
+        // Two HEA200 columns 3000 high, each under an IPE240 (its bottom flange on the column's
+        // top, axis at 3120) joined to it on the column's top (BeamConcreteColumnTopConnection):
+        // numbering goes through (the anchors hold no column as their foundation) and marks every
+        // member, the two identical columns one mark, the two identical beams another.
+        [Fact]
+        public void NumberingMarksTheMembersOfBeamOnColumnTopJoints()
+        {
+            var structure = new Structure(false, true);
+            var frames = new[] { 0d, 6000d }.SelectMany(x =>
+            {
+                var column = new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), Hea200, Steel);
+                var beam = new SteelBeam(new Vector3d(x - 3000, 5000, 3120), new Vector3d(x + 3000, 5000, 3120), Ipe240, Steel);
+                structure.AddElements(new StructureBaseElement[] { Make<BeamConcreteColumnTopConnection>(structure, column, beam) });
+                return new Frame[] { column, beam };
+            }).ToArray();
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+            var marks = frames.Select(f => f.Naming.GetName()).ToArray();
+            Assert.All(marks, m => Assert.Matches("[0-9]$", m));
+            Assert.Equal((marks[0], marks[1]), (marks[2], marks[3]));
+            Assert.NotEqual(marks[0], marks[1]);
+        }
+
+        // A brace (100 x 55) from the corner of an HEA200 column (face x 95) and an IPE240 beam
+        // (bottom face z 2880) at 45°, picked as column, beam, brace for the two-frame families:
+        // both are its main frames, the brace its one brace. The gusset on the column stops at the
+        // beam's face (X -120, Chord2); the socket clears the column face (95 + 19.45) / 0.7071 =
+        // 161.85 and the beam face (120 + 19.45) / 0.7071 = 197.21 along the brace, its bolt at
+        // its middle, 251.31 along: (177.70, 0, 2822.30); the brace is cut at the beam's face, a
+        // weld (4.1) off it, z 2875.9; the beam is not cut.
+        [Fact]
+        public void TwoFrameBraceFamiliesTakeTheColumnAndTheBeamAsMainFrames()
+        {
+            foreach (var type in new[] { typeof(BraceConnectionTwoFrame), typeof(BraceConnectionTwoFrameWelded), typeof(BraceConnectionTwoFramePipe) })
+            {
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Hea200, Steel);
+                var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe240, Steel);
+                var brace = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 0), new WideFlangeSection(100, 4.1f, 5.7f, 55), Steel);
+                var structure = new Structure(false, true);
+                structure.AddElements(new StructureBaseElement[] { column, beam, brace });
+                var joint = Assert.IsAssignableFrom<ConnectionBraceBase>(ConnectionCreateHelper.CreateWithElements(type, structure, new StructureElement[] { column, beam, brace }));
+                Assert.Equal(new Frame[] { column, beam, brace }, joint.mainFrame.Concat(joint.SubFrame));
+                Assert.Equal(2, joint.mainFrame.Length);
+                Assert.Empty(beam.Cuts.OfType<CutFrameEndGeneral>());
+                if (joint is BraceConnectionTwoFrame twoframe)
+                {
+                    Assert.Equal((beam, -120d), (twoframe.BracePlate.Chord2, System.Math.Round(twoframe.BracePlate.PlatePoints.Max(p => p.X), 2)));
+                    Assert.Equal(new[] { (177.7, 0d, 2822.3) }, Points(twoframe.BoltsSubFrame[0].AllBolts.Select(b => b.Point)).Select(p => (System.Math.Round(p.Item1, 2), p.Item2, System.Math.Round(p.Item3, 2))));
+                    Assert.Equal(2875.9, System.Math.Round(brace.Cuts.OfType<CutFrameEndGeneral>().Single().CutPlane.Value.Origin.Z, 2));
+                }
+                else
+                    Assert.Same(beam, ((BraceConnectionTwoFramePipe)joint).BracePlate.Chord2);
+            }
+        }
+
+        // Trusses of 100 x 100 members (web 6, flanges 8) at z 4000. The two-plate joint on a
+        // chord and two verticals (x 2000 and 4000): a gusset for each, as the single gusset
+        // joint lays its one, on the chord's face (z 4050), 3/4" = 19.05 past it plus 2 x 6
+        // (weld, thinnest wall) high (to 4081.05), 50 + 6 + 100 / 4 = 81 either side of its
+        // vertical. The end plate splice of two chords meeting at x 6000: each end closed by a
+        // plate of the end plate defaults (20 thick, 100 wide, 100 + 2 x 20 = 140 long), back to
+        // back (x 5980 to 6000, 6000 to 6020), each chord cut at its plate (6000 - 20 = 5980
+        // long), 2 x 2 M20 x 65 (grip 20 + 20 + 25) at the first plate's mid plane (x 5990), 100 /
+        // 4 = 25 off the web, (100 - 8) / 2 = 46 off the axis. The pipe two-top joint of two
+        // trusses on an HEA200 column at x 8000, picked as column, then each truss's top chord,
+        // bottom chord and a diagonal: the two-top joint's set, its top plate of the end plate
+        // defaults (190 + 2 x 20 = 230 by 200, 20 thick) on the column cut down 50 + 20 + 20 = 90
+        // under the chords (3910 to 3930), each bottom plate on its half (x 7885 to 8000, 8000 to
+        // 8115; 3930 to 3950), the edge plates over the axis (x 7980 to 8000, 8000 to 8020, 200
+        // high) bolted by 2 x 2 M20 x 65 33 in from their edges (y -/+ 67, z 3983, 4117). The
+        // two-sided truss joints, whose limbs and brace plates nothing fills, make nothing.
+        [Fact]
+        public void TrussFamiliesLayTheirPartsAsTheirSisters()
+        {
+            Frame Member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), Chord, Steel);
+            var plates = Make<TrussConnectionTwoPlate>(new Structure(false, true), Member(0, 4000, 6000, 4000), Member(2000, 4000, 2000, 5000), Member(4000, 4000, 4000, 5000));
+            Assert.Equal(new[] { (1919d, 2081d, 4050d, 4081.05), (3919d, 4081d, 4050d, 4081.05) }, new[] { plates.BracePlate1, plates.BracePlate2 }.Select(p => Box(p)).Select(b => (b[0].Item1, b[0].Item2, b[2].Item1, b[2].Item2)));
+
+            var chords = new[] { Member(0, 4000, 6000, 4000), Member(6000, 4000, 12000, 4000) };
+            var splice = Make<TrussSpliceEndPlate>(new Structure(false, true), chords);
+            Assert.Equal(("PL20x100x140", (5980d, 6000d), (6000d, 6020d)), (splice.EndPlate1.GetSectionString(), Box(splice.EndPlate1)[0], Box(splice.EndPlate2)[0]));
+            Assert.Equal(new[] { 5980d, 5980d }, chords.Select(c => System.Math.Round(c.CutLength, 6)));
+            var bolts = splice.Bolts.Cast<ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltFrameEndPlate>().Single().AllBolts;
+            Assert.Equal(new[] { (5990d, -25d, 3954d), (5990d, -25d, 4046d), (5990d, 25d, 3954d), (5990d, 25d, 4046d) }, Points(bolts.Select(b => b.Point)));
+            Assert.All(bolts, b => Assert.Equal(65f, b.Length));
+
+            var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), Hea200, Steel);
+            var two = Make<TrussColumnTwoTopConnectionPipe>(new Structure(false, true), column, Member(0, 4400, 8000, 4400), Member(0, 4000, 8000, 4000), Member(8000, 4000, 7600, 4400),
+                Member(16000, 4400, 8000, 4400), Member(16000, 4000, 8000, 4000), Member(8000, 4000, 8400, 4400));
+            Assert.Equal(new[] { new[] { (7885d, 8115d), (3910d, 3930d) }, new[] { (7885d, 8000d), (3930d, 3950d) }, new[] { (8000d, 8115d), (3930d, 3950d) }, new[] { (7980d, 8000d), (3950d, 4150d) }, new[] { (8000d, 8020d), (3950d, 4150d) } },
+                new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate[] { two.ColumnTopPlate, two.TrussBottomPlate1, two.TrussBottomPlate2, two.EdgePlate1, two.EdgePlate2 }.Select(p => new[] { Box(p)[0], Box(p)[2] }));
+            Assert.Equal(new[] { (7990d, -67d, 3983d), (7990d, -67d, 4117d), (7990d, 67d, 3983d), (7990d, 67d, 4117d) }, Points(two.BoltEdgePlateEdgePlate.AllBolts.Select(b => b.Point)));
+
+            foreach (var type in new[] { typeof(TrussConnectionTwoSide), typeof(TrussConnectionBoltedTwoSide) })
+            {
+                var members = new[] { Member(0, 4000, 6000, 4000), Member(2000, 4000, 2000, 5000), Member(2000, 4000, 3000, 5000) };
+                var structure = new Structure(false, true);
+                structure.AddElements(members);
+                Assert.Null(ConnectionCreateHelper.CreateWithElements(type, structure, members));
+            }
+        }
+
+        // The radial top plate on an HEA200 column in a metre model: 20 mm, 0.02 thick.
+        [Fact]
+        public void RadialTopPlateIsTwentyMillimetresInTheModelsUnit()
+        {
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f), Steel);
+            Assert.Equal(0.02f, Make<ColumnTopPlateRadialDetail>(new Structure(false, true) { LengthUnit = "M" }, column).ColumnTopPlate.Thickness);
+        }
+    }
+}
