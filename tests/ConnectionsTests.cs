@@ -1369,8 +1369,9 @@ namespace Tests
 
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
-        // deep (190) and as long as the beam is deep (240), on the column's face (x from 95 to 105);
-        // the bolted one has the 2 x 2 bolt grid through it.
+        // deep (190), covering the beam (240) and its 240 deep haunches under and over it (240 +
+        // 2 x 240 = 720, z 2640 to 3360), on the column's face (x from 95 to 105); the bolted one
+        // has the 2 x 2 bolt grid through it.
         [Fact]
         public void JointsMakeTheirRulesPartsOnTheCreateConnectionPath()
         {
@@ -1381,12 +1382,12 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ConnectionColumnToBeamHaunch { Structure = structure };
             joint.CreateConnection(column, beam);
-            Assert.Equal("PL10x190x240", joint.EndPlate.GetSectionString());
+            Assert.Equal("PL10x190x720", joint.EndPlate.GetSectionString());
             Assert.Contains(joint.EndPlate, joint.Parts);
             Assert.Equal(4, joint.BoltEndPlate.AllBolts.Count);
             var corners = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal((95d, 105d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6)));
-            Assert.Equal((2880d, 3120d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
+            Assert.Equal((2640d, 3360d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
             // Its haunches, of the rule's fresh sizes: under the beam a gusset 20 thick, as high as
             // the beam is deep (240) at the end plate (x 105) and 240 / tan 45° = 240 long on the bottom
             // flange (z = 3000 - 120 = 2880), centred on the web (y from -10 to 10); along its
@@ -1400,7 +1401,7 @@ namespace Tests
 
             var welded = new ConnectionColumnToBeamHaunchWelded2 { Structure = structure };
             welded.CreateConnection(column, beam);
-            Assert.Equal("PL10x190x240", welded.EndPlate.GetSectionString());
+            Assert.Equal("PL10x190x720", welded.EndPlate.GetSectionString());
             Assert.Empty(welded.Bolts);
 
             // The joint with the column end plate makes its column web stiffener from its rule too,
@@ -2962,7 +2963,7 @@ namespace Tests
         }
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
-        // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
+        // start, 100 long from the main beam's web face (6.2 / 2: y from 3.1 to 103.1), 10 thick
         // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 200.4 high about 3000;
         // no end plate (the main beam runs on, 3000 off both its ends).
         [Fact]
@@ -2976,7 +2977,7 @@ namespace Tests
             var joint = new BeamBeamFinPlate { Structure = structure };
             joint.CreateConnection(main, sub);
             var corners = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
-            Assert.Equal(new[] { (2986.9, 2996.9), (60d, 160d), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(new[] { (2986.9, 2996.9), (3.1, 103.1), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ShearPlate }, joint.Parts);
         }
         // The beam group's default joints between IPE240 beams (120 wide, flanges 9.8) in line at
@@ -3272,10 +3273,10 @@ namespace Tests
 
         // An IPE160 purlin (160 deep, web 5, flanges 7.4) starting on an IPE240 rafter's axis at
         // x = 3000 and running along y: its cleat plate of the fin plate's sizes, 100 along it from
-        // the rafter's flange edge (120 / 2: y from 60 to 160), 10 thick on its web's side (x from
+        // the rafter's web face (6.2 / 2: y from 3.1 to 103.1), 10 thick on its web's side (x from
         // 3000 - 2.5 - 10 = 2987.5 to 2997.5), 160 - 2 x (7.4 + 10) = 125.2 high, welded to the
         // rafter; its two M20 bolts at the plate's mid plane (x 2992.5), in the middle along it
-        // (y 110: 100 - 2 x 33 holds no two 2.4 x 22 apart), 33 in from its edges across (z 3000
+        // (y 53.1: 100 - 2 x 33 holds no two 2.4 x 22 apart), 33 in from its edges across (z 3000
         // -/+ 29.6), grip 10 + 5 + 25 = 40 giving the 40 long bolt.
         [Fact]
         public void PurlinCleatPlateIsWeldedToTheRafterAndBoltsThePurlinsWeb()
@@ -3289,8 +3290,8 @@ namespace Tests
             joint.CreateConnection(rafter, purlin);
             Assert.Same(joint.CleatPlate, Assert.Single(joint.Parts));
             var corners = joint.CleatPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
-            Assert.Equal(new[] { (2987.5, 2997.5), (60d, 160d), (2937.4, 3062.6) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
-            Assert.Equal(new[] { (2992.5, 110d, 2970.4), (2992.5, 110d, 3029.6) },
+            Assert.Equal(new[] { (2987.5, 2997.5), (3.1, 103.1), (2937.4, 3062.6) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(new[] { (2992.5, 53.1, 2970.4), (2992.5, 53.1, 3029.6) },
                 joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((40f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == joint.CleatPlate);
@@ -3298,7 +3299,7 @@ namespace Tests
 
         // Two IPE160 purlins starting on that rafter's axis at x = 3000, one along +y, one along
         // -y: the double cleat joint lays the cleat above for each, the second turned half about
-        // the vertical through the node: its bolts at (3000 + 7.5, -110, 3000 -/+ 29.6), both
+        // the vertical through the node: its bolts at (3000 + 7.5, -53.1, 3000 -/+ 29.6), both
         // cleats welded to the rafter.
         [Fact]
         public void PurlinDoubleCleatPlateLaysACleatForEachPurlin()
@@ -3311,14 +3312,14 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleCleatPlate { Structure = structure };
             joint.CreateConnection(rafter, purlin1, purlin2);
-            Assert.Equal(new[] { (2992.5, 110d, 2970.4), (2992.5, 110d, 3029.6), (3007.5, -110d, 2970.4), (3007.5, -110d, 3029.6) },
+            Assert.Equal(new[] { (2992.5, 53.1, 2970.4), (2992.5, 53.1, 3029.6), (3007.5, -53.1, 2970.4), (3007.5, -53.1, 3029.6) },
                 joint.Bolts.SelectMany(b => b.Calculate3dBoltPositions()).Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Equal(2, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Count(w => w.MainPart == rafter && joint.Parts.Contains(w.WeldedPart)));
         }
 
         // The bolted cleat joints lay the cleat plate joint's cleats: an IPE160 purlin from the
         // IPE240 rafter's axis at x 3000 along -y gets its cleat welded to the rafter and the
-        // purlin bolted as the double cleat joint's second purlin, at (3007.5, -110, 3000 -/+
+        // purlin bolted as the double cleat joint's second purlin, at (3007.5, -53.1, 3000 -/+
         // 29.6); the double bolted joint cleats both purlins.
         [Fact]
         public void PurlinBoltedCleatJointsLayTheCleatPlateJointsCleats()
@@ -3332,7 +3333,7 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionCleatPlateBolt { Structure = structure };
             joint.CreateConnection(rafter, purlin2);
             var cleat = Assert.Single(joint.Parts);
-            Assert.Equal(new[] { (3007.5, -110d, 2970.4), (3007.5, -110d, 3029.6) },
+            Assert.Equal(new[] { (3007.5, -53.1, 2970.4), (3007.5, -53.1, 3029.6) },
                 Assert.Single(joint.Bolts).Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == cleat);
             var both = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleCleatPlateBolt { Structure = structure };
