@@ -211,8 +211,7 @@ namespace ZENTEZO.Structures.Details
                 // midpoints[1].X holds FrameLength. Example: length 6, PlateDistance 0.1 and
                 // offset 0.2 give 6.25.
                 var pt2 = splittwopoints(ParentFrame1, start, end, (float)(midpoints[1].X + PlateDistance / 2 + SecontPlateOfset)).ToArray();
-                // Four points are returned, but plates read only indices 0 and 1, which both come
-                // from the first pair.
+                // Four points are returned; the plates stand at their battens and read none of them.
                 return pt1.Concat(pt2).ToArray();
             }
             else

@@ -95,10 +95,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         }
 
         /// <summary>
-        /// Builds one mesh as the union of four sections that share the orientation rect. sec4
-        /// spans distTop - 20, where distTop is the projection of topuzüst - çivialt on v1. For
-        /// example, distTop 120 gives a length of 100, and the length is positive only when distTop
-        /// exceeds 20.
+        /// The stud's mesh: one surface of the four cylinders its solid has, so that the two agree.
         /// </summary>
         private SurfaceEntity createanent()
         {
