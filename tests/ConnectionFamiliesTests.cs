@@ -5,7 +5,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.Connections.Brace;
-using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.Truses;
 using ZENTEZO.Structures.Details;
@@ -54,25 +53,6 @@ namespace Tests
             Assert.Equal(new[] { (3002.5, 3012.5), (3.1, 103.1), (2937.4, 3062.6) }, Box(joint.ShearPlate));
             Assert.Equal(new[] { (3007.5, 53.1, 2970.4), (3007.5, 53.1, 3029.6) }, Points(joint.BoltWeb.AllBolts.Select(b => b.Point)));
             Assert.Equal(3986.9, secondary.CutLength, 3);
-        }
-
-        // The haunched joint on an HEA200 column (190 deep) and an IPE240 beam at z 3000: its end
-        // plate 10 thick, the column's depth (190) wide, covering the beam (240) and the 240 deep
-        // haunches under and over it: 240 + 2 x 240 = 720 long, z 2640 to 3360 on the column's
-        // face (x 95 to 105), where the haunches start (x 105); its bolts at the flanges, (240 -
-        // 9.8) / 2 = 115.1 off the axis, inside it. The welded sister's plate the same.
-        [Fact]
-        public void HaunchEndPlateCoversTheBeamAndItsHaunches()
-        {
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), Hea200, Steel);
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe240, Steel);
-            var structure = new Structure(false, true);
-            var joint = Make<ConnectionColumnToBeamHaunch>(structure, column, beam);
-            Assert.Equal("PL10x190x720", joint.EndPlate.GetSectionString());
-            Assert.Equal(new[] { (95d, 105d), (-95d, 95d), (2640d, 3360d) }, Box(joint.EndPlate));
-            Assert.Equal(new[] { (105d, 345d), (105d, 345d) }, new[] { joint.GussetTriangle, joint.GussetTriangle_Top }.Select(g => Box(g)[0]));
-            Assert.Equal(new[] { 2884.9, 3115.1 }, joint.BoltEndPlate.AllBolts.Select(b => System.Math.Round(b.Point.Z, 3)).Distinct().OrderBy(z => z));
-            Assert.Equal("PL10x190x720", Make<ConnectionColumnToBeamHaunchWelded2>(structure, column, beam).EndPlate.GetSectionString());
         }
 
         // Two HEA200 columns 3000 high, each under an IPE240 (its bottom flange on the column's

@@ -1371,7 +1371,7 @@ namespace Tests
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
         // deep (190), covering the beam (240) and its 240 deep haunches under and over it (240 +
         // 2 x 240 = 720, z 2640 to 3360), on the column's face (x from 95 to 105); the bolted one
-        // has the 2 x 2 bolt grid through it.
+        // has the 2 x 2 bolt grid through it at the flanges, (240 - 9.8) / 2 = 115.1 off the axis.
         [Fact]
         public void JointsMakeTheirRulesPartsOnTheCreateConnectionPath()
         {
@@ -1384,7 +1384,7 @@ namespace Tests
             joint.CreateConnection(column, beam);
             Assert.Equal("PL10x190x720", joint.EndPlate.GetSectionString());
             Assert.Contains(joint.EndPlate, joint.Parts);
-            Assert.Equal(4, joint.BoltEndPlate.AllBolts.Count);
+            Assert.Equal(new[] { 2884.9, 2884.9, 3115.1, 3115.1 }, joint.BoltEndPlate.AllBolts.Select(b => System.Math.Round(b.Point.Z, 3)).OrderBy(z => z));
             var corners = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal((95d, 105d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6)));
             Assert.Equal((2640d, 3360d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));

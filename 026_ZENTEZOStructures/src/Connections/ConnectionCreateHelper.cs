@@ -105,8 +105,9 @@ namespace ZENTEZO.Structures.Connections
                 creater.CreateDetails(structure, elements, false, false);
                 return creater.Details.FirstOrDefault();
             }
-            // Of the makings taking as many members, the one taking most as its first (main) ones.
-            var mains = (detail as Brace.ConnectionBraceBase)?.MainFrameCount ?? 1;
+            // A brace joining two frames takes the first two as its main frames, the other families
+            // one; of the makings taking as many members, the one taking most as its first ones.
+            var mains = detail is Brace.BraceConnectionTwoFrame || detail is Brace.BraceConnectionTwoFramePipe ? 2 : 1;
             var making = type.GetMethods().Where(m => (m.Name == "CreateConnection" || m.Name == "CreateDetail") && !m.IsStatic).Select(m => (method: m, arguments: TakeInOrder(m.GetParameters(), elements, mains)))
                 .Where(m => m.arguments != null).OrderByDescending(m => m.arguments.Sum(a => a is Array array ? array.Length : 1)).ThenByDescending(m => m.arguments.FirstOrDefault() is Array first ? first.Length : 1).FirstOrDefault();
             if (making.method != null)

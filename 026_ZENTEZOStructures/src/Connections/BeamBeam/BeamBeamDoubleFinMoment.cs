@@ -44,7 +44,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         /// A fin plate on each secondary beam's web from the main beam's face (of the single fin
         /// plate's sizes), welded to the main beam, with its bolts through the web; the top plate
         /// over both secondary beams' top flanges across the main beam, as wide as their flange,
-        /// reaching over each as far as its fin plate.
+        /// reaching over each its fin plate's length past the main beam's flange.
         /// </summary>
         public override void SetPartsInner()
         {

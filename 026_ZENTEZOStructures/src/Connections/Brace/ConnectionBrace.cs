@@ -55,8 +55,6 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         public PipeBracePlate[] PipePlates { get; set; }
 
-        public override int MainFrameCount => 2;
-
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
@@ -169,8 +167,6 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
         // The brace plate, its socket and gussets and the bolt of each brace are the brace end's
         // (BraceConnectionEnd), laid on the first main frame.
-
-        public override int MainFrameCount => 2;
 
         public override string ConnectionType
         {

@@ -59,12 +59,6 @@ namespace ZENTEZO.Structures.Connections.Brace
         public PartPlate PartPlate { get; set; }
 
         /// <summary>
-        /// How many of the members the family is made on, in order, are its main frames (the
-        /// braces follow): one; the families joining a brace to two frames take two.
-        /// </summary>
-        public virtual int MainFrameCount => 1;
-
-        /// <summary>
         /// A point (or direction) in the socket's axes.
         /// </summary>
         protected Vector3 Vector(float x, float y, float z)
