@@ -30,7 +30,7 @@ namespace Tests
     {
         // Design results saved for a block and opened again: the block's check and its steel frame
         // results give way to the opened ones (one set), with the checked part and present value,
-        // and the frames.
+        // and the frames; those of another code's design (another title) stay.
         [Fact]
         public void BlockCheckOpensWithItsSavedValue()
         {
@@ -55,13 +55,18 @@ namespace Tests
             Directory.CreateDirectory(dir);
 
             new DesignSaver().Save(structure, dir, "model.design");
+            // A design of the beam by another code run after the save keeps its results.
+            var ydkt = new SteelFrameResultContainer(beam) { Title = "YDKT" };
+            ydkt.Members.Add(new SteelDesignMember(beam));
+            block.Designdata.SteelFrameDesignResults.Add(ydkt);
             new DesignSaver().Open(structure, dir, "model.design");
 
             var reopened = block.Designdata.Steelcontainers.Single();
             Assert.NotSame(check, reopened);
             Assert.Same(check.AspectData, reopened.AspectData);
             Assert.Equal(0.85f, reopened.Present.Value);
-            var opened = block.Designdata.SteelFrameDesignResults.Single();
+            Assert.Contains(ydkt, block.Designdata.SteelFrameDesignResults);
+            var opened = block.Designdata.SteelFrameDesignResults.Single(c => c != ydkt);
             Assert.NotSame(result, opened);
             Assert.Equal(("LRFD", true, false), (opened.Title, opened.IsEarthQuake, opened.IsVirtual));
             Assert.Same(beam, opened.ParentFrame);

@@ -1,7 +1,5 @@
 using System.IO;
 using System.Linq;
-using CadDrawing.AutomaticCreator;
-using CadDrawing.DrawingPages;
 using DevExpress.XtraReports.UI;
 using Doc;
 using Doc.Tables;
@@ -77,27 +75,24 @@ namespace Tests
             Assert.Equal(101705, fe.Nodes.Where(n => n.Restraint != null).Sum(n => n.GetReactionForces(dead)[2]), 101705 * 1e-4);
         }
 
-        // The column's assembly drawing (a 3 m HEA200 on its plate) saved from its sheet as the
-        // Drawings menu saves it, opened by "DXF open...": the upright A3 sheet's border within its
-        // 10 mm margins (10..287 by 10..410, the file's Y negated), the column's 150 mm lines (3000
-        // at 1:20) and the material list's texts come back.
+        // The column's assembly drawing (a 3 m HEA200 on its plate) saved by the Drawings menu's
+        // shop drawing, opened by "DXF open...": the upright A3 sheet's border within its 10 mm
+        // margins (10..287 by 10..410, the file's Y negated), the column's 150 mm lines (3000 at
+        // 1:20) and the material list's texts come back.
         [Fact]
         public void SavedDrawingOpensAgainWithItsEntities()
         {
-            var assembly = CadDrawingTests.ColumnWithBasePlate();
-            var page = new DrawingPage(DrawingType.Assembly, assembly);
-            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
-            var sheet = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "C1").CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly)[0];
-            var path = Path.GetTempFileName();
-            sheet.SaveDxf(path);
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
             var read = new DrawingBase();
             try
             {
-                Assert.Null(DrawingBase.LoadDXF(path, read));
+                ZENTEZO.Editor.StructuralDesignJobs.ShopDrawing(CadDrawingTests.ColumnWithBasePlate().Parts, Path.Combine(folder, "C1.dxf"));
+                Assert.Null(DrawingBase.LoadDXF(Path.Combine(folder, "C1.dxf"), read));
             }
             finally
             {
-                File.Delete(path);
+                Directory.Delete(folder, true);
             }
 
             Assert.Contains(read.Entities.OfType<PoliLine>(), p => p.Closed && p.ToPoints().Count == 4 && p.ToPoints().Min(q => q.X) == 10 && p.ToPoints().Max(q => q.X) == 287 && p.ToPoints().Min(q => q.Y) == -410 && p.ToPoints().Max(q => q.Y) == -10);

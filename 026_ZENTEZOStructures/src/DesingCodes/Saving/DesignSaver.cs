@@ -296,7 +296,8 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
         /// <summary>
         /// A container is added once per matching id in id_frames, so a repeated block id adds it
-        /// more than once; it takes the place of the block's containers of the same members.
+        /// more than once; it takes the place of the block's container of the same title (as a run
+        /// of the design does).
         /// </summary>
         void assingaisclrdfresult(SteelFrameResultContainer[] results)
         {
@@ -313,7 +314,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
                     {
                         if (id == yapıblok.Id)
                         {
-                            yapıblok.Designdata.SteelFrameDesignResults.RemoveAll(c => !results.Contains(c) && c.Members.Any(m => container.Members.Any(o => o.Frame == m.Frame)));
+                            yapıblok.Designdata.SteelFrameDesignResults.RemoveAll(c => !results.Contains(c) && c.Title == container.Title);
                             yapıblok.Designdata.SteelFrameDesignResults.Add(container);
                         }
                     }

@@ -61,20 +61,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
             if (part is Frame frame && SectionOutlines(frame) is Vector3d[][] outlines)
             {
                 thickness = frame.Section.GetMinThicknes();
-                return new[] { CutEnd(frame, true), CutEnd(frame, false) }.SelectMany(end => outlines.SelectMany(o =>
+                return new[] { true, false }.Select(start => frame.DrawStart + frame.DirectionX * frame.CutEnd(start)).SelectMany(end => outlines.SelectMany(o =>
                     Enumerable.Range(0, o.Length - 1).Select(i => new[] { end + o[i], end + o[i + 1] }))).Where(e => (e[1] - e[0]).Length > 1e-9).ToArray();
             }
             return new Vector3d[0][];
-        }
-
-        /// <summary>
-        /// The member's end, or where its axis meets the plane its end is cut at.
-        /// </summary>
-        static Vector3d CutEnd(Frame frame, bool start)
-        {
-            var end = start ? frame.DrawStart : frame.DrawStart + frame.DirectionX * frame.Length;
-            var plane = frame.Cuts.OfType<ConnectionCuts.CutFrameEndGeneral>().FirstOrDefault(c => c.IsFrameStart == start && c.CutPlane != null)?.CutPlane;
-            return plane != null && plane.Value.IntersectLine(frame.DrawStart, frame.DrawEnd, out var point) ? point : end;
         }
 
         /// <summary>
