@@ -496,7 +496,9 @@ namespace Tests
             foreach (var column in new[] { lower, upper })
                 column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
 
-            var fe = structure.GetFiniteElementStructure(); fe.LoadManager.Add(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Where(c => c.CaseType == LoadCaseType.Dead).Select(c => new StagedConstructionLoad(c, new ZENTEZO.Structures.Loads.AutomaticStagedConstruction(structure).Calculate())).ToArray()); new Solver(fe).SolveStagedConstructions();
+            ZENTEZO.Editor.StructuralDesignJobs.ConstructionStages(structure);
+
+            var fe = structure.LastFEyapı;
 
             var staged = fe.LoadManager.LoadCases.OfType<StagedConstructionLoad>().Single();
             Assert.Equal(new[] { "Foundation", "3000", "6000" }, staged.Groups.Where(g => g.FiniteElements.Length > 0).Select(g => g.Name));

@@ -809,7 +809,7 @@ namespace Tests
             Assert.Equal(8269.3, Fz(wind), 1);
         }
 
-        // The window's "Automatic loads" on the portal under a flat 6 × 4 m roof sheeting, with a
+        // The FE model's CreateAutomaticLoad on the portal under a flat 6 × 4 m roof sheeting, with a
         // dead case of the self weight: the sheeting's load shape (no material, no section) takes
         // no weight of its own; a 0.2 m slab's shape of 25 kN/m³ takes 0.2 × 25 = 5 kN/m²
         // downward, 5 × 24 m² = 120 kN on its shells.

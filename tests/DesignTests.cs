@@ -232,7 +232,7 @@ namespace Tests
             var solver = new Solver(structure.GetFiniteElementStructure());
             solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
 
-            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.Combinations(structure, code, solver);
             new Calculator(true).Calculate(structure);
 
             Assert.Equal(0.4823, code.Frames.Single().SafeFactor, 3);
@@ -251,7 +251,7 @@ namespace Tests
             var code = new TsSteelGKT(structure, structure.DesignCodeGroup = new CodeGroup());
             var solver = new Solver(structure.GetFiniteElementStructure());
             solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
-            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.Combinations(structure, code, solver);
 
             code.RunDesign();
 
@@ -295,7 +295,7 @@ namespace Tests
             var code = new AiscLrdfDesigner(structure, group);
             group.SteelCode = code;
             group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
-            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(solver).OfType<LoadCombination>().ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.Combinations(structure, code, solver);
 
             new Calculator(true).Calculate(structure);
 
@@ -800,7 +800,7 @@ namespace Tests
         /// </summary>
         internal static T WithItsCombinations<T>(T code) where T : CodeDesignerBase
         {
-            code.Yapı.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(code.STSolver).OfType<LoadCombination>().ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.Combinations(code.Yapı, code, code.STSolver);
             return code;
         }
 

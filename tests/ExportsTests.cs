@@ -266,12 +266,8 @@ namespace Tests
         public void PortalFrameIsWrittenToStlAndReadBack()
         {
             var (structure, _, _, _) = Portal();
-            var doc = new STLDocument { Name = "portal" };
-            foreach (var element in structure.Elements)
-                foreach (var solid in element.GetTechDrawingSolid(new DrawingSolidOption()))
-                    solid.WriteToStl(doc, 1f);
-            var file = Path.GetTempFileName();
-            doc.SaveAsText(file);
+            var file = Path.Combine(Path.GetTempPath(), "portal.stl");
+            ZENTEZO.Editor.StructuralDesignJobs.Stl(structure, file);
 
             var back = STLDocument.Open(file);
             Assert.Equal(("portal", 3 * 44), (back.Name, back.Facets.Count));

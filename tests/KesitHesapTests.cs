@@ -128,9 +128,7 @@ namespace Tests
                 yapi.LoadManager.Add(dead);
                 beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
 
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
+                ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 Assert.Equal(86.07, Sonuc("B1").EgilBurkBasit().Mc.X, 2);
             }
@@ -260,9 +258,7 @@ namespace Tests
                 kiris.AddLoad(yuk(G, 40000, 0.5f));
                 kiris.AddLoad(yuk(Q, 27500, 0.5f));
 
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
+                ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 var k = DesignMap.desmap.Frames.Single(f => f.Name == "K1").output;
                 Assert.Equal(1.3058, k.ToConc.demata.ToKol.Beta2, 4);
@@ -327,9 +323,7 @@ namespace Tests
                 yapi.LoadManager.Add(G, Q);
                 kiris.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40000, LoadDistance = 0.5f });
                 kiris.AddLoad(new TekilLoadsFrame(Q, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27500, LoadDistance = 0.5f });
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
+                ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 var orta = DesignMap.desmap.Frames.Single().output.ToConc.demata.ToKir.NokTasar.OrderBy(n => n.MAlt).Last();
                 Assert.Equal(150, orta.MAlt, 2);
@@ -369,9 +363,7 @@ namespace Tests
                     kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
                     if (P > 0) kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = P, LoadDistance = 1 });
                 }
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
+                ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 var k1 = DesignMap.desmap.Frames.Single(f => f.Name == "K1");
                 Assert.Equal(new[] { false, true }, k1.SwayPreventedColumnLocal(out _));
@@ -402,9 +394,7 @@ namespace Tests
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 yapi.LoadManager.Add(G);
                 kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 200000, LoadDistance = 1 });
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
+                ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 Assert.True(DesignMap.desmap.Frames.Single().output.Yetersiz.HasFlag(DesignMap.MapFrame.DesignOut.FrmYetersizlik.EksenelNarinlik));
                 Assert.Equal(TS500StrucCheck.ErrorTS500.Nd_Nk_TS500_7_27_045, TasarYonet.Yonet().TasarResults.ToTS500.Results.Errors);
@@ -479,9 +469,7 @@ namespace Tests
                 yapi.LoadManager.Add(dead);
                 beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
 
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
+                ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 var conn = Assert.Single(DesignMap.desmap.Conns);
                 Assert.Equal(2.313, conn.GuvenlikKatsMek, 3);
@@ -953,9 +941,7 @@ namespace Tests
         {
             try
             {
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
+                ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
                 var conn = Assert.Single(DesignMap.desmap.Conns);
                 var doc = new nDocument.DocBase();
                 conn.ShowRes(doc);

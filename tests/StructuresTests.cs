@@ -737,8 +737,7 @@ namespace Tests
         {
             var c1 = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), null, null);
             var c2 = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 6000), null, null);
-            var truss = TrussManager.GetTruss()[0];
-            truss.CreateTruss(c1.End, c2.End, c1, c2);
+            var truss = ZENTEZO.Editor.StructuralDesignJobs.AddTruss(TrussManager.GetTruss()[0], new[] { c1, c2 });
 
             var chord = truss.BottomChordBeams.Single();
             Assert.Equal((new Vector3d(0, 0, 6000), new Vector3d(8000, 0, 6000)), (chord.Start, chord.End));

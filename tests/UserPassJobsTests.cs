@@ -87,9 +87,8 @@ namespace Tests
             var assembly = CadDrawingTests.ColumnWithBasePlate();
             var page = new DrawingPage(DrawingType.Assembly, assembly);
             new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
-            var sheet = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "C1").CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly)[0];
             var path = Path.GetTempFileName();
-            sheet.SaveDxf(path);
+            ZENTEZO.Editor.StructuralDesignJobs.SavePages(path, page, TableType.Assembly, DrawingType.Assembly);
             var read = new DrawingBase();
             try
             {

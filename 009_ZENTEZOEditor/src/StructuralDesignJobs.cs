@@ -11,6 +11,7 @@ using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+using ZENTEZO.SolidL.STL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
@@ -135,6 +136,16 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// The dead cases staged, the foundation first, then storey by storey, and solved.
+        /// </summary>
+        public static void ConstructionStages(Structure structure)
+        {
+            var fe = structure.GetFiniteElementStructure();
+            fe.LoadManager.Add(Cases<LoadCaseStatic>(structure).Where(c => c.CaseType == LoadCaseType.Dead).Select(c => new FiniteElements.Loads.LoadCases.StagedConstructions.StagedConstructionLoad(c, new Structures.Loads.AutomaticStagedConstruction(structure).Calculate())).ToArray());
+            new Solver(fe).SolveStagedConstructions();
+        }
+
+        /// <summary>
         /// Analyses the model for its static load cases, makes the code's combinations and designs
         /// the steel members by the code the function makes, in the structure's code group (its
         /// earthquake code EC8 of the parameters given).
@@ -201,6 +212,18 @@ namespace ZENTEZO.Editor
                 foreach (var part in parts)
                     part.Naming.ParentAssembly = null;
             return page;
+        }
+
+        /// <summary>
+        /// The model's members written to the STL file, each by its solid.
+        /// </summary>
+        public static void Stl(Structure structure, string file)
+        {
+            var doc = new STLDocument { Name = Path.GetFileNameWithoutExtension(file) };
+            foreach (var element in structure.Elements)
+                foreach (var solid in element.GetTechDrawingSolid(new DrawingSolidOption()) ?? new SolidL.Solid[0])
+                    solid.WriteToStl(doc, 1f);
+            doc.SaveAsText(file);
         }
 
         /// <summary>

@@ -20,7 +20,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Serialization;
-using ZENTEZO.SolidL.STL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections;
@@ -145,7 +144,7 @@ namespace ZENTEZO.Editor
                 ("Buckling lengths from a buckling analysis in the design (on/off)", () => structure.IsSolveBuckling = !structure.IsSolveBuckling),
                 ("Response spectrum", () => new Solver(structure.GetFiniteElementStructure()).SolveResponseSpectrum(Cases<LoadCaseResponseSpectrum>())),
                 ("Second order (nonlinear)", () => new Solver(structure.GetFiniteElementStructure()).SolveNonlinear(Cases<LoadCaseStatic>())),
-                ("Construction stages", () => { var fe = structure.GetFiniteElementStructure(); fe.LoadManager.Add(Cases<LoadCaseStatic>().Where(c => c.CaseType == LoadCaseType.Dead).Select(c => new FiniteElements.Loads.LoadCases.StagedConstructions.StagedConstructionLoad(c, new Structures.Loads.AutomaticStagedConstruction(structure).Calculate())).ToArray()); new Solver(fe).SolveStagedConstructions(); }),
+                ("Construction stages", () => ConstructionStages(structure)),
                 ("Time history...", () => Open("Ground motion record (time, m/s²)|*.*", file => TimeHistory(structure, file))),
                 ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = new SonluEleman.FEModel().ReadS2k(file).MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })),
                 ("Older FE kernel: pushover of the model...", () => OlderPushover(Genel.DialogBox.InputBox("Push along (X, Y or X Y)", "Pushover", "X Y").ToUpperInvariant())),
@@ -189,7 +188,7 @@ namespace ZENTEZO.Editor
                 ("IFC import...", () => Open("IFC|*.ifc", file => AddStructuralObjects(new BimImporter(file).getElements()))),
                 ("glTF...", () => Save("glTF|*.gltf", file => new Structures.Export.Gltf.GLtfExporter().Write(file, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray()))),
                 ("SAP2000...", () => new SapExport(structure).Export()),
-                ("STL...", () => Save("STL|*.stl", file => Stl(file))),
+                ("STL...", () => Save("STL|*.stl", file => Stl(structure, file))),
                 ("Building import...", () => Open("Building|*.*", file => { using (var reader = new StreamReader(file)) ShowList("Building", new[] { BuildInfo.ReadInfo(reader, out _) }); })));
             AddMenu("Help",
                 ("Calculator", () => new Genel.HesapMak().Show()),
@@ -419,15 +418,6 @@ namespace ZENTEZO.Editor
             for (int i = 0; i < grids.Length; i++)
                 new AutomaticArrangementCreator(structure, grids[i]).Create(page, i > 0);
             SavePages(file, page, TableType.General, DrawingType.GeneralArrangement);
-        }
-
-        void Stl(string file)
-        {
-            var doc = new STLDocument { Name = Path.GetFileNameWithoutExtension(file) };
-            foreach (var element in structure.Elements)
-                foreach (var solid in element.GetTechDrawingSolid(new DrawingSolidOption()) ?? new SolidL.Solid[0])
-                    solid.WriteToStl(doc, 1f);
-            doc.SaveAsText(file);
         }
     }
 }
