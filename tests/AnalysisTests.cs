@@ -923,6 +923,31 @@ namespace Tests
             Assert.All(beams.SelectMany(b => new[] { b.Start, b.End }), p => Assert.Equal(10000, fe.FindNode(M(p)).GetReactionForces(dead)[2], 1));
         }
 
+        // A 5 m x 4 m slab 0.2 m thick (25 kN/m³) held only by four weightless columns at its
+        // corners, fixed at their feet: its weight γ t A = 100 kN bends it both ways, and by the
+        // plan's symmetry each column carries a quarter, 25 kN.
+        [Fact]
+        public void SlabOnFourCornerColumnsHandsEachAQuarter()
+        {
+            var structure = new Structure(false, true);
+            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 3000), new Vector3d(5000, 0, 3000), new Vector3d(5000, 4000, 3000), new Vector3d(0, 4000, 3000)))
+            {
+                Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"),
+                Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 },
+            };
+            var columns = new[] { (0, 0), (5000, 0), (5000, 4000), (0, 4000) }.Select(c => new ConcreteColumn(new Vector3d(c.Item1, c.Item2, 0), new Vector3d(c.Item1, c.Item2, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C0")) { Start_Restrain = Held(true, true, true, true, true, true) }).ToArray();
+            structure.AddElements(columns.Cast<StructureBaseElement>().Concat(new[] { slab }).ToArray());
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.All(columns, c => Assert.Equal(25000, fe.FindNode(M(c.Start)).GetReactionForces(dead)[2], 1));
+        }
+
         // A concrete wall 4 m long, 3 m high and 0.2 m thick (25 kN/m³) held on its base, with a
         // 1 m x 1 m window: under its own weight its base carries γ t (4 · 3 - 1 · 1).
         [Fact]

@@ -32,9 +32,9 @@ namespace ZENTEZO.FiniteElements.FEModels
         /// Flat shell of four nodes whose corners are given in its own axes (x, y; counter-clockwise),
         /// six degrees of freedom a node (u, v, w, θx, θy, θz): the plane-stress membrane with the
         /// two incompatible modes condensed out (Wilson, Taylor), the Mindlin plate with its bending
-        /// integrated at 2 x 2 points and its transverse shear at the centre, and a small stiffness
-        /// on the drilling rotation θz. The scales multiply the membrane's normal and shear terms
-        /// and the plate.
+        /// integrated at 2 x 2 points and its transverse shear assumed from the edges' midpoints, and
+        /// a small stiffness on the drilling rotation θz. The scales multiply the membrane's normal
+        /// and shear terms and the plate.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Matrix GetStifnessMatrixLocal(ref Vector3d p1, ref Vector3d p2, ref Vector3d p3, ref Vector3d p4, double v, double E, double hmembran, double hbending, double planeinscale, double planeinshearscale, double platebendingscale)
@@ -52,8 +52,7 @@ namespace ZENTEZO.FiniteElements.FEModels
             var kii = new double[4, 4];
             double jacobian(double r, double s, double[] n, double[] dx, double[] dy) => Jacobian(x, y, r, s, n, dx, dy);
             double[] nn = new double[4], ndx = new double[4], ndy = new double[4];
-            // The centre: its shape functions and derivatives (transverse shear) and its Jacobian
-            // (the incompatible modes 1 - ξ², 1 - η²).
+            // The centre: its Jacobian (the incompatible modes 1 - ξ², 1 - η²).
             double[] n0 = new double[4], cx = new double[4], cy = new double[4];
             double det0 = jacobian(0, 0, n0, cx, cy);
             double i11 = 0, i12 = 0, i21 = 0, i22 = 0;
@@ -95,15 +94,42 @@ namespace ZENTEZO.FiniteElements.FEModels
                     addbtdb(kb, bb, bb, new double[,] { { c, c * v, 0 }, { c * v, c, 0 }, { 0, 0, c * (1 - v) / 2 } }, det * db);
                     addplate(k, kb);
                 }
-            // Transverse shear at the centre: γxz = ∂w/∂x + θy, γyz = ∂w/∂y - θx.
-            var bs = new double[2, 12];
-            for (int i = 0; i < 4; i++)
+            // Transverse shear, γxz = ∂w/∂x + θy, γyz = ∂w/∂y - θx, assumed (Bathe, Dvorkin): γ
+            // along ξ from the edge midpoints η = ±1, along η from ξ = ±1, integrated at the 2 x 2
+            // points (taken at the centre alone, it left w free in a chequer pattern, with no energy).
+            double[] along(double r, double s, bool xi_, out double jx, out double jy)
             {
-                bs[0, 3 * i] = cx[i]; bs[0, 3 * i + 2] = n0[i];
-                bs[1, 3 * i] = cy[i]; bs[1, 3 * i + 1] = -n0[i];
+                // ∂w/∂ξ + θy ∂x/∂ξ - θx ∂y/∂ξ (or along η) at (r, s).
+                var row = new double[12];
+                jx = jy = 0;
+                for (int i = 0; i < 4; i++)
+                {
+                    double d = xi_ ? xi[i] * (1 + eta[i] * s) / 4 : eta[i] * (1 + xi[i] * r) / 4;
+                    jx += d * x[i]; jy += d * y[i]; row[3 * i] = d;
+                }
+                for (int i = 0; i < 4; i++)
+                {
+                    double ni = (1 + xi[i] * r) * (1 + eta[i] * s) / 4;
+                    row[3 * i + 1] = -ni * jy; row[3 * i + 2] = ni * jx;
+                }
+                return row;
             }
+            double[] ra = along(0, -1, true, out _, out _), rc = along(0, 1, true, out _, out _), sb = along(-1, 0, false, out _, out _), sd = along(1, 0, false, out _, out _);
             var ks = new double[12, 12];
-            addbtdb(ks, bs, bs, new double[,] { { ds, 0 }, { 0, ds } }, 4 * det0);
+            foreach (double r in new[] { -g, g })
+                foreach (double s in new[] { -g, g })
+                {
+                    along(r, s, true, out double j11, out double j12);
+                    along(r, s, false, out double j21, out double j22);
+                    double det = j11 * j22 - j12 * j21;
+                    var bs = new double[2, 12];
+                    for (int i = 0; i < 12; i++)
+                    {
+                        double gr = ((1 - s) * ra[i] + (1 + s) * rc[i]) / 2, gs = ((1 - r) * sb[i] + (1 + r) * sd[i]) / 2;
+                        bs[0, i] = (j22 * gr - j12 * gs) / det; bs[1, i] = (-j21 * gr + j11 * gs) / det;
+                    }
+                    addbtdb(ks, bs, bs, new double[,] { { ds, 0 }, { 0, ds } }, det);
+                }
             addplate(k, ks);
             // Membrane with the incompatible modes condensed out: Kcc - Kci Kii⁻¹ Kic.
             var kiiinv = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build.DenseOfArray(kii).Inverse();
