@@ -169,6 +169,34 @@ namespace Tests
             Assert.All(temel.Joints, j => Assert.Equal(-0.05, g.Solver2.FindResult(q).JntDisp(j)[2], 9));
         }
 
+        [Fact]
+        public void SlabOnItsFourCornersHandsEachAQuarter()
+        {
+            // A 5 m x 4 m slab of 10 x 8 four-node shells, h = 0.2, pinned at its corners alone,
+            // its weight 25·0.2 = 5 kN/m² put on the joints by their shares of area: 100 kN in
+            // all, and by the plan's symmetry each corner carries a quarter, 25 kN.
+            var f = new FEModel();
+            var sec = new ShellSect("D", f.AddMaterial("C", 3e7, 0.2), 0.2);
+            var g = f.FindLoadCase("G", AddNew: true);
+            for (int i = 0; i < 10; i++)
+                for (int k = 0; k < 8; k++)
+                    f.AddShell(0.5 * i, 0.5 * k, 0.5 * i + 0.5, 0.5 * k + 0.5, 0, sec);
+            foreach (var j in f.Joints)
+            {
+                bool kenarx = j.X == 0 || j.X == 5, kenary = j.Y == 0 || j.Y == 4;
+                j.AddLoad(-5 * 0.25 * (kenarx ? 0.5 : 1) * (kenary ? 0.5 : 1), g, Restraint.UZ);
+                if (kenarx && kenary)
+                    j.Rest = Restraint.UX | Restraint.UY | Restraint.UZ;
+            }
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".s2k");
+            Assert.True(f.SaveS2k(path));
+
+            var model = new FEModel().ReadS2k(path).MODEL;
+            Assert.True(model.RunAnal());
+            var res = model.Solver2.FindResult(model.FindLoadCase("G"));
+            Assert.All(new[] { (0, 0), (5, 0), (5, 4), (0, 4) }, c => Assert.Equal(25, res.JntReact(model.FindJoint(c.Item1, c.Item2, 0))[2], 6));
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

@@ -107,8 +107,8 @@ namespace SonluEleman
         return d;
       }
       /// <summary>
-      /// Düğümün tutulu serbestliklerindeki mesnet tepkileri: bağlı çubukların uç kuvvetleri
-      /// toplamından düğüm yükleri çıkarılır; serbest doğrultularda sıfırdır.
+      /// Düğümün tutulu serbestliklerindeki mesnet tepkileri: bağlı çubukların uç kuvvetleri ve
+      /// kabukların düğüm kuvvetleri toplamından düğüm yükleri çıkarılır; serbest doğrultularda sıfırdır.
       /// </summary>
       public double[] JntReact(Joint jnt)
       {
@@ -121,6 +121,21 @@ namespace SonluEleman
           var fg = SolveX.Transpose12(frm.DonMat, StepOf.EndForces(frm, this));
           for (int i = 0; i < 6; i++)
             r[i] += fg[6 * uc + i];
+        }
+        // Kabuklar global eksenlerde Tᵀ·K·T·u, sistem matrisine eklendikleri gibi.
+        foreach (var shl in StepOf.Model.Shells.Values.Where(x => (x is Shell3 || x is Shell4) && x.Kijkl != null))
+        {
+          var jnts = shl.AllJoints();
+          int uc = Array.IndexOf(jnts, jnt), n = 6 * jnts.Length;
+          if (uc < 0)
+            continue;
+          var t = SolveX.Donusum(shl.DonMat, jnts.Length);
+          var ug = jnts.SelectMany(JntDisp).ToArray();
+          var ul = Enumerable.Range(0, n).Select(a => Enumerable.Range(0, n).Sum(c => t[a, c] * ug[c])).ToArray();
+          for (int i = 0; i < 6; i++)
+            for (int a = 0; a < n; a++)
+              for (int b = 0; b < n; b++)
+                r[i] += t[a, 6 * uc + i] * shl.Kijkl[a, b] * ul[b];
         }
         foreach (var ld in jnt.Loads)
           if (ld.LCase == LCase)
