@@ -137,13 +137,8 @@ namespace Tests
             structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
             var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
-            structure.CalculateBlocks(code);
 
-            var shears = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Select(t =>
-            {
-                code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, t.Blocks[0]);
-                return vtex;
-            }).ToArray();
+            var shears = ZENTEZO.Editor.StructuralDesignJobs.EquivalentLoads(code).Where((v, i) => i % 2 == 0).ToArray();
 
             Assert.Equal(new[] { 12438.9, 16534.0 }, shears, new DoubleComparer(1));
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
@@ -260,7 +255,7 @@ namespace Tests
             var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment, BodrumKatÜstKotu = 4000 };
             var code = new EsdegerDepremEc8 { Yapı = structure, Info = info };
 
-            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, code.GetDepremAltKotuYüksekliği() ?? 0, null);
+            var vtex = ZENTEZO.Editor.StructuralDesignJobs.EquivalentLoads(code)[0];
 
             Assert.Equal(25109.7, vtex, 1);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
@@ -287,7 +282,7 @@ namespace Tests
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2, BodrumKatVarmı = true, BodrumKatÜstKotu = 4000 };
             var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
 
-            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, code.GetDepremAltKotuYüksekliği() ?? 0, null);
+            var vtex = ZENTEZO.Editor.StructuralDesignJobs.EquivalentLoads(code)[0];
 
             Assert.Equal(20087.8, vtex, 1);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");

@@ -43,11 +43,7 @@ namespace Tests
             var assembly = ColumnWithBasePlate();
             var page = new DrawingPage(DrawingType.Assembly, assembly);
             new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
-            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "C1").CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly);
-            var path = Path.GetTempFileName();
-            pages[0].SaveDxf(path);
-            var dxf = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
-            File.Delete(path);
+            var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
 
             // Pairs of group code and value; the entities are in the ENTITIES section.
             var pairs = Enumerable.Range(0, dxf.Length / 2).Select(i => (code: dxf[2 * i], value: dxf[2 * i + 1])).ToArray();
@@ -121,12 +117,16 @@ namespace Tests
             return (beam, endplate);
         }
 
-        static string[] DxfOfFirstSheet(DrawingPage page, TableType table, DrawingType type)
+        static string[] DxfOfFirstSheet(DrawingPage page, TableType table, DrawingType type) => Sheet(file => ZENTEZO.Editor.StructuralDesignJobs.SavePages(file, page, table, type));
+
+        // The lines of the sheet of the number that the job saves (J1.dxf, the others beside it
+        // J1.2.dxf, ...).
+        static string[] Sheet(System.Action<string> save, int number = 1)
         {
-            var path = Path.GetTempFileName();
-            new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "J1").CreateMultidrawingPages(TableMode.Table, table, type)[0].SaveDxf(path);
-            var dxf = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
-            File.Delete(path);
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            save(Path.Combine(folder, "J1.dxf"));
+            var dxf = File.ReadAllLines(Path.Combine(folder, number == 1 ? "J1.dxf" : "J1." + number + ".dxf")).Select(l => l.Trim()).ToArray();
+            Directory.Delete(folder, true);
             return dxf;
         }
 
@@ -139,11 +139,10 @@ namespace Tests
         public void ConnectionDrawingListsTheEndPlateInMillimetres()
         {
             var (_, endplate) = EndPlateJoint();
-            var page = new DrawingPage(DrawingType.Connection, endplate);
-            new AutomaticDetailDrawingCreator(endplate).Create(page);
+            DrawingPage page = null;
+            var dxf = Sheet(file => page = ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(endplate, file));
             var column = page.GetAllDrawing()[0].drawingparts.Single(p => p.ParentObject is SteelColumn).PartBound;
             Assert.Equal(new double[] { 190, 200 }, new[] { column.Right - column.Left, column.Top - column.Bottom }.Select(v => System.Math.Round(v, 3)).OrderBy(v => v));
-            var dxf = DxfOfFirstSheet(page, TableType.Connection, DrawingType.Connection);
             Assert.Contains("PL20x120x280", dxf);
             Assert.Contains("S235", dxf);
         }
@@ -237,7 +236,8 @@ namespace Tests
             }
         }
 
-        // The elevation along grid line A (y = 0): the portal's HEA200 columns (190 deep along
+        // The arrangement drawings, an elevation a sheet, those along the X grid lines 1 and 2
+        // first: the third, along grid line A (y = 0): the portal's HEA200 columns (190 deep along
         // x) at x = 0 and 6000 and its beam are cut by the plane, a beam at y = 5000 is not;
         // the drawing spans -95 to 6000 + 95, 6190 wide.
         [Fact]
@@ -252,14 +252,13 @@ namespace Tests
             var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
             var other = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             structure.AddElements(new StructureBaseElement[] { column, other });
-            var page = new DrawingPage(DrawingType.GeneralArrangement, structure);
-            new AutomaticArrangementCreator(structure, gridA).Create(page);
-            var frames = page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().ToArray();
+            DrawingPage[] sheets = null;
+            var texts = Sheet(file => sheets = ZENTEZO.Editor.StructuralDesignJobs.ArrangementDrawings(structure, file), 3);
+            var frames = sheets[2].GetAllDrawing()[0].drawingparts.OfType<FramePart>().ToArray();
             Assert.Equal(3, frames.Length);
             Assert.DoesNotContain(frames, f => f.ParentObject == other);
             Assert.Equal(6190, frames.Max(f => f.PartBound.Right) - frames.Min(f => f.PartBound.Left), 3);
             // Its members are marked by their assemblies: the column TA1, the beam TA2.
-            var texts = DxfOfFirstSheet(page, TableType.General, DrawingType.GeneralArrangement);
             Assert.Contains("TA1", texts);
             Assert.Contains("TA2", texts);
             // Grid lines 1 and 2 across it (x 0 and 6000) are drawn up to the 3000 high storey's
@@ -286,11 +285,10 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();
-            var page = new DrawingPage(DrawingType.Connection, joint);
-            new AutomaticDetailDrawingCreator(joint).Create(page);
-            Assert.Equal(new object[] { column, beam }, page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().Select(p => p.ParentObject).OrderBy(p => p is SteelBeam));
             NamerManagerAssembly.NameStructure(structure, true);
-            var dxf = DxfOfFirstSheet(page, TableType.Connection, DrawingType.Connection);
+            DrawingPage page = null;
+            var dxf = Sheet(file => page = ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(joint, file));
+            Assert.Equal(new object[] { column, beam }, page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().Select(p => p.ParentObject).OrderBy(p => p is SteelBeam));
             var texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToList();
             Assert.Equal(new[] { "S235", "L100X8", "2" }, texts.Skip(texts.IndexOf("L100X8") - 1).Take(3));
         }

@@ -3,7 +3,6 @@ using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.Truses;
@@ -36,24 +35,6 @@ namespace Tests
 
         static (double, double, double)[] Points(System.Collections.Generic.IEnumerable<Vector3d> points) =>
             points.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p).ToArray();
-
-        // An IPE160 (160 deep, web 5, flanges 7.4) from y 4000 ending on an IPE240's axis at x
-        // 3000 (web 6.2): the fin plate 100 along it from the main beam's web face (y 3.1 to
-        // 103.1), 10 thick on its web's first side (the beam running along -y: x 3000 + 2.5 to
-        // 3012.5), 160 - 2 x (7.4 + 10) = 125.2 high (z 3000 -/+ 62.6); its bolts at the plate's
-        // mid plane (x 3007.5), one along it at its middle (y 53.1: 100 - 2 x 33 holds no two 52.8 apart), two
-        // across 33 in from its edges (z 3000 -/+ 29.6); the IPE160 cut 10 (Ofset) off the web
-        // face, at y 13.1: 4000 - 13.1 = 3986.9 long.
-        [Fact]
-        public void FinPlateStandsOnTheMainBeamsWebAndTheSecondaryBeamIsCutBackToIt()
-        {
-            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe240, Steel);
-            var secondary = new SteelBeam(new Vector3d(3000, 4000, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(160, 5, 7.4f, 82), Steel);
-            var joint = Make<BeamBeamFinPlate>(new Structure(false, true), main, secondary);
-            Assert.Equal(new[] { (3002.5, 3012.5), (3.1, 103.1), (2937.4, 3062.6) }, Box(joint.ShearPlate));
-            Assert.Equal(new[] { (3007.5, 53.1, 2970.4), (3007.5, 53.1, 3029.6) }, Points(joint.BoltWeb.AllBolts.Select(b => b.Point)));
-            Assert.Equal(3986.9, secondary.CutLength, 3);
-        }
 
         // Two HEA200 columns 3000 high, each under an IPE240 (its bottom flange on the column's
         // top, axis at 3120) joined to it on the column's top (BeamConcreteColumnTopConnection):

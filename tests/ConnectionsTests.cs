@@ -2964,8 +2964,12 @@ namespace Tests
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's web face (6.2 / 2: y from 3.1 to 103.1), 10 thick
-        // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 200.4 high about 3000;
-        // no end plate (the main beam runs on, 3000 off both its ends).
+        // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 240 - 2 x (9.8 + 10) =
+        // 200.4 high about 3000; no end plate (the main beam runs on, 3000 off both its ends). Its
+        // M20 bolts at the plate's mid plane (x 2991.9), 1.5 x 22 = 33 in from its edges, 2.4 x 22
+        // = 52.8 apart at least: one along it at its middle (y 53.1: 100 - 2 x 33 holds no two),
+        // two across (the default two; z 2899.8 + 33 = 2932.8 and 3067.2); the IPE240 cut 10
+        // (Ofset) off the web face, at y 13.1: 6000 - 13.1 = 5986.9 long.
         [Fact]
         public void FinPlateGoesOnTheSecondaryBeamEndAtTheMainBeamMidSpan()
         {
@@ -2979,6 +2983,8 @@ namespace Tests
             var corners = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal(new[] { (2986.9, 2996.9), (3.1, 103.1), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ShearPlate }, joint.Parts);
+            Assert.Equal(new[] { (2991.9, 53.1, 2932.8), (2991.9, 53.1, 3067.2) }, joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.Equal(5986.9, sub.CutLength, 3);
         }
         // The beam group's default joints between IPE240 beams (120 wide, flanges 9.8) in line at
         // 3000 meeting at x = 6000: each secondary beam's end plate of the defaults (20 thick,

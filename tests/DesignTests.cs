@@ -98,7 +98,7 @@ namespace Tests
             structure.YapıBlocks.Add(block);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 3 });
 
-            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
             code.RunDesign();
 
             var result = block.Designdata.SteelFrameDesignResults.Single();
@@ -133,7 +133,7 @@ namespace Tests
             Assert.Equal(new[] { false, true, false }, blocks.Select(b => b.IsBodrumKat));
             Assert.Equal(new[] { 0, 3000, 6000.0 }, blocks.Select(b => b.Zmax));
 
-            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).RunDesign();
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g)).RunDesign();
             Assert.Equal(new[] { 0, 1, 2 }, structure.YapıBlocks.Select(b => b.Id));
             Assert.Equal(4, structure.YapıBlocks[2].Designdata.SteelFrameDesignResults.Single().Members.Count);
         }
@@ -216,7 +216,7 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
-            MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead)).RunDesign();
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g)).RunDesign();
 
             var parts = structure.SteelFrameDesignResults.Single().Members.Single().Parts;
             Assert.Equal(0.4823, parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
@@ -231,14 +231,8 @@ namespace Tests
         public void YdktDesignTakesTheCodesCombinations()
         {
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
-            var group = structure.DesignCodeGroup = new CodeGroup();
-            var code = new TsSteelYDKT(structure, group);
-            group.SteelCode = code;
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
 
-            ZENTEZO.Editor.StructuralDesignJobs.Combinations(structure, code, solver);
-            new Calculator(true).Calculate(structure);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new TsSteelYDKT(s, g));
 
             Assert.Equal(0.4823, code.Frames.Single().SafeFactor, 3);
             code.RunDesign();
@@ -271,7 +265,7 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
-            MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g), dead)).RunDesign();
+            MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g)).RunDesign();
 
             Assert.Equal(0.5178, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
         }
@@ -294,15 +288,8 @@ namespace Tests
             foreach (var loadcase in new[] { dead, live })
                 beam.AddLoad(new TekilLoadsFrame(loadcase, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 1 });
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
-            var group = structure.DesignCodeGroup = new CodeGroup();
-            var code = new AiscLrdfDesigner(structure, group);
-            group.SteelCode = code;
-            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
-            ZENTEZO.Editor.StructuralDesignJobs.Combinations(structure, code, solver);
 
-            new Calculator(true).Calculate(structure);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
 
             Assert.False(code.Beams.AllChecksOk);
             Assert.Equal(0.9647, structure.SteelFrameDesignResults.Single().Members.Single().Parts[DesignCodePartType.CompressionDesigner].Ratio, 3);
@@ -579,7 +566,7 @@ namespace Tests
         {
             var structure = MemberModels.SimpleBeam(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 10000, 15000, out var dead, out var live, out var ultimate);
 
-            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
             var designer = code.Beams.Single();
             Assert.Equal(0.8119, designer.SafeFactor, 3);
             designer.GetBad_BendingResult(out var governing);
@@ -597,7 +584,7 @@ namespace Tests
         {
             var structure = MemberModels.SimpleBeam(20000, new WideFlangeSection(800, 4, 12, 200), 20000, 22500, out var dead, out var live, out _);
 
-            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
             Assert.Equal(0.64210, code.Beams.Single().SafeFactor, 4);
         }
 
@@ -613,7 +600,7 @@ namespace Tests
         {
             var structure = MemberModels.SimpleBeam(10000, new WideFlangeSection(600, 4, 12, 200), 40000, 40000, out var dead, out var live, out _);
 
-            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
             Assert.Equal(0.79626, code.Beams.Single().SafeFactor, 4);
         }
 
@@ -632,7 +619,7 @@ namespace Tests
             gravity.AddLoadCases(dead, 1.4f);
             structure.LoadManager.AddLoadCombination(gravity);
 
-            Assert.Equal(0.63052, MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).Frames.Single().SafeFactor, 4);
+            Assert.Equal(0.63052, MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g)).Frames.Single().SafeFactor, 4);
         }
 
         // A pinned column 4 m high, the same IPE 200 of S235, under D = 50 kN at its head, designed
@@ -649,7 +636,7 @@ namespace Tests
             half.AddLoadCases(dead, 0.6f);
             structure.LoadManager.AddLoadCombination(service, half);
 
-            var code = MemberModels.DesignedBy(structure, (s, g) => new TsSteelGKT(s, g), dead);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new TsSteelGKT(s, g));
 
             Assert.Equal(0.5178, code.Frames.Single().SafeFactor, 3);
         }
@@ -676,7 +663,7 @@ namespace Tests
             gravity.AddLoadCases(dead, 1.4f);
             structure.LoadManager.AddLoadCombination(gravity);
 
-            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
 
             Assert.Equal(-0.0413200, beam.EndNode.NodeFe.GetDisplacement(dead)[2], 6);
             Assert.Equal(0.63202, code.Beams.Single().SafeFactor, 3);
@@ -783,31 +770,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// The static cases solved and the model designed by the code through the Calculator with
-        /// its connections, as the window's design does.
+        /// The model designed by the code as the window's design does (StructuralDesignJobs.Design:
+        /// the static cases solved, the code's combinations added, the Calculator with its
+        /// connections).
         /// </summary>
-        internal static T DesignedBy<T>(Structure structure, System.Func<Structure, CodeGroup, T> create, params LoadCase[] cases) where T : SteelCodeBase
-        {
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(cases, out _);
-            structure.DesignCodeGroup = new CodeGroup();
-            var code = create(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
-            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
-            code.CreateLoadsAfterAnalysis(solver);
-            new Calculator(true).Calculate(structure);
-            return code;
-        }
-
-        /// <summary>
-        /// The code's combinations of the analysed cases added to the model, as the window's design
-        /// adds them.
-        /// </summary>
-        internal static T WithItsCombinations<T>(T code) where T : CodeDesignerBase
-        {
-            ZENTEZO.Editor.StructuralDesignJobs.Combinations(code.Yapı, code, code.STSolver);
-            return code;
-        }
+        internal static T DesignedBy<T>(Structure structure, System.Func<Structure, CodeGroup, T> create) where T : SteelCodeBase => (T)ZENTEZO.Editor.StructuralDesignJobs.Design(structure, create, new TsEarthquakeInfoEc8());
 
         /// <summary>
         /// The model under 1.35G and G, solved and designed by EC3.
@@ -1308,7 +1275,7 @@ namespace Tests
                 ultimate.AddLoadCases(dead, 1.4f);
                 structure.LoadManager.AddLoadCombination(ultimate);
             }
-            var designer = (aisc ? (SteelCodeBase)MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead) : MemberModels.Ec3Designed(structure, dead, out _)).Beams.Single();
+            var designer = (aisc ? (SteelCodeBase)MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g)) : MemberModels.Ec3Designed(structure, dead, out _)).Beams.Single();
             var shear = designer.GetBad_Petek_Horizontal_Shear(out _);
             Assert.True(designer.IsContainPetekInfo());
             Assert.Equal(vu, shear.Vu, 0);

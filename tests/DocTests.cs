@@ -85,5 +85,44 @@ namespace Tests
             var plate = (ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)Assert.Single((object[])table.DataSource);
             Assert.Equal(20, plate.Thicknes);
         }
+
+        // File > New, a 4 m cantilever column (IPE 200 as AnalysisTests', in four members),
+        // Analysis > Modal alone (which makes the model's modal case), then Reports > Earthquake
+        // and > General: each shows the modal table, its first mode bending about the minor axis at
+        // ω = 3.516 / L² · √(E I / m) = 3.516 / 16 · √(2.1e11 · 1.42e-6 / (77000 / 9.81 · 0.00285))
+        // = 25.37 rad/s, T = 2π / ω = 0.2477 s; the static cases, not solved, give no reactions.
+        [Fact]
+        public void ReportsShowTheModalTableAfterModalAlone()
+        {
+            var structure = new Structure();
+            Structure.CurrentUIStructure = structure;
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 77 };
+            var ipe = new WideFlangeSection(200, 5.6f, 8.5f, 100) { Area = 2850, MomentOfInertiaY = 1.943e7f, MomentOfInertiaZ = 1.42e6f, TorsionConstant = 6.98e4f, ShearAreaY = 0, ShearAreaZ = 0 };
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, 1000 * i), new Vector3d(0, 0, 1000 * i + 1000), ipe, steel)).ToArray();
+            columns[0].Start_Restrain = new NodeRestraint(true, true, true, true, true, true);
+            structure.AddElements(columns);
+
+            ZENTEZO.Editor.StructuralDesignJobs.Modal(structure);
+
+            try
+            {
+                foreach (var report in new[] { ReportManager.Createdepremreport(structure), ReportManager.CreateGeneralReport(structure, new ReportOption()) })
+                {
+                    var rows = Rows(report).ToArray();
+                    Assert.Empty(rows.OfType<LoadcaseReactions>());
+                    var first = rows.OfType<ModalResults>().First();
+                    Assert.Equal(("MODAL", 1), (first.LoadName, first.No));
+                    Assert.Equal(0.2477, first.T, 3);
+                }
+            }
+            finally
+            {
+                Structure.CurrentUIStructure = null;
+            }
+        }
+
+        // The rows of a report's tables and of those of the reports it holds.
+        static System.Collections.Generic.IEnumerable<object> Rows(XtraReport report) => report.Bands.OfType<DetailReportBand>().SelectMany(b =>
+            (b.DataSource as object[] ?? new object[0]).Concat(b.Bands.SelectMany(d => d.Controls.OfType<XRSubreport>()).SelectMany(s => Rows(s.ReportSource))));
     }
 }

@@ -98,8 +98,8 @@ namespace Tests
             Assert.Equal(18, areas.Sum(a => Math.Abs(Enumerable.Range(1, 4).Sum(k => c(a["Joint" + k], "XorR") * c(a["Joint" + (k % 4 + 1)], "Z") - c(a["Joint" + (k % 4 + 1)], "XorR") * c(a["Joint" + k], "Z"))) / 2), 6);
         }
 
-        // The same portal read by the older FE kernel from its SAP2000 text, as the menu's pushover
-        // does: the gravity load given at absolute distances spans the whole beam, and the push
+        // The same portal pushed by the menu's pushover in the older FE kernel (through its
+        // SAP2000 text): the gravity load given at absolute distances spans the whole beam, and the push
         // by a joint load at the top (as the earthquake cases load the joints) ends in the sway
         // mechanism. Mp = Z·fy (fy 235 MPa) of the sharp-cornered I. In the x-z plane, pushed along
         // X, the column feet and the beam ends yield in M3: H = 2(Mpc + Mpb)/h with Z33 =
@@ -127,30 +127,14 @@ namespace Tests
             structure.LoadManager.Add(quake);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
             structure.Loads.AddLoad(beam.EndNode, alongY ? new NodePointLoad(quake, LoadAddType.User) { Fy = 1 } : new NodePointLoad(quake, LoadAddType.User) { Fx = 1 });
-            structure.UpdateSectionMechanicalproperties();
-            var file = Path.GetTempFileName();
-            using (var writer = new StreamWriter(file))
-                new SapExport(structure).Exportiç(false, writer);
-            var s2k = new SonluEleman.FEModel().ReadS2k(file);
-            var model = s2k.MODEL;
+            var model = ZENTEZO.Editor.StructuralDesignJobs.OlderPushover(structure, alongY ? "Y" : "X", new ZENTEZO.Structures.DesingCodes.Ts.TsEarthquakeInfo2007());
             var frames = model.Frames.OfType<SonluEleman.Frame>().ToArray();
-            SonluEleman.DesignM3T Mp(SonluEleman.FrameSection section)
-            {
-                var mp = new SonluEleman.DesignM3T(section, null);
-                (mp.Kap[0].M3, mp.Kap[1].M3) = (s2k.PlasticMoment(section), -s2k.PlasticMoment(section));
-                (mp.Kap[0].M2, mp.Kap[1].M2) = (s2k.PlasticMoment(section, "Z22"), -s2k.PlasticMoment(section, "Z22"));
-                return mp;
-            }
-            var types = new[] { SonluEleman.FramePlasHinge.HingeTypes.M3, SonluEleman.FramePlasHinge.HingeTypes.M2 };
-            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.SelectMany(r => types.Select(t => new SonluEleman.FramePlasHinge(f, r, Mp(f.Section), t)))).ToArray());
             var top = model.FindJoint(alongY ? 0 : 6, alongY ? 6 : 0, 3);
-            var push = new SonluEleman.AnalPush("Push", model.FindLoadCase("G"), model.FindLoadCase("E"), top, alongY ? new Genel.Vec3(0, 1, 0) : new Genel.Vec3(1, 0, 0));
-            model.AnalCases.Add(push);
+            var push = model.AnalCases.OfType<SonluEleman.AnalPush>().Single(c => c.Name == (alongY ? "Push Y" : "Push X"));
 
             var g = frames.SelectMany(f => f.Loads).Single(l => l.LCase.Name == "G");
             Assert.Equal((0.0, 1.0, -10000.0), (g.RelYer1, g.RelYer2, g.P1));
             Assert.Equal(1.0, top.Loads.Single(l => l.LCase.Name == "E").Value);
-            Assert.True(model.RunAnal());
             Assert.Equal(H, push.YerdKuv().Last().Y, 0.5);
         }
 

@@ -156,6 +156,23 @@ namespace Tests
             Assert.Equal(new[] { ("A", 0.0), ("B", 4000) }, model.AksSystem.Axes.OfType<GridLineY>().Select(g => (g.Label, g.Location)));
         }
 
+        // CAD lines to grids beside the kept axes 1 (x 0), 2 (x 6000) and A (y 0): the automatic
+        // lines take the names no kept axis holds, in order of place: x -3000, 3000, 9000 become
+        // 3, 4, 5 and y -4000, 4000 become B, C.
+        [Fact]
+        public void CadLinesToGridsTakeNamesNotInUse()
+        {
+            var model = new Structure();
+            model.AksSystem.AddGrids(new GridLineX(new Vector2d(6000, 0), new Vector2d(6000, 8000), "2"));
+            LinedEntityCad X(double x) => new LinedEntityCad(new Vector3d(x, 0, 0), new Vector3d(x, 8000, 0));
+            LinedEntityCad Y(double y) => new LinedEntityCad(new Vector3d(0, y, 0), new Vector3d(10000, y, 0));
+
+            new ConverterManager(model).ConvertGrids(new object[] { X(3000), X(9000), X(-3000), Y(-4000), Y(4000) }, true);
+
+            Assert.Equal(new[] { ("3", -3000.0), ("1", 0), ("4", 3000), ("2", 6000), ("5", 9000) }, model.AksSystem.Axes.OfType<GridLineX>().Select(g => (g.Label, g.Location)).OrderBy(g => g.Item2));
+            Assert.Equal(new[] { ("B", -4000.0), ("A", 0), ("C", 4000) }, model.AksSystem.Axes.OfType<GridLineY>().Select(g => (g.Label, g.Location)).OrderBy(g => g.Item2));
+        }
+
         // CAD lines to beams and to columns: each member the catalogue's default I section, its
         // first row IPE80 (h 80, b 46), a copy of its own, in the default steel S235.
         [Fact]

@@ -10,11 +10,14 @@ using ZENTEZO.Structures.StructureElements.Frames;
 namespace Tests
 {
     /// <summary>
-    /// The Connections menu's details as the window adds them (AddDetail: a new detail, its
-    /// CreateDetail on the selected frames, then added to the structure), in a mm model.
+    /// The Connections menu's details as the window adds them (StructuralDesignJobs.AddDetail: a
+    /// new detail, its CreateDetail on the selected frames, then added to the model the window
+    /// holds), in a mm model.
     /// </summary>
-    public class MenuDetailsTests
+    public class MenuDetailsTests : System.IDisposable
     {
+        public void Dispose() => Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
+
         static (double, double, double, double, double, double) Box(ZENTEZO.SolidL.Solid solid)
         {
             var p = solid.Faces.SelectMany(f => f.Bound.Points).ToArray();
@@ -34,9 +37,8 @@ namespace Tests
             var structure = new Structure(false, true);
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
             structure.AddElements(beam);
-            var detail = new ShearStudsDetail();
-            detail.CreateDetail(beam);
-            structure.AddElements(detail);
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            var detail = ZENTEZO.Editor.StructuralDesignJobs.AddDetail<ShearStudsDetail>(d => d.CreateDetail(beam));
 
             var parts = detail.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.Others.ShearStud>().OrderBy(s => s.FramePosition.x).SelectMany(s => s.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption())).Select(Box).ToArray();
             var stud = new[] { (10, 3120d, 3220d), (14.5, 3220d, 3225d), (9.125, 3205d, 3215d), (10, 3205d, 3225d) };
@@ -64,9 +66,8 @@ namespace Tests
                 var structure = new Structure(false, true);
                 var chords = new[] { 0, 400 }.Select(y => new SteelBeam(new Vector3d(0, y, 0), new Vector3d(6000, y, 0), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"))).ToArray();
                 structure.AddElements(chords);
-                var detail = new GroupFrameBattens();
-                detail.CreateDetail(chords[0], chords[1], invert);
-                structure.AddElements(detail);
+                Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+                var detail = ZENTEZO.Editor.StructuralDesignJobs.AddDetail<GroupFrameBattens>(d => d.CreateDetail(chords[0], chords[1], invert));
 
                 var battens = detail.Parts.Cast<BattenPlate>().ToArray();
                 Assert.Equal(points, battens.Select(p => (System.Math.Round(p.Position.x, 3), System.Math.Round(p.Position.y, 3))));

@@ -1,5 +1,8 @@
 using System.Linq;
 using Xunit;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.CongruentFinders;
@@ -1566,6 +1569,36 @@ namespace Tests
 
             Assert.Equal(359e-6, analyzer.RequiredAsTop[0], 5e-6);
             Assert.Equal(359e-6, analyzer.RequiredAsTop[1], 5e-6);
+        }
+
+        // Formwork of main props under a 5 m x 4 m slab 200 thick at 3000, clamped on its edges at
+        // x 0 and 5000 (FormWorkJobTests.Slab): the shipped table's main prop (30 kN, 1.80 m
+        // apart) gives ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 9 props, each its row's tube 88.9 x 3.2 (R 44.45)
+        // from Kalıp_BaseKot (0) to 2800, pinned at its foot and holding the slab. Solved under
+        // its weight: A = π / 4 (88.9² - 82.5²) = 861.5 mm², each prop's own weight
+        // 78.5 kN/m³ · 861.5e-6 m² · 2.8 m = 189.4 N between its head and its foot; each prop in
+        // compression, those at x 700 as those at x 4300 (the slab's mirror); the supports hold
+        // the slab, 25 · 0.2 · 5 · 4 = 100 kN, and the props, 9 · 189.4 N: 101.70 kN.
+        [Fact]
+        public void FloorFormworkPropsCarryTheirTubeIntoTheAnalysis()
+        {
+            var structure = new Structure(false, true);
+            var floor = FormWorkJobTests.Slab(structure, 5000, 4000);
+            structure.AddElements(new FloorScaffold(floor, DikmeTipi.Ana, 0));
+            var dead = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single();
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out _);
+
+            var props = structure.Elements.OfType<SteelColumn>().ToArray();
+            Assert.Equal(9, props.Length);
+            Assert.All(props, p => Assert.Equal((44.45f, 3.2f, 0.0, 2800.0), (((CirclePipeSection)p.Section).R, ((CirclePipeSection)p.Section).t, p.Start.Z, p.End.Z)));
+            var axial = props.ToDictionary(p => p, p => fe.FindFrame(p.Start * 0.001, p.End * 0.001).GetResult(dead));
+            Assert.All(props, p => Assert.Equal(189.4, axial[p].CalculateForceAtRelativeDistance(1)[0] - axial[p].CalculateForceAtRelativeDistance(0)[0], 0.5));
+            Assert.All(props, p => Assert.True(axial[p].CalculateForceAtRelativeDistance(0)[0] < -1000));
+            foreach (var p in props.Where(p => p.Start.X < 1000))
+                Assert.Equal(axial[p].CalculateForceAtRelativeDistance(0)[0], axial[props.Single(q => q.Start.X > 4000 && System.Math.Abs(q.Start.Y - p.Start.Y) < 1)].CalculateForceAtRelativeDistance(0)[0], 1);
+            Assert.Equal(101705, fe.Nodes.Where(n => n.Restraint != null).Sum(n => n.GetReactionForces(dead)[2]), 101705 * 1e-4);
         }
     }
 

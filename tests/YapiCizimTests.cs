@@ -176,7 +176,9 @@ namespace Tests
         // its plate welded to the beam with a 5 mm fillet. The weld's mark points at the middle of
         // the plate (all its corners stand as far from the beam's axis), stands 3 text heights up
         // and right of it, with a 6 text heights long reference line, the fillet's triangle under
-        // its middle and "a5".
+        // its middle and "a5". The plate, 20 thick, on the column's face (190 deep, 95 from its
+        // axis): at 1/10 (in m) from 0.0095 to 0.0115, and the beam drawn from the plate's face,
+        // 0.0115, none of it in the column or the plate.
         [Fact]
         public void ConnectionDrawingMarksItsWelds()
         {
@@ -206,6 +208,8 @@ namespace Tests
             Assert.Contains(marks.OfType<Line>(), l => System.Math.Abs(l.X1 - middle.X - 3 * h) < 1e-6 && System.Math.Abs(l.X2 - middle.X - 9 * h) < 1e-6 && System.Math.Abs(l.Y2 - middle.Y - 3 * h) < 1e-6);
             Assert.Contains(Assert.Single(marks.OfType<PoliLine>()).ToPoints(), p => p.Uzaklik(middle + new Vec2(6 * h, 2 * h)) < 1e-6);
             Assert.Equal("a5", Assert.Single(marks.OfType<Text>()).text);
+            Assert.Equal((0.0095, 0.0115), (System.Math.Round(plate.Min(l => System.Math.Min(l.Y1, l.Y2)), 6), System.Math.Round(plate.Max(l => System.Math.Max(l.Y1, l.Y2)), 6)));
+            Assert.Equal(0.0115, block.Entities.OfType<Line>().Where(l => l.Layer?.Name == "Profil").Min(l => System.Math.Min(l.Y1, l.Y2)), 6);
         }
 
         // Foundation plan (in mm) of two 2 x 1.5 m footings 0.5 m deep under the columns of a 6 m

@@ -13,9 +13,11 @@ using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 using ZENTEZO.SolidL.STL;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Ts;
+using ZENTEZO.Structures.Export;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.Rods;
@@ -80,6 +82,18 @@ namespace ZENTEZO.Editor
         {
             AddStructuralObjects(new RodGroup(frames));
             UpdateStructuralObjects();
+        }
+
+        /// <summary>
+        /// A new detail of the type, made by the function (its CreateDetail on the selected
+        /// members), added to the model.
+        /// </summary>
+        public static T AddDetail<T>(Action<T> create) where T : DetailBase, new()
+        {
+            var detail = new T();
+            create(detail);
+            AddStructuralObjects(detail);
+            return detail;
         }
 
         /// <summary>
@@ -187,6 +201,93 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// The basement height the code gives (0 without a basement), the structure's blocks made
+        /// for that basement.
+        /// </summary>
+        public static double Basement(Structure structure, EartQuakeCodeBase code)
+        {
+            structure.CalculateBlocks(code);
+            return code.GetDepremAltKotuYüksekliği() ?? 0;
+        }
+
+        /// <summary>
+        /// The equivalent earthquake loads of the code (TBDY 2018, TDY 2007, EC8) of each tower of
+        /// blocks (of the whole structure when it has none), made from the basement height and the
+        /// tower's lowest block; the base shears X, Y per tower.
+        /// </summary>
+        public static double[] EquivalentLoads(TsEsdegerDeprem2018 code) => EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; });
+
+        public static double[] EquivalentLoads(TsEsdegerDeprem2007 code) => EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; });
+
+        public static double[] EquivalentLoads(EsdegerDepremEc8 code) => EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; });
+
+        static double[] EquivalentLoads(EartQuakeCodeBase code, Func<double, Structures.FeStructures.BuildingBlocks.BuildingBlock, double[]> create)
+        {
+            var basement = Basement(code.Yapı, code);
+            var blocks = Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(code.Yapı.YapıBlocks.ToArray()).Select(t => t.Blocks[0]).DefaultIfEmpty().ToArray();
+            return blocks.SelectMany(b => create(basement, b)).ToArray();
+        }
+
+        /// <summary>
+        /// The model in the older FE kernel, read from the SAP2000 text that SapExport writes of it.
+        /// </summary>
+        public static SonluEleman.FEModel.S2KResults OlderModel(Structure structure)
+        {
+            structure.UpdateSectionMechanicalproperties();
+            var file = Path.Combine(Path.GetTempPath(), "OlderModel.s2k");
+            using (var writer = new StreamWriter(file))
+                new SapExport(structure).Exportiç(false, writer);
+            return new SonluEleman.FEModel().ReadS2k(file);
+        }
+
+        /// <summary>
+        /// The model in the older FE kernel (through its SAP2000 text), pushed along the directions
+        /// asked (X, Y or both) at its highest joint by its earthquake load cases of that direction (and by its first mode where
+        /// it has masses) over its first other case, every member end yielding in M3 at ±Z33·Fy and
+        /// in M2 at ±Z22·Fy of its section (members without one get no hinges), and solved; the
+        /// results form shows each push step's deformed shape.
+        /// </summary>
+        public static SonluEleman.FEModel OlderPushover(Structure structure, string directions, TsEarthquakeInfo2007 info)
+        {
+            var s2k = OlderModel(structure);
+            var model = s2k.MODEL;
+            var frames = model.Frames.OfType<SonluEleman.Frame>().Where(f => f.Section != null && s2k.PlasticMoment(f.Section) > 0).ToArray();
+            var capacity = frames.Select(f => f.Section).Distinct().ToDictionary(s => s, s => new SonluEleman.DesignM3T(s, null));
+            foreach (var design in capacity)
+            {
+                (design.Value.Kap[0].M3, design.Value.Kap[1].M3) = (s2k.PlasticMoment(design.Key), -s2k.PlasticMoment(design.Key));
+                (design.Value.Kap[0].M2, design.Value.Kap[1].M2) = (s2k.PlasticMoment(design.Key, "Z22"), -s2k.PlasticMoment(design.Key, "Z22"));
+            }
+            // Each member end yields about either axis: M3 hinges at Z33·Fy, M2 hinges at Z22·Fy.
+            var types = new[] { SonluEleman.FramePlasHinge.HingeTypes.M3, SonluEleman.FramePlasHinge.HingeTypes.M2 };
+            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.SelectMany(r => types.Select(t => new SonluEleman.FramePlasHinge(f, r, capacity[f.Section], t)))).ToArray());
+            var gravity = model.LoadCases.First(c => c.Type != SonluEleman.LoadCase.LcType.Earthquake);
+            var top = model.Joints.OrderBy(j => j.Z).Last();
+            // Pushed along each direction asked by the earthquake case loading the joints that way,
+            // and, with the model's masses, by the first mode in that direction, its performance
+            // point found when solved (AnalPush.APerf).
+            // The modes carry the TDY 2007 spectrum of the seismic settings given (TA, TB of their site
+            // class where not given; Sae = A0·I·S(T)·g), so a modal push finds its performance point.
+            var site = new[] { SonluEleman.AnalDeprem.Spectrum.Z1TaTb, SonluEleman.AnalDeprem.Spectrum.Z2TaTb, SonluEleman.AnalDeprem.Spectrum.Z3TaTb, SonluEleman.AnalDeprem.Spectrum.Z4TaTb }[(int)info.ZeminSınıfı];
+            var spectrum = new SonluEleman.AnalDeprem.Spectrum("TDY 2007", info.Ta > 0 ? info.Ta : site.X, info.Tb > 0 ? info.Tb : site.Y);
+            var modes = new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 }, spectrum, 2.5 * info.I * ZENTEZO.FiniteElements.Calculate.Gravity, SonluEleman.Restraint.UX);
+            foreach (var (name, dir, load) in new[] { ("X", new Genel.Vec3(1, 0, 0), SonluEleman.Restraint.UX), ("Y", new Genel.Vec3(0, 1, 0), SonluEleman.Restraint.UY) }.Where(d => directions.Contains(d.Item1)))
+            {
+                var earthquake = model.LoadCases.FirstOrDefault(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake && model.Joints.Any(j => j.Loads.Any(l => l.LCase == c && l.Dir == load)));
+                if (earthquake != null)
+                    model.AnalCases.Add(new SonluEleman.AnalPush("Push " + name, gravity, earthquake, top, dir));
+                if (model.Joints.Any(j => j.Kutle?.Any(m => m > 0) == true))
+                {
+                    var push = new SonluEleman.AnalPush("Modal " + name, gravity, modes, top, dir);
+                    model.AnalCases.Add(push);
+                    new SonluEleman.AnalPerformNonlin("Performance " + name, push, info.A0);
+                }
+            }
+            model.RunAnal();
+            return model;
+        }
+
+        /// <summary>
         /// The assembly drawing of the parts' own assemblies (those the numbering made; parts
         /// not numbered yet, one of them all, for the drawing only), the first on the page, the others on its subpages;
         /// with sections, each view's sections and a connection detail of each plate, once each.
@@ -215,6 +316,30 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// The connection drawing of the detail, saved as DXF.
+        /// </summary>
+        public static DrawingPage ConnectionDrawing(DetailBase detail, string file)
+        {
+            var page = new DrawingPage(DrawingType.Connection, detail);
+            new AutomaticDetailDrawingCreator(detail).Create(page);
+            SavePages(file, page, TableType.Connection, DrawingType.Connection);
+            return page;
+        }
+
+        /// <summary>
+        /// The elevation along each grid line, the first on the page, the others on its subpages,
+        /// saved as DXF; the sheets, one an elevation.
+        /// </summary>
+        public static DrawingPage[] ArrangementDrawings(Structure structure, string file)
+        {
+            var grids = structure.AksSystem.Axes;
+            var page = new DrawingPage(DrawingType.GeneralArrangement, structure);
+            for (int i = 0; i < grids.Length; i++)
+                new AutomaticArrangementCreator(structure, grids[i]).Create(page, i > 0);
+            return SavePages(file, page, TableType.General, DrawingType.GeneralArrangement);
+        }
+
+        /// <summary>
         /// The model's members written to the STL file, each by its solid.
         /// </summary>
         public static void Stl(Structure structure, string file)
@@ -228,13 +353,14 @@ namespace ZENTEZO.Editor
 
         /// <summary>
         /// The page laid out on sheets with its material list, the first sheet in the file, the
-        /// others beside it numbered.
+        /// others beside it numbered; the sheets.
         /// </summary>
-        public static void SavePages(string file, DrawingPage page, TableType table, DrawingType type)
+        public static DrawingPage[] SavePages(string file, DrawingPage page, TableType table, DrawingType type)
         {
             var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, Path.GetFileNameWithoutExtension(file)).CreateMultidrawingPages(TableMode.Table, table, type);
             for (int i = 0; i < pages.Length; i++)
                 pages[i].SaveDxf(i == 0 ? file : Path.ChangeExtension(file, (i + 1) + ".dxf"));
+            return pages;
         }
     }
 }

@@ -116,14 +116,14 @@ namespace ZENTEZO.Editor
             AddMenu("Analysis",
                 ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
                 ("Earthquake parameters (TBDY 2018)...", () => { var info = earthquakeinfo; info.Sds = Ask("SDS"); info.Sd1 = Ask("SD1"); info.I = Ask("Importance factor I"); info.BuildingTypeX = (Ea2018BuildType)(int)Ask("System along X (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BuildingTypeY = (Ea2018BuildType)(int)Ask("System along Y (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
-                ("Equivalent earthquake loads (TBDY 2018)", () => { var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
+                ("Equivalent earthquake loads (TBDY 2018)", () => ShowList("Base shears", EquivalentLoads(new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }))),
                 ("Response spectrum cases (TBDY 2018)", () => structure.LoadManager.Add(new TsEarthQuake2018(structure, Group, earthquakeinfo).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Earthquake parameters (TDY 2007)...", () => { var info = earthquakeinfo2007; info.A0 = Ask("A0"); info.I = Ask("Importance factor I"); info.ZeminSınıfı = (ZeminSınıfı)(int)Ask("Site class (0 Z1, 1 Z2, 2 Z3, 3 Z4)"); info.Ta = Ask("TA, the plateau's start (s, 0 from the site class)"); info.Tb = Ask("TB, the plateau's end (s, 0 from the site class)"); info.StructureTypeX = (StructureType)(int)Ask("System along X (1 CEL1, 2 CEL2, 3 CEL3, 4 CEL4, 5 CEL5, 6 CEL6, 7 CEL8, 8 CEL9, 9 BET1, 10 BET2, 11 BET3)"); info.StructureTypeY = (StructureType)(int)Ask("System along Y (1 CEL1, 2 CEL2, 3 CEL3, 4 CEL4, 5 CEL5, 6 CEL6, 7 CEL8, 8 CEL9, 9 BET1, 10 BET2, 11 BET3)"); info.eksantiriste = Ask("Accidental eccentricity (share of the storey's width)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
-                ("Equivalent earthquake loads (TDY 2007)", () => { var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
+                ("Equivalent earthquake loads (TDY 2007)", () => ShowList("Base shears", EquivalentLoads(new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }))),
                 ("Response spectrum cases (TDY 2007)", () => structure.LoadManager.Add(new TsEarthQuake2007(structure, Group, earthquakeinfo2007).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Storey drift checks (TDY 2007)", () => StoryDrifts(new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 })),
                 ("Earthquake parameters (EC8)...", () => { var info = earthquakeinfoEc8; info.A0 = Ask("A0 (agR / g)"); info.I = Ask("Importance factor γI"); info.Ta = Ask("TA, the plateau's start (s)"); info.Tb = Ask("TB, the plateau's end (s)"); info.Rx = Ask("Behaviour factor q along X"); info.Ry = Ask("Behaviour factor q along Y"); info.StructureTypeX = Ask("Steel moment frame along X (1 yes, 0 no)") == 1 ? StructureType.yndüğümnoktalımoment : StructureType.SteelStructure; info.ye = Ask("Accidental eccentricity (share of the storey's width)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
-                ("Equivalent earthquake loads (EC8)", () => { var code = new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
+                ("Equivalent earthquake loads (EC8)", () => ShowList("Base shears", EquivalentLoads(new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 }))),
                 ("Response spectrum cases (EC8)", () => structure.LoadManager.Add(new EarthquakeEc8(structure, Group, earthquakeinfoEc8).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Storey drift checks (EC8)", () => StoryDrifts(new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 })),
                 ("Temperature load case...", () => AddAutomaticCase("T", LoadCaseType.Temperature, new AutoLoadTemperature { DeltaTemperature = Ask("Temperature change (°C)") })),
@@ -148,7 +148,7 @@ namespace ZENTEZO.Editor
                 ("Time history...", () => Open("Ground motion record (time, m/s²)|*.*", file => TimeHistory(structure, file))),
                 ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = new SonluEleman.FEModel().ReadS2k(file).MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })),
                 ("Older FE kernel: pushover of the model...", () => OlderPushover(Genel.DialogBox.InputBox("Push along (X, Y or X Y)", "Pushover", "X Y").ToUpperInvariant())),
-                ("Older FE kernel: OpenSees input of the model...", () => Save("OpenSees|*.tcl", file => SonluEleman.FEModel.OpenSeesData.PrepareAndSave(OlderModel().MODEL, file))));
+                ("Older FE kernel: OpenSees input of the model...", () => Save("OpenSees|*.tcl", file => SonluEleman.FEModel.OpenSeesData.PrepareAndSave(OlderModel(structure).MODEL, file))));
             AddMenu("Design",
                 ("EC3", () => Design((s, g) => new Ec3Designer(s, g))),
                 ("AISC LRFD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(s, g))),
@@ -161,8 +161,8 @@ namespace ZENTEZO.Editor
             AddMenu("Drawings",
                 ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(Selected.OfType<IDrawingPart>().ToArray(), file))),
                 ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(Selected.OfType<IDrawingPart>().ToArray(), file, true))),
-                ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
-                ("Arrangement drawings along the grid lines...", () => Save("DXF|*.dxf", file => ArrangementDrawings(file))),
+                ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(Selected.OfType<DetailBase>().First(), file))),
+                ("Arrangement drawings along the grid lines...", () => Save("DXF|*.dxf", file => ArrangementDrawings(structure, file))),
                 ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(Selected.OfType<IDrawingPart>().First().Naming.ParentAssembly ?? new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
                 ("Older drawings...", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", new KilitKontrol.KilitSteel().Kontrol(), 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
                 ("DXF open...", () => Open("DXF|*.dxf", file => { ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }); cadlines = CadLines(dxf); })),
@@ -265,28 +265,6 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The basement height the code gives (0 without a basement), the structure's blocks made
-        /// for that basement.
-        /// </summary>
-        double Basement(EartQuakeCodeBase code)
-        {
-            structure.CalculateBlocks(code);
-            return code.GetDepremAltKotuYüksekliği() ?? 0;
-        }
-
-        /// <summary>
-        /// The equivalent earthquake loads of each tower of blocks (of the whole structure when it
-        /// has none), made from the basement height and the tower's lowest block; the base shears
-        /// listed X, Y per tower.
-        /// </summary>
-        void EquivalentLoads(EartQuakeCodeBase code, Func<double, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock, double[]> create)
-        {
-            var basement = Basement(code);
-            var blocks = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Select(t => t.Blocks[0]).DefaultIfEmpty().ToArray();
-            ShowList("Base shears", blocks.SelectMany(b => create(basement, b)).ToArray());
-        }
-
-        /// <summary>
         /// The storey checks of the code under its equivalent earthquake cases EX and EY, solved
         /// first; the Earthquake report shows them.
         /// </summary>
@@ -295,68 +273,14 @@ namespace ZENTEZO.Editor
             var cases = Cases<LoadCaseStatic>().Where(c => c.Name == "EX" || c.Name == "EY").ToArray();
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
             foreach (var earthquake in cases)
-                code.ControlStoryDrifts(earthquake, earthquake.Name == "EX", Basement(code));
+                code.ControlStoryDrifts(earthquake, earthquake.Name == "EX", Basement(structure, code));
         }
 
         /// <summary>
-        /// The model in the older FE kernel, read from the SAP2000 text that SapExport writes of it.
+        /// The older kernel's pushover of the model along the directions asked
+        /// (StructuralDesignJobs.OlderPushover), its results form shown.
         /// </summary>
-        SonluEleman.FEModel.S2KResults OlderModel()
-        {
-            structure.UpdateSectionMechanicalproperties();
-            var file = Path.Combine(Path.GetTempPath(), "OlderModel.s2k");
-            using (var writer = new StreamWriter(file))
-                new SapExport(structure).Exportiç(false, writer);
-            return new SonluEleman.FEModel().ReadS2k(file);
-        }
-
-        /// <summary>
-        /// The model in the older FE kernel (through its SAP2000 text), pushed along the directions
-        /// asked (X, Y or both) at its highest joint by its earthquake load cases of that direction (and by its first mode where
-        /// it has masses) over its first other case, every member end yielding in M3 at ±Z33·Fy and
-        /// in M2 at ±Z22·Fy of its section (members without one get no hinges); the results form
-        /// shows each push step's deformed shape.
-        /// </summary>
-        void OlderPushover(string directions)
-        {
-            var s2k = OlderModel();
-            var model = s2k.MODEL;
-            var frames = model.Frames.OfType<SonluEleman.Frame>().Where(f => f.Section != null && s2k.PlasticMoment(f.Section) > 0).ToArray();
-            var capacity = frames.Select(f => f.Section).Distinct().ToDictionary(s => s, s => new SonluEleman.DesignM3T(s, null));
-            foreach (var design in capacity)
-            {
-                (design.Value.Kap[0].M3, design.Value.Kap[1].M3) = (s2k.PlasticMoment(design.Key), -s2k.PlasticMoment(design.Key));
-                (design.Value.Kap[0].M2, design.Value.Kap[1].M2) = (s2k.PlasticMoment(design.Key, "Z22"), -s2k.PlasticMoment(design.Key, "Z22"));
-            }
-            // Each member end yields about either axis: M3 hinges at Z33·Fy, M2 hinges at Z22·Fy.
-            var types = new[] { SonluEleman.FramePlasHinge.HingeTypes.M3, SonluEleman.FramePlasHinge.HingeTypes.M2 };
-            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.SelectMany(r => types.Select(t => new SonluEleman.FramePlasHinge(f, r, capacity[f.Section], t)))).ToArray());
-            var gravity = model.LoadCases.First(c => c.Type != SonluEleman.LoadCase.LcType.Earthquake);
-            var top = model.Joints.OrderBy(j => j.Z).Last();
-            // Pushed along each direction asked by the earthquake case loading the joints that way,
-            // and, with the model's masses, by the first mode in that direction, its performance
-            // point found when solved (AnalPush.APerf).
-            // The modes carry the TDY 2007 spectrum of the model's seismic settings (TA, TB of its site
-            // class where not given; Sae = A0·I·S(T)·g), so a modal push finds its performance point.
-            var info = earthquakeinfo2007;
-            var site = new[] { SonluEleman.AnalDeprem.Spectrum.Z1TaTb, SonluEleman.AnalDeprem.Spectrum.Z2TaTb, SonluEleman.AnalDeprem.Spectrum.Z3TaTb, SonluEleman.AnalDeprem.Spectrum.Z4TaTb }[(int)info.ZeminSınıfı];
-            var spectrum = new SonluEleman.AnalDeprem.Spectrum("TDY 2007", info.Ta > 0 ? info.Ta : site.X, info.Tb > 0 ? info.Tb : site.Y);
-            var modes = new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 }, spectrum, 2.5 * info.I * ZENTEZO.FiniteElements.Calculate.Gravity, SonluEleman.Restraint.UX);
-            foreach (var (name, dir, load) in new[] { ("X", new Genel.Vec3(1, 0, 0), SonluEleman.Restraint.UX), ("Y", new Genel.Vec3(0, 1, 0), SonluEleman.Restraint.UY) }.Where(d => directions.Contains(d.Item1)))
-            {
-                var earthquake = model.LoadCases.FirstOrDefault(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake && model.Joints.Any(j => j.Loads.Any(l => l.LCase == c && l.Dir == load)));
-                if (earthquake != null)
-                    model.AnalCases.Add(new SonluEleman.AnalPush("Push " + name, gravity, earthquake, top, dir));
-                if (model.Joints.Any(j => j.Kutle?.Any(m => m > 0) == true))
-                {
-                    var push = new SonluEleman.AnalPush("Modal " + name, gravity, modes, top, dir);
-                    model.AnalCases.Add(push);
-                    new SonluEleman.AnalPerformNonlin("Performance " + name, push, info.A0);
-                }
-            }
-            model.RunAnal();
-            new SonElForms.FItmeAnalSonuc(model).Show();
-        }
+        void OlderPushover(string directions) => new SonElForms.FItmeAnalSonuc(StructuralDesignJobs.OlderPushover(structure, directions, earthquakeinfo2007)).Show();
 
         /// <summary>
         /// The translation of a copy, asked as "x y z".
@@ -384,13 +308,6 @@ namespace ZENTEZO.Editor
             viewer.Show();
         }
 
-        void AddDetail<T>(Action<T> create) where T : DetailBase, new()
-        {
-            var detail = new T();
-            create(detail);
-            AddStructuralObjects(detail);
-        }
-
         /// <summary>
         /// A copy of the truss template laid between the two selected columns.
         /// </summary>
@@ -398,26 +315,6 @@ namespace ZENTEZO.Editor
         {
             StructuralDesignJobs.AddTruss(template, Selected.OfType<Column>().ToArray());
             UpdateView();
-        }
-
-        void ConnectionDrawing(string file)
-        {
-            var detail = Selected.OfType<DetailBase>().First();
-            var page = new DrawingPage(DrawingType.Connection, detail);
-            new AutomaticDetailDrawingCreator(detail).Create(page);
-            SavePages(file, page, TableType.Connection, DrawingType.Connection);
-        }
-
-        /// <summary>
-        /// The elevation along each grid line, the first on the page, the others on its subpages.
-        /// </summary>
-        void ArrangementDrawings(string file)
-        {
-            var grids = structure.AksSystem.Axes;
-            var page = new DrawingPage(DrawingType.GeneralArrangement, structure);
-            for (int i = 0; i < grids.Length; i++)
-                new AutomaticArrangementCreator(structure, grids[i]).Create(page, i > 0);
-            SavePages(file, page, TableType.General, DrawingType.GeneralArrangement);
         }
     }
 }

@@ -96,7 +96,7 @@ namespace ZENTEZO.FiniteElements.FEModels
                 }
             // Transverse shear, γxz = ∂w/∂x + θy, γyz = ∂w/∂y - θx, assumed (Bathe, Dvorkin): γ
             // along ξ from the edge midpoints η = ±1, along η from ξ = ±1, integrated at the 2 x 2
-            // points (taken at the centre alone, it left w free in a chequer pattern, with no energy).
+            // Gauss points.
             double[] along(double r, double s, bool xi_, out double jx, out double jy)
             {
                 // ∂w/∂ξ + θy ∂x/∂ξ - θx ∂y/∂ξ (or along η) at (r, s).

@@ -103,19 +103,22 @@ namespace ZENTEZO.Structures.DesingCodes
       /// <summary>
       /// The basement's storeys move with the ground: each of their nodes takes its mass times the
       /// code's basement spectral acceleration (Calculate_SarBodrum at T = 0) in the case of the
-      /// name, after its storey loads (CreateStoreyLoads).
+      /// name, after its storey loads (CreateStoreyLoads), in place of their earlier automatic
+      /// loads. The basement stands under the towers, in none of them: its nodes are the structure's.
       /// </summary>
-      protected void CreateBasementLoads(double bodrumkatıyüksekliği, string name, bool xdirection, NodeSt[] towernodes = null)
+      protected void CreateBasementLoads(double bodrumkatıyüksekliği, string name, bool xdirection)
       {
           var sar = Calculate_SarBodrum(xdirection, 0);
           var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
           if (sar <= 0 || pattern == null) return;
-          var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null && (towernodes == null || towernodes.Contains(n))).Distinct().ToArray();
-          foreach (var node in GetStoreyMasses(Yapı.GetFiniteElementStructure(), bodrumkatıyüksekliği, out _, towernodes, true).SelectMany(l => l).Where(n => n.Value > 0))
+          var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
+          foreach (var node in GetStoreyMasses(Yapı.GetFiniteElementStructure(), bodrumkatıyüksekliği, out _, null, true).SelectMany(l => l).Where(n => n.Value > 0))
           {
               var joint = joints.FirstOrDefault(j => (j.NodeLocation * Yapı.LengthScale - node.Key.Position).Length < 0.001);
-              if (joint != null)
-                  Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? node.Value * sar : 0, Fy = xdirection ? 0 : node.Value * sar });
+              if (joint == null) continue;
+              foreach (var load in Yapı.GetLoadsOfObject(joint).Where(l => l.LoadPattern == pattern && l.LoadAddType == LoadAddType.Automatic).ToArray())
+                  Yapı.Loads.RemoveLoad(load);
+              Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? node.Value * sar : 0, Fy = xdirection ? 0 : node.Value * sar });
           }
       }
 

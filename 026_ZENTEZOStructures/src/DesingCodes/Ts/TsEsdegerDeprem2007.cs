@@ -76,8 +76,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         tepeFy = 0.0075 * levels.Length * vtey;
         CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, Info.eksantiriste, towernodes);
         CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, Info.eksantiriste, towernodes);
-        CreateBasementLoads(bodrumkatıyüksekliği, "EX", true, towernodes);
-        CreateBasementLoads(bodrumkatıyüksekliği, "EY", false, towernodes);
+        CreateBasementLoads(bodrumkatıyüksekliği, "EX", true);
+        CreateBasementLoads(bodrumkatıyüksekliği, "EY", false);
     }
 
     /// <summary>

@@ -77,8 +77,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
         tepeFy = 0.0075 * levels.Length * vtey;
         CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, 0, towernodes);
         CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, 0, towernodes);
-        CreateBasementLoads(bodrumkatıyüksekliği, "EX", true, towernodes);
-        CreateBasementLoads(bodrumkatıyüksekliği, "EY", false, towernodes);
+        CreateBasementLoads(bodrumkatıyüksekliği, "EX", true);
+        CreateBasementLoads(bodrumkatıyüksekliği, "EY", false);
     }
 
     /// <summary>

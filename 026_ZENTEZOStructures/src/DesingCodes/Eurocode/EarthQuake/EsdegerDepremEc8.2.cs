@@ -197,8 +197,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             tepeFx = tepeFy = 0;
             CreateStoreyLoads(levels, basez, "EX", vtex, 0, true, Info.ye, towernodes);
             CreateStoreyLoads(levels, basez, "EY", vtey, 0, false, Info.ye, towernodes);
-            CreateBasementLoads(bodrumkatıyüksekliği, "EX", true, towernodes);
-            CreateBasementLoads(bodrumkatıyüksekliği, "EY", false, towernodes);
+            CreateBasementLoads(bodrumkatıyüksekliği, "EX", true);
+            CreateBasementLoads(bodrumkatıyüksekliği, "EY", false);
         }
 
 
