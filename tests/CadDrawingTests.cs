@@ -55,7 +55,7 @@ namespace Tests
             // The column's lines are on its layer: the two views fit an A3 sheet side by side at
             // 1:20, so the unshortened view's long edges are 3000 / 20 = 150 mm.
             var lines = Enumerable.Range(entities, pairs.Length - entities).Where(i => pairs[i].value == "LINE" && pairs[i].code == "0")
-                .Select(i => pairs.Skip(i + 1).TakeWhile(p => p.code != "0").ToDictionary(p => p.code, p => p.value)).ToArray();
+                .Select(i => pairs.Skip(i + 1).TakeWhile(p => p.code != "0").Where(p => p.code != "100").ToDictionary(p => p.code, p => p.value)).ToArray();
             double Length(System.Collections.Generic.Dictionary<string, string> l) => new Vector2d(double.Parse(l["11"], System.Globalization.CultureInfo.InvariantCulture) - double.Parse(l["10"], System.Globalization.CultureInfo.InvariantCulture),
                 double.Parse(l["21"], System.Globalization.CultureInfo.InvariantCulture) - double.Parse(l["20"], System.Globalization.CultureInfo.InvariantCulture)).Length;
             Assert.Contains(lines, l => l["8"] == "Column" && System.Math.Abs(Length(l) - 150) < 0.01);
@@ -265,8 +265,8 @@ namespace Tests
             // Grid lines 1 and 2 across it (x 0 and 6000) are drawn up to the 3000 high storey's
             // level, grid line A at 0 and 3000 (B behind it on the same lines, once): 4 lines; their spacing is
             // dimensioned 6000 (the beam, cut at its end plate, is 5885), beside the members' sizes
-            // (a line's handle, then its layer).
-            Assert.Equal(4, Enumerable.Range(0, texts.Length - 5).Count(i => texts[i] == "LINE" && texts[i + 4] == "Grid"));
+            // (a line's handle and its AcDbEntity marker, then its layer).
+            Assert.Equal(4, Enumerable.Range(0, texts.Length - 7).Count(i => texts[i] == "LINE" && texts[i + 6] == "Grid"));
             Assert.Contains("6000", texts);
             Assert.Contains("5885", texts);
         }

@@ -197,6 +197,36 @@ namespace Tests
             Assert.All(new[] { (0, 0), (5, 0), (5, 4), (0, 4) }, c => Assert.Equal(25, res.JntReact(model.FindJoint(c.Item1, c.Item2, 0))[2], 6));
         }
 
+        [Fact]
+        public void S2kAreasNamedLikeAutomaticNamesAreKeptUnderTheirOwn()
+        {
+            // A 6 m x 4 m slab of 24 shells of 1 m, its areas named S00 ... S53 (the 10th's
+            // automatic name is S10, the 5th's own), pinned at its corners: read back it keeps its
+            // 24 shells, its 5 kN/m² x 24 m² = 120 kN handing each corner a quarter, 30 kN.
+            var f = new FEModel();
+            var sec = new ShellSect("D", f.AddMaterial("C", 3e7, 0.2), 0.2);
+            var g = f.FindLoadCase("G", AddNew: true);
+            var alanlar = Enumerable.Range(0, 24).Select(n => f.AddShell(n / 4, n % 4, n / 4 + 1, n % 4 + 1, 0, sec)).ToArray();
+            f.Shells.Clear();
+            for (int n = 0; n < 24; n++)
+                f.Shells[alanlar[n].Name = "S" + n / 4 + n % 4] = alanlar[n];
+            foreach (var j in f.Joints)
+            {
+                bool kenarx = j.X == 0 || j.X == 6, kenary = j.Y == 0 || j.Y == 4;
+                j.AddLoad(-5 * (kenarx ? 0.5 : 1) * (kenary ? 0.5 : 1), g, Restraint.UZ);
+                if (kenarx && kenary)
+                    j.Rest = Restraint.UX | Restraint.UY | Restraint.UZ;
+            }
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".s2k");
+            Assert.True(f.SaveS2k(path));
+
+            var model = new FEModel().ReadS2k(path).MODEL;
+            Assert.Equal(24, model.Shells.Count);
+            Assert.True(model.RunAnal());
+            var res = model.Solver2.FindResult(model.FindLoadCase("G"));
+            Assert.All(new[] { (0, 0), (6, 0), (6, 4), (0, 4) }, c => Assert.Equal(30, res.JntReact(model.FindJoint(c.Item1, c.Item2, 0))[2], 6));
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

@@ -78,6 +78,31 @@ namespace Tests
             }
         }
 
+        // "DXF open..." then "DXF save..." of 1000 lines, past the 15000 slots the writer starts
+        // with (22 a line): all 1000 saved and read back, the last from (999, 0) to (999, -10).
+        [Fact]
+        public void DxfOfAThousandLinesSavesAndReopens()
+        {
+            string src = TempDxf(Entities(Enumerable.Range(0, 1000).SelectMany(i => new[] { "0", "LINE", "8", "0", "10", Num(i), "20", "0", "30", "0", "11", Num(i), "21", "10", "31", "0" }).ToArray()));
+            string again = Path.ChangeExtension(src, ".out.dxf");
+            try
+            {
+                DrawingBase first = new DrawingBase();
+                Assert.Null(DrawingBase.LoadDXF(src, first));
+                Assert.True(first.SaveDXF(again));
+                DrawingBase second = new DrawingBase();
+                Assert.Null(DrawingBase.LoadDXF(again, second));
+                Line[] lines = second.Entities.OfType<Line>().ToArray();
+                Assert.Equal(1000, lines.Length);
+                Assert.Equal(new[] { 999.0, 0, 999, -10 }, new[] { lines[999].X1, lines[999].Y1, lines[999].X2, lines[999].Y2 });
+            }
+            finally
+            {
+                File.Delete(src);
+                File.Delete(again);
+            }
+        }
+
         [Fact]
         public void MalformedOrTooOldDxfIsReportedNotLoaded()
         {

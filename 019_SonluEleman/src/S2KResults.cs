@@ -194,9 +194,8 @@ namespace SonluEleman
                     {
                         var j = Enumerable.Range(1, (int)D("NumJoints", sat)).Select(i => m.FindJoint(ExtrctValues("Joint" + i, sat))).ToArray();
                         var sec = alanKesit.TryGetValue(ExtrctValues("Area", sat), out var ad) ? kabuk[ad] : null;
-                        Shell sh = j.Length == 3 ? m.AddShell(j[0], j[1], j[2], sec) : m.AddShell(j[0], j[1], j[2], j[3], sec);
-                        m.Shells.Remove(sh.Name);
-                        m.Shells[sh.Name = ExtrctValues("Area", sat)] = sh;
+                        string alan = ExtrctValues("Area", sat);
+                        m.Shells[alan] = j.Length == 3 ? new Shell3(alan, sec, j[0], j[1], j[2]) : (Shell)new Shell4(alan, sec, j[0], j[1], j[2], j[3]);
                     }
                     foreach (var sat in Tablo("JOINT SPRING ASSIGNMENTS 1 - UNCOUPLED"))
                         m.AddSpring(m.FindJoint(ExtrctValues("Joint", sat)), serb.Select(x => D(x, sat)).ToArray());

@@ -82,9 +82,9 @@ namespace Metraj
             }
 
             /// <summary>
-            /// One part: mark, profile, length in mm, weight of one piece in kg (NaN when it is
-            /// not known). Members are in their structure's length unit (mm when they have none),
-            /// connection parts in mm.
+            /// One part: mark, profile, length in mm (a member's between its end cuts), weight of one
+            /// piece in kg (NaN when it is not known). Members are in their structure's length unit
+            /// (mm when they have none), connection parts in mm.
             /// </summary>
             internal static (string Poz, string Profil, double Boy, double Agirlik) Satir(object eleman, double yogunluk = double.NaN)
             {
@@ -92,7 +92,7 @@ namespace Metraj
                 {
                     case Frame f:
                         double m = f.Structure?.LengthScale ?? 0.001;
-                        return (PozIsim(f), f.Section?.SectionName ?? "", Math.Round(f.Length * m * 1000), (f.FrameDesign?.CrossSectionArea ?? double.NaN) * f.Length * m * m * m * yogunluk);
+                        return (PozIsim(f), f.Section?.SectionName ?? "", Math.Round(f.CutLength * m * 1000), (f.FrameDesign?.CrossSectionArea ?? double.NaN) * f.CutLength * m * m * m * yogunluk);
                     case PartPlate p:
                         Vector2d[] c = p.GetNotChamferedPoints() ?? new Vector2d[0];
                         double alan = 0, enX = 0, enY = 0;

@@ -1,6 +1,7 @@
 // Stand-in for the WW.Cad DXF library: writes a DxfModel as a plain ASCII DXF file (header,
 // tables of line types, layers and text styles, blocks, entities), which CAD programs open; for
-// AutoCAD 2000 (a model's default) the entities carry handles and 2D polylines are LWPOLYLINEs.
+// AutoCAD 2000 (a model's default) the entities carry handles and their subclass markers, and 2D
+// polylines are LWPOLYLINEs.
 // Characters beyond ASCII are written as \U+XXXX.
 using System;
 using System.Collections.Generic;
@@ -93,11 +94,11 @@ namespace WW.Cad.IO
             dxf.Pair(0, "SECTION"); dxf.Pair(2, "BLOCKS");
             foreach (var b in model.Blocks.Concat(dxf.dimensionBlocks))
             {
-                dxf.Pair(0, "BLOCK"); dxf.Pair(8, "0"); dxf.Pair(2, Name(b.Name));
+                dxf.Pair(0, "BLOCK"); dxf.Subclass("AcDbEntity"); dxf.Pair(8, "0"); dxf.Subclass("AcDbBlockBegin"); dxf.Pair(2, Name(b.Name));
                 dxf.Pair(70, b.Name.StartsWith("*") ? 1 : 0); dxf.Point(0, b.BasePoint); dxf.Pair(3, Name(b.Name));
                 foreach (var e in b.Entities)
                     dxf.Entity(e);
-                dxf.Pair(0, "ENDBLK"); dxf.Pair(8, "0");
+                dxf.Pair(0, "ENDBLK"); dxf.Subclass("AcDbEntity"); dxf.Pair(8, "0"); dxf.Subclass("AcDbBlockEnd");
             }
             dxf.Pair(0, "ENDSEC");
 
@@ -125,23 +126,23 @@ namespace WW.Cad.IO
             switch (e)
             {
                 case DxfLine l:
-                    Head("LINE", e); Point(0, l.Start); Point(1, l.End);
+                    Head("LINE", e, "AcDbLine"); Point(0, l.Start); Point(1, l.End);
                     break;
                 case DxfPoint p:
-                    Head("POINT", e); Point(0, p.Center);
+                    Head("POINT", e, "AcDbPoint"); Point(0, p.Center);
                     break;
                 case DxfCircle c:
-                    Head("CIRCLE", e); Point(0, c.Center); Pair(40, c.Radius);
+                    Head("CIRCLE", e, "AcDbCircle"); Point(0, c.Center); Pair(40, c.Radius);
                     break;
                 case DxfArc a:
-                    Head("ARC", e); Point(0, a.Center); Pair(40, a.Radius);
-                    Pair(50, Degrees(a.StartAngle)); Pair(51, Degrees(a.EndAngle));
+                    Head("ARC", e, "AcDbCircle"); Point(0, a.Center); Pair(40, a.Radius);
+                    Subclass("AcDbArc"); Pair(50, Degrees(a.StartAngle)); Pair(51, Degrees(a.EndAngle));
                     break;
                 case DxfPolyline pl:
                     Polyline(e, pl.Closed, true, (pl.Vertices ?? new Vertex[0]).Select(v => v.Position));
                     break;
                 case DxfPolyline2D p2 when r2000:
-                    Head("LWPOLYLINE", e); Pair(90, (p2.Vertices ?? new Vector2d[0]).Length); Pair(70, p2.Closed ? 1 : 0);
+                    Head("LWPOLYLINE", e, "AcDbPolyline"); Pair(90, (p2.Vertices ?? new Vector2d[0]).Length); Pair(70, p2.Closed ? 1 : 0);
                     foreach (var corner in p2.Vertices ?? new Vector2d[0])
                     {
                         Pair(10, corner.x); Pair(20, corner.y);
@@ -151,7 +152,7 @@ namespace WW.Cad.IO
                     Polyline(e, p2.Closed, false, (p2.Vertices ?? new Vector2d[0]).Select(v => new Vector3d(v.x, v.y, 0)));
                     break;
                 case DxfText t:
-                    Head("TEXT", e); Point(0, t.AlignmentPoint); Pair(40, t.Height); Pair(1, t.Text ?? "");
+                    Head("TEXT", e, "AcDbText"); Point(0, t.AlignmentPoint); Pair(40, t.Height); Pair(1, t.Text ?? "");
                     Pair(50, Degrees(t.Rotation));
                     if (t.Style != null)
                         Pair(7, Name(t.Style.Name));
@@ -159,32 +160,34 @@ namespace WW.Cad.IO
                     int v = t.VerticalAlignment == WW.Drawing.VerticalAlignmentStyle.Middle ? 2 : 0;
                     if (h != 0 || v != 0)
                     {
-                        Pair(72, h); Point(1, t.AlignmentPoint); Pair(73, v);
+                        Pair(72, h); Point(1, t.AlignmentPoint); Subclass("AcDbText"); Pair(73, v);
                     }
                     break;
                 case DxfInsert i:
-                    Head("INSERT", e); Pair(2, Name(i.Block.Name)); Point(0, i.InsertionPoint);
+                    Head("INSERT", e, "AcDbBlockReference"); Pair(2, Name(i.Block.Name)); Point(0, i.InsertionPoint);
                     Pair(41, i.ScaleFactor.x); Pair(42, i.ScaleFactor.y); Pair(43, i.ScaleFactor.z);
                     Pair(50, Degrees(i.Rotation));
                     break;
                 case DxfDimension d:
-                    Head("DIMENSION", e); Pair(2, blockOfDimension[d].Name); Point(0, DimensionLinePoint(d, out var text, out _));
+                    Head("DIMENSION", e, "AcDbDimension"); Pair(2, blockOfDimension[d].Name); Point(0, DimensionLinePoint(d, out var text, out _));
                     Point(1, text); Pair(70, d.Rotation == null ? 1 : 0);
                     if (d.Text != null)
                         Pair(1, d.Text);
-                    Point(3, d.ExtensionLine1StartPoint); Point(4, d.ExtensionLine2StartPoint);
+                    Subclass("AcDbAlignedDimension"); Point(3, d.ExtensionLine1StartPoint); Point(4, d.ExtensionLine2StartPoint);
                     if (d.Rotation != null)
-                        Pair(50, Degrees(d.Rotation.Value));
+                    {
+                        Pair(50, Degrees(d.Rotation.Value)); Subclass("AcDbRotatedDimension");
+                    }
                     break;
             }
         }
 
         void Polyline(DxfEntity e, bool closed, bool is3d, IEnumerable<Vector3d> points)
         {
-            Head("POLYLINE", e); Pair(66, 1); Point(0, Vector3d.Zero); Pair(70, (closed ? 1 : 0) | (is3d ? 8 : 0));
+            Head("POLYLINE", e, is3d ? "AcDb3dPolyline" : "AcDb2dPolyline"); Pair(66, 1); Point(0, Vector3d.Zero); Pair(70, (closed ? 1 : 0) | (is3d ? 8 : 0));
             foreach (var p in points)
             {
-                Head("VERTEX", e); Point(0, p); Pair(70, is3d ? 32 : 0);
+                Head("VERTEX", e, "AcDbVertex", is3d ? "AcDb3dPolylineVertex" : "AcDb2dVertex"); Point(0, p); Pair(70, is3d ? 32 : 0);
             }
             Head("SEQEND", e);
         }
@@ -234,14 +237,27 @@ namespace WW.Cad.IO
             return block;
         }
 
-        void Head(string type, DxfEntity e)
+        /// <summary>
+        /// An entity's type, handle and common groups, then the markers of its own subclasses:
+        /// AutoCAD 2000's readers take each group under its subclass marker.
+        /// </summary>
+        void Head(string type, DxfEntity e, params string[] subclasses)
         {
             Pair(0, type);
             if (r2000)
                 Pair(5, (++handle).ToString("X"));
+            Subclass("AcDbEntity");
             Pair(8, e.Layer == null ? "0" : Name(e.Layer.Name));
             if (e.Color != null)
                 Pair(62, ColorIndex(e.Color.Value));
+            Subclass(subclasses);
+        }
+
+        void Subclass(params string[] names)
+        {
+            if (r2000)
+                foreach (var name in names)
+                    Pair(100, name);
         }
 
         void Point(int index, Vector3d p)

@@ -312,6 +312,13 @@ namespace nDrawing
             int n = write(tmp, 0);
             l.AddRange(tmp.GetRange(0, n));
         }
+        // SaveDXF_2k_v3's list, written by index: slots added where fewer are left after n than an
+        // entity (a polyline's corners included) and the closing pairs after it take.
+        static void Room(List<string> l, int n, Entity e)
+        {
+            int need = 256 + (e is PoliLine p ? 8 * (int)p.KoordCount : 0);
+            if (l.Count < n + need) l.AddRange(new string[need + 4096]);
+        }
         #endregion
 
         #region DXF reader

@@ -1202,8 +1202,8 @@ namespace nDrawing
         }
         #region тестовый метод для 2000v3
         /// <summary>
-        /// Collects the code/value pairs in a list of 15000 preset slots and writes them by index.
-        /// A drawing that needs more slots throws ArgumentOutOfRangeException. The pairs are joined
+        /// Collects the code/value pairs in a list of 15000 preset slots and writes them by index,
+        /// the list growing before each block and entity that needs more (Room). The pairs are joined
         /// with "\n" and the last line has no newline.
         /// </summary>
         public void SaveDXF_2k_v3(StreamWriter sw1)
@@ -1253,6 +1253,7 @@ namespace nDrawing
             CodAndVa[VerCurNum++]="2";CodAndVa[VerCurNum++]="BLOCKS";
             foreach(Block bll in Blocks)
             {
+                Room(CodAndVa,VerCurNum,null);
                 CodAndVa[VerCurNum++]="0";CodAndVa[VerCurNum++]="BLOCK";
                 CodAndVa[VerCurNum++]="5";CodAndVa[VerCurNum++]="0";
                 CodAndVa[VerCurNum++]="8";CodAndVa[VerCurNum++]="0";
@@ -1265,6 +1266,7 @@ namespace nDrawing
                 CodAndVa[VerCurNum++]="1";CodAndVa[VerCurNum++]="";
                 foreach(Entity Entity1 in bll)
                 {
+                    Room(CodAndVa,VerCurNum,Entity1);
                     if(Entity1 is Text)
                     {
                         AppendText(CodAndVa,(Text)Entity1,bll,ref VerCurNum);
@@ -1304,6 +1306,7 @@ namespace nDrawing
             CodAndVa[VerCurNum++]="ENTITIES";
             foreach(Entity Entity1 in Entities)
             {
+                Room(CodAndVa,VerCurNum,Entity1);
                 if(Entity1 is Text)
                 {
                     AppendText(CodAndVa,(Text)Entity1,null,ref VerCurNum);
