@@ -82,8 +82,10 @@ namespace Tests
         // both are its main frames, the brace its one brace. The gusset on the column stops at the
         // beam's face (X -120, Chord2); the socket clears the column face (95 + 19.45) / 0.7071 =
         // 161.85 and the beam face (120 + 19.45) / 0.7071 = 197.21 along the brace, its bolt at
-        // its middle, 251.31 along: (177.70, 0, 2822.30); the brace is cut at the beam's face, a
-        // weld (4.1) off it, z 2875.9; the beam is not cut.
+        // its middle, 251.31 along: (177.70, 0, 2822.30); the brace is cut parallel to the beam's
+        // face, as far under it as its edge on the column's side (50 x √2 = 70.71 off its axis) is
+        // a weld (4.1) off the column's face: z 3000 - (99.1 + 70.71) = 2830.19; the beam is not
+        // cut.
         [Fact]
         public void TwoFrameBraceFamiliesTakeTheColumnAndTheBeamAsMainFrames()
         {
@@ -102,10 +104,55 @@ namespace Tests
                 {
                     Assert.Equal((beam, -120d), (twoframe.BracePlate.Chord2, System.Math.Round(twoframe.BracePlate.PlatePoints.Max(p => p.X), 2)));
                     Assert.Equal(new[] { (177.7, 0d, 2822.3) }, Points(twoframe.BoltsSubFrame[0].AllBolts.Select(b => b.Point)).Select(p => (System.Math.Round(p.Item1, 2), p.Item2, System.Math.Round(p.Item3, 2))));
-                    Assert.Equal(2875.9, System.Math.Round(brace.Cuts.OfType<CutFrameEndGeneral>().Single().CutPlane.Value.Origin.Z, 2));
+                    Assert.Equal(2830.19, System.Math.Round(brace.Cuts.OfType<CutFrameEndGeneral>().Single().CutPlane.Value.Origin.Z, 2));
                 }
                 else
                     Assert.Same(beam, ((BraceConnectionTwoFramePipe)joint).BracePlate.Chord2);
+            }
+        }
+
+        // An RHS 100 x 100 brace (wall 5, its weld) into the corner of an HEA200 column (face x
+        // 5905) and an IPE240 beam (bottom face z 2880) at 26.6°, 45° and 63.4° to the beam (tan
+        // 1/2, 1, 2), picked as column, beam, brace: it is cut parallel to the face that takes
+        // least of it while its section (50 either side of its axis) clears the other face a weld
+        // off. At 26.6°, the beam's, z 2875, where its edge on the column's side (50 x √5 / 2 =
+        // 55.9 under its axis) is at x 6000 - 2 x (125 - 55.9) = 5861.8; at 45°, the beam's, as
+        // far under it as that edge (50 x √2 = 70.71 off its axis) is at x 5900: z 3000 - (100 +
+        // 70.71) = 2829.29; at 63.4°, the column's, where its edge on the beam's side is at z
+        // 2875: x 6000 - (125 / 2 + 55.9) = 5881.6. The gusset has an edge along each face.
+        [Fact]
+        public void TwoFrameBraceStopsClearOfBothFacesAndItsGussetReachesBoth()
+        {
+            foreach (var (x, z, reach) in new[] { (4000d, 2000d, (5861.8, 2875d)), (4500, 1500, (5900, 2829.29)), (5000, 1000, (5881.6, 2875)) })
+            {
+                var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), Hea200, Steel);
+                var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe240, Steel);
+                var brace = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(x, 0, z), new RectanglePipeSection(100, 100, 5, 0, 0), Steel);
+                var joint = Make<BraceConnectionTwoFrame>(new Structure(false, true), column, beam, brace);
+                var points = brace.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                Assert.Equal(reach, (System.Math.Round(points.Max(p => p.X), 2), System.Math.Round(points.Max(p => p.Z), 2)));
+                var outline = joint.BracePlate.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))).ToArray();
+                Assert.Equal((2, 2), (outline.Count(p => p.Item2 == 0), outline.Count(p => p.Item1 == -120)));
+            }
+        }
+
+        // Trusses of 100 x 100 members on an HEA200 column 4000 high at x 8000, their chords drawn
+        // at its top, picked as column, then each truss's top chord, bottom chord and a diagonal:
+        // the column-top joints (the two-top, its pipe sister, the one-truss joint) stack their
+        // top plate (20) and bottom plates (20) under the bottom chords' face (4000 - 50), and the
+        // column is cut under the top plate: 4000 - 50 - 20 - 20 = 3910 long.
+        [Fact]
+        public void ColumnTopTrussJointsCutTheColumnUnderTheirTopPlate()
+        {
+            Frame Member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), Chord, Steel);
+            foreach (var type in new[] { typeof(TrussColumnTwoTopConnection), typeof(TrussColumnTwoTopConnectionPipe), typeof(TrussColumnTopConnection) })
+            {
+                var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), Hea200, Steel);
+                var members = new[] { column, Member(0, 4400, 8000, 4400), Member(0, 4000, 8000, 4000), Member(8000, 4000, 7600, 4400), Member(16000, 4400, 8000, 4400), Member(16000, 4000, 8000, 4000), Member(8000, 4000, 8400, 4400) };
+                var structure = new Structure(false, true);
+                structure.AddElements(members.ToArray<StructureBaseElement>());
+                Assert.IsType(type, ConnectionCreateHelper.CreateWithElements(type, structure, type == typeof(TrussColumnTopConnection) ? members.Take(4).ToArray() : members));
+                Assert.Equal(3910, column.CutLength, 6);
             }
         }
 

@@ -731,11 +731,11 @@ namespace Tests
         }
 
         // Inner plates of a laced member (two 6 m chords 0.4 m apart, 0.2 deep, in a m model): the
-        // battens detail lays 4 plates 0.5 high and wide (its batten distance) and 2 plates 0.35
-        // high and 0.1 + 0.015 = 0.115 wide, 0.015 thick, from the chords' middle (3, 0) at
-        // (3.11, -5.8), (3.11, 6), (3.36, 0.135), (3.36, 0.065), (3.11, -5.6) and (3.36, 0.235)
-        // (worked as in MenuDetailsTests, in m); the inner plates copy each at least as high as
-        // the gap (0.4) and stand at it, moved their PlateDistance 0.1 in x and y.
+        // battens detail lays 4 end battens 0.5 high and wide (its batten distance) at (0.1,
+        // -0.05) and (5.4, -0.05) and 2 plates the gap (0.4) high and 0.1 + 0.015 = 0.115 wide at
+        // (3, 0) and (3.5, 0), 0.015 thick (worked as in MenuDetailsTests, in m); the inner plates
+        // copy each, the front (end) battens' first, at least as high as the gap and stand at it,
+        // moved their PlateDistance 0.1 in x and y.
         [Fact]
         public void InnerPlatesOfALacedMemberTakeTheBattensSizesAndTheGap()
         {
@@ -749,7 +749,7 @@ namespace Tests
             inner.CreateDetail(chord1, chord2);
 
             var plates = inner.BaseParts.Select(p => (System.Math.Round(p.Position.x, 4), System.Math.Round(p.Position.y, 4), System.Math.Round(p.Height, 4), p.Thickness, System.Math.Round(p.Width, 4))).ToArray();
-            Assert.Equal(new[] { (3.21, -5.7), (3.21, 6.1), (3.46, 0.235), (3.46, 0.165), (3.21, -5.5), (3.46, 0.335) }.Select((p, i) => i < 4 ? (p.Item1, p.Item2, 0.5, 0.015f, 0.5) : (p.Item1, p.Item2, 0.4, 0.015f, 0.115)), plates);
+            Assert.Equal(new[] { (0.2, 0.05), (0.2, 0.05), (5.5, 0.05), (5.5, 0.05), (3.1, 0.1), (3.6, 0.1) }.Select((p, i) => i < 4 ? (p.Item1, p.Item2, 0.5, 0.015f, 0.5) : (p.Item1, p.Item2, 0.4, 0.015f, 0.115)), plates);
         }
     }
 }
@@ -1872,8 +1872,10 @@ namespace Tests
         // along it. The socket (half width 27.5, 27.5 x 0.7071 = 19.45 across each face) clears
         // the column face (95 + 19.45) / 0.7071 = 161.85 and the beam face
         // (120 + 19.45) / 0.7071 = 197.21 along the brace: from there and a weld (4.1) on, its bolt
-        // at its middle, 251.31 along, (177.70, 0, 2822.30); the brace is cut at the beam's face
-        // (the nearer its middle), a weld off it: z = 2875.9.
+        // at its middle, 251.31 along, (177.70, 0, 2822.30); the brace is cut parallel to the
+        // beam's face (the one taking least of it), as far under it as its edge on the column's
+        // side (50 x √2 = 70.71 off its axis) is a weld off the column's face: z = 3000 - (99.1 +
+        // 70.71) = 2830.19.
         [Fact]
         public void TwoFrameBraceGussetStandsInTheCorner()
         {
@@ -1888,7 +1890,7 @@ namespace Tests
             Assert.Equal((beam, -120d), (joint.BracePlate.Chord2, System.Math.Round(joint.BracePlate.PlatePoints.Max(p => p.X), 2)));
             var bolt = Assert.Single(joint.BoltsSubFrame[0].AllBolts).Point;
             Assert.Equal((177.70, 0d, 2822.30), (System.Math.Round(bolt.X, 2), System.Math.Round(bolt.Y, 2), System.Math.Round(bolt.Z, 2)));
-            Assert.Equal(2875.9, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.Z, 2));
+            Assert.Equal(2830.19, System.Math.Round(brace.Cuts.OfType<ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral>().Single().CutPlane.Value.Origin.Z, 2));
         }
 
         // A pipe brace (D 114, wall 4) ending on a column (HEA200, face x = 95): its gusset on the

@@ -44,21 +44,21 @@ namespace Tests
         }
 
         // Battens between two 6 m chords 400 apart (x 0 to 6000 at y 0 and 400, 200 deep), the
-        // detail's defaults (m in mm): Distance 100, PlateB 100, 15 thick, batten distance 500,
-        // 350 high. getpoints: from the chords' middle (3000, 0) +/-(100 - 100 / 2 = 50) in y, and
-        // those moved 500 / 2 = 250 along x; getpoints2 the same +/-(50 + 200 / 2 = 150). The first
-        // pair closes in by the length less that, 5950 (5850), the second by the thickness, 15;
-        // inverted, the first by 15 and the second by 5950 - 250 = 5700 (5850 - 250 = 5600);
-        // getpoints2 gives the first point of each pair. Each plate then moves 100 in x and y and
-        // 10 more along the chords: laid, (3110, 50 - 5950 + 100 = -5800), (3110, 6000), (3360,
-        // 135), (3360, 65), (3110, -5600), (3360, 235); inverted, (3110, 135), (3110, 65), (3360,
-        // 50 - 5700 + 100 = -5550), (3360, 5750), (3110, 235), (3360, -5350). The first four 500
-        // high and wide (the batten distance), the last two 350 high and 100 + 15 wide.
+        // detail's defaults (m in mm): Distance 100, 15 thick, batten distance 500, 350 high. Each
+        // pair stands on the chords' top and bottom faces, +/-(100 + 1.5 x 15 = 122.5) in z,
+        // closed in by the thickness, 15 (z 107.5 and -107.5, each plate's 15 on its face), or by
+        // 2 x 122.5 - 15 = 230 (the other face first): the end battens 100 in from the chords'
+        // start (x 100) and from their end (6000 - 100 - 500 = 5400), the first pair by 230 and
+        // the second by 15; the others at the middle (x 3000) and 500 on (3500), the first point
+        // of each, the first pair by 230 (its bottom face) and the second by 15 (its top face);
+        // inverted, the other way. Each runs across the chords at least the gap (400) high, its
+        // middle half way between them: the end battens 500 high from y -50, the others 400 from
+        // y 0; the end battens 500 wide (the batten distance), the others 100 + 15.
         [Fact]
         public void BattensLieAtTheirPointsAndTheInvertOptionLaysThemTheOtherWay()
         {
-            var laid = new[] { (3110d, -5800d), (3110, 6000), (3360, 135), (3360, 65), (3110, -5600), (3360, 235) };
-            var inverted = new[] { (3110d, 135d), (3110, 65), (3360, -5550), (3360, 5750), (3110, 235), (3360, -5350) };
+            var laid = new[] { (100d, -50d, -107.5), (100, -50, 107.5), (5400, -50, 107.5), (5400, -50, -107.5), (3000, 0, -107.5), (3500, 0, 107.5) };
+            var inverted = new[] { (100d, -50d, 107.5), (100, -50, -107.5), (5400, -50, -107.5), (5400, -50, 107.5), (3000, 0, 107.5), (3500, 0, -107.5) };
             foreach (var (invert, points) in new[] { (false, laid), (true, inverted) })
             {
                 var structure = new Structure(false, true);
@@ -69,9 +69,30 @@ namespace Tests
                 structure.AddElements(detail);
 
                 var battens = detail.Parts.Cast<BattenPlate>().ToArray();
-                Assert.Equal(points, battens.Select(p => (System.Math.Round(p.Position.x, 3), System.Math.Round(p.Position.y, 3))));
-                Assert.Equal(new[] { (500d, 500d), (500, 500), (500, 500), (500, 500), (350, 115), (350, 115) }, battens.Select(p => (System.Math.Round(p.Height, 3), System.Math.Round(p.Width, 3))));
+                Assert.Equal(points, battens.Select(p => (System.Math.Round(p.Position.x, 3), System.Math.Round(p.Position.y, 3), System.Math.Round(p.Position.z, 3))));
+                Assert.Equal(new[] { (500d, 500d), (500, 500), (500, 500), (500, 500), (400, 115), (400, 115) }, battens.Select(p => (System.Math.Round(p.Height, 3), System.Math.Round(p.Width, 3))));
             }
+        }
+
+        // Battens between two HEA200 columns 3000 high, 600 apart (x 0 and 600), their flanges
+        // facing: each runs from one column's axis to the other's (x 0 to 600, the gap high) on
+        // the flanges' edges (half the width, 100, out in y: y 100 to 115, or -115 to -100); the
+        // end battens 100 in from the columns' ends (z 100 to 600 and 3000 - 100 - 500 = 2400 to
+        // 2900) on both faces, the others 115 wide at the middle (z 1500) on the back face and 500
+        // above it on the front.
+        [Fact]
+        public void BattensBetweenTwoColumnsRunFromOneToTheOther()
+        {
+            var structure = new Structure(false, true);
+            var columns = new[] { 0, 600 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(columns);
+            var detail = new GroupFrameBattens();
+            detail.CreateDetail(columns[0], columns[1]);
+            structure.AddElements(detail);
+
+            var boxes = detail.Parts.Cast<BattenPlate>().Select(p => Box(p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single()));
+            var places = new[] { (-115d, -100d, 100d, 600d), (100, 115, 100, 600), (100, 115, 2400, 2900), (-115, -100, 2400, 2900), (-115, -100, 1500, 1615), (100, 115, 2000, 2115) };
+            Assert.Equal(places.Select(b => (0d, 600d, b.Item1, b.Item2, b.Item3, b.Item4)), boxes);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Tests
         // defaults: from its ends every 200, one a row on the axis): 6000 / 200 + 1 = 31, from x 0
         // to 6000, on the top flange (3000 + 240 / 2 = 3120). The battens of two such beams 400
         // apart: four at getpoints' points 500 high (the batten distance) and two at getpoints2's
-        // 350 high.
+        // as high as the gap, 400 (more than their 350).
         [Fact]
         public void MenuMakesTheDetailsOnTheirMembersByTheirCreateDetail()
         {
@@ -47,7 +47,7 @@ namespace Tests
             Assert.All(studs, s => Assert.Equal((0d, 3120d), (System.Math.Round(s.FramePosition.y, 3), System.Math.Round(s.FramePosition.z, 3))));
 
             var battens = Assert.IsType<GroupFrameBattens>(ConnectionCreateHelper.CreateWithElements(typeof(GroupFrameBattens), structure, beams));
-            Assert.Equal(new[] { 500d, 500, 500, 500, 350, 350 }, battens.Parts.Cast<BattenPlate>().Select(p => System.Math.Round(p.Height, 3)));
+            Assert.Equal(new[] { 500d, 500, 500, 500, 400, 400 }, battens.Parts.Cast<BattenPlate>().Select(p => System.Math.Round(p.Height, 3)));
         }
     }
 }

@@ -57,12 +57,10 @@ namespace Tests
         }
 
         // Cover plates made from the menu on two 6 m chords 0.4 apart (in a m model) whose first
-        // starts at (1, 2, 3), off the axes, after their battens: from the chords' middle (4, 2, 3)
-        // the battens stand at (4.11, 2 - 5.9 + 0.1 = -3.8), (4.11, 8), (4.36, 2.135), (4.36,
-        // 2.065), (4.11, -3.6) and (4.36, 2.235) (worked as in MenuDetailsTests, in m: the chords'
-        // middle +/-0.05 and +/-0.15 in y, closed in by 5.95, 5.85 and 0.015, moved 0.1 in y and
-        // 0.11 in x); each cover plate stands at its own batten, moved PlateDistance 0.1 in x and
-        // y, at z 3.
+        // starts at (1, 2, 3), off the axes, after their battens (worked as in MenuDetailsTests,
+        // in m): the end battens at x 1.1 and 7 - 0.1 - 0.5 = 6.4, y 2 - 0.05, the others at x 4
+        // and 4.5, y 2, each on the chords' face 3 -/+ 0.1075; the cover plates, the front (end)
+        // battens' then the rest, each at its own batten moved PlateDistance 0.1 in x and y.
         [Fact]
         public void CoverPlatesStandEachAtItsBatten()
         {
@@ -74,8 +72,8 @@ namespace Tests
 
             var cover = Assert.IsType<CoverPlate>(ConnectionCreateHelper.CreateWithElements(typeof(CoverPlate), structure, chords));
 
-            var places = new[] { (4.21, -3.7), (4.21, 8.1), (4.46, 2.235), (4.46, 2.165), (4.21, -3.5), (4.46, 2.335) };
-            Assert.Equal(places.Select(p => (p.Item1, p.Item2, 3d)), cover.BaseParts.Select(p => (System.Math.Round(p.Position.x, 4), System.Math.Round(p.Position.y, 4), System.Math.Round(p.Position.z, 4))));
+            var places = new[] { (1.2, 2.05, 2.8925), (1.2, 2.05, 3.1075), (6.5, 2.05, 3.1075), (6.5, 2.05, 2.8925), (4.1, 2.1, 2.8925), (4.6, 2.1, 3.1075) };
+            Assert.Equal(places, cover.BaseParts.Select(p => (System.Math.Round(p.Position.x, 4), System.Math.Round(p.Position.y, 4), System.Math.Round(p.Position.z, 4))));
         }
     }
 }

@@ -105,6 +105,10 @@ namespace ZENTEZO.Structures.Details
         /// </summary>
         float LengthScale => (float)(ParentFrame1?.Structure?.LengthScale ?? 0.001);
         /// <summary>
+        /// The way across from the first frame's axis to the second's, square to the first.
+        /// </summary>
+        Vector3d Across => (ParentFrame2.FrameMidPoint - ParentFrame1.FrameMidPoint - ParentFrame1.DirectionX * (ParentFrame2.FrameMidPoint - ParentFrame1.FrameMidPoint).Dot(ParentFrame1.DirectionX)).Normalize();
+        /// <summary>
         /// Distance between plate.
         /// </summary>
         public float Distance
@@ -222,7 +226,8 @@ namespace ZENTEZO.Structures.Details
                 {
                     var pl = new BattenPlate();
                     pl.Position = item;
-                    pl.Height = dist1;
+                    // At least as high as the gap between the frames' axes (as the inner plates).
+                    pl.Height = (float)Math.Max(dist1, ParentFrame1.Distance(ParentFrame2));
                     pl.Thickness = d;
                     pl.plateweldTickness = GetPropertyValue("BattenWeldThicknes", 7f);
                     var battenextension = new BattenExtension(GetPropertyValue("BattenExtension", 0f));
@@ -238,7 +243,7 @@ namespace ZENTEZO.Structures.Details
                 {
                     var pl1 = new BattenPlate();
                     pl1.Position = item1[0];
-                    pl1.Height = sd;
+                    pl1.Height = (float)Math.Max(sd, ParentFrame1.Distance(ParentFrame2));
                     pl1.Thickness = d;
 
                     // A plate counts as horizontal when its pair's X coordinates differ by less
@@ -254,12 +259,12 @@ namespace ZENTEZO.Structures.Details
 
                 foreach (var item in parts.OfType<BattenPlate>())
                 {
-                    // The order matters: rotate the mesh, offset it in local axes, then move it
-                    // into the frame's coordinate system. Example: Distance 0.1 gives an offset of
-                    // (0.1, 0.1, 0) plus 0.01 along the frame X axis.
+                    // Each plate runs across from the first frame to the second, its middle half way
+                    // between their axes: gap 400 and height 500 move it 50 back. Its width runs
+                    // along the frames.
                     item.MeshRotateY(90);
-                    item.Offset(new Vector3d(Distance, Distance, 0).Add(this.ParentFrame1.FrameXAxis * 0.01f / LengthScale));
-                    item.RotateToCordinate(ParentFrame1.DirectionX, ParentFrame1.DirectionY);
+                    item.Offset(Across * ((ParentFrame1.Distance(ParentFrame2) - item.Height) / 2));
+                    item.RotateToCordinate(ParentFrame1.DirectionX, Across);
                 }
                
             }
@@ -277,21 +282,23 @@ namespace ZENTEZO.Structures.Details
             var distance = GetPropertyValue("BattenDistance", 0.5f / LengthScale);
             int catnokta = (int)(gottendistance / distance);
 
-            // Example: Distance 0.1, PlateB 0.1 and ProfilYuksekligi 0.3 give 0.1 - 0.05 + 0.15 =
-            // 0.2, so the left and right points are mid ± 0.2 in Y.
-            var bslangıc = Distance - PlateB / 2 + (ParentFrame1.ProfilYuksekligi / 2d);
-            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
+            // Each pair stands on the frames' two faces (front and back, off their axes' plane)
+            // at its place along them: split by PlateThickness, each plate lies on its face (a
+            // 200 deep frame and 15 thick plates: 100 + 22.5 = 122.5, less 15, 107.5); split by
+            // bitiş (2 x 122.5 - 15 = 230), each lies on the other face.
+            var normal = direction.Cross(Across);
+            var bslangıc = ParentFrame1.HalfExtent(normal) + PlateThickness * 1.5;
+            var bitiş = 2 * bslangıc - PlateThickness;
             var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
-            var leftpoint = mid.AddY(bslangıc);
-            var rightpoint = mid.AddY(-bslangıc);
-            // The second pair is shifted by half the batten distance along the frame X axis.
-            // Example: 0.5 gives 0.25.
-            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
-            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
+            var leftpoint = mid + normal * bslangıc;
+            var rightpoint = mid - normal * bslangıc;
+            // The second pair the batten distance further along the frames.
+            var pt1 = leftpoint.Add(direction.Multiply(distance));
+            var pt2 = rightpoint.Add(direction.Multiply(distance));
 
-            // Not inverted: the first pair is split by bitiş and the second by PlateThickness.
-            // Inverted: the first pair by PlateThickness and the second by bitiş minus half the
-            // distance.
+            // Not inverted: the first pair is split by bitiş and the second by PlateThickness
+            // (the first plate on the back face, the second on the front); inverted, the other
+            // way.
             if (InvertBattenDirection == false)
             {
                 var lst1 = splittwopoints(leftpoint, rightpoint, (float)bitiş);
@@ -306,7 +313,7 @@ namespace ZENTEZO.Structures.Details
             else
             {
                 var lst1 = splittwopoints(leftpoint, rightpoint, this.PlateThickness);
-                var lst2 = splittwopoints(pt1, pt2, (float)(bitiş - distance / 2));
+                var lst2 = splittwopoints(pt1, pt2, (float)bitiş);
                 var pnts = lst1.Concat(lst2).ToArray();
                 return new Vector3d[][]
                 {
@@ -329,15 +336,16 @@ namespace ZENTEZO.Structures.Details
             var distance = GetPropertyValue("BattenDistance", 0.5f / LengthScale);
             int catnokta = (int)(gottendistance / distance);
 
-            // Unlike getpoints2, half the profile height is not added here. Example: 0.1 - 0.05 =
-            // 0.05.
-            var bslangıc = Distance - PlateB / 2;
-            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
-            var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
-            var leftpoint = mid.AddY(bslangıc);
-            var rightpoint = mid.AddY(-bslangıc);
-            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
-            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
+            // The end battens, on both faces as getpoints2's pairs: the first Distance in from
+            // the frames' start, the last (the batten distance wide) Distance in from their end.
+            var normal = direction.Cross(Across);
+            var bslangıc = ParentFrame1.HalfExtent(normal) + PlateThickness * 1.5;
+            var bitiş = 2 * bslangıc - PlateThickness;
+            var start = this.ParentFrame1.DrawStart + direction * Distance;
+            var leftpoint = start + normal * bslangıc;
+            var rightpoint = start - normal * bslangıc;
+            var pt1 = leftpoint.Add(direction.Multiply(this.ParentFrame1.FrameLength - distance - 2 * Distance));
+            var pt2 = rightpoint.Add(direction.Multiply(this.ParentFrame1.FrameLength - distance - 2 * Distance));
 
             if (InvertBattenDirection == false)
             {
@@ -345,7 +353,7 @@ namespace ZENTEZO.Structures.Details
             }
             else
             {
-                return splittwopoints(leftpoint, rightpoint, this.PlateThickness).Concat(splittwopoints(pt1, pt2, (float)(bitiş - distance / 2))).ToArray();
+                return splittwopoints(leftpoint, rightpoint, this.PlateThickness).Concat(splittwopoints(pt1, pt2, (float)bitiş)).ToArray();
             }
         }
 

@@ -130,9 +130,33 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         protected virtual void CreateCut()
         {
-            // Each brace ends at a main frame's face (the one taking most of it off), a weld off it.
+            // Each brace ends at a main frame's face, a weld off it; between two main frames, at
+            // the face that then cuts it least, far enough off it to clear the other's face too.
             foreach (var brace in SubFrame)
-                Parts.Add(new CutFrameElementPlane(new CutFrame(brace, brace.GetWeldLenght(), 0, default, PlaneCutOptionMulti.partialrayparallel), mainFrame.Select(main => new CutMain(main, 0, PlaneCutOptionMulti.partialrayparallel)).ToArray()));
+            {
+                var cut = mainFrame.Select(main => FaceCut(main, brace)).OrderBy(c => c.along).First();
+                Parts.Add(new CutFrameElementPlane(new CutFrame(brace, brace.GetWeldLenght(), 0, default, PlaneCutOptionMulti.partialrayparallel), new CutMain(cut.main, (float)cut.ofset, PlaneCutOptionMulti.partialrayparallel)));
+            }
+        }
+
+        /// <summary>
+        /// The brace's cut parallel to the main frame's face, a weld off it: how much further off
+        /// it must lie for the brace's section (its half extent across it in the braces' plane)
+        /// to clear every other main frame's face a weld off, and how far up the brace, from its
+        /// end on the main frames, that puts it on the brace's axis.
+        /// </summary>
+        (Frame main, double ofset, double along) FaceCut(Frame main, Frame brace)
+        {
+            var near = main.DistanceToAxis(brace.DrawStart) <= main.DistanceToAxis(brace.DrawEnd) ? brace.DrawStart : brace.DrawEnd;
+            var up = (brace.DrawStart + brace.DrawEnd - near * 2).Normalize();
+            var across = mainFrame[0].DirectionX.Cross(up).Normalize().Cross(up);
+            double h = brace.HalfExtent(across), weld = brace.GetWeldLenght();
+            ZENTEZO.Graphics.Vector3d way(Frame f) => (up - f.DirectionX.Normalize() * f.DirectionX.Normalize().Dot(up)).Normalize();
+            // How far off the brace's end, along the way out of it, a frame's face lies, a weld on.
+            double face(Frame f) => (f.DrawStart - near).Dot(way(f)) + f.HalfExtent(way(f)) + weld;
+            // Each edge of the brace clears another frame's face up to a point; the plane passes it.
+            var ofset = System.Math.Max(0, mainFrame.Where(f => f != main).SelectMany(f => new[] { h, -h }.Select(s => (face(f) - s * across.Dot(way(f))) / up.Dot(way(f)) * up.Dot(way(main)) + s * across.Dot(way(main)) - face(main))).DefaultIfEmpty(0).Max());
+            return (main, ofset, (face(main) + ofset) / up.Dot(way(main)));
         }
 
 

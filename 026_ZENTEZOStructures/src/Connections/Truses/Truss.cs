@@ -188,6 +188,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             BoltParts.Add(0, TopPlateBolt1);
             BoltParts.Add(1, TopPlateBolt2);
             BoltParts.Add(2, BoltEdgePlateEdgePlate);
+            CreateCut();
             CreateWeld();
         }
 
@@ -206,6 +207,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate's underside (as BeamCutConcreteColumnTopConnection's).
+            Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
         }
 
         public float TwoPlateOfset { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
@@ -445,6 +448,7 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
             // The column cut at its top plate (TrussConcreteColumnTopConnectionPipe).
             ColumnCut = new[] { new ConnectionCuts.CutElements.CutFrame(Column[0], ColumnTopPlate, -ColumnTopPlate.Thickness + ColumnTopPlate.EndCutBack, true) };
+            Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
         }
         public float TwoPlateOfset { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 

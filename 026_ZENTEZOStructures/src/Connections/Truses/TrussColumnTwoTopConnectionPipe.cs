@@ -88,10 +88,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         }
 
         /// <summary>
-        /// Hook for derived joints; this class adds no cuts.
+        /// The column cut at its top plate's underside, as TrussColumnTwoTopConnection's.
         /// </summary>
         protected virtual void CreateCut()
         {
+            Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
         }
 
         public float TwoPlateOfset { get; set; }

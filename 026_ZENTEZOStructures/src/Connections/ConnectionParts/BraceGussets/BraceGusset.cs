@@ -293,6 +293,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             var m3 = c * m.X + t * m.Y;
             var h = chord.HalfExtent(m3);
             double side(Vector2d p) => (p.X - a.X) * m.X + (p.Y - a.Y) * m.Y - h;
+            // Where both feet fall beyond the face (a brace at a shallow angle to it), the side
+            // farther off it goes square down to the first chord's face: the outline is closed
+            // along both faces.
+            var last = points.Count - 1;
+            if (side(points[0]) < 0 && side(points[last]) < 0)
+            {
+                var (foot, top) = side(points[1]) >= side(points[last - 1]) ? (0, 1) : (last, last - 1);
+                points[foot] = new Vector2d(points[top].X, 0);
+            }
             var clipped = new List<Vector2d>();
             for (int i = 0; i < points.Count; i++)
             {
