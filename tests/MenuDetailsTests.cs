@@ -87,9 +87,8 @@ namespace Tests
             var structure = new Structure(false, true);
             var columns = new[] { 0, 600 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"))).ToArray();
             structure.AddElements(columns);
-            var detail = new GroupFrameBattens();
-            detail.CreateDetail(columns[0], columns[1]);
-            structure.AddElements(detail);
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            var detail = ZENTEZO.Editor.StructuralDesignJobs.AddDetail<GroupFrameBattens>(d => d.CreateDetail(columns[0], columns[1]));
 
             var boxes = detail.Parts.Cast<BattenPlate>().Select(p => Box(p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single()));
             var places = new[] { (-115d, -100d, 100d, 600d), (100, 115, 100, 600), (100, 115, 2400, 2900), (-115, -100, 2400, 2900), (-115, -100, 1500, 1615), (100, 115, 2000, 2115) };
