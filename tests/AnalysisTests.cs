@@ -64,7 +64,7 @@ namespace Tests
             var beam = SimplySupportedBeam(out var structure);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -73,6 +73,40 @@ namespace Tests
             var result = structure.LastFEyapı.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead);
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 6);
             Assert.Equal(-5 * 10000 * Math.Pow(6, 4) / (384 * E * Iy), result.CalculteDisplacementAtRelativeDistance(0.5, DisplacementType.Absolute)[2], 7);
+        }
+
+        // File > New (DEAD with the self weight, LIVE), a 6 m catalogue IPE 300 (A = 5381.2 mm²,
+        // I = 8.3561e7 mm⁴, web shear area 2568.17 mm²) of the model's S235 (78.5 kN/m³, E =
+        // 210000 MPa, ν = 0.3) as two members of 3 m, pinned at the ends, LIVE 5 kN/m typed on
+        // both, Analysis > Linear static: DEAD, 5381.2e-6 × 78.5 = 0.42242 kN/m, puts 0.42242 × 3
+        // = 1.26727 kN on each support, LIVE 15 kN; at midspan 5wL⁴/384EI = 5 × 5000 × 6⁴ / (384
+        // × 2.1e11 × 8.3561e-5) = 4.8083 mm and the shear's wL²/8GAv = 5000 × 36 / (8 × 8.0769e10
+        // × 2.56817e-3) = 0.1085 mm: 4.9168 mm under LIVE, 4.9168 × 0.42242 / 5 = 0.41539 mm
+        // under DEAD.
+        [Fact]
+        public void TypedLoadIsInKilonewtonsBesideTheSelfWeight()
+        {
+            var structure = new Structure();
+            var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
+            var steel = DefaultMaterials.defaultsteelmaterial;
+            var first = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(3000, 0, 3000), ipe, steel) { Start_Restrain = Held(true, true, true, true, false, false) };
+            var second = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(6000, 0, 3000), ipe, steel) { End_Restrain = Held(false, true, true, false, false, false) };
+            structure.AddElements(new StructureBaseElement[] { first, second });
+            var cases = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(structure);
+            foreach (var beam in new[] { first, second })
+                beam.AddLoad(new YayılıLoadsFrame(cases.Single(c => c.Name == "LIVE"), LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 5, LoadValue2 = 5, LoadDistance2 = 1 });
+
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
+
+            var fe = structure.LastFEyapı;
+            var (dead, live) = (cases.Single(c => c.Name == "DEAD"), cases.Single(c => c.Name == "LIVE"));
+            foreach (var support in new[] { first.Start, second.End })
+            {
+                Assert.Equal(1267.27, fe.FindNode(M(support)).GetReactionForces(dead)[2], 2);
+                Assert.Equal(15000, fe.FindNode(M(support)).GetReactionForces(live)[2], 2);
+            }
+            Assert.Equal(-0.41539e-3, fe.FindNode(M(first.End)).GetDisplacement(dead)[2], 8);
+            Assert.Equal(-4.9168e-3, fe.FindNode(M(first.End)).GetDisplacement(live)[2], 7);
         }
 
         // The 6 m simply supported beam under G = 10 kN/m and Q = 5 kN/m, combined 1.4 G + 1.6 Q =
@@ -85,8 +119,8 @@ namespace Tests
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(dead);
             structure.LoadManager.Add(live);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
-            beam.AddLoad(new YayılıLoadsFrame(live, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 5000, LoadValue2 = 5000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(live, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 5, LoadValue2 = 5, LoadDistance2 = 1 });
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
             var combination = new LoadCombination("1.4G+1.6Q");
@@ -154,7 +188,7 @@ namespace Tests
                 }
                 var beam = new SteelBeam(new Vector3d(0, 0, z1), new Vector3d(6000, 0, z1), Ipe(), Steel());
                 structure.AddElements(beam);
-                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 20000, LoadValue2 = 20000, LoadDistance2 = 1 });
+                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 20, LoadValue2 = 20, LoadDistance2 = 1 });
             }
             return structure;
         }
@@ -186,7 +220,7 @@ namespace Tests
             structure.AddElements(columns);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
             var combination = new LoadCombination("P");
             combination.AddLoadCases(dead, 1);
             var buckling = new LoadCaseBuckling { Name = "B", Combination = combination };
@@ -209,7 +243,7 @@ namespace Tests
             structure.AddElements(column);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
             return structure.GetFiniteElementStructure();
         }
 
@@ -261,7 +295,7 @@ namespace Tests
             material.BirimHacimAgırlık = 0;
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
             structure.AddElements(column);
-            foreach (var (name, load) in new[] { ("DEAD", 10000f), ("LIVE", 5000f) })
+            foreach (var (name, load) in new[] { ("DEAD", 10f), ("LIVE", 5f) })
                 column.AddLoad(new TekilLoadsFrame(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == name), LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = load, LoadDistance = 1 });
 
             var modal = Assert.Single(ZENTEZO.Editor.StructuralDesignJobs.Modal(structure));
@@ -321,7 +355,7 @@ namespace Tests
             structure.AddElements(beam);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
             var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.SRSS, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
@@ -351,7 +385,7 @@ namespace Tests
             structure.AddElements(columns);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            foreach (var column in columns) column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            foreach (var column in columns) column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
             var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = combination, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
@@ -376,7 +410,7 @@ namespace Tests
             structure.AddElements(columns);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            foreach (var column in columns) column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            foreach (var column in columns) column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
             var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 }, Eksantiriste = 0.05f, EksantristeScaleForDesignCode = 1 };
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
@@ -414,8 +448,8 @@ namespace Tests
             structure.AddElements(columns);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
-            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 1000, LoadDistance = 1 });
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 1, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
 
             new Solver(fe).SolveNonlinear(new LoadCase[] { dead });
@@ -437,7 +471,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { first, second });
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(live);
-            first.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            first.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
 
             new Solver(fe).SolveNonlinear(new LoadCase[] { live });
@@ -457,7 +491,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
             var columnfe = fe.FindFrame(M(column.Start), M(column.End));
             var beamfe = fe.FindFrame(M(beam.Start), M(beam.End));
@@ -494,7 +528,7 @@ namespace Tests
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
             foreach (var column in new[] { lower, upper })
-                column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+                column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
 
             ZENTEZO.Editor.StructuralDesignJobs.ConstructionStages(structure);
 
@@ -526,8 +560,8 @@ namespace Tests
             var across = new LoadCaseStatic("P") { CaseType = LoadCaseType.Live, ExternalCase = false };
             down.AutomaticSelfWeight.ValueZ = true;
             structure.LoadManager.Add(down, across);
-            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = down, LoadType = LoadAddType.User, LoadValue1 = 10000, LoadValue2 = 10000, Distance1 = 0, Distance2 = 1000, Direction = YayılıLoadDirection.Gravity });
-            wall.Loads.AddLoads(new ShearWallPressureLoad { StaticCase = across, LoadType = LoadAddType.User, AltKot = 0, ÜstKot = 4000, AltYük = 5000, ÜstYük = 5000, SurfaceNormal = true });
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = down, LoadType = LoadAddType.User, LoadValue1 = 10, LoadValue2 = 10, Distance1 = 0, Distance2 = 1000, Direction = YayılıLoadDirection.Gravity });
+            wall.Loads.AddLoads(new ShearWallPressureLoad { StaticCase = across, LoadType = LoadAddType.User, AltKot = 0, ÜstKot = 4000, AltYük = 5, ÜstYük = 5, SurfaceNormal = true });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { down, across }, out int? zeropivot);
@@ -560,7 +594,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -600,7 +634,7 @@ namespace Tests
             structure.AddElements(shear);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -625,7 +659,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { fixedbeam, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -650,7 +684,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { fixedbeam, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -680,7 +714,7 @@ namespace Tests
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
             foreach (var beam in new[] { main, sub })
-                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -709,7 +743,7 @@ namespace Tests
             structure.AddElements(columnbase);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            column.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.X, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            column.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.X, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -737,8 +771,8 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, footing });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 10, LoadDistance = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -789,7 +823,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { strip, column });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -1011,7 +1045,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { wall, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
@@ -1039,7 +1073,7 @@ namespace Tests
         {
             var structure = new Structure(false, true);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            CantileverWall(structure, dead, 10000);
+            CantileverWall(structure, dead, 10);
             var combination = new LoadCombination("P");
             combination.AddLoadCases(dead, 1);
             var buckling = new LoadCaseBuckling { Name = "B", Combination = combination };
@@ -1058,8 +1092,8 @@ namespace Tests
         {
             var structure = new Structure(false, true);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            var wall = CantileverWall(structure, dead, 1e6);
-            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = 1000, LoadValue2 = 1000, Distance1 = 0, Distance2 = 1000, Direction = YayılıLoadDirection.Y });
+            var wall = CantileverWall(structure, dead, 1000);
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = 1, LoadValue2 = 1, Distance1 = 0, Distance2 = 1000, Direction = YayılıLoadDirection.Y });
             var fe = structure.GetFiniteElementStructure();
 
             new Solver(fe).SolveNonlinear(new LoadCase[] { dead });

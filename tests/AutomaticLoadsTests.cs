@@ -45,7 +45,7 @@ namespace Tests
                 structure.AddElements(new SteelColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
             beam = new SteelBeam(new Vector3d(0, y, 4000), new Vector3d(6000, y, 4000), Ipe(), Steel());
             structure.AddElements(beam);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
             return structure;
         }
 
@@ -54,7 +54,8 @@ namespace Tests
         // 6339.91 kg. TBDY 2018 with SDS 1.0, SD1 0.4 (TA 0.08, TB 0.4 s), a steel moment frame
         // (R 8, D 3), I 1: T1 = 0.08 × 4^0.75 = 0.22627 s, Sae = SDS, Ra = 3 + 5 × 0.22627 / 0.4
         // = 5.82843, SaR = 9.81 / 5.82843 = 1.68313 m/s², Vt = 10670.9 N (> 0.04 mt I SDS g),
-        // ΔFN = 0.0075 × 1 × Vt = 80.03 N; the one storey takes all of Vt, half on each beam end.
+        // ΔFN = 0.0075 × 1 × Vt = 80.03 N; the one storey takes all of Vt, half on each beam end
+        // (laid in the model's kN).
         [Fact]
         public void PortalFrameBaseShearByTheEquivalentLateralForce()
         {
@@ -70,7 +71,7 @@ namespace Tests
             Assert.Equal(80.03, tepeFx, 2);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
             var loads = new[] { beam.StartNode, beam.EndNode }.SelectMany(n => structure.GetLoadsOfObject(n)).OfType<NodePointLoad>().Where(l => l.LoadPattern == ex).ToArray();
-            Assert.Equal(new[] { vtex / 2, vtex / 2 }, loads.Select(l => l.Fx), new DoubleComparer(3));
+            Assert.Equal(new[] { vtex / 2000, vtex / 2000 }, loads.Select(l => l.Fx), new DoubleComparer(6));
         }
 
         // The same portal by TDY 2007: A0 0.4, I 1, TA 0.15, TB 0.4 s, a steel moment frame (R 5):
@@ -95,9 +96,9 @@ namespace Tests
 
         // Two such portals 5 m apart by TDY 2007 (as above): Vt = 2 × 12438.9 = 24877.8 N, all at
         // 4 m; EX acts 0.05 × 5 m off the mass centre (2.7.3.1): the storey torsion moment
-        // Σ Fx (y - 2.5 m) = Vt × 0.05 × 5 m = 6219.45 N·m, the far frame's nodes 0.275 Vt each.
-        // Once the checks found the storey torsionally irregular (A1, ηb 1.5), e takes Di = (1.5 /
-        // 1.2)² = 1.5625 (2.7.3.2): 6219.45 × 1.5625 = 9717.89 N·m.
+        // Σ Fx (y - 2.5 m) = Vt × 0.05 × 5 m = 6.21945 kN·m (the loads in kN), the far frame's
+        // nodes 0.275 Vt each. Once the checks found the storey torsionally irregular (A1, ηb 1.5),
+        // e takes Di = (1.5 / 1.2)² = 1.5625 (2.7.3.2): 6.21945 × 1.5625 = 9.71789 kN·m.
         [Fact]
         public void Tdy2007StoreyTorsionOfTheAccidentalEccentricity()
         {
@@ -117,16 +118,16 @@ namespace Tests
             var loads = torsion();
             structure.EarthQuakeData.StoryTorsions.Add(new ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake.StoryTorsionRes(null, CaseDirection.X) { Direction = CaseDirection.X, Kat = storey, Ratio = 1.5, MaxLimit = 1.2 });
 
-            Assert.Equal(6219.45, loads.Sum(), 2);
-            Assert.Equal(0.275 * 24877.8 * 2.5, loads.Max(), 0);
-            Assert.Equal(9717.89, torsion().Sum(), 2);
+            Assert.Equal(6.21945, loads.Sum(), 5);
+            Assert.Equal(0.275 * 24.8778 * 2.5, loads.Max(), 3);
+            Assert.Equal(9.71789, torsion().Sum(), 5);
         }
 
         // The portal above (TDY 2007) and, 20 m off, a free 12 m column carrying 100 kN: two
         // blocks, each a tower, each loaded from its own masses and period. The portal as above,
         // Vt = 12438.9 N; the column: m = 100000 / 9.81 + 6 × 22.370 = 10327.90 kg, T1 = 0.08 ×
         // 12^0.75 = 0.51579 s past TB, S = 2.5 (0.4 / T1)^0.8 = 2.03989, A = 0.81596, Ra = 5,
-        // Vt = 10327.90 × 0.81596 × 9.81 / 5 = 16534.0 N, all at its top.
+        // Vt = 10327.90 × 0.81596 × 9.81 / 5 = 16534.0 N, all at its top (laid in kN).
         [Fact]
         public void EachBlockTakesItsOwnEquivalentLoads()
         {
@@ -134,7 +135,7 @@ namespace Tests
             var column = new SteelColumn(new Vector3d(0, 20000, 0), new Vector3d(0, 20000, 12000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
             structure.AddElements(column);
             var dead = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().First(c => c.Name == "G");
-            structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
             var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
             structure.CalculateBlocks(code);
@@ -148,7 +149,7 @@ namespace Tests
             Assert.Equal(new[] { 12438.9, 16534.0 }, shears, new DoubleComparer(1));
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
             var loads = new[] { beam.StartNode, beam.EndNode, column.EndNode }.Select(n => structure.GetLoadsOfObject(n).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx);
-            Assert.Equal(new[] { shears[0] / 2, shears[0] / 2, shears[1] }, loads, new DoubleComparer(3));
+            Assert.Equal(new[] { shears[0] / 2000, shears[0] / 2000, shears[1] / 1000 }, loads, new DoubleComparer(6));
         }
 
         // Two free 4 m columns 6 m apart are two towers; a storey above them, two more columns and
@@ -192,7 +193,7 @@ namespace Tests
                 }
             var ex = new LoadCaseStatic("102_EX") { CaseType = LoadCaseType.Quake, ExternalCase = false };
             structure.LoadManager.Add(ex);
-            structure.Loads.AddLoad(beam.StartNode, new NodePointLoad(ex, LoadAddType.User) { Fx = 10000 });
+            structure.Loads.AddLoad(beam.StartNode, new NodePointLoad(ex, LoadAddType.User) { Fx = 10 });
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { ex }, out _);
 
             var shear = structure.AnalysisResult[102].GetGlobalForceshear(new ShearForceOptions2());
@@ -204,7 +205,7 @@ namespace Tests
         // a moment frame: T1 = 0.085 × 4^0.75 = 0.24042 s on the plateau, Sd = 0.4 × 2.5 × 9.81
         // / 4 = 2.4525 m/s², λ = 1 (one storey), Fb = 12679.82 × 2.4525 = 31097.3 N (> 0.2 ag m).
         // With the accidental eccentricity 0.05 × 5 m the far frame's two nodes take
-        // Fb (1/4 + 0.25 × 1/4 × 2.5 / 6.25) = 0.275 Fb each, the near ones 0.225 Fb.
+        // Fb (1/4 + 0.25 × 1/4 × 2.5 / 6.25) = 0.275 Fb each, the near ones 0.225 Fb (in kN).
         [Fact]
         public void Ec8LateralForceWithAccidentalEccentricity()
         {
@@ -218,8 +219,8 @@ namespace Tests
             Assert.Equal(31097.3, vtex, 1);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
             double Fx(SteelBeam beam) => structure.GetLoadsOfObject(beam.StartNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx;
-            Assert.Equal(0.275 * vtex, Fx(far), 3);
-            Assert.Equal(0.225 * vtex, Fx(near), 3);
+            Assert.Equal(0.275 * vtex / 1000, Fx(far), 6);
+            Assert.Equal(0.225 * vtex / 1000, Fx(near), 6);
         }
 
         // EN 1998-1 3.2.2.5 past TC: the portal (6339.91 kg at 4 m; A0 0.4, I 1, TC (Tb) 0.2 s,
@@ -244,7 +245,7 @@ namespace Tests
         // 4 m over the lowest node: the code gives a 4 m basement, so only the top counts, m =
         // 100000 / 9.81 + 22.370 × 2 = 10238.42 kg, H = 4 m, T1 = 0.24042 s on the plateau,
         // Fb = 10238.42 × 2.4525 = 25109.7 N, all at the top; the basement storey's 100000 / 9.81
-        // + 22.370 × 4 = 10283.16 kg take ag = A0 I g = 3.924 m/s², 40351.1 N.
+        // + 22.370 × 4 = 10283.16 kg take ag = A0 I g = 3.924 m/s², 40351.1 N (laid in kN).
         [Fact]
         public void Ec8BaseShearAboveTheBasement()
         {
@@ -255,8 +256,8 @@ namespace Tests
             var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
             structure.AddElements(lower);
             structure.AddElements(upper);
-            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
-            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
             var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment, BodrumKatÜstKotu = 4000 };
             var code = new EsdegerDepremEc8 { Yapı = structure, Info = info };
 
@@ -264,14 +265,14 @@ namespace Tests
 
             Assert.Equal(25109.7, vtex, 1);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
-            Assert.Equal(vtex, structure.GetLoadsOfObject(upper.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 3);
-            Assert.Equal(40351.1, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 1);
+            Assert.Equal(vtex / 1000, structure.GetLoadsOfObject(upper.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 6);
+            Assert.Equal(40.3511, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 4);
         }
 
         // The two stacked columns above by TDY 2007 (A0 0.4, I 1, R 5) with the basement top at
         // 4 m: the top takes Vt = 10238.42 × 1.962 = 20087.8 N; the basement storey moves with
         // the ground, its 100000 / 9.81 + 22.370 × 4 = 10283.16 kg taking A0 I g / 1.5 = 2.616
-        // m/s², 26900.7 N.
+        // m/s², 26900.7 N (laid as 26.9007 kN).
         [Fact]
         public void BasementStoreyTakesItsMassTimesTheGroundSpectrum()
         {
@@ -282,8 +283,8 @@ namespace Tests
             var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
             structure.AddElements(lower);
             structure.AddElements(upper);
-            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
-            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2, BodrumKatVarmı = true, BodrumKatÜstKotu = 4000 };
             var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
 
@@ -291,13 +292,14 @@ namespace Tests
 
             Assert.Equal(20087.8, vtex, 1);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
-            Assert.Equal(26900.7, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 1);
+            Assert.Equal(26.9007, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 1);
         }
 
         // The two stacked columns above by TDY 2007 (A0 0.4, I 1, R 5), no basement: m1 = 10283.16
         // kg at 4 m, m2 = 10238.42 kg at 8 m, T1 = 0.08 × 8^0.75 = 0.38055 s on the plateau, Sar =
         // 1.962 m/s², Vt = 20521.58 × 1.962 = 40263.3 N, ΔFN = 0.0075 × 2 × Vt = 603.95 N; Fi =
-        // (Vt - ΔFN) mi Hi / Σ mj Hj, Σ = 123040.0: F1 = 13258.3 N, F2 = 26401.1 + ΔFN = 27005.1 N.
+        // (Vt - ΔFN) mi Hi / Σ mj Hj, Σ = 123040.0: F1 = 13258.3 N, F2 = 26401.1 + ΔFN = 27005.1 N,
+        // laid in kN.
         [Fact]
         public void TwoStoreyEquivalentLoadsByTdy2007()
         {
@@ -308,15 +310,15 @@ namespace Tests
             var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
             structure.AddElements(lower);
             structure.AddElements(upper);
-            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
-            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
 
             new TsEsdegerDeprem2007 { Yapı = structure, Info = info }.CreateSeismicLoads(out var vtex, out _, out _, out _, out var tepeFx, out _, 0, null);
 
             Assert.Equal(new[] { 40263.3, 603.95 }, new[] { vtex, tepeFx }, new DoubleComparer(1));
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
-            Assert.Equal(new[] { 13258.3, 27005.1 }, new[] { lower, upper }.Select(c => structure.GetLoadsOfObject(c.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx), new DoubleComparer(1));
+            Assert.Equal(new[] { 13.2583, 27.0051 }, new[] { lower, upper }.Select(c => structure.GetLoadsOfObject(c.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx), new DoubleComparer(4));
         }
 
         // A 4 m cantilever column (I = 1.943e-5 m⁴ both ways, no shear deformation) carrying 100 kN: m = 100000 / 9.81
@@ -334,7 +336,7 @@ namespace Tests
             section.ShearAreaY = section.ShearAreaZ = 0;
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), section, Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
             structure.AddElements(column);
-            structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
             var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
             code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
@@ -429,9 +431,9 @@ namespace Tests
             double total(LoadCaseStatic c) => structure.Elements.OfType<Frame>().SelectMany(f => f.Joints).Distinct().SelectMany(structure.GetLoadsOfObject).OfType<NodePointLoad>().Where(l => l.LoadPattern == c).Sum(l => l.Fx + l.Fy);
             Assert.Equal(new[] { "EX", "EY" }, cases.Select(c => c.eşdeğerdepremload.Name));
             Assert.Equal(new[] { SpectrumDirection.X, SpectrumDirection.Y }, cases.Select(c => c.SpectrumDirection).ToArray());
-            // The code's Y state holds EY: its storey forces total Vt.
+            // The code's Y state holds EY: its storey forces total Vt (laid in kN, summed in N).
             Assert.Equal(12438.9, structure.CalculateForcesTotal(ForceDirection.FY, new TsEarthQuakeStateY(), structure.Elements.OfType<Frame>(), float.MinValue, float.MinValue, float.MaxValue, float.MaxValue), 1);
-            Assert.Equal(new[] { 12438.9, 12438.9 }, cases.Select(c => total(c.eşdeğerdepremload)), new DoubleComparer(1));
+            Assert.Equal(new[] { 12.4389, 12.4389 }, cases.Select(c => total(c.eşdeğerdepremload)), new DoubleComparer(4));
             // EY's modal base shear (out of plane, T ≈ 3 s) raised to 0.80 Vt = 9951.1 N.
             Assert.Equal(9951.1, cases[1].CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
             Assert.Equal(1.66135, ((TsEarquake2007Spectrum)code.GetSpectrum()).S(1.0), 5);
@@ -440,7 +442,7 @@ namespace Tests
         }
 
         // Two 4 m columns stacked, the Y state's 10 kN at 4 m and 20 kN at 8 m: the lower storey's
-        // shear is 10 + 20 = 30 kN (its foot's joint loads the ground).
+        // shear is 10 + 20 = 30 kN, 30000 N (its foot's joint loads the ground).
         [Fact]
         public void Tdy2007StoreyShearSumsTheStoreysAbove()
         {
@@ -451,8 +453,8 @@ namespace Tests
             var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
             structure.AddElements(lower);
             structure.AddElements(upper);
-            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(ey, LoadAddType.User) { Fy = 10000 });
-            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(ey, LoadAddType.User) { Fy = 20000 });
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(ey, LoadAddType.User) { Fy = 10 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(ey, LoadAddType.User) { Fy = 20 });
 
             Assert.Equal(30000, structure.CalculateForcesTotal(ForceDirection.FY, new TsEarthQuakeStateY(), new[] { (Frame)lower }, -1, 0, 1, 4000), 1);
         }
@@ -537,7 +539,8 @@ namespace Tests
 
         // EN 1993-1-1, 5.3.2 on the portal (h 4 m, two columns): φ = 1/200 × 1 × √(0.5 × 1.5)
         // = 0.0043301; the beam's 60 kN of dead load rests 30 kN on each column head, which takes
-        // 30000 φ = 129.904 N along +X in the "G EHF+X" case, combined with G's own factor.
+        // 30000 φ = 129.904 N along +X in the "G EHF+X" case (laid as 0.129904 kN), combined with
+        // G's own factor.
         [Fact]
         public void Ec3SwayImperfectionAsEquivalentHorizontalForces()
         {
@@ -546,7 +549,7 @@ namespace Tests
             var combinations = new Ec3Designer(structure, new CodeGroup()).CreateLoadCombination(structure, null, true).Cast<LoadCombination>().ToArray();
 
             var ehf = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "G EHF+X");
-            Assert.Equal(129.904, structure.GetLoadsOfObject(beam.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ehf).Fx, 3);
+            Assert.Equal(0.129904, structure.GetLoadsOfObject(beam.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ehf).Fx, 6);
             Assert.Equal(new[] { 1.35f, 1.35f }, combinations.Single(c => c.Name == "1.35G+1.35G EHF+X").LoadCasesScales);
             Assert.Equal(4, combinations.Length);
         }

@@ -1332,7 +1332,7 @@ namespace Tests
             structure.AddElements(joint);
             var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("G") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new ZENTEZO.FiniteElements.Loads.FrameLoads.YayılıLoadsFrame(dead, ZENTEZO.FiniteElements.Loads.FrameLoads.LoadType.Force, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity, ZENTEZO.FiniteElements.Loads.LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new ZENTEZO.FiniteElements.Loads.FrameLoads.YayılıLoadsFrame(dead, ZENTEZO.FiniteElements.Loads.FrameLoads.LoadType.Force, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity, ZENTEZO.FiniteElements.Loads.LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var fe = structure.GetFiniteElementStructure();
             new ZENTEZO.FiniteElements.Solvers.Solver(fe).SolveLinearStatic(new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase[] { dead }, out int? zeropivot);

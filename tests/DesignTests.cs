@@ -93,7 +93,7 @@ namespace Tests
         [Fact]
         public void LrfdDesignKeepsItsResultsInTheBlocks()
         {
-            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 500000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 500, "D", out var dead);
             var block = new BuildingBlock { Id = 2 };
             structure.YapıBlocks.Add(block);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 3 });
@@ -213,7 +213,7 @@ namespace Tests
         [Fact]
         public void PinnedColumnRatioIsItsElasticBucklingStrength()
         {
-            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
             MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead)).RunDesign();
@@ -230,7 +230,7 @@ namespace Tests
         [Fact]
         public void YdktDesignTakesTheCodesCombinations()
         {
-            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50, "D", out var dead);
             var group = structure.DesignCodeGroup = new CodeGroup();
             var code = new TsSteelYDKT(structure, group);
             group.SteelCode = code;
@@ -250,7 +250,7 @@ namespace Tests
         [Fact]
         public void GktColumnRatioIsItsBucklingStrengthOverOmega()
         {
-            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50, "D", out var dead);
             var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(live);
             var code = new TsSteelGKT(structure, structure.DesignCodeGroup = new CodeGroup());
@@ -268,7 +268,7 @@ namespace Tests
         [Fact]
         public void AsdColumnRatioIsItsBucklingStrengthOverOmega()
         {
-            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50, "D", out var dead);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
 
             MemberModels.WithItsCombinations(MemberModels.DesignedBy(structure, (s, g) => new AiscAsdDesigner(s, g), dead)).RunDesign();
@@ -285,14 +285,14 @@ namespace Tests
         [Fact]
         public void LrfdRunTakesTheDesignersCombinationsBesideAFailingBeam()
         {
-            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50, "D", out var dead);
             var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(live);
-            structure.Elements.OfType<SteelColumn>().Single().AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            structure.Elements.OfType<SteelColumn>().Single().AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 1 });
             var beam = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), MemberModels.Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
             structure.AddElements(beam);
             foreach (var loadcase in new[] { dead, live })
-                beam.AddLoad(new TekilLoadsFrame(loadcase, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 1 });
+                beam.AddLoad(new TekilLoadsFrame(loadcase, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30, LoadDistance = 1 });
             structure.YapıBlocks.Add(new BuildingBlock { Id = 1 });
             var solver = new Solver(structure.GetFiniteElementStructure());
             solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
@@ -370,7 +370,7 @@ namespace Tests
         public void PinnedColumnRatioIsItsMinorAxisBuckling()
         {
             var section = new WideFlangeSection(200, 5.6f, 8.5f, 100) { r1 = 12, Area = 2724.8f, MomentOfInertiaY = 1.8456e7f, MomentOfInertiaZ = 1.4193e6f, TorsionConstant = 6.98e4f };
-            var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, section, 50, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out var ultimate).Frames.Single();
             Assert.Equal(0.5964, designer.SafeFactor, 3);
@@ -385,7 +385,7 @@ namespace Tests
         public void ColumnBucklesOverItsGivenBucklingLength()
         {
             var section = new WideFlangeSection(200, 5.6f, 8.5f, 100) { r1 = 12, Area = 2724.8f, MomentOfInertiaY = 1.8456e7f, MomentOfInertiaZ = 1.4193e6f, TorsionConstant = 6.98e4f };
-            var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, section, 50, "G", out var dead);
             structure.Frames.OfType<SteelColumn>().Single().DesignParemters.BucklingFactor3 = 0.7;
 
             Assert.Equal(0.3312, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
@@ -402,7 +402,7 @@ namespace Tests
         public void AnalysisFindsTheColumnsEffectiveLengthFactors(bool cantilever, double k)
         {
             var section = new WideFlangeSection(200, 5.6f, 8.5f, 100) { Area = 2850, MomentOfInertiaY = 1.943e7f, MomentOfInertiaZ = 1.42e6f, TorsionConstant = 6.98e4f, ShearAreaY = 0, ShearAreaZ = 0 };
-            var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, section, 50, "G", out var dead);
             var column = structure.Frames.OfType<SteelColumn>().Single();
             column.DesignParemters.BucklingFactor2 = column.DesignParemters.BucklingFactor3 = 0.7;
             if (cantilever)
@@ -437,7 +437,7 @@ namespace Tests
         [Fact]
         public void SlenderWebColumnBucklesWithItsEffectiveArea()
         {
-            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 400000, "G", out var dead);
+            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 400, "G", out var dead);
 
             Assert.Equal(0.61793, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
@@ -453,7 +453,7 @@ namespace Tests
         [Fact]
         public void WideThinColumnBucklesInTorsion()
         {
-            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(400, 4, 6, 400), 380000, "G", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(400, 4, 6, 400), 380, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out _).Frames.Single();
             Assert.Equal(530701, designer.GetBad_CompressionResult(out _).Pn, 1.0);
@@ -479,7 +479,7 @@ namespace Tests
             structure.AddElements(beam);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30, LoadDistance = 0.5f });
 
             Assert.Equal(0.55407, MemberModels.Ec3Designed(structure, dead, out _).Beams.Single().SafeFactor, 4);
         }
@@ -503,7 +503,7 @@ namespace Tests
             structure.AddElements(beam);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20, LoadDistance = 0.5f });
 
             var bending = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single().GetBad_BendingResult(out _);
             Assert.Equal(51237.3, bending.Mn3, 0);
@@ -528,8 +528,8 @@ namespace Tests
             structure.AddElements(new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { beam }, new Frame[] { new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), null, null) }));
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 0.5f });
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 2000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 2, LoadDistance = 0.5f });
 
             var designer = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single();
             Assert.Equal(0.843082, designer.Results.Max(r => r.PointResults[2].KrenFlangePmm.Safe), 4);
@@ -559,7 +559,7 @@ namespace Tests
             structure.AddElements(macro);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1, LoadDistance = 0.5f });
 
             var designer = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single();
             Assert.Equal(0.60338, designer.Results.Max(r => r.PointResults[2].KrenWebStress.Safe), 4);
@@ -577,7 +577,7 @@ namespace Tests
         [Fact]
         public void BracedBeamRatioIsItsPlasticMoment()
         {
-            var structure = MemberModels.SimpleBeam(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 10000, 15000, out var dead, out var live, out var ultimate);
+            var structure = MemberModels.SimpleBeam(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 10, 15, out var dead, out var live, out var ultimate);
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             var designer = code.Beams.Single();
@@ -595,7 +595,7 @@ namespace Tests
         [Fact]
         public void SlenderWebGirderRatioIsItsReducedMoment()
         {
-            var structure = MemberModels.SimpleBeam(20000, new WideFlangeSection(800, 4, 12, 200), 20000, 22500, out var dead, out var live, out _);
+            var structure = MemberModels.SimpleBeam(20000, new WideFlangeSection(800, 4, 12, 200), 20, 22.5f, out var dead, out var live, out _);
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             Assert.Equal(0.64210, code.Beams.Single().SafeFactor, 4);
@@ -611,7 +611,7 @@ namespace Tests
         [Fact]
         public void NoncompactWebGirderRatioIsItsPlastifiedMoment()
         {
-            var structure = MemberModels.SimpleBeam(10000, new WideFlangeSection(600, 4, 12, 200), 40000, 40000, out var dead, out var live, out _);
+            var structure = MemberModels.SimpleBeam(10000, new WideFlangeSection(600, 4, 12, 200), 40, 40, out var dead, out var live, out _);
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             Assert.Equal(0.79626, code.Beams.Single().SafeFactor, 4);
@@ -627,7 +627,7 @@ namespace Tests
         [Fact]
         public void SlenderWebColumnRatioIsItsEffectiveArea()
         {
-            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 500000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 500, "D", out var dead);
             var gravity = new LoadCombination("1.4D");
             gravity.AddLoadCases(dead, 1.4f);
             structure.LoadManager.AddLoadCombination(gravity);
@@ -642,7 +642,7 @@ namespace Tests
         [Fact]
         public void GktColumnRatioIsItsElasticBuckling()
         {
-            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50, "D", out var dead);
             var service = new LoadCombination("D");
             service.AddLoadCases(dead, 1);
             var half = new LoadCombination("0.6D");
@@ -671,7 +671,7 @@ namespace Tests
             structure.AddElements(beam);
             var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10, LoadDistance = 1 });
             var gravity = new LoadCombination("1.4D");
             gravity.AddLoadCases(dead, 1.4f);
             structure.LoadManager.AddLoadCombination(gravity);
@@ -696,7 +696,7 @@ namespace Tests
         [Fact]
         public void SimpleBeamDeflectsPL3Over48EI()
         {
-            var structure = MemberModels.SimpleBeam(6000, new WideFlangeSection(300, 7.1f, 10.7f, 150), 10000, 20000, out var dead, out var live, out _);
+            var structure = MemberModels.SimpleBeam(6000, new WideFlangeSection(300, 7.1f, 10.7f, 150), 10, 20, out var dead, out var live, out _);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
 
             var results = new Designer.Deflection.DeflectionControl(new Ec3Designer(structure, new CodeGroup())).Calculate();
@@ -751,7 +751,7 @@ namespace Tests
                 }
                 var beam = new SteelBeam(new Vector3d(0, 0, 3000 * storey + 3000), new Vector3d(6000, 0, 3000 * storey + 3000), section, Steel());
                 structure.AddElements(beam);
-                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 0.5f });
+                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 0.5f });
             }
             return structure;
         }
@@ -1033,8 +1033,8 @@ namespace Tests
             var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(dead, live);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 0.5f });
-            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 0.5f });
             var gravity = new LoadCombination("1.4D");
             gravity.AddLoadCases(dead, 1.4f);
             var ultimate = new LoadCombination("1.2D+1.6L");
@@ -1067,7 +1067,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10, LoadDistance = 1 });
             var gravity = new LoadCombination("1.4D");
             gravity.AddLoadCases(dead, 1.4f);
             structure.LoadManager.AddLoadCombination(gravity);
@@ -1147,8 +1147,8 @@ namespace Tests
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(dead, live);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40000, LoadDistance = 0.5f });
-            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27500, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27.5, LoadDistance = 0.5f });
             var ultimate = new LoadCombination("1.4G+1.6Q");
             ultimate.AddLoadCases(dead, 1.4f);
             ultimate.AddLoadCases(live, 1.6f);
@@ -1189,8 +1189,8 @@ namespace Tests
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(dead, live);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1500000, LoadDistance = 1 });
-            column.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 562500, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1500, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 562.5, LoadDistance = 1 });
             var ultimate = new LoadCombination("1.4G+1.6Q");
             ultimate.AddLoadCases(dead, 1.4f);
             ultimate.AddLoadCases(live, 1.6f);
@@ -1214,10 +1214,10 @@ namespace Tests
         [Fact]
         public void SwayingColumnIsMagnifiedByItsStoreysBetaS()
         {
-            var column = Ts500Column(new RectangleSection(400, 400), new NodeRestraint(true, true, true, true, true, true), new NodeRestraint(false, false, false, false, false, false), 2000000, 0, out var structure, out var dead, out _);
+            var column = Ts500Column(new RectangleSection(400, 400), new NodeRestraint(true, true, true, true, true, true), new NodeRestraint(false, false, false, false, false, false), 2000, 0, out var structure, out var dead, out _);
             var quake = new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake, ExternalCase = false };
             structure.LoadManager.Add(quake);
-            column.AddLoad(new TekilLoadsFrame(quake, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 40000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(quake, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 40, LoadDistance = 1 });
             var seismic = new LoadCombination("G+E");
             seismic.AddLoadCases(dead, 1);
             seismic.AddLoadCases(quake, 1);
@@ -1239,7 +1239,7 @@ namespace Tests
         [Fact]
         public void CircularColumnTakesTheResultantMoment()
         {
-            var column = Ts500Column(new CircleSection(250), new NodeRestraint(true, true, true, false, false, true), new NodeRestraint(true, true, false, false, false, false), 1500000, 562500, out var structure, out var dead, out var live);
+            var column = Ts500Column(new CircleSection(250), new NodeRestraint(true, true, true, false, false, true), new NodeRestraint(true, true, false, false, false, false), 1500, 562.5f, out var structure, out var dead, out var live);
             var ultimate = new LoadCombination("1.4G+1.6Q");
             ultimate.AddLoadCases(dead, 1.4f);
             ultimate.AddLoadCases(live, 1.6f);
@@ -1255,7 +1255,7 @@ namespace Tests
 
         /// <summary>
         /// A 3 m C25 column of the section (cover 50) with its foot and head restraints, G and Q
-        /// (N) at its head.
+        /// (kN) at its head.
         /// </summary>
         static ConcreteColumn Ts500Column(SectionDesigner.GeometricSection section, NodeRestraint foot, NodeRestraint head, float g, float q, out Structure structure, out LoadCaseStatic dead, out LoadCaseStatic live)
         {
@@ -1300,7 +1300,7 @@ namespace Tests
             structure.AddElements(beam);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100, LoadDistance = 0.5f });
 
             if (aisc)
             {

@@ -44,7 +44,7 @@ namespace Tests
             structure.AddElements(column);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 1 });
             var ultimate = new LoadCombination("1.35G");
             ultimate.AddLoadCases(dead, 1.35f);
             var service = new LoadCombination("G");

@@ -48,7 +48,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { left, right, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
 
             var text = new MemoryStream();
             using (var writer = new StreamWriter(text))
@@ -100,7 +100,7 @@ namespace Tests
 
         // The same portal read by the older FE kernel from its SAP2000 text, as the menu's pushover
         // does: the gravity load given at absolute distances spans the whole beam, and the push
-        // by a joint load at the top (as the earthquake cases load the joints) ends in the sway
+        // by a joint load at the top (1 kN, written in N, as the earthquake cases load the joints) ends in the sway
         // mechanism. Mp = Z·fy (fy 235 MPa) of the sharp-cornered I. In the x-z plane, pushed along
         // X, the column feet and the beam ends yield in M3: H = 2(Mpc + Mpb)/h with Z33 =
         // b tf (h - tf) + tw (h - 2tf)²/4, HEA200 0.2·0.01·0.18 + 0.0065·0.17²/4 = 4.069625e-4 m³,
@@ -125,7 +125,7 @@ namespace Tests
             var quake = new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake, ExternalCase = false };
             structure.LoadManager.Add(dead);
             structure.LoadManager.Add(quake);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10, LoadValue2 = 10, LoadDistance2 = 1 });
             structure.Loads.AddLoad(beam.EndNode, alongY ? new NodePointLoad(quake, LoadAddType.User) { Fy = 1 } : new NodePointLoad(quake, LoadAddType.User) { Fx = 1 });
             structure.UpdateSectionMechanicalproperties();
             var file = Path.GetTempFileName();
@@ -149,7 +149,7 @@ namespace Tests
 
             var g = frames.SelectMany(f => f.Loads).Single(l => l.LCase.Name == "G");
             Assert.Equal((0.0, 1.0, -10000.0), (g.RelYer1, g.RelYer2, g.P1));
-            Assert.Equal(1.0, top.Loads.Single(l => l.LCase.Name == "E").Value);
+            Assert.Equal(1000.0, top.Loads.Single(l => l.LCase.Name == "E").Value);
             Assert.True(model.RunAnal());
             Assert.Equal(H, push.YerdKuv().Last().Y, 0.5);
         }

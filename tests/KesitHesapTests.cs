@@ -99,8 +99,8 @@ namespace Tests
             yapi.AddElements(new StructureBaseElement[] { beam, column });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2, LoadValue2 = 2, LoadDistance2 = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 1 });
 
             ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
         }
@@ -126,7 +126,7 @@ namespace Tests
                 yapi.AddElements(beam);
                 var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 yapi.LoadManager.Add(dead);
-                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
+                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2, LoadValue2 = 2, LoadDistance2 = 1 });
 
                 ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
@@ -252,11 +252,11 @@ namespace Tests
                 var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
                 yapi.LoadManager.Add(G, Q);
                 TekilLoadsFrame yuk(LoadCaseStatic c, float P, float yer) => new TekilLoadsFrame(c, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = P, LoadDistance = yer };
-                kolon.AddLoad(yuk(G, 1500000, 1));
-                kolon.AddLoad(yuk(Q, 562500, 1));
-                daire.AddLoad(yuk(G, 500000, 1));
-                kiris.AddLoad(yuk(G, 40000, 0.5f));
-                kiris.AddLoad(yuk(Q, 27500, 0.5f));
+                kolon.AddLoad(yuk(G, 1500, 1));
+                kolon.AddLoad(yuk(Q, 562.5f, 1));
+                daire.AddLoad(yuk(G, 500, 1));
+                kiris.AddLoad(yuk(G, 40, 0.5f));
+                kiris.AddLoad(yuk(Q, 27.5f, 0.5f));
 
                 ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
@@ -321,8 +321,8 @@ namespace Tests
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
                 yapi.LoadManager.Add(G, Q);
-                kiris.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40000, LoadDistance = 0.5f });
-                kiris.AddLoad(new TekilLoadsFrame(Q, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27500, LoadDistance = 0.5f });
+                kiris.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40, LoadDistance = 0.5f });
+                kiris.AddLoad(new TekilLoadsFrame(Q, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27.5, LoadDistance = 0.5f });
                 ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 var orta = DesignMap.desmap.Frames.Single().output.ToConc.demata.ToKir.NokTasar.OrderBy(n => n.MAlt).Last();
@@ -352,7 +352,7 @@ namespace Tests
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 yapi.LoadManager.Add(G);
-                foreach (var (ad, x, P) in new[] { ("K1", 0, 2000000f), ("K2", 5000, 0f) })
+                foreach (var (ad, x, P) in new[] { ("K1", 0, 2000f), ("K2", 5000, 0f) })
                 {
                     var kolon = new ConcreteColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new RectangleSection(400, 400), beton)
                     {
@@ -360,7 +360,7 @@ namespace Tests
                     };
                     kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 50 };
                     yapi.AddElements(new StructureBaseElement[] { kolon });
-                    kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+                    kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 20, LoadDistance = 1 });
                     if (P > 0) kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = P, LoadDistance = 1 });
                 }
                 ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
@@ -393,7 +393,7 @@ namespace Tests
                 yapi.AddElements(new StructureBaseElement[] { kolon });
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 yapi.LoadManager.Add(G);
-                kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 200000, LoadDistance = 1 });
+                kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 200, LoadDistance = 1 });
                 ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
                 Assert.True(DesignMap.desmap.Frames.Single().output.Yetersiz.HasFlag(DesignMap.MapFrame.DesignOut.FrmYetersizlik.EksenelNarinlik));
@@ -467,7 +467,7 @@ namespace Tests
                 yapi.AddElements(joint);
                 var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 yapi.LoadManager.Add(dead);
-                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
+                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60, LoadDistance = 0.5f });
 
                 ZENTEZO.Editor.StructuralDesignJobs.OlderDesignChecks(yapi);
 
@@ -526,7 +526,7 @@ namespace Tests
             yapi.AddElements(columnbase);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 8000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 8, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(0.993, conn.GuvenlikKatsMek, 3);
@@ -561,7 +561,7 @@ namespace Tests
             yapi.AddElements(columnbase);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 300000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 300, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(2.107, conn.GuvenlikKatsMek, 3);
@@ -604,7 +604,7 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(0.549, conn.GuvenlikKatsMek, 3);
@@ -655,7 +655,7 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 1 });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30, LoadDistance = 1 });
 
             BirlesimTasarla(yapi, out string text);
             Assert.Contains("m = 26.9 mm, leff = 164.16 mm", text);
@@ -685,8 +685,8 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            sub1.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0 });
-            sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+            sub1.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20, LoadDistance = 0 });
+            sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet & ~KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst);
@@ -729,7 +729,7 @@ namespace Tests
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
             foreach (var beam in new[] { beam1, beam2 })
-                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
+                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60, LoadDistance = 0.5f });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(1.561, conn.GuvenlikKatsMek, 3);
@@ -768,7 +768,7 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60, LoadDistance = 0.5f });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(2.142, conn.GuvenlikKatsMek, 3);
@@ -803,8 +803,8 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            sub1.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 0 });
-            sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            sub1.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10, LoadDistance = 0 });
+            sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(2.29, conn.GuvenlikKatsMek, 3);
@@ -831,7 +831,7 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            b2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            b2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(2.29, conn.GuvenlikKatsMek, 3);
@@ -864,7 +864,7 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(1.302, conn.GuvenlikKatsMek, 3);
@@ -896,7 +896,7 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            purlin.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+            purlin.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20, LoadDistance = 0.5f });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(4.302, conn.GuvenlikKatsMek, 3);
@@ -926,7 +926,7 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            purlin.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+            purlin.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20, LoadDistance = 0.5f });
 
             var conn = BirlesimTasarla(yapi, out string text);
             Assert.Equal(4.202, conn.GuvenlikKatsMek, 3);

@@ -47,8 +47,8 @@ namespace Tests
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
             structure.LoadManager.Add(dead, live);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40000, LoadDistance = 0.5f });
-            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27500, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27.5, LoadDistance = 0.5f });
 
             StructuralDesignJobs.ConcreteDesign(structure);
 

@@ -1218,7 +1218,7 @@ namespace Tests
         // A small crane of 20 kN lifting 50 kN on 4 wheels (2 a rail, 3 m apart) over runways of
         // one 6 m beam each, 10 m apart (mm model). With the hook at a rail (EN 1991-3 Fig. 2.2,
         // no hook approach given): Qr,max = (20 / 2 + 50) / 2 = 30 kN a wheel on that rail,
-        // Qr,min = 20 / 2 / 2 = 5 kN on the other. The first wheel steps 1.5 m from 0 to 9 m: 7
+        // Qr,min = 20 / 2 / 2 = 5 kN on the other (the crane's values in N, its wheels laid in kN). The first wheel steps 1.5 m from 0 to 9 m: 7
         // places, the hook at each rail in turn: 14 cases among the model's default loads; in the third (first wheel at 3 m) the
         // wheels stand at mid-span (0.5) and at the beam's start (0).
         [Fact]
@@ -1231,13 +1231,13 @@ namespace Tests
 
             Assert.Equal(14, cases.Length);
             string Wheels(Frame beam) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[2]).Select(l => l.LoadValue + "@" + l.LoadDistance));
-            Assert.Equal("30000@0.5 30000@0", Wheels(left));
-            Assert.Equal("5000@0.5 5000@0", Wheels(right));
+            Assert.Equal("30@0.5 30@0", Wheels(left));
+            Assert.Equal("5@0.5 5@0", Wheels(right));
         }
 
         // The crane group's own case of its two cranes (CranemakroBase.CraneLoadCase) on 6 m
-        // runways, 2 wheels a rail 3 m apart, RMax = (20000 / 2 + 50000) / 2 = 30000, Rmin =
-        // 10000 / 2 = 5000: the 14 cases stepping along, then one for each bracket (the runway's
+        // runways, 2 wheels a rail 3 m apart, RMax = (20000 / 2 + 50000) / 2 = 30000 N, Rmin =
+        // 10000 / 2 = 5000 N, laid as 30 and 5 kN: the 14 cases stepping along, then one for each bracket (the runway's
         // ends) with the crane centred over it, its wheels within 3 / 2 * 1.1 = 1.65 m of it:
         // 1.5 m on, at 1500 / 6000 = 0.25 and (6000 - 1500) / 6000 = 0.75, the hook left then right.
         [Fact]
@@ -1249,7 +1249,7 @@ namespace Tests
 
             Assert.Equal(18, cases.Length);
             string Wheels(Frame beam, int i) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[i]).Select(l => l.LoadValue + "@" + l.LoadDistance));
-            Assert.Equal(new[] { "30000@0.25", "5000@0.25", "30000@0.75", "5000@0.75", "5000@0.25", "30000@0.25" }, new[] { Wheels(left, 14), Wheels(right, 14), Wheels(left, 15), Wheels(right, 15), Wheels(left, 16), Wheels(right, 16) });
+            Assert.Equal(new[] { "30@0.25", "5@0.25", "30@0.75", "5@0.75", "5@0.25", "30@0.25" }, new[] { Wheels(left, 14), Wheels(right, 14), Wheels(left, 15), Wheels(right, 15), Wheels(left, 16), Wheels(right, 16) });
         }
     }
 

@@ -183,10 +183,10 @@ namespace Tests
                 End_Restrain = new NodeRestraint(true, true, false, false, false, false),
             };
             structure.AddElements(new StructureBaseElement[] { beam, column });
-            Load(beam, dead, 10000, 0.5f);
-            Load(beam, live, 15000, 0.5f);
-            Load(column, dead, 200000, 1);
-            Load(column, live, 100000, 1);
+            Load(beam, dead, 10, 0.5f);
+            Load(beam, live, 15, 0.5f);
+            Load(column, dead, 200, 1);
+            Load(column, live, 100, 1);
             return structure;
         }
 
@@ -206,8 +206,8 @@ namespace Tests
                 End_Release = new FrameEndRelease { R2 = 0, R3 = 0 },
             };
             structure.AddElements(new StructureBaseElement[] { column, column2, beam });
-            Load(beam, dead, 50000, 0.5f);
-            Load(beam, live, 50000, 0.5f);
+            Load(beam, dead, 50, 0.5f);
+            Load(beam, live, 50, 0.5f);
             endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             foot = new ConnectionCF1 { Structure = structure };

@@ -162,7 +162,8 @@ namespace Doc
         }
 
         /// <summary>
-        /// The structure in short: its project, company and units.
+        /// The structure in short: its project, company and units: the model's (sizes, loads) and
+        /// those of the analysis and design results the reports show (N, N·m and m).
         /// </summary>
         static XtraReport CreateSummaryReport(ZENTEZO.Structures.Structure yapı)
         {
@@ -170,7 +171,7 @@ namespace Doc
             creator.CreateReportHeader("Structure");
             var rows = new object[] { new KeyValuePair<string, string>("Project", yapı.ProjectName), new KeyValuePair<string, string>("Company", yapı.Firmaİsmi),
                 new KeyValuePair<string, string>("Elements", yapı.Elements.Count.ToString()), new KeyValuePair<string, string>("Connections", yapı.Details.Length.ToString()),
-                new KeyValuePair<string, string>("Units", yapı.LengthUnit + ", " + yapı.ForceUnit) };
+                new KeyValuePair<string, string>("Model units", yapı.LengthUnit + ", " + yapı.ForceUnit), new KeyValuePair<string, string>("Result units", "M, N") };
             creator.AddTable("Summary", rows, new[] { "", "" }, new[] { new ColumnInfo("Key"), new ColumnInfo("Value") });
             return creator.report;
         }

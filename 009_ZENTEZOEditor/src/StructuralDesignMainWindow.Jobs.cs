@@ -283,7 +283,7 @@ namespace ZENTEZO.Editor
         {
             var basement = Basement(code);
             var blocks = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Select(t => t.Blocks[0]).DefaultIfEmpty().ToArray();
-            ShowList("Base shears", blocks.SelectMany(b => create(basement, b)).ToArray());
+            ShowList("Base shears (N)", blocks.SelectMany(b => create(basement, b)).ToArray());
         }
 
         /// <summary>

@@ -263,11 +263,12 @@ namespace ZENTEZO.FiniteElements
 
         /// <summary>
         /// Puts on the element the part of a member's load that falls on it, the element running
-        /// from startrel to endrel (relative) of the member.
+        /// from startrel to endrel (relative) of the member: the member's load in the model's kN
+        /// (kN/m, kN·m) as N (N/m, N·m), as the surface loads are.
         /// </summary>
         public void AddLoadOfMember(FrameLoad load, double memberlength, double startrel, double endrel)
         {
-            load.SplitLoadToFrames(this, memberlength, startrel, endrel, 1);
+            load.SplitLoadToFrames(this, memberlength, startrel, endrel, 1000);
         }
 
         /// <summary>

@@ -72,14 +72,15 @@ namespace ZENTEZO.Structures
         /// <summary>
         /// The storey shear of the storey the members stand in: the force component of the state's
         /// cases' node loads on every joint within the Y bounds above the storey's bottom (the
-        /// storey's own and those of the storeys above it; its bottom joints load the one below).
+        /// storey's own and those of the storeys above it; its bottom joints load the one below),
+        /// in N (the loads are in the model's kN).
         /// </summary>
         public float CalculateForcesTotal(ForceDirection direction, FeaState state, IEnumerable<Frame> frames, float starty, float startz, float endy, float endz)
         {
             var cases = FeaState.GetCasesForState(state, LoadManager.LoadCases.ToArray());
             var joints = frames.Concat(Elements.OfType<Frame>()).SelectMany(f => f.Joints).Where(j => j != null && j.NodeLocation.Y >= starty && j.NodeLocation.Y <= endy && j.NodeLocation.Z > startz + 0.001).Distinct();
             var loads = joints.SelectMany(GetLoadsOfObject).OfType<NodePointLoad>().Where(l => cases.Contains(l.LoadPattern));
-            return (float)loads.Sum(l => direction == ForceDirection.FX ? l.Fx : direction == ForceDirection.FY ? l.Fy : l.Fz);
+            return (float)loads.Sum(l => direction == ForceDirection.FX ? l.Fx : direction == ForceDirection.FY ? l.Fy : l.Fz) * 1000;
         }
     }
 

@@ -103,7 +103,7 @@ namespace ZENTEZO.Structures.DesingCodes
       /// <summary>
       /// The basement's storeys move with the ground: each of their nodes takes its mass times the
       /// code's basement spectral acceleration (Calculate_SarBodrum at T = 0) in the case of the
-      /// name, after its storey loads (CreateStoreyLoads).
+      /// name, after its storey loads (CreateStoreyLoads), in the model's kN.
       /// </summary>
       protected void CreateBasementLoads(double bodrumkatıyüksekliği, string name, bool xdirection, NodeSt[] towernodes = null)
       {
@@ -115,14 +115,15 @@ namespace ZENTEZO.Structures.DesingCodes
           {
               var joint = joints.FirstOrDefault(j => (j.NodeLocation * Yapı.LengthScale - node.Key.Position).Length < 0.001);
               if (joint != null)
-                  Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? node.Value * sar : 0, Fy = xdirection ? 0 : node.Value * sar });
+                  Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? node.Value * sar / 1000 : 0, Fy = xdirection ? 0 : node.Value * sar / 1000 });
           }
       }
 
       /// <summary>
       /// Eşdeğer deprem yükleri: Fi = (Vt - ΔFN) mi Hi / Σ mj Hj, ΔFN added at the top, each
-      /// put on the storey's nodes by their masses as automatic node loads of the earthquake
-      /// case of the name (made when missing); the case's earlier automatic loads go. With an
+      /// put on the storey's nodes by their masses as automatic node loads (N, laid in the
+      /// model's kN) of the earthquake case of the name (made when missing); the case's earlier
+      /// automatic loads go. With an
       /// accidental eccentricity ratio e, Fi acts e·L off the storey's centre of mass (L the
       /// storey's width across the action): the nodes take Fi·e·L·mn·dn / Σ mk·dk² more, dn their
       /// distance across the action from the centre; e is scaled by the code's factor of the
@@ -153,7 +154,7 @@ namespace ZENTEZO.Structures.DesingCodes
                   var F = Fi * node.Value / storeymass;
                   if (eccentricity != 0 && polar > 0)
                       F += Fi * eccentricity * EccentricityScale(levels[i].Key, xdirection) * width * node.Value * (across(node.Key) - centre) / polar;
-                  Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? F : 0, Fy = xdirection ? 0 : F });
+                  Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? F / 1000 : 0, Fy = xdirection ? 0 : F / 1000 });
               }
           }
       }

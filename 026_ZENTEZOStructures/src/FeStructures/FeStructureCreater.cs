@@ -148,8 +148,9 @@ namespace ZENTEZO.Structures.FeStructures
                 if (fenode == null) continue;
                 fenode.PhsicalNodeId = node.NodeFeId;
                 node.SetNodeFe(fenode);
+                // The joint's loads in the model's kN (kN·m) as N (N·m).
                 foreach (var load in Structure.GetLoadsOfObject(node).OfType<NodeLoad>())
-                    fenode.AddLoad(load);
+                    fenode.AddLoad((NodeLoad)load.CreateCopy(1000));
             }
             return yapı;
         }

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
 {
     /// <summary>
     /// Pressure on a wall, varying in a straight line from AltYük at the level AltKot to ÜstYük at
-    /// ÜstKot (N/m², levels in the model's units), nothing outside them; it acts along the wall's normal with
+    /// ÜstKot (kN/m², the model's force unit; levels in the model's units), nothing outside them; it acts along the wall's normal with
     /// SurfaceNormal, against it otherwise.
     /// </summary>
     public class ShearWallPressureLoad : StLoad
@@ -36,7 +36,7 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         public override void AssingLoadAfterMesh(StructureElement element, ShellUserGroup shellgroup)
         {
             // Each shell takes the pressure at the level of its centre (its nodes in m), per unit of
-            // its area.
+            // its area, in N/m².
             double scale = element.Structure.LengthScale;
             foreach (var shell in shellgroup.GroupElements.OfType<ShellFE>())
             {
@@ -48,7 +48,7 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
                     Element = shell,
                     LoadPattern = StaticCase,
                     LoadAddType = LoadType,
-                    Vector = shell.Axis.axis3 * (SurfaceNormal ? p : -p),
+                    Vector = shell.Axis.axis3 * (SurfaceNormal ? p : -p) * 1000,
                     Csys = Csys.Global,
                 });
             }

@@ -86,13 +86,13 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         }
 
         /// <summary>
-        /// The load at its place on the top edge of the meshed wall.
+        /// The load (kN) at its place on the top edge of the meshed wall, in N.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void AssingLoadAfterMesh(Structures.StructureElements.StructureElement element, ShellUserGroup shellgroup)
         {
             if (!(element is ShearWall2PH wall)) return;
-            AddTopForce(shellgroup, calculateloadlocation(wall) * wall.Structure.LengthScale, DirectionVector((int)Direction, shellgroup) * LoadValue, StaticCase, LoadType);
+            AddTopForce(shellgroup, calculateloadlocation(wall) * wall.Structure.LengthScale, DirectionVector((int)Direction, shellgroup) * (LoadValue * 1000.0), StaticCase, LoadType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -57,7 +57,7 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         }
 
         /// <summary>
-        /// The load as point forces (pieces of 0.1 m) on the top edge of the meshed wall; a
+        /// The load (kN/m) as point forces (N, pieces of 0.1 m) on the top edge of the meshed wall; a
         /// projected direction acts as its global one (the top edge is level).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,7 +69,7 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
             int index = (int)Direction;
             var direction = ShearWallTopSingleLoad.DirectionVector(index >= 8 ? index - 4 : index % 4, shellgroup);
             for (int i = 0; i < pos.Length; i++)
-                ShearWallTopSingleLoad.AddTopForce(shellgroup, pos[i] * scale, direction * (qassing[i] * scale), StaticCase, LoadType);
+                ShearWallTopSingleLoad.AddTopForce(shellgroup, pos[i] * scale, direction * (qassing[i] * scale * 1000), StaticCase, LoadType);
         }
 
         /// <summary>

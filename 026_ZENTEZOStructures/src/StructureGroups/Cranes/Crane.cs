@@ -29,7 +29,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public int TekerlekSayısı { get; set; } = 8;
 
         /// <summary>
-        /// A wheel's vertical loads (EN 1991-3 2.5.2.1, Figure 2.2), in N as the model's loads:
+        /// A wheel's vertical loads (EN 1991-3 2.5.2.1, Figure 2.2), in N as the crane's values:
         /// the self weight shared by the two rails and, the crane holding no hook approach, the
         /// load lifted all on the rail the hook is at, over the TekerlekSayısı / 2 wheels of a
         /// rail: RMax = (self weight / 2 + load lifted) / wheels, Rmin = self weight / 2 / wheels.

@@ -29,8 +29,9 @@ public partial class Ec3Designer
 
     /// <summary>
     /// The equivalent horizontal forces φ NEd of each gravity case (5.3.2(7)): its vertical load
-    /// at each node (its self weight included) times φ, along +X, -X, +Y and -Y, as automatic
-    /// node loads of the EHF cases named after it (made when missing; their earlier loads go).
+    /// at each node (its self weight included; N) times φ, along +X, -X, +Y and -Y, as automatic
+    /// node loads in the model's kN of the EHF cases named after it (made when missing; their
+    /// earlier loads go).
     /// </summary>
     Dictionary<LoadCase, LoadCaseStatic[]> CreateImperfectionCases(IEnumerable<LoadCase> gravitycases)
     {
@@ -64,7 +65,7 @@ public partial class Ec3Designer
                 {
                     var joint = joints.FirstOrDefault(j => (j.NodeLocation * Yapı.LengthScale - node.Key.Position).Length < 0.001);
                     if (joint != null)
-                        Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = d.Item2 * phi * node.Value, Fy = d.Item3 * phi * node.Value });
+                        Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = d.Item2 * phi * node.Value / 1000, Fy = d.Item3 * phi * node.Value / 1000 });
                 }
                 return pattern;
             }).ToArray();

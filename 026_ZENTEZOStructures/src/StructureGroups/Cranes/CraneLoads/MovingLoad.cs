@@ -78,14 +78,15 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         CraneLoads.WheelLoadInfo max, min;
 
         /// <summary>
-        /// The cases of the crane stepping along the runway frames of the left and right lines.
+        /// The cases of the crane stepping along the runway frames of the left and right lines, its
+        /// wheel loads (N) laid on them in the model's kN.
         /// </summary>
         internal void Resolve(Frame[] left, Frame[] right)
         {
             int n = Crane.TekerlekSayısı / 2;
             var distances = Enumerable.Range(0, n).Select(i => Crane.TekerleklerArasıMesafe / left[0].Structure.LengthScale * i).ToArray();
-            max = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)Crane.WheelLoad.RMax, n).ToArray(), null, null);
-            min = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)Crane.WheelLoad.Rmin, n).ToArray(), null, null);
+            max = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat(Crane.WheelLoad.RMax / 1000.0, n).ToArray(), null, null);
+            min = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat(Crane.WheelLoad.Rmin / 1000.0, n).ToArray(), null, null);
             runway = new CraneLoads.CraneRunwayLoadInfo(left, right);
             Add(runway.CreateLoadCases(max, min, false).Concat(runway.CreateLoadCases(min, max, false)));
         }
