@@ -133,7 +133,7 @@ namespace Tests
             var columns = Enumerable.Range(0, 1000).Select(i => new SteelColumn(new Vector3d(1000 * i, 0, 0), new Vector3d(1000 * i, 0, 3000), section, steel)).ToArray();
             structure.AddElements(columns);
             foreach (var column in columns)
-                column.AddLoad(new ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame(dead, ZENTEZO.FiniteElements.Loads.FrameLoads.LoadType.Force, ZENTEZO.FiniteElements.Loads.FrameLoads.FramePointLoadDirection.Gravity, ZENTEZO.FiniteElements.Loads.LoadAddType.User) { LoadValue = 1000, LoadDistance = 1 });
+                column.AddLoad(new ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame(dead, ZENTEZO.FiniteElements.Loads.FrameLoads.LoadType.Force, ZENTEZO.FiniteElements.Loads.FrameLoads.FramePointLoadDirection.Gravity, ZENTEZO.FiniteElements.Loads.LoadAddType.User) { LoadValue = 1, LoadDistance = 1 });
 
             var copies = new ZENTEZO.Structures.CopyOperations.Copyer(structure, columns, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
                 new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy().CopyiedElements;
