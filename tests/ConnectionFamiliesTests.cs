@@ -100,33 +100,36 @@ namespace Tests
         // 55.9 under its axis) is at x 6000 - 2 x (125 - 55.9) = 5861.8; at 45°, the beam's, as
         // far under it as that edge (50 x √2 = 70.71 off its axis) is at x 5900: z 3000 - (100 +
         // 70.71) = 2829.29; at 63.4°, the column's, where its edge on the beam's side is at z
-        // 2875: x 6000 - (125 / 2 + 55.9) = 5881.6. The gusset has an edge along each face.
+        // 2875: x 6000 - (125 / 2 + 55.9) = 5881.6. The gusset has an edge along each face, on the
+        // column (the beam's face at X -120) or, picked beam first, on the beam (the column's at
+        // X -95).
         [Fact]
         public void TwoFrameBraceStopsClearOfBothFacesAndItsGussetReachesBoth()
         {
             foreach (var (x, z, reach) in new[] { (4000d, 2000d, (5861.8, 2875d)), (4500, 1500, (5900, 2829.29)), (5000, 1000, (5881.6, 2875)) })
+            foreach (var beamfirst in new[] { false, true })
             {
                 var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), Hea200, Steel);
                 var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe240, Steel);
                 var brace = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(x, 0, z), new RectanglePipeSection(100, 100, 5, 0, 0), Steel);
-                var joint = Make<BraceConnectionTwoFrame>(new Structure(false, true), column, beam, brace);
+                var joint = Make<BraceConnectionTwoFrame>(new Structure(false, true), beamfirst ? beam : column, beamfirst ? column : beam, brace);
                 var points = brace.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 Assert.Equal(reach, (System.Math.Round(points.Max(p => p.X), 2), System.Math.Round(points.Max(p => p.Z), 2)));
                 var outline = joint.BracePlate.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))).ToArray();
-                Assert.Equal((2, 2), (outline.Count(p => p.Item2 == 0), outline.Count(p => p.Item1 == -120)));
+                Assert.Equal((2, 2), (outline.Count(p => p.Item2 == 0), outline.Count(p => p.Item1 == (beamfirst ? -95 : -120))));
             }
         }
 
         // Trusses of 100 x 100 members on an HEA200 column 4000 high at x 8000, their chords drawn
         // at its top, picked as column, then each truss's top chord, bottom chord and a diagonal:
-        // the column-top joints (the two-top, its pipe sister, the one-truss joint) stack their
-        // top plate (20) and bottom plates (20) under the bottom chords' face (4000 - 50), and the
-        // column is cut under the top plate: 4000 - 50 - 20 - 20 = 3910 long.
+        // the column-top joints (the two-top, its pipe and concrete sisters, the one-truss joint)
+        // stack their top plate (20) and bottom plates (20) under the bottom chords' face (4000 -
+        // 50), and the column is cut under the top plate: 4000 - 50 - 20 - 20 = 3910 long.
         [Fact]
         public void ColumnTopTrussJointsCutTheColumnUnderTheirTopPlate()
         {
             Frame Member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), Chord, Steel);
-            foreach (var type in new[] { typeof(TrussColumnTwoTopConnection), typeof(TrussColumnTwoTopConnectionPipe), typeof(TrussColumnTopConnection) })
+            foreach (var type in new[] { typeof(TrussColumnTwoTopConnection), typeof(TrussColumnTwoTopConnectionPipe), typeof(TrussConcreteColumnTwoTopConnection), typeof(TrussColumnTopConnection) })
             {
                 var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), Hea200, Steel);
                 var members = new[] { column, Member(0, 4400, 8000, 4400), Member(0, 4000, 8000, 4000), Member(8000, 4000, 7600, 4400), Member(16000, 4400, 8000, 4400), Member(16000, 4000, 8000, 4000), Member(8000, 4000, 8400, 4400) };

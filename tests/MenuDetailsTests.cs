@@ -80,7 +80,8 @@ namespace Tests
         // the flanges' edges (half the width, 100, out in y: y 100 to 115, or -115 to -100); the
         // end battens 100 in from the columns' ends (z 100 to 600 and 3000 - 100 - 500 = 2400 to
         // 2900) on both faces, the others 115 wide at the middle (z 1500) on the back face and 500
-        // above it on the front.
+        // above it on the front. The cover plates from the chooser copy each in its plane, moved
+        // their plate distance 100 along the columns and across them (x 100 to 700, z 100 up).
         [Fact]
         public void BattensBetweenTwoColumnsRunFromOneToTheOther()
         {
@@ -93,6 +94,8 @@ namespace Tests
             var boxes = detail.Parts.Cast<BattenPlate>().Select(p => Box(p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single()));
             var places = new[] { (-115d, -100d, 100d, 600d), (100, 115, 100, 600), (100, 115, 2400, 2900), (-115, -100, 2400, 2900), (-115, -100, 1500, 1615), (100, 115, 2000, 2115) };
             Assert.Equal(places.Select(b => (0d, 600d, b.Item1, b.Item2, b.Item3, b.Item4)), boxes);
+            var cover = ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.CoverPlate), structure, columns);
+            Assert.Equal(places.Select(b => (100d, 700d, b.Item1, b.Item2, b.Item3 + 100, b.Item4 + 100)), ((GroupFrameInnerPlateDetail)cover).BaseParts.Select(p => Box(p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single())));
         }
     }
 }

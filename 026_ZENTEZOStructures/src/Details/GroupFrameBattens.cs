@@ -107,7 +107,7 @@ namespace ZENTEZO.Structures.Details
         /// <summary>
         /// The way across from the first frame's axis to the second's, square to the first.
         /// </summary>
-        Vector3d Across => (ParentFrame2.FrameMidPoint - ParentFrame1.FrameMidPoint - ParentFrame1.DirectionX * (ParentFrame2.FrameMidPoint - ParentFrame1.FrameMidPoint).Dot(ParentFrame1.DirectionX)).Normalize();
+        internal Vector3d Across => (ParentFrame2.FrameMidPoint - ParentFrame1.FrameMidPoint - ParentFrame1.DirectionX * (ParentFrame2.FrameMidPoint - ParentFrame1.FrameMidPoint).Dot(ParentFrame1.DirectionX)).Normalize();
         /// <summary>
         /// Distance between plate.
         /// </summary>

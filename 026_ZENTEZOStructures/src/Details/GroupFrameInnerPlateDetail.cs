@@ -188,9 +188,9 @@ namespace ZENTEZO.Structures.Details
             foreach (var item in BaseParts)
             {
                 item.MeshRotateY(90);
-                // Unlike the battens, there is no extra shift along the frame axis.
-                item.Offset(new Vector3d(PlateDistance, PlateDistance, 0));
-                item.RotateToCordinate(ParentFrame1.DirectionX, ParentFrame1.DirectionY);
+                // In the battens' plane, moved PlateDistance along the frames and across them.
+                item.Offset((ParentFrame1.FrameXAxis.ToVerctor3d() + FrameBattens.Across) * PlateDistance);
+                item.RotateToCordinate(ParentFrame1.DirectionX, FrameBattens.Across);
             }
         }
  

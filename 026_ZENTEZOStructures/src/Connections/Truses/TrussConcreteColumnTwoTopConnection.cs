@@ -97,6 +97,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate's underside, as TrussColumnTwoTopConnection's.
+            Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
         }
 
         public float TwoPlateOfset { get; set; }

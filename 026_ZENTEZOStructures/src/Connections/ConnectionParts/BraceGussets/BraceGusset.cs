@@ -302,6 +302,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 var (foot, top) = side(points[1]) >= side(points[last - 1]) ? (0, 1) : (last, last - 1);
                 points[foot] = new Vector2d(points[top].X, 0);
             }
+            // Where both fall short of it (a brace steep to it), the nearer foot goes on along the
+            // first chord's face to it, then up it as far as square across from its top.
+            else if (side(points[0]) > 0 && side(points[last]) > 0 && Math.Abs(m.X) > 1e-9)
+            {
+                var (foot, top) = side(points[0]) <= side(points[last]) ? (0, 1) : (last, last - 1);
+                var corner = points[foot] - new Vector2d(side(points[foot]) / m.X, 0);
+                points[foot] = points[top] - m * side(points[top]);
+                points.Insert(foot == 0 ? 0 : points.Count, corner);
+            }
             var clipped = new List<Vector2d>();
             for (int i = 0; i < points.Count; i++)
             {
