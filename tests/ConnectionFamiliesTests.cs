@@ -120,22 +120,28 @@ namespace Tests
             }
         }
 
-        // Trusses of 100 x 100 members on an HEA200 column 4000 high at x 8000, their chords drawn
-        // at its top, picked as column, then each truss's top chord, bottom chord and a diagonal:
-        // the column-top joints (the two-top, its pipe and concrete sisters, the one-truss joint)
-        // stack their top plate (20) and bottom plates (20) under the bottom chords' face (4000 -
+        // Trusses of 100 x 100 members on an HEA200 column (the concrete families a 400 x 400
+        // concrete one) 4000 high at x 8000, their chords drawn at its top, picked as column, then
+        // each truss's top chord, bottom chord and a diagonal (the one-truss joints the first
+        // truss's): the column-top joints (the two-top, its pipe, concrete, second and rectangle
+        // sisters, the one-truss joint, its pipe and concrete sisters) stack their top plate (20,
+        // 3910 to 3930) and bottom plates (20, 3930 to 3950) under the bottom chords' face (4000 -
         // 50), and the column is cut under the top plate: 4000 - 50 - 20 - 20 = 3910 long.
         [Fact]
         public void ColumnTopTrussJointsCutTheColumnUnderTheirTopPlate()
         {
             Frame Member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), Chord, Steel);
-            foreach (var type in new[] { typeof(TrussColumnTwoTopConnection), typeof(TrussColumnTwoTopConnectionPipe), typeof(TrussConcreteColumnTwoTopConnection), typeof(TrussColumnTopConnection) })
+            foreach (var type in new[] { typeof(TrussColumnTwoTopConnection), typeof(TrussColumnTwoTopConnectionPipe), typeof(TrussConcreteColumnTwoTopConnection), typeof(TrussColumnTwoTopConnection2), typeof(TrussColumnTwoRectangleTopConnection),
+                typeof(TrussColumnTwoRectangleTopPipe), typeof(TrussColumnTopConnection), typeof(TrussColumnTopConnectionPipe), typeof(TrussConcreteColumnTopConnection), typeof(TrussConcreteColumnTopConnectionPipe) })
             {
-                var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), Hea200, Steel);
+                var (foot, top) = (new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000));
+                var column = type.Name.Contains("Concrete") ? new ConcreteColumn(foot, top, new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25")) : (Frame)new SteelColumn(foot, top, Hea200, Steel);
                 var members = new[] { column, Member(0, 4400, 8000, 4400), Member(0, 4000, 8000, 4000), Member(8000, 4000, 7600, 4400), Member(16000, 4400, 8000, 4400), Member(16000, 4000, 8000, 4000), Member(8000, 4000, 8400, 4400) };
                 var structure = new Structure(false, true);
                 structure.AddElements(members.ToArray<StructureBaseElement>());
-                Assert.IsType(type, ConnectionCreateHelper.CreateWithElements(type, structure, type == typeof(TrussColumnTopConnection) ? members.Take(4).ToArray() : members));
+                var joint = ConnectionCreateHelper.CreateWithElements(type, structure, typeof(TrussColumnTwoTopConnectionBase).IsAssignableFrom(type) ? members : members.Take(4).ToArray());
+                Assert.IsType(type, joint);
+                Assert.Equal(new[] { (3910d, 3930d), (3930d, 3950d) }, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle>().Select(p => Box(p)[2]).Distinct().OrderBy(z => z));
                 Assert.Equal(3910, column.CutLength, 6);
             }
         }

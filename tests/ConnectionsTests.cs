@@ -2254,8 +2254,9 @@ namespace Tests
         // (D 168.2, wall 5), its top chord 400 above, joined by the pipe column top joint: as the
         // column top joint, the column's top plate, 20 thick, as wide as the column (168.2) and
         // 168.2 + 2 x 20 = 208.2 long along the chord, the truss's bottom plate on it (20 thick)
-        // under the bottom chord, four M20 through the two, 33 in from each edge (x -/+ 71.1,
-        // y -/+ 51.1) at z 4010, 65 long (grip 2 x 20 + 25).
+        // under the bottom chord (its underside 4000 - 57 = 3943), the column cut down 57 + 20 +
+        // 20 = 97, four M20 through the two, 33 in from each edge (x -/+ 71.1, y -/+ 51.1) at the
+        // top plate's middle, z 4010 - 97 = 3913, 65 long (grip 2 x 20 + 25).
         [Fact]
         public void PipeColumnTopJointLaysTheTopAndBottomPlates()
         {
@@ -2270,7 +2271,7 @@ namespace Tests
             Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ColumnTopPlate, joint.TrussBottomPlate }, joint.Parts);
             Assert.Equal((20f, 168.2f, 208.2f), (joint.ColumnTopPlate.Thickness, joint.ColumnTopPlate.Width, joint.ColumnTopPlate.Lenght));
             Assert.Equal((bottom, 20f), (joint.TrussBottomPlate.DirFrame, joint.TrussBottomPlate.Thickness));
-            Assert.Equal(new[] { (-71.1, -51.1, 4010d, 65f), (-71.1, 51.1, 4010d, 65f), (71.1, -51.1, 4010d, 65f), (71.1, 51.1, 4010d, 65f) },
+            Assert.Equal(new[] { (-71.1, -51.1, 3913d, 65f), (-71.1, 51.1, 3913d, 65f), (71.1, -51.1, 3913d, 65f), (71.1, 51.1, 3913d, 65f) },
                 joint.BoltBottomPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(b => b));
         }
 

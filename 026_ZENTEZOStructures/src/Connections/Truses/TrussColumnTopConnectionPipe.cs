@@ -80,6 +80,10 @@ namespace ZENTEZO.Structures.Connections.Truses
             ColumnTopPlate.SetDefault();
             TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column[0], BottomFrame, Utility.ReferanceSide.H2); Parts.Add(TrussBottomPlate);
             TrussBottomPlate.SetDefault();
+            // Under a chord drawn at the column's top, the two plates stack on the column cut down
+            // under it, as on TrussColumnTopConnection.
+            CutColumnUnderBeam(ColumnTopPlate, Column[0], BottomFrame, TrussBottomPlate);
+            CreateCut();
             BoltBottomPlate = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate); Parts.Add(BoltBottomPlate);
         }
 
@@ -94,6 +98,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate's underside, as TrussColumnTopConnection's.
+            Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
         }
 
         public float TwoPlateOfset { get; set; }

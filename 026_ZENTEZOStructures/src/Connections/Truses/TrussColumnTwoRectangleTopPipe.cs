@@ -52,7 +52,10 @@ namespace ZENTEZO.Structures.Connections.Truses
             BracePlate2.ParentConnection = this;
 
 
-            ColumnTopPlate = new PartPlateFrameEndRectangle();
+            // Of the end plate defaults on the column's top, each truss's bottom plate on its half
+            // of it under its chord, as TrussColumnTwoTopConnection's.
+            ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
+            ColumnTopPlate.SetDefault();
             ColumnTopPlate.GetNewGuid();
             ColumnTopPlate.ParentConnection = this;
 
@@ -67,11 +70,12 @@ namespace ZENTEZO.Structures.Connections.Truses
             TopPlateBolt2.ParentObject = ColumnTopPlate;
 
 
-            TrussBottomPlate1 = new TrussBottomPlate();
+            TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, 0);
             TrussBottomPlate1.ParentConnection = this;
 
-            TrussBottomPlate2 = new TrussBottomPlate();
+            TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, 0);
             TrussBottomPlate2.ParentConnection = this;
+            CreateCut();
         }
 
         /// <summary>
@@ -101,6 +105,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         protected virtual void CreateCut()
         {
+            // The column cut at its top plate's underside, as TrussColumnTwoTopConnection's.
+            Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
         }
 
         public float TwoPlateOfset { get; set; }

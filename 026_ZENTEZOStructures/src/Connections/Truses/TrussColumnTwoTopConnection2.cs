@@ -67,7 +67,9 @@ namespace ZENTEZO.Structures.Connections.Truses
                 // so the top plate ends up cut by both brace plates.
                 if (ColumnTopPlate == null)
                 {
-                    ColumnTopPlate = new PartPlateFrameEndRectangle();
+                    // Of the end plate defaults on the column's top, as TrussColumnTwoTopConnection's.
+                    ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
+                    ColumnTopPlate.SetDefault();
                     ColumnTopPlate.CreatePart(ColumnSide.Side1);
                     ColumnTopPlate.ApplyCut(BracePlate1.CoreCutSide, GeometryType.NotSet);
 
@@ -82,7 +84,8 @@ namespace ZENTEZO.Structures.Connections.Truses
                 // its brace plate, not the bottom cut.
                 if (TrussBottomPlate1 == null)
                 {
-                    TrussBottomPlate1 = new TrussBottomPlate();
+                    // On its half of the top plate under its chord, AraMesafe from the other's.
+                    TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, AraMesafe);
                     TrussBottomPlate1.CreatePart();
                     TrussBottomPlate1.ApplyCut(Columnistart? ColumnCut1 : ColumnCut2 , GeometryType.NotSet);
 
@@ -178,7 +181,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
                 if (TrussBottomPlate2 == null)
                 {
-                    TrussBottomPlate2 = new TrussBottomPlate();
+                    TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, AraMesafe);
                     TrussBottomPlate2.CreatePart();
                     TrussBottomPlate2.ApplyCut(Columnistart? ColumnCut2 : ColumnCut1 , GeometryType.NotSet);
                     Parts.Add(TrussBottomPlate2);
@@ -249,6 +252,8 @@ namespace ZENTEZO.Structures.Connections.Truses
                     Parts.Add(TopPlateBolt2);
 			    }
 		    }
+		    // The column cut at its top plate's underside, as TrussColumnTwoTopConnection's.
+		    Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
 		    CreateWeld();
 
 	    }

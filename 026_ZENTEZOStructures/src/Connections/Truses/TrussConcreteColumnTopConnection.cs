@@ -112,6 +112,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             }
 
 
+            // The column cut at its top plate's underside, as its sisters'.
+            Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column, ColumnTopPlate, true));
             CreateWeld();
 
         }

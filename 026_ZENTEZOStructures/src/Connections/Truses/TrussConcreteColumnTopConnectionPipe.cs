@@ -147,6 +147,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             // The column cut at its top plate, as the beam on a concrete column top's (cut down
             // under a chord drawn at its top).
             ColumnCut = new CutFrame(Column, ColumnTopPlate, -ColumnTopPlate.Thickness + ColumnTopPlate.EndCutBack, true);
+            Parts.Add(new CutFrameElementPlane(Column, ColumnTopPlate, true));
         }
 
         public float TwoPlateOfset { get; set; }
