@@ -287,7 +287,7 @@ namespace Tests
 
             Assert.Equal(20087.8, vtex, 1);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
-            Assert.Equal(26.9007, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 1);
+            Assert.Equal(26.9007, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 4);
         }
 
         // The two stacked columns above by TDY 2007 (A0 0.4, I 1, R 5), no basement: m1 = 10283.16
@@ -319,7 +319,9 @@ namespace Tests
         // A 4 m cantilever column (I = 1.943e-5 m⁴ both ways, no shear deformation) carrying 100 kN: m = 100000 / 9.81
         // + 22.370 × 2 = 10238.42 kg at the top. TDY 2007 (as above, R 5): Vt = 1.962 m = 20087.8
         // N at the top, Δ = Vt L³ / 3EI = 0.105026 m; δ = R Δ = 0.525132 m against 0.02 × 4;
-        // θ = Δ W / (V h) = 0.105026 × (9.81 / 1.962) / 4 = 0.131283; one column: ηb = 1.
+        // θ = Δ W / (V h) = 0.105026 × (9.81 / 1.962) / 4 = 0.131283; one column: ηb = 1. The
+        // menu's equivalent loads, then its storey drift checks: along Y (EY) the same, the
+        // column's I the same both ways.
         [Fact]
         public void StoreyDriftChecksOfTheEquivalentCase()
         {
@@ -333,19 +335,19 @@ namespace Tests
             structure.AddElements(column);
             structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100 });
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
-            var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
-            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
-            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { ex }, out _);
+            var vtex = ZENTEZO.Editor.StructuralDesignJobs.EquivalentLoads(new TsEsdegerDeprem2007 { Yapı = structure, Info = info })[0];
 
-            code.ControlStoryDrifts(ex, true);
+            ZENTEZO.Editor.StructuralDesignJobs.StoryDrifts(new TsEsdegerDeprem2007 { Yapı = structure, Info = info });
 
             Assert.Equal(20087.8, vtex, 1);
-            var drift = structure.EarthQuakeData.StoryDrifts.Single();
-            Assert.Equal(0.525132, drift.DeltaDisp, 5);
-            Assert.Equal(0.08, drift.MaxLimit, 6);
-            Assert.Equal(0.131283, drift.Theta, 5);
-            Assert.Equal(1, structure.EarthQuakeData.StoryTorsions.Single().Ratio, 6);
+            Assert.All(new[] { CaseDirection.X, CaseDirection.Y }, direction =>
+            {
+                var drift = structure.EarthQuakeData.StoryDrifts.Single(d => d.Direction == direction);
+                Assert.Equal(0.525132, drift.DeltaDisp, 5);
+                Assert.Equal(0.08, drift.MaxLimit, 6);
+                Assert.Equal(0.131283, drift.Theta, 5);
+                Assert.Equal(1, structure.EarthQuakeData.StoryTorsions.Single(t => t.Direction == direction).Ratio, 6);
+            });
         }
 
         // The TBDY 2018 response spectrum cases of the portal (SDS 1.0, SD1 0.4, R 8, D 3, I 1)

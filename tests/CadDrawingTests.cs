@@ -35,32 +35,28 @@ namespace Tests
             return new DrawingAssembly(new IDrawingPart[] { column, plate }) { Name = "A1" };
         }
 
-        // The shop drawing of a column with its base plate, saved as DXF: the column's outline
-        // lines, its length dimension and the material list with the parts' weights.
+        // The shop drawing of a column with its base plate (Drawings > Shop drawing of the
+        // selected parts), saved as DXF and opened again by "DXF open...": the upright A3 sheet's
+        // border within its 10 mm margins (10..287 by 10..410, the file's Y negated), the
+        // column's outline lines, its length dimension and the material list with the parts'
+        // weights.
         [Fact]
         public void ColumnAssemblyDrawingSavedAsDxfHoldsOutlineAndMaterialList()
         {
-            var assembly = ColumnWithBasePlate();
-            var page = new DrawingPage(DrawingType.Assembly, assembly);
-            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
-            var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
+            var read = new nDrawing.DrawingBase();
+            var dxf = Sheet(file => { ZENTEZO.Editor.StructuralDesignJobs.ShopDrawing(ColumnWithBasePlate().Parts, file); Assert.Null(nDrawing.DrawingBase.LoadDXF(file, read)); });
 
-            // Pairs of group code and value; the entities are in the ENTITIES section.
-            var pairs = Enumerable.Range(0, dxf.Length / 2).Select(i => (code: dxf[2 * i], value: dxf[2 * i + 1])).ToArray();
-            int entities = System.Array.FindIndex(pairs, p => p.code == "2" && p.value == "ENTITIES");
+            Assert.Contains(read.Entities.OfType<nDrawing.PoliLine>(), p => p.Closed && p.ToPoints().Count == 4 && p.ToPoints().Min(q => q.X) == 10 && p.ToPoints().Max(q => q.X) == 287 && p.ToPoints().Min(q => q.Y) == -410 && p.ToPoints().Max(q => q.Y) == -10);
             // The column's lines are on its layer: the two views fit an A3 sheet side by side at
             // 1:20, so the unshortened view's long edges are 3000 / 20 = 150 mm.
-            var lines = Enumerable.Range(entities, pairs.Length - entities).Where(i => pairs[i].value == "LINE" && pairs[i].code == "0")
-                .Select(i => pairs.Skip(i + 1).TakeWhile(p => p.code != "0").Where(p => p.code != "100").ToDictionary(p => p.code, p => p.value)).ToArray();
-            double Length(System.Collections.Generic.Dictionary<string, string> l) => new Vector2d(double.Parse(l["11"], System.Globalization.CultureInfo.InvariantCulture) - double.Parse(l["10"], System.Globalization.CultureInfo.InvariantCulture),
-                double.Parse(l["21"], System.Globalization.CultureInfo.InvariantCulture) - double.Parse(l["20"], System.Globalization.CultureInfo.InvariantCulture)).Length;
-            Assert.Contains(lines, l => l["8"] == "Column" && System.Math.Abs(Length(l) - 150) < 0.01);
-            Assert.Contains(lines, l => l["8"] == "Plate");
+            var lines = read.Entities.OfType<nDrawing.Line>().ToArray();
+            Assert.Contains(lines, l => l.Layer?.Name == "Column" && System.Math.Abs(System.Math.Sqrt((l.X2 - l.X1) * (l.X2 - l.X1) + (l.Y2 - l.Y1) * (l.Y2 - l.Y1)) - 150) < 0.01);
+            Assert.Contains(lines, l => l.Layer?.Name == "Plate");
             // The column is 3000 mm long; the material list has its mark with the assembly's, its
             // section and weight:
             // 0.00538 m2 x 3 m x 7850 kg/m3 = 126.7 kg, written truncated as 126; the plate
             // 0.4 x 0.3 x 0.02 m x 7850 = 18.84 kg, written 18.
-            var texts = pairs.Where(p => p.code == "1").Select(p => p.value).ToArray();
+            var texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToArray();
             Assert.Contains("3000", texts);
             Assert.Contains("C1 A1", texts);
             Assert.Contains("HEA200", texts);

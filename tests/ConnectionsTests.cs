@@ -751,6 +751,55 @@ namespace Tests
             var plates = inner.BaseParts.Select(p => (System.Math.Round(p.Position.x, 4), System.Math.Round(p.Position.y, 4), System.Math.Round(p.Height, 4), p.Thickness, System.Math.Round(p.Width, 4))).ToArray();
             Assert.Equal(new[] { (0.2, 0.05), (0.2, 0.05), (5.5, 0.05), (5.5, 0.05), (3.1, 0.1), (3.6, 0.1) }.Select((p, i) => i < 4 ? (p.Item1, p.Item2, 0.5, 0.015f, 0.5) : (p.Item1, p.Item2, 0.4, 0.015f, 0.115)), plates);
         }
+
+        // The side wall of a steel shed as a new user makes it, in mm: two HEA 200 columns 6 m high
+        // at (0, 0) and (0, 5000) on the window's model (the documents' current one).
+        internal static (Structure, SteelColumn[]) Wall()
+        {
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200", Area = 5380 };
+            var columns = new[] { 0.0, 5000 }.Select(y => new SteelColumn(new Vector3d(0, y, 0), new Vector3d(0, y, 6000), hea, new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(columns);
+            Structure.CurrentUIStructure = structure;
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            return (structure, columns);
+        }
+
+        // Create > Girt between the two selected columns of the wall (5 girts, at 0, 1500 ...
+        // 6000), then Create auto connections, Find errors and Solve errors: each girt's two ends
+        // are joined to the column they stand on, 5 x 2 = 10 angle joints of a column and a girt,
+        // and solving the errors deletes none of them.
+        [Fact]
+        public void GirtJointsJoinTheColumnsAndOutliveSolvingErrors()
+        {
+            var (structure, columns) = Wall();
+            var girt = new ZENTEZO.Structures.StructureGroups.BeamGroup.Girt(columns);
+            structure.AddElements(girt);
+            new AutoConnectionManager(structure).CreateAutoConnections(structure, true);
+            new ZENTEZO.Structures.Errors.ErrorManager().Calculate(structure);
+            ZENTEZO.Structures.Errors.ErrorManager.Currentmanager.SolveAll();
+
+            var joints = structure.Connections.OfType<ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle>().ToArray();
+            Assert.Equal(10, joints.Length);
+            Assert.All(columns, c => Assert.Equal(5, joints.Count(j => j.ConnectionStructureElements.Contains(c))));
+            Assert.All(girt.GetGroupFrames(), g => Assert.Equal(2, joints.Count(j => j.ConnectionStructureElements.Contains(g))));
+        }
+
+        // An X brace between the wall's columns, then Create auto connections: each of its 4 ends
+        // is joined once, by the brace creater's gusset joint, and by no column-to-beam end plate
+        // (the columns' feet get their own base joints).
+        [Fact]
+        public void BraceEndsAreJoinedOnceByTheirGussets()
+        {
+            var (structure, columns) = Wall();
+            var brace = new ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroupX(columns[0], columns[1]);
+            structure.AddElements(brace);
+            new AutoConnectionManager(structure).CreateAutoConnections(structure, true);
+
+            var joints = structure.Connections.Where(j => j.ConnectionStructureElements.Intersect(brace.Frames).Any()).ToArray();
+            Assert.Equal(4, joints.Length);
+            Assert.All(joints, j => Assert.IsType<ZENTEZO.Structures.Connections.Brace.BraceConnectionEnd>(j));
+        }
     }
 }
 

@@ -127,21 +127,50 @@ namespace Tests
             Assert.Equal(7.2e9, FrameModelTests.Volume(solid), 7.2e9 * 1e-6);
         }
 
-        // Formwork of main props under the 5 m x 4 m slab, 200 thick, at 3000, with the shipped
-        // prop table (30 kN, spacing 1.8 m, ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 3 · 3 props): the props stand
-        // 1800 apart centred on the plan, at x 700, 2500, 4300 and y 200, 2000, 3800, each from
-        // the formwork's base (Kalıp_BaseKot, 0) to the slab's underside, 3000 - 200 = 2800.
+        // The first column of the shed's wall (AutoConnectionTests.Wall) on a 1500 x 1500 x 500
+        // footing, then Create auto connections and Find errors: the column's base plate joint
+        // welds the column to its plate with the joint's 6 mm leg, a weld with a size, so no
+        // error says it has none.
         [Fact]
-        public void FloorFormworkLaysItsProps()
+        public void FindErrorsTakesTheBaseWeldsLegAsItsSize()
         {
-            var floor = FormWorkJobTests.Slab(structure, 5000, 4000);
+            var (structure, _) = AutoConnectionTests.Wall();
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0));
+            footing.ShapeX.BT = 1500;
+            footing.ShapeY.BT = 1500;
+            footing.h1 = 500;
+            structure.AddElements(footing);
+            new ZENTEZO.Structures.AutoConnections.AutoConnectionManager(structure).CreateAutoConnections(structure, true);
+            var errors = new ZENTEZO.Structures.Errors.ErrorManager();
+            errors.Calculate(structure);
 
-            var formwork = new ZENTEZO.Structures.StructureGroups.FormWorks.FloorScaffold(floor, (ZENTEZO.Structures.StructureGroups.FormWorks.DikmeTipi)0, 0);
-            structure.AddElements(formwork);
+            var weld = structure.Connections.OfType<ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase>().SelectMany(j => j.GetAllElements()).OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().First();
+            Assert.Equal(6, weld.FilletSizeValue);
+            Assert.DoesNotContain(errors.Errors, e => e.ParentObject == weld);
+        }
 
-            var props = formwork.Elements.OfType<Frame>().ToArray();
-            var expected = new[] { 700.0, 2500, 4300 }.SelectMany(x => new[] { 200.0, 2000, 3800 }.Select(y => ((x, y, 0.0), (x, y, 2800.0))));
-            Assert.Equal(expected.OrderBy(p => p), props.Select(f => (P(f.Start), P(f.End))).OrderBy(p => p));
+        // A shed of two frames 5 m apart: the wall's HEA 200 columns (AutoConnectionTests.Wall)
+        // and two more 6 m high at x 10000, two IPE 300 rafters each meeting at the ridge (5000,
+        // 6500), one of them drawn from the ridge down. Create auto connections gives each knee an
+        // end plate 20 thick on the column's flange (95 off its axis), the rafter cut at the
+        // plate's inner face (95 + 20 = 115 off the axis); then Clash check finds no column and
+        // no end plate running into a rafter.
+        [Fact]
+        public void ClashCheckTakesTheRaftersCutAtTheirKneePlates()
+        {
+            var (structure, columns) = AutoConnectionTests.Wall();
+            var hea = columns[0].Section;
+            var ipe = new WideFlangeSection(300, 7.1f, 10.7f, 150) { SectionName = "IPE300", Area = 5380 };
+            foreach (var y in new[] { 0.0, 5000 })
+                structure.AddElements(new Frame[] { new SteelColumn(new Vector3d(10000, y, 0), new Vector3d(10000, y, 6000), hea, new FrameSteelMaterial("S235")),
+                    new SteelBeam(new Vector3d(0, y, 6000), new Vector3d(5000, y, 6500), ipe, new FrameSteelMaterial("S235")),
+                    new SteelBeam(new Vector3d(5000, y, 6500), new Vector3d(10000, y, 6000), ipe, new FrameSteelMaterial("S235")) });
+            new ZENTEZO.Structures.AutoConnections.AutoConnectionManager(structure).CreateAutoConnections(structure, true);
+            var clash = new ZENTEZO.Structures.Tools.ClashCheckManager(structure);
+            clash.Run();
+
+            Assert.Equal(4, structure.Connections.Count(j => j.GetType().Name == "ConnectionColumnToBeam1"));
+            Assert.DoesNotContain(clash.Results, r => r.Obje1 is SteelColumn || r.Obje2 is SteelColumn || r.Obje1 is ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle || r.Obje2 is ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle);
         }
 
         // CAD lines to grids in a new model (its axes 1 at x = 0 and A at y = 0): a line at

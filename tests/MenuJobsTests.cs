@@ -133,31 +133,5 @@ namespace Tests
                 File.Delete(file);
             }
         }
-
-        // The column's assembly drawing (a 3 m HEA200 on its plate) saved by the Drawings menu's
-        // shop drawing, opened by "DXF open...": the upright A3 sheet's border within its 10 mm
-        // margins (10..287 by 10..410, the file's Y negated), the column's 150 mm lines (3000 at
-        // 1:20) and the material list's texts come back.
-        [Fact]
-        public void SavedDrawingOpensAgainWithItsEntities()
-        {
-            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            var read = new DrawingBase();
-            try
-            {
-                ZENTEZO.Editor.StructuralDesignJobs.ShopDrawing(CadDrawingTests.ColumnWithBasePlate().Parts, Path.Combine(folder, "C1.dxf"));
-                Assert.Null(DrawingBase.LoadDXF(Path.Combine(folder, "C1.dxf"), read));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-
-            Assert.Contains(read.Entities.OfType<PoliLine>(), p => p.Closed && p.ToPoints().Count == 4 && p.ToPoints().Min(q => q.X) == 10 && p.ToPoints().Max(q => q.X) == 287 && p.ToPoints().Min(q => q.Y) == -410 && p.ToPoints().Max(q => q.Y) == -10);
-            Assert.Contains(read.Entities.OfType<Line>(), l => l.Layer?.Name == "Column" && System.Math.Abs(System.Math.Sqrt((l.X2 - l.X1) * (l.X2 - l.X1) + (l.Y2 - l.Y1) * (l.Y2 - l.Y1)) - 150) < 0.01);
-            Assert.Contains("HEA200", read.Entities.OfType<Text>().Select(t => t.text));
-            Assert.Contains("126", read.Entities.OfType<Text>().Select(t => t.text));
-        }
     }
 }

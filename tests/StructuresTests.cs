@@ -41,6 +41,23 @@ namespace Tests
             Assert.Equal(0.00538 * 3 * 7850, column.GetWeight(), 2); // 126.70 kg
 
         }
+
+        // Take-off > Steel weight of the shed's wall (AutoConnectionTests.Wall) with an X brace:
+        // the columns 2 x 6 m x 0.00538 m² x 7850 kg/m³ = 506.80 kg under HEA200; the two
+        // diagonals of the default 100 x 100 x 4 tube (in the default S235), unnamed, each
+        // √(5² + 6²) = 7.8102 m, its area 2 x 4 x (200 - 8) - (4 - π)(8² - 4²) = 1494.8 mm²:
+        // 2 x 7.8102 x 0.0014948 x 7850 = 183.3 kg.
+        [Fact]
+        public void SteelWeightListsTheBraceTubes()
+        {
+            var (structure, columns) = AutoConnectionTests.Wall();
+            structure.AddElements(new ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroupX(columns[0], columns[1]));
+
+            var weights = ZENTEZO.Editor.StructuralDesignJobs.SteelWeight(structure).ToDictionary(w => w.Key, w => w.Value);
+            Assert.Equal(new[] { "", "HEA200" }, weights.Keys.OrderBy(k => k));
+            Assert.Equal(506.80, weights["HEA200"], 2);
+            Assert.Equal(183.3, weights[""], 0.1);
+        }
     }
 
     public class RebarJobTests
@@ -1573,8 +1590,9 @@ namespace Tests
 
         // Formwork of main props under a 5 m x 4 m slab 200 thick at 3000, clamped on its edges at
         // x 0 and 5000 (FormWorkJobTests.Slab): the shipped table's main prop (30 kN, 1.80 m
-        // apart) gives ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 9 props, each its row's tube 88.9 x 3.2 (R 44.45)
-        // from Kalıp_BaseKot (0) to 2800, pinned at its foot and holding the slab. Solved under
+        // apart) gives ⌈5 / 1.8⌉ · ⌈4 / 1.8⌉ = 9 props, 1800 apart centred on the plan, at x 700,
+        // 2500, 4300 and y 200, 2000, 3800, each its row's tube 88.9 x 3.2 (R 44.45) from
+        // Kalıp_BaseKot (0) to 2800, pinned at its foot and holding the slab. Solved under
         // its weight: A = π / 4 (88.9² - 82.5²) = 861.5 mm², each prop's own weight
         // 78.5 kN/m³ · 861.5e-6 m² · 2.8 m = 189.4 N between its head and its foot; each prop in
         // compression, those at x 700 as those at x 4300 (the slab's mirror); the supports hold
@@ -1591,7 +1609,7 @@ namespace Tests
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out _);
 
             var props = structure.Elements.OfType<SteelColumn>().ToArray();
-            Assert.Equal(9, props.Length);
+            Assert.Equal(new[] { 700.0, 2500, 4300 }.SelectMany(x => new[] { 200.0, 2000, 3800 }.Select(y => (x, y))), props.Select(p => (System.Math.Round(p.Start.X, 3), System.Math.Round(p.Start.Y, 3))).OrderBy(p => p));
             Assert.All(props, p => Assert.Equal((44.45f, 3.2f, 0.0, 2800.0), (((CirclePipeSection)p.Section).R, ((CirclePipeSection)p.Section).t, p.Start.Z, p.End.Z)));
             var axial = props.ToDictionary(p => p, p => fe.FindFrame(p.Start * 0.001, p.End * 0.001).GetResult(dead));
             Assert.All(props, p => Assert.Equal(189.4, axial[p].CalculateForceAtRelativeDistance(1)[0] - axial[p].CalculateForceAtRelativeDistance(0)[0], 0.5));

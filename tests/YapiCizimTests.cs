@@ -29,36 +29,22 @@ namespace Tests
             return structure;
         }
 
-        // A 6 m IPE 300 beam of a model in mm (the database's section, 5381.2 mm²): 6000 mm long
-        // in the part list, 5381.2e-6 m² x 6 m x 7850 kg/m³ = 253.5 kg (6 x 42.24 kg/m).
-        [Fact]
-        public void PartListReadsAModelInMillimetres()
-        {
-            var structure = new Structure(false, true);
-            var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe, new FrameSteelMaterial("S235"));
-            structure.AddElements(beam);
-            var satir = Metraj.MetrajYonet.TabloPoz3_15.Satir(beam, structure.Density);
-            Assert.Equal(6000, satir.Boy);
-            Assert.Equal(253.5, System.Math.Round(satir.Agirlik, 1));
-        }
-
-        // An IPE 300 beam (300 x 150, web 7.1, flanges 10.7: 5188.06 mm²) 6000 between the axes
-        // of two HEA 200 columns (190 deep), an end plate (20) on each end: cut at the plates,
-        // 6000 - 2 x 115 = 5770 long in the part list, 5188.06e-6 m² x 5.77 m x 7850 kg/m³ = 234.99 kg.
+        // The database's IPE 300 (5381.2 mm²) 6000 between the axes of two HEA 200 columns (190
+        // deep) of a model in mm, an end plate (20) on each end: cut at the plates, 6000 - 2 x 115
+        // = 5770 long in the part list, 5381.2e-6 m² x 5.77 m x 7850 kg/m³ = 243.74 kg.
         [Fact]
         public void PartListGivesAMemberBetweenItsEndCuts()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
             var columns = new[] { 0d, 6000d }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel)).ToArray();
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300"), steel);
             structure.AddElements(columns.Concat<StructureBaseElement>(new[] { beam }).ToArray());
             foreach (var column in columns)
                 ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam });
             var satir = Metraj.MetrajYonet.TabloPoz3_15.Satir(beam, structure.Density);
             Assert.Equal(5770, satir.Boy);
-            Assert.Equal(234.99, System.Math.Round(satir.Agirlik, 2));
+            Assert.Equal(243.74, System.Math.Round(satir.Agirlik, 2));
         }
 
         // Member drawings of a portal frame (two HEA200 columns 4 m, an IPE200 beam 6 m): the two

@@ -211,6 +211,24 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// The storey checks of the code under its equivalent earthquake cases EX and EY, solved
+        /// first; the Earthquake report shows them.
+        /// </summary>
+        public static void StoryDrifts(EsdegerEarthQuakeBase code)
+        {
+            var cases = Cases<LoadCaseStatic>(code.Yapı).Where(c => c.Name == "EX" || c.Name == "EY").ToArray();
+            new Solver(code.Yapı.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
+            foreach (var earthquake in cases)
+                code.ControlStoryDrifts(earthquake, earthquake.Name == "EX", Basement(code.Yapı, code));
+        }
+
+        /// <summary>
+        /// The steel members' weight (kg) per design name: their volume (CalculateSteelType)
+        /// times the structure's steel density.
+        /// </summary>
+        public static IEnumerable<(string Key, double Value)> SteelWeight(Structure structure) => new Structures.Metraj.StructureWeightCalculater(structure).CalculateSteelType().Select(w => (w.Key, w.Value * structure.Density));
+
+        /// <summary>
         /// The equivalent earthquake loads of the code (TBDY 2018, TDY 2007, EC8) of each tower of
         /// blocks (of the whole structure when it has none), made from the basement height and the
         /// tower's lowest block; the base shears X, Y per tower.

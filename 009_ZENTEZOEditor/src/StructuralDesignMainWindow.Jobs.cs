@@ -168,7 +168,7 @@ namespace ZENTEZO.Editor
                 ("DXF open...", () => Open("DXF|*.dxf", file => { ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }); cadlines = CadLines(dxf); })),
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
-                ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType().Select(w => (w.Key, w.Value * structure.Density)))),
+                ("Steel weight", () => ShowList("Steel weight (kg)", SteelWeight(structure))),
                 ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork, footings * Metraj.MetrajBA.TemKarsBil.TemelBetonBirimAgirlik(structure) }); }));
             AddMenu("Reports",
                 ("Steel design", () => Report(ReportManager.Create_steel_full)),
@@ -262,18 +262,6 @@ namespace ZENTEZO.Editor
         void AddAutomaticCase(string name, LoadCaseType type, AutomaticLoad load)
         {
             structure.LoadManager.Add(new LoadCaseStatic(name) { CaseType = type, ExternalCase = false, AutomaticLoad = load });
-        }
-
-        /// <summary>
-        /// The storey checks of the code under its equivalent earthquake cases EX and EY, solved
-        /// first; the Earthquake report shows them.
-        /// </summary>
-        void StoryDrifts(EsdegerEarthQuakeBase code)
-        {
-            var cases = Cases<LoadCaseStatic>().Where(c => c.Name == "EX" || c.Name == "EY").ToArray();
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
-            foreach (var earthquake in cases)
-                code.ControlStoryDrifts(earthquake, earthquake.Name == "EX", Basement(structure, code));
         }
 
         /// <summary>
