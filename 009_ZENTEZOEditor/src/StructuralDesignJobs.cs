@@ -114,6 +114,55 @@ namespace ZENTEZO.Editor
         public static CodeGroup Group(Structure structure) => structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
 
         /// <summary>
+        /// The load, made in the load case selected with the objects (else the model's first live
+        /// case), put on each of the objects where the model keeps it.
+        /// </summary>
+        static void AddLoads(Structure structure, object[] selected, IEnumerable<object> objects, Func<LoadCaseStatic, FiniteElements.Loads.Load> load)
+        {
+            var loadcase = selected.OfType<LoadCaseStatic>().FirstOrDefault() ?? Cases<LoadCaseStatic>(structure).First(c => c.CaseType == LoadCaseType.Live);
+            foreach (var o in objects.ToArray())
+                structure.Loads.AddLoad(o, load(loadcase));
+        }
+
+        /// <summary>
+        /// A uniform load downward (kN/m) along each selected member.
+        /// </summary>
+        public static void AddDistributedLoad(Structure structure, object[] selected, double load) => AddLoads(structure, selected, selected.OfType<Frame>(),
+            c => new FiniteElements.Loads.FrameLoads.YayılıLoadsFrame(c, FiniteElements.Loads.FrameLoads.LoadType.Force, FiniteElements.Loads.YayılıLoadDirection.Gravity, FiniteElements.Loads.LoadAddType.User) { LoadValue1 = load, LoadValue2 = load, LoadDistance2 = 1 });
+
+        /// <summary>
+        /// A point load downward (kN) on each selected member, the distance (the model's length)
+        /// from its start.
+        /// </summary>
+        public static void AddPointLoad(Structure structure, object[] selected, double load, double distance) => AddLoads(structure, selected, selected.OfType<Frame>(),
+            c => new FiniteElements.Loads.FrameLoads.TekilLoadsFrame(c, FiniteElements.Loads.FrameLoads.LoadType.Force, FiniteElements.Loads.FrameLoads.FramePointLoadDirection.Gravity, FiniteElements.Loads.LoadAddType.User) { LoadValue = load, DistType = FiniteElements.Loads.FrameLoads.LoadDistanceType.Gerçek, LoadDistance = (float)distance });
+
+        /// <summary>
+        /// The joints at the selected members' ends, once each.
+        /// </summary>
+        public static NodeSt[] Joints(object[] selected) => selected.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
+
+        /// <summary>
+        /// A force (kN) and moment (kN·m) along the global axes at each joint at the selected
+        /// members' ends.
+        /// </summary>
+        public static void AddJointLoad(Structure structure, object[] selected, double fx, double fy, double fz, double mx, double my, double mz) => AddLoads(structure, selected, Joints(selected),
+            c => new FiniteElements.Loads.NodeLoads.NodePointLoad(c, FiniteElements.Loads.LoadAddType.User) { Fx = fx, Fy = fy, Fz = fz, Mx = mx, My = my, Mz = mz });
+
+        /// <summary>
+        /// A load downward (kN/m²) on each selected floor, plate, sheeting or wall.
+        /// </summary>
+        public static void AddSurfaceLoad(Structure structure, object[] selected, double load) => AddLoads(structure, selected,
+            selected.Where(o => o is Structures.StructureElements.Floors.Floor || o is Structures.StructureElements.Sheetings.SteelPlate || o is Structures.StructureElements.Sheetings.Sheeting || o is Structures.StructureElements.Walls.Wall || o is Structures.StructureElements.ShearWalls.ShearWall),
+            c => new FiniteElements.Loads.ShellLoads.SurfaceLoad(c, (float)load, FiniteElements.Loads.LoadAddType.User, FiniteElements.Loads.YayılıLoadDirection.Gravity));
+
+        /// <summary>
+        /// A uniform temperature change (°C) of each selected member.
+        /// </summary>
+        public static void AddTemperatureLoad(Structure structure, object[] selected, double change) => AddLoads(structure, selected, selected.OfType<Frame>(),
+            c => new FiniteElements.Loads.FrameLoads.TemperatureLoad(c, FiniteElements.Loads.LoadAddType.User) { DeltaTemperature = (float)change });
+
+        /// <summary>
         /// The code's combinations of the structure's load cases (after the solver's analysis where
         /// one is given), added to the structure (those it has by name already are not added again).
         /// </summary>

@@ -93,7 +93,12 @@ namespace ZENTEZO.Editor
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
                 ("Rods on the selected frames", () => Rods(Frames)),
-                ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }));
+                ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }),
+                ("Distributed load on the selected members...", () => AddDistributedLoad(structure, Selected, Ask("Load downward (kN/m)"))),
+                ("Point load on the selected members...", () => AddPointLoad(structure, Selected, Ask("Load downward (kN)"), Ask("Distance from the member's start (mm)"))),
+                ("Joint load at the selected members' ends...", () => AddJointLoad(structure, Selected, Ask("Fx (kN)"), Ask("Fy (kN)"), Ask("Fz (kN)"), Ask("Mx (kN·m)"), Ask("My (kN·m)"), Ask("Mz (kN·m)"))),
+                ("Surface load on the selected floors, plates, sheeting or walls...", () => AddSurfaceLoad(structure, Selected, Ask("Load downward (kN/m²)"))),
+                ("Temperature change of the selected members...", () => AddTemperatureLoad(structure, Selected, Ask("Temperature change (°C)"))));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",
                 ("Auto connection types", () => { var selector = new ConnetionSelector(); selector.SetData(new AutoConnectionManager(structure).creaters.SelectMany(c => c.GetConnectionTips()).ToArray()); ShowInPanel("Auto connections", selector); }),

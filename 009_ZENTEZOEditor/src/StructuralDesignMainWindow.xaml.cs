@@ -5,8 +5,11 @@ using System.Windows;
 using System.Windows.Controls;
 using Drawing;
 using ZENTEZO.Editor.General;
+using ZENTEZO.Editor.StructureElements.Loads;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Editor
 {
@@ -66,7 +69,15 @@ namespace ZENTEZO.Editor
         private void modellist_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, Selected);
-            ShowInPanel(header, content);
+            // Beside the editor, the loads on the first selected element and those at the
+            // selected members' ends, their values edited there.
+            var loads = new STElemenetLoadEditor();
+            loads.SetData(Selected.OfType<StructureElement>().ToArray());
+            var panel = new StackPanel { Children = { new ContentControl { Content = content }, loads } };
+            foreach (var joint in StructuralDesignJobs.Joints(Selected))
+                foreach (var load in structure.GetLoadsOfObject(joint).OfType<NodePointLoad>())
+                    panel.Children.Add(new NodeLoadEditor(load, joint.NodeLocation));
+            ShowInPanel(header, panel);
         }
 
         void ShowInPanel(string header, object content)

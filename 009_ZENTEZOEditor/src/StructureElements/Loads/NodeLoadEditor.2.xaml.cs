@@ -1,5 +1,6 @@
 ﻿using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -22,6 +23,15 @@ namespace ZENTEZO.Editor.StructureElements.Loads
 
             Location = location;
             label_location.Content = "Location: " + location.ToString();
+
+            // The load's forces and moments, written to it as typed.
+            var loads = new NodePointLoad[] { load };
+            box_fx.DataContext = new MultiValueProperty(nameof(NodePointLoad.Fx), loads);
+            box_fy.DataContext = new MultiValueProperty(nameof(NodePointLoad.Fy), loads);
+            box_fz.DataContext = new MultiValueProperty(nameof(NodePointLoad.Fz), loads);
+            box_mx.DataContext = new MultiValueProperty(nameof(NodePointLoad.Mx), loads);
+            box_my.DataContext = new MultiValueProperty(nameof(NodePointLoad.My), loads);
+            box_mz.DataContext = new MultiValueProperty(nameof(NodePointLoad.Mz), loads);
         }
     }
 }
