@@ -544,5 +544,31 @@ namespace Tests
                 form.Close();
             }
         }
+
+        // "Older FE kernel: solve a SAP2000 .s2k model..." (StructuralDesignJobs.OlderSolve, as the
+        // menu calls it) opens no form where the model fails, and shows that failure's own
+        // message: a 2 x 2 slab on no supports, read back whole, fails in RunAnal (its stiffness
+        // singular: "Sistem kararsız: rijitlik matrisi çözülemedi."); its area assigned an
+        // undefined section named {SL}, and a missing file yok{1}.s2k, fail in reading, named as
+        // they are (not taken as a format).
+        [Fact]
+        public void S2kMenuShowsEachFailuresOwnMessage()
+        {
+            var f = new FEModel();
+            var alan = f.AddShell(0, 0, 2, 2, 0, new ShellSect("SL", f.AddMaterial("C", 3e7, 0.2), 0.2));
+            alan.Joints.First().AddLoad(-10, f.FindLoadCase("G", AddNew: true), Restraint.UZ);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".s2k");
+            Assert.True(f.SaveS2k(path));
+
+            Assert.Null(ZENTEZO.Editor.StructuralDesignJobs.OlderSolve(path, out var message));
+            Assert.Equal("Sistem kararsız: rijitlik matrisi çözülemedi.", message);
+
+            string tanimsiz = System.IO.Path.ChangeExtension(path, ".2.s2k"), yok = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yok{1}.s2k");
+            System.IO.File.WriteAllLines(tanimsiz, System.IO.File.ReadAllLines(path).Select(x => x.Contains("MatProp=Default") ? x.Replace("Section=SL", "Section={SL}") : x));
+            Assert.Null(ZENTEZO.Editor.StructuralDesignJobs.OlderSolve(tanimsiz, out message));
+            Assert.Contains("{SL}", message);
+            Assert.Null(ZENTEZO.Editor.StructuralDesignJobs.OlderSolve(yok, out message));
+            Assert.Contains(yok, message);
+        }
     }
 }

@@ -75,5 +75,91 @@ namespace Tests
             var places = new[] { (1.2, 2.05, 2.8925), (1.2, 2.05, 3.1075), (6.5, 2.05, 3.1075), (6.5, 2.05, 2.8925), (4.1, 2.1, 2.8925), (4.6, 2.1, 3.1075) };
             Assert.Equal(places, cover.BaseParts.Select(p => (System.Math.Round(p.Position.x, 4), System.Math.Round(p.Position.y, 4), System.Math.Round(p.Position.z, 4))));
         }
+
+        // Two trusses of 100 x 100 members on an HEA200 column 4000 high at x 8000, chords drawn
+        // at its top, picked through the chooser as the column, then each truss's top chord,
+        // bottom chord and a diagonal: the rectangle pipe two-top joint's top plate (230 x 200 x
+        // 20, 3910 to 3930) carries each truss's bottom plate on its half (115 x 200 x 20, x 7885
+        // to 8000 and 8000 to 8115, 3930 to 3950). Each bottom plate is bolted to it as its
+        // sisters do: M20 (hole 22), 1.5 x 22 = 33 in from the edges; along 115, 115 - 2 x 33 =
+        // 49 < 2.4 x 22 = 52.8 holds one, in the middle (x 7942.5 and 8057.5); across 200, two
+        // at y -/+ (100 - 33) = 67; at the bottom plate's mid plane (3940), 20 + 20 + 25 = 65 long.
+        [Fact]
+        public void RectanglePipeTwoTopJointBoltsEachBottomPlateToItsTopPlate()
+        {
+            var joint = Assert.IsType<TrussColumnTwoRectangleTopPipe>(TwoTop(typeof(TrussColumnTwoRectangleTopPipe), new WideFlangeSection(100, 6, 8, 100), out _));
+
+            Assert.Equal(new[] { (7942.5, -67d, 3940d, 65f), (7942.5, 67d, 3940d, 65f) }, Bolts(joint.TopPlateBolt1));
+            Assert.Equal(new[] { (8057.5, -67d, 3940d, 65f), (8057.5, 67d, 3940d, 65f) }, Bolts(joint.TopPlateBolt2));
+        }
+
+        // The second pipe two-top joint on Ø114.3 x 5 pipe chords, as above: as its pipe sister,
+        // the top plate of the end plate defaults (190 + 2 x 20 = 230 along the chords, 200
+        // across, 20 thick) on the column cut down 114.3 / 2 + 20 + 20 = 97.15 (3902.85 long:
+        // 3902.85 to 3922.85), each truss's bottom plate on its half (AraMesafe 0 apart: x 7885 to
+        // 8000 and 8000 to 8115, 200 wide, 20 thick, 3922.85 to 3942.85), its edge plate standing
+        // over the axis (x 7980 to 8000 and 8000 to 8020, 200 high: to 4142.85), and each bottom
+        // plate bolted to the top plate as above, at its mid plane (3932.85).
+        [Fact]
+        public void SecondPipeTwoTopJointLaysSizedPlatesUnderItsChordsAndBoltsThem()
+        {
+            var joint = Assert.IsType<TrussColumnTwoTopConnectionPipe2>(TwoTop(typeof(TrussColumnTwoTopConnectionPipe2), new CirclePipeSection(57.15f, 5), out var column));
+
+            Assert.Equal(3902.85, column.CutLength, 3);
+            Assert.Equal(new[] { new[] { (7885d, 8115d), (-100d, 100d), (3902.85, 3922.85) }, new[] { (7885d, 8000d), (-100d, 100d), (3922.85, 3942.85) }, new[] { (8000d, 8115d), (-100d, 100d), (3922.85, 3942.85) },
+                new[] { (7980d, 8000d), (-100d, 100d), (3942.85, 4142.85) }, new[] { (8000d, 8020d), (-100d, 100d), (3942.85, 4142.85) } },
+                new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate[] { joint.ColumnTopPlate, joint.TrussBottomPlate1, joint.TrussBottomPlate2, joint.EdgePlate1, joint.EdgePlate2 }.Select(Box));
+            Assert.Equal(new[] { (7942.5, -67d, 3932.85, 65f), (7942.5, 67d, 3932.85, 65f) }, Bolts(joint.TopPlateBolt1));
+            Assert.Equal(new[] { (8057.5, -67d, 3932.85, 65f), (8057.5, 67d, 3932.85, 65f) }, Bolts(joint.TopPlateBolt2));
+        }
+
+        // A truss's Ø114 pipe bottom chord drawn on the top (z 4000) of a Ø168.2 pipe column, its
+        // top chord 400 above, picked through the chooser as the column, the top chord, the bottom
+        // chord and a diagonal: the pipe one-truss joint stacks its top plate and the truss's
+        // bottom plate (20 each) under the chord, the column cut down 57 + 20 + 20 = 97, and welds
+        // the chord to its bottom plate as the steel joint does, at its end on it (x 0) where it
+        // touches it, its underside (0, 0, 4000 - 57 = 3943).
+        [Fact]
+        public void PipeColumnTopJointWeldsTheChordToItsBottomPlate()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new CirclePipeSection(84.1f, 5), steel);
+            var members = new Frame[] { column, new SteelBeam(new Vector3d(0, 0, 4400), new Vector3d(8000, 0, 4400), new CirclePipeSection(57, 4), steel),
+                new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000), new CirclePipeSection(57, 4), steel), new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(1000, 0, 4400), new CirclePipeSection(30, 3), steel) };
+            var structure = new Structure(false, true);
+            structure.AddElements(members);
+
+            var joint = Assert.IsType<TrussColumnTopConnectionPipe>(ConnectionCreateHelper.CreateWithElements(typeof(TrussColumnTopConnectionPipe), structure, members));
+
+            var weld = Assert.Single(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>());
+            Assert.Equal((members[2], joint.TrussBottomPlate), (weld.MainPart, weld.WeldedPart));
+            Assert.Contains((0d, 0d, 3943d), weld.WeldParts.SelectMany(w => w.WeldSurface.Points).Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))));
+        }
+
+        /// <summary>
+        /// The two-top family made through the chooser on an HEA200 column 4000 high at x 8000 and
+        /// two trusses' chords of the section drawn at its top (0 to 8000, 16000 to 8000), each
+        /// with a diagonal, picked as the column, then each truss's top chord, bottom chord and
+        /// diagonal.
+        /// </summary>
+        static DetailBase TwoTop(System.Type type, SectionDesigner.GeometricSection chord, out SteelColumn column)
+        {
+            var steel = new FrameSteelMaterial("S235");
+            Frame Member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), chord, steel);
+            column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var members = new[] { column, Member(0, 4400, 8000, 4400), Member(0, 4000, 8000, 4000), Member(8000, 4000, 7600, 4400), Member(16000, 4400, 8000, 4400), Member(16000, 4000, 8000, 4000), Member(8000, 4000, 8400, 4400) };
+            var structure = new Structure(false, true);
+            structure.AddElements(members);
+            return ConnectionCreateHelper.CreateWithElements(type, structure, members);
+        }
+
+        static (double, double, double, float)[] Bolts(ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPlatePlate bolts) =>
+            bolts.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(b => b).ToArray();
+
+        static (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+        {
+            var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+        }
     }
 }

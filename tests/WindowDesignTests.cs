@@ -122,6 +122,31 @@ namespace Tests
             Assert.Equal(0.0400, Assert.IsType<WeldDesigner>(foot.Elements.Single(e => e.DesignReport is WeldDesigner).DesignReport).SafeFactor, 4);
         }
 
+        // The portal under D = L = 10 kN at midspan, its beam joined to both columns by the end
+        // plate, passes (by LRFD Mu = 28 x 6 / 4 = 42 kNm), and its joints are checked all the
+        // same under the four codes: LRFD (YDKT alike) 1.2D + 1.6L = 28 kN, 14 kN an end, a bolt
+        // takes 3.5 kN against φ Fnv Ab = 106123 N: 0.03298; ASD (GKT alike) D + L = 20 kN, 10 kN
+        // an end, 2.5 kN a bolt against Fnv Ab / Ω = 0.563 x 800 x π 20² / 4 / 2 = 70748 N: 0.03534.
+        [Theory]
+        [InlineData(0, 0.03298)]
+        [InlineData(1, 0.03534)]
+        [InlineData(2, 0.03298)]
+        [InlineData(3, 0.03534)]
+        public void JointsOfAPassingPortalAreCheckedUnderTheAiscCodes(int which, double bolt)
+        {
+            var codes = new System.Func<Structure, CodeGroup, CodeDesignerBase>[] { (s, g) => new AiscLrdfDesigner(s, g), (s, g) => new AiscAsdDesigner(s, g), (s, g) => new TsSteelYDKT(s, g), (s, g) => new TsSteelGKT(s, g) };
+            var structure = Portal(out var left, out _, 10);
+            var right = new ConnectionColumnToBeam1 { Structure = structure };
+            right.CreateConnection(structure.Elements.OfType<SteelColumn>().Last(), structure.Elements.OfType<SteelBeam>().Single());
+            structure.AddElements(new StructureBaseElement[] { right });
+
+            var code = Design(structure, codes[which]);
+
+            Assert.True(code.Beams.AllChecksOk);
+            foreach (var endplate in new[] { left, right })
+                Assert.Equal(bolt, Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport).Results.Max(r => r.Safe_v), 4);
+        }
+
         // Designed by LRFD, saved, reopened (File > Open...) and its design results opened into
         // it: the column's result opens on the reopened column with its ratio (0.4771, above).
         [Fact]
@@ -194,7 +219,7 @@ namespace Tests
         /// The portal with its end plate (ColumnToBeamAutoConnect's) and its left column's base
         /// plate (FoundationConnectionCreater's, on a concrete block).
         /// </summary>
-        static Structure Portal(out ConnectionColumnToBeam1 endplate, out ConnectionCF1 foot)
+        static Structure Portal(out ConnectionColumnToBeam1 endplate, out ConnectionCF1 foot, float load = 50)
         {
             var structure = WithCases(out var dead, out var live);
             var fixedFoot = new NodeRestraint(true, true, true, true, true, true);
@@ -206,8 +231,8 @@ namespace Tests
                 End_Release = new FrameEndRelease { R2 = 0, R3 = 0 },
             };
             structure.AddElements(new StructureBaseElement[] { column, column2, beam });
-            Load(beam, dead, 50, 0.5f);
-            Load(beam, live, 50, 0.5f);
+            Load(beam, dead, load, 0.5f);
+            Load(beam, live, load, 0.5f);
             endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             foot = new ConnectionCF1 { Structure = structure };

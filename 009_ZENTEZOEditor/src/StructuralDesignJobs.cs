@@ -241,6 +241,20 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// A SAP2000 .s2k model read into the older FE kernel and solved (RunAnal): the model, or
+        /// null where it fails, with the message of the failure (the reading's last warning, or
+        /// the analysis's error).
+        /// </summary>
+        public static SonluEleman.FEModel OlderSolve(string file, out string message)
+        {
+            var s2k = new SonluEleman.FEModel().ReadS2k(file);
+            message = s2k.Success ? null : s2k.Warnings.Last().Warn;
+            if (s2k.Success && !s2k.MODEL.RunAnal())
+                message = s2k.MODEL.Results.RunExcept.Message;
+            return message == null ? s2k.MODEL : null;
+        }
+
+        /// <summary>
         /// The model in the older FE kernel (through its SAP2000 text), pushed along the directions
         /// asked (X, Y or both) at its highest joint by its earthquake load cases of that direction (and by its first mode where
         /// it has masses) over its first other case, every member end yielding in M3 at ±Z33·Fy and

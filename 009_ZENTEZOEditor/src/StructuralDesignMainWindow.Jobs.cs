@@ -146,7 +146,7 @@ namespace ZENTEZO.Editor
                 ("Second order (nonlinear)", () => new Solver(structure.GetFiniteElementStructure()).SolveNonlinear(Cases<LoadCaseStatic>())),
                 ("Construction stages", () => ConstructionStages(structure)),
                 ("Time history...", () => Open("Ground motion record (time, m/s²)|*.*", file => TimeHistory(structure, file))),
-                ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var s2k = new SonluEleman.FEModel().ReadS2k(file); if (!s2k.Success) { MessageBox.Show(s2k.Warnings.Last().Warn, "SAP2000"); return; } var model = s2k.MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })),
+                ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = OlderSolve(file, out var message); if (model == null) { MessageBox.Show(message, "SAP2000"); return; } new SonElForms.FItmeAnalSonuc(model).Show(); })),
                 ("Older FE kernel: pushover of the model...", () => OlderPushover(Genel.DialogBox.InputBox("Push along (X, Y or X Y)", "Pushover", "X Y").ToUpperInvariant())),
                 ("Older FE kernel: OpenSees input of the model...", () => Save("OpenSees|*.tcl", file => SonluEleman.FEModel.OpenSeesData.PrepareAndSave(OlderModel(structure).MODEL, file))));
             AddMenu("Design",

@@ -69,7 +69,7 @@ namespace SonluEleman
                 string message = null;
                 Success = ReadFile(this, FileName, ref message);
                 if (!Success)
-                    AddWarning(Warning.SatUnSpecified, 1, message, message, null, null);
+                    AddWarning(Warning.SatUnSpecified, 1, "{0}", "{0}", message, null);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

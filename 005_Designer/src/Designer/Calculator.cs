@@ -16,8 +16,6 @@ namespace Designer
 {
     /// <summary>
     /// Runs member design passes and, when IsCalculateConnection is set, connection design.
-    /// Calculate_lrdf_YDKT can clear the flag, and because it is a field it stays cleared for later
-    /// calls on the same instance.
     /// </summary>
     public class Calculator
     {
@@ -375,8 +373,7 @@ namespace Designer
 
 
 
-                // An extra pass with no configuration change. If all beams already pass, the flag
-                // is cleared, so the end of the method skips connection design.
+                // An extra pass with no configuration change.
                 if (designer.Frames.AllChecksOk == false)
                 {
                     foreach (var item in designer.Frames.ToList())
@@ -401,10 +398,6 @@ namespace Designer
                         }
                         item.Calculate();
                     }
-                }
-                else
-                {
-                    IsCalculateConnection = false;
                 }
 
                 designer.Configs.ThirdRun();
@@ -467,12 +460,6 @@ namespace Designer
                         }
                         item.Calculate();
                     }
-                }
-                else
-                {
-                    // Same clearing as after the second stage; a clear here also skips connection
-                    // design.
-                    IsCalculateConnection = false;
                 }
 
                 designer.Configs.FourthRun();

@@ -71,7 +71,7 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// <summary>
         /// As on the column top joint (TrussColumnTopConnection): the column's top closed by a
         /// plate of the end plate defaults, the truss's bottom plate laid on it under the bottom
-        /// chord, the two bolted together.
+        /// chord, the two bolted together, the chord welded to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
@@ -85,12 +85,14 @@ namespace ZENTEZO.Structures.Connections.Truses
             CutColumnUnderBeam(ColumnTopPlate, Column[0], BottomFrame, TrussBottomPlate);
             CreateCut();
             BoltBottomPlate = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate); Parts.Add(BoltBottomPlate);
+            CreateWeld();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void CreateWeld()
         {
-          
+            // The bottom chord welded to the truss's bottom plate, as TrussColumnTopConnection's.
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame }, TrussBottomPlate);
         }
 
         public CutFrame[] ColumnCut { get; set;}

@@ -60,21 +60,22 @@ namespace ZENTEZO.Structures.Connections.Truses
             ColumnTopPlate.ParentConnection = this;
 
 
-            TopPlateBolt1 = new BoltPlatePlate();
-            TopPlateBolt1.ParentConnection = this;
-            TopPlateBolt1.ParentObject = ColumnTopPlate;
-
-
-            TopPlateBolt2 = new BoltPlatePlate();
-            TopPlateBolt2.ParentConnection = this;
-            TopPlateBolt2.ParentObject = ColumnTopPlate;
-
-
             TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, 0);
             TrussBottomPlate1.ParentConnection = this;
 
             TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, 0);
             TrussBottomPlate2.ParentConnection = this;
+
+
+            // Each bottom plate bolted to the column top plate, as TrussColumnTwoTopConnection's.
+            TopPlateBolt1 = new BoltPlatePlate(TrussBottomPlate1, ColumnTopPlate);
+            TopPlateBolt1.ParentConnection = this;
+            TopPlateBolt1.ParentObject = ColumnTopPlate;
+
+
+            TopPlateBolt2 = new BoltPlatePlate(TrussBottomPlate2, ColumnTopPlate);
+            TopPlateBolt2.ParentConnection = this;
+            TopPlateBolt2.ParentObject = ColumnTopPlate;
             CreateCut();
         }
 

@@ -17,8 +17,8 @@ using Point3d = ZENTEZO.Structures.Connections.PurlinConnections.Point3d;
 namespace ZENTEZO.Structures.Connections.Truses
 {
 	/// <summary>
-	/// Truss top joint over two columns. Each pipe member (Headframe1, Headframe2) gets an edge
-	/// plate, a bolt group on its brace plate and a bottom plate. The other parts and settings come
+	/// Truss top joint over two columns. Each truss gets a bottom plate on the column's top plate,
+	/// an edge plate and a bolt group through the two plates. The other parts and settings come
 	/// from TrussColumnTwoTopConnectionBase.
 	/// </summary>
 	public partial class TrussColumnTwoTopConnectionPipe2 : TrussColumnTwoTopConnectionBase
@@ -60,9 +60,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public TrussBottomPlate TrussBottomPlate2 { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
       
 		/// <summary>
-		/// BracePlate1 and BracePlate2 are made first unless given, because their GussetAngle
-		/// and the plates themselves are read below. Headframe2.Section must be an IronPipe, or the
-		/// cast throws InvalidCastException.
+		/// BracePlate1 and BracePlate2 are made first unless given.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void SetPartsInner()
@@ -70,53 +68,24 @@ namespace ZENTEZO.Structures.Connections.Truses
             
 			BracePlate1 = BracePlate1 ?? new TrussColumnTopBracePlate();
 			BracePlate2 = BracePlate2 ?? new TrussColumnTopBracePlate();
-			// Shifts the head frame along the member's Y axis by half the plate tolerance, then
-			// calls FrameUzat with the negated max edge distance. A tolerance of 2 gives a 1 unit
-			// shift.
-			var frame1 = this.Headframe1.Position.Translate(((Frame)this.Headframe1.Tag).YAxis * ((Frame)this.Headframe1.Tag).PlateTolerans.Value * 0.5).FrameUzat(-this.Headframe1.PlateMaxEdgeDistance.Value, false);
+			// As TrussColumnTwoTopConnectionPipe's: the column's top plate of the end plate defaults,
+			// each truss's bottom plate on its half of it under its bottom chord, AraMesafe from the
+			// other's, its edge plate standing over the column's axis, and the bottom plates bolted
+			// to the top plate.
+			ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
+			ColumnTopPlate.SetDefault();
 
-			var frame2 = this.Headframe2.Position.Translate(((Frame)this.Headframe2.Tag).YAxis * ((Frame)this.Headframe2.Tag).PlateTolerans.Value * 0.5).FrameUzat(-this.Headframe2.PlateMaxEdgeDistance.Value, false);
-
-            var renk = this.Color;
-
-			// Edge plate 1 sits one plate thickness along +Y from frame1. Edge plate 2 below uses
-			// -Y, so the two plates face opposite ways.
-			var openingPlate = frame1.Position.Translate(((Frame)this.Headframe1.Tag).YAxis * this.Headframe1.PlateThikness.Value).FrameUzat(this.Headframe1.PlateLength.Value, false);
-
-			EdgePlate1 = new PartPlatePlateEdgeRectanglePlate(openingPlate, this.Headframe1.PlateWidthInPlateLength,this.Headframe1.PlateEdgeThikness.Value, renk, false, false);
-			
-			// This pipe's diameter sets the cut frames of both bottom plates, not just side 2.
-			var ironPipe = (IronPipe)this.Headframe2.Section;
-
-			var openingPlate2 = frame2.Position.Translate(-((Frame)this.Headframe2.Tag).YAxis * this.Headframe2.PlateThikness.Value).FrameUzat(this.Headframe2.PlateLength.Value, false);
-			
-
-			EdgePlate2 = new PartPlatePlateEdgeRectanglePlate(openingPlate2, this.Headframe2.PlateWidthInPlateLength, this.Headframe2.PlateEdgeThikness.Value,  renk, false, false);
-
-			
 			#region Kıyı Plakaları
 
-			// The 4000 passed to FrameUzat is fixed and does not depend on the section.
-			var bottomframe1 =Headframe1.Position.FrameUzat(4000) ;
-			// Math.Cos reads GussetAngle in radians. For example, π/3 gives 0.5, which the bolt
-			// group receives as -0.5.
-			var aralık1 = Math.Cos(this.BracePlate1.GussetAngle);
-			TopPlateBolt1 = new BoltPlatePlate(BracePlate1, -aralık1,0.5,10,false);
-			TrussBottomPlate1 =new  TrussBottomPlate(bottomframe1,this.BottomPlateWidth.Value,this.BottomPlateThk.Value, this.Color,false,BracePlate1);
-			// Direction, then length offset, then cut frame. Side 2 below repeats the same order.
-			TrussBottomPlate1.AckPlatedirectionMax();
-			TrussBottomPlate1.SetPlateLengthofset(this.BottomPlateLength.Value,false);
-			// The cut frame runs from the head position to a point one pipe diameter along Y. A
-			// 114.3 diameter puts the second frame 114.3 away.
-			TrussBottomPlate1.SetBeforCutframe(Headframe1.Position,Headframe1.Position.Translate(Headframe1.Position.YAxis*ironPipe.Diameter));
-            
-			var bottomframe2 = Headframe2.Position.FrameUzat(4000);
-			var aralık2 = Math.Cos(this.BracePlate2.GussetAngle);
-			TopPlateBolt2 = new BoltPlatePlate(BracePlate2, -aralık2, 0.5, 10,false);
-			TrussBottomPlate2 = new TrussBottomPlate(bottomframe2, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false,BracePlate2);
-			TrussBottomPlate2.AckPlatedirectionMax();
-			TrussBottomPlate2.SetPlateLengthofset(this.BottomPlateLength.Value, false);
-			TrussBottomPlate2.SetBeforCutframe(Headframe2.Position, Headframe2.Position.Translate(Headframe2.Position.YAxis * ironPipe.Diameter));
+			TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, AraMesafe);
+			EdgePlate1 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate1", ParentPlate = TrussBottomPlate1 };
+			SizeEdgePlate(EdgePlate1, TrussBottomPlate1, BottomFrame1);
+			TopPlateBolt1 = new BoltPlatePlate(TrussBottomPlate1, ColumnTopPlate) { Name = "TopPlateBolt1" };
+
+			TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, AraMesafe);
+			EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
+			SizeEdgePlate(EdgePlate2, TrussBottomPlate2, BottomFrame2);
+			TopPlateBolt2 = new BoltPlatePlate(TrussBottomPlate2, ColumnTopPlate) { Name = "TopPlateBolt2" };
 			#endregion
 
 			// Runs only after every part exists. CreateCut passes a new ConctraintFeedBack to
@@ -140,6 +109,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual void CreateCut()
 		{
+			// The column cut at its top plate's underside, as TrussColumnTwoTopConnectionPipe's.
+			Parts.Add(new ConnectionCuts.CutFrameElementPlane(Column[0], ColumnTopPlate, true));
 			this.SetConstraint(new ConctraintFeedBack());
 		}
         
