@@ -97,10 +97,10 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// What the window lists and draws: the model's members, groups, connections and load cases
-        /// as they are now, and the CAD lines still to convert.
+        /// What the window lists and draws: the model's members, groups, connections, load cases,
+        /// grids and storeys as they are now, and the CAD lines still to convert.
         /// </summary>
-        public static object[] ModelObjects(Structure structure, LinedEntityCad[] cadlines) => structure.Elements.Cast<object>().Concat(structure.StructureGroups).Concat(structure.Details).Concat(structure.LoadManager.LoadCases).Concat(cadlines.Where(l => l.IsSelectable)).ToArray();
+        public static object[] ModelObjects(Structure structure, LinedEntityCad[] cadlines) => structure.Elements.Cast<object>().Concat(structure.StructureGroups).Concat(structure.Details).Concat(structure.LoadManager.LoadCases).Concat(structure.AksSystem.Grids).Concat(structure.AksSystem.Stories).Concat(cadlines.Where(l => l.IsSelectable)).ToArray();
 
         /// <summary>
         /// A CAD line on each segment of the drawing's lines and polylines, in the file's
@@ -108,6 +108,55 @@ namespace ZENTEZO.Editor
         /// </summary>
         public static LinedEntityCad[] CadLines(DrawingBase drawing) => drawing.Entities.Where(e => e is nDrawing.Line || e is nDrawing.PoliLine).SelectMany(e => e.ToLines())
             .Select(l => new LinedEntityCad(new Graphics.Vector3d(l[0].X, -l[0].Y, 0), new Graphics.Vector3d(l[1].X, -l[1].Y, 0)) { IsSelectable = true }).ToArray();
+
+        /// <summary>
+        /// A wall along each of the lines, h1 high at its start and h2 at its end, as thick as
+        /// given, built in the model.
+        /// </summary>
+        public static Structures.StructureElements.Walls.Wall2PH[] Walls(LinedEntityCad[] lines, float h1, float h2, float thickness)
+        {
+            var walls = lines.Select(l => new Structures.StructureElements.Walls.Wall2PH(l.BuferDouble[0], l.BuferDouble[1], h1, h2) { Thickness = thickness }).ToArray();
+            AddStructuralObjects(walls);
+            UpdateStructuralObjects();
+            return walls;
+        }
+
+        /// <summary>
+        /// A door on the line, h high, built in the model; the model's walls are built again,
+        /// taking it as their opening where it stands in them.
+        /// </summary>
+        public static Structures.StructureElements.Walls.Door Door(LinedEntityCad line, float h)
+        {
+            var door = new Structures.StructureElements.Walls.Door(line.BuferDouble[0], line.BuferDouble[1], h);
+            AddStructuralObjects(door);
+            Updater.UpdateObjectTree(new object[] { door }.Concat(door.Structure.Elements.OfType<Structures.StructureElements.Walls.Wall2PH>()).ToArray());
+            return door;
+        }
+
+        /// <summary>
+        /// A stair along the line rising h, laid in the model (its sizes in the model's units).
+        /// </summary>
+        public static Structures.StructureGroups.Stairs.Stair Stair(LinedEntityCad line, float h)
+        {
+            var stair = new Structures.StructureGroups.Stairs.Stair();
+            AddStructuralObjects(stair);
+            stair.CreateStair(line.BuferDouble[0], line.BuferDouble[1], h);
+            UpdateStructuralObjects();
+            return stair;
+        }
+
+        /// <summary>
+        /// A handrail along the frames from the first one's start, laid in the model (its sizes
+        /// in the model's units).
+        /// </summary>
+        public static Structures.StructureGroups.Stairs.HandRailling HandRailling(Frame[] frames)
+        {
+            var railing = new Structures.StructureGroups.Stairs.HandRailling();
+            AddStructuralObjects(railing);
+            railing.CreateHandRailling(frames, frames[0].StartPoint);
+            UpdateStructuralObjects();
+            return railing;
+        }
 
         public static T[] Cases<T>(Structure structure) where T : LoadCaseBase => structure.LoadManager.LoadCases.OfType<T>().ToArray();
 

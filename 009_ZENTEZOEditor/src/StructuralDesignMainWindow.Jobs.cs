@@ -92,6 +92,11 @@ namespace ZENTEZO.Editor
                 ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
+                ("Walls along the selected CAD lines...", () => Walls(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), Ask("Wall height at the line's start"), Ask("Wall height at the line's end"), Ask("Wall thickness"))),
+                ("Door on the selected CAD line...", () => Door(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().First(), Ask("Door height"))),
+                ("Stair along the selected CAD line...", () => Stair(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().First(), Ask("Stair rise"))),
+                ("Handrail along the selected frames", () => HandRailling(Frames)),
+                ("Storey at a level...", () => structure.AksSystem.AddStories(new Structures.Grids.Story(Ask("Storey level")))),
                 ("Rods on the selected frames", () => Rods(Frames)),
                 ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());

@@ -17,7 +17,10 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
     /// </summary>
     public class HandRailling : StructureGroup
     {
-        private FrameSteelMaterial material;
+        /// <summary>
+        /// The members' steel: the program's default steel, as the brace, purlin and rod groups'.
+        /// </summary>
+        private FrameSteelMaterial material = DefaultMaterials.defaultsteelmaterial;
 
         /// <summary>
         /// MainFrames returns and stores this array by reference, so a caller that changes the
@@ -283,8 +286,15 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         private void CreateVerticals(RailingSegmentInfo[] segs)
         {
             var up = new Vector3d(0, 0, 1);
-            ElementList.AddElements(RailingSegmentInfo.PostPoints(segs, verticalstartofset, verticalendofset, maxdistance).ConvertAll(p => (StructureElements.StructureElement)new animefootballer(p + up * verticalbottomofset, p + up * h, sectionselector?.Section, material)).ToArray(), keycolumns);
+            ElementList.AddElements(RailingSegmentInfo.PostPoints(segs, verticalstartofset * Metre, verticalendofset * Metre, maxdistance * Metre).ConvertAll(p => (StructureElements.StructureElement)new animefootballer(p + up * (verticalbottomofset * Metre), p + up * (h * Metre), sectionselector?.Section, material)).ToArray(), keycolumns);
         }
+
+        /// <summary>
+        /// The model's units in a metre: the railing's sizes are in metres, as its stair's, laid
+        /// in the units of the model it stands in (1000 on a mm model) and as they are while it
+        /// stands in none.
+        /// </summary>
+        float Metre => (float)(1 / (Structure?.LengthScale ?? 1));
 
         public HandRailingAling Align
         {

@@ -197,7 +197,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         private void GetAxes(out Vector3d dir, out Vector3d side)
         {
             dir = new Vector3d(p2.X - p1.X, p2.Y - p1.Y, 0).Normalize();
-            side = new Vector3d(0, 0, 1).Cross(dir).Normalize() * (witdh / 2);
+            side = new Vector3d(0, 0, 1).Cross(dir).Normalize() * (witdh * Metre / 2);
         }
 
         private static SteelBeam CreateBeam(Vector3d start, Vector3d end, SectionSelector selector)
@@ -216,12 +216,12 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             var top = p2 + new Vector3d(0, 0, h);
             ElementList.AddElements(new StructureElement[] { CreateBeam(p1 + side, top + side, sectionselector), CreateBeam(p1 - side, top - side, sectionselector) }, mainkey);
 
-            int rises = Math.Max(1, (int)Math.Round(h / stepheight));
-            double run = new Vector3d(p2.X - p1.X, p2.Y - p1.Y, 0).Length - firststepofset - laststepofset;
+            int rises = Math.Max(1, (int)Math.Round(h / (stepheight * Metre)));
+            double run = new Vector3d(p2.X - p1.X, p2.Y - p1.Y, 0).Length - (firststepofset + laststepofset) * Metre;
             var steps = new StructureElement[rises - 1];
             for (int i = 1; i < rises; i++)
             {
-                var p = p1 + dir * (firststepofset + run * i / rises) + new Vector3d(0, 0, h * i / rises);
+                var p = p1 + dir * (firststepofset * Metre + run * i / rises) + new Vector3d(0, 0, h * i / rises);
                 steps[i - 1] = CreateBeam(p + side, p - side, basamaksectionselector);
             }
             ElementList.AddElements(steps, basamakkey);
@@ -236,10 +236,17 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             GetAxes(out Vector3d dir, out Vector3d side);
             var top = p2 + new Vector3d(0, 0, h);
             if (L1Visible && l1 > 0)
-                ElementList.AddElements(new StructureElement[] { CreateBeam(p1 - dir * l1 + side, p1 + side, sectionselector), CreateBeam(p1 - dir * l1 - side, p1 - side, sectionselector) }, sahanlıkfirst);
+                ElementList.AddElements(new StructureElement[] { CreateBeam(p1 - dir * (l1 * Metre) + side, p1 + side, sectionselector), CreateBeam(p1 - dir * (l1 * Metre) - side, p1 - side, sectionselector) }, sahanlıkfirst);
             if (L2Visible && l2 > 0)
-                ElementList.AddElements(new StructureElement[] { CreateBeam(top + side, top + dir * l2 + side, sectionselector), CreateBeam(top - side, top + dir * l2 - side, sectionselector) }, sahanlıkend);
+                ElementList.AddElements(new StructureElement[] { CreateBeam(top + side, top + dir * (l2 * Metre) + side, sectionselector), CreateBeam(top - side, top + dir * (l2 * Metre) - side, sectionselector) }, sahanlıkend);
         }
+
+        /// <summary>
+        /// The model's units in a metre: the stair's sizes (Witdh, StepHeight, the step offsets,
+        /// L1 and L2) are in metres, laid in the units of the model it stands in (1000 on a mm
+        /// model) and as they are while it stands in none.
+        /// </summary>
+        float Metre => (float)(1 / (Structure?.LengthScale ?? 1));
 
         private void CopySection(Frame source, Frame target, PlaneD plane)
         {
