@@ -97,6 +97,118 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// The corners of the selected CAD lines in order round them: the first line's start, then
+        /// each line's far end, taking next the line that goes on from where the last one ended.
+        /// </summary>
+        static Graphics.Vector3d[] Corners(object[] selected)
+        {
+            var lines = selected.OfType<LinedEntityCad>().Select(l => (l.BuferDouble[0], l.BuferDouble[1])).ToList();
+            var corners = new List<Graphics.Vector3d> { lines[0].Item1 };
+            var end = lines[0].Item2;
+            lines.RemoveAt(0);
+            while (lines.Count > 0)
+            {
+                corners.Add(end);
+                var next = lines.OrderBy(l => Math.Min(l.Item1.DistanceTo(end), l.Item2.DistanceTo(end))).First();
+                lines.Remove(next);
+                end = next.Item1.DistanceTo(end) < next.Item2.DistanceTo(end) ? next.Item2 : next.Item1;
+            }
+            return corners.ToArray();
+        }
+
+        /// <summary>
+        /// A concrete floor inside the selected CAD lines, of the default concrete and a flat
+        /// section of the thickness, added to the model.
+        /// </summary>
+        public static Structures.StructureElements.Floors.FloorConcrete AddFloor(object[] selected, float thickness)
+        {
+            var floor = new Structures.StructureElements.Floors.FloorConcrete(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)))
+            {
+                Material = DefaultMaterials.defaultconcretematerial,
+                Section = new Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = thickness },
+            };
+            AddStructuralObjects(floor);
+            return floor;
+        }
+
+        /// <summary>
+        /// A mat slab inside the selected CAD lines, of the default concrete and the thickness,
+        /// added to the model.
+        /// </summary>
+        public static Structures.StructureElements.Foundation.MatSlab AddMatSlab(object[] selected, float thickness)
+        {
+            var slab = new Structures.StructureElements.Foundation.MatSlab { Thickness = thickness, Material = DefaultMaterials.defaultconcretematerial };
+            slab.CreateMatSlab(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)));
+            AddStructuralObjects(slab);
+            return slab;
+        }
+
+        /// <summary>
+        /// A composite floor on the deck section inside the selected CAD lines, added to the model.
+        /// </summary>
+        public static Structures.StructureElements.Floors.FloorKompozit AddCompositeFloor(object[] selected, Structures.StructureElements.Floors.DeckSection deck)
+        {
+            var floor = new Structures.StructureElements.Floors.FloorKompozit(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)), deck);
+            AddStructuralObjects(floor);
+            return floor;
+        }
+
+        /// <summary>
+        /// A steel plate of the thickness on the corners of the selected CAD lines, added to the
+        /// model.
+        /// </summary>
+        public static Structures.StructureElements.Sheetings.SteelPlate AddSteelPlate(object[] selected, float thickness)
+        {
+            var plate = new Structures.StructureElements.Sheetings.SteelPlate(Corners(selected), new Structures.StructureElements.Sheetings.SteelPlateSection("PL" + thickness, thickness));
+            AddStructuralObjects(plate);
+            return plate;
+        }
+
+        /// <summary>
+        /// A sheeting of the weight per area (kN/m²) on the corners of the selected CAD lines,
+        /// added to the model.
+        /// </summary>
+        public static Structures.StructureElements.Sheetings.Sheeting AddSheeting(object[] selected, float weight)
+        {
+            var sheeting = new Structures.StructureElements.Sheetings.Sheeting(Corners(selected), new Structures.StructureElements.Sheetings.SheetingSection { UnitAreaWeight = weight });
+            AddStructuralObjects(sheeting);
+            return sheeting;
+        }
+
+        /// <summary>
+        /// A single footing bx by by, h high, under the foot (the lower end) of each selected
+        /// column, added to the model.
+        /// </summary>
+        public static Structures.StructureElements.Foundation.FoundationSingle[] AddFootings(object[] selected, float bx, float by, float h)
+        {
+            var footings = selected.OfType<Column>().Select(c => new Structures.StructureElements.Foundation.FoundationSingle(c.Start.Z <= c.End.Z ? c.Start : c.End) { Bx = bx, By = by, h1 = h }).ToArray();
+            AddStructuralObjects(footings);
+            return footings;
+        }
+
+        /// <summary>
+        /// A strip footing b wide and d deep along each selected CAD line, added to the model.
+        /// </summary>
+        public static Structures.StructureElements.Foundation.FoundationContinuous[] AddStripFootings(object[] selected, float b, float d)
+        {
+            var strips = selected.OfType<LinedEntityCad>().Select(l => new Structures.StructureElements.Foundation.FoundationContinuous(l.BuferDouble[0], l.BuferDouble[1]) { B = b, D2 = d }).ToArray();
+            AddStructuralObjects(strips);
+            return strips;
+        }
+
+        /// <summary>
+        /// A tie beam b wide and h high between the first two selected single footings (from the
+        /// first one's point to the second one's), added to the model.
+        /// </summary>
+        public static Structures.StructureElements.Foundation.TieBeam AddTieBeam(object[] selected, float b, float h)
+        {
+            var footings = selected.OfType<Structures.StructureElements.Foundation.FoundationSingle>().ToArray();
+            var tiebeam = new Structures.StructureElements.Foundation.TieBeam(footings[0].Node.NodeLocation, footings[1].Node.NodeLocation) { B = b, H = h };
+            AddStructuralObjects(tiebeam);
+            return tiebeam;
+        }
+
+        /// <summary>
         /// What the window lists and draws: the model's members, groups, connections and load cases
         /// as they are now, and the CAD lines still to convert.
         /// </summary>

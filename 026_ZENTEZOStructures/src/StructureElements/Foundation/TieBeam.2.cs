@@ -28,7 +28,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
         public TieBeam(Vector3d p1, Vector3d p2)
         {
-
+            CreatebagKiris(p1, p2);
         }
 
         internal TieBeamConcreteInfo beamconcreteinfo;
@@ -42,6 +42,10 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         public void CreatebagKiris(Vector3d p1, Vector3d p2)
         {
+            // As a strip footing: of C25/30 concrete, on the line between its points.
+            CreateFrame(p1, p2);
+            MaterialType = 6;
+            Material = new FrameConcreteMaterial(31000, 0.2f, (float)FrameMaterial.ConcreteVolumeWeight, 1e-5f, "C25/30");
         }
 
         public ConcreteInfoBase ConcreRebarInfo

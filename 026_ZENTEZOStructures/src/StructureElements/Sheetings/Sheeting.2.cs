@@ -39,6 +39,8 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         }
         public Sheeting(Vector3d[] floornodes, SheetingSection sec) : this(floornodes)
         {
+            // The section is kept as given (not copied).
+            section = sec;
         }
 
         public bool UseImpactLoad
@@ -66,9 +68,10 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         public SheetingSection Section
         {
             get
-            { return null; }
+            { return section; }
             set
             {
+                section = value;
             }
         }
 

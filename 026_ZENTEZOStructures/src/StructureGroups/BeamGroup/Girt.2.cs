@@ -115,23 +115,31 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             base.CreateFrameGroupBase(p1, p2, p3, p4);
             CreateChanges();
         }
+        /// <summary>
+        /// The editor's switch: a new sheeting is laid over the group, or the one laid is taken
+        /// off it.
+        /// </summary>
         private void SetCreateSheeting(bool value)
         {
+            ElementList?.DeleteElements(SheetingKey);
+            iscreatesheeting = value;
+            basesheting = value ? new Sheeting { Section = SheetingSection } : null;
+            UpdateSheeting();
         }
         /// <summary>
-        /// Always reads true and the setter does nothing, so sheeting cannot be switched off
-        /// through this property.
+        /// The editor's Create Sheeting box: switched, it lays the group's sheeting over it or
+        /// takes it off (SetCreateSheeting).
         /// </summary>
         public bool IsCreateSheeting
         {
             get
             {
-                return true;
+                return iscreatesheeting;
             }
 
             set
             {
-              
+                SetCreateSheeting(value);
             }
         }
         protected override void UpdateStructureGroupsInner()
@@ -140,6 +148,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             base.UpdateStructureGroupsInner();
             CreateElements();
             CreateRod();
+            UpdateSheeting();
         }
       
         /// <summary>
@@ -173,8 +182,16 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         {
             return ElementList?.GetElements<Frame>(FrameKey) ?? new Frame[0];
         }
+        /// <summary>
+        /// As the dome lays its base sheeting: the group's sheeting, when asked for and laid, lies
+        /// over the group's corners (its main frames' ends) as they now are.
+        /// </summary>
         private void UpdateSheeting()
         {
+            if (!iscreatesheeting || basesheting == null || MainFrame1 == null || MainFrame2 == null)
+                return;
+            basesheting.CreateWireShape(new StructureElements.SurfaceElements.Wire(MainFrame1.Start, MainFrame1.End, MainFrame2.End, MainFrame2.Start));
+            ElementList.AddElements(basesheting, SheetingKey);
         }
         private void AlignFrame(FrameAlinger alinger , SectionSelector selector , params Vector3d[] points)
         {

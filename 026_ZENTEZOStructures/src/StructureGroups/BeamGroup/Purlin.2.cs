@@ -107,22 +107,32 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             base.UpdateStructureGroupsInner();
             CreateElements();
             CreateRod();
-        }
-        private void SetCreateSheeting(bool value)
-        {
+            UpdateSheeting();
         }
         /// <summary>
-        /// Always reads true; the setter does nothing.
+        /// The editor's switch: a new sheeting is laid over the group, or the one laid is taken
+        /// off it.
+        /// </summary>
+        private void SetCreateSheeting(bool value)
+        {
+            ElementList?.DeleteElements(SheetingKey);
+            iscreatesheeting = value;
+            basesheting = value ? new Sheeting { Section = SheetingSection } : null;
+            UpdateSheeting();
+        }
+        /// <summary>
+        /// The editor's Create Sheeting box: switched, it lays the group's sheeting over it or
+        /// takes it off (SetCreateSheeting).
         /// </summary>
         public bool IsCreateSheeting{
             get
             {
-                return true;
+                return iscreatesheeting;
             }
 
             set
             {
-              
+                SetCreateSheeting(value);
             }
           
         }
@@ -147,8 +157,16 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             if (ElementList.FindGroupList(FrameKey) == null)
                 ElementList.AddElements(CreateElements(null), FrameKey);
         }
+        /// <summary>
+        /// As the dome lays its base sheeting: the group's sheeting, when asked for and laid, lies
+        /// over the group's corners (its main frames' ends) as they now are.
+        /// </summary>
         private void UpdateSheeting()
         {
+            if (!iscreatesheeting || basesheting == null || MainFrame1 == null || MainFrame2 == null)
+                return;
+            basesheting.CreateWireShape(new StructureElements.SurfaceElements.Wire(MainFrame1.Start, MainFrame1.End, MainFrame2.End, MainFrame2.Start));
+            ElementList.AddElements(basesheting, SheetingKey);
         }
         private void AlignFrame(FrameAlinger alinger,  params Vector3d[] points)
         {
