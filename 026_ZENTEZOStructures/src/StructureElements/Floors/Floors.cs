@@ -526,11 +526,15 @@ public class FloorKompozit : Floor, FeSurfaceElement, IRebarParent
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public FloorKompozit(Wire bound, DeckSection Section) : this()
 	{ 
+		this.Section = Section;
+		CreateFloorKompozit(bound, new Wire[0]);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public FloorKompozit(Wire bound, DeckSection Section, params Wire[] delikler) : this()
 	{
+		this.Section = Section;
+		CreateFloorKompozit(bound, delikler);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -572,10 +576,10 @@ public class FloorKompozit : Floor, FeSurfaceElement, IRebarParent
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return section;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set { }
+		set { section = value; }
 	}
 
 	/// <summary>
@@ -586,6 +590,8 @@ public class FloorKompozit : Floor, FeSurfaceElement, IRebarParent
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void CreateFloorKompozit(Wire bound, params Wire[] delikler)
 	{
+		Bound = bound;
+		Holes = delikler;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
