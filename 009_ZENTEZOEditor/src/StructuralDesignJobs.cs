@@ -85,6 +85,80 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// A space purlin between the two beams: on each purlin line two top chords the width
+        /// apart, a bottom chord the depth under them, in the panels given, added to the model.
+        /// </summary>
+        public static Structures.StructureGroups.BeamGroup.SpacePurlin AddSpacePurlin(Frame[] beams, float width, float depth, int panels)
+        {
+            var purlin = new Structures.StructureGroups.BeamGroup.SpacePurlin { TopMainFrameWidth = width, BottomDistance = depth };
+            purlin.InnerSplitInfo.N = panels;
+            purlin.CreatePurlin(beams);
+            AddStructuralObjects(purlin);
+            return purlin;
+        }
+
+        /// <summary>
+        /// The surface on the four corners the CAD lines give (the ends of the first, then of the
+        /// second: two opposite sides drawn the same way), each side in the panels given.
+        /// </summary>
+        static Structures.Shapes.Surface4Edge Surface(LinedEntityCad[] lines, int panels)
+        {
+            var p = lines.SelectMany(l => l.BuferDouble).ToArray();
+            var surface = new Structures.Shapes.Surface4Edge(p[0], p[1], p[3], p[2]);
+            surface.SplitU.N = panels;
+            return surface;
+        }
+
+        /// <summary>
+        /// A space truss over the CAD lines' surface, its top the depth over it at each corner,
+        /// added to the model.
+        /// </summary>
+        public static Structures.StructureGroups.SpaceTrusses.SpaceTruss AddSpaceTruss(LinedEntityCad[] lines, float depth, int panels)
+        {
+            var truss = new Structures.StructureGroups.SpaceTrusses.SpaceTruss { H1 = depth, H2 = depth, H3 = depth, H4 = depth };
+            truss.CreateTruss(Surface(lines, panels));
+            AddStructuralObjects(truss);
+            return truss;
+        }
+
+        /// <summary>
+        /// A space beamer on the grid of the CAD lines' surface, laid at once.
+        /// </summary>
+        public static Structures.StructureGroups.SpaceTrusses.SpaceBeamer AddSpaceBeamer(LinedEntityCad[] lines, int panels)
+        {
+            var beamer = new Structures.StructureGroups.SpaceTrusses.SpaceBeamer(Surface(lines, panels));
+            AddStructuralObjects(beamer);
+            UpdateStructuralObjects();
+            return beamer;
+        }
+
+        /// <summary>
+        /// A beam group of the frames, laid at once: its steel beams stand on the frames' lines in
+        /// their place, and the frames leave the model.
+        /// </summary>
+        public static Structures.StructureGroups.BeamGroup.BeamGroup AddBeamGroup(Frame[] frames)
+        {
+            var group = new Structures.StructureGroups.BeamGroup.BeamGroup(frames);
+            foreach (var frame in frames)
+                frame.Delete();
+            AddStructuralObjects(group);
+            UpdateStructuralObjects();
+            return group;
+        }
+
+        /// <summary>
+        /// Braces of the family (0 X, 1 diagonal, 2 up to the middle of the top, 3 down to the
+        /// middle of the bottom) between the two columns, added to the model.
+        /// </summary>
+        public static Structures.StructureGroups.BraceGroups.BraceGroup AddBraces(Frame column1, Frame column2, int family)
+        {
+            var braces = new Func<Structures.StructureGroups.BraceGroups.BraceGroup>[] { () => new Structures.StructureGroups.BraceGroups.BraceGroupX(column1, column2), () => new Structures.StructureGroups.BraceGroups.DiagonalGroup(column1, column2),
+                () => new Structures.StructureGroups.BraceGroups.BraceGroupTopSlope(column1, column2), () => new Structures.StructureGroups.BraceGroups.BraceGroupBottomSlope(column1, column2) }[family]();
+            AddStructuralObjects(braces);
+            return braces;
+        }
+
+        /// <summary>
         /// A new detail of the type, made by the function (its CreateDetail on the selected
         /// members), added to the model.
         /// </summary>

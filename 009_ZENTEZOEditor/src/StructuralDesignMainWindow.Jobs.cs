@@ -91,6 +91,12 @@ namespace ZENTEZO.Editor
                 ("Crane rail...", () => new CraneRailCreater().ShowDialog()),
                 ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
+                ("Purlins between the two selected beams", () => AddStructuralObjects(new Purlin(Frames))),
+                ("Space purlin between the two selected beams...", () => AddSpacePurlin(Frames, Ask("Width between the top chords (mm)"), Ask("Depth of the bottom chord under them (mm)"), (int)Ask("Panels along each purlin"))),
+                ("Space truss over the two selected CAD lines...", () => AddSpaceTruss(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), Ask("Depth (mm)"), (int)Ask("Panels along each side"))),
+                ("Space beamer over the two selected CAD lines...", () => AddSpaceBeamer(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), (int)Ask("Panels along each side"))),
+                ("Beam group of the selected beams", () => AddBeamGroup(Frames)),
+                ("Braces between the two selected columns...", () => AddBraces(Frames[0], Frames[1], (int)Ask("Braces (0 X, 1 diagonal, 2 up to the middle of the top, 3 down to the middle of the bottom)"))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
                 ("Rods on the selected frames", () => Rods(Frames)),
                 ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }));

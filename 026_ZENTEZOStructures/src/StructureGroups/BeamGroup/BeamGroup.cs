@@ -20,6 +20,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             _frames = beams
                 .Select(f => new SteelBeam(f))
                 .ToList();
+            ElementList.AddElements(Frames, FrameKey);
 
         }
 

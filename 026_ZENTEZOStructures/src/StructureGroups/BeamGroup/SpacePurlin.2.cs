@@ -23,13 +23,13 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// Top chord frames of the space truss.
         /// </summary>
         private List<Frame> topframes;
-        protected SectionSelector bottomframesectionselector;
-        protected SectionSelector bottomdiagonalsectionselector;
-        protected SectionSelector topdiagonalsectionselector;
+        protected SectionSelector bottomframesectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+        protected SectionSelector bottomdiagonalsectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+        protected SectionSelector topdiagonalsectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
         /// <summary>
         /// Selector for the top vertical members, named Dikme here.
         /// </summary>
-        protected SectionSelector topdikmesectionselector;
+        protected SectionSelector topdikmesectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
 
         protected float bottomdistance;
         protected float bottomframeofset;

@@ -133,7 +133,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 
         private SteelBeam CreateBeam(Vector3d a, Vector3d b)
         {
-            SteelBeam beam = new SteelBeam();
+            SteelBeam beam = new SteelBeam { Material = DefaultMaterials.defaultsteelmaterial };
 
             if (Section != null)
             {

@@ -314,7 +314,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
        
         SteelBeam CreateLine(Vector3d a, Vector3d b, GeometricSection c)
         {
-            return new SteelBeam(a, b, c, null);
+            return new SteelBeam(a, b, c, DefaultMaterials.defaultsteelmaterial);
         }
 
         public override void Move(CopyData data)
