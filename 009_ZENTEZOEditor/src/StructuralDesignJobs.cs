@@ -19,9 +19,15 @@ using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.Export;
 using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.Shapes;
+using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureGroups.ColumnGroup;
+using ZENTEZO.Structures.StructureGroups.Cranes;
 using ZENTEZO.Structures.StructureGroups.Rods;
+using ZENTEZO.Structures.StructureGroups.Scaffolds;
 using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.StructureGroups.WindWall;
 using ZENTEZO.Structures.Updaters;
 using Calculator = Designer.Calculator;
 using Column = ZENTEZO.Structures.StructureElements.Frames.Column;
@@ -61,6 +67,66 @@ namespace ZENTEZO.Editor
             truss.CreateTruss(columns[0].End, columns[1].End, columns[0], columns[1]);
             AddStructuralObjects(truss);
             return truss;
+        }
+
+        /// <summary>
+        /// A scaffold along the CAD lines, each line one of its edges, H frame (0) or flange (1),
+        /// its bays at most step long, width wide, of the working stories and load class (1 to 6)
+        /// given, laid at once.
+        /// </summary>
+        public static ScaffoldBase AddScaffold(LinedEntityCad[] lines, int kind, float step, float width, int stories, int loadclass)
+        {
+            var edges = lines.Select(l => (EdgeBase)new EdgeLine(new ShapePoint(l.BuferDouble[0]), new ShapePoint(l.BuferDouble[1]))).ToArray();
+            ScaffoldBase scaffold = kind == 0 ? new ScaffoldH(edges) : new ScaffoldFlans(edges);
+            (scaffold.StepLength, scaffold.B, scaffold.WorkingStoryCount, scaffold.LoadType) = (step, width, stories, (ScaffoldLoadType)(loadclass - 1));
+            AddStructuralObjects(scaffold);
+            UpdateStructuralObjects();
+            return scaffold;
+        }
+
+        /// <summary>
+        /// A crane on the runway beams: those on the first one's line its left runway, the others
+        /// its right one; its cases (CraneLoadCase) added to the model's.
+        /// </summary>
+        public static CraneMacroGeneral AddCrane(Frame[] beams)
+        {
+            var axis = Graphics.RayD.FromPoints(beams[0].StartPoint, beams[0].EndPoint);
+            bool OnAxis(Graphics.Vector3d p) => (axis.ClosestPointTo(p) - p).Length < 1e-3;
+            var left = beams.Where(b => OnAxis(b.StartPoint) && OnAxis(b.EndPoint)).ToArray();
+            var crane = new CraneMacroGeneral(left, beams.Except(left).ToArray());
+            AddStructuralObjects(crane);
+            crane.Structure.LoadManager.AddLoadCase(crane.CraneLoadCase().LoadCases);
+            return crane;
+        }
+
+        /// <summary>
+        /// A wind wall between the two columns, from the first one's foot to the other's, its wind
+        /// column midway of the first one's section, its wall the height given, sheeted across it.
+        /// </summary>
+        public static StructureBaseElement[] AddWindWall(SteelColumn[] columns, float wallheight)
+        {
+            Graphics.Vector3d start = columns[0].Start, end = columns[1].Start;
+            var elements = new WindWallCreater { WallHeight = wallheight, ColumnSection = columns[0].Section }.CreateElements(columns[0], columns[1], start, end, (start + end) * 0.5, new Graphics.Vector3d(0, 0, 1).Cross(end - start).Normalize());
+            AddStructuralObjects(elements);
+            UpdateStructuralObjects();
+            return elements;
+        }
+
+        /// <summary>
+        /// The built-up column families, in the order the menu numbers them.
+        /// </summary>
+        static readonly Type[] columngroups = { typeof(DoubleWideFlange), typeof(DoubleChannel), typeof(ChannelWideflange), typeof(FourAngelGroup), typeof(DoubleWideFlangeCrane), typeof(DoubleWideFlangeDoubleCrane), typeof(DoubleChannelCrane) };
+
+        /// <summary>
+        /// A built-up column of the family (its number in columngroups) on each CAD line, from its
+        /// lower end up to its upper end's height, laid at once.
+        /// </summary>
+        public static ColumnGroup[] AddColumnGroups(LinedEntityCad[] lines, int family)
+        {
+            var groups = lines.Select(l => l.BuferDouble.OrderBy(p => p.Z).ToArray()).Select(p => (ColumnGroup)Activator.CreateInstance(columngroups[family], p[0], (float)(p[1].Z - p[0].Z))).ToArray();
+            AddStructuralObjects(groups);
+            UpdateStructuralObjects();
+            return groups;
         }
 
         /// <summary>

@@ -93,6 +93,10 @@ namespace ZENTEZO.Editor
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
                 ("Rods on the selected frames", () => Rods(Frames)),
+                ("Scaffold along the selected CAD lines...", () => AddScaffold(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), (int)Ask("Scaffold (0 H frame, 1 flange)"), Ask("Bay length at most"), Ask("Width"), (int)Ask("Working stories (2 m each)"), (int)Ask("Load class (1 to 6)"))),
+                ("Crane on the selected runway beams", () => AddCrane(Frames)),
+                ("Wind wall between the two selected columns...", () => AddWindWall(Selected.OfType<SteelColumn>().ToArray(), Ask("Wall height"))),
+                ("Built-up column on each selected CAD line...", () => AddColumnGroups(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), (int)Ask("Family (0 double wide flange, 1 double channel, 2 channel and wide flange, 3 four angles, 4 crane wide flange, 5 crane double wide flange, 6 crane double channel)"))),
                 ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",

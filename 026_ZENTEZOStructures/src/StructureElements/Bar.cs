@@ -17,6 +17,10 @@ namespace ZENTEZO.Structures.StructureElements
 
         public GeometricSection CrossSection { get => Section; set => Section = value; }
 
+        /// <summary>
+        /// The nodes it is laid from (its ends are saved with it, not these).
+        /// </summary>
+        [field: System.NonSerialized]
         public new BarNodes Nodes { get; }
     }
 

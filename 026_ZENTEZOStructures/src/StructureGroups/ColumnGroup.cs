@@ -100,14 +100,17 @@ namespace ZENTEZO.Structures.StructureGroups
 
             }
             /// <summary>
-            /// Lays the parts again and holds the columns of the column parts.
+            /// Lays the parts again and holds the columns of the column parts, of the group's steel.
             /// </summary>
             protected override void UpdateStructureGroupsInner()
             {
                 base.UpdateStructureGroupsInner();
                 Elements.Clear();
                 CreateParts();
-                ElementList.AddElements(PartColumns.SelectMany(p => p.CreateColumns()).ToArray(), ColumnPartKey);
+                var columns = PartColumns.SelectMany(p => p.CreateColumns()).ToArray();
+                foreach (var column in columns)
+                    column.Material = Material;
+                ElementList.AddElements(columns, ColumnPartKey);
                 ElementList.AddElements(frames.Concat(elements).ToArray(), ColumnPartKey);
             }
 
@@ -152,7 +155,7 @@ namespace ZENTEZO.Structures.StructureGroups
 
 
             }
-            public FrameSteelMaterial Material { get; set; }
+            public FrameSteelMaterial Material { get; set; } = DefaultMaterials.defaultsteelmaterial;
 
 
 

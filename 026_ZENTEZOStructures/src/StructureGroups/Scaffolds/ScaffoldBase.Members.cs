@@ -72,10 +72,10 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
     }
 
     /// <summary>
-    /// Names of the structural steel grades.
+    /// Names of the structural steel grades, as the material database (EN 10025) names them.
     /// </summary>
     public static class CelikMalzemeSinifi
     {
-        public const string Y275 = "Y275";
+        public const string Y275 = "S275";
     }
 }

@@ -40,13 +40,14 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
         SteelColumn windcolumn;
 
         /// <summary>
-        /// The wind column on the middle point's line, from the ground up to the roof frame (made
-        /// once for the wall, so that the girts and the columns hold the same one).
+        /// The wind column on the middle point's line, from the ground up to the roof frame, of the
+        /// first side column's steel (made once for the wall, so that the girts and the columns
+        /// hold the same one).
         /// </summary>
         SteelColumn WindColumn()
         {
             var foot = new Vector3d(middpoint.Value.X, middpoint.Value.Y, 0);
-            return windcolumn ??= new SteelColumn(foot, FindTop(foot, out Frame roof), ColumnSection, null);
+            return windcolumn ??= new SteelColumn(foot, FindTop(foot, out Frame roof), ColumnSection, column1?.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial);
         }
 
         /// <summary>

@@ -260,9 +260,9 @@ namespace ZENTEZO.Structures.Materials
         }
 
         /// <summary>
-        /// Steel of grade St42.
+        /// Steel of grade St42 (E, ν, unit weight and expansion as the database's steels).
         /// </summary>
-        public static readonly FrameSteelMaterial FSt42 = new FrameSteelMaterial("St42");
+        public static readonly FrameSteelMaterial FSt42 = new FrameSteelMaterial(210000, 0.3f, 78.5f, 1.2e-5f, "St42");
     }
     public class FrameWoodMaterial : FrameMaterial
     {
