@@ -362,12 +362,11 @@ namespace Tests
             var structure = Portal(out _);
             var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
             var code = new TsEarthQuake2018(structure, new CodeGroup(), info);
-            var fe = structure.GetFiniteElementStructure();
 
-            var cases = code.CreateResponseSpectrumLoads(new Solver(fe), out _);
+            var fe = ZENTEZO.Editor.StructuralDesignJobs.ResponseSpectrumCases(code);
 
-            var ex = (LoadCaseResponseSpectrum)cases[1];
-            Assert.Same(cases[0], ex.ModalCase);
+            var ex = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseResponseSpectrum>(structure).Single(c => c.Name == "EX");
+            Assert.Same(ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseModal>(structure).Single(), ex.ModalCase);
             Assert.Equal(new[] { 1.308, 0.4905 }, new[] { code.Calculate_Sar(true, 0), code.Calculate_Sar(true, 1.0) }, new DoubleComparer(6));
             Assert.Equal(7149.0, ex.CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
         }
@@ -380,10 +379,10 @@ namespace Tests
         {
             var structure = Portal(out _);
             var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
-            structure.LoadManager.Add(new TsEarthQuake2018(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _));
+            ZENTEZO.Editor.StructuralDesignJobs.ResponseSpectrumCases(new TsEarthQuake2018(structure, new CodeGroup(), info));
 
             var fe = structure.GetFiniteElementStructure();
-            var cases = structure.LoadManager.LoadCases.OfType<LoadCaseResponseSpectrum>().ToArray();
+            var cases = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseResponseSpectrum>(structure);
             new Solver(fe).SolveResponseSpectrum(cases);
 
             Assert.Equal(new[] { "MODAL", "EX", "EY" }, structure.LoadManager.LoadCases.Where(c => !(c is LoadCaseStatic)).Select(c => c.Name));
@@ -400,12 +399,12 @@ namespace Tests
         {
             var structure = Portal(out _);
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
-            var fe = structure.GetFiniteElementStructure();
 
-            var cases = new TsEarthQuake2007(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(fe), out _);
+            var fe = ZENTEZO.Editor.StructuralDesignJobs.ResponseSpectrumCases(new TsEarthQuake2007(structure, new CodeGroup(), info));
 
-            Assert.Equal(0.94264, ((LoadCaseResponseSpectrum)cases[1]).GetSpectralAcceleration(1.0), 5);
-            Assert.Equal(9951.1, ((LoadCaseResponseSpectrum)cases[2]).CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
+            var cases = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseResponseSpectrum>(structure);
+            Assert.Equal(0.94264, cases[0].GetSpectralAcceleration(1.0), 5);
+            Assert.Equal(9951.1, cases[1].CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
         }
 
         // The TDY 2007 pre-analysis of the portal (as above, Vt = 6339.91 × 1.962 = 12438.9 N):
@@ -480,11 +479,11 @@ namespace Tests
             structure.AksSystem.AddStories(new Story(4000f));
             var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, BodrumKatVarmı = false };
 
-            var cases = new EarthquakeEc8(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _);
+            ZENTEZO.Editor.StructuralDesignJobs.ResponseSpectrumCases(new EarthquakeEc8(structure, new CodeGroup(), info));
 
-            var ex = (LoadCaseResponseSpectrum)cases[0];
+            var ex = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseResponseSpectrum>(structure)[0];
             // The modal case comes with them, for the window's "Modal".
-            Assert.Same(ex.ModalCase, cases[2]);
+            Assert.Same(ex.ModalCase, ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseModal>(structure).Single());
             Assert.Equal(2.616, ex.GetSpectralAcceleration(0), 6);
             Assert.Equal(1.47150, ex.GetSpectralAcceleration(1.0), 5);
         }
@@ -506,8 +505,7 @@ namespace Tests
             var held = new NodeRestraint(true, true, true, true, true, true);
             var bar = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), Ipe(), Steel()) { Start_Restrain = held, End_Restrain = held };
             structure.AddElements(bar);
-            var heat = new LoadCaseStatic("T") { CaseType = LoadCaseType.Temperature, ExternalCase = false, AutomaticLoad = new AutoLoadTemperature { DeltaTemperature = 20 } };
-            structure.LoadManager.Add(heat);
+            var heat = ZENTEZO.Editor.StructuralDesignJobs.AddAutomaticCase(structure, "T", LoadCaseType.Temperature, new AutoLoadTemperature { DeltaTemperature = 20 });
 
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { heat }, out _);
 
@@ -671,9 +669,8 @@ namespace Tests
             Portal(out _, structure, 4000);
             structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
             structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 4000, 0), new Vector3d(0, 4000, 4000), new Vector3d(0, 0, 4000) }));
-            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadTS498(0.75f) };
-            var wind = new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind, ExternalCase = false, AutomaticLoad = new AutomaticWindLoadTS498(0) };
-            structure.LoadManager.Add(snow, wind);
+            var snow = ZENTEZO.Editor.StructuralDesignJobs.AddAutomaticCase(structure, "S", LoadCaseType.Snow, new AutomaticSnowLoadTS498(0.75f));
+            var wind = ZENTEZO.Editor.StructuralDesignJobs.AddAutomaticCase(structure, "W", LoadCaseType.Wind, new AutomaticWindLoadTS498(0));
             var fe = structure.GetFiniteElementStructure();
 
             new Solver(fe).SolveLinearStatic(new LoadCase[] { snow, wind }, out _);
@@ -694,8 +691,7 @@ namespace Tests
             Portal(out _, structure, 4000);
             structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
             structure.AddElements(new Sheeting(new[] { new Vector3d(0, 4000, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(6000, 4000, 8000), new Vector3d(0, 4000, 8000) }));
-            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadTS498(0.75f) { IsBirikimUygula = true } };
-            structure.LoadManager.Add(snow);
+            var snow = ZENTEZO.Editor.StructuralDesignJobs.AddAutomaticCase(structure, "S", LoadCaseType.Snow, new AutomaticSnowLoadTS498(0.75f) { IsBirikimUygula = true });
             var fe = structure.GetFiniteElementStructure();
 
             new Solver(fe).SolveLinearStatic(new LoadCase[] { snow }, out _);
@@ -716,8 +712,7 @@ namespace Tests
             Portal(out _, structure, 4000);
             structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
             structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 4000, 0), new Vector3d(0, 4000, 4000), new Vector3d(0, 0, 4000) }));
-            var wind = new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind, ExternalCase = false, AutomaticLoad = new AutomaticWindLoadEC(0) { Vb = 27 } };
-            structure.LoadManager.Add(wind);
+            var wind = ZENTEZO.Editor.StructuralDesignJobs.AddAutomaticCase(structure, "W", LoadCaseType.Wind, new AutomaticWindLoadEC(0) { Vb = 27 });
             var fe = structure.GetFiniteElementStructure();
 
             new Solver(fe).SolveLinearStatic(new LoadCase[] { wind }, out _);

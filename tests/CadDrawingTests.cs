@@ -64,18 +64,16 @@ namespace Tests
             Assert.Contains("18", texts);
         }
 
-        // Sections and a detail of the column's assembly drawing: the section across the column
-        // is the HEA200 outline (12 sides, h = 190 by b = 200), named A-A and marked A on the
-        // drawing; the connection detail of the base plate, enlarged to 1:5, holds the plate seen
-        // edge on (20 by 300) and the column's foot.
+        // Sections and a detail of the column's assembly drawing (Drawings > Shop drawing of the
+        // selected parts with sections and details): the section across the column is the HEA200
+        // outline (12 sides, h = 190 by b = 200), named A-A and marked A on the drawing; the
+        // connection detail of the base plate, enlarged to 1:5, holds the plate seen edge on (20
+        // by 300) and the column's foot.
         [Fact]
         public void SectionsAndDetailOfAssemblyDrawing()
         {
-            var assembly = ColumnWithBasePlate();
-            var page = new DrawingPage(DrawingType.Assembly, assembly);
-            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
-            var main = page.GetAllDrawing()[0];
-            new AutomaticMultiSectionFromDrawing().Create(main);
+            DrawingPage page = null;
+            var texts = Sheet(file => page = ZENTEZO.Editor.StructuralDesignJobs.ShopDrawing(ColumnWithBasePlate().Parts, file, true));
             var section = page.PageElements.OfType<SectionViewDrawing>().First();
             var outline = section.drawingparts.OfType<FramePart>().Single();
             Assert.Equal("A-A", section.DisplayName);
@@ -83,17 +81,12 @@ namespace Tests
             Assert.Equal(190, outline.PartBound.Right - outline.PartBound.Left, 3);
             Assert.Equal(200, outline.PartBound.Top - outline.PartBound.Bottom, 3);
 
-            new AutomaticConnectionDetailCreator(main.drawingparts.OfType<PlatePart>().Single()).Insert(new Vector2d(20, 20));
             var detail = page.PageElements.OfType<DetailScaleViewDrawing>().Single();
             var plate = detail.drawingparts.OfType<PlatePart>().Single().PartBound;
             Assert.Equal(0.2f, detail.Scale);
             Assert.Equal(20, plate.Right - plate.Left, 3);
             Assert.Equal(300, plate.Top - plate.Bottom, 3);
             Assert.Contains(detail.drawingparts, p => p is FramePart);
-            var path = Path.GetTempFileName();
-            page.SaveDxf(path);
-            var texts = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
-            File.Delete(path);
             Assert.Equal(2, Enumerable.Range(0, texts.Length - 1).Count(i => texts[i] == "1" && texts[i + 1] == "A"));
         }
 
@@ -196,16 +189,13 @@ namespace Tests
             var column = structure.Frames.OfType<SteelColumn>().Single();
             new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater().CreateDetails(structure, new Frame[] { column }, true, false);
             NamerManagerAssembly.NameStructure(structure, true);
-            var assembly = column.Naming.ParentAssembly;
-            Assert.Single(assembly.Parts.OfType<PartPlate>());
-            var page = new DrawingPage(DrawingType.Assembly, assembly);
-            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
-            var dxf = DxfOfFirstSheet(page, TableType.Assembly, DrawingType.Assembly);
+            Assert.Single(column.Naming.ParentAssembly.Parts.OfType<PartPlate>());
+            var dxf = Sheet(file => ZENTEZO.Editor.StructuralDesignJobs.ShopDrawing(new IDrawingPart[] { column }, file));
             Assert.Contains("PL20x322x332", dxf);
             Assert.DoesNotContain("PL160x400x400", dxf);
             var columnbase = structure.Connections.OfType<ZENTEZO.Structures.Connections.Foundations.ConnectionCF1>().Single();
-            var basepage = new DrawingPage(DrawingType.Connection, columnbase);
-            new AutomaticDetailDrawingCreator(columnbase).Create(basepage);
+            DrawingPage basepage = null;
+            Sheet(file => basepage = ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(columnbase, file));
             Assert.All(basepage.GetAllDrawing(), d => Assert.DoesNotContain(d.drawingparts, p => p is BoltPart));
             Assert.All(basepage.GetAllDrawing(), d => Assert.Equal(new[] { "PA1", "PA2" }, d.CadEntities.OfType<CadDrawing.CadEntities.Markers.PartMarker>().Select(m => m.UpdateMarkLabel()).OrderBy(m => m)));
         }

@@ -219,7 +219,7 @@ namespace Tests
             endplate.CreateConnection(column, beam);
             structure.AddElements(new StructureBaseElement[] { endplate });
             var withDetails = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
-            new GLtfExporter().Write(withDetails, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.Gltf(structure, withDetails);
             // As the menu writes it, with the details: the end plate's box on the HEA200's face, x 95 to 115, z 2860 to 3140, 120 wide.
             var added = ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Skip(3 * 14).ToArray();
             Assert.Equal(6 + 4 * 14, added.Length);
@@ -239,7 +239,7 @@ namespace Tests
             // 3000 - 120: 2850) down to 2450, 1.5 x (20 + 2) = 33 outside the IPE240's 240 x 120: x 6000 -/+ (120 + 33),
             // z -/+ (60 + 33).
             structure.AddElements(new StructureBaseElement[] { ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.Truses.BeamConcreteColumnTopConnection), structure, new StructureElement[] { column2, beam }) });
-            new GLtfExporter().Write(withDetails, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.Gltf(structure, withDetails);
             Assert.Equal(new[] { (5837d, 5857d, 2450d, 2850d, -103d, -83d), (5837d, 5857d, 2450d, 2850d, 83d, 103d), (6143d, 6163d, 2450d, 2850d, -103d, -83d), (6143d, 6163d, 2450d, 2850d, 83d, 103d) },
                 Boxes(ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Reverse().Take(4 * 14)));
         }

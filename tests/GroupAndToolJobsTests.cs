@@ -12,8 +12,6 @@ using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Tools.CadConverters;
-using ZENTEZO.Structures.Tools.CopyOperations;
-using ZENTEZO.Structures.UndoRedo;
 using ZENTEZO.Structures.Updaters;
 
 namespace Tests
@@ -228,14 +226,7 @@ namespace Tests
             var source = Beam(0, new WideFlangeSection(190, 6.5f, 10, 200), "S355");
             var targets = new[] { Beam(3000, new WideFlangeSection(240, 6.2f, 9.8f, 120), "S235"), Beam(6000, new WideFlangeSection(240, 6.2f, 9.8f, 120), "S235") };
             structure.AddElements(new StructureBaseElement[] { source, targets[0], targets[1] });
-            void Copy()
-            {
-                using (var step = ITransaction.Begin("Copy properties"))
-                {
-                    ElementpropertyCopier.Copyproperty(source, targets, true);
-                    step.Commit();
-                }
-            }
+            void Copy() => ZENTEZO.Editor.StructuralDesignJobs.CopyProperties(new object[] { source, targets[0], targets[1] });
 
             Copy();
             Assert.NotSame(targets[0].Section, targets[1].Section);

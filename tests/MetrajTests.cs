@@ -1,3 +1,4 @@
+using System.Linq;
 using Metraj;
 using Xunit;
 using ZENTEZO.Graphics;
@@ -69,8 +70,10 @@ namespace Tests
         }
 
         // A 2 x 3 m footing 0.6 m high and, apart, a 4 x 4 m mat slab 0.5 thick (the model in
-        // mm): concrete 2 x 3 x 0.6 + 4 x 4 x 0.5 = 3.6 + 8 = 11.6 m3; formwork on their sides,
-        // 2 x (2 + 3) x 0.6 + 4 x 4 x 0.5 = 6 + 8 = 14 m2.
+        // mm), taken off by the window's "Concrete and formwork": no storey concrete or formwork;
+        // the foundations' concrete 2 x 3 x 0.6 + 4 x 4 x 0.5 = 3.6 + 8 = 11.6 m3, formwork on
+        // their sides, 2 x (2 + 3) x 0.6 + 4 x 4 x 0.5 = 6 + 8 = 14 m2; of the footings' C25/30,
+        // 2500 kg/m3 x 9.81 = 24.525 kN/m3: 11.6 x 24.525 = 284.49 kN.
         [Fact]
         public void FootingAndMatSlabConcreteAndSideFormwork()
         {
@@ -80,12 +83,10 @@ namespace Tests
             slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(5000, 0, 0), new Vector3d(9000, 0, 0), new Vector3d(9000, 4000, 0), new Vector3d(5000, 4000, 0)));
             structure.AddElements(new StructureBaseElement[] { footing, slab });
 
-            MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double hacim, out double kalip);
+            var takeoff = ZENTEZO.Editor.StructuralDesignJobs.ConcreteAndFormwork(structure);
 
-            Assert.Equal(11.6, hacim, 6);
-            Assert.Equal(14, kalip, 6);
-            // Of the footings' C25/30, 2500 kg/m3 x 9.81 = 24.525 kN/m3: 11.6 x 24.525 = 284.49 kN.
-            Assert.Equal(284.49, hacim * MetrajBA.TemKarsBil.TemelBetonBirimAgirlik(structure), 3);
+            Assert.Equal(new[] { 0, 0, 11.6, 14 }, takeoff.Take(4).Select(v => System.Math.Round(v, 6)));
+            Assert.Equal(284.49, takeoff[4], 3);
         }
 
         // Two footings 0.6 m high, 2 x 3 m about (0, 0) and 2 x 2 m about (1.5, 0), overlap on

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CadDrawing;
-using CadDrawing.AutomaticCreator;
 using CadDrawing.DrawingParts;
 using CadDrawing.DrawingPages;
 using DevExpress.XtraReports.UI;
@@ -98,18 +97,18 @@ namespace Tests
         // The beam on the column's top: the column's top plate (the column's 200 x 200, 20) under
         // the beam's bottom plate (its 150 wide flange by the column's 200, 20), under the beam's
         // bottom flange at 3000 - 150 = 2850, so the joint's box spans z 2810 to 2850 and x -100
-        // to 200. The connection drawing shows the column and the beam cut 50 past that box: the
-        // column (200 wide) from 50 under the top plate up to its cut top under the plate, 2810
-        // (3000 - 150 - 20 - 20), so 50 long; seen from above the column is its 200 x 200
-        // outline and the beam its 150 wide flange from its end (x 0) to 200 + 50 = 250.
+        // to 200. The connection drawing the window saves shows the column and the beam cut 50
+        // past that box: the column (200 wide) from 50 under the top plate up to its cut top under
+        // the plate, 2810 (3000 - 150 - 20 - 20), so 50 long; seen from above the column is its
+        // 200 x 200 outline and the beam its 150 wide flange from its end (x 0) to 200 + 50 = 250.
         [Fact]
         public void ColumnTopConnectionDrawingShowsTheMembersCutAtItsBox()
         {
             var (structure, column, beam) = Portal();
             var joint = ColumnTopJoint(structure, column, beam);
-            var page = new DrawingPage(DrawingType.Connection, joint);
-            new AutomaticDetailDrawingCreator(joint).Create(page);
-            var views = page.GetAllDrawing();
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var views = StructuralDesignJobs.ConnectionDrawing(joint, Path.Combine(folder, "J1.dxf")).GetAllDrawing();
+            Directory.Delete(folder, true);
             PartBound Drawn(DrawingBase view, object o) => view.drawingparts.Single(p => p.ParentObject == o).PartBound;
             (double, double) Size(PartBound b) => (System.Math.Round(b.Right - b.Left, 3), System.Math.Round(b.Top - b.Bottom, 3));
             Assert.Equal(Drawn(views[0], joint.ColumnTopPlate).Left - 50, Drawn(views[0], column).Left, 3);

@@ -21,6 +21,16 @@ namespace Tests
 {
     public class ModelSavingTests
     {
+        // The connections saved to a file by the window's "Save connections..." and read into
+        // the model by its "Open connections into the model...".
+        static void SavedAndOpened(ZENTEZO.Structures.Connections.DetailBase[] connections, Structure model)
+        {
+            var path = Path.GetTempFileName();
+            ZENTEZO.Editor.StructuralDesignJobs.SaveConnections(connections, path);
+            ZENTEZO.Editor.StructuralDesignJobs.OpenConnections(model, path);
+            File.Delete(path);
+        }
+
         // A column and a beam on one HEA200 section and one S235 material, joined by an end plate
         // (as in ConnectionsTests: 20 thick, the beam's width 200 wide, its height 190 plus 2 x 20
         // long, so PL20x200x230; four bolts through the plate and the column's
@@ -43,11 +53,8 @@ namespace Tests
             structure.LoadManager.Add(new LoadCaseStatic("G"));
 
             var path = Path.GetTempFileName();
-            using (var file = File.Create(path))
-                new Serializer().Save(file, structure);
-            Structure opened;
-            using (var file = File.OpenRead(path))
-                opened = new Serializer().Open<Structure>(file);
+            ZENTEZO.Editor.StructuralDesignJobs.SaveModel(structure, path);
+            var opened = ZENTEZO.Editor.StructuralDesignJobs.OpenModel(path);
             File.Delete(path);
 
             var column2 = opened.Frames.OfType<SteelColumn>().Single();
@@ -79,8 +86,7 @@ namespace Tests
             Structure Open(byte[] bytes)
             {
                 File.WriteAllBytes(path, bytes);
-                using (var file = File.OpenRead(path))
-                    return new Serializer().Open<Structure>(file);
+                return ZENTEZO.Editor.StructuralDesignJobs.OpenModel(path);
             }
             Assert.Throws<SerializationException>(() => Open(new byte[0]));
             Assert.Throws<SerializationException>(() => Open(System.Text.Encoding.UTF8.GetBytes("1 2 3\n")));
@@ -113,13 +119,8 @@ namespace Tests
             joint.BoltEndPlate.VerticalGage = 80;
             foreach (var element in joint.GetAllElements())
                 element.Create();
-            var stream = new MemoryStream();
-            var writer = new StringDataWriter(stream);
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, writer);
-            stream.Position = 0;
-            var groups = new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None);
             var opened = Model();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(groups, opened, 0, 100);
+            SavedAndOpened(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, opened);
 
             var joint2 = Assert.IsType<ConnectionColumnToBeam1>(Assert.Single(opened.Connections));
             Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)joint2.Column, (StructureBaseElement)joint2.Beam));
@@ -131,10 +132,10 @@ namespace Tests
             // joint2's is 1, the opened model's first).
             var other = new ConnectionColumnToBeam1 { Structure = structure, IdNum = 2 };
             other.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
-            stream = new MemoryStream();
-            ZENTEZO.Structures.Saving.Dets.DetailSettingSavercs.SaveDetailsSettings(new ZENTEZO.Structures.Connections.DetailBase[] { joint2 }, new StringDataWriter(stream));
-            stream.Position = 0;
-            ZENTEZO.Structures.Saving.Dets.DetailSettingSavercs.ReadDetailsSettings(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), other);
+            var settings = Path.GetTempFileName();
+            ZENTEZO.Editor.StructuralDesignJobs.SaveConnectionSettings(new ZENTEZO.Structures.Connections.DetailBase[] { joint2 }, settings);
+            ZENTEZO.Editor.StructuralDesignJobs.ApplyConnectionSettings(new ZENTEZO.Structures.Connections.DetailBase[] { other }, settings);
+            File.Delete(settings);
             Assert.Equal(("PL25x200x230", 80), (other.EndPlate.GetSectionString(), other.BoltEndPlate.VerticalGage));
             Assert.Same(structure.Elements[1], other.Beam);
             Assert.Equal((1, 2), (joint2.IdNum, other.IdNum));
@@ -158,11 +159,8 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection { Structure = structure };
             joint.CreateConnection((ConcreteColumn)structure.Elements[0], (Frame)structure.Elements[1]);
             joint.EndPlate.Thickness = 25;
-            var stream = new MemoryStream();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, new StringDataWriter(stream));
-            stream.Position = 0;
             var opened = Model();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+            SavedAndOpened(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, opened);
 
             var read = Assert.IsType<ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteHaunchConnection>(Assert.Single(opened.Connections));
             Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)read.ConcreteElement, (StructureBaseElement)read.Beam));
@@ -189,11 +187,8 @@ namespace Tests
             joint.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
             joint.ShearPlate.Thickness = 12;
             joint.ShearPlate.B = 120;
-            var stream = new MemoryStream();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, new StringDataWriter(stream));
-            stream.Position = 0;
             var opened = Model();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+            SavedAndOpened(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, opened);
 
             var read = Assert.IsType<ZENTEZO.Structures.Connections.BeamBeam.ConnectionFinPlate>(Assert.Single(opened.Connections));
             Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)read.MainBeam, (StructureBaseElement)read.SubBeam));
@@ -220,11 +215,8 @@ namespace Tests
             bolted.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
             var anchored = new ZENTEZO.Structures.Connections.GeneralConnection.GeneralAnchorConnection { Structure = structure };
             anchored.CreateConnection((Frame)structure.Elements[2], (Frame)structure.Elements[3]);
-            var stream = new MemoryStream();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { bolted, anchored }, new StringDataWriter(stream));
-            stream.Position = 0;
             var opened = Model();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+            SavedAndOpened(new ZENTEZO.Structures.Connections.DetailBase[] { bolted, anchored }, opened);
 
             var bolted2 = Assert.IsType<ZENTEZO.Structures.Connections.GeneralConnection.GeneralBoltConnection>(opened.Connections.First());
             Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)bolted2.Main, (StructureBaseElement)bolted2.Sub));
@@ -264,11 +256,8 @@ namespace Tests
             detail.CreateDetail((SteelColumn)structure.Elements[0]);
             detail.ColumnTopPlate.Thickness = 25;
             detail.ColumnTopPlate.R = 180;
-            var stream = new MemoryStream();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { detail }, new StringDataWriter(stream));
-            stream.Position = 0;
             var opened = Model();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+            SavedAndOpened(new ZENTEZO.Structures.Connections.DetailBase[] { detail }, opened);
 
             var read = Assert.IsType<ZENTEZO.Structures.Details.ColumnTopPlateRadialDetail>(Assert.Single(opened.Connections));
             Assert.Same(opened.Elements[0], read.ParentFrame);
@@ -320,10 +309,10 @@ namespace Tests
             structure.AddElements(purlin);
             new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater().CreateDetails(structure, columns, true, false);
 
-            var stream = new MemoryStream();
-            new Serializer().Save(stream, structure);
-            stream.Position = 0;
-            var opened = new Serializer().Open<Structure>(stream);
+            var path = Path.GetTempFileName();
+            ZENTEZO.Editor.StructuralDesignJobs.SaveModel(structure, path);
+            var opened = ZENTEZO.Editor.StructuralDesignJobs.OpenModel(path);
+            File.Delete(path);
 
             Assert.Equal(19, opened.Elements.Count);
             Assert.Equal(4, opened.Frames.OfType<Frame>().Count(f => f.Section?.SectionName == "HEA200"));
@@ -422,11 +411,8 @@ namespace Tests
             var structure = Model();
             var seat = new ZENTEZO.Structures.Connections.Cranes.ConnectionCraneDouble { Structure = structure };
             seat.CreateConnection((SteelBeam)structure.Elements[0], (SteelBeam)structure.Elements[1], (SteelBeam)structure.Elements[2]);
-            var stream = new MemoryStream();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { seat }, new StringDataWriter(stream));
-            stream.Position = 0;
             var opened = Model();
-            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+            SavedAndOpened(new ZENTEZO.Structures.Connections.DetailBase[] { seat }, opened);
 
             var read = Assert.IsType<ZENTEZO.Structures.Connections.Cranes.ConnectionCraneDouble>(Assert.Single(opened.Connections));
             Assert.Equal(opened.Elements, new StructureBaseElement[] { read.BaseBeam, read.CraneBeam1, read.CraneBeam2 });

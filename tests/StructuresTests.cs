@@ -2928,8 +2928,9 @@ namespace Tests
     public class CopyPropertyTests
     {
         // A beam's section (HEA 200: 190 deep, 200 wide) and steel (S355) copied to a second
-        // beam of the model, 240 x 120 in S235, 5000 beside it: the second is 190 x 200 in S355
-        // and keeps its own ends; undone, it is 240 x 120 in S235 again.
+        // beam of the model, 240 x 120 in S235, 5000 beside it (Edit > Copy properties of the
+        // first to the others): the second is 190 x 200 in S355 and keeps its own ends; undone,
+        // it is 240 x 120 in S235 again.
         [Fact]
         public void CopyPropertyGivesTheSectionAndSteelToTheOtherBeam()
         {
@@ -2938,11 +2939,7 @@ namespace Tests
             var target = new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(6000, 5000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
             structure.AddElements(new StructureBaseElement[] { source, target });
 
-            using (var step = ITransaction.Begin("Copy properties"))
-            {
-                ElementpropertyCopier.Copyproperty(source, new object[] { target }, true);
-                step.Commit();
-            }
+            ZENTEZO.Editor.StructuralDesignJobs.CopyProperties(new object[] { source, target });
 
             var bound = target.SectionProfileModel.GetBound();
             Assert.Equal((190.0, 200.0, "S355"), (bound.Height, bound.Width, target.FrameMaterial.Name));

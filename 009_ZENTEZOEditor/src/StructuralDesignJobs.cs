@@ -6,11 +6,13 @@ using CadDrawing.AutomaticCreator;
 using CadDrawing.DrawingPages;
 using Designer;
 using nDrawing;
+using ZENTEZO.FiniteElements.Loads.AutomaticLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+using ZENTEZO.Serialization;
 using ZENTEZO.SolidL.STL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -19,9 +21,13 @@ using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.Export;
 using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.Saving.Dets;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.Rods;
 using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.Tools.CopyOperations;
+using ZENTEZO.Structures.UndoRedo;
 using ZENTEZO.Structures.Updaters;
 using Calculator = Designer.Calculator;
 using Column = ZENTEZO.Structures.StructureElements.Frames.Column;
@@ -417,6 +423,114 @@ namespace ZENTEZO.Editor
                     solid.WriteToStl(doc, 1f);
             doc.SaveAsText(file);
         }
+
+        /// <summary>
+        /// The model written to the file by the model's serializer.
+        /// </summary>
+        public static void SaveModel(Structure structure, string file)
+        {
+            using (var stream = File.Create(file))
+                new Serializer().Save(stream, structure);
+        }
+
+        /// <summary>
+        /// The model the file holds, read by the model's serializer.
+        /// </summary>
+        public static Structure OpenModel(string file)
+        {
+            using (var stream = File.OpenRead(file))
+                return new Serializer().Open<Structure>(stream);
+        }
+
+        /// <summary>
+        /// The connections written to the file by the detail saver.
+        /// </summary>
+        public static void SaveConnections(DetailBase[] connections, string file)
+        {
+            using (var stream = File.Create(file))
+                DetailSaving.SaveDetails(connections, new StringDataWriter(stream));
+        }
+
+        /// <summary>
+        /// The connections the detail saver wrote to the file, made on the model's members; the
+        /// connections read.
+        /// </summary>
+        public static DetailBase[] OpenConnections(Structure structure, string file) => DetailSaving.ReadDetails(DataGroups(file), structure, 0, 100);
+
+        /// <summary>
+        /// The connections' settings written to the file.
+        /// </summary>
+        public static void SaveConnectionSettings(DetailBase[] connections, string file)
+        {
+            using (var stream = File.Create(file))
+                DetailSettingSavercs.SaveDetailsSettings(connections, new StringDataWriter(stream));
+        }
+
+        /// <summary>
+        /// The settings saved in the file applied to each of the connections.
+        /// </summary>
+        public static void ApplyConnectionSettings(DetailBase[] connections, string file)
+        {
+            foreach (var detail in connections)
+                DetailSettingSavercs.ReadDetailsSettings(DataGroups(file), detail);
+        }
+
+        /// <summary>
+        /// The data groups of a file the model's part savers wrote.
+        /// </summary>
+        static string[] DataGroups(string file) => File.ReadAllText(file).Split(new[] { StringDataWriter.GroupDataSeperatorString }, StringSplitOptions.None);
+
+        /// <summary>
+        /// The first object's properties copied onto the others, as one step to undo.
+        /// </summary>
+        public static void CopyProperties(object[] selected)
+        {
+            using (var step = ITransaction.Begin("Copy properties"))
+            {
+                ElementpropertyCopier.Copyproperty(selected.First(), selected.Skip(1).ToArray(), true);
+                step.Commit();
+            }
+        }
+
+        /// <summary>
+        /// A static load case of the type whose load is made by the automatic load when it is
+        /// solved, added to the structure.
+        /// </summary>
+        public static LoadCaseStatic AddAutomaticCase(Structure structure, string name, LoadCaseType type, AutomaticLoad load)
+        {
+            var loadcase = new LoadCaseStatic(name) { CaseType = type, ExternalCase = false, AutomaticLoad = load };
+            structure.LoadManager.Add(loadcase);
+            return loadcase;
+        }
+
+        /// <summary>
+        /// The code's response spectrum cases (TBDY 2018, TDY 2007, EC8) with their modal case,
+        /// made and solved on a new finite-element model of the structure and added to the
+        /// structure; that model, holding their results.
+        /// </summary>
+        public static FiniteElements.FeStructure ResponseSpectrumCases(EartQuakeCodeBase code)
+        {
+            var fe = code.Yapı.GetFiniteElementStructure();
+            code.Yapı.LoadManager.Add(code.CreateResponseSpectrumLoads(new Solver(fe), out _));
+            return fe;
+        }
+
+        /// <summary>
+        /// The concrete take-off: the storeys' concrete (m³) and formwork (m²), the foundations'
+        /// concrete and formwork, and the foundations' weight (kN), their concrete times its unit
+        /// weight.
+        /// </summary>
+        public static double[] ConcreteAndFormwork(Structure structure)
+        {
+            Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork);
+            Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork);
+            return new[] { volume, formwork, footings, footingformwork, footings * Metraj.MetrajBA.TemKarsBil.TemelBetonBirimAgirlik(structure) };
+        }
+
+        /// <summary>
+        /// The model's members and connections written to the glTF file.
+        /// </summary>
+        public static void Gltf(Structure structure, string file) => new Structures.Export.Gltf.GLtfExporter().Write(file, structure.Elements.Cast<Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray());
 
         /// <summary>
         /// The page laid out on sheets with its material list, the first sheet in the file, the

@@ -68,19 +68,19 @@ namespace ZENTEZO.Editor
         {
             AddMenu("File",
                 ("New", () => SetStructure(new Structure())),
-                ("Open...", () => Open("Model|*.zen", file => { using (var stream = File.OpenRead(file)) SetStructure(new Serializer().Open<Structure>(stream)); })),
-                ("Save...", () => Save("Model|*.zen", file => { using (var stream = File.Create(file)) new Serializer().Save(stream, structure); })),
+                ("Open...", () => Open("Model|*.zen", file => SetStructure(OpenModel(file)))),
+                ("Save...", () => Save("Model|*.zen", file => SaveModel(structure, file))),
                 ("Open design results...", () => Open("Design results|*.design", file => new DesignSaver().Open(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))),
                 ("Save design results...", () => Save("Design results|*.design", file => new DesignSaver().Save(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))),
-                ("Save connections...", () => Save("Connections|*.conn", file => { using (var stream = File.Create(file)) DetailSaving.SaveDetails(structure.Connections.ToArray(), new StringDataWriter(stream)); })),
-                ("Open connections into the model...", () => Open("Connections|*.conn", file => DetailSaving.ReadDetails(DataGroups(file), structure, 0, 100))),
-                ("Save settings of the selected connections...", () => Save("Connection settings|*.consetting", file => { using (var stream = File.Create(file)) DetailSettingSavercs.SaveDetailsSettings(Selected.OfType<DetailBase>().ToArray(), new StringDataWriter(stream)); })),
-                ("Apply saved settings to the selected connections...", () => Open("Connection settings|*.consetting", file => { foreach (var detail in Selected.OfType<DetailBase>()) DetailSettingSavercs.ReadDetailsSettings(DataGroups(file), detail); })));
+                ("Save connections...", () => Save("Connections|*.conn", file => SaveConnections(structure.Connections.ToArray(), file))),
+                ("Open connections into the model...", () => Open("Connections|*.conn", file => OpenConnections(structure, file))),
+                ("Save settings of the selected connections...", () => Save("Connection settings|*.consetting", file => SaveConnectionSettings(Selected.OfType<DetailBase>().ToArray(), file))),
+                ("Apply saved settings to the selected connections...", () => Open("Connection settings|*.consetting", file => ApplyConnectionSettings(Selected.OfType<DetailBase>().ToArray(), file))));
             AddMenu("Edit",
                 ("Undo", () => UndoRedoManager.CurrentManager.Undo()),
                 ("Redo", () => UndoRedoManager.CurrentManager.Redo()),
                 ("Copy...", () => { var copies = new Copyer(structure, Selected.OfType<StructureElement>().ToArray(), Selected.OfType<StructureGroup>().ToArray(), Selected.OfType<DetailBase>().ToArray(), new Structures.Grids.Grid[0], new Structures.Grids.Story[0], new Structures.Shapes.ShapeBase[0], Translation()).CreateCopy(); AddStructuralObjects(copies.CopyiedElements.Concat<StructureBaseElement>(copies.CopyiedGroups).ToArray()); }),
-                ("Copy properties of the first to the others", () => { using (var step = ITransaction.Begin("Copy properties")) { ElementpropertyCopier.Copyproperty(Selected.First(), Selected.Skip(1).ToArray(), true); step.Commit(); } }),
+                ("Copy properties of the first to the others", () => CopyProperties(Selected)),
                 ("Smart copy of the selected connections", () => new ConnectionIntelligentCopy(Selected.OfType<DetailBase>().ToArray()).Calculate(structure)),
                 ("Update the selected and what depends on them", () => Structures.Updaters.Updater.UpdateObjectTree(Selected)));
             AddMenu("Create",
@@ -122,14 +122,14 @@ namespace ZENTEZO.Editor
                 ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
                 ("Earthquake parameters (TBDY 2018)...", () => { var info = earthquakeinfo; info.Sds = Ask("SDS"); info.Sd1 = Ask("SD1"); info.I = Ask("Importance factor I"); info.BuildingTypeX = (Ea2018BuildType)(int)Ask("System along X (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BuildingTypeY = (Ea2018BuildType)(int)Ask("System along Y (4 frame, 5 partly framed, 6 wall, 7 braced steel)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
                 ("Equivalent earthquake loads (TBDY 2018)", () => ShowList("Base shears (N)", EquivalentLoads(new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }))),
-                ("Response spectrum cases (TBDY 2018)", () => structure.LoadManager.Add(new TsEarthQuake2018(structure, Group, earthquakeinfo).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
+                ("Response spectrum cases (TBDY 2018)", () => ResponseSpectrumCases(new TsEarthQuake2018(structure, Group, earthquakeinfo))),
                 ("Earthquake parameters (TDY 2007)...", () => { var info = earthquakeinfo2007; info.A0 = Ask("A0"); info.I = Ask("Importance factor I"); info.ZeminSınıfı = (ZeminSınıfı)(int)Ask("Site class (0 Z1, 1 Z2, 2 Z3, 3 Z4)"); info.Ta = Ask("TA, the plateau's start (s, 0 from the site class)"); info.Tb = Ask("TB, the plateau's end (s, 0 from the site class)"); info.StructureTypeX = (StructureType)(int)Ask("System along X (1 CEL1, 2 CEL2, 3 CEL3, 4 CEL4, 5 CEL5, 6 CEL6, 7 CEL8, 8 CEL9, 9 BET1, 10 BET2, 11 BET3)"); info.StructureTypeY = (StructureType)(int)Ask("System along Y (1 CEL1, 2 CEL2, 3 CEL3, 4 CEL4, 5 CEL5, 6 CEL6, 7 CEL8, 8 CEL9, 9 BET1, 10 BET2, 11 BET3)"); info.eksantiriste = Ask("Accidental eccentricity (share of the storey's width)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
                 ("Equivalent earthquake loads (TDY 2007)", () => ShowList("Base shears (N)", EquivalentLoads(new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }))),
-                ("Response spectrum cases (TDY 2007)", () => structure.LoadManager.Add(new TsEarthQuake2007(structure, Group, earthquakeinfo2007).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
+                ("Response spectrum cases (TDY 2007)", () => ResponseSpectrumCases(new TsEarthQuake2007(structure, Group, earthquakeinfo2007))),
                 ("Storey drift checks (TDY 2007)", () => StoryDrifts(new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 })),
                 ("Earthquake parameters (EC8)...", () => { var info = earthquakeinfoEc8; info.A0 = Ask("A0 (agR / g)"); info.I = Ask("Importance factor γI"); info.Ta = Ask("TA, the plateau's start (s)"); info.Tb = Ask("TB, the plateau's end (s)"); info.Rx = Ask("Behaviour factor q along X"); info.Ry = Ask("Behaviour factor q along Y"); info.StructureTypeX = Ask("Steel moment frame along X (1 yes, 0 no)") == 1 ? StructureType.yndüğümnoktalımoment : StructureType.SteelStructure; info.ye = Ask("Accidental eccentricity (share of the storey's width)"); info.BodrumKatVarmı = (info.BodrumKatÜstKotu = Ask("Basement height above the base (0 without a basement)")) > 0; }),
                 ("Equivalent earthquake loads (EC8)", () => ShowList("Base shears (N)", EquivalentLoads(new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 }))),
-                ("Response spectrum cases (EC8)", () => structure.LoadManager.Add(new EarthquakeEc8(structure, Group, earthquakeinfoEc8).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
+                ("Response spectrum cases (EC8)", () => ResponseSpectrumCases(new EarthquakeEc8(structure, Group, earthquakeinfoEc8))),
                 ("Storey drift checks (EC8)", () => StoryDrifts(new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 })),
                 ("Temperature load case...", () => AddAutomaticCase("T", LoadCaseType.Temperature, new AutoLoadTemperature { DeltaTemperature = Ask("Temperature change (°C)") })),
                 ("Snow load case (TS 498)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadTS498(Ask("Pk0 (kN/m²)")))),
@@ -174,7 +174,7 @@ namespace ZENTEZO.Editor
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
                 ("Steel weight", () => ShowList("Steel weight (kg)", SteelWeight(structure))),
-                ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork, footings * Metraj.MetrajBA.TemKarsBil.TemelBetonBirimAgirlik(structure) }); }));
+                ("Concrete and formwork", () => ShowList("Concrete and formwork", ConcreteAndFormwork(structure))));
             AddMenu("Reports",
                 ("Steel design", () => Report(ReportManager.Create_steel_full)),
                 ("Steel members in detail", () => Report(ReportManager.Create_steel_elementdetail)),
@@ -191,7 +191,7 @@ namespace ZENTEZO.Editor
                 ("Tekla model", () => new TeklaExport2018.TeklaExporter().Export(new Structures.Export.TeklaExport(structure).CreateData())),
                 ("IFC...", () => Save("IFC|*.ifc", file => new BimExporter(structure).WriteBim(file, structure.Elements.ToArray(), structure.Details.SelectMany(d => d.GetAllElements()).ToArray()))),
                 ("IFC import...", () => Open("IFC|*.ifc", file => AddStructuralObjects(new BimImporter(file).getElements()))),
-                ("glTF...", () => Save("glTF|*.gltf", file => new Structures.Export.Gltf.GLtfExporter().Write(file, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray()))),
+                ("glTF...", () => Save("glTF|*.gltf", file => Gltf(structure, file))),
                 ("SAP2000...", () => new SapExport(structure).Export()),
                 ("STL...", () => Save("STL|*.stl", file => Stl(structure, file))),
                 ("Building import...", () => Open("Building|*.*", file => { using (var reader = new StreamReader(file)) ShowList("Building", new[] { BuildInfo.ReadInfo(reader, out _) }); })));
@@ -235,11 +235,6 @@ namespace ZENTEZO.Editor
             menu.Items.Add(menuitem);
         }
 
-        /// <summary>
-        /// The data groups of a file the model's part savers wrote.
-        /// </summary>
-        static string[] DataGroups(string file) => File.ReadAllText(file).Split(new[] { StringDataWriter.GroupDataSeperatorString }, StringSplitOptions.None);
-
         void Open(string filter, Action<string> job)
         {
             var dialog = new OpenFileDialog { Filter = filter };
@@ -262,12 +257,10 @@ namespace ZENTEZO.Editor
         float Ask(string prompt) => float.Parse(Genel.DialogBox.InputBox(prompt, "Load"));
 
         /// <summary>
-        /// A static load case of the type whose load is made by the automatic load when it is solved.
+        /// A static load case of the type whose load is made by the automatic load when it is solved
+        /// (StructuralDesignJobs.AddAutomaticCase).
         /// </summary>
-        void AddAutomaticCase(string name, LoadCaseType type, AutomaticLoad load)
-        {
-            structure.LoadManager.Add(new LoadCaseStatic(name) { CaseType = type, ExternalCase = false, AutomaticLoad = load });
-        }
+        void AddAutomaticCase(string name, LoadCaseType type, AutomaticLoad load) => StructuralDesignJobs.AddAutomaticCase(structure, name, type, load);
 
         /// <summary>
         /// The older kernel's pushover of the model along the directions asked
