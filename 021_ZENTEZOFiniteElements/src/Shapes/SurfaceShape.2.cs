@@ -37,15 +37,20 @@ public partial class SurfaceShape : Shape
     
     /// <summary>
     /// The frame groups of the model lying on the surface (both ends in its plane, on or inside
-    /// its bound, to a thousandth of its size): the frames its loads go to.
+    /// its bound, to a thousandth of its size), or running in its plane across its bound (a beam
+    /// going on past its corners, whose part under it carries it): the frames its loads go to.
     /// </summary>
     void CollectSurfaceFrames() {
         var plane = BestFitPlane;
         var normal = plane.Normal;
         var size = BoundPoints.Max(p => (p - BoundPoints[0]).Length);
-        bool on(Vector3d p) => Math.Abs((p - BoundPoints[0]).Dot(normal)) < size * 1e-3
+        bool inplane(Vector3d p) => Math.Abs((p - BoundPoints[0]).Dot(normal)) < size * 1e-3;
+        bool on(Vector3d p) => inplane(p)
             && (LoadDistributer.Inside(BoundPoints, normal, p) || Enumerable.Range(0, EdgeCount).Any(i => DistanceToSegment(p, BoundPoints[i], BoundPoints[(i + 1) % EdgeCount]) < size * 1e-3));
-        SurfaceFrames = (Parent?.grouplist.OfType<FrameGroup>() ?? new FrameGroup[0]).Where(f => on(f.Node1.Position) && on(f.Node2.Position)).ToArray();
+        // Where the frame's axis a-b crosses the line of a side of the bound (t along a-b).
+        bool crosses(Vector3d a, Vector3d b) => inplane(a) && inplane(b) && Enumerable.Range(0, EdgeCount).Select(i => (p: BoundPoints[i], d: BoundPoints[(i + 1) % EdgeCount] - BoundPoints[i]))
+            .Select(e => (e.p - a).Cross(e.d).Dot(normal) / (b - a).Cross(e.d).Dot(normal)).Any(t => t >= 0 && t <= 1 && on(a + (b - a) * t));
+        SurfaceFrames = (Parent?.grouplist.OfType<FrameGroup>() ?? new FrameGroup[0]).Where(f => on(f.Node1.Position) && on(f.Node2.Position) || crosses(f.Node1.Position, f.Node2.Position)).ToArray();
     }
 
     static double DistanceToSegment(Vector3d p, Vector3d a, Vector3d b)

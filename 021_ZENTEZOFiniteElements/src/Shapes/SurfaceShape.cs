@@ -60,10 +60,10 @@ namespace ZENTEZO.FiniteElements.Shapes
         public override void AddLoad(params Load[] loads)
         {
             this.Loads.AddRange(loads);
-            // A meshed shell takes the loads at once (before its mesh, AssignLoad puts them on); a
-            // surface without a section (sheeting) keeps them for its frames
-            // (DistributeLoadsToFrames).
-            if ((this.PhysicalElement as ISectionElement)?.Section != null)
+            // A meshed shell (or one given its shells, usershell) takes the loads at once (before
+            // its mesh, AssignLoad puts them on); a surface without a section (sheeting) keeps them
+            // for its frames (DistributeLoadsToFrames).
+            if (usershell != null || (this.PhysicalElement as ISectionElement)?.Section != null)
                 assingloadtoshell(loads);
         }
         
@@ -71,8 +71,11 @@ namespace ZENTEZO.FiniteElements.Shapes
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateMesh()
         {
-            // A surface without a section (roof or wall sheeting) is no shell: it only carries
-            // loads to the frames under it.
+            // A surface given its shells (a floor's, usershell) is meshed already; one without a
+            // section (roof or wall sheeting) is no shell: it only carries loads to the frames
+            // under it.
+            if (usershell != null)
+                return;
             if ((PhysicalElement as ISectionElement)?.Section == null)
             {
                 CollectSurfaceFrames();
@@ -105,7 +108,7 @@ namespace ZENTEZO.FiniteElements.Shapes
             foreach (var item in loads.SelectMany(l => l.GetInlayers).Where(l => l is SurfaceLoad || l is YayılıGroupLoad))
             {
                 var main = AsGroupLoad(item);
-                foreach (var shl in Meshes)
+                foreach (var shl in usershell?.GroupElements.Cast<ShellFE>() ?? Meshes)
                 {
                     var force = LoadDistributer.ForceOnShell(main, BoundPoints, shl.Nodes.Select(n => n.Position).ToArray());
                     if (force.Length > 0)

@@ -20,6 +20,9 @@ using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.FiniteElements.Springs;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.FiniteElements.Shapes;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ShellLoads = ZENTEZO.FiniteElements.Loads.ShellLoads;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -122,20 +125,20 @@ namespace ZENTEZO.Structures.FeStructures
             foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length >= 3))
                 AddSurface(yapı, wall, (FeSurfaceElement)wall, wall.Material, wall.Wires[0].GetPoints(), wall.Wires.Skip(1));
             foreach (var floor in elements.OfType<FloorConcrete>().Where(f => f.Material != null && f.Bound != null && f.Bound.GetPoints().Length >= 3))
-                AddSurface(yapı, floor, floor, floor.Material, floor.Bound.GetPoints(), floor.Holes);
+            {
+                // The floor's load shape puts its loads on its shells.
+                var shape = floor.CreateLoadShape();
+                shape.usershell = new ShellUserGroup(floor, AddSurface(yapı, floor, floor, floor.Material, floor.Bound.GetPoints(), floor.Holes), floor.Material.Fematerial);
+                AddShape(yapı, floor, shape);
+            }
             foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length >= 3))
                 AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
-            // Roof and wall sheeting is no shell: its load shape carries the snow and wind on it
-            // to the members under it.
-            foreach (var sheeting in elements.OfType<Sheeting>().Where(s => s.Vertices.Length >= 3))
-            {
-                var shape = sheeting.CreateLoadShape();
-                shape.BoundPoints = shape.BoundPoints.Select(p => p * scale).ToArray();
-                shape.HolePoints = shape.HolePoints?.Select(h => h.Select(p => p * scale).ToArray()).ToArray();
-                yapı.AddShapes(shape);
-            }
+            // Roof and wall sheeting, steel plates and planks and composite floors are no shells:
+            // each one's load shape carries its loads to the members under it.
+            foreach (var sheet in elements.Where(e => e is Sheeting s ? s.Vertices.Length >= 3 : e is SteelPlate || e is celikiskelekalası || e is FloorKompozit k && k.Bound != null && k.Section != null))
+                AddShape(yapı, sheet, sheet.CreateLoadShape());
             foreach (var link in links)
             {
                 link.LinkFe = new LinkFE { Node1 = FindNode(link.Node1.NodeLocation), Node2 = FindNode(link.Node2.NodeLocation), Release = link.Release };
@@ -359,6 +362,22 @@ namespace ZENTEZO.Structures.FeStructures
                 load.AssingLoadAfterMesh(wall, group);
             }
             return shells.ToArray();
+        }
+
+        /// <summary>
+        /// A load shape in the analysis model's m, taking the loads kept for its element in the
+        /// model (kN/m²) and, where it has one, its own weight per area (BirimAlanAgırlıgı) in the
+        /// cases that take self weight; both are handed on (Distrubuted), so the solver's clearing of
+        /// the shape's automatic loads before their remaking leaves them.
+        /// </summary>
+        void AddShape(FeStructure yapı, StructureElement element, SurfaceShape shape)
+        {
+            shape.BoundPoints = shape.BoundPoints.Select(p => p * scale).ToArray();
+            shape.HolePoints = shape.HolePoints?.Select(h => h.Select(p => p * scale).ToArray()).ToArray();
+            shape.Loads.AddRange(Structure.GetLoadsOfObject(element).OfType<ShellLoads.SurfaceLoad>().Select(l => new ShellLoads.SurfaceLoad(l.LoadPattern, l.Load, LoadAddType.Distrubuted, l.Direction)));
+            if (shape.BirimAlanAgırlıgı != 0)
+                shape.Loads.AddRange(Structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Where(c => c.SelfWeightFactor != 0).Select(c => new ShellLoads.SurfaceLoad(c, shape.BirimAlanAgırlıgı * c.SelfWeightFactor, LoadAddType.Distrubuted, YayılıLoadDirection.Gravity)));
+            yapı.AddShapes(shape);
         }
 
         /// <summary>

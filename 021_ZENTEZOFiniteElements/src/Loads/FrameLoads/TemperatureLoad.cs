@@ -29,15 +29,18 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
     #region Hesap kütüphanesi
 
     /// <summary>
-    /// Splitting along a frame group adds no pieces for this load type.
+    /// Each element of the member takes the whole change (a temperature, which the model's force
+    /// scale leaves as it is).
     /// </summary>
     internal override void SplitLoadToFrames(FrameFE frameel, double mainframelength, double framestartrel, double frameendrel, double scale)
     {
-
+      frameel.AddLoad(new TemperatureLoad(LoadPattern, LoadAddType) { DeltaTemperature = DeltaTemperature });
     }
 
     internal override void SplitLoadToFrames(FrameGroup framegrup)
     {
+      foreach (var frame in framegrup.Frames)
+        SplitLoadToFrames(frame, framegrup.Length, 0, 1, 1);
     }
 
     #endregion

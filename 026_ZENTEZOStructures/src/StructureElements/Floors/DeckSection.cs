@@ -22,7 +22,11 @@ namespace ZENTEZO.Structures.StructureElements.Floors
         }
 
         public string SectionName { get; set; }
-        public FrameSteelMaterial SteelMaterial { get; set; }
+        /// <summary>
+        /// The deck's steel (the default steel, as the groups' members take), whose 1 mm plate's
+        /// weight GetUnitAreaWeight adds.
+        /// </summary>
+        public FrameSteelMaterial SteelMaterial { get; set; } = DefaultMaterials.defaultsteelmaterial;
         public FrameConcreteMaterial ConcreteMaterial { get; set; }
 
 

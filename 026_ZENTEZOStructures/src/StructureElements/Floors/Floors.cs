@@ -266,10 +266,14 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 	{
 	}
 
+	/// <summary>
+	/// The load shape is the floor's outline with its openings, taking snow (where its slope lets
+	/// it lie) and wind as its boxes say.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override SurfaceShape CreateLoadShape()
 	{
-		return null;
+		return new SurfaceShape(Bound.GetPoints(), Holes?.Select(h => h.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad };
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -675,9 +679,9 @@ public class FloorKompozit : Floor, FeSurfaceElement, IRebarParent
 	public bool UseAutomaticDeadLoad
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get { return true; }
+		get { return useautomaticdeadload; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set { }
+		set { useautomaticdeadload = value; }
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -690,10 +694,15 @@ public class FloorKompozit : Floor, FeSurfaceElement, IRebarParent
 	{
 	}
 
+	/// <summary>
+	/// The deck carries its loads to the beams under it: its load shape is its outline with its
+	/// openings, taking snow and wind as its boxes say, and with the automatic dead load its own
+	/// weight, the deck's per area (kN/m²).
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override SurfaceShape CreateLoadShape()
 	{
-		return null;
+		return new SurfaceShape(Bound.GetPoints(), Holes?.Select(h => h.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad, BirimAlanAgırlıgı = UseAutomaticDeadLoad ? section.GetUnitAreaWeight() : 0 };
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

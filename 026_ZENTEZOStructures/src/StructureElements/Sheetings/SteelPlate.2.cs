@@ -211,7 +211,10 @@ public partial class SteelPlate : ShapeElementBase, FeSurfaceElement
     /// <returns></returns>
     public override SurfaceShape CreateLoadShape()
     {
-        return FeSurfaceElementOperations.CreateLoadShape(this);
+        // Its own weight per area (kN/m²): its thickness, in m, of its steel.
+        var shape = FeSurfaceElementOperations.CreateLoadShape(this);
+        shape.BirimAlanAgırlıgı = (float)(GetThickness() * (Structure?.LengthScale ?? 1) * ((FrameMaterial)Properties.materialsection).BirimHacimAgırlık);
+        return shape;
     }
     /// <summary>
     /// Nodes are the finite element mesh nodes, null until MeshNewNodes is set.

@@ -79,9 +79,10 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         public PlateLayer[] Primitives => new[] { plates };
 
         /// <summary>
-        /// The plate's steel and that steel's finite-element material.
+        /// The plate's steel (the default steel, as the groups' members take) and that steel's
+        /// finite-element material.
         /// </summary>
-        internal PlateMaterials materials = new PlateMaterials();
+        internal PlateMaterials materials = new PlateMaterials { materialsection = DefaultMaterials.defaultsteelmaterial };
 
         public PlateMaterials Properties => materials;
 

@@ -2,6 +2,7 @@ using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.StructureElements.Sheetings.Profiles;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Entities.TextureEntities;
@@ -150,6 +151,17 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
 
 
+        }
+
+        /// <summary>
+        /// The load shape is its deck: B wide along its line, at its underside, where it rests on
+        /// the frames under it.
+        /// </summary>
+        public override SurfaceShape CreateLoadShape()
+        {
+            var across = Vector3d.CreateCrossVector((_end - _start).Normalize(), new Vector3d(0, 0, 1)).Normalize() * (B / 2);
+            var down = new Vector3d(0, 0, H / 2);
+            return new SurfaceShape(new[] { _start - across - down, _end - across - down, _end + across - down, _start + across - down }, null);
         }
 
         /// <summary>

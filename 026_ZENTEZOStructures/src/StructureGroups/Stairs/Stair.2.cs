@@ -1,5 +1,8 @@
 using Microsoft.Win32;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.CopyOperations;
@@ -189,6 +192,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             base.UpdateStructureGroupsInner();
             UpdateSteps();
             UpdateLandings();
+            CreateLoads();
         }
 
         /// <summary>
@@ -202,7 +206,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         private static SteelBeam CreateBeam(Vector3d start, Vector3d end, SectionSelector selector)
         {
-            return new SteelBeam(start, end, selector?.Section, null);
+            return new SteelBeam(start, end, selector?.Section, DefaultMaterials.defaultsteelmaterial);
         }
 
         /// <summary>
@@ -634,6 +638,19 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             FinElements.Rigids.AddRange(Sahanlık2[^1].GetBuckles());
 
             FinElements.Loads.Add(loadobj);
+        }
+
+        /// <summary>
+        /// The flight's main profiles and the landings' beams carry the stair's dead and live loads
+        /// (DeadLoad, LiveLoad, kN/m along each), down, in the structure's first dead and live cases.
+        /// </summary>
+        void CreateLoads()
+        {
+            var cases = Structure?.LoadManager.LoadCases.OfType<LoadCaseStatic>().ToArray() ?? new LoadCaseStatic[0];
+            foreach (var (pattern, load) in new[] { (cases.FirstOrDefault(c => c.CaseType == LoadCaseType.Dead), deadload), (cases.FirstOrDefault(c => c.CaseType == LoadCaseType.Live), liveload) })
+                if (pattern != null && load > 0)
+                    foreach (var beam in Beams.Concat(Sahanlık1).Concat(Sahanlık2))
+                        Structure.Loads.AddLoad(beam, new YayılıLoadsFrame(pattern, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = load, LoadValue2 = load, LoadDistance2 = 1 });
         }
 
     }

@@ -1,0 +1,147 @@
+using System.Linq;
+using Xunit;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.ShellLoads;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Loads.SnowLoads;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Shapes;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Floors;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.StructureGroups.Scaffolds;
+using ZENTEZO.Structures.StructureGroups.Stairs;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
+
+namespace Tests
+{
+    /// <summary>
+    /// Loads kept in the model for surfaces, groups and members reaching Analysis > Linear static
+    /// as the window runs it (its StructuralDesignJobs.Cases, GetFiniteElementStructure and
+    /// Solver.SolveLinearStatic), read as the sum of the vertical reactions of each case (N).
+    /// </summary>
+    public class LoadsToAnalysisTests : System.IDisposable
+    {
+        public void Dispose() => Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
+
+        static NodeRestraint Fixed() => new NodeRestraint(true, true, true, true, true, true);
+
+        static double[] Solve(Structure structure, params string[] names)
+        {
+            var cases = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(structure);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
+            return names.Select(name => structure.LastFEyapı.Nodes.Sum(n => n.GetReactionForces(cases.Single(c => c.Name == name))[2])).ToArray();
+        }
+
+        // The window's model (File > New) with the groups made from its menu added as it adds them.
+        static Structure Window(Structure structure, params StructureBaseElement[] objects)
+        {
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            ZENTEZO.Editor.StructuralDesignJobs.AddStructuralObjects(objects);
+            ZENTEZO.Editor.StructuralDesignJobs.UpdateStructuralObjects();
+            return structure;
+        }
+
+        // File > New with an EN snow case (sk 1.0 kN/m²), four weightless IPE 300 beams on the
+        // edges of a 4 x 4 m square at z 3000 that cross at its corners and run 1 m past them to
+        // pinned ends, and on the square, each alone, a surface given LIVE 5 kN/m² (kept for it in
+        // the model): LIVE 5 x 16 = 80 kN; snow, with its box ticked, μ1 Ce Ct sk = 0.8 kN/m² on
+        // the flat square, 12.8 kN; DEAD its own weight: a 200 mm concrete floor 25 x 0.2 x 16 =
+        // 80 kN, a composite floor on a deck of 0.1 m of concrete over 1 mm of the default steel
+        // (78.5 kN/m³) (25 x 0.1 + 78.5 x 0.001) x 16 = 41.256 kN, a 10 mm steel plate of the
+        // default steel 78.5 x 0.01 x 16 = 12.56 kN, a sheeting none. The scaffold made on a 6 m
+        // line, in a model in metres (its sizes' unit): 2 m bays, 0.7 wide, two lifts, load class
+        // 4 (3 kN/m²), 0.75 kN/m² on the top deck, 0.2 kN/m² of deck weight, its members given a
+        // weightless steel section in metres (as the members' editor gives one): its decks,
+        // 3 x 2 x 0.7 = 4.2 m² a lift, as plates and as two steel planks a bay, carry LIVE
+        // 4.2 x 3 + 4.2 x 0.75 = 15.75 kN and DEAD 8.4 x 0.2 = 1.68 kN.
+        [Fact]
+        public void SurfaceLoadsReachTheMembersUnderThem()
+        {
+            var c = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new Vector3d(4000, 4000, 3000), new Vector3d(0, 4000, 3000) };
+            var surfaces = new (StructureElement, double)[]
+            {
+                (new FloorConcrete(new Wire(c)) { Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"), Section = new FloorSectionDuz { TConcrete = 200 }, IsSnowLoad = true }, 80000),
+                (new FloorKompozit(new Wire(c), new DeckSectionTrapez { TConcrete = 0.1f }) { IsSnowLoad = true }, 41256),
+                (new SteelPlate(c, new SteelPlateSection("PL10", 10)), 12560),
+                (new Sheeting(c), 0),
+            };
+            foreach (var (surface, dead) in surfaces)
+            {
+                var structure = new Structure();
+                structure.LoadManager.Add(new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadEN(1) });
+                var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
+                var weightless = new FrameSteelMaterial("S0") { E = 210000, PoissonRatio = 0.3f };
+                var pinned = new NodeRestraint(true, true, true, false, false, false);
+                structure.AddElements(new[] { 0, 4000 }.SelectMany(a => new StructureBaseElement[]
+                {
+                    new SteelBeam(new Vector3d(a, -1000, 3000), new Vector3d(a, 5000, 3000), ipe, weightless) { Start_Restrain = pinned, End_Restrain = pinned },
+                    new SteelBeam(new Vector3d(-1000, a, 3000), new Vector3d(5000, a, 3000), ipe, weightless) { Start_Restrain = pinned, End_Restrain = pinned },
+                }).Append(surface).ToArray());
+                surface.AddLoad(new SurfaceLoad(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(l => l.Name == "LIVE"), 5, LoadAddType.User, YayılıLoadDirection.Gravity));
+
+                var sums = Solve(structure, "DEAD", "LIVE", "S");
+
+                Assert.Equal(new[] { dead, 80000, 12800 }, sums.Select(s => System.Math.Round(s, 1)));
+            }
+            foreach (int planks in new[] { 0, 2 })
+            {
+                var line = new EdgeLine(new ShapePoint(new Vector3d(0, 0, 0)), new ShapePoint(new Vector3d(6, 0, 0)));
+                var scaffold = new ScaffoldH(new EdgeBase[] { line }) { StepLength = 2, B = 0.7f, WorkingStoryCount = 2, LoadType = ScaffoldLoadType.Load4, topliveload = 0.75, SteelPlateDeadLoad = 0.2f, SteelDeckVerticalCount = planks };
+                var structure = Window(new Structure { LengthUnit = "M" }, scaffold);
+                foreach (var member in scaffold.GetChildren().OfType<Frame>())
+                {
+                    member.Section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f };
+                    member.Material = new FrameSteelMaterial("S0") { E = 210000, PoissonRatio = 0.3f };
+                }
+
+                var sums = Solve(structure, "DEAD", "LIVE");
+
+                Assert.Equal(new[] { 1680, 15750.0 }, sums.Select(s => System.Math.Round(s, 1)));
+            }
+        }
+
+        // File > New: a stair from (0,0,0) to (3000,0,0) rising 2000, its landings and steps
+        // (its sizes in metres) left out, DeadLoad 2 and LiveLoad 3 kN/m, its two UPN 200 flights
+        // (A 3218.697 mm² in the catalogue) of the default steel (78.5 kN/m³), each √(3² + 2²) =
+        // 3.605551 m long, fixed at their ends: DEAD 2 x 3.605551 x (2 + 78.5 x 0.003218697) =
+        // 16.2442 kN, LIVE 2 x 3.605551 x 3 = 21.6333 kN. A 6 m catalogue IPE 300 (A 5381.2 mm²)
+        // of the default steel (E 210000 MPa, α 1.2e-5) fixed at both ends, kept 30 °C warmer in a
+        // temperature case: its ends push on the supports E A α ΔT = 2.1e11 x 5.3812e-3 x 1.2e-5 x
+        // 30 = 406818.7 N.
+        [Fact]
+        public void StairAndTemperatureLoadsReachTheirMembers()
+        {
+            var stair = new Stair(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), 2000) { L1Visible = false, L2Visible = false, StepHeight = float.MaxValue, DeadLoad = 2, LiveLoad = 3 };
+            var structure = Window(new Structure(), stair);
+            foreach (var flight in stair.Beams)
+            {
+                flight.Start_Restrain = Fixed();
+                flight.End_Restrain = Fixed();
+            }
+
+            Assert.Equal(new[] { 16244.2, 21633.3 }, Solve(structure, "DEAD", "LIVE").Select(s => System.Math.Round(s, 1)));
+
+            structure = new Structure();
+            var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe, DefaultMaterials.defaultsteelmaterial) { Start_Restrain = Fixed(), End_Restrain = Fixed() };
+            structure.AddElements(beam);
+            var heat = new LoadCaseStatic("T") { CaseType = LoadCaseType.Temperature, ExternalCase = false };
+            structure.LoadManager.Add(heat);
+            beam.AddLoad(new TemperatureLoad(heat, LoadAddType.User) { DeltaTemperature = 30 });
+
+            Solve(structure);
+
+            var fe = structure.LastFEyapı;
+            Assert.Equal(406818.7, fe.FindNode(beam.Start * 0.001).GetReactionForces(heat)[0], 0);
+            Assert.Equal(-406818.7, fe.FindNode(beam.End * 0.001).GetReactionForces(heat)[0], 0);
+        }
+    }
+}
