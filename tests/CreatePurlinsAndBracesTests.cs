@@ -165,7 +165,8 @@ namespace Tests
         // 7211.10 long; diagonal, the first of them; up to the top's middle (3000,0,4000) from
         // the feet, down to the bottom's middle (3000,0,0) from the heads, 5000 long each. Weight:
         // 40000 × 764.34 for the frame and 14422.21, 7211.10, 10000, 10000 × 1494.80 of tube:
-        // 4092.4, 3246.2, 3573.4 and 3573.4 N.
+        // 4092.4, 3246.2, 3573.4 and 3573.4 N. A beam group of three beams 3000 apart keeps the
+        // middle one on its line, one of a single beam stands on it.
         [Fact]
         public void BeamGroupAndBracesStandOnTheSelectedFrame()
         {
@@ -193,6 +194,9 @@ namespace Tests
                 Assert.Equal(braces[family].Item1.OrderBy(e => e), Ends(brace.Elements.OfType<Frame>()));
                 Assert.Equal(braces[family].Item2, DeadReactions(opened), braces[family].Item2 * 1e-3);
             }
+            var three = StructuralDesignJobs.AddBeamGroup(Beams(New(), Cad(0, 0, 4000, 6000, 0, 4000), Cad(0, 3000, 4000, 6000, 3000, 4000), Cad(0, 6000, 4000, 6000, 6000, 4000)));
+            Assert.Equal(new[] { 0.0, 3000, 6000 }.Select(y => ((0.0, y, 4000.0), (6000.0, y, 4000.0))), Ends(three.Frames));
+            Assert.Equal(new[] { ((0.0, 0.0, 4000.0), (6000.0, 0.0, 4000.0)) }, Ends(StructuralDesignJobs.AddBeamGroup(Beams(New(), Cad(0, 0, 4000, 6000, 0, 4000))).Frames));
         }
     }
 }

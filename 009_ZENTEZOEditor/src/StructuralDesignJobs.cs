@@ -106,12 +106,12 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// A wind wall between the two columns, from the first one's foot to the other's, its wind
-        /// column midway of the first one's section, its wall the height given, sheeted across it.
+        /// A wind wall between the two columns, from the first one's foot to the other's head, its
+        /// wind column midway of the first one's section, its wall the height given, sheeted across it.
         /// </summary>
         public static StructureBaseElement[] AddWindWall(SteelColumn[] columns, float wallheight)
         {
-            Graphics.Vector3d start = columns[0].Start, end = columns[1].Start;
+            Graphics.Vector3d start = columns[0].Start, end = columns[1].End;
             var elements = new WindWallCreater { WallHeight = wallheight, ColumnSection = columns[0].Section }.CreateElements(columns[0], columns[1], start, end, (start + end) * 0.5, new Graphics.Vector3d(0, 0, 1).Cross(end - start).Normalize());
             AddStructuralObjects(elements);
             UpdateStructuralObjects();

@@ -137,7 +137,7 @@ namespace ZENTEZO.Structures.FeStructures
                 AddFrame(yapı, frame);
             // Roof and wall sheeting, steel plates and planks and composite floors are no shells:
             // each one's load shape carries its loads to the members under it.
-            foreach (var sheet in elements.Where(e => e is Sheeting s ? s.Vertices.Length >= 3 : e is SteelPlate || e is celikiskelekalası || e is FloorKompozit k && k.Bound != null && k.Section != null))
+            foreach (var sheet in elements.Where(e => e is Sheeting s ? s.Vertices.Length >= 3 : e is SteelPlate p ? p.SteelPlateWireBounds != null : e is celikiskelekalası || e is FloorKompozit k && k.Bound != null && k.Section != null))
                 AddShape(yapı, sheet, sheet.CreateLoadShape());
             foreach (var link in links)
             {

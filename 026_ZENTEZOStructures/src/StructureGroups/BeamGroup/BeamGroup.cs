@@ -103,13 +103,13 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             Frames.FullRepeat(GroupFrameRepeat);
             this.MoveFrameGroupPointInGroup((f) =>
             {
-                // A beam whose start point matches the first beam's start gets the left-edge line.
-                // Every other beam, including each repeat, gets the right-edge line.
+                // A beam whose start point matches the first beam's start gets the left-edge line,
+                // one whose start matches the last beam's the right-edge line; the others keep theirs.
                 if (f.LocationPoints.P1 == startsBeam.LocationPoints.P1)
                 {
                     f.LocationPoints = new ZENTEZO.Geometry.LocationPointVecrtor(p1, p2);
                 }
-                else
+                else if (f.LocationPoints.P1 == endBeam.LocationPoints.P1)
                 {
                     f.LocationPoints = new ZENTEZO.Geometry.LocationPointVecrtor(p3, p4);
                 }
@@ -171,7 +171,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                 // With sheeting, both beams are always aligned to the left plane, and the PlaneOut
                 // settings are ignored.
                 Frames[0].LocationPoints.Aling(PlaneAlingType.Left, true);
-                Frames[1].LocationPoints.Aling(PlaneAlingType.Left, true);
+                Frames[^1].LocationPoints.Aling(PlaneAlingType.Left, true);
                 foreach (var item in Frames)
                 {
                     var section = (SheetingSection == null) ? item.SheetingSection : SheetingSection;
@@ -190,7 +190,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             else
             {
                 Frames[0].LocationPoints.Aling(PlaneOutMainAling.ToPlaneAlingType(), IsForceAlingment);
-                Frames[1].LocationPoints.Aling(PlaneOutMainAling.ToPlaneAlingType(), IsForceAlingment);
+                Frames[^1].LocationPoints.Aling(PlaneOutMainAling.ToPlaneAlingType(), IsForceAlingment);
                 foreach (var item in Frames)
                 {
                     item.LocationPoints.Aling(PlaneOutAling, PlaneOutOfset, IsForceAlingment);
