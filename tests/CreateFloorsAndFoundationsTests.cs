@@ -101,8 +101,9 @@ namespace Tests
 
         // On the corners of 1000 x 1000 of CAD lines a steel plate 20 thick (section PL20) and at
         // 4 m a sheeting of 0.1 kN/m² keep their corners and section; a girt on two 4 m columns
-        // 6 m apart, switched to make its sheeting, lays it from column to column, (0, 0, 0) up
-        // to (0, 0, 4000), across to (6000, 0, 4000) and down, and switched off takes it away.
+        // 6 m apart, its Create Sheeting box ticked as made, lays its sheeting from column to
+        // column, (0, 0, 0) up to (0, 0, 4000), across to (6000, 0, 4000) and down, and switched
+        // off takes it away.
         [Fact]
         public void PlatesAndSheetingLieOnTheCornersOfTheSelection()
         {
@@ -117,8 +118,6 @@ namespace Tests
             Assert.Equal(Square(0, 4000, 1000), sheeting.Vertices);
             Assert.Equal(0.1f, sheeting.Section.UnitAreaWeight);
 
-            // The girt's editor: its Create Sheeting box switched, then its button.
-            girt.IsCreateSheeting = true;
             StructuralDesignJobs.UpdateStructuralObjects();
             var laid = structure.Elements.OfType<Sheeting>().Single(s => s.ParentGroup == girt);
             Assert.Equal(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 0, 0) }, laid.Vertices);
@@ -131,6 +130,7 @@ namespace Tests
             Assert.Equal(Square(0, 4000, 1000), sheeting2.Vertices);
             Assert.Equal(0.1f, sheeting2.Section.UnitAreaWeight);
 
+            // The girt's editor: its Create Sheeting box switched off, then its button.
             girt.IsCreateSheeting = false;
             StructuralDesignJobs.UpdateStructuralObjects();
             Assert.Empty(structure.Elements.OfType<Sheeting>().Where(s => s.ParentGroup == girt));
@@ -140,7 +140,9 @@ namespace Tests
         // each foot, a 300 x 500 tie beam from the first footing (0, 0, 0) to the second
         // (5000, 0, 0), and along a CAD line (0, 6000)-(8000, 6000) a strip footing 1000 wide
         // and 500 deep of C25/30 (24.525 kN/m³), which on the default soil (k 7500 kN/m³) sinks
-        // evenly under its weight by γ D / k = 24.525 × 0.5 / 7500 = 1.635 mm.
+        // evenly under its weight by γ D / k = 24.525 × 0.5 / 7500 = 1.635 mm. The footings carry
+        // DEAD the columns (IPE 80, A 764.4662 mm², 78.5 kN/m³) and the tie beam (C25/30):
+        // 2 × 3 × 764.4662e-6 × 78500 + 0.3 × 0.5 × 5 × 24525 = 360.06 + 18393.75 = 18753.8 N.
         [Fact]
         public void FootingsStandUnderTheColumnsAndAlongTheLines()
         {
@@ -159,6 +161,7 @@ namespace Tests
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
             var dead = cases.Single(c => c.Name == "DEAD");
             Assert.All(structure.LastFEyapı.Nodes.Where(n => n.Position.y > 5.999), n => Assert.Equal(-24.525e3 * 0.5 / 7.5e6, n.GetDisplacement(dead)[2], 9));
+            Assert.Equal(18753.8, footings.Sum(f => structure.LastFEyapı.FindNode(M(f.Node.NodeLocation)).GetReactionForces(dead)[2]), 1);
 
             var opened = SaveAndOpen();
             Assert.Equal(new[] { (0.0, 2000f, 600f), (5000, 2000, 600) }, opened.Elements.OfType<FoundationSingle>().Select(f => (f.X, f.Bx, f.H)).OrderBy(f => f.Item1));

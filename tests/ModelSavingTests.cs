@@ -288,7 +288,8 @@ namespace Tests
         // A shed saved and opened as the main window does: two 4 m HEA200 columns 6 m apart with
         // 6 m rafters on them, the first truss template across the far ends, purlins in 3 panels
         // on the rafters (4 of 6 m, 2 m apart) and automatic column bases. The 19 members (2 + 2
-        // + the truss's 8 + 4 purlins + 3 rods between them), both groups and both bases (plate and concrete block,
+        // + the truss's 8 + 4 purlins + 3 rods between them) and the purlins' sheeting (its Create
+        // Sheeting box ticked as made), both groups and both bases (plate and concrete block,
         // the default 5 x 4 = 20 anchors) come back.
         [Fact]
         public void ShedWithTrussPurlinsAndColumnBasesOpensAsSaved()
@@ -314,7 +315,7 @@ namespace Tests
             var opened = ZENTEZO.Editor.StructuralDesignJobs.OpenModel(path);
             File.Delete(path);
 
-            Assert.Equal(19, opened.Elements.Count);
+            Assert.Equal(20, opened.Elements.Count);
             Assert.Equal(4, opened.Frames.OfType<Frame>().Count(f => f.Section?.SectionName == "HEA200"));
             var truss2 = opened.StructureGroups.OfType<ZENTEZO.Structures.StructureGroups.Truses.Truss>().Single();
             Assert.Equal(6000, truss2.BottomChordBeams.Single().Length, 3);

@@ -105,6 +105,8 @@ namespace ZENTEZO.Structures.FeStructures
             sortelements(elements);
             foreach (var strip in elements.OfType<FoundationContinuous>().Where(f => f.Section == null && f.B > 0 && f.D > 0))
                 strip.Section = strip.CreateGeometricSection();
+            foreach (var tiebeam in elements.OfType<TieBeam>().Where(t => t.Section == null && t.B > 0 && t.H > 0))
+                tiebeam.Section = tiebeam.CreateRectangularSection();
             var frames = elements.OfType<Frame>().Where(f => f.SectionProfileModel != null && f.Material != null && f.Length > tolerance).ToArray();
             foreach (var frame in frames)
             {

@@ -158,13 +158,14 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                 ElementList.AddElements(CreateElements(null), FrameKey);
         }
         /// <summary>
-        /// As the dome lays its base sheeting: the group's sheeting, when asked for and laid, lies
-        /// over the group's corners (its main frames' ends) as they now are.
+        /// As the dome lays its base sheeting: the group's sheeting, when asked for (as a new
+        /// group is), lies over the group's corners (its main frames' ends) as they now are.
         /// </summary>
         private void UpdateSheeting()
         {
-            if (!iscreatesheeting || basesheting == null || MainFrame1 == null || MainFrame2 == null)
+            if (!iscreatesheeting || MainFrame1 == null || MainFrame2 == null)
                 return;
+            basesheting ??= new Sheeting { Section = SheetingSection };
             basesheting.CreateWireShape(new StructureElements.SurfaceElements.Wire(MainFrame1.Start, MainFrame1.End, MainFrame2.End, MainFrame2.Start));
             ElementList.AddElements(basesheting, SheetingKey);
         }
