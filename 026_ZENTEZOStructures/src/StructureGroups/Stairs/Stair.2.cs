@@ -176,8 +176,8 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         /// <summary>
         /// The flight climbs from p1 to p2 raised by h: two main profiles Witdh apart, one step
-        /// between them at each rise of about StepHeight (the rises are equal, the top one ends on
-        /// the upper landing), and the landings L1 before the flight and L2 after it.
+        /// between them on them at each rise of about StepHeight (equally spaced between the step
+        /// offsets), and the landings L1 before the flight and L2 after it.
         /// </summary>
         public void CreateStair(Vector3d p1, Vector3d p2, float h)
         {
@@ -211,8 +211,8 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         /// <summary>
         /// The steps are laid in plan from FirstStepOfset after the flight's foot to LastStepOfset
-        /// before its head, at equal rises: with h = 3 and StepHeight 0.16 there are 19 rises and
-        /// 18 steps.
+        /// before its head, equally spaced, each on the main profiles: with h = 3 and StepHeight
+        /// 0.16 the run between the offsets is split in 19 and there are 18 steps.
         /// </summary>
         private void UpdateSteps()
         {
@@ -225,7 +225,8 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             var steps = new StructureElement[rises - 1];
             for (int i = 1; i < rises; i++)
             {
-                var p = p1 + dir * (firststepofset * Metre + run * i / rises) + new Vector3d(0, 0, h * i / rises);
+                var along = firststepofset * Metre + run * i / rises;
+                var p = p1 + dir * along + new Vector3d(0, 0, h * along / (run + (firststepofset + laststepofset) * Metre));
                 steps[i - 1] = CreateBeam(p + side, p - side, basamaksectionselector);
             }
             ElementList.AddElements(steps, basamakkey);
