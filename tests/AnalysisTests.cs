@@ -890,7 +890,8 @@ namespace Tests
 
         // The window's shear wall between two 3 m columns 4 m apart (the sample 0.3 m section of
         // the default concrete, 25 kN/m³, held on its base): under its own weight its base carries
-        // γ t L H.
+        // γ t L H; 2 kN/m² typed on it (Surface load on the selected ... shear walls, L selected)
+        // 2 L H = 24 kN.
         [Fact]
         public void ShearWallBetweenTwoColumnsCarriesItsWeight()
         {
@@ -900,13 +901,16 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { columns[0], columns[1], wall });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
-            structure.LoadManager.Add(dead);
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            ZENTEZO.Editor.StructuralDesignJobs.AddSurfaceLoad(structure, new object[] { wall, live }, 2);
 
             var fe = structure.GetFiniteElementStructure();
-            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead, live }, out int? zeropivot);
 
             Assert.Null(zeropivot);
             Assert.Equal(25000 * 0.3 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+            Assert.Equal(2000 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(live)[2]), 1.0);
         }
 
         // The FE model's wall under a column is the first wall within 0.08 of the column's foot:

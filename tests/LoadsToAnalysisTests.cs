@@ -4,7 +4,6 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -49,10 +48,10 @@ namespace Tests
             return structure;
         }
 
-        // File > New with an EN snow case (sk 1.0 kN/m²), four weightless IPE 300 beams on the
-        // edges of a 4 x 4 m square at z 3000 that cross at its corners and run 1 m past them to
-        // pinned ends, and on the square, each alone, a surface given LIVE 5 kN/m² (kept for it in
-        // the model): LIVE 5 x 16 = 80 kN; snow, with its box ticked, μ1 Ce Ct sk = 0.8 kN/m² on
+        // File > New with an EN snow case (sk 1.0 kN/m², the menu's AddAutomaticCase), four
+        // weightless IPE 300 beams on the edges of a 4 x 4 m square at z 3000 that cross at its
+        // corners and run 1 m past them to pinned ends, and on the square, each alone, a surface
+        // given 5 kN/m² (its surface load entry, in LIVE, the first live case): LIVE 5 x 16 = 80 kN; snow, with its box ticked, μ1 Ce Ct sk = 0.8 kN/m² on
         // the flat square, 12.8 kN; DEAD its own weight: a 200 mm concrete floor 25 x 0.2 x 16 =
         // 80 kN, a composite floor on a deck of 0.1 m of concrete over 1 mm of the default steel
         // (78.5 kN/m³) (25 x 0.1 + 78.5 x 0.001) x 16 = 41.256 kN, a 10 mm steel plate of the
@@ -76,7 +75,7 @@ namespace Tests
             foreach (var (surface, dead) in surfaces)
             {
                 var structure = new Structure();
-                structure.LoadManager.Add(new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadEN(1) });
+                ZENTEZO.Editor.StructuralDesignJobs.AddAutomaticCase(structure, "S", LoadCaseType.Snow, new AutomaticSnowLoadEN(1));
                 var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
                 var weightless = new FrameSteelMaterial("S0") { E = 210000, PoissonRatio = 0.3f };
                 var pinned = new NodeRestraint(true, true, true, false, false, false);
@@ -85,7 +84,7 @@ namespace Tests
                     new SteelBeam(new Vector3d(a, -1000, 3000), new Vector3d(a, 5000, 3000), ipe, weightless) { Start_Restrain = pinned, End_Restrain = pinned },
                     new SteelBeam(new Vector3d(-1000, a, 3000), new Vector3d(5000, a, 3000), ipe, weightless) { Start_Restrain = pinned, End_Restrain = pinned },
                 }).Append(surface).ToArray());
-                surface.AddLoad(new SurfaceLoad(structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(l => l.Name == "LIVE"), 5, LoadAddType.User, YayılıLoadDirection.Gravity));
+                ZENTEZO.Editor.StructuralDesignJobs.AddSurfaceLoad(structure, new object[] { surface }, 5);
 
                 var sums = Solve(structure, "DEAD", "LIVE", "S");
 

@@ -41,8 +41,10 @@ namespace Tests
         // 5 kN/m typed on the first beam with no case selected goes in LIVE, the first live case:
         // ΣR = 5 × 6 = 30 kN at 3 m, ΣR·x = 90 kN·m; 10 kN on the second, 2000 from its start,
         // P selected: ΣR = 10 kN, ΣR·x = 10 × 2 = 20 kN·m; Fx 2 kN and Fz -4 kN at the first
-        // beam's two joints, J selected: ΣRz = 8 kN, ΣRx = -4 kN. 2 kN/m² on the floor (S) and
-        // 20 °C on the second beam (LIVE) are kept on them; saved and opened, the loads come back.
+        // beam's two joints, J selected: ΣRz = 8 kN, ΣRx = -4 kN; 2 kN/m² on the 6 x 5 m floor,
+        // S selected: ΣRz = 2 × 30 = 60 kN. 20 °C on the second beam (LIVE), its end held along it
+        // too: its ends push E A α ΔT = 2.1e11 × 5.3812e-3 (catalogue A) × 1.2e-5 × 20 = 271212.5 N
+        // on its supports. Saved and opened, the loads come back.
         [Fact]
         public void TypedLoadsGoOnTheSelectedObjectsAndReachLinearStatic()
         {
@@ -58,6 +60,7 @@ namespace Tests
             structure.LoadManager.Add(p);
             structure.LoadManager.Add(j);
             structure.LoadManager.Add(s);
+            beams[1].End_Restrain = new NodeRestraint(true, true, true, false, false, false);
 
             StructuralDesignJobs.AddDistributedLoad(structure, new object[] { beams[0] }, 5);
             StructuralDesignJobs.AddPointLoad(structure, new object[] { p, beams[1] }, 10, 2000);
@@ -76,6 +79,9 @@ namespace Tests
             Assert.Equal(20000, Sum(p, 2, true), 1);
             Assert.Equal(8000, Sum(j, 2), 1);
             Assert.Equal(-4000, Sum(j, 0), 1);
+            Assert.Equal(60000, Sum(s, 2), 1);
+            Assert.Equal(271212.5, supports[2].node.GetReactionForces(live)[0], 1);
+            Assert.Equal(-271212.5, supports[3].node.GetReactionForces(live)[0], 1);
             var surface = Assert.IsType<SurfaceLoad>(Assert.Single(floor.AppliedLoads));
             Assert.Equal((2f, s), (surface.Load, surface.LoadPattern));
             Assert.Empty(structure.GetLoadsOfObject(beams[0]).OfType<SurfaceLoad>());

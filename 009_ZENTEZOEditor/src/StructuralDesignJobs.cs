@@ -457,10 +457,10 @@ namespace ZENTEZO.Editor
             c => new FiniteElements.Loads.NodeLoads.NodePointLoad(c, FiniteElements.Loads.LoadAddType.User) { Fx = fx, Fy = fy, Fz = fz, Mx = mx, My = my, Mz = mz });
 
         /// <summary>
-        /// A load downward (kN/m²) on each selected floor, plate, sheeting or wall.
+        /// A load downward (kN/m²) on each selected floor, plate, sheeting or shear wall.
         /// </summary>
         public static void AddSurfaceLoad(Structure structure, object[] selected, double load) => AddLoads(structure, selected,
-            selected.Where(o => o is Structures.StructureElements.Floors.Floor || o is Structures.StructureElements.Sheetings.SteelPlate || o is Structures.StructureElements.Sheetings.Sheeting || o is Structures.StructureElements.Walls.Wall || o is Structures.StructureElements.ShearWalls.ShearWall),
+            selected.Where(o => o is Structures.StructureElements.Floors.Floor || o is Structures.StructureElements.Sheetings.SteelPlate || o is Structures.StructureElements.Sheetings.Sheeting || o is Structures.StructureElements.ShearWalls.ShearWall),
             c => new FiniteElements.Loads.ShellLoads.SurfaceLoad(c, (float)load, FiniteElements.Loads.LoadAddType.User, FiniteElements.Loads.YayılıLoadDirection.Gravity));
 
         /// <summary>

@@ -120,7 +120,7 @@ namespace ZENTEZO.Editor
                 ("Distributed load on the selected members...", () => AddDistributedLoad(structure, Selected, Ask("Load downward (kN/m)"))),
                 ("Point load on the selected members...", () => AddPointLoad(structure, Selected, Ask("Load downward (kN)"), Ask("Distance from the member's start (mm)"))),
                 ("Joint load at the selected members' ends...", () => AddJointLoad(structure, Selected, Ask("Fx (kN)"), Ask("Fy (kN)"), Ask("Fz (kN)"), Ask("Mx (kN·m)"), Ask("My (kN·m)"), Ask("Mz (kN·m)"))),
-                ("Surface load on the selected floors, plates, sheeting or walls...", () => AddSurfaceLoad(structure, Selected, Ask("Load downward (kN/m²)"))),
+                ("Surface load on the selected floors, plates, sheeting or shear walls...", () => AddSurfaceLoad(structure, Selected, Ask("Load downward (kN/m²)"))),
                 ("Temperature change of the selected members...", () => AddTemperatureLoad(structure, Selected, Ask("Temperature change (°C)"))));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",

@@ -135,9 +135,9 @@ namespace ZENTEZO.Structures.FeStructures
                 AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
-            // Roof and wall sheeting, steel plates and planks and composite floors are no shells:
-            // each one's load shape carries its loads to the members under it.
-            foreach (var sheet in elements.Where(e => e is Sheeting s ? s.Vertices.Length >= 3 : e is SteelPlate || e is celikiskelekalası || e is FloorKompozit k && k.Bound != null && k.Section != null))
+            // Roof and wall sheeting, steel plates with an outline, planks and composite floors are
+            // no shells: each one's load shape carries its loads to the members under it.
+            foreach (var sheet in elements.Where(e => e is Sheeting s ? s.Vertices.Length >= 3 : e is SteelPlate p ? p.Wires.Count > 0 : e is celikiskelekalası || e is FloorKompozit k && k.Bound != null && k.Section != null))
                 AddShape(yapı, sheet, sheet.CreateLoadShape());
             foreach (var link in links)
             {
@@ -361,6 +361,10 @@ namespace ZENTEZO.Structures.FeStructures
                 load.AssingLoadBeforeMesh(wall);
                 load.AssingLoadAfterMesh(wall, group);
             }
+            // And the surface loads kept for it in the model (kN/m²), but a floor's, which its
+            // load shape takes.
+            if (!(wall is Floor))
+                new SurfaceShape(c.Select(p => p * scale).ToArray(), null) { usershell = group }.AddLoad(Structure.GetLoadsOfObject(wall).OfType<ShellLoads.SurfaceLoad>().ToArray());
             return shells.ToArray();
         }
 
