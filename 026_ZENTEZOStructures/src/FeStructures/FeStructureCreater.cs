@@ -363,6 +363,10 @@ namespace ZENTEZO.Structures.FeStructures
                 load.AssingLoadBeforeMesh(wall);
                 load.AssingLoadAfterMesh(wall, group);
             }
+            // And the surface loads kept for it in the model (kN/m²), but a floor's, which its
+            // load shape takes.
+            if (!(wall is Floor))
+                new SurfaceShape(c.Select(p => p * scale).ToArray(), null) { usershell = group }.AddLoad(Structure.GetLoadsOfObject(wall).OfType<ShellLoads.SurfaceLoad>().ToArray());
             return shells.ToArray();
         }
 
