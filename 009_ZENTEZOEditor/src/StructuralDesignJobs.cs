@@ -786,8 +786,9 @@ namespace ZENTEZO.Editor
         /// </summary>
         public static void ApplyConnectionSettings(DetailBase[] connections, string file)
         {
+            var groups = DataGroups(file);
             foreach (var detail in connections)
-                DetailSettingSavercs.ReadDetailsSettings(DataGroups(file), detail);
+                DetailSettingSavercs.ReadDetailsSettings(groups, detail);
         }
 
         /// <summary>

@@ -24,6 +24,13 @@ namespace ZENTEZO.Structures.StructureGroups
         public GroupAnalysisData Analysis { get; } = new GroupAnalysisData();
 
         /// <summary>
+        /// The model's units in a metre: a group's own sizes given in metres (the stair's, the
+        /// railing's, the scaffold's) are laid in the units of the model it stands in (1000 on a mm
+        /// model), and as they are while it stands in none.
+        /// </summary>
+        protected float Metre => (float)(1 / (Structure?.LengthScale ?? 1));
+
+        /// <summary>
         /// The group type the analysis data, the linked connections and the drawing entity of the
         /// group are filed under: the group's class name.
         /// </summary>

@@ -43,6 +43,12 @@ public abstract partial class Floor : SurfaceElement
 	public abstract float GetFloorConcreteHeight();
 	public abstract bool IsWorkTwoSide();
 
+	/// <summary>
+	/// The floor's load shape: its outline with its openings, taking snow (where its slope lets
+	/// it lie) and wind as its boxes say.
+	/// </summary>
+	protected SurfaceShape CreateFloorLoadShape() => new SurfaceShape(Bound.GetPoints(), Holes?.Select(h => h.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad };
+
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal override bool IsBoltAnchorHoleCutable()
 	{
@@ -266,14 +272,10 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 	{
 	}
 
-	/// <summary>
-	/// The load shape is the floor's outline with its openings, taking snow (where its slope lets
-	/// it lie) and wind as its boxes say.
-	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override SurfaceShape CreateLoadShape()
 	{
-		return new SurfaceShape(Bound.GetPoints(), Holes?.Select(h => h.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad };
+		return CreateFloorLoadShape();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -695,14 +697,15 @@ public class FloorKompozit : Floor, FeSurfaceElement, IRebarParent
 	}
 
 	/// <summary>
-	/// The deck carries its loads to the beams under it: its load shape is its outline with its
-	/// openings, taking snow and wind as its boxes say, and with the automatic dead load its own
-	/// weight, the deck's per area (kN/m²).
+	/// The deck carries its loads to the beams under it: its load shape is the floor's, with the
+	/// automatic dead load its own weight, the deck's per area (kN/m²).
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override SurfaceShape CreateLoadShape()
 	{
-		return new SurfaceShape(Bound.GetPoints(), Holes?.Select(h => h.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad, BirimAlanAgırlıgı = UseAutomaticDeadLoad ? section.GetUnitAreaWeight() : 0 };
+		var shape = CreateFloorLoadShape();
+		shape.BirimAlanAgırlıgı = UseAutomaticDeadLoad ? section.GetUnitAreaWeight() : 0;
+		return shape;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -115,16 +115,10 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             base.CreateFrameGroupBase(p1, p2, p3, p4);
             CreateChanges();
         }
-        /// <summary>
-        /// The editor's switch: a new sheeting is laid over the group, or the one laid is taken
-        /// off it.
-        /// </summary>
         private void SetCreateSheeting(bool value)
         {
-            ElementList?.DeleteElements(SheetingKey);
             iscreatesheeting = value;
-            basesheting = value ? new Sheeting { Section = SheetingSection } : null;
-            UpdateSheeting();
+            SwitchSheeting(value, SheetingKey);
         }
         /// <summary>
         /// The editor's Create Sheeting box: switched, it lays the group's sheeting over it or
@@ -182,17 +176,9 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         {
             return ElementList?.GetElements<Frame>(FrameKey) ?? new Frame[0];
         }
-        /// <summary>
-        /// As the dome lays its base sheeting: the group's sheeting, when asked for (as a new
-        /// group is), lies over the group's corners (its main frames' ends) as they now are.
-        /// </summary>
         private void UpdateSheeting()
         {
-            if (!iscreatesheeting || MainFrame1 == null || MainFrame2 == null)
-                return;
-            basesheting ??= new Sheeting { Section = SheetingSection };
-            basesheting.CreateWireShape(new StructureElements.SurfaceElements.Wire(MainFrame1.Start, MainFrame1.End, MainFrame2.End, MainFrame2.Start));
-            ElementList.AddElements(basesheting, SheetingKey);
+            LaySheeting(iscreatesheeting, SheetingKey);
         }
         private void AlignFrame(FrameAlinger alinger , SectionSelector selector , params Vector3d[] points)
         {

@@ -39,6 +39,30 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
         }
 
+        /// <summary>
+        /// The editor's Create Sheeting switch: the sheeting laid is taken off the group, and a new
+        /// one laid over it when switched on (LaySheeting).
+        /// </summary>
+        protected void SwitchSheeting(bool iscreatesheeting, string sheetingkey)
+        {
+            ElementList?.DeleteElements(sheetingkey);
+            basesheting = null;
+            LaySheeting(iscreatesheeting, sheetingkey);
+        }
+
+        /// <summary>
+        /// As the dome lays its base sheeting: the group's sheeting, when asked for (as a new
+        /// group is), lies over the group's corners (its main frames' ends) as they now are.
+        /// </summary>
+        protected void LaySheeting(bool iscreatesheeting, string sheetingkey)
+        {
+            if (!iscreatesheeting || MainFrame1 == null || MainFrame2 == null)
+                return;
+            basesheting ??= new Sheeting { Section = SheetingSection };
+            basesheting.CreateWireShape(new StructureElements.SurfaceElements.Wire(MainFrame1.Start, MainFrame1.End, MainFrame2.End, MainFrame2.Start));
+            ElementList.AddElements(basesheting, sheetingkey);
+        }
+
         public override string MenuGroupType
         {
             get

@@ -600,14 +600,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 }
             }
             // One working story is 2 m high (the story count of a scaffold is its height / 2).
-            lifts = Enumerable.Range(1, Math.Max(workingstorycount, 0)).Select(k => altofset + 2.0 * m * k).ToArray();
+            lifts = Enumerable.Range(1, Math.Max(workingstorycount, 0)).Select(k => altofset + 2.0 * Metre * k).ToArray();
         }
-
-        /// <summary>
-        /// A metre in the model's unit (by its structure's LengthScale): the scaffold's own sizes
-        /// are in metres, so are its values when it is in no model.
-        /// </summary>
-        double m => 1 / (Structure?.LengthScale ?? 1);
 
         public ScaffoldLoadType LoadType
         {
@@ -919,7 +913,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 foreach (var line in columnsiç.Concat(columnsdış))
                     for (int i = 0; i + 1 < line.Length; i++)
                     {
-                        var d = (line[i + 1].StartPoint - line[i].StartPoint).Normalize() * 0.1 * m;
+                        var d = (line[i + 1].StartPoint - line[i].StartPoint).Normalize() * 0.1 * Metre;
                         Vector3d a = At(line[i], z) + d, c = At(line[i + 1], z) - d, h = new Vector3d(0, 0, tekmelikyüksekliği);
                         boards.Add(new SteelPlate([a, c, c + h, a + h], new SteelPlateSection(tekmelikframekey, tekmelikkalınlığı)));
                     }
@@ -934,7 +928,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             // last) three planks from the outer line across the deck to that plank's edge, at the
             // lift, 0.05 and 0.1 above it (CreateSheetingFrames; p1-p2 too on the first bay of the
             // first lift).
-            if (isnonuniformdistance && yürümeyolugenişliği < 0.9 * m)
+            if (isnonuniformdistance && yürümeyolugenişliği < 0.9 * Metre)
                 return;
             var planks = new List<WoodBeam>();
             for (int l = 0; l < columnsdış.Count; l++)
@@ -942,9 +936,9 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     for (int i = 0; i + 1 < columnsiç[l].Length; i++)
                         foreach (var (dz, across) in new[] { (0.05, false), (-0.05, false), (0.05, true), (0.1, true), (0.0, true) })
                         {
-                            var n = (At(columnsdış[l][i], 0) - At(columnsiç[l][i], 0)).Normalize() * 0.1 * m;
-                            Vector3d p4 = At(columnsiç[l][i], lifts[k] + dz * m) + n, p3 = At(columnsiç[l][i + 1], lifts[k] + dz * m) + n;
-                            Vector3d p1 = across ? At(columnsdış[l][i], lifts[k] + dz * m) : p4 - n, p2 = across ? At(columnsdış[l][i + 1], lifts[k] + dz * m) : p3 - n;
+                            var n = (At(columnsdış[l][i], 0) - At(columnsiç[l][i], 0)).Normalize() * 0.1 * Metre;
+                            Vector3d p4 = At(columnsiç[l][i], lifts[k] + dz * Metre) + n, p3 = At(columnsiç[l][i + 1], lifts[k] + dz * Metre) + n;
+                            Vector3d p1 = across ? At(columnsdış[l][i], lifts[k] + dz * Metre) : p4 - n, p2 = across ? At(columnsdış[l][i + 1], lifts[k] + dz * Metre) : p3 - n;
                             planks.AddRange(CreateSheetingFrames(p1, p2, p3, p4, k == 0 && i == 0).Cast<WoodBeam>());
                         }
             ElementList.AddElements(planks.ToArray(), ahşapkalaskey);
@@ -961,8 +955,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     for (int i = 0; i + 1 < columnsiç[l].Length; i++)
                         for (int k = 0; k < steeldeckverticalcount; k++)
                         {
-                            var across = (At(columnsdış[l][i], z) - At(columnsiç[l][i], z)) * ((k + 0.5) / steeldeckverticalcount) + new Vector3d(0, 0, 0.025 * m);
-                            planks.Add(new celikiskelekalası(At(columnsiç[l][i], z) + across, At(columnsiç[l][i + 1], z) + across, width, (float)(0.05 * m)));
+                            var across = (At(columnsdış[l][i], z) - At(columnsiç[l][i], z)) * ((k + 0.5) / steeldeckverticalcount) + new Vector3d(0, 0, 0.025 * Metre);
+                            planks.Add(new celikiskelekalası(At(columnsiç[l][i], z) + across, At(columnsiç[l][i + 1], z) + across, width, (float)(0.05 * Metre)));
                         }
             ElementList.AddElements(planks.ToArray(), steeldeckframeskey);
         }
@@ -1187,7 +1181,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             // A wood plank's members, 0.03 x 0.05, along its outline's edges 2-3, 3-4 and 4-1, with
             // 1-2 before them on the first (as the first commit's other copy lays its wood planks).
             var edges = isFirst ? new[] { (point1, point2), (point2, point3), (point3, point4), (point4, point1) } : new[] { (point2, point3), (point3, point4), (point4, point1) };
-            return edges.Select(e => new WoodBeam(e.Item1, e.Item2, new ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection((float)(0.03 * m), (float)(0.05 * m)), new FrameWoodMaterial())).ToArray();
+            return edges.Select(e => new WoodBeam(e.Item1, e.Item2, new ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection((float)(0.03 * Metre), (float)(0.05 * Metre)), new FrameWoodMaterial())).ToArray();
         }
 
         public float YurumeYoluGenişliği

@@ -289,13 +289,6 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             ElementList.AddElements(RailingSegmentInfo.PostPoints(segs, verticalstartofset * Metre, verticalendofset * Metre, maxdistance * Metre).ConvertAll(p => (StructureElements.StructureElement)new animefootballer(p + up * (verticalbottomofset * Metre), p + up * (h * Metre), sectionselector?.Section, material)).ToArray(), keycolumns);
         }
 
-        /// <summary>
-        /// The model's units in a metre: the railing's sizes are in metres, as its stair's, laid
-        /// in the units of the model it stands in (1000 on a mm model) and as they are while it
-        /// stands in none.
-        /// </summary>
-        float Metre => (float)(1 / (Structure?.LengthScale ?? 1));
-
         public HandRailingAling Align
         {
             get { return this.align; }

@@ -246,13 +246,6 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
                 ElementList.AddElements(new StructureElement[] { CreateBeam(top + side, top + dir * (l2 * Metre) + side, sectionselector), CreateBeam(top - side, top + dir * (l2 * Metre) - side, sectionselector) }, sahanlıkend);
         }
 
-        /// <summary>
-        /// The model's units in a metre: the stair's sizes (Witdh, StepHeight, the step offsets,
-        /// L1 and L2) are in metres, laid in the units of the model it stands in (1000 on a mm
-        /// model) and as they are while it stands in none.
-        /// </summary>
-        float Metre => (float)(1 / (Structure?.LengthScale ?? 1));
-
         private void CopySection(Frame source, Frame target, PlaneD plane)
         {
         }
