@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 using ZENTEZO.Editor;
@@ -7,7 +6,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
-using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Floors;
@@ -44,16 +42,6 @@ namespace Tests
 
         static Vector3d[] Square(double x, double z, double size) => new[] { new Vector3d(x, 0, z), new Vector3d(x + size, 0, z), new Vector3d(x + size, size, z), new Vector3d(x, size, z) };
 
-        /// <summary>
-        /// The model saved and opened as File > Save and Open do.
-        /// </summary>
-        Structure SaveAndOpen()
-        {
-            var stream = new MemoryStream();
-            new Serializer().Save(stream, structure);
-            stream.Position = 0;
-            return new Serializer().Open<Structure>(stream);
-        }
 
         // Inside 4 x 4 m of CAD lines at 3 m on four columns from CAD lines (fixed at their feet):
         // a concrete floor 200 thick of the default C concrete (25 kN/m³) weighs 0.2 × 16 × 25 =
@@ -89,7 +77,7 @@ namespace Tests
             Assert.All(columns, c => Assert.Equal(-20000, fe.FindFrame(M(c.Start), M(c.End)).GetResult(dead).CalculateForceAtRelativeDistance(1)[0], 0));
             Assert.All(fe.Nodes.Where(n => n.Position.x > 9.999), n => Assert.Equal(-25000 * 0.5 / 7.5e6, n.GetDisplacement(dead)[2], 9));
 
-            var opened = SaveAndOpen();
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             var (floor2, slab2, composite2) = (opened.Elements.OfType<FloorConcrete>().Single(), opened.Elements.OfType<MatSlab>().Single(), opened.Elements.OfType<FloorKompozit>().Single());
             Assert.Equal(Square(0, 3000, 4000), floor2.Bound.GetPoints());
             Assert.Equal(200f, floor2.GetFloorConcreteHeight());
@@ -122,7 +110,7 @@ namespace Tests
             var laid = structure.Elements.OfType<Sheeting>().Single(s => s.ParentGroup == girt);
             Assert.Equal(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 0, 0) }, laid.Vertices);
 
-            var opened = SaveAndOpen();
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             var plate2 = opened.Elements.OfType<SteelPlate>().Single();
             Assert.Equal(Square(0, 0, 1000), plate2.SteelPlateWireBounds.Corners());
             Assert.Equal((20f, "PL20"), (plate2.Thickness, plate2.Section.Name));
@@ -163,7 +151,7 @@ namespace Tests
             Assert.All(structure.LastFEyapı.Nodes.Where(n => n.Position.y > 5.999), n => Assert.Equal(-24.525e3 * 0.5 / 7.5e6, n.GetDisplacement(dead)[2], 9));
             Assert.Equal(18753.8, footings.Sum(f => structure.LastFEyapı.FindNode(M(f.Node.NodeLocation)).GetReactionForces(dead)[2]), 1);
 
-            var opened = SaveAndOpen();
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             Assert.Equal(new[] { (0.0, 2000f, 600f), (5000, 2000, 600) }, opened.Elements.OfType<FoundationSingle>().Select(f => (f.X, f.Bx, f.H)).OrderBy(f => f.Item1));
             var tiebeam2 = opened.Elements.OfType<TieBeam>().Single();
             Assert.Equal((new Vector3d(0, 0, 0), new Vector3d(5000, 0, 0), 300f, 500f), (tiebeam2.Start, tiebeam2.End, tiebeam2.B, tiebeam2.H));

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 using ZENTEZO.Editor;
@@ -6,7 +5,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
-using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
@@ -58,21 +56,9 @@ namespace Tests
         // File > Save and Open as the window does; the opened model becomes the current one.
         static Structure SaveAndOpen(Structure structure)
         {
-            var stream = new MemoryStream();
-            new Serializer().Save(stream, structure);
-            stream.Position = 0;
-            var opened = new Serializer().Open<Structure>(stream);
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             Global.DegiskenlikMerkezi.CurrentContainer.Structure = opened;
             return opened;
-        }
-
-        // Analysis > Linear static: the sum of the vertical reactions under DEAD (N).
-        static double DeadReactions(Structure structure)
-        {
-            var cases = StructuralDesignJobs.Cases<LoadCaseStatic>(structure);
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
-            var dead = cases.Single(c => c.Name == "DEAD");
-            return structure.LastFEyapı.Nodes.Sum(n => n.GetReactionForces(dead)[2]);
         }
 
         static (double, double, double) P(Vector3d p) => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3), System.Math.Round(p.z, 3));
@@ -102,7 +88,7 @@ namespace Tests
             Assert.All(purlin.GetGroupFrames(), f => Assert.Equal("IPE160", f.Section.SectionName));
             var rods = purlin.Elements.OfType<Frame>().Except(purlin.GetGroupFrames());
             Assert.Equal(new[] { 0.0, 1000, 2000, 3000 }.Select(y => ((3000.0, y, 3000.0), (3000.0, y + 1000, 3000.0))), Ends(rods));
-            Assert.Equal(5238.4, DeadReactions(opened), 5238.4 * 1e-3);
+            Assert.Equal(5238.4, LoadsToAnalysisTests.Solve(opened, "DEAD")[0], 5238.4 * 1e-3);
 
             structure = New();
             beams = Beams(structure, Cad(0, 0, 3000, 0, 4000, 3000), Cad(6000, 0, 3000, 6000, 4000, 3000));
@@ -114,7 +100,7 @@ namespace Tests
             Assert.Equal(5 * 23, space.GetGroupFrames().Length);
             var bottom = space.GetGroupFrames().SelectMany(f => new[] { f.Start, f.End }).Where(p => p.z < 2999 && System.Math.Abs(p.y) < 1e-6).Select(p => System.Math.Round(p.x, 2)).Distinct().OrderBy(x => x);
             Assert.Equal(new[] { 1015.33, 3000, 4984.67 }, bottom);
-            Assert.Equal(24650.5, DeadReactions(opened), 24650.5 * 1e-3);
+            Assert.Equal(24650.5, LoadsToAnalysisTests.Solve(opened, "DEAD")[0], 24650.5 * 1e-3);
         }
 
         // Four IPE80 columns 3000 high at the corners of a 6 m square, the DXF's two lines along
@@ -143,7 +129,7 @@ namespace Tests
             Assert.Equal(16, frames.Count(f => System.Math.Round(f.Length, 2) == 2345.21));
             Assert.Equal(new[] { (1500.0, 1500.0, 4000.0), (1500.0, 4500.0, 4000.0), (4500.0, 1500.0, 4000.0), (4500.0, 4500.0, 4000.0) }, frames.SelectMany(f => new[] { f.Start, f.End }).Select(P).Where(p => p.Item3 == 4000).Distinct().OrderBy(p => p));
             Assert.Equal(4, truss.Elements.OfType<Sheeting>().Single().Vertices.Length);
-            Assert.Equal(10755.4, DeadReactions(opened), 10755.4 * 1e-3);
+            Assert.Equal(10755.4, LoadsToAnalysisTests.Solve(opened, "DEAD")[0], 10755.4 * 1e-3);
 
             structure = New();
             Columns(structure, 3000, (0, 0), (6000, 0), (0, 6000), (6000, 6000));
@@ -154,7 +140,7 @@ namespace Tests
             var beamer = opened.StructureGroups.OfType<SpaceBeamer>().Single();
             Assert.Equal(12, beamer.Frames.Length);
             Assert.All(beamer.Frames, f => Assert.Equal((3000.0, 3000.0, 3000.0), (System.Math.Round(f.Length, 3), P(f.Start).Item3, P(f.End).Item3)));
-            Assert.Equal(4944.3, DeadReactions(opened), 4944.3 * 1e-3);
+            Assert.Equal(4944.3, LoadsToAnalysisTests.Solve(opened, "DEAD")[0], 4944.3 * 1e-3);
         }
 
         // Four IPE80 columns 4000 high at the corners of a 6 m square under four IPE80 beams at
@@ -192,7 +178,7 @@ namespace Tests
                 Assert.Equal(new[] { ((0.0, 0.0, 4000.0), (6000.0, 0.0, 4000.0)), ((0.0, 6000.0, 4000.0), (6000.0, 6000.0, 4000.0)) }, Ends(group.Elements.OfType<Frame>()));
                 var brace = opened.StructureGroups.OfType<ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroup>().Single();
                 Assert.Equal(braces[family].Item1.OrderBy(e => e), Ends(brace.Elements.OfType<Frame>()));
-                Assert.Equal(braces[family].Item2, DeadReactions(opened), braces[family].Item2 * 1e-3);
+                Assert.Equal(braces[family].Item2, LoadsToAnalysisTests.Solve(opened, "DEAD")[0], braces[family].Item2 * 1e-3);
             }
             var three = StructuralDesignJobs.AddBeamGroup(Beams(New(), Cad(0, 0, 4000, 6000, 0, 4000), Cad(0, 3000, 4000, 6000, 3000, 4000), Cad(0, 6000, 4000, 6000, 6000, 4000)));
             Assert.Equal(new[] { 0.0, 3000, 6000 }.Select(y => ((0.0, y, 4000.0), (6000.0, y, 4000.0))), Ends(three.Frames));

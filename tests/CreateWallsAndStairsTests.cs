@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 using ZENTEZO.Editor;
@@ -7,7 +6,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
-using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Namings;
@@ -34,16 +32,6 @@ namespace Tests
 
         static LinedEntityCad Line(double x1, double y1, double z1, double x2, double y2, double z2) => new LinedEntityCad(new Vector3d(x1, y1, z1), new Vector3d(x2, y2, z2)) { IsSelectable = true };
 
-        /// <summary>
-        /// File > Save and Open, as the window does them.
-        /// </summary>
-        Structure SavedAndOpened()
-        {
-            var stream = new MemoryStream();
-            new Serializer().Save(stream, structure);
-            stream.Position = 0;
-            return new Serializer().Open<Structure>(stream);
-        }
 
         /// <summary>
         /// The objects of the type the window lists to be selected.
@@ -69,7 +57,7 @@ namespace Tests
             Assert.Equal(walls, Listed<Wall2PH>());
             Assert.Equal(new[] { door }, Listed<Door>());
 
-            var opened = SavedAndOpened();
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             Assert.Equal(new[] { ((0.0, 0.0, 0.0), (4000.0, 0.0, 0.0), 3000f, 2500f, 200f), ((4000.0, 0.0, 0.0), (4000.0, 3000.0, 0.0), 3000f, 2500f, 200f) }, opened.Elements.OfType<Wall2PH>().Select(w => (P(w.P1), P(w.P2), w.H1, w.H2, w.Thickness)));
             var door2 = Assert.Single(opened.Elements.OfType<Door>());
             Assert.Equal(((1000.0, 0.0, 0.0), (2000.0, 0.0, 0.0), 2100f), (P(door2.P1), P(door2.P2), door2.H));
@@ -118,7 +106,7 @@ namespace Tests
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
             Assert.Equal(1274 + 6164.7, structure.LastFEyapı.Nodes.Sum(n => n.GetReactionForces(dead)[2]), 0);
 
-            var opened = SavedAndOpened();
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             Assert.Equal(stair.ElementList.GetAll<Frame>().Select(f => (P(f.StartPoint), P(f.EndPoint))), Assert.Single(opened.StructureGroups.OfType<Stair>()).ElementList.GetAll<Frame>().Select(f => (P(f.StartPoint), P(f.EndPoint))));
             Assert.Equal(railing.ElementList.GetAll<Frame>().Select(f => (P(f.StartPoint), P(f.EndPoint))), Assert.Single(opened.StructureGroups.OfType<HandRailling>()).ElementList.GetAll<Frame>().Select(f => (P(f.StartPoint), P(f.EndPoint))));
         }
@@ -135,7 +123,7 @@ namespace Tests
             Assert.Equal(new[] { "1", "A" }, Listed<GridLine>().Select(g => g.Label));
             Assert.Equal(new[] { 0f, 3000f }, Listed<Story>().Select(s => s.StoryHeight));
 
-            var opened = SavedAndOpened();
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             Assert.Equal(new[] { "1", "A" }, opened.AksSystem.Axes.Select(g => g.Label));
             Assert.Equal(new[] { 0f, 3000f }, opened.AksSystem.Stories.Select(s => s.StoryHeight));
         }

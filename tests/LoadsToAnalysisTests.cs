@@ -32,7 +32,8 @@ namespace Tests
 
         static NodeRestraint Fixed() => new NodeRestraint(true, true, true, true, true, true);
 
-        static double[] Solve(Structure structure, params string[] names)
+        // Analysis > Linear static: the sum of the vertical reactions of each case named (N).
+        internal static double[] Solve(Structure structure, params string[] names)
         {
             var cases = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(structure);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);

@@ -31,6 +31,21 @@ namespace Tests
             File.Delete(path);
         }
 
+        // The model saved to a file by the window's File > Save... and opened by its Open...
+        internal static Structure SavedAndOpened(Structure structure)
+        {
+            var path = Path.GetTempFileName();
+            ZENTEZO.Editor.StructuralDesignJobs.SaveModel(structure, path);
+            try
+            {
+                return ZENTEZO.Editor.StructuralDesignJobs.OpenModel(path);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         // A column and a beam on one HEA200 section and one S235 material, joined by an end plate
         // (as in ConnectionsTests: 20 thick, the beam's width 200 wide, its height 190 plus 2 x 20
         // long, so PL20x200x230; four bolts through the plate and the column's
@@ -52,10 +67,7 @@ namespace Tests
             structure.Connections.Add(endplate);
             structure.LoadManager.Add(new LoadCaseStatic("G"));
 
-            var path = Path.GetTempFileName();
-            ZENTEZO.Editor.StructuralDesignJobs.SaveModel(structure, path);
-            var opened = ZENTEZO.Editor.StructuralDesignJobs.OpenModel(path);
-            File.Delete(path);
+            var opened = SavedAndOpened(structure);
 
             var column2 = opened.Frames.OfType<SteelColumn>().Single();
             var beam2 = opened.Frames.OfType<SteelBeam>().Single();
@@ -310,10 +322,7 @@ namespace Tests
             structure.AddElements(purlin);
             new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater().CreateDetails(structure, columns, true, false);
 
-            var path = Path.GetTempFileName();
-            ZENTEZO.Editor.StructuralDesignJobs.SaveModel(structure, path);
-            var opened = ZENTEZO.Editor.StructuralDesignJobs.OpenModel(path);
-            File.Delete(path);
+            var opened = SavedAndOpened(structure);
 
             Assert.Equal(20, opened.Elements.Count);
             Assert.Equal(4, opened.Frames.OfType<Frame>().Count(f => f.Section?.SectionName == "HEA200"));

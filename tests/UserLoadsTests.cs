@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 using ZENTEZO.Editor;
@@ -9,7 +8,6 @@ using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
-using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
@@ -88,10 +86,7 @@ namespace Tests
             var temperature = Assert.IsType<TemperatureLoad>(beams[1].AppliedLoads.Last());
             Assert.Equal((20f, live), (temperature.DeltaTemperature, temperature.LoadPattern));
 
-            var saved = new MemoryStream();
-            new Serializer().Save(saved, structure);
-            saved.Position = 0;
-            var opened = new Serializer().Open<Structure>(saved);
+            var opened = ModelSavingTests.SavedAndOpened(structure);
             var first = opened.Frames.OfType<SteelBeam>().Single(b => b.Start.Y == 0);
             Assert.Equal(5, Assert.IsType<YayılıLoadsFrame>(Assert.Single(first.AppliedLoads)).LoadValue1);
             Assert.All(first.Joints, n => Assert.Equal(-4, Assert.IsType<NodePointLoad>(Assert.Single(opened.GetLoadsOfObject(n))).Fz));

@@ -10,7 +10,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
-using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.Foundations;
@@ -157,13 +156,10 @@ namespace Tests
             Design(structure, (s, g) => new AiscLrdfDesigner(s, g));
             var dir = Path.Combine(Path.GetTempPath(), "reopeneddesign");
             Directory.CreateDirectory(dir);
-            using (var stream = File.Create(Path.Combine(dir, "model.zen")))
-                new Serializer().Save(stream, structure);
+            ZENTEZO.Editor.StructuralDesignJobs.SaveModel(structure, Path.Combine(dir, "model.zen"));
             new DesignSaver().Save(structure, dir, "model.design");
 
-            Structure opened;
-            using (var stream = File.OpenRead(Path.Combine(dir, "model.zen")))
-                opened = new Serializer().Open<Structure>(stream);
+            var opened = ZENTEZO.Editor.StructuralDesignJobs.OpenModel(Path.Combine(dir, "model.zen"));
             Structure.CurrentUIStructure = opened;
             new DesignSaver().Open(opened, dir, "model.design");
 
