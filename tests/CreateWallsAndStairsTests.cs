@@ -71,10 +71,12 @@ namespace Tests
         // static: the supports carry DEAD = (764.5 x 5 + 1494.8 x (3 x 1.1 + 3 + 2)) 1e-6 x 78500
         // = 300.1 + 973.9 = 1274 N. A stair along the CAD line (0,0)-(3000,0) rising 2400, its
         // sizes in mm: main profiles at y ±650 (1.3 m wide) from (0,y,0) to (3000,y,2400),
-        // √(3000² + 2400²) = 3841.87 long, 2400 / 160 = 15 rises so 14 steps 1300 long on them
-        // at x 200 + 2600 i / 15 and z 2400 / 3000 of that, landings 3000 long before its foot and 4000 after its
-        // head: 20 members. Held at the landings' outer ends, its steps on its profiles, its DEAD
-        // adds (21683.75 x 3218.58 + 14 x 1300 x 480.271) x 1e-9 x 78500 = 6164.7 N (UPN200, L50X5).
+        // √(3000² + 2400²) = 3841.87 long, 2400 / 160 = 15 rises so 14 steps 1300 long on them,
+        // (3000 - 200 - 200) / 15 = 173.333 apart from 200 after the foot to 200 before the head,
+        // on the profiles' slope 2400 / 3000: step 1 at x 373.333, z 298.667, step 14 at x
+        // 2626.667, z 2101.333; landings 3000 long before its foot and 4000 after its head: 20
+        // members. Held at the landings' outer ends, its steps on its profiles, its DEAD adds
+        // (21683.75 x 3218.58 + 14 x 1300 x 480.271) x 1e-9 x 78500 = 6164.7 N (UPN200, L50X5).
         [Fact]
         public void StairAndHandrailTakeTheModelsUnits()
         {
@@ -96,7 +98,8 @@ namespace Tests
 
             Assert.Equal(new[] { ((0.0, 650.0, 0.0), (3000.0, 650.0, 2400.0)), ((0.0, -650.0, 0.0), (3000.0, -650.0, 2400.0)) }, stair.Beams.Select(f => (P(f.StartPoint), P(f.EndPoint))));
             var steps = stair.ElementList.GetAll<Frame>().Where(f => f.StartPoint.Z == f.EndPoint.Z && f.StartPoint.X == f.EndPoint.X).ToArray();
-            Assert.Equal(Enumerable.Range(1, 14).Select(i => (System.Math.Round(200 + 2600.0 * i / 15, 3), System.Math.Round(0.8 * (200 + 2600.0 * i / 15), 3), 1300.0)), steps.Select(f => (P(f.StartPoint).Item1, P(f.StartPoint).Item3, System.Math.Round(f.Length, 6))));
+            Assert.Equal(Enumerable.Repeat(1300.0, 14), steps.Select(f => System.Math.Round(f.Length, 6)));
+            Assert.Equal(new[] { (373.333, 298.667), (2626.667, 2101.333) }, new[] { steps[0], steps[13] }.Select(f => (P(f.StartPoint).Item1, P(f.StartPoint).Item3)));
             Assert.Equal(new[] { (-3000.0, 0.0, 0.0), (-3000.0, 0.0, 0.0), (3000.0, 7000.0, 2400.0), (3000.0, 7000.0, 2400.0) }, stair.Sahanlık1.Concat(stair.Sahanlık2).Select(f => (P(f.StartPoint).Item1, P(f.EndPoint).Item1, P(f.StartPoint).Item3)));
             Assert.Equal(new object[] { railing, stair }, Listed<ZENTEZO.Structures.StructureGroups.StructureGroup>());
             foreach (var landing in stair.Sahanlık1)

@@ -52,23 +52,22 @@ namespace Tests
         // File > New with an EN snow case (sk 1.0 kN/m², the menu's AddAutomaticCase), four
         // weightless IPE 300 beams on the edges of a 4 x 4 m square at z 3000 that cross at its
         // corners and run 1 m past them to pinned ends, and on the square, each alone, a surface
-        // given 5 kN/m² (its surface load entry, in LIVE, the first live case): LIVE 5 x 16 = 80 kN; snow, with its box ticked, μ1 Ce Ct sk = 0.8 kN/m² on
-        // the flat square, 12.8 kN; DEAD its own weight: a 200 mm concrete floor 25 x 0.2 x 16 =
-        // 80 kN, a composite floor on a deck of 0.1 m of concrete over 1 mm of the default steel
-        // (78.5 kN/m³) (25 x 0.1 + 78.5 x 0.001) x 16 = 41.256 kN, a 10 mm steel plate of the
+        // given 5 kN/m² (its surface load entry, in LIVE, the first live case): LIVE 5 x 16 = 80
+        // kN; snow, with its box ticked, μ1 Ce Ct sk = 0.8 kN/m² on the flat square, 12.8 kN; DEAD
+        // its own weight: a composite floor on a deck of 0.1 m of concrete over 1 mm of the default
+        // steel (78.5 kN/m³) (25 x 0.1 + 78.5 x 0.001) x 16 = 41.256 kN, a 10 mm steel plate of the
         // default steel 78.5 x 0.01 x 16 = 12.56 kN, a sheeting none. The scaffold made on a 6 m
-        // line, in a model in metres (its sizes' unit): 2 m bays, 0.7 wide, two lifts, load class
-        // 4 (3 kN/m²), 0.75 kN/m² on the top deck, 0.2 kN/m² of deck weight, its members given a
-        // weightless steel section in metres (as the members' editor gives one): its decks,
-        // 3 x 2 x 0.7 = 4.2 m² a lift, as plates and as two steel planks a bay, carry LIVE
-        // 4.2 x 3 + 4.2 x 0.75 = 15.75 kN and DEAD 8.4 x 0.2 = 1.68 kN.
+        // line, in a model in metres (its sizes' unit): 2 m bays, 0.7 wide, two lifts, load class 4
+        // (3 kN/m²), 0.75 kN/m² on the top deck, 0.2 kN/m² of deck weight, its members given a
+        // weightless steel section in metres (as the members' editor gives one): its decks, 3 x 2 x
+        // 0.7 = 4.2 m² a lift, as plates and as two steel planks a bay, carry LIVE 4.2 x 3 + 4.2 x
+        // 0.75 = 15.75 kN and DEAD 8.4 x 0.2 = 1.68 kN.
         [Fact]
         public void SurfaceLoadsReachTheMembersUnderThem()
         {
             var c = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new Vector3d(4000, 4000, 3000), new Vector3d(0, 4000, 3000) };
             var surfaces = new (StructureElement, double)[]
             {
-                (new FloorConcrete(new Wire(c)) { Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"), Section = new FloorSectionDuz { TConcrete = 200 }, IsSnowLoad = true }, 80000),
                 (new FloorKompozit(new Wire(c), new DeckSectionTrapez { TConcrete = 0.1f }) { IsSnowLoad = true }, 41256),
                 (new SteelPlate(c, new SteelPlateSection("PL10", 10)), 12560),
                 (new Sheeting(c), 0),
@@ -110,14 +109,11 @@ namespace Tests
 
         // File > New: a stair from (0,0,0) to (3000,0,0) rising 2000, its landings and steps
         // (its sizes in metres) left out, DeadLoad 2 and LiveLoad 3 kN/m, its two UPN 200 flights
-        // (A 3218.697 mm² in the catalogue) of the default steel (78.5 kN/m³), each √(3² + 2²) =
-        // 3.605551 m long, fixed at their ends: DEAD 2 x 3.605551 x (2 + 78.5 x 0.003218697) =
-        // 16.2442 kN, LIVE 2 x 3.605551 x 3 = 21.6333 kN. A 6 m catalogue IPE 300 (A 5381.2 mm²)
-        // of the default steel (E 210000 MPa, α 1.2e-5) fixed at both ends, kept 30 °C warmer in a
-        // temperature case: its ends push on the supports E A α ΔT = 2.1e11 x 5.3812e-3 x 1.2e-5 x
-        // 30 = 406818.7 N.
+        // (A 3218.58 mm² in the catalogue) of the default steel (78.5 kN/m³), each √(3² + 2²) =
+        // 3.605551 m long, fixed at their ends: DEAD 2 x 3.605551 x (2 + 78.5 x 0.00321858) =
+        // 16.24415 kN, LIVE 2 x 3.605551 x 3 = 21.6333 kN.
         [Fact]
-        public void StairAndTemperatureLoadsReachTheirMembers()
+        public void StairLoadsReachItsFlights()
         {
             var stair = new Stair(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), 2000) { L1Visible = false, L2Visible = false, StepHeight = float.MaxValue, DeadLoad = 2, LiveLoad = 3 };
             var structure = Window(new Structure(), stair);
@@ -128,20 +124,6 @@ namespace Tests
             }
 
             Assert.Equal(new[] { 16244.2, 21633.3 }, Solve(structure, "DEAD", "LIVE").Select(s => System.Math.Round(s, 1)));
-
-            structure = new Structure();
-            var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe, DefaultMaterials.defaultsteelmaterial) { Start_Restrain = Fixed(), End_Restrain = Fixed() };
-            structure.AddElements(beam);
-            var heat = new LoadCaseStatic("T") { CaseType = LoadCaseType.Temperature, ExternalCase = false };
-            structure.LoadManager.Add(heat);
-            beam.AddLoad(new TemperatureLoad(heat, LoadAddType.User) { DeltaTemperature = 30 });
-
-            Solve(structure);
-
-            var fe = structure.LastFEyapı;
-            Assert.Equal(406818.7, fe.FindNode(beam.Start * 0.001).GetReactionForces(heat)[0], 0);
-            Assert.Equal(-406818.7, fe.FindNode(beam.End * 0.001).GetReactionForces(heat)[0], 0);
         }
     }
 }

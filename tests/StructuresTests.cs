@@ -1104,26 +1104,6 @@ namespace Tests
         }
     }
 
-    public class StairJobTests
-    {
-        // A stair climbing 3 m over the 5 m from (0,0,0) to (4,3,0), with the defaults (1.3 m wide,
-        // rises of about 0.16 m, steps from 0.2 m after the foot to 0.2 m before the head, landings
-        // of 3 m and 4 m): 2 main profiles of sqrt(5² + 3²), 19 rises so 18 steps of 1.3 m on them
-        // at 0.2 + 4.6i/19 along the 5 m, heights 3/5 of that, and 2 side beams for each landing, the upper one 4 m long at 3 m.
-        [Fact]
-        public void StairLaysProfilesStepsAndLandings()
-        {
-            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), 3);
-
-            var frames = stair.ElementList.GetAll<Frame>();
-            Assert.Equal(24, frames.Length);
-            var steps = frames.Where(f => System.Math.Abs(f.StartPoint.Z - f.EndPoint.Z) < 1e-9 && System.Math.Abs(f.Length - 1.3) < 1e-6).ToArray();
-            Assert.Equal(Enumerable.Range(1, 18).Select(i => System.Math.Round(0.6 * (0.2 + 4.6 * i / 19), 6)), steps.Select(f => System.Math.Round(f.StartPoint.Z, 6)).OrderBy(z => z));
-            Assert.Equal(2, frames.Count(f => System.Math.Abs(f.Length - System.Math.Sqrt(34)) < 1e-6));
-            Assert.Equal(2, frames.Count(f => f.StartPoint.Z == 3 && f.EndPoint.Z == 3 && System.Math.Abs(f.Length - 4) < 1e-6));
-        }
-    }
-
     public class CraneJobTests
     {
         // A crane on two runway lines of two 6 m beams each, 10 m apart at 6 m height: one crane

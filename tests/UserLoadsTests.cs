@@ -9,6 +9,7 @@ using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.Loads.SnowLoads;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Floors;
@@ -40,9 +41,11 @@ namespace Tests
         // ΣR = 5 × 6 = 30 kN at 3 m, ΣR·x = 90 kN·m; 10 kN on the second, 2000 from its start,
         // P selected: ΣR = 10 kN, ΣR·x = 10 × 2 = 20 kN·m; Fx 2 kN and Fz -4 kN at the first
         // beam's two joints, J selected: ΣRz = 8 kN, ΣRx = -4 kN; 2 kN/m² on the 6 x 5 m floor,
-        // S selected: ΣRz = 2 × 30 = 60 kN. 20 °C on the second beam (LIVE), its end held along it
-        // too: its ends push E A α ΔT = 2.1e11 × 5.3812e-3 (catalogue A) × 1.2e-5 × 20 = 271212.5 N
-        // on its supports. Saved and opened, the loads come back.
+        // S selected: ΣRz = 2 × 30 = 60 kN; the floor's snow box ticked, an EN snow case (sk 1
+        // kN/m², the menu's AddAutomaticCase) lays μ1 Ce Ct sk = 0.8 kN/m² on it: ΣRz = 24 kN.
+        // 20 °C on the second beam (LIVE), its end held along it too: its ends push E A α ΔT =
+        // 2.1e11 × 5.3812e-3 (catalogue A) × 1.2e-5 × 20 = 271212.5 N on its supports. Saved and
+        // opened, the loads come back.
         [Fact]
         public void TypedLoadsGoOnTheSelectedObjectsAndReachLinearStatic()
         {
@@ -52,12 +55,14 @@ namespace Tests
             {
                 Material = new FrameConcreteMaterial(30000, 0.2f, 25, 1e-5f, "C30"),
                 Section = new FloorSectionDuz { TConcrete = 200 },
+                IsSnowLoad = true,
             };
             structure.AddElements(floor);
             var (p, j, s) = (new LoadCaseStatic("P") { CaseType = LoadCaseType.Live, ExternalCase = false }, new LoadCaseStatic("J") { CaseType = LoadCaseType.Live, ExternalCase = false }, new LoadCaseStatic("S") { CaseType = LoadCaseType.Live, ExternalCase = false });
             structure.LoadManager.Add(p);
             structure.LoadManager.Add(j);
             structure.LoadManager.Add(s);
+            var snow = StructuralDesignJobs.AddAutomaticCase(structure, "SNOW", LoadCaseType.Snow, new AutomaticSnowLoadEN(1));
             beams[1].End_Restrain = new NodeRestraint(true, true, true, false, false, false);
 
             StructuralDesignJobs.AddDistributedLoad(structure, new object[] { beams[0] }, 5);
@@ -78,6 +83,7 @@ namespace Tests
             Assert.Equal(8000, Sum(j, 2), 1);
             Assert.Equal(-4000, Sum(j, 0), 1);
             Assert.Equal(60000, Sum(s, 2), 1);
+            Assert.Equal(24000, Sum(snow, 2), 1);
             Assert.Equal(271212.5, supports[2].node.GetReactionForces(live)[0], 1);
             Assert.Equal(-271212.5, supports[3].node.GetReactionForces(live)[0], 1);
             var surface = Assert.IsType<SurfaceLoad>(Assert.Single(floor.AppliedLoads));
