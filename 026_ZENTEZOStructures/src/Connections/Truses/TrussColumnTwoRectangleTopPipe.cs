@@ -77,6 +77,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             TopPlateBolt2.ParentConnection = this;
             TopPlateBolt2.ParentObject = ColumnTopPlate;
             CreateCut();
+            CreateWeld();
         }
 
         /// <summary>
@@ -102,6 +103,9 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         private void CreateWeld()
         {
+            // Each truss's bottom chord welded to its bottom plate, as TrussColumnTwoTopConnectionPipe's.
+            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
         }
 
         protected virtual void CreateCut()

@@ -58,9 +58,11 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public TrussBottomPlate TrussBottomPlate1 { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 
 		public TrussBottomPlate TrussBottomPlate2 { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+		public BoltPlatePlate BoltEdgePlateEdgePlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
       
 		/// <summary>
-		/// BracePlate1 and BracePlate2 are made first unless given.
+		/// BracePlate1 and BracePlate2, which the editor shows, are made unless given; nothing lays them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void SetPartsInner()
@@ -70,8 +72,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 			BracePlate2 = BracePlate2 ?? new TrussColumnTopBracePlate();
 			// As TrussColumnTwoTopConnectionPipe's: the column's top plate of the end plate defaults,
 			// each truss's bottom plate on its half of it under its bottom chord, AraMesafe from the
-			// other's, its edge plate standing over the column's axis, and the bottom plates bolted
-			// to the top plate.
+			// other's, its edge plate standing over the column's axis, the bottom plates bolted to
+			// the top plate, the edge plates to each other, each chord welded to its bottom plate.
 			ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
 			ColumnTopPlate.SetDefault();
 
@@ -86,11 +88,13 @@ namespace ZENTEZO.Structures.Connections.Truses
 			EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
 			SizeEdgePlate(EdgePlate2, TrussBottomPlate2, BottomFrame2);
 			TopPlateBolt2 = new BoltPlatePlate(TrussBottomPlate2, ColumnTopPlate) { Name = "TopPlateBolt2" };
+			BoltEdgePlateEdgePlate = new BoltPlatePlate(EdgePlate1, EdgePlate2) { Name = "BoltEdgePlateEdgePlate" };
 			#endregion
 
 			// Runs only after every part exists. CreateCut passes a new ConctraintFeedBack to
 			// SetConstraint.
 			CreateCut();
+			CreateWeld();
 		}
 		
 
@@ -102,6 +106,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CreateWeld()
 		{
+			new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
+			new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
 		}
 
 		public float AraMesafe { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
