@@ -170,7 +170,7 @@ namespace Tests
                 var beams = Beams(structure, Cad(0, 0, 4000, 6000, 0, 4000), Cad(0, 6000, 4000, 6000, 6000, 4000), Cad(0, 0, 4000, 0, 6000, 4000), Cad(6000, 0, 4000, 6000, 6000, 4000));
 
                 StructuralDesignJobs.AddBeamGroup(beams.Where(b => b.Start.y == b.End.y).ToArray());
-                StructuralDesignJobs.AddBraces(columns.Single(c => c.Start == new Vector3d(0, 0, 0)), columns.Single(c => c.Start == new Vector3d(6000, 0, 0)), family);
+                StructuralDesignJobs.AddBraces(new[] { columns.Single(c => c.Start == new Vector3d(0, 0, 0)), columns.Single(c => c.Start == new Vector3d(6000, 0, 0)) }, family);
 
                 var opened = SaveAndOpen(structure);
                 Assert.Equal(8 + braces[family].Item1.Length, opened.Elements.Count());

@@ -48,8 +48,8 @@ namespace Tests
         [Fact]
         public void WallsAndDoorStandOnTheirCadLines()
         {
-            var walls = StructuralDesignJobs.Walls(new[] { Line(0, 0, 0, 4000, 0, 0), Line(4000, 0, 0, 4000, 3000, 0) }, 3000, 2500, 200);
-            var door = StructuralDesignJobs.Door(Line(1000, 0, 0, 2000, 0, 0), 2100);
+            var walls = StructuralDesignJobs.AddWalls(new[] { Line(0, 0, 0, 4000, 0, 0), Line(4000, 0, 0, 4000, 3000, 0) }, 3000, 2500, 200);
+            var door = StructuralDesignJobs.AddDoor(new[] { Line(1000, 0, 0, 2000, 0, 0) }, 2100);
 
             Assert.Equal(new[] { (-100.0, 0.0, 0.0), (4100.0, 0.0, 0.0), (4100.0, 0.0, 2500.0), (-100.0, 0.0, 3000.0) }, walls[0].Wires[0].GetPoints().Select(P));
             Assert.Equal(new[] { (1000.0, 0.0, 0.0), (2000.0, 0.0, 0.0), (2000.0, 0.0, 2100.0), (1000.0, 0.0, 2100.0) }, door.Wires[0].GetPoints().Select(P));
@@ -82,7 +82,7 @@ namespace Tests
             var beams = structure.Elements.OfType<SteelBeam>().ToArray();
             var held = new NodeRestraint(true, true, true, true, true, true);
             (beams[0].Start_Restrain, beams[0].End_Restrain, beams[1].End_Restrain) = (held, held, held);
-            var railing = StructuralDesignJobs.HandRailling(beams);
+            var railing = StructuralDesignJobs.AddHandRailling(beams);
 
             Assert.Equal(new[] { (0.0, 5000.0, 3000.0), (3000.0, 5000.0, 3000.0), (3000.0, 7000.0, 3000.0) }, railing.GetVerticals().Select(f => P(f.StartPoint)));
             Assert.All(railing.GetVerticals(), f => Assert.Equal(1100, f.Length, 6));
@@ -92,7 +92,7 @@ namespace Tests
             var dead = cases.Single(c => c.Name == "DEAD");
             Assert.Equal(1274, new[] { beams[0].Start, beams[0].End, beams[1].End }.Sum(p => structure.LastFEyapı.FindNode(p * 0.001).GetReactionForces(dead)[2]), 0);
 
-            var stair = StructuralDesignJobs.Stair(Line(0, 0, 0, 3000, 0, 0), 2400);
+            var stair = StructuralDesignJobs.AddStair(new[] { Line(0, 0, 0, 3000, 0, 0) }, 2400);
 
             Assert.Equal(new[] { ((0.0, 650.0, 0.0), (3000.0, 650.0, 2400.0)), ((0.0, -650.0, 0.0), (3000.0, -650.0, 2400.0)) }, stair.Beams.Select(f => (P(f.StartPoint), P(f.EndPoint))));
             var steps = stair.ElementList.GetAll<Frame>().Where(f => f.StartPoint.Z == f.EndPoint.Z && f.StartPoint.X == f.EndPoint.X).ToArray();

@@ -72,7 +72,7 @@ namespace Tests
             Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
             try
             {
-                StructuralDesignJobs.Rods(purlins);
+                StructuralDesignJobs.AddRods(purlins);
 
                 var rods = Assert.Single(structure.StructureGroups.OfType<RodGroup>());
                 var rod = Assert.Single(structure.Elements.OfType<Frame>().Where(f => f.ParentGroup == rods));

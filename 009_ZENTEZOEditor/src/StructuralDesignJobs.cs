@@ -6,11 +6,16 @@ using CadDrawing.AutomaticCreator;
 using CadDrawing.DrawingPages;
 using Designer;
 using nDrawing;
+using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.AutomaticLoads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
+using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.Solvers.TimeHistory;
+using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 using ZENTEZO.Serialization;
 using ZENTEZO.SolidL.STL;
@@ -24,12 +29,22 @@ using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Structures.Saving.Dets;
 using ZENTEZO.Structures.Shapes;
+using ZENTEZO.Structures.StructureElements.Floors;
+using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.ShearWalls;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureGroups.BeamGroup;
+using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using ZENTEZO.Structures.StructureGroups.ColumnGroup;
 using ZENTEZO.Structures.StructureGroups.Cranes;
 using ZENTEZO.Structures.StructureGroups.Rods;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
+using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
+using ZENTEZO.Structures.StructureGroups.Stairs;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.StructureGroups.WindWall;
 using ZENTEZO.Structures.Tools.CopyOperations;
@@ -65,10 +80,12 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// A copy of the truss template laid between the two columns' heads, added to the model.
+        /// A copy of the truss template laid between the two selected columns' heads, added to the
+        /// model.
         /// </summary>
-        public static Truss AddTruss(Truss template, Column[] columns)
+        public static Truss AddTruss(Truss template, object[] selected)
         {
+            var columns = selected.OfType<Column>().ToArray();
             var truss = (Truss)template.CreateCopyProperties();
             truss.CreateTruss(columns[0].End, columns[1].End, columns[0], columns[1]);
             AddStructuralObjects(truss);
@@ -76,13 +93,13 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// A scaffold along the CAD lines, each line one of its edges, H frame (0) or flange (1),
-        /// its bays at most step long, width wide, of the working stories and load class (1 to 6)
-        /// given, laid at once.
+        /// A scaffold along the selected CAD lines, each line one of its edges, H frame (0) or
+        /// flange (1), its bays at most step long, width wide, of the working stories and load class
+        /// (1 to 6) given, laid at once.
         /// </summary>
-        public static ScaffoldBase AddScaffold(LinedEntityCad[] lines, int kind, float step, float width, int stories, int loadclass)
+        public static ScaffoldBase AddScaffold(object[] selected, int kind, float step, float width, int stories, int loadclass)
         {
-            var edges = lines.Select(l => (EdgeBase)new EdgeLine(new ShapePoint(l.BuferDouble[0]), new ShapePoint(l.BuferDouble[1]))).ToArray();
+            var edges = selected.OfType<LinedEntityCad>().Select(l => (EdgeBase)new EdgeLine(new ShapePoint(l.BuferDouble[0]), new ShapePoint(l.BuferDouble[1]))).ToArray();
             ScaffoldBase scaffold = kind == 0 ? new ScaffoldH(edges) : new ScaffoldFlans(edges);
             (scaffold.StepLength, scaffold.B, scaffold.WorkingStoryCount, scaffold.LoadType) = (step, width, stories, (ScaffoldLoadType)(loadclass - 1));
             AddStructuralObjects(scaffold);
@@ -91,13 +108,14 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// A crane on the runway beams: those on the first one's line its left runway, the others
-        /// its right one; its cases (CraneLoadCase) added to the model's.
+        /// A crane on the selected runway beams: those on the first one's line its left runway, the
+        /// others its right one; its cases (CraneLoadCase) added to the model's.
         /// </summary>
-        public static CraneMacroGeneral AddCrane(Frame[] beams)
+        public static CraneMacroGeneral AddCrane(object[] selected)
         {
-            var axis = Graphics.RayD.FromPoints(beams[0].StartPoint, beams[0].EndPoint);
-            bool OnAxis(Graphics.Vector3d p) => (axis.ClosestPointTo(p) - p).Length < 1e-3;
+            var beams = selected.OfType<Frame>().ToArray();
+            var axis = RayD.FromPoints(beams[0].StartPoint, beams[0].EndPoint);
+            bool OnAxis(Vector3d p) => (axis.ClosestPointTo(p) - p).Length < 1e-3;
             var left = beams.Where(b => OnAxis(b.StartPoint) && OnAxis(b.EndPoint)).ToArray();
             var crane = new CraneMacroGeneral(left, beams.Except(left).ToArray());
             AddStructuralObjects(crane);
@@ -106,13 +124,15 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// A wind wall between the two columns, from the first one's foot to the other's head, its
-        /// wind column midway of the first one's section, its wall the height given, sheeted across it.
+        /// A wind wall between the two selected columns, from the first one's foot to the other's
+        /// head, its wind column midway of the first one's section, its wall the height given,
+        /// sheeted across it.
         /// </summary>
-        public static StructureBaseElement[] AddWindWall(SteelColumn[] columns, float wallheight)
+        public static StructureBaseElement[] AddWindWall(object[] selected, float wallheight)
         {
-            Graphics.Vector3d start = columns[0].Start, end = columns[1].End;
-            var elements = new WindWallCreater { WallHeight = wallheight, ColumnSection = columns[0].Section }.CreateElements(columns[0], columns[1], start, end, (start + end) * 0.5, new Graphics.Vector3d(0, 0, 1).Cross(end - start).Normalize());
+            var columns = selected.OfType<SteelColumn>().ToArray();
+            Vector3d start = columns[0].Start, end = columns[1].End;
+            var elements = new WindWallCreater { WallHeight = wallheight, ColumnSection = columns[0].Section }.CreateElements(columns[0], columns[1], start, end, (start + end) * 0.5, new Vector3d(0, 0, 1).Cross(end - start).Normalize());
             AddStructuralObjects(elements);
             UpdateStructuralObjects();
             return elements;
@@ -124,12 +144,12 @@ namespace ZENTEZO.Editor
         static readonly Type[] columngroups = { typeof(DoubleWideFlange), typeof(DoubleChannel), typeof(ChannelWideflange), typeof(FourAngelGroup), typeof(DoubleWideFlangeCrane), typeof(DoubleWideFlangeDoubleCrane), typeof(DoubleChannelCrane) };
 
         /// <summary>
-        /// A built-up column of the family (its number in columngroups) on each CAD line, from its
-        /// lower end up to its upper end's height, laid at once.
+        /// A built-up column of the family (its number in columngroups) on each selected CAD line,
+        /// from its lower end up to its upper end's height, laid at once.
         /// </summary>
-        public static ColumnGroup[] AddColumnGroups(LinedEntityCad[] lines, int family)
+        public static ColumnGroup[] AddColumnGroups(object[] selected, int family)
         {
-            var groups = lines.Select(l => l.BuferDouble.OrderBy(p => p.Z).ToArray()).Select(p => (ColumnGroup)Activator.CreateInstance(columngroups[family], p[0], (float)(p[1].Z - p[0].Z))).ToArray();
+            var groups = selected.OfType<LinedEntityCad>().Select(l => l.BuferDouble.OrderBy(p => p.Z).ToArray()).Select(p => (ColumnGroup)Activator.CreateInstance(columngroups[family], p[0], (float)(p[1].Z - p[0].Z))).ToArray();
             AddStructuralObjects(groups);
             UpdateStructuralObjects();
             return groups;
@@ -148,69 +168,73 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// Rods on the frames, laid at once.
+        /// Rods on the selected frames, laid at once.
         /// </summary>
-        public static void Rods(Frame[] frames)
+        public static RodGroup AddRods(object[] selected)
         {
-            AddStructuralObjects(new RodGroup(frames));
+            var rods = new RodGroup(selected.OfType<Frame>().ToArray());
+            AddStructuralObjects(rods);
             UpdateStructuralObjects();
+            return rods;
         }
 
         /// <summary>
-        /// A space purlin between the two beams: on each purlin line two top chords the width
-        /// apart, a bottom chord the depth under them, in the panels given, added to the model.
+        /// A space purlin between the two selected beams: on each purlin line two top chords the
+        /// width apart, a bottom chord the depth under them, in the panels given, added to the model.
         /// </summary>
-        public static Structures.StructureGroups.BeamGroup.SpacePurlin AddSpacePurlin(Frame[] beams, float width, float depth, int panels)
+        public static SpacePurlin AddSpacePurlin(object[] selected, float width, float depth, int panels)
         {
-            var purlin = new Structures.StructureGroups.BeamGroup.SpacePurlin { TopMainFrameWidth = width, BottomDistance = depth };
+            var purlin = new SpacePurlin { TopMainFrameWidth = width, BottomDistance = depth };
             purlin.InnerSplitInfo.N = panels;
-            purlin.CreatePurlin(beams);
+            purlin.CreatePurlin(selected.OfType<Frame>().ToArray());
             AddStructuralObjects(purlin);
             return purlin;
         }
 
         /// <summary>
-        /// The surface on the four corners the CAD lines give (the ends of the first, then of the
-        /// second: two opposite sides drawn the same way), each side in the panels given.
+        /// The surface on the four corners the two selected CAD lines give (the ends of the first,
+        /// then of the second: two opposite sides drawn the same way), each side in the panels
+        /// given.
         /// </summary>
-        static Structures.Shapes.Surface4Edge Surface(LinedEntityCad[] lines, int panels)
+        static Surface4Edge Surface(object[] selected, int panels)
         {
-            var p = lines.SelectMany(l => l.BuferDouble).ToArray();
-            var surface = new Structures.Shapes.Surface4Edge(p[0], p[1], p[3], p[2]);
+            var p = selected.OfType<LinedEntityCad>().SelectMany(l => l.BuferDouble).ToArray();
+            var surface = new Surface4Edge(p[0], p[1], p[3], p[2]);
             surface.SplitU.N = panels;
             return surface;
         }
 
         /// <summary>
-        /// A space truss over the CAD lines' surface, its top the depth over it at each corner,
-        /// added to the model.
+        /// A space truss over the selected CAD lines' surface, its top the depth over it at each
+        /// corner, added to the model.
         /// </summary>
-        public static Structures.StructureGroups.SpaceTrusses.SpaceTruss AddSpaceTruss(LinedEntityCad[] lines, float depth, int panels)
+        public static SpaceTruss AddSpaceTruss(object[] selected, float depth, int panels)
         {
-            var truss = new Structures.StructureGroups.SpaceTrusses.SpaceTruss { H1 = depth, H2 = depth, H3 = depth, H4 = depth };
-            truss.CreateTruss(Surface(lines, panels));
+            var truss = new SpaceTruss { H1 = depth, H2 = depth, H3 = depth, H4 = depth };
+            truss.CreateTruss(Surface(selected, panels));
             AddStructuralObjects(truss);
             return truss;
         }
 
         /// <summary>
-        /// A space beamer on the grid of the CAD lines' surface, laid at once.
+        /// A space beamer on the grid of the selected CAD lines' surface, laid at once.
         /// </summary>
-        public static Structures.StructureGroups.SpaceTrusses.SpaceBeamer AddSpaceBeamer(LinedEntityCad[] lines, int panels)
+        public static SpaceBeamer AddSpaceBeamer(object[] selected, int panels)
         {
-            var beamer = new Structures.StructureGroups.SpaceTrusses.SpaceBeamer(Surface(lines, panels));
+            var beamer = new SpaceBeamer(Surface(selected, panels));
             AddStructuralObjects(beamer);
             UpdateStructuralObjects();
             return beamer;
         }
 
         /// <summary>
-        /// A beam group of the frames, laid at once: its steel beams stand on the frames' lines in
-        /// their place, and the frames leave the model.
+        /// A beam group of the selected frames, laid at once: its steel beams stand on the frames'
+        /// lines in their place, and the frames leave the model.
         /// </summary>
-        public static Structures.StructureGroups.BeamGroup.BeamGroup AddBeamGroup(Frame[] frames)
+        public static BeamGroup AddBeamGroup(object[] selected)
         {
-            var group = new Structures.StructureGroups.BeamGroup.BeamGroup(frames);
+            var frames = selected.OfType<Frame>().ToArray();
+            var group = new BeamGroup(frames);
             foreach (var frame in frames)
                 frame.Delete();
             AddStructuralObjects(group);
@@ -220,12 +244,14 @@ namespace ZENTEZO.Editor
 
         /// <summary>
         /// Braces of the family (0 X, 1 diagonal, 2 up to the middle of the top, 3 down to the
-        /// middle of the bottom) between the two columns, added to the model.
+        /// middle of the bottom) between the two selected columns, added to the model.
         /// </summary>
-        public static Structures.StructureGroups.BraceGroups.BraceGroup AddBraces(Frame column1, Frame column2, int family)
+        public static BraceGroup AddBraces(object[] selected, int family)
         {
-            var braces = new Func<Structures.StructureGroups.BraceGroups.BraceGroup>[] { () => new Structures.StructureGroups.BraceGroups.BraceGroupX(column1, column2), () => new Structures.StructureGroups.BraceGroups.DiagonalGroup(column1, column2),
-                () => new Structures.StructureGroups.BraceGroups.BraceGroupTopSlope(column1, column2), () => new Structures.StructureGroups.BraceGroups.BraceGroupBottomSlope(column1, column2) }[family]();
+            var columns = selected.OfType<Frame>().ToArray();
+            Frame column1 = columns[0], column2 = columns[1];
+            var braces = new Func<BraceGroup>[] { () => new BraceGroupX(column1, column2), () => new DiagonalGroup(column1, column2),
+                () => new BraceGroupTopSlope(column1, column2), () => new BraceGroupBottomSlope(column1, column2) }[family]();
             AddStructuralObjects(braces);
             return braces;
         }
@@ -246,10 +272,10 @@ namespace ZENTEZO.Editor
         /// The corners of the selected CAD lines in order round them: the first line's start, then
         /// each line's far end, taking next the line that goes on from where the last one ended.
         /// </summary>
-        static Graphics.Vector3d[] Corners(object[] selected)
+        static Vector3d[] Corners(object[] selected)
         {
             var lines = selected.OfType<LinedEntityCad>().Select(l => (l.BuferDouble[0], l.BuferDouble[1])).ToList();
-            var corners = new List<Graphics.Vector3d> { lines[0].Item1 };
+            var corners = new List<Vector3d> { lines[0].Item1 };
             var end = lines[0].Item2;
             lines.RemoveAt(0);
             while (lines.Count > 0)
@@ -266,12 +292,12 @@ namespace ZENTEZO.Editor
         /// A concrete floor inside the selected CAD lines, of the default concrete and a flat
         /// section of the thickness, added to the model.
         /// </summary>
-        public static Structures.StructureElements.Floors.FloorConcrete AddFloor(object[] selected, float thickness)
+        public static FloorConcrete AddFloor(object[] selected, float thickness)
         {
-            var floor = new Structures.StructureElements.Floors.FloorConcrete(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)))
+            var floor = new FloorConcrete(new Wire(Corners(selected)))
             {
                 Material = DefaultMaterials.defaultconcretematerial,
-                Section = new Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = thickness },
+                Section = new FloorSectionDuz { TConcrete = thickness },
             };
             AddStructuralObjects(floor);
             return floor;
@@ -281,10 +307,10 @@ namespace ZENTEZO.Editor
         /// A mat slab inside the selected CAD lines, of the default concrete and the thickness,
         /// added to the model.
         /// </summary>
-        public static Structures.StructureElements.Foundation.MatSlab AddMatSlab(object[] selected, float thickness)
+        public static MatSlab AddMatSlab(object[] selected, float thickness)
         {
-            var slab = new Structures.StructureElements.Foundation.MatSlab { Thickness = thickness, Material = DefaultMaterials.defaultconcretematerial };
-            slab.CreateMatSlab(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)));
+            var slab = new MatSlab { Thickness = thickness, Material = DefaultMaterials.defaultconcretematerial };
+            slab.CreateMatSlab(new Wire(Corners(selected)));
             AddStructuralObjects(slab);
             return slab;
         }
@@ -292,7 +318,7 @@ namespace ZENTEZO.Editor
         /// <summary>
         /// A composite floor on the deck section inside the selected CAD lines, added to the model.
         /// </summary>
-        public static Structures.StructureElements.Floors.FloorKompozit AddCompositeFloor(object[] selected, Structures.StructureElements.Floors.DeckSection deck)
+        public static FloorKompozit AddCompositeFloor(object[] selected, DeckSection deck)
         {
             var floor = new Structures.StructureElements.Floors.FloorKompozit(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)), deck);
             AddStructuralObjects(floor);
@@ -303,9 +329,9 @@ namespace ZENTEZO.Editor
         /// A steel plate of the thickness on the corners of the selected CAD lines, added to the
         /// model.
         /// </summary>
-        public static Structures.StructureElements.Sheetings.SteelPlate AddSteelPlate(object[] selected, float thickness)
+        public static SteelPlate AddSteelPlate(object[] selected, float thickness)
         {
-            var plate = new Structures.StructureElements.Sheetings.SteelPlate(Corners(selected), new Structures.StructureElements.Sheetings.SteelPlateSection("PL" + thickness, thickness));
+            var plate = new SteelPlate(Corners(selected), new SteelPlateSection("PL" + thickness, thickness));
             AddStructuralObjects(plate);
             return plate;
         }
@@ -314,9 +340,9 @@ namespace ZENTEZO.Editor
         /// A sheeting of the weight per area (kN/m²) on the corners of the selected CAD lines,
         /// added to the model.
         /// </summary>
-        public static Structures.StructureElements.Sheetings.Sheeting AddSheeting(object[] selected, float weight)
+        public static Sheeting AddSheeting(object[] selected, float weight)
         {
-            var sheeting = new Structures.StructureElements.Sheetings.Sheeting(Corners(selected), new Structures.StructureElements.Sheetings.SheetingSection { UnitAreaWeight = weight });
+            var sheeting = new Sheeting(Corners(selected), new SheetingSection { UnitAreaWeight = weight });
             AddStructuralObjects(sheeting);
             return sheeting;
         }
@@ -325,9 +351,9 @@ namespace ZENTEZO.Editor
         /// A single footing bx by by, h high, under the foot (the lower end) of each selected
         /// column, added to the model.
         /// </summary>
-        public static Structures.StructureElements.Foundation.FoundationSingle[] AddFootings(object[] selected, float bx, float by, float h)
+        public static FoundationSingle[] AddFootings(object[] selected, float bx, float by, float h)
         {
-            var footings = selected.OfType<Column>().Select(c => new Structures.StructureElements.Foundation.FoundationSingle(c.Start.Z <= c.End.Z ? c.Start : c.End) { Bx = bx, By = by, h1 = h }).ToArray();
+            var footings = selected.OfType<Column>().Select(c => new FoundationSingle(c.Start.Z <= c.End.Z ? c.Start : c.End) { Bx = bx, By = by, h1 = h }).ToArray();
             AddStructuralObjects(footings);
             return footings;
         }
@@ -335,9 +361,9 @@ namespace ZENTEZO.Editor
         /// <summary>
         /// A strip footing b wide and d deep along each selected CAD line, added to the model.
         /// </summary>
-        public static Structures.StructureElements.Foundation.FoundationContinuous[] AddStripFootings(object[] selected, float b, float d)
+        public static FoundationContinuous[] AddStripFootings(object[] selected, float b, float d)
         {
-            var strips = selected.OfType<LinedEntityCad>().Select(l => new Structures.StructureElements.Foundation.FoundationContinuous(l.BuferDouble[0], l.BuferDouble[1]) { B = b, D2 = d }).ToArray();
+            var strips = selected.OfType<LinedEntityCad>().Select(l => new FoundationContinuous(l.BuferDouble[0], l.BuferDouble[1]) { B = b, D2 = d }).ToArray();
             AddStructuralObjects(strips);
             return strips;
         }
@@ -346,10 +372,10 @@ namespace ZENTEZO.Editor
         /// A tie beam b wide and h high between the first two selected single footings (from the
         /// first one's point to the second one's), added to the model.
         /// </summary>
-        public static Structures.StructureElements.Foundation.TieBeam AddTieBeam(object[] selected, float b, float h)
+        public static TieBeam AddTieBeam(object[] selected, float b, float h)
         {
-            var footings = selected.OfType<Structures.StructureElements.Foundation.FoundationSingle>().ToArray();
-            var tiebeam = new Structures.StructureElements.Foundation.TieBeam(footings[0].Node.NodeLocation, footings[1].Node.NodeLocation) { B = b, H = h };
+            var footings = selected.OfType<FoundationSingle>().ToArray();
+            var tiebeam = new TieBeam(footings[0].Node.NodeLocation, footings[1].Node.NodeLocation) { B = b, H = h };
             AddStructuralObjects(tiebeam);
             return tiebeam;
         }
@@ -368,35 +394,38 @@ namespace ZENTEZO.Editor
             .Select(l => new LinedEntityCad(new Graphics.Vector3d(l[0].X, -l[0].Y, 0), new Graphics.Vector3d(l[1].X, -l[1].Y, 0)) { IsSelectable = true }).ToArray();
 
         /// <summary>
-        /// A wall along each of the lines, h1 high at its start and h2 at its end, as thick as
+        /// A wall along each selected CAD line, h1 high at its start and h2 at its end, as thick as
         /// given, built in the model.
         /// </summary>
-        public static Structures.StructureElements.Walls.Wall2PH[] Walls(LinedEntityCad[] lines, float h1, float h2, float thickness)
+        public static Wall2PH[] AddWalls(object[] selected, float h1, float h2, float thickness)
         {
-            var walls = lines.Select(l => new Structures.StructureElements.Walls.Wall2PH(l.BuferDouble[0], l.BuferDouble[1], h1, h2) { Thickness = thickness }).ToArray();
+            var walls = selected.OfType<LinedEntityCad>().Select(l => new Wall2PH(l.BuferDouble[0], l.BuferDouble[1], h1, h2) { Thickness = thickness }).ToArray();
             AddStructuralObjects(walls);
             UpdateStructuralObjects();
             return walls;
         }
 
         /// <summary>
-        /// A door on the line, h high, built in the model; the model's walls are built again,
-        /// taking it as their opening where it stands in them.
+        /// A door on the first selected CAD line, h high, built in the model; the model's walls are
+        /// built again, taking it as their opening where it stands in them.
         /// </summary>
-        public static Structures.StructureElements.Walls.Door Door(LinedEntityCad line, float h)
+        public static Door AddDoor(object[] selected, float h)
         {
-            var door = new Structures.StructureElements.Walls.Door(line.BuferDouble[0], line.BuferDouble[1], h);
+            var line = selected.OfType<LinedEntityCad>().First();
+            var door = new Door(line.BuferDouble[0], line.BuferDouble[1], h);
             AddStructuralObjects(door);
-            Updater.UpdateObjectTree(new object[] { door }.Concat(door.Structure.Elements.OfType<Structures.StructureElements.Walls.Wall2PH>()).ToArray());
+            Updater.UpdateObjectTree(new object[] { door }.Concat(door.Structure.Elements.OfType<Wall2PH>()).ToArray());
             return door;
         }
 
         /// <summary>
-        /// A stair along the line rising h, laid in the model (its sizes in the model's units).
+        /// A stair along the first selected CAD line rising h, laid in the model (its sizes in the
+        /// model's units).
         /// </summary>
-        public static Structures.StructureGroups.Stairs.Stair Stair(LinedEntityCad line, float h)
+        public static Stair AddStair(object[] selected, float h)
         {
-            var stair = new Structures.StructureGroups.Stairs.Stair();
+            var line = selected.OfType<LinedEntityCad>().First();
+            var stair = new Stair();
             AddStructuralObjects(stair);
             stair.CreateStair(line.BuferDouble[0], line.BuferDouble[1], h);
             UpdateStructuralObjects();
@@ -404,12 +433,13 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// A handrail along the frames from the first one's start, laid in the model (its sizes
-        /// in the model's units).
+        /// A handrail along the selected frames from the first one's start, laid in the model (its
+        /// sizes in the model's units).
         /// </summary>
-        public static Structures.StructureGroups.Stairs.HandRailling HandRailling(Frame[] frames)
+        public static HandRailling AddHandRailling(object[] selected)
         {
-            var railing = new Structures.StructureGroups.Stairs.HandRailling();
+            var frames = selected.OfType<Frame>().ToArray();
+            var railing = new HandRailling();
             AddStructuralObjects(railing);
             railing.CreateHandRailling(frames, frames[0].StartPoint);
             UpdateStructuralObjects();
@@ -424,7 +454,7 @@ namespace ZENTEZO.Editor
         /// The load, made in the load case selected with the objects (else the model's first live
         /// case), put on each of the objects where the model keeps it.
         /// </summary>
-        static void AddLoads(Structure structure, object[] selected, IEnumerable<object> objects, Func<LoadCaseStatic, FiniteElements.Loads.Load> load)
+        static void AddLoads(Structure structure, object[] selected, IEnumerable<object> objects, Func<LoadCaseStatic, Load> load)
         {
             var loadcase = selected.OfType<LoadCaseStatic>().FirstOrDefault() ?? Cases<LoadCaseStatic>(structure).First(c => c.CaseType == LoadCaseType.Live);
             foreach (var o in objects.ToArray())
@@ -435,14 +465,14 @@ namespace ZENTEZO.Editor
         /// A uniform load downward (kN/m) along each selected member.
         /// </summary>
         public static void AddDistributedLoad(Structure structure, object[] selected, double load) => AddLoads(structure, selected, selected.OfType<Frame>(),
-            c => new FiniteElements.Loads.FrameLoads.YayılıLoadsFrame(c, FiniteElements.Loads.FrameLoads.LoadType.Force, FiniteElements.Loads.YayılıLoadDirection.Gravity, FiniteElements.Loads.LoadAddType.User) { LoadValue1 = load, LoadValue2 = load, LoadDistance2 = 1 });
+            c => new YayılıLoadsFrame(c, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = load, LoadValue2 = load, LoadDistance2 = 1 });
 
         /// <summary>
         /// A point load downward (kN) on each selected member, the distance (the model's length)
         /// from its start.
         /// </summary>
         public static void AddPointLoad(Structure structure, object[] selected, double load, double distance) => AddLoads(structure, selected, selected.OfType<Frame>(),
-            c => new FiniteElements.Loads.FrameLoads.TekilLoadsFrame(c, FiniteElements.Loads.FrameLoads.LoadType.Force, FiniteElements.Loads.FrameLoads.FramePointLoadDirection.Gravity, FiniteElements.Loads.LoadAddType.User) { LoadValue = load, DistType = FiniteElements.Loads.FrameLoads.LoadDistanceType.Gerçek, LoadDistance = (float)distance });
+            c => new TekilLoadsFrame(c, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = load, DistType = LoadDistanceType.Gerçek, LoadDistance = (float)distance });
 
         /// <summary>
         /// The joints at the selected members' ends, once each.
@@ -454,20 +484,20 @@ namespace ZENTEZO.Editor
         /// members' ends.
         /// </summary>
         public static void AddJointLoad(Structure structure, object[] selected, double fx, double fy, double fz, double mx, double my, double mz) => AddLoads(structure, selected, Joints(selected),
-            c => new FiniteElements.Loads.NodeLoads.NodePointLoad(c, FiniteElements.Loads.LoadAddType.User) { Fx = fx, Fy = fy, Fz = fz, Mx = mx, My = my, Mz = mz });
+            c => new NodePointLoad(c, LoadAddType.User) { Fx = fx, Fy = fy, Fz = fz, Mx = mx, My = my, Mz = mz });
 
         /// <summary>
         /// A load downward (kN/m²) on each selected floor, plate, sheeting or shear wall.
         /// </summary>
         public static void AddSurfaceLoad(Structure structure, object[] selected, double load) => AddLoads(structure, selected,
-            selected.Where(o => o is Structures.StructureElements.Floors.Floor || o is Structures.StructureElements.Sheetings.SteelPlate || o is Structures.StructureElements.Sheetings.Sheeting || o is Structures.StructureElements.ShearWalls.ShearWall),
-            c => new FiniteElements.Loads.ShellLoads.SurfaceLoad(c, (float)load, FiniteElements.Loads.LoadAddType.User, FiniteElements.Loads.YayılıLoadDirection.Gravity));
+            selected.Where(o => o is Floor || o is SteelPlate || o is Sheeting || o is ShearWall),
+            c => new SurfaceLoad(c, (float)load, LoadAddType.User, YayılıLoadDirection.Gravity));
 
         /// <summary>
         /// A uniform temperature change (°C) of each selected member.
         /// </summary>
         public static void AddTemperatureLoad(Structure structure, object[] selected, double change) => AddLoads(structure, selected, selected.OfType<Frame>(),
-            c => new FiniteElements.Loads.FrameLoads.TemperatureLoad(c, FiniteElements.Loads.LoadAddType.User) { DeltaTemperature = (float)change });
+            c => new TemperatureLoad(c, LoadAddType.User) { DeltaTemperature = (float)change });
 
         /// <summary>
         /// The code's combinations of the structure's load cases (after the solver's analysis where

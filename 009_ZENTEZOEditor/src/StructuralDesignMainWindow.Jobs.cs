@@ -100,22 +100,22 @@ namespace ZENTEZO.Editor
                 ("Tie beam between the two selected footings...", () => AddTieBeam(Selected, Ask("Tie beam width (mm)"), Ask("Tie beam height (mm)"))),
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
                 ("Purlins between the two selected beams", () => AddStructuralObjects(new Purlin(Frames))),
-                ("Space purlin between the two selected beams...", () => AddSpacePurlin(Frames, Ask("Width between the top chords (mm)"), Ask("Depth of the bottom chord under them (mm)"), (int)Ask("Panels along each purlin"))),
-                ("Space truss over the two selected CAD lines...", () => AddSpaceTruss(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), Ask("Depth (mm)"), (int)Ask("Panels along each side"))),
-                ("Space beamer over the two selected CAD lines...", () => AddSpaceBeamer(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), (int)Ask("Panels along each side"))),
-                ("Beam group of the selected beams", () => AddBeamGroup(Frames)),
-                ("Braces between the two selected columns...", () => AddBraces(Frames[0], Frames[1], (int)Ask("Braces (0 X, 1 diagonal, 2 up to the middle of the top, 3 down to the middle of the bottom)"))),
+                ("Space purlin between the two selected beams...", () => AddSpacePurlin(Selected, Ask("Width between the top chords (mm)"), Ask("Depth of the bottom chord under them (mm)"), (int)Ask("Panels along each purlin"))),
+                ("Space truss over the two selected CAD lines...", () => AddSpaceTruss(Selected, Ask("Depth (mm)"), (int)Ask("Panels along each side"))),
+                ("Space beamer over the two selected CAD lines...", () => AddSpaceBeamer(Selected, (int)Ask("Panels along each side"))),
+                ("Beam group of the selected beams", () => AddBeamGroup(Selected)),
+                ("Braces between the two selected columns...", () => AddBraces(Selected, (int)Ask("Braces (0 X, 1 diagonal, 2 up to the middle of the top, 3 down to the middle of the bottom)"))),
                 ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
-                ("Walls along the selected CAD lines...", () => Walls(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), Ask("Wall height at the line's start"), Ask("Wall height at the line's end"), Ask("Wall thickness"))),
-                ("Door on the selected CAD line...", () => Door(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().First(), Ask("Door height"))),
-                ("Stair along the selected CAD line...", () => Stair(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().First(), Ask("Stair rise"))),
-                ("Handrail along the selected frames", () => HandRailling(Frames)),
+                ("Walls along the selected CAD lines...", () => AddWalls(Selected, Ask("Wall height at the line's start"), Ask("Wall height at the line's end"), Ask("Wall thickness"))),
+                ("Door on the selected CAD line...", () => AddDoor(Selected, Ask("Door height"))),
+                ("Stair along the selected CAD line...", () => AddStair(Selected, Ask("Stair rise"))),
+                ("Handrail along the selected frames", () => AddHandRailling(Selected)),
                 ("Storey at a level...", () => structure.AksSystem.AddStories(new Structures.Grids.Story(Ask("Storey level")))),
-                ("Rods on the selected frames", () => Rods(Frames)),
-                ("Scaffold along the selected CAD lines...", () => AddScaffold(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), (int)Ask("Scaffold (0 H frame, 1 flange)"), Ask("Bay length at most"), Ask("Width"), (int)Ask("Working stories (2 m each)"), (int)Ask("Load class (1 to 6)"))),
-                ("Crane on the selected runway beams", () => AddCrane(Frames)),
-                ("Wind wall between the two selected columns...", () => AddWindWall(Selected.OfType<SteelColumn>().ToArray(), Ask("Wall height"))),
-                ("Built-up column on each selected CAD line...", () => AddColumnGroups(Selected.OfType<Graphics.Drawing.Entities.LinedEntities.LinedEntityCad>().ToArray(), (int)Ask("Family (0 double wide flange, 1 double channel, 2 channel and wide flange, 3 four angles, 4 crane wide flange, 5 crane double wide flange, 6 crane double channel)"))),
+                ("Rods on the selected frames", () => AddRods(Selected)),
+                ("Scaffold along the selected CAD lines...", () => AddScaffold(Selected, (int)Ask("Scaffold (0 H frame, 1 flange)"), Ask("Bay length at most"), Ask("Width"), (int)Ask("Working stories (2 m each)"), (int)Ask("Load class (1 to 6)"))),
+                ("Crane on the selected runway beams", () => AddCrane(Selected)),
+                ("Wind wall between the two selected columns...", () => AddWindWall(Selected, Ask("Wall height"))),
+                ("Built-up column on each selected CAD line...", () => AddColumnGroups(Selected, (int)Ask("Family (0 double wide flange, 1 double channel, 2 channel and wide flange, 3 four angles, 4 crane wide flange, 5 crane double wide flange, 6 crane double channel)"))),
                 ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }),
                 ("Distributed load on the selected members...", () => AddDistributedLoad(structure, Selected, Ask("Load downward (kN/m)"))),
                 ("Point load on the selected members...", () => AddPointLoad(structure, Selected, Ask("Load downward (kN)"), Ask("Distance from the member's start (mm)"))),
@@ -322,7 +322,7 @@ namespace ZENTEZO.Editor
         /// </summary>
         void AddTruss(Truss template)
         {
-            StructuralDesignJobs.AddTruss(template, Selected.OfType<Column>().ToArray());
+            StructuralDesignJobs.AddTruss(template, Selected);
             UpdateView();
         }
     }

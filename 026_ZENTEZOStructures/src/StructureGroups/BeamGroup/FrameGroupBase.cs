@@ -485,8 +485,13 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
         }
 
+        /// <summary>
+        /// The sheeting lies flat over the group's corners (its main frames' ends) as they now are.
+        /// </summary>
         private void CreateSheetingflat(string FrameKey, string SheetingKey, ShapeElementBase basesheting)
         {
+            basesheting.CreateWireShape(new StructureElements.SurfaceElements.Wire(MainFrame1.Start, MainFrame1.End, MainFrame2.End, MainFrame2.Start));
+            ElementList.AddElements(basesheting, SheetingKey);
         }
 
         /// <summary>

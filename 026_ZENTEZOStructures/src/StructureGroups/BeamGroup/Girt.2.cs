@@ -118,7 +118,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         private void SetCreateSheeting(bool value)
         {
             iscreatesheeting = value;
-            SwitchSheeting(value, SheetingKey);
+            SwitchSheeting(value, FrameKey, SheetingKey);
         }
         /// <summary>
         /// The editor's Create Sheeting box: switched, it lays the group's sheeting over it or
@@ -178,7 +178,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         private void UpdateSheeting()
         {
-            LaySheeting(iscreatesheeting, SheetingKey);
+            LaySheeting(iscreatesheeting, FrameKey, SheetingKey);
         }
         private void AlignFrame(FrameAlinger alinger , SectionSelector selector , params Vector3d[] points)
         {

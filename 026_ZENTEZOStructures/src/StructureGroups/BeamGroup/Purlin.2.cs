@@ -112,7 +112,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         private void SetCreateSheeting(bool value)
         {
             iscreatesheeting = value;
-            SwitchSheeting(value, SheetingKey);
+            SwitchSheeting(value, FrameKey, SheetingKey);
         }
         /// <summary>
         /// The editor's Create Sheeting box: switched, it lays the group's sheeting over it or
@@ -153,7 +153,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         private void UpdateSheeting()
         {
-            LaySheeting(iscreatesheeting, SheetingKey);
+            LaySheeting(iscreatesheeting, FrameKey, SheetingKey);
         }
         private void AlignFrame(FrameAlinger alinger,  params Vector3d[] points)
         {

@@ -43,24 +43,21 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// The editor's Create Sheeting switch: the sheeting laid is taken off the group, and a new
         /// one laid over it when switched on (LaySheeting).
         /// </summary>
-        protected void SwitchSheeting(bool iscreatesheeting, string sheetingkey)
+        protected void SwitchSheeting(bool iscreatesheeting, string framekey, string sheetingkey)
         {
             ElementList?.DeleteElements(sheetingkey);
             basesheting = null;
-            LaySheeting(iscreatesheeting, sheetingkey);
+            LaySheeting(iscreatesheeting, framekey, sheetingkey);
         }
 
         /// <summary>
         /// As the dome lays its base sheeting: the group's sheeting, when asked for (as a new
-        /// group is), lies over the group's corners (its main frames' ends) as they now are.
+        /// group is), laid over it by CreateSheeting once it stands on its main frames.
         /// </summary>
-        protected void LaySheeting(bool iscreatesheeting, string sheetingkey)
+        protected void LaySheeting(bool iscreatesheeting, string framekey, string sheetingkey)
         {
-            if (!iscreatesheeting || MainFrame1 == null || MainFrame2 == null)
-                return;
-            basesheting ??= new Sheeting { Section = SheetingSection };
-            basesheting.CreateWireShape(new StructureElements.SurfaceElements.Wire(MainFrame1.Start, MainFrame1.End, MainFrame2.End, MainFrame2.Start));
-            ElementList.AddElements(basesheting, sheetingkey);
+            if (iscreatesheeting && MainFrame1 != null && MainFrame2 != null)
+                CreateSheeting(iscreatesheeting, framekey, sheetingkey, basesheting ??= new Sheeting { Section = SheetingSection });
         }
 
         public override string MenuGroupType
