@@ -48,7 +48,7 @@ namespace Tests
         // 80 kN, 20 kN on each column's head by symmetry; a mat slab 500 thick inside 4 x 4 m of
         // lines on the ground at x 10 m sinks evenly on the soil (k 7500 kN/m³ by default) by
         // γ t / k = 25 × 0.5 / 7500 = 1.6667 mm; a composite floor on the deck database's first
-        // section (Trapez, typed 0) keeps its outline and its deck.
+        // section (Trapez, typed 0) keeps its outline and a copy of its deck.
         [Fact]
         public void FloorsAreLaidInsideTheSelectedCadLines()
         {
@@ -68,7 +68,7 @@ namespace Tests
             Assert.Equal(Square(10000, 0, 4000), slab.Bound.GetPoints());
             Assert.Equal(500f, slab.Thickness);
             Assert.Equal(Square(0, 6000, 4000), composite.Bound.GetPoints());
-            Assert.Same(DeckSection.DatabaseSections[0], composite.Section);
+            Assert.Equal("Trapez", composite.Section.SectionName);
 
             var cases = StructuralDesignJobs.Cases<LoadCaseStatic>(structure);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);

@@ -13,6 +13,7 @@ using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Tools.CadConverters;
 using ZENTEZO.Structures.Updaters;
+using ZENTEZO.Structures.Usermakros;
 
 namespace Tests
 {
@@ -254,6 +255,63 @@ namespace Tests
             var chord = Assert.Single(truss.BottomChordBeams);
             Assert.Equal(((0.0, 0.0, 4000.0), (7000.0, 0.0, 4000.0)), (P(chord.Start), P(chord.End)));
             Assert.Subset(structure.Elements.ToHashSet(), girt.GetGroupFrames().Cast<StructureElement>().ToHashSet());
+        }
+
+        // The corners of 4 x 4 m at 4 m from (x, y), and the CAD lines round them.
+        static Vector3d[] Square(double x, double y) => new[] { new Vector3d(x, y, 4000), new Vector3d(x + 4000, y, 4000), new Vector3d(x + 4000, y + 4000, 4000), new Vector3d(x, y + 4000, 4000) };
+
+        static object[] Lines(Vector3d[] c) => c.Select((p, i) => (object)new LinedEntityCad(p, c[(i + 1) % c.Length])).ToArray();
+
+        // Two composite floors from the Create menu on the deck database's first section (typed
+        // 0), 150 typed in the first one's concrete thickness box: the second floor's deck and the
+        // database's keep the thickness they had.
+        [Fact]
+        public void CompositeFloorsHoldTheirOwnDecks()
+        {
+            var database = ZENTEZO.Structures.StructureElements.Floors.DeckSection.DatabaseSections[0];
+            var thickness = database.TConcrete;
+            var floors = new[] { 0, 5000 }.Select(x => ZENTEZO.Editor.StructuralDesignJobs.AddCompositeFloor(Lines(Square(x, 0)), database)).ToArray();
+
+            floors[0].Section.TConcrete = 150;
+
+            Assert.Equal((150f, thickness, thickness), (floors[0].Section.TConcrete, floors[1].Section.TConcrete, database.TConcrete));
+        }
+
+        // Edit > Copy 5000 along Y (the window's Copyer, then AddStructuralObjects) of a beam on
+        // the columns' heads under 5 kN/m and, from the Create menu, a 200 thick concrete floor
+        // under 2 kN/m², a 2000 x 1500 footing under the first column and a 1000 x 500 strip: the
+        // floor's copy stands on the corners moved, 200 thick, under 2 kN/m² of its own, the
+        // footing's at (0, 5000), the strip's from (0, 5000) 1000 x 500; 2 kN/m typed in the
+        // copy's load panel (P1 and P2) leaves the beam's 5 kN/m.
+        [Fact]
+        public void CopyStandsMovedWithLoadsOfItsOwn()
+        {
+            var live = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("L") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live };
+            var beam = new SteelBeam(c1.End, c2.End, new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.AddElements(beam);
+            var floor = ZENTEZO.Editor.StructuralDesignJobs.AddFloor(Lines(Square(0, 0)), 200);
+            var footing = ZENTEZO.Editor.StructuralDesignJobs.AddFootings(new object[] { c1 }, 2000, 1500, 600)[0];
+            var strip = ZENTEZO.Editor.StructuralDesignJobs.AddStripFootings(new object[] { new LinedEntityCad(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) }, 1000, 500)[0];
+            ZENTEZO.Editor.StructuralDesignJobs.AddDistributedLoad(structure, new object[] { live, beam }, 5);
+            ZENTEZO.Editor.StructuralDesignJobs.AddSurfaceLoad(structure, new object[] { live, floor }, 2);
+
+            var copies = new ZENTEZO.Structures.CopyOperations.Copyer(structure, new StructureElement[] { beam, floor, footing, strip }, new StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
+                new Grid[0], new Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy();
+            ZENTEZO.Editor.StructuralDesignJobs.AddStructuralObjects(copies.CopyiedElements.Concat<StructureBaseElement>(copies.CopyiedGroups).ToArray());
+            var loads = copies.CopyiedElements.OfType<SteelBeam>().Single().AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.YayılıLoadsFrame>().ToArray();
+            MultiValueProperty.setasync = false;
+            new MultiValueProperty("LoadValue1", loads).Value = "2";
+            new MultiValueProperty("LoadValue2", loads).Value = "2";
+
+            var copy = copies.CopyiedElements.OfType<ZENTEZO.Structures.StructureElements.Floors.FloorConcrete>().Single();
+            Assert.Equal(Square(0, 5000), copy.Bound.GetPoints());
+            Assert.Equal(200f, copy.GetFloorConcreteHeight());
+            Assert.Equal((0.0, 5000.0, 2000f), copies.CopyiedElements.OfType<ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle>().Select(f => (f.X, f.Y, f.Bx)).Single());
+            Assert.Equal((new Vector3d(0, 5000, 0), 1000f, 500f), copies.CopyiedElements.OfType<ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous>().Select(f => (f.Start, f.B, f.D2)).Single());
+            var surface = Assert.IsType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>(Assert.Single(copy.AppliedLoads));
+            Assert.Equal((2f, live), (surface.Load, surface.LoadPattern));
+            Assert.NotSame(Assert.Single(floor.AppliedLoads), surface);
+            Assert.Equal((2.0, 2.0, 5.0), (loads[0].LoadValue1, loads[0].LoadValue2, ((ZENTEZO.FiniteElements.Loads.FrameLoads.YayılıLoadsFrame)Assert.Single(beam.AppliedLoads)).LoadValue1));
         }
     }
 }

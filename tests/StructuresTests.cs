@@ -139,7 +139,7 @@ namespace Tests
         }
 
         // 1000 columns (over the copier's 200, so copied in parallel), each under its own 1 kN
-        // load, copied 5 m along Y: every copy carries exactly its column's load.
+        // load, copied 5 m along Y: every copy carries one 1 kN load, a copy of its column's.
         [Fact]
         public void ParallelCopyPutsEachColumnsLoadOnItsCopy()
         {
@@ -156,7 +156,7 @@ namespace Tests
                 new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy().CopyiedElements;
 
             Assert.Equal(1000, copies.Length);
-            Assert.All(copies, copy => Assert.Same(Assert.Single(copy.BaseElement.AppliedLoads), Assert.Single(copy.AppliedLoads)));
+            Assert.All(copies, copy => Assert.Equal(1, ((ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame)Assert.Single(copy.AppliedLoads)).LoadValue));
         }
 
         // A wall on (100,0,0)-(3900,0,0), 3000 high and 200 thick: its outline runs 100 past both

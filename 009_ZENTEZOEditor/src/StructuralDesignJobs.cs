@@ -294,7 +294,7 @@ namespace ZENTEZO.Editor
         /// </summary>
         public static Structures.StructureElements.Floors.FloorKompozit AddCompositeFloor(object[] selected, Structures.StructureElements.Floors.DeckSection deck)
         {
-            var floor = new Structures.StructureElements.Floors.FloorKompozit(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)), deck);
+            var floor = new Structures.StructureElements.Floors.FloorKompozit(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)), deck.CreateCopy());
             AddStructuralObjects(floor);
             return floor;
         }

@@ -259,7 +259,8 @@ namespace Metraj
             {
                 // Each single footing's blocks (a box where it is not turned off the axes) and sloped part, each
                 // strip's base (B wide, D2 high) and web above it (B0 wide, B where it has none, up
-                // to D), each mat slab (its outline, Thickness down from it); ZOnem: their levels.
+                // to D), each mat slab (its outline, Thickness down from it), each tie beam (B wide
+                // along it, H up from it); ZOnem: their levels.
                 var TemBil = new List<TemKarsBil>();
                 foreach (var e in yapi.Elements)
                     if (e is FoundationSingle || e is FoundationContinuous)
@@ -292,6 +293,8 @@ namespace Metraj
                             EgimliTemelEkle(Orta(Alt[0], Alt[3]), Orta(Alt[1], Alt[2]), Orta(Ust[0], Ust[3]), Orta(Ust[1], Ust[2]), new List<double> { Alt[0].Z }, ref Mem, (Alt[3] - Alt[0]).Length, (Ust[3] - Ust[0]).Length, Ust[0].Z - Alt[0].Z, TemBil, true, tekil);
                         }
                     }
+                    else if (e is TieBeam bag)
+                        TemBil.Add(new TemKarsBilPoligon(Serit(new Vec2(bag.Start.X, bag.Start.Y), new Vec2(bag.End.X, bag.End.Y), bag.B), bag.Start.Z, bag.Start.Z + bag.H, TemelOzellik.BagKiris, bag));
                     else if (e is MatSlab radye && radye.Bound != null)
                     {
                         var p = TemKarsBilPoligon.Yeni(radye);
@@ -326,9 +329,16 @@ namespace Metraj
                 // pieces taking it times the height.
                 for (int i = 0; i + 1 < ZOnem.Count; i++)
                 {
-                    var Aralik = TemBil.Where(t => t.AralikGecerli(ZOnem[i], ZOnem[i + 1])).ToList();
+                    var Aralik = TemBil.Where(t => t.AralikGecerli(ZOnem[i], ZOnem[i + 1]) && !t.Ozellik.HasFlag(TemelOzellik.BagKiris)).ToList();
                     TemelHacim += Birlesim(Aralik).Sum(s => s.Alan()) / 1e6 * (ZOnem[i + 1] - ZOnem[i]);
                     TemelKalip += Birlesim(Aralik.Where(t => t.Ozellik.HasFlag(TemelOzellik.KalipVar))).Sum(s => s.SonucCevre()) * (ZOnem[i + 1] - ZOnem[i]);
+                }
+                // A tie beam apart: its section along its length, formwork on its two sides (its ends
+                // meet the footings it joins, it stands on the ground).
+                foreach (var bag in TemBil.Where(t => t.Ozellik.HasFlag(TemelOzellik.BagKiris)))
+                {
+                    TemelHacim += bag.GetVolume();
+                    TemelKalip += 2 * (bag.Cevre()[1] - bag.Cevre()[0]).Length * (bag.TopZ - bag.BottomZ);
                 }
             }
 
@@ -341,6 +351,15 @@ namespace Metraj
                 List<Vec2> Yonlu(List<Vec2> c, bool Disi) => (IsaretliAlan(c) > 0) == Disi ? c : Enumerable.Reverse(c).ToList();
                 AlanKesisim.dlist = Parcalar.SelectMany(t => new[] { Yonlu(t.Cevre(), true) }.Concat(((t as TemKarsBilPoligon)?.Delikler ?? new List<List<Vec2>>()).Select(d => Yonlu(d, false)))).ToList();
                 return new AlanKesisim().Calistir();
+            }
+
+            /// <summary>
+            /// The plan outline b wide along the line from Bas to Son.
+            /// </summary>
+            static List<Vec2> Serit(Vec2 Bas, Vec2 Son, double b)
+            {
+                Vec2 n = new Vec2(Bas.Y - Son.Y, Son.X - Bas.X) / (Son - Bas).Length * (b / 2);
+                return new List<Vec2> { Bas - n, Son - n, Son + n, Bas + n };
             }
 
             /// <summary>
@@ -360,8 +379,7 @@ namespace Metraj
                 for (int i = 0; i < EgimDilim; i++, Mem++)
                 {
                     double t = (i + 0.5) / EgimDilim, b = BAlt + (BUst - BAlt) * t;
-                    Vec2 Bas = AltBas + (UstBas - AltBas) * t, Son = AltSon + (UstSon - AltSon) * t, n = new Vec2(Bas.Y - Son.Y, Son.X - Bas.X) / (Son - Bas).Length * (b / 2);
-                    TemBil.Add(new TemKarsBilPoligon(new List<Vec2> { Bas - n, Son - n, Son + n, Bas + n }, ZOnem[Mem], ZOnem[Mem] + H / EgimDilim, TekilTemel ? TemelOzellik.Tekil : TemelOzellik.Surekli, Fnd));
+                    TemBil.Add(new TemKarsBilPoligon(Serit(AltBas + (UstBas - AltBas) * t, AltSon + (UstSon - AltSon) * t, b), ZOnem[Mem], ZOnem[Mem] + H / EgimDilim, TekilTemel ? TemelOzellik.Tekil : TemelOzellik.Surekli, Fnd));
                     ZOnem.Insert(Mem + 1, ZOnem[Mem] + H / EgimDilim);
                 }
             }

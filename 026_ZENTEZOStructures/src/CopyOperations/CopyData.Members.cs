@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.CopyOperations
@@ -34,6 +35,11 @@ namespace ZENTEZO.Structures.CopyOperations
         {
             return TransformVector(point);
         }
+
+        /// <summary>
+        /// A wire on the wire's corners as the copy moves them.
+        /// </summary>
+        public StructureElements.SurfaceElements.Wire MoveWire(StructureElements.SurfaceElements.Wire wire) => new StructureElements.SurfaceElements.Wire(wire.GetPoints().Select(MovePoint).ToArray());
 
         /// <summary>
         /// Rotation of the copy: the point it turns about, the angle and the axis.

@@ -168,10 +168,10 @@ namespace ZENTEZO.Structures.CopyOperations
                 {
 
                     var copyiedelement = item.NewDublicate(data.transformation);
-                    // Loads are re-added onto the copy from the source member.
+                    // Each of the source member's loads is copied onto the copy, which edits its own.
                     foreach (var load in item.AppliedLoads)
                     {
-                        copyiedelement.AddLoad(load);
+                        copyiedelement.AddLoad(load.CreateCopy(1));
                     }
                     lock (data.copyiedelements)
                     {
@@ -193,7 +193,7 @@ namespace ZENTEZO.Structures.CopyOperations
                     var copyiedelement = item.NewDublicate(data.transformation);
                     foreach (var load in item.AppliedLoads)
                     {
-                        copyiedelement.AddLoad(load);
+                        copyiedelement.AddLoad(load.CreateCopy(1));
                     }
                     data.copyiedelements.Add(copyiedelement);
 

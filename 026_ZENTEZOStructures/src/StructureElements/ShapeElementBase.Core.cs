@@ -60,16 +60,6 @@ namespace ZENTEZO.Structures.StructureElements
         }
 
         /// <summary>
-        /// The copier's copy: the shape's own copy moved by the transformation, in the same structure.
-        /// </summary>
-        public override StructureElement NewDublicate(MatrixDG transformation)
-        {
-            var copy = (StructureElement)CreateCopy(new CopyOperations.CopyData { Transform = transformation });
-            copy.Structure = Structure;
-            return copy;
-        }
-
-        /// <summary>
         /// Draws the shape as its B-rep solids, as every element does.
 
         /// </summary>

@@ -30,12 +30,16 @@ namespace ZENTEZO.Structures.StructureElements
         }
 
         /// <summary>
-        /// A new element of the same kind and properties, moved by the transformation; it
-        /// belongs to the same structure but is not added to it. Members make their own copy.
+        /// A new element of the same kind and properties, moved by the transformation (its own
+        /// copy, CreateCopy); it belongs to the same structure but is not added to it. Members
+        /// make their own copy.
         /// </summary>
         public virtual StructureElement NewDublicate(MatrixDG transformation)
         {
-            throw new System.NotSupportedException(GetType().Name + " is not copied by the copier.");
+            var copy = CreateCopy(new CopyOperations.CopyData { Transform = transformation, OffsetVector = transformation.Transform(new Vector3d()) }) as StructureElement
+                ?? throw new System.NotSupportedException(GetType().Name + " is not copied by the copier.");
+            copy.Structure = Structure;
+            return copy;
         }
 
         /// <summary>

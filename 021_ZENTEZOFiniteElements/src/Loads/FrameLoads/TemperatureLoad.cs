@@ -43,6 +43,14 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         SplitLoadToFrames(frame, framegrup.Length, 0, 1, 1);
     }
 
+    /// <summary>
+    /// A temperature load of the same case and kind, its change times the scale.
+    /// </summary>
+    public override Load CreateCopy(double scale)
+    {
+      return new TemperatureLoad(LoadPattern, LoadAddType) { DeltaTemperature = (float)(DeltaTemperature * scale) };
+    }
+
     #endregion
 
 

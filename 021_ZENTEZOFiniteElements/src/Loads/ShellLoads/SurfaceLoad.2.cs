@@ -45,6 +45,12 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
         #endregion
         public bool OnlyFrameConnectetNode = false;
 
-        
+        /// <summary>
+        /// A surface load of the same case, kind and direction, its value times the scale.
+        /// </summary>
+        public override Load CreateCopy(double scale)
+        {
+            return new SurfaceLoad(LoadPattern, (float)(Load * scale), LoadAddType, Direction) { OnlyFrameConnectetNode = OnlyFrameConnectetNode };
+        }
     }
 }

@@ -99,13 +99,13 @@ namespace ZENTEZO.Structures.StructureElements.Floors
         }
 
         /// <summary>
-        /// Deep copy through an XML round trip; only state that XML serialization keeps carries
-        /// over, so the static list and the computed Image are not copied.
+        /// A copy of the deck, value by value (AutoSavable.Clone; an XML round trip cannot lay out
+        /// the deck, whose Image is WPF's and whose steel hides a member of its base), holding the
+        /// same materials.
         /// </summary>
         public DeckSection CreateCopy()
         {
-            string serial = CoreApi.Serialization.Serialization.XmlSerializeToString(this);
-            DeckSection obj = (DeckSection)CoreApi.Serialization.Serialization.XmlDeserializeFromString(serial, this.GetType());
+            DeckSection obj = (DeckSection)Clone();
 
 
             return obj;

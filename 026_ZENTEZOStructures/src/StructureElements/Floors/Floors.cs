@@ -498,10 +498,14 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 	{
 	}
 
+	/// <summary>
+	/// The floor on its outline and openings moved by the copy, of its material and its own copy
+	/// of its section, taking snow and wind as it does.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override ICopyObject CreateCopy(CopyData data)
 	{
-		return null;
+		return new FloorConcrete(data.MoveWire(Bound), Holes.Select(data.MoveWire).ToArray()) { Material = Material, Section = (FloorSection)Section?.Clone(), IsSnowLoad = IsSnowLoad, IsWindLoad = IsWindLoad };
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -738,10 +742,14 @@ public class FloorKompozit : Floor, FeSurfaceElement, IRebarParent
 		return null;
 	}
 
+	/// <summary>
+	/// The floor on its outline and openings moved by the copy, on its own copy of its deck,
+	/// taking snow, wind and its automatic dead load as it does.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override ICopyObject CreateCopy(CopyData data)
 	{
-		return null;
+		return new FloorKompozit(data.MoveWire(Bound), Section?.CreateCopy(), Holes.Select(data.MoveWire).ToArray()) { IsSnowLoad = IsSnowLoad, IsWindLoad = IsWindLoad, UseAutomaticDeadLoad = UseAutomaticDeadLoad };
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

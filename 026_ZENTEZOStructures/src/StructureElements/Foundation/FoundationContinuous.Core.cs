@@ -12,6 +12,16 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         public bool IsHibryd { get; set; }
 
         /// <summary>
+        /// The copier's copy: a strip of this one's sizes between its moved ends.
+        /// </summary>
+        public override StructureElement NewDublicate(MatrixDG transformation)
+        {
+            var copy = (FoundationContinuous)base.NewDublicate(transformation);
+            (copy.B, copy.B0, copy.D1, copy.D2, copy.D3) = (B, B0, D1, D2, D3);
+            return copy;
+        }
+
+        /// <summary>
         /// The footing's beam line between the two nodes: the frame's own finite element.
         /// </summary>
         void CreateFrameFiniteElement(NodeSt node1, NodeSt node2)

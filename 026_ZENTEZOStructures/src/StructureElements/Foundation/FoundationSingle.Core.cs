@@ -65,7 +65,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// Gives the other footing this footing's shape, turn, material and settings.
+        /// Gives the other footing this footing's shape, turn, material and settings, and a node of
+        /// its own at this one's point.
         /// </summary>
         static void PropertyTransfer(FoundationSingle from, FoundationSingle to)
         {
@@ -78,6 +79,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             to.MaterialType = from.MaterialType;
             to._material = from._material;
             to._concreteRebarInfo = new RectFoundationInfo(to);
+            to.Node = new NodeSt(new Vector3d(from.X, from.Y, from.Z));
         }
 
         static FoundationSingleShape Copy(FoundationSingleShape s)

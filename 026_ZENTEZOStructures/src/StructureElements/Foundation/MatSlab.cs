@@ -43,6 +43,16 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             Bound = bound;
             Holes = holes;
         }
+
+        /// <summary>
+        /// The slab on its outline and openings moved by the copy, as thick, of its material.
+        /// </summary>
+        public override CopyOperations.ICopyObject CreateCopy(CopyOperations.CopyData data)
+        {
+            var slab = new MatSlab { Thickness = Thickness, Material = Material };
+            slab.CreateMatSlab(data.MoveWire(Bound), Holes.Select(data.MoveWire).ToArray());
+            return slab;
+        }
         public override void CreateIsolatedFoundationFeModel()
         {
         }

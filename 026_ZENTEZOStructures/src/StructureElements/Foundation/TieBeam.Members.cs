@@ -10,6 +10,16 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
     public partial class TieBeam
     {
         /// <summary>
+        /// The copier's copy: a tie beam of this one's sizes between its moved ends.
+        /// </summary>
+        public override StructureElement NewDublicate(ZENTEZO.Graphics.MatrixDG transformation)
+        {
+            var copy = (TieBeam)base.NewDublicate(transformation);
+            (copy.B, copy.H) = (B, H);
+            return copy;
+        }
+
+        /// <summary>
         /// The beam's design kind (a tie beam's rules).
         /// </summary>
         protected ConcreteBeamDesignType designtype;

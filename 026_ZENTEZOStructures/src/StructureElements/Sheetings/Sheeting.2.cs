@@ -134,26 +134,18 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         public override ICopyObject CreateCopy(ZENTEZO.Structures.CopyOperations.CopyData data)
         {
             var copy = (Sheeting)this.CreateCopyProperties();
-            var wires = this.Wires.Select(w => new SurfaceElements.Wire(w.GetPoints().Select(data.MovePoint).ToArray())).ToArray();
+            var wires = this.Wires.Select(data.MoveWire).ToArray();
             copy.CreateWireShape(wires[0], wires.Skip(1).ToArray());
             copy.RawNormal = data.TransformNormal(this.RawNormal);
             return copy;
         }
         /// <summary>
-        /// The copier's copy: the sheeting moved by the transformation, in the same structure.
-        /// </summary>
-        public override StructureElement NewDublicate(MatrixDG transformation)
-        {
-            var copy = (Sheeting)this.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = transformation });
-            copy.Structure = this.Structure;
-            return copy;
-        }
-        /// <summary>
-        /// A sheeting with this one's properties (name, material, thickness, load boxes), no outline.
+        /// A sheeting with this one's properties (name, material, its own copy of the section,
+        /// thickness, load boxes), no outline.
         /// </summary>
         public override StructureElement CreateCopyProperties()
         {
-            return new Sheeting { Name = this.Name, Material = this.Material, _thicknes = this._thicknes, IsSnowLoad = this.IsSnowLoad, IsWindLoad = this.IsWindLoad, RawNormal = this.RawNormal, MeshOfsetFromSolid = this.MeshOfsetFromSolid };
+            return new Sheeting { Name = this.Name, Material = this.Material, section = this.section?.CreateCopy(), _thicknes = this._thicknes, IsSnowLoad = this.IsSnowLoad, IsWindLoad = this.IsWindLoad, RawNormal = this.RawNormal, MeshOfsetFromSolid = this.MeshOfsetFromSolid };
         }
         public override string GetObjectStringInfo(bool issimple)
         {
