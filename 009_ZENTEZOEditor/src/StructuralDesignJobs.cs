@@ -320,7 +320,7 @@ namespace ZENTEZO.Editor
         /// </summary>
         public static FloorKompozit AddCompositeFloor(object[] selected, DeckSection deck)
         {
-            var floor = new Structures.StructureElements.Floors.FloorKompozit(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)), deck);
+            var floor = new Structures.StructureElements.Floors.FloorKompozit(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)), deck.CreateCopy());
             AddStructuralObjects(floor);
             return floor;
         }
