@@ -142,9 +142,16 @@ namespace ZENTEZO.Editor
         {
             var objects = structuralobjects.ToArray();
             structuralobjects.Clear();
-            foreach (var group in objects.OfType<StructureGroup>())
-                group.UpdateStructureGroups();
             Updater.UpdateObjectTree(objects.Cast<object>().ToArray());
+        }
+
+        /// <summary>
+        /// A value changed in an editor (MultiValueProperty.PropertyChangedFinish): the objects the
+        /// change names for refresh are laid again with what depends on them.
+        /// </summary>
+        public static void UpdateChangedObjects(Structures.Usermakros.PropertyCahngedInfo info)
+        {
+            Updater.UpdateObjectTree(info.Property.GetParentObjectForRefresh());
         }
 
         /// <summary>

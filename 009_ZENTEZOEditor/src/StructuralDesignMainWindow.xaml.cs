@@ -34,6 +34,8 @@ namespace ZENTEZO.Editor
             modellist.ItemsSource = modelobjects;
             CreateMenu();
             SetStructure(new Structure());
+            // A value changed in an editor lays the objects it names again, then the model is shown.
+            Structures.Usermakros.MultiValueProperty.PropertyChangedFinish += info => Dispatcher.Invoke(() => { StructuralDesignJobs.UpdateChangedObjects(info); UpdateView(); });
         }
 
         /// <summary>

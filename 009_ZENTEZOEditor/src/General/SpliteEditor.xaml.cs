@@ -222,7 +222,7 @@ namespace ZENTEZO.Editor.General
             // After a change, the containers (or the given objects) are rebuilt.
             var refresh = parentobvjectforrefresh ?? splitinfoscontains;
             foreach (var property in new[] { SplitCountProperty, RealDist, Mode, DistancesProperty })
-                property.ValueChanged += o => EditorServises.RequestRedraw(this, refresh);
+                property.ParentObjectForRefresh = refresh;
             handlechnages();
         }
 

@@ -110,6 +110,8 @@ namespace ZENTEZO.Structures.Updaters
             try
             {
                 var stack = new UpdateStack(baseelements);
+                // The groups handed are laid again, as those reached through a changed member are.
+                StructureGroupUpdater.FullUpdateWithStructureGroups(stack.Groups);
                 stack.Add(ElementEffectedFinder.FindElementEffectedObjects(stack.Elements));
                 stack.Add(DetailEffectedFinder.FindDetailEffectedObjects(stack.Details));
                 stack.Add(GroupEffectedFinder.FindGroupEffectedObjects(stack.Groups));

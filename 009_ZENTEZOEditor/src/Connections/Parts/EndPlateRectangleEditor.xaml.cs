@@ -82,6 +82,9 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 return;
             }
+            // The size boxes read the plates' properties below.
+            DataContext = null;
+            DataContext = this;
 
             // The material editor gets the plates' material objects, as the Material property below.
             editör_material.setdata(plate.GetElementObjects(x => x.PlateMaterial));

@@ -77,8 +77,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
 
         /// <summary>
         /// The priority is slope, then either vertical checkbox (both build
-        /// TrapezBottomSlopeSizer), then an all-arc selection, else TrapezSizer. An empty array
-        /// satisfies All and gets TrusArcSizer.
+        /// TrapezBottomSlopeSizer), then an all-arc selection, then the trapezoid family's
+        /// TrapezSizer, else none. An empty array satisfies All and gets TrusArcSizer.
         /// </summary>
         private Control CreateSizer()
         {
@@ -102,12 +102,15 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
                 arc.SetSource(makaslar);
                 return arc;
             }
-            else
+            else if (makaslar.All(x => x is Structures.StructureGroups.Truses.Trapez.TrussTrapezBase))
             {
                 TrapezSizer trapez = new TrapezSizer();
                 trapez.SetSource(makaslar);
                 return trapez;
             }
+            // The other families hold no side and middle heights (a menu truss's stand in its
+            // chord points).
+            return null;
         }
     }
 }

@@ -583,14 +583,19 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         void UpdateSplits()
         {
-            // Along each edge the standards stand at the LengthSplit's points, else at equal bays
-            // of at most StepLength; the outer line stands B off the edge, on its left.
+            // Along each edge the standards stand at equal bays of at most StepLength, or, while
+            // the distances are non-uniform, at the LengthSplit's points; the outer line stands B
+            // off the edge, on its left. The splits the size panel edits hold the bays (the first
+            // edge's) and the working stories as laid.
             splitlines = new List<Vector3d[]>();
+            legnthsplit ??= new SplitInfo();
             foreach (var line in edgelines)
             {
                 Vector3d p1 = line[0], p2 = line[^1];
                 var length = (p2 - p1).Length;
-                var ratios = legnthsplit != null && legnthsplit.N > 0 ? legnthsplit.GetSummedDistanceratioNormalized() : Enumerable.Range(0, Math.Max(1, (int)Math.Ceiling(length / steplength - 1e-6)) + 1).Select(i => (float)i).ToArray();
+                var ratios = isnonuniformdistance && legnthsplit.N > 0 ? legnthsplit.GetSummedDistanceratioNormalized() : Enumerable.Range(0, Math.Max(1, (int)Math.Ceiling(length / steplength - 1e-6)) + 1).Select(i => (float)i).ToArray();
+                if (line == edgelines[0])
+                    legnthsplit.N = ratios.Length - 1;
                 var points = ratios.Select(r => p1 + (p2 - p1) * (r / ratios[^1])).ToArray();
                 splitlines.Add(points);
                 if (b > 0)
@@ -599,6 +604,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     splitlines.Add(points.Select(p => p + side).ToArray());
                 }
             }
+            verticalsplit ??= new SplitInfo { N = workingstorycount };
+            workingstorycount = verticalsplit.N;
             // One working story is 2 m high (the story count of a scaffold is its height / 2).
             lifts = Enumerable.Range(1, Math.Max(workingstorycount, 0)).Select(k => altofset + 2.0 * Metre * k).ToArray();
         }
