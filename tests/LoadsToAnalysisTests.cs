@@ -6,6 +6,7 @@ using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Loads.SnowLoads;
@@ -17,6 +18,8 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
 using ZENTEZO.Structures.StructureGroups.Stairs;
+using ZENTEZO.Structures.Tools.CadConverters;
+using ZENTEZO.Structures.Usermakros;
 using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 namespace Tests
@@ -32,12 +35,13 @@ namespace Tests
 
         static NodeRestraint Fixed() => new NodeRestraint(true, true, true, true, true, true);
 
-        // Analysis > Linear static: the sum of the vertical reactions of each case named (N).
+        // Analysis > Linear static: the vertical base reaction of each case named, as the report's
+        // table sums it over the held nodes (N).
         internal static double[] Solve(Structure structure, params string[] names)
         {
             var cases = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(structure);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
-            return names.Select(name => structure.LastFEyapı.Nodes.Sum(n => n.GetReactionForces(cases.Single(c => c.Name == name))[2])).ToArray();
+            return names.Select(name => new Doc.Tables.LoadcaseReactions(structure.LastFEyapı, cases.Single(c => c.Name == name)).Fz).ToArray();
         }
 
         // The window's model (File > New) with the groups made from its menu added as it adds them.
@@ -142,6 +146,34 @@ namespace Tests
             var fe = structure.LastFEyapı;
             Assert.Equal(406818.7, fe.FindNode(beam.Start * 0.001).GetReactionForces(heat)[0], 0);
             Assert.Equal(-406818.7, fe.FindNode(beam.End * 0.001).GetReactionForces(heat)[0], 0);
+        }
+
+        // File > New (mm): CAD lines to beams (IPE 80, 764.5 mm² of 78.5 kN/m³: 60.013 N/m) along
+        // (0,0,0)-(4000,0,0) and round a 4 x 4 m square at z 3000, fixed at their ends; walls along
+        // the first line, 3000 and 2500 high, 200 thick, a 1000 x 2100 door in them, weigh 1.89 m³
+        // x 25 kN/m³ = 47.25 kN on its beam; sheeting of 0.1 kN/m² on the square 1.6 kN on its
+        // beams; a stair along (0,10000)-(3000,10000) rising 2400, its bottom and top panels
+        // ticked Dx, Dy, Dz (pinned), carries its 6164.7 N to its landings' outer ends. DEAD:
+        // 20 x 60.013 + 47250 + 1600 + 6164.7 = 56215 N, the same when it is run again.
+        [Fact]
+        public void WallSheetingAndStairWeighOnWhatHoldsThem()
+        {
+            var structure = Window(new Structure());
+            var c = new[] { new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new Vector3d(4000, 4000, 3000), new Vector3d(0, 4000, 3000) };
+            var lines = c.Select((p, i) => new LinedEntityCad(p, c[(i + 1) % 4])).Prepend(new LinedEntityCad(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0))).ToArray();
+            new ConverterManager(structure).ConvertBeams(lines, true, default);
+            foreach (var beam in structure.Elements.OfType<Frame>())
+                (beam.Start_Restrain, beam.End_Restrain) = (Fixed(), Fixed());
+            ZENTEZO.Editor.StructuralDesignJobs.Walls(lines.Take(1).ToArray(), 3000, 2500, 200);
+            ZENTEZO.Editor.StructuralDesignJobs.Door(new LinedEntityCad(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0)), 2100);
+            ZENTEZO.Editor.StructuralDesignJobs.AddSheeting(lines.Skip(1).ToArray(), 0.1f);
+            var stair = ZENTEZO.Editor.StructuralDesignJobs.Stair(new LinedEntityCad(new Vector3d(0, 10000, 0), new Vector3d(3000, 10000, 0)), 2400);
+            MultiValueProperty.setasync = false;
+            foreach (var panel in new[] { stair.BottomRestraint, stair.TopRestraint })
+                foreach (var direction in new[] { "Dx", "Dy", "Dz" })
+                    new MultiValueProperty(direction, panel).Value = true;
+
+            Assert.All(new[] { Solve(structure, "DEAD")[0], Solve(structure, "DEAD")[0] }, dead => Assert.Equal(56215, dead, 0));
         }
     }
 }

@@ -113,6 +113,15 @@ namespace ZENTEZO.Structures.FeStructures
                 Restrain(GetNode(frame.Start, frame), frame.Start_Restrain);
                 Restrain(GetNode(frame.End, frame), frame.End_Restrain);
             }
+            // A stair is held at its foot and its head (its landings' outer ends where it has
+            // them) by its bottom and top restraints.
+            foreach (var stair in Structure.StructureGroups.OfType<StructureGroups.Stairs.Stair>())
+            {
+                foreach (var foot in stair.Sahanlık1.Count > 0 ? stair.Sahanlık1 : stair.Beams)
+                    Restrain(GetNode(foot.Start, foot), stair.BottomRestraint);
+                foreach (var head in stair.Sahanlık2.Count > 0 ? stair.Sahanlık2 : stair.Beams)
+                    Restrain(GetNode(head.End, head), stair.TopRestraint);
+            }
             var soil = Structure.DesignCodeGroup?.FoundationInfo ?? new TsFoundationInfo();
             subgrade = soil.YatakKatsayısıKnm * 1000;
             foreach (var footing in elements.OfType<FoundationSingle>().Where(f => f.Node != null && f.Bx > 0 && f.By > 0))
@@ -135,6 +144,11 @@ namespace ZENTEZO.Structures.FeStructures
             }
             foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length >= 3))
                 AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
+            // The masonry walls hand their weight anew to the members they stand on.
+            foreach (var frame in frames)
+                frame.Loads.ClearAll();
+            foreach (var wall in elements.OfType<StructureElements.Walls.Wall2PH>())
+                wall.CreateFiniteElement();
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
             // Roof and wall sheeting, steel plates and planks and composite floors are no shells:
@@ -274,7 +288,7 @@ namespace ZENTEZO.Structures.FeStructures
                     return (node, t);
                 }).Concat(new[] { p }))).ToList();
             }
-            var loads = Structure.GetLoadsOfObject(frame).OfType<FrameLoad>().ToArray();
+            var loads = Structure.GetLoadsOfObject(frame).Concat(frame.Loads.Loads).OfType<FrameLoad>().ToArray();
             var elements = new List<FrameFE>();
             for (int i = 0; i + 1 < points.Count; i++)
             {

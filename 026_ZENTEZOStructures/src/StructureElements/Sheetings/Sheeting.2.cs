@@ -223,11 +223,11 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
         /// <summary>
         /// The load shape is the sheeting's outline with its holes, taking snow (where its slope
-        /// lets it lie) and wind as the sheeting's boxes say.
+        /// lets it lie) and wind as the sheeting's boxes say, and its section's weight (kN/m²).
         /// </summary>
         public override SurfaceShape CreateLoadShape()
         {
-            return new SurfaceShape(this.Vertices, Wires.Skip(1).Select(w => w.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad };
+            return new SurfaceShape(this.Vertices, Wires.Skip(1).Select(w => w.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad, BirimAlanAgırlıgı = section?.UnitAreaWeight ?? 0 };
         }
 
         public override NodeSt[] Nodes

@@ -1,5 +1,8 @@
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing;
@@ -377,9 +380,40 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             CreateWallEntity();
         }
 
+        /// <summary>
+        /// The wall's weight, WallUnitWeight (kN/m³) on its thickness and its outline less its
+        /// openings, goes as a line load in the first dead case from P1 to P2, as high at each as
+        /// the wall (H1, H2), onto the members along its line at its foot (within half its
+        /// thickness of it), each taking the part of the line over it, kept in its own loads as
+        /// one distributed to it.
+        /// </summary>
         public override void AssingLoadsToOther()
         {
-            return;
+            var dead = Structure?.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Dead);
+            if (dead == null)
+                return;
+            double length = (P2 - P1).Length, scale = Structure.LengthScale;
+            double perheight = WallUnitWeight * Thickness * scale * scale * (Wires[0].GetArea() - _openings.Sum(d => d.Wires[0].GetArea())) / (length * (H1 + H2) / 2);
+            double along(Vector3d p) => (p - P1).Dot(P2 - P1) / (length * length);
+            bool under(Vector3d p) => (P1 + (P2 - P1) * along(p) - p) is Vector3d d && Math.Abs(d.z) < 1e-6 && d.Length <= Thickness / 2;
+            foreach (var frame in Structure.Elements.OfType<Frames.Frame>().Where(f => under(f.Start) && under(f.End) && along(f.Start) != along(f.End)))
+            {
+                // The part of the member under the wall (its relative places, the other's) and
+                // the wall's places there (its own).
+                double a = along(frame.Start), b = along(frame.End), t0 = -a / (b - a), t1 = (1 - a) / (b - a);
+                double s = Math.Max(0, Math.Min(t0, t1)), e = Math.Min(1, Math.Max(t0, t1));
+                if (e <= s)
+                    continue;
+                var data = new LineLineData { OtherRelativeStart = s, OtherRelativeEnd = e, OwnRelativeStart = a + (b - a) * s, OwnRelativeEnd = a + (b - a) * e };
+                frame.Loads.AddLoads(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.Distrubuted)
+                {
+                    DistType = LoadDistanceType.Relatif,
+                    LoadDistance1 = (float)s,
+                    LoadDistance2 = (float)e,
+                    LoadValue1 = GetLoadValue(data, perheight * H1, perheight * H2, s),
+                    LoadValue2 = GetLoadValue(data, perheight * H1, perheight * H2, e),
+                });
+            }
         }
 
         private double GetLoadValue(LineLineData data, double qstart, double qend, double relother)
@@ -389,9 +423,9 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             double rel1Own = (data.OwnRelativeEnd - data.OwnRelativeStart) / (data.OtherRelativeEnd - data.OtherRelativeStart);
             double rel2Own = data.OwnRelativeEnd - (data.OtherRelativeEnd * rel1Own);
 
-            // Interpolates between qend and qstart. When the other relative start equals the other
-            // relative end, the division is by zero.
-            double qload = ((qstart - qend) * (rel1Own * relother + rel2Own)) + qend;
+            // Interpolates from qstart (own 0) to qend (own 1). When the other relative start
+            // equals the other relative end, the division is by zero.
+            double qload = ((qend - qstart) * (rel1Own * relother + rel2Own)) + qstart;
 
             return qload;
 

@@ -712,14 +712,15 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         void CreateColumns()
         {
             // Each line of split points gets its standards from AltOfset up to the top lift; the
-            // edge's own line is the inner one, the line B off it the outer one.
+            // edge's own line is the inner one, the line B off it the outer one. Their feet are
+            // held as a column's are (their automatic supports on).
             columnsiç = new List<SteelColumn[]>();
             columnsdış = new List<SteelColumn[]>();
             if (lifts.Length == 0)
                 return;
             for (int i = 0; i < splitlines.Count; i++)
             {
-                var columns = splitlines[i].Select(p => new SteelColumn(p + new Vector3d(0, 0, altofset), p + new Vector3d(0, 0, lifts[^1]), columnsectionselector?.Section, material)).ToArray();
+                var columns = splitlines[i].Select(p => new SteelColumn(p + new Vector3d(0, 0, altofset), p + new Vector3d(0, 0, lifts[^1]), columnsectionselector?.Section, material) { Automatic_Restrain = { Enabled = true } }).ToArray();
                 (b > 0 && i % 2 == 1 ? columnsdış : columnsiç).Add(columns);
             }
             ElementList.AddElements(columnsiç.Concat(columnsdış).SelectMany(c => c).ToArray(), keycolumns);

@@ -21,8 +21,9 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 {
     public partial class Stair : StructureGroup
     {
-        internal NodeRestraint bottomrestraint = null;
-        internal NodeRestraint toprestraint = null;
+        // The supports of its foot and its head, free until its editor's panels hold them.
+        internal NodeRestraint bottomrestraint = new NodeRestraint(false, false, false, false, false, false);
+        internal NodeRestraint toprestraint = new NodeRestraint(false, false, false, false, false, false);
 
         #region Fields
 
@@ -618,7 +619,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             nodes[0].LocalPosition = new Vector3d();
 
 
-            if (bottomrestraint != null)
+            if (bottomrestraint != null && !bottomrestraint.IsFree)
             {
                 // The restraint settings are copied onto the node itself, so the node is added as
                 // the support element. Its original position is then restored, which undoes the
