@@ -146,10 +146,10 @@ namespace Tests
             new ConverterManager(structure).ConvertBeams(lines, true, default);
             foreach (var beam in structure.Elements.OfType<Frame>())
                 (beam.Start_Restrain, beam.End_Restrain) = (Fixed(), Fixed());
-            ZENTEZO.Editor.StructuralDesignJobs.Walls(lines.Take(1).ToArray(), 3000, 2500, 200);
-            ZENTEZO.Editor.StructuralDesignJobs.Door(new LinedEntityCad(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0)), 2100);
+            ZENTEZO.Editor.StructuralDesignJobs.AddWalls(lines.Take(1).ToArray(), 3000, 2500, 200);
+            ZENTEZO.Editor.StructuralDesignJobs.AddDoor(new[] { new LinedEntityCad(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0)) }, 2100);
             ZENTEZO.Editor.StructuralDesignJobs.AddSheeting(lines.Skip(1).ToArray(), 0.1f);
-            var stair = ZENTEZO.Editor.StructuralDesignJobs.Stair(new LinedEntityCad(new Vector3d(0, 10000, 0), new Vector3d(3000, 10000, 0)), 2400);
+            var stair = ZENTEZO.Editor.StructuralDesignJobs.AddStair(new[] { new LinedEntityCad(new Vector3d(0, 10000, 0), new Vector3d(3000, 10000, 0)) }, 2400);
             MultiValueProperty.setasync = false;
             foreach (var panel in new[] { stair.BottomRestraint, stair.TopRestraint })
                 foreach (var direction in new[] { "Dx", "Dy", "Dz" })
