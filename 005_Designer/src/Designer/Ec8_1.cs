@@ -60,13 +60,15 @@ namespace Designer
         public List<(SteelFrameDesigner Designer, GeometricSection Old, GeometricSection New)> SectionChanges { get; } = new List<(SteelFrameDesigner, GeometricSection, GeometricSection)>();
 
         /// <summary>
-        /// The next heavier section of the section's group in the section database, or null when
-        /// it is the heaviest or in no group.
+        /// The next heavier section of the section's series (the letters its name starts with: IPE,
+        /// HEA, ...) in its group of the section database, or null when it is the heaviest or in no
+        /// group.
         /// </summary>
         public static GeometricSection NextHeavierSection(GeometricSection section)
         {
+            string series(GeometricSection x) => new string(x.SectionName.TakeWhile(char.IsLetter).ToArray());
             var group = SectionDataBase.SectionGroup.FirstOrDefault(g => g.Sections.Any(x => x.SectionName == section.SectionName));
-            return group?.Sections.OfType<GeometricSection>().Where(x => x.Area > section.Area).OrderBy(x => x.Area).FirstOrDefault();
+            return group?.Sections.OfType<GeometricSection>().Where(x => x.Area > section.Area && series(x) == series(section)).OrderBy(x => x.Area).FirstOrDefault();
         }
 
         private bool Strengthen(IEnumerable<SteelFrameDesigner> designers, EnumSectionDesignType type)
