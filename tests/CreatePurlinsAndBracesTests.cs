@@ -44,13 +44,13 @@ namespace Tests
         static Frame[] Beams(Structure structure, params LinedEntityCad[] lines)
         {
             new ConverterManager(structure).ConvertBeams(lines, true, default);
-            return structure.Elements.OfType<Beam>().ToArray<Frame>();
+            return LoadsToAnalysisTests.Held(structure.Elements.OfType<Beam>().ToArray<Frame>());
         }
 
         static Frame[] Columns(Structure structure, double height, params (double x, double y)[] feet)
         {
             new ConverterManager(structure).ConvertColumn(feet.Select(f => Cad(f.x, f.y, 0, f.x, f.y, height)).ToArray(), true, default);
-            return structure.Elements.OfType<Column>().ToArray<Frame>();
+            return LoadsToAnalysisTests.Held(structure.Elements.OfType<Column>().ToArray<Frame>());
         }
 
         // File > Save and Open as the window does; the opened model becomes the current one.

@@ -42,7 +42,7 @@ namespace Tests
             var structure = new Structure();
             Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
             new ConverterManager(structure).ConvertBeams(new[] { 0, 6000 }.Select(x => new LinedEntityCad(new Vector3d(x, 0, 3000), new Vector3d(x, 4000, 3000)) { IsSelectable = true }).ToArray(), true, default);
-            var purlins = new[] { new Purlin(structure.Elements.OfType<Beam>().ToArray<Frame>()) };
+            var purlins = new[] { new Purlin(LoadsToAnalysisTests.Held(structure.Elements.OfType<Beam>().ToArray<Frame>())) };
             StructuralDesignJobs.AddStructuralObjects(purlins);
             var rods = new MultiValueProperty(nameof(Purlin.IsCreateRod), purlins); // the editor's box
 

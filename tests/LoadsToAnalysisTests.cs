@@ -44,6 +44,16 @@ namespace Tests
             return names.Select(name => new Doc.Tables.LoadcaseReactions(structure.LastFEyapı, cases.Single(c => c.Name == name)).Fz).ToArray();
         }
 
+        // The members' editor's automatic supports box ticked (FrameNodeRestarintEditor's, the
+        // column restraint editor's): Linear static holds a column at its foot, a beam at an end
+        // that stands on nothing.
+        internal static Frame[] Held(Frame[] members)
+        {
+            MultiValueProperty.setasync = false;
+            new MultiValueProperty(nameof(FrameRestraint_Automatic.Enabled), members.Select(m => m.Automatic_Restrain).ToArray()).Value = true;
+            return members;
+        }
+
         // The window's model (File > New) with the groups made from its menu added as it adds them.
         static Structure Window(Structure structure, params StructureBaseElement[] objects)
         {

@@ -211,11 +211,12 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double[] GetReactionForces(LoadCase loadcase, bool eliminatefoundation = false)
         {
-            // The forces the node's elements take from it (global axes) less the loads put on it;
-            // with eliminatefoundation the foundation's elements are left out, so that a node on
-            // the foundation gives what the structure above puts on it.
+            // The forces the node's elements take from it (global axes; a link's as the rigid
+            // frame it stands for) less the loads put on it; with eliminatefoundation the
+            // foundation's elements are left out, so that a node on the foundation gives what the
+            // structure above puts on it.
             var reactions = new double[6];
-            foreach (var frame in ConnectedElement.OfType<FrameFE>().Where(e => !eliminatefoundation || !IsFoundationElement(e)))
+            foreach (var frame in ConnectedElement.Select(e => e is LinkFE link ? link.GetFrame() : e).OfType<FrameFE>().Where(e => !eliminatefoundation || !IsFoundationElement(e)))
             {
                 var forces = frame.GetEndForcesGlobal(loadcase);
                 int start = frame.Node1 == this ? 0 : 6;
