@@ -4,7 +4,14 @@ using ZENTEZO.Editor;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.Tools.CadConverters;
 using ZENTEZO.Structures.Usermakros;
@@ -71,6 +78,48 @@ namespace Tests
             var columns = scaffold.GetColumns();
             Assert.Equal(new[] { 0.0, 1500, 3000, 4500, 6000 }.SelectMany(x => new[] { x, x }), columns.Select(c => System.Math.Round(c.StartPoint.X, 3)).OrderBy(x => x));
             Assert.All(columns, c => Assert.Equal(6000, c.EndPoint.Z, 3));
+        }
+
+        // The menu's end plate joint of an IPE240 beam (120 wide) on an HEA200 column's top
+        // (ConnectionMakingTests' portal): its plate PL20x120x280 (240 + 2 x 20 long, z 2860 to
+        // 3140). H 400 typed in its panel lays it 400 long about the beam's axis (z 2800 to 3200),
+        // and it stays so when the joint is updated again (Edit > Update).
+        [Fact]
+        public void EndPlateHeightTypedInItsPanelIsLaid()
+        {
+            var structure = new Structure(false, true);
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = (ConnectionColumnToBeam1)ConnectionCreateHelper.CreateWithElements(typeof(ConnectionColumnToBeam1), structure, new StructureElement[] { column, beam });
+            (string, double, double) Plate() { var z = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.Z, 3)).ToArray(); return (joint.EndPlate.GetSectionString(), z.Min(), z.Max()); }
+            Assert.Equal(("PL20x120x280", 2860d, 3140d), Plate());
+
+            new MultiValueProperty(nameof(PartPlateFrameEndRectangle.H), new object[] { joint.EndPlate }).Value = "400"; // the panel's H box
+            Assert.Equal(("PL20x120x400", 2800d, 3200d), Plate());
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { joint });
+            Assert.Equal(("PL20x120x400", 2800d, 3200d), Plate());
+        }
+
+        // The girt on two 4 m columns 6 m apart (CreateFloorsAndFoundationsTests'): its Create
+        // Sheeting box unticked and ticked again, its sheeting from column to column, (0, 0, 0) up
+        // to (0, 0, 4000), across to (6000, 0, 4000) and down, is back in the model.
+        [Fact]
+        public void GirtSheetingTickedAgainIsBackInTheModel()
+        {
+            var structure = new Structure();
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            new ConverterManager(structure).ConvertColumn(new object[] { new LinedEntityCad(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000)), new LinedEntityCad(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 4000)) }, true, default);
+            var girts = new[] { new Girt(structure.Elements.OfType<Frame>().ToArray()) };
+            StructuralDesignJobs.AddStructuralObjects(girts);
+            var sheeting = new MultiValueProperty(nameof(Girt.IsCreateSheeting), girts); // the editor's box
+
+            sheeting.Value = false;
+            sheeting.Value = true;
+            var laid = structure.Elements.OfType<Sheeting>().Single(s => s.ParentGroup == girts[0]);
+            Assert.Equal(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 0, 0) }, laid.Vertices);
         }
     }
 }

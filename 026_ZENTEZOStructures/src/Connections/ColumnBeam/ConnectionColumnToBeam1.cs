@@ -30,7 +30,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
             
             //EndPlate
-            EndPlate = new PartPlateFrameEndRectangle("EU-1.EndPlate", Beam, ReferanceSide.H2); parts.Add(EndPlate);
+            // (the one laid there before on the beam, with the size typed in its panel, stays)
+            EndPlate = EndPlate?.ReferenceFrame == Beam ? EndPlate : new PartPlateFrameEndRectangle("EU-1.EndPlate", Beam, ReferanceSide.H2); parts.Add(EndPlate);
             OnColumnFace(EndPlate);
             // The plate gets its defaults before the bolt group is built from it.
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();

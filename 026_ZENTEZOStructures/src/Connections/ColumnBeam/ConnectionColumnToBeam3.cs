@@ -35,9 +35,9 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-            // The end plate of its defaults on the beam's end, welded to the beam and, having no
-            // bolts, to the column.
-            EndPlate = new PartPlateFrameEndRectangle("CB3.EndPlate", Beam, Utility.ReferanceSide.H2);
+            // The end plate of its defaults on the beam's end (the one laid there before, with the
+            // size typed in its panel), welded to the beam and, having no bolts, to the column.
+            EndPlate = EndPlate?.ReferenceFrame == Beam ? EndPlate : new PartPlateFrameEndRectangle("CB3.EndPlate", Beam, Utility.ReferanceSide.H2);
             AddConnectionElementsInner(OnColumnFace(EndPlate));
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
             Welder.Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, EndPlate);

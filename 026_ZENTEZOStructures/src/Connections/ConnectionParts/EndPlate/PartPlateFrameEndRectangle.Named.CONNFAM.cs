@@ -129,13 +129,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// Lays the named plate out across the end of its member that meets the connection:
         /// Lenght along the section's height (TopDifference over the top, BottomDifference under
         /// the bottom), Width across it, its back face on the member's end, or on the named plates
-        /// its connection laid there before it.
+        /// its connection laid there before it. Its panel's H and B show Lenght and Width while
+        /// its size is automatic (IsPartSizableFromBolt, its size mode box, as made); an H or B
+        /// typed there (other than laid) makes the size the user's, laid as typed until the box is
+        /// ticked again.
         /// </summary>
         protected override void CreateInner()
         {
             var frame = ReferenceFrame;
             if (frame == null)
                 return;
+            if ((H, B) != laidsize)
+                IsPartSizableFromBolt = false;
+            if (IsPartSizableFromBolt) (H, B) = (Lenght, Width); else (Lenght, Width) = (H, B);
+            laidsize = (H, B);
             var atstart = IsConnectedAtStart(frame);
             Normal = atstart ? -frame.DirectionX : frame.DirectionX;
             MainDirection = frame.DirectionZ;
@@ -179,6 +186,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             TurnToLocalAxes();
             SetPlatePoints(new Vector2d(-Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, Width / 2), new Vector2d(-Lenght / 2, Width / 2));
         }
+
+        /// <summary>
+        /// The H and B the plate was last laid with.
+        /// </summary>
+        private (float, float) laidsize;
 
         protected override void UpdateInner()
         {
