@@ -94,6 +94,7 @@ namespace Tests
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = (ConnectionColumnToBeam1)ConnectionCreateHelper.CreateWithElements(typeof(ConnectionColumnToBeam1), structure, new StructureElement[] { column, beam });
+            StructuralDesignJobs.AddStructuralObjects(joint); // the family chooser adds it to the model
             (string, double, double) Plate() { var z = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.Z, 3)).ToArray(); return (joint.EndPlate.GetSectionString(), z.Min(), z.Max()); }
             Assert.Equal(("PL20x120x280", 2860d, 3140d), Plate());
 
