@@ -17,6 +17,8 @@ namespace ZENTEZO.Editor.General
         public static void RequestRedraw(object sender, params object[] objects)
         {
             Updater.UpdateObjectTree(objects.Where(o => o != null).ToArray());
+            // The window shows the model again (adding nothing to it).
+            StructuralDesignMainWindow.AddStructuralObjects();
         }
     }
 
