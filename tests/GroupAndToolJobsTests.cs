@@ -277,12 +277,12 @@ namespace Tests
             Assert.Equal((150f, thickness, thickness), (floors[0].Section.TConcrete, floors[1].Section.TConcrete, database.TConcrete));
         }
 
-        // Edit > Copy 5000 along Y (the window's Copyer, then AddStructuralObjects) of a beam on
-        // the columns' heads under 5 kN/m and, from the Create menu, a 200 thick concrete floor
-        // under 2 kN/m², a 2000 x 1500 footing under the first column and a 1000 x 500 strip: the
-        // floor's copy stands on the corners moved, 200 thick, under 2 kN/m² of its own, the
-        // footing's at (0, 5000), the strip's from (0, 5000) 1000 x 500; 2 kN/m typed in the
-        // copy's load panel (P1 and P2) leaves the beam's 5 kN/m.
+        // Edit > Copy 5000 along Y (the window's Copyer, AddStructuralObjects and
+        // UpdateStructuralObjects) of a beam on the columns' heads under 5 kN/m and, from the
+        // Create menu, a 200 thick concrete floor under 2 kN/m², a 2000 x 1500 footing under the
+        // first column and a 1000 x 500 strip: the floor's copy stands on the corners moved, 200
+        // thick, under 2 kN/m² of its own, the footing's at (0, 5000), the strip's from (0, 5000)
+        // 1000 x 500; 2 kN/m typed in the copy's load panel (P1 and P2) leaves the beam's 5 kN/m.
         [Fact]
         public void CopyStandsMovedWithLoadsOfItsOwn()
         {
@@ -298,6 +298,7 @@ namespace Tests
             var copies = new ZENTEZO.Structures.CopyOperations.Copyer(structure, new StructureElement[] { beam, floor, footing, strip }, new StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
                 new Grid[0], new Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy();
             ZENTEZO.Editor.StructuralDesignJobs.AddStructuralObjects(copies.CopyiedElements.Concat<StructureBaseElement>(copies.CopyiedGroups).ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.UpdateStructuralObjects();
             var loads = copies.CopyiedElements.OfType<SteelBeam>().Single().AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.YayılıLoadsFrame>().ToArray();
             MultiValueProperty.setasync = false;
             new MultiValueProperty("LoadValue1", loads).Value = "2";

@@ -123,9 +123,9 @@ namespace Tests
 
         // File > New: a stair from (0,0,0) to (3000,0,0) rising 2000, its landings and steps
         // (its sizes in metres) left out, DeadLoad 2 and LiveLoad 3 kN/m, its two UPN 200 flights
-        // (A 3218.58 mm² in the catalogue) of the default steel (78.5 kN/m³), each √(3² + 2²) =
-        // 3.605551 m long, fixed at their ends: DEAD 2 x 3.605551 x (2 + 78.5 x 0.00321858) =
-        // 16.24415 kN, LIVE 2 x 3.605551 x 3 = 21.6333 kN.
+        // (A 3218.697 mm²) of the default steel (78.5 kN/m³), each √(3² + 2²) = 3.605551 m long,
+        // fixed at their ends: DEAD 2 x 3.605551 x (2 + 78.5 x 0.003218697) = 16.24423 kN, LIVE
+        // 2 x 3.605551 x 3 = 21.6333 kN.
         [Fact]
         public void StairLoadsReachItsFlights()
         {
@@ -140,13 +140,16 @@ namespace Tests
             Assert.Equal(new[] { 16244.2, 21633.3 }, Solve(structure, "DEAD", "LIVE").Select(s => System.Math.Round(s, 1)));
         }
 
-        // File > New (mm): CAD lines to beams (IPE 80, 764.5 mm² of 78.5 kN/m³: 60.013 N/m) along
+        // File > New (mm): CAD lines to beams (IPE 80, 764.466 mm² of 78.5 kN/m³: 60.011 N/m) along
         // (0,0,0)-(4000,0,0) and round a 4 x 4 m square at z 3000, fixed at their ends; walls along
-        // the first line, 3000 and 2500 high, 200 thick, a 1000 x 2100 door in them, weigh 1.89 m³
+        // the first line, 3000 and 2500 high, 200 thick (laid 4200 long, to the far faces of the
+        // walls it may meet), a 1000 x 2100 door in them, weigh (4.2 x 2.75 - 2.1) x 0.2 = 1.89 m³
         // x 25 kN/m³ = 47.25 kN on its beam; sheeting of 0.1 kN/m² on the square 1.6 kN on its
-        // beams; a stair along (0,10000)-(3000,10000) rising 2400, its bottom and top panels
-        // ticked Dx, Dy, Dz (pinned), carries its 6164.7 N to its landings' outer ends. DEAD:
-        // 20 x 60.013 + 47250 + 1600 + 6164.7 = 56215 N, the same when it is run again.
+        // beams: DEAD 20 x 60.011 + 47250 + 1600 = 50050.2 N, a stair along (0,10000)-(3000,10000)
+        // rising 2400, free as made, holding nothing. Its bottom and top panels ticked Dx, Dy, Dz
+        // (pinned), the stair carries its 6165.1 N to its landings' outer ends (UPN 200 of 3218.697
+        // mm², 2 x 3841.9 of flights and 2 x (3000 + 4000) of landings, 14 L50x5 steps of 480.381
+        // mm² 1300 long, x 78.5e-6): DEAD 56215 N, the same when it is run again.
         [Fact]
         public void WallSheetingAndStairWeighOnWhatHoldsThem()
         {
@@ -160,12 +163,36 @@ namespace Tests
             ZENTEZO.Editor.StructuralDesignJobs.AddDoor(new[] { new LinedEntityCad(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0)) }, 2100);
             ZENTEZO.Editor.StructuralDesignJobs.AddSheeting(lines.Skip(1).ToArray(), 0.1f);
             var stair = ZENTEZO.Editor.StructuralDesignJobs.AddStair(new[] { new LinedEntityCad(new Vector3d(0, 10000, 0), new Vector3d(3000, 10000, 0)) }, 2400);
+            Assert.Equal(50050.2, Solve(structure, "DEAD")[0], 1);
             MultiValueProperty.setasync = false;
             foreach (var panel in new[] { stair.BottomRestraint, stair.TopRestraint })
                 foreach (var direction in new[] { "Dx", "Dy", "Dz" })
                     new MultiValueProperty(direction, panel).Value = true;
 
             Assert.All(new[] { Solve(structure, "DEAD")[0], Solve(structure, "DEAD")[0] }, dead => Assert.Equal(56215, dead, 0));
+        }
+
+        // The beam (240.04 N), wall and door of the test above selected and Edit > Copy 10000
+        // along Y as the window runs it (the copier, AddStructuralObjects, UpdateStructuralObjects):
+        // the copied beam is fixed as its source, the copied wall laid with the copied door 2100
+        // high in it; after File > Save and Open DEAD is 2 x (240.04 + 47250) = 94980.1 N.
+        [Fact]
+        public void CopiedWallWeighsOnItsCopiedBeamAfterSaveAndOpen()
+        {
+            var structure = Window(new Structure());
+            var line = new[] { new LinedEntityCad(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0)) };
+            new ConverterManager(structure).ConvertBeams(line, true, default);
+            foreach (var beam in structure.Elements.OfType<Frame>())
+                (beam.Start_Restrain, beam.End_Restrain) = (Fixed(), Fixed());
+            ZENTEZO.Editor.StructuralDesignJobs.AddWalls(line, 3000, 2500, 200);
+            ZENTEZO.Editor.StructuralDesignJobs.AddDoor(new[] { new LinedEntityCad(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0)) }, 2100);
+
+            var copies = new ZENTEZO.Structures.CopyOperations.Copyer(structure, structure.Elements.ToArray(), new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 10000, 0))).CreateCopy();
+            ZENTEZO.Editor.StructuralDesignJobs.AddStructuralObjects(copies.CopyiedElements.Concat<StructureBaseElement>(copies.CopyiedGroups).ToArray());
+            ZENTEZO.Editor.StructuralDesignJobs.UpdateStructuralObjects();
+
+            Assert.Equal(94980.1, Solve(Window(ModelSavingTests.SavedAndOpened(structure)), "DEAD")[0], 1);
         }
     }
 }

@@ -83,7 +83,7 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public SectionContainer CreateCopy()
     {
-        return null;
+        return (SectionContainer)Clone();
     }
     #endregion
 

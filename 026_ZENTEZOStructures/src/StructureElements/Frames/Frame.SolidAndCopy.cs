@@ -94,13 +94,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             .ToArray();
 
         /// <summary>
-        /// A member of the same kind, section, material and design type between the two moved
-        /// end points; a concrete member's rebar data (cover, bar steel) is copied onto it.
+        /// A member of the same kind, section (its own container), material, design type, supports
+        /// and releases between the two moved end points; a concrete member's rebar data (cover,
+        /// bar steel) is copied onto it.
         /// </summary>
         public override StructureElement NewDublicate(Graphics.MatrixDG transformation)
         {
             var copy = (Frame)System.Activator.CreateInstance(GetType());
-            copy.SectionProfileModel = SectionProfileModel;
+            copy.SectionProfileModel = SectionProfileModel?.CreateCopy();
+            (copy.Start_Restrain, copy.End_Restrain, copy.Automatic_Restrain.Enabled) = (new FiniteElements.NodeRestraint(Start_Restrain.ToBoolArray()), new FiniteElements.NodeRestraint(End_Restrain.ToBoolArray()), Automatic_Restrain.Enabled);
+            (copy.Start_Release, copy.End_Release) = (Start_Release.CreateCopy(), End_Release.CreateCopy());
             copy.FrameMaterial = FrameMaterial;
             copy.DesingTyper = DesingTyper;
             copy.SectionAlignment = SectionAlignment;

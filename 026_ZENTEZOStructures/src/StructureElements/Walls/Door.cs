@@ -123,6 +123,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             wall.CopyFrom(this);
             wall.P1 = data.Matrix.Transform(P1);
             wall.P2 = data.Matrix.Transform(P2);
+            wall.H = H;
 
             // This updates the source door, not the copy; the copy is already updated by its P1
             // and P2 setters.
