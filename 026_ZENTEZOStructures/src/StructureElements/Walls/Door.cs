@@ -125,8 +125,8 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             wall.P2 = data.Matrix.Transform(P2);
             wall.H = H;
 
-            // This updates the source door, not the copy; the copy is already updated by its P1
-            // and P2 setters.
+            // This updates the source door, not the copy; the copy is laid by the updater once
+            // it is added (Edit > Copy).
             UpdateStructureElement();
 
             return wall;
