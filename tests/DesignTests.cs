@@ -920,7 +920,8 @@ namespace Tests
         // A portal frame in mm (HEA200 columns 3 m, fixed feet; IPE240 beam 6 m hinged at both
         // ends, so its ends carry no moment and, the load being symmetric, no axial force) under
         // D = 50 kN and L = 50 kN at midspan, its beam on the left column by an end plate with four
-        // M20 8.8 bolts, designed by AISC LRFD: by symmetry each end of the beam takes half the load,
+        // M20 8.8 bolts, designed by AISC LRFD under its six combinations (1.4D, 1.2D + 1.6L, 1.2D
+        // ± E + L, 0.9D ± E; no E case here): by symmetry each end of the beam takes half the load,
         // 1.2D + 1.6L = 140 kN gives 70 kN, 17.5 kN a bolt; threads out of the shear plane,
         // φ Fnv Ab = 0.75 x 0.563 x 800 x π 20² / 4 = 106123.0 N (J3.6): ratio 0.16490. The plate,
         // of the beam's steel, governs by the top bolts' tear-out, 0.19429 (as on a column face).
@@ -928,13 +929,11 @@ namespace Tests
         public void EndPlateBoltsTakeHalfTheBeamLoad()
         {
             var endplate = EndPlatePortal(0, out var structure, out _);
-            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
 
-            code.ConnectionDetails.Single().Calculate();
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
 
             var report = Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport);
-            Assert.Equal(2, report.Results.Count);
+            Assert.Equal(6, report.Results.Count);
             Assert.Equal(17500, report.Results.Max(r => r.Shear), 0);
             Assert.Equal(0.16490, report.Results.Max(r => r.Safe_v), 4);
             Assert.Equal(0.19429, endplate.DesignResult.SafeFactor, 4);
@@ -955,10 +954,8 @@ namespace Tests
         {
             var endplate = EndPlatePortal(95, out var structure, out var steel);
             endplate.EndPlate.PlateMaterial = steel;
-            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
 
-            code.ConnectionDetails.Single().Calculate();
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
 
             Assert.Equal(2, structure.LastFEyapı.GetElementsAll().OfType<LinkFE>().Count());
             var report = Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport);
@@ -997,7 +994,7 @@ namespace Tests
         /// <summary>
         /// A portal frame in mm (HEA200-like columns 3 m, fixed feet; IPE240-like beam hinged at
         /// both ends, from face to face mm off the columns' axes) under D = 50 kN and L = 50 kN at
-        /// midspan, analysed; its beam on the left column by an end plate.
+        /// midspan; its beam on the left column by an end plate.
         /// </summary>
         static ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 EndPlatePortal(double face, out Structure structure, out FrameSteelMaterial steel)
         {
@@ -1017,23 +1014,15 @@ namespace Tests
             structure.LoadManager.Add(dead, live);
             beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 0.5f });
             beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 0.5f });
-            var gravity = new LoadCombination("1.4D");
-            gravity.AddLoadCases(dead, 1.4f);
-            var ultimate = new LoadCombination("1.2D+1.6L");
-            ultimate.AddLoadCases(dead, 1.2f);
-            ultimate.AddLoadCases(live, 1.6f);
-            structure.LoadManager.AddLoadCombination(gravity, ultimate);
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
             var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             structure.AddElements(endplate);
-            structure.DesignCodeGroup = new CodeGroup();
             return endplate;
         }
 
         // A cantilever in mm, IPE240-like (240 x 120, tw 6.2, tf 9.8, no roots) 2 m long from the
         // head of a fixed HEA200-like column, its end plate welded all round by 4 mm fillets, under
-        // 1.4 x 10 kN at its tip, AISC LRFD: the weld is the beam's outline (12 lines, 947.6 mm,
+        // 1.4 x 10 kN at its tip (the LRFD combination that governs), AISC LRFD: the weld is the beam's outline (12 lines, 947.6 mm,
         // A = 3790.4 mm², Ix = 34.0959e6 mm⁴ about the horizontal axis) where the beam is cut at
         // its plate on the column's face (95 + 20 = 115 off the node), under V = 14 kN and
         // M = 14 x 1.885 = 26.39 kN·m in the weld's plane: at the outer flange lines
@@ -1050,10 +1039,6 @@ namespace Tests
             var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
             beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10, LoadDistance = 1 });
-            var gravity = new LoadCombination("1.4D");
-            gravity.AddLoadCases(dead, 1.4f);
-            structure.LoadManager.AddLoadCombination(gravity);
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
             var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             structure.AddElements(endplate);
@@ -1061,14 +1046,12 @@ namespace Tests
             var weld = (ZENTEZO.Structures.Connections.Connectors.Welds.Weld)element.Connector;
             weld.FilletSizeValue = 4;
             weld.Setup();
-            structure.DesignCodeGroup = new CodeGroup();
-            structure.DesignCodeGroup.SteelCode = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
 
-            structure.DesignCodeGroup.SteelCode.ConnectionDetails.Single().Calculate();
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
 
             Assert.Equal(12, weld.WeldParts.Length);
             var report = Assert.IsType<Designer.Steel.Connections.Welds.WeldDesigner>(element.DesignReport);
-            Assert.Equal(92.9526, Assert.Single(report.Results).MaxStress, 3);
+            Assert.Equal(92.9526, report.Results.Max(r => r.MaxStress), 3);
             Assert.Equal(0.57378, report.SafeFactor, 4);
         }
     }

@@ -50,6 +50,7 @@ using ZENTEZO.Structures.StructureGroups.WindWall;
 using ZENTEZO.Structures.Tools.CopyOperations;
 using ZENTEZO.Structures.UndoRedo;
 using ZENTEZO.Structures.Updaters;
+using ZENTEZO.Structures.Usermakros;
 using Calculator = Designer.Calculator;
 using Column = ZENTEZO.Structures.StructureElements.Frames.Column;
 using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
@@ -169,7 +170,7 @@ namespace ZENTEZO.Editor
         /// A value changed in an editor (MultiValueProperty.PropertyChangedFinish): the objects the
         /// change names for refresh are laid again with what depends on them.
         /// </summary>
-        public static void UpdateChangedObjects(Structures.Usermakros.PropertyCahngedInfo info)
+        public static void UpdateChangedObjects(PropertyCahngedInfo info)
         {
             Updater.UpdateObjectTree(info.Property.GetParentObjectForRefresh());
         }
@@ -327,7 +328,7 @@ namespace ZENTEZO.Editor
         /// </summary>
         public static FloorKompozit AddCompositeFloor(object[] selected, DeckSection deck)
         {
-            var floor = new Structures.StructureElements.Floors.FloorKompozit(new Structures.StructureElements.SurfaceElements.Wire(Corners(selected)), deck.CreateCopy());
+            var floor = new FloorKompozit(new Wire(Corners(selected)), deck.CreateCopy());
             AddStructuralObjects(floor);
             return floor;
         }

@@ -37,15 +37,19 @@ using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.Errors;
 using ZENTEZO.Structures.Export;
 using ZENTEZO.Structures.FeStructures;
+using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Loads.SnowLoads;
 using ZENTEZO.Structures.Loads.TemperatureLoads;
 using ZENTEZO.Structures.Loads.WindLoads;
 using ZENTEZO.Structures.Metraj;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
+using ZENTEZO.Structures.StructureGroups.FormWorks;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Tools;
 using ZENTEZO.Structures.Tools.BimExport;
@@ -92,7 +96,7 @@ namespace ZENTEZO.Editor
                 ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
                 ("Concrete floor inside the selected CAD lines...", () => AddFloor(Selected, Ask("Floor thickness (mm)"))),
                 ("Mat slab inside the selected CAD lines...", () => AddMatSlab(Selected, Ask("Slab thickness (mm)"))),
-                ("Composite floor inside the selected CAD lines...", () => AddCompositeFloor(Selected, Structures.StructureElements.Floors.DeckSection.DatabaseSections[(int)Ask("Deck section (0 Trapez, 1 Yangipkesim, 2 Duz)")])),
+                ("Composite floor inside the selected CAD lines...", () => AddCompositeFloor(Selected, DeckSection.DatabaseSections[(int)Ask("Deck section (0 Trapez, 1 Yangipkesim, 2 Duz)")])),
                 ("Steel plate on the corners of the selected CAD lines...", () => AddSteelPlate(Selected, Ask("Plate thickness (mm)"))),
                 ("Sheeting on the corners of the selected CAD lines...", () => AddSheeting(Selected, Ask("Sheeting weight (kN/m²)"))),
                 ("Single footing under each selected column...", () => AddFootings(Selected, Ask("Footing width along X (mm)"), Ask("Footing width along Y (mm)"), Ask("Footing height (mm)"))),
@@ -105,18 +109,18 @@ namespace ZENTEZO.Editor
                 ("Space beamer over the two selected CAD lines...", () => AddSpaceBeamer(Selected, (int)Ask("Panels along each side"))),
                 ("Beam group of the selected beams", () => AddBeamGroup(Selected)),
                 ("Braces between the two selected columns...", () => AddBraces(Selected, (int)Ask("Braces (0 X, 1 diagonal, 2 up to the middle of the top, 3 down to the middle of the bottom)"))),
-                ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
+                ("Shear wall between the two selected columns", () => AddStructuralObjects(ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
                 ("Walls along the selected CAD lines...", () => AddWalls(Selected, Ask("Wall height at the line's start"), Ask("Wall height at the line's end"), Ask("Wall thickness"))),
                 ("Door on the selected CAD line...", () => AddDoor(Selected, Ask("Door height"))),
                 ("Stair along the selected CAD line...", () => AddStair(Selected, Ask("Stair rise"))),
                 ("Handrail along the selected frames", () => AddHandRailling(Selected)),
-                ("Storey at a level...", () => structure.AksSystem.AddStories(new Structures.Grids.Story(Ask("Storey level")))),
+                ("Storey at a level...", () => structure.AksSystem.AddStories(new Story(Ask("Storey level")))),
                 ("Rods on the selected frames", () => AddRods(Selected)),
                 ("Scaffold along the selected CAD lines...", () => AddScaffold(Selected, (int)Ask("Scaffold (0 H frame, 1 flange)"), Ask("Bay length at most"), Ask("Width"), (int)Ask("Working stories (2 m each)"), (int)Ask("Load class (1 to 6)"))),
                 ("Crane on the selected runway beams", () => AddCrane(Selected)),
                 ("Wind wall between the two selected columns...", () => AddWindWall(Selected, Ask("Wall height"))),
                 ("Built-up column on each selected CAD line...", () => AddColumnGroups(Selected, (int)Ask("Family (0 double wide flange, 1 double channel, 2 channel and wide flange, 3 four angles, 4 crane wide flange, 5 crane double wide flange, 6 crane double channel)"))),
-                ("Formwork under the selected floor...", () => { var formwork = new Structures.StructureGroups.FormWorks.FloorScaffold(Selected.OfType<Structures.StructureElements.Floors.FloorConcrete>().First(), (Structures.StructureGroups.FormWorks.DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }),
+                ("Formwork under the selected floor...", () => { var formwork = new FloorScaffold(Selected.OfType<FloorConcrete>().First(), (DikmeTipi)(int)Ask("Prop type (0 main, 1 intermediate, 2 edge, 3 omega main, 4 omega intermediate)"), 0); AddStructuralObjects(formwork); }),
                 ("Distributed load on the selected members...", () => AddDistributedLoad(structure, Selected, Ask("Load downward (kN/m)"))),
                 ("Point load on the selected members...", () => AddPointLoad(structure, Selected, Ask("Load downward (kN)"), Ask("Distance from the member's start (mm)"))),
                 ("Joint load at the selected members' ends...", () => AddJointLoad(structure, Selected, Ask("Fx (kN)"), Ask("Fy (kN)"), Ask("Fz (kN)"), Ask("Mx (kN·m)"), Ask("My (kN·m)"), Ask("Mz (kN·m)"))),

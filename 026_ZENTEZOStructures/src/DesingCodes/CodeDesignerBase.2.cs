@@ -75,14 +75,14 @@ namespace ZENTEZO.Structures.DesingCodes
 
         /// <summary>
         /// Returns only the structure's combinations that are meant for design (a combination of
-        /// type NoDesign is solved but left out of design) and, once the code has its analysis
-        /// (STSolver), that the code makes: those of its names, as its combinations item and its
-        /// design add them, not another code's.
+        /// type NoDesign is solved but left out of design) and that the code makes on its analysis
+        /// (STSolver): those of its names, as its combinations item and its design add them, not
+        /// another code's.
         /// </summary>
         public virtual LoadCombination[] GetDesignCombinations()
         {
-            var own = STSolver == null ? null : CreateLoadsAfterAnalysisInner(STSolver).Select(x => x.Name).ToArray();
-            return Yapı.LoadManager.LoadCombinations.Where(x => x.CaseType != LoadCaseType.NoDesign && own?.Contains(x.Name) != false).ToArray();
+            var own = CreateLoadsAfterAnalysisInner(STSolver).Select(x => x.Name).ToArray();
+            return Yapı.LoadManager.LoadCombinations.Where(x => x.CaseType != LoadCaseType.NoDesign && own.Contains(x.Name)).ToArray();
         }
 
     }
