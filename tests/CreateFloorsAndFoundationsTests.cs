@@ -22,17 +22,8 @@ namespace Tests
     /// item makes (StructuralDesignJobs) on the selection, in a model of File > New (the window's
     /// current one) whose members come from CAD lines.
     /// </summary>
-    public class CreateFloorsAndFoundationsTests : System.IDisposable
+    public class CreateFloorsAndFoundationsTests : WindowModelTests
     {
-        readonly Structure structure = new Structure();
-
-        public CreateFloorsAndFoundationsTests()
-        {
-            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
-        }
-
-        public void Dispose() => Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
-
         static Vector3d M(Vector3d mm) => mm * 0.001;
 
         /// <summary>

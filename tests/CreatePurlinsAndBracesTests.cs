@@ -12,6 +12,7 @@ using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
 using ZENTEZO.Structures.Tools.CadConverters;
+using static Tests.WindowModelTests;
 
 namespace Tests
 {
@@ -39,8 +40,6 @@ namespace Tests
             return structure;
         }
 
-        static LinedEntityCad Cad(double x1, double y1, double z1, double x2, double y2, double z2) => new LinedEntityCad(new Vector3d(x1, y1, z1), new Vector3d(x2, y2, z2)) { IsSelectable = true };
-
         static Frame[] Beams(Structure structure, params LinedEntityCad[] lines)
         {
             new ConverterManager(structure).ConvertBeams(lines, true, default);
@@ -60,8 +59,6 @@ namespace Tests
             Global.DegiskenlikMerkezi.CurrentContainer.Structure = opened;
             return opened;
         }
-
-        static (double, double, double) P(Vector3d p) => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3), System.Math.Round(p.z, 3));
 
         static ((double, double, double), (double, double, double))[] Ends(System.Collections.Generic.IEnumerable<Frame> frames) => frames.Select(f => (P(f.Start), P(f.End))).OrderBy(e => e).ToArray();
 

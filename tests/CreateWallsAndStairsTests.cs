@@ -22,23 +22,14 @@ namespace Tests
     /// holds, on CAD lines as "DXF open..." lists them; each object is listed for the window to
     /// select (and open its editor) and comes back from File > Save and Open.
     /// </summary>
-    public class CreateWallsAndStairsTests : System.IDisposable
+    public class CreateWallsAndStairsTests : WindowModelTests
     {
-        readonly Structure structure = new Structure();
-
-        public CreateWallsAndStairsTests() => Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
-
-        public void Dispose() => Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
-
-        static LinedEntityCad Line(double x1, double y1, double z1, double x2, double y2, double z2) => new LinedEntityCad(new Vector3d(x1, y1, z1), new Vector3d(x2, y2, z2)) { IsSelectable = true };
 
 
         /// <summary>
         /// The objects of the type the window lists to be selected.
         /// </summary>
         T[] Listed<T>() => StructuralDesignJobs.ModelObjects(structure, new LinedEntityCad[0]).OfType<T>().ToArray();
-
-        static (double, double, double) P(Vector3d p) => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3), System.Math.Round(p.z, 3));
 
         // Walls on the CAD lines (0,0)-(4000,0) and (4000,0)-(4000,3000), 3000 high at their
         // start and 2500 at their end, 200 thick: the first's outline runs 100 past its ends,
@@ -48,8 +39,8 @@ namespace Tests
         [Fact]
         public void WallsAndDoorStandOnTheirCadLines()
         {
-            var walls = StructuralDesignJobs.AddWalls(new[] { Line(0, 0, 0, 4000, 0, 0), Line(4000, 0, 0, 4000, 3000, 0) }, 3000, 2500, 200);
-            var door = StructuralDesignJobs.AddDoor(new[] { Line(1000, 0, 0, 2000, 0, 0) }, 2100);
+            var walls = StructuralDesignJobs.AddWalls(new[] { Cad(0, 0, 0, 4000, 0, 0), Cad(4000, 0, 0, 4000, 3000, 0) }, 3000, 2500, 200);
+            var door = StructuralDesignJobs.AddDoor(new[] { Cad(1000, 0, 0, 2000, 0, 0) }, 2100);
 
             Assert.Equal(new[] { (-100.0, 0.0, 0.0), (4100.0, 0.0, 0.0), (4100.0, 0.0, 2500.0), (-100.0, 0.0, 3000.0) }, walls[0].Wires[0].GetPoints().Select(P));
             Assert.Equal(new[] { (1000.0, 0.0, 0.0), (2000.0, 0.0, 0.0), (2000.0, 0.0, 2100.0), (1000.0, 0.0, 2100.0) }, door.Wires[0].GetPoints().Select(P));
@@ -80,7 +71,7 @@ namespace Tests
         [Fact]
         public void StairAndHandrailTakeTheModelsUnits()
         {
-            new ConverterManager(structure).ConvertBeams(new object[] { Line(0, 5000, 3000, 3000, 5000, 3000), Line(3000, 5000, 3000, 3000, 7000, 3000) }, true, default);
+            new ConverterManager(structure).ConvertBeams(new object[] { Cad(0, 5000, 3000, 3000, 5000, 3000), Cad(3000, 5000, 3000, 3000, 7000, 3000) }, true, default);
             var beams = structure.Elements.OfType<SteelBeam>().ToArray();
             var held = new NodeRestraint(true, true, true, true, true, true);
             (beams[0].Start_Restrain, beams[0].End_Restrain, beams[1].End_Restrain) = (held, held, held);
@@ -94,7 +85,7 @@ namespace Tests
             var dead = cases.Single(c => c.Name == "DEAD");
             Assert.Equal(1274, new[] { beams[0].Start, beams[0].End, beams[1].End }.Sum(p => structure.LastFEyapı.FindNode(p * 0.001).GetReactionForces(dead)[2]), 0);
 
-            var stair = StructuralDesignJobs.AddStair(new[] { Line(0, 0, 0, 3000, 0, 0) }, 2400);
+            var stair = StructuralDesignJobs.AddStair(new[] { Cad(0, 0, 0, 3000, 0, 0) }, 2400);
 
             Assert.Equal(new[] { ((0.0, 650.0, 0.0), (3000.0, 650.0, 2400.0)), ((0.0, -650.0, 0.0), (3000.0, -650.0, 2400.0)) }, stair.Beams.Select(f => (P(f.StartPoint), P(f.EndPoint))));
             var steps = stair.ElementList.GetAll<Frame>().Where(f => f.StartPoint.Z == f.EndPoint.Z && f.StartPoint.X == f.EndPoint.X).ToArray();

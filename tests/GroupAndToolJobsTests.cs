@@ -14,6 +14,7 @@ using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Tools.CadConverters;
 using ZENTEZO.Structures.Updaters;
 using ZENTEZO.Structures.Usermakros;
+using static Tests.WindowModelTests;
 
 namespace Tests
 {
@@ -40,8 +41,6 @@ namespace Tests
 
         // The menu's AddTruss on the two columns.
         Truss AddTruss(Truss template) => ZENTEZO.Editor.StructuralDesignJobs.AddTruss(template, new Column[] { c1, c2 });
-
-        static (double, double, double) P(Vector3d p) => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3), System.Math.Round(p.z, 3));
 
         // Gable, Warren and Pratt on the columns: the bottom chord flat from head to head,
         // (0,0,4000)-(6000,0,4000), the top chord 400 above its ends rising to 1000 above mid-span,
