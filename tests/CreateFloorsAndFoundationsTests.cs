@@ -14,6 +14,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.Tools.CadConverters;
+using ZENTEZO.Structures.Usermakros;
 
 namespace Tests
 {
@@ -81,8 +82,9 @@ namespace Tests
         // On the corners of 1000 x 1000 of CAD lines a steel plate 20 thick (section PL20) and at
         // 4 m a sheeting of 0.1 kN/m² keep their corners and section; a girt on two 4 m columns
         // 6 m apart, its Create Sheeting box ticked as made, lays its sheeting from column to
-        // column, (0, 0, 0) up to (0, 0, 4000), across to (6000, 0, 4000) and down, and switched
-        // off takes it away.
+        // column, (0, 0, 0) up to (0, 0, 4000), across to (6000, 0, 4000) and down, switched off
+        // takes it away, and ticked again in its editor, as the window hands the change on to
+        // StructuralDesignJobs.UpdateChangedObjects, lays it there again.
         [Fact]
         public void PlatesAndSheetingLieOnTheCornersOfTheSelection()
         {
@@ -113,6 +115,17 @@ namespace Tests
             girt.IsCreateSheeting = false;
             StructuralDesignJobs.UpdateStructuralObjects();
             Assert.Empty(structure.Elements.OfType<Sheeting>().Where(s => s.ParentGroup == girt));
+            MultiValueProperty.setasync = false;
+            MultiValueProperty.PropertyChangedFinish += StructuralDesignJobs.UpdateChangedObjects;
+            try
+            {
+                new MultiValueProperty(nameof(Girt.IsCreateSheeting), new object[] { girt }).Value = true; // the editor's box
+            }
+            finally
+            {
+                MultiValueProperty.PropertyChangedFinish -= StructuralDesignJobs.UpdateChangedObjects;
+            }
+            Assert.Equal(laid.Vertices, structure.Elements.OfType<Sheeting>().Single(s => s.ParentGroup == girt).Vertices);
         }
 
         // Two 3 m columns from CAD lines at x 0 and 5000: a 2000 x 1500 footing 600 high under

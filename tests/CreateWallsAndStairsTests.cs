@@ -67,7 +67,7 @@ namespace Tests
         // on the profiles' slope 2400 / 3000: step 1 at x 373.333, z 298.667, step 14 at x
         // 2626.667, z 2101.333; landings 3000 long before its foot and 4000 after its head: 20
         // members. Held at the landings' outer ends, its steps on its profiles, its DEAD adds
-        // (21683.75 x 3218.58 + 14 x 1300 x 480.271) x 1e-9 x 78500 = 6164.7 N (UPN200, L50X5).
+        // (21683.75 x 3218.697 + 14 x 1300 x 480.381) x 1e-9 x 78500 = 6165.1 N (UPN200, L50X5).
         [Fact]
         public void StairAndHandrailTakeTheModelsUnits()
         {
@@ -98,7 +98,7 @@ namespace Tests
             foreach (var landing in stair.Sahanlık2)
                 landing.End_Restrain = held;
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
-            Assert.Equal(1274 + 6164.7, structure.LastFEyapı.Nodes.Sum(n => n.GetReactionForces(dead)[2]), 0);
+            Assert.Equal(1274 + 6165.1, structure.LastFEyapı.Nodes.Sum(n => n.GetReactionForces(dead)[2]), 0);
 
             var opened = ModelSavingTests.SavedAndOpened(structure);
             Assert.Equal(stair.ElementList.GetAll<Frame>().Select(f => (P(f.StartPoint), P(f.EndPoint))), Assert.Single(opened.StructureGroups.OfType<Stair>()).ElementList.GetAll<Frame>().Select(f => (P(f.StartPoint), P(f.EndPoint))));

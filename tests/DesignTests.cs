@@ -1298,8 +1298,8 @@ namespace Tests
     {
         // Each code designs on its own combinations, whichever ran first: the braced beam above
         // (Zx = 209659.6 mm³, D = 10 and L = 15 kN at midspan over 4 m) by ASD after LRFD takes
-        // Ma = 25 x 4 / 4 = 25 kNm over Mp / 1.67 = 29.503 kNm: 0.8474 (LRFD's 36 kNm would give
-        // 1.2202); by LRFD after both, 0.8119 as alone.
+        // Ma = 25 x 4 / 4 = 25 kNm over Mp / 1.67 = 29.503 kNm: 0.8474; by LRFD after both, 0.8119
+        // as alone.
         [Fact]
         public void AiscCodesDesignOnTheirOwnCombinationsInEitherOrder()
         {
@@ -1313,8 +1313,7 @@ namespace Tests
         // EC3 strengthens a failing beam within its series: the catalogue's IPE 270 simply
         // supported over 6 m under D = 40 and L = 20 kN at midspan, MEd = (1.35 x 40 + 1.5 x 20)
         // x 6 / 4 = 126 kNm against Wpl fy / 1.35: IPE 270 (483997 mm³) 84.251 kNm, 1.4955; IPE
-        // 300 (628356) 109.381, 1.1519; IPE 330 (804331) 140.013, 0.8999, where it stops (by area
-        // over the whole file it went IPE 300, HEA 200 (74.762: 1.6854), HEB 160 (61.616: 2.0449)).
+        // 300 (628356) 109.381, 1.1519; IPE 330 (804331) 140.013, 0.8999, where it stops.
         [Fact]
         public void Ec3StrengthensAFailingBeamWithinItsSeries()
         {

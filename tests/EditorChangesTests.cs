@@ -11,7 +11,6 @@ using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.Tools.CadConverters;
 using ZENTEZO.Structures.Usermakros;
@@ -102,25 +101,6 @@ namespace Tests
             Assert.Equal(("PL20x120x400", 2800d, 3200d), Plate());
             ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { joint });
             Assert.Equal(("PL20x120x400", 2800d, 3200d), Plate());
-        }
-
-        // The girt on two 4 m columns 6 m apart (CreateFloorsAndFoundationsTests'): its Create
-        // Sheeting box unticked and ticked again, its sheeting from column to column, (0, 0, 0) up
-        // to (0, 0, 4000), across to (6000, 0, 4000) and down, is back in the model.
-        [Fact]
-        public void GirtSheetingTickedAgainIsBackInTheModel()
-        {
-            var structure = new Structure();
-            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
-            new ConverterManager(structure).ConvertColumn(new object[] { new LinedEntityCad(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000)), new LinedEntityCad(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 4000)) }, true, default);
-            var girts = new[] { new Girt(structure.Elements.OfType<Frame>().ToArray()) };
-            StructuralDesignJobs.AddStructuralObjects(girts);
-            var sheeting = new MultiValueProperty(nameof(Girt.IsCreateSheeting), girts); // the editor's box
-
-            sheeting.Value = false;
-            sheeting.Value = true;
-            var laid = structure.Elements.OfType<Sheeting>().Single(s => s.ParentGroup == girts[0]);
-            Assert.Equal(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 0, 0) }, laid.Vertices);
         }
     }
 }

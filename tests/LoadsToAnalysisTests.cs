@@ -124,7 +124,7 @@ namespace Tests
         // File > New: a stair from (0,0,0) to (3000,0,0) rising 2000, its landings and steps
         // (its sizes in metres) left out, DeadLoad 2 and LiveLoad 3 kN/m, its two UPN 200 flights
         // (A 3218.697 mm²) of the default steel (78.5 kN/m³), each √(3² + 2²) = 3.605551 m long,
-        // fixed at their ends: DEAD 2 x 3.605551 x (2 + 78.5 x 0.003218697) = 16.24423 kN, LIVE
+        // fixed at their ends: DEAD 2 x 3.605551 x (2 + 78.5 x 0.003218697) = 16.24422 kN, LIVE
         // 2 x 3.605551 x 3 = 21.6333 kN.
         [Fact]
         public void StairLoadsReachItsFlights()

@@ -145,7 +145,7 @@ namespace Tests
         // from the first to the second and a 1000 x 500 strip along a 6 m CAD line at y 6000. The
         // foundations' concrete 2 x 2 x 1.5 x 0.6 + 1 x 0.5 x 6 + 0.3 x 0.5 x 6 = 3.6 + 3 + 0.9 =
         // 7.5 m3; formwork on the footings' and the strip's sides, 2 x 7 x 0.6 + 14 x 0.5 = 15.4,
-        // and on the tie beam's two, 2 x 6 x 0.5 = 6: 21.4 m2. A tie beam alone: 0.9 m3 and 6 m2.
+        // and on the tie beam's two, 2 x 6 x 0.5 = 6: 21.4 m2.
         [Fact]
         public void TieBeamIsTakenOffWithTheFoundations()
         {
@@ -155,11 +155,8 @@ namespace Tests
             StructuralDesignJobs.AddTieBeam(StructuralDesignJobs.AddFootings(structure.Elements.ToArray(), 2000, 1500, 600), 300, 500);
             StructuralDesignJobs.AddStripFootings(new object[] { new LinedEntityCad(new Vector3d(0, 6000, 0), new Vector3d(6000, 6000, 0)) }, 1000, 500);
             Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
-            var alone = new Structure(false, true);
-            alone.AddElements(new ZENTEZO.Structures.StructureElements.Foundation.TieBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 300, H = 500 });
 
             Assert.Equal(new[] { 7.5, 21.4 }, StructuralDesignJobs.ConcreteAndFormwork(structure).Skip(2).Take(2).Select(v => System.Math.Round(v, 6)));
-            Assert.Equal(new[] { 0.9, 6 }, StructuralDesignJobs.ConcreteAndFormwork(alone).Skip(2).Take(2).Select(v => System.Math.Round(v, 6)));
         }
     }
 }

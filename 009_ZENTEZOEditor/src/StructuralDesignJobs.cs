@@ -399,7 +399,7 @@ namespace ZENTEZO.Editor
         /// coordinates (the drawing holds Y negated), selectable until converted.
         /// </summary>
         public static LinedEntityCad[] CadLines(DrawingBase drawing) => drawing.Entities.Where(e => e is nDrawing.Line || e is nDrawing.PoliLine).SelectMany(e => e.ToLines())
-            .Select(l => new LinedEntityCad(new Graphics.Vector3d(l[0].X, -l[0].Y, 0), new Graphics.Vector3d(l[1].X, -l[1].Y, 0)) { IsSelectable = true }).ToArray();
+            .Select(l => new LinedEntityCad(new Vector3d(l[0].X, -l[0].Y, 0), new Vector3d(l[1].X, -l[1].Y, 0)) { IsSelectable = true }).ToArray();
 
         /// <summary>
         /// A wall along each selected CAD line, h1 high at its start and h2 at its end, as thick as
@@ -447,9 +447,10 @@ namespace ZENTEZO.Editor
         public static HandRailling AddHandRailling(object[] selected)
         {
             var frames = selected.OfType<Frame>().ToArray();
+            var start = frames[0].StartPoint;
             var railing = new HandRailling();
             AddStructuralObjects(railing);
-            railing.CreateHandRailling(frames, frames[0].StartPoint);
+            railing.CreateHandRailling(frames, start);
             UpdateStructuralObjects();
             return railing;
         }
@@ -731,7 +732,7 @@ namespace ZENTEZO.Editor
                 {
                     new AutomaticMultiSectionFromDrawing().Create(view);
                     foreach (var plate in view.drawingparts.OfType<CadDrawing.DrawingParts.PlatePart>().Where(p => detailed.Add(p.ParentObject)).ToArray())
-                        new AutomaticConnectionDetailCreator(plate).Insert(new Graphics.Vector2d(0, 0));
+                        new AutomaticConnectionDetailCreator(plate).Insert(new Vector2d(0, 0));
                 }
             SavePages(file, page, TableType.Assembly, DrawingType.Assembly);
             // Parts not numbered yet are left as they were, in no assembly.

@@ -83,7 +83,7 @@ namespace ZENTEZO.Editor
             AddMenu("Edit",
                 ("Undo", () => UndoRedoManager.CurrentManager.Undo()),
                 ("Redo", () => UndoRedoManager.CurrentManager.Redo()),
-                ("Copy...", () => { var copies = new Copyer(structure, Selected.OfType<StructureElement>().ToArray(), Selected.OfType<StructureGroup>().ToArray(), Selected.OfType<DetailBase>().ToArray(), new Structures.Grids.Grid[0], new Structures.Grids.Story[0], new Structures.Shapes.ShapeBase[0], Translation()).CreateCopy(); AddStructuralObjects(copies.CopyiedElements.Concat<StructureBaseElement>(copies.CopyiedGroups).ToArray()); UpdateStructuralObjects(); }),
+                ("Copy...", () => { var copies = new Copyer(structure, Selected.OfType<StructureElement>().ToArray(), Selected.OfType<StructureGroup>().ToArray(), Selected.OfType<DetailBase>().ToArray(), new Structures.Grids.Grid[0], new Story[0], new Structures.Shapes.ShapeBase[0], Translation()).CreateCopy(); AddStructuralObjects(copies.CopyiedElements.Concat<StructureBaseElement>(copies.CopyiedGroups).ToArray()); UpdateStructuralObjects(); }),
                 ("Copy properties of the first to the others", () => CopyProperties(Selected)),
                 ("Smart copy of the selected connections", () => new ConnectionIntelligentCopy(Selected.OfType<DetailBase>().ToArray()).Calculate(structure)),
                 ("Update the selected and what depends on them", () => Structures.Updaters.Updater.UpdateObjectTree(Selected)));

@@ -99,9 +99,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
         }
 
         /// <summary>
-        /// A copy of the deck, value by value (AutoSavable.Clone; an XML round trip cannot lay out
-        /// the deck, whose Image is WPF's and whose steel hides a member of its base), holding the
-        /// same materials.
+        /// A copy of the deck, value by value (AutoSavable.Clone), holding the same materials.
         /// </summary>
         public DeckSection CreateCopy()
         {

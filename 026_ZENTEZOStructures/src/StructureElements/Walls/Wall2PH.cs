@@ -389,7 +389,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         /// </summary>
         public override void AssingLoadsToOther()
         {
-            var dead = Structure?.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Dead);
+            var dead = Structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Dead);
             if (dead == null)
                 return;
             double length = (P2 - P1).Length, scale = Structure.LengthScale;

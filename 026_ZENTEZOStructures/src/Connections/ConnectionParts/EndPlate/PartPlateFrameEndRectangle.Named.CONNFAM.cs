@@ -141,7 +141,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
                 return;
             if ((H, B) != laidsize)
                 IsPartSizableFromBolt = false;
-            if (IsPartSizableFromBolt) (H, B) = (Lenght, Width); else (Lenght, Width) = (H, B);
+            if (IsPartSizableFromBolt)
+                (H, B) = (Lenght, Width);
+            else
+                (Lenght, Width) = (H, B);
             laidsize = (H, B);
             var atstart = IsConnectedAtStart(frame);
             Normal = atstart ? -frame.DirectionX : frame.DirectionX;
