@@ -149,7 +149,11 @@ namespace Tests
         // rising 2400, free as made, holding nothing. Its bottom and top panels ticked Dx, Dy, Dz
         // (pinned), the stair carries its 6165.1 N to its landings' outer ends (UPN 200 of 3218.697
         // mm², 2 x 3841.9 of flights and 2 x (3000 + 4000) of landings, 14 L50x5 steps of 480.381
-        // mm² 1300 long, x 78.5e-6): DEAD 56215 N, the same when it is run again.
+        // mm² 1300 long, x 78.5e-6): DEAD 56215 N, the same when it is run again. Two IPE 300
+        // columns 4 m high at x 0 and 6000 (CAD lines to columns), a beam at z 4000 and a tie at 0
+        // between their faces, x 150 to 5850 (CAD lines to beams, IPE 300 given), 10 and 4 kN/m of
+        // LIVE on them, every member's automatic supports box ticked: the beam and the tie stand on
+        // the columns, each foot carrying (10 + 4) x 5.7 / 2 = 39.9 kN.
         [Fact]
         public void WallSheetingAndStairWeighOnWhatHoldsThem()
         {
@@ -170,6 +174,16 @@ namespace Tests
                     new MultiValueProperty(direction, panel).Value = true;
 
             Assert.All(new[] { Solve(structure, "DEAD")[0], Solve(structure, "DEAD")[0] }, dead => Assert.Equal(56215, dead, 0));
+            var portal = Window(new Structure());
+            new ConverterManager(portal).ConvertColumn(new[] { 0, 6000 }.Select(x => new LinedEntityCad(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000))).ToArray(), true, default);
+            new ConverterManager(portal).ConvertBeams(new[] { 4000, 0 }.Select(z => new LinedEntityCad(new Vector3d(150, 0, z), new Vector3d(5850, 0, z))).ToArray(), true, default);
+            foreach (var member in Held(portal.Elements.OfType<Frame>().ToArray()))
+                member.Section = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
+            foreach (var (z, load) in new[] { (4000, 10.0), (0, 4.0) })
+                ZENTEZO.Editor.StructuralDesignJobs.AddDistributedLoad(portal, portal.Elements.OfType<Beam>().Where(b => b.Start.z == z).ToArray<object>(), load);
+            Solve(portal, "LIVE");
+            var live = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(portal).Single(c => c.Name == "LIVE");
+            Assert.Equal(new[] { 39900.0, 39900 }, new[] { 0, 6 }.Select(x => System.Math.Round(portal.LastFEyapı.FindNode(new Vector3d(x, 0, 0)).GetReactionForces(live)[2], 1)));
         }
 
         // The beam (240.04 N), wall and door of the test above selected and Edit > Copy 10000

@@ -143,9 +143,11 @@ namespace Tests
         // Take-off > Concrete and formwork of the Create menu's foundations on two 3 m columns at
         // x 0 and 6000 (CAD lines): a 2000 x 1500 footing 600 high under each, a 300 x 500 tie beam
         // from the first to the second and a 1000 x 500 strip along a 6 m CAD line at y 6000. The
-        // foundations' concrete 2 x 2 x 1.5 x 0.6 + 1 x 0.5 x 6 + 0.3 x 0.5 x 6 = 3.6 + 3 + 0.9 =
-        // 7.5 m3; formwork on the footings' and the strip's sides, 2 x 7 x 0.6 + 14 x 0.5 = 15.4,
-        // and on the tie beam's two, 2 x 6 x 0.5 = 6: 21.4 m2. A tie beam alone: 0.9 m3 and 6 m2.
+        // foundations' concrete, the tie beam's 4 m between the footings' faces (x 1000 to 5000),
+        // 2 x 2 x 1.5 x 0.6 + 1 x 0.5 x 6 + 0.3 x 0.5 x 4 = 3.6 + 3 + 0.6 = 7.2 m3; formwork on the
+        // footings' and the strip's sides, 2 x 7 x 0.6 + 14 x 0.5 = 15.4, less the footings' faces
+        // behind the tie beam's ends, 2 x 0.3 x 0.5, and on the tie beam's two, 2 x 4 x 0.5 = 4:
+        // 19.1 m2. A tie beam alone: 0.9 m3 and 6 m2 on its sides, 0.3 on its ends: 6.3 m2.
         [Fact]
         public void TieBeamIsTakenOffWithTheFoundations()
         {
@@ -158,8 +160,8 @@ namespace Tests
             var alone = new Structure(false, true);
             alone.AddElements(new ZENTEZO.Structures.StructureElements.Foundation.TieBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 300, H = 500 });
 
-            Assert.Equal(new[] { 7.5, 21.4 }, StructuralDesignJobs.ConcreteAndFormwork(structure).Skip(2).Take(2).Select(v => System.Math.Round(v, 6)));
-            Assert.Equal(new[] { 0.9, 6 }, StructuralDesignJobs.ConcreteAndFormwork(alone).Skip(2).Take(2).Select(v => System.Math.Round(v, 6)));
+            Assert.Equal(new[] { 7.2, 19.1 }, StructuralDesignJobs.ConcreteAndFormwork(structure).Skip(2).Take(2).Select(v => System.Math.Round(v, 6)));
+            Assert.Equal(new[] { 0.9, 6.3 }, StructuralDesignJobs.ConcreteAndFormwork(alone).Skip(2).Take(2).Select(v => System.Math.Round(v, 6)));
         }
     }
 }

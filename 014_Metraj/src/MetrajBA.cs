@@ -294,7 +294,7 @@ namespace Metraj
                         }
                     }
                     else if (e is TieBeam bag)
-                        TemBil.Add(new TemKarsBilPoligon(Serit(new Vec2(bag.Start.X, bag.Start.Y), new Vec2(bag.End.X, bag.End.Y), bag.B), bag.Start.Z, bag.Start.Z + bag.H, TemelOzellik.BagKiris, bag));
+                        TemBil.Add(new TemKarsBilPoligon(Serit(new Vec2(bag.Start.X, bag.Start.Y), new Vec2(bag.End.X, bag.End.Y), bag.B), bag.Start.Z, bag.Start.Z + bag.H, TemelOzellik.BagKiris | TemelOzellik.KalipVar, bag));
                     else if (e is MatSlab radye && radye.Bound != null)
                     {
                         var p = TemKarsBilPoligon.Yeni(radye);
@@ -329,16 +329,9 @@ namespace Metraj
                 // pieces taking it times the height.
                 for (int i = 0; i + 1 < ZOnem.Count; i++)
                 {
-                    var Aralik = TemBil.Where(t => t.AralikGecerli(ZOnem[i], ZOnem[i + 1]) && !t.Ozellik.HasFlag(TemelOzellik.BagKiris)).ToList();
+                    var Aralik = TemBil.Where(t => t.AralikGecerli(ZOnem[i], ZOnem[i + 1])).ToList();
                     TemelHacim += Birlesim(Aralik).Sum(s => s.Alan()) / 1e6 * (ZOnem[i + 1] - ZOnem[i]);
                     TemelKalip += Birlesim(Aralik.Where(t => t.Ozellik.HasFlag(TemelOzellik.KalipVar))).Sum(s => s.SonucCevre()) * (ZOnem[i + 1] - ZOnem[i]);
-                }
-                // A tie beam apart: its section along its length, formwork on its two sides (its ends
-                // meet the footings it joins, it stands on the ground).
-                foreach (var bag in TemBil.Where(t => t.Ozellik.HasFlag(TemelOzellik.BagKiris)))
-                {
-                    TemelHacim += bag.GetVolume();
-                    TemelKalip += 2 * (bag.Cevre()[1] - bag.Cevre()[0]).Length * (bag.TopZ - bag.BottomZ);
                 }
             }
 

@@ -112,17 +112,23 @@ namespace ZENTEZO.Structures.ElementConnectors
         internal static NodeLinker[] ConnectTwoFrame(Frame mainframe, Frame frame2, double ToleranceSameNode)
         {
             var linkers = new List<NodeLinker>();
-            double reach = Reach(mainframe) + ElementConnectorManager.ClashCheckTolerance;
             foreach (var end in new[] { frame2.Start, frame2.End })
             {
                 if (mainframe.Joints.Any(n => n != null && n.NodeLocation.DistanceTo(end) <= Structure.NodeTolerance))
                     continue;
                 Vector3d point = Nearest(mainframe, end);
-                double distance = point.DistanceTo(end);
-                if (distance > Structure.NodeTolerance && distance <= reach)
+                if (point.DistanceTo(end) > Structure.NodeTolerance && Reaches(mainframe, end))
                     linkers.Add(new NodeLinker(mainframe, frame2, point, end, ToleranceSameNode));
             }
             return linkers.ToArray();
+        }
+
+        /// <summary>
+        /// The point lies inside the frame: within half its section's larger side of its axis.
+        /// </summary>
+        internal static bool Reaches(Frame frame, Vector3d point)
+        {
+            return Nearest(frame, point).DistanceTo(point) <= Reach(frame) + ElementConnectorManager.ClashCheckTolerance;
         }
 
         /// <summary>
@@ -186,7 +192,7 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// <summary>
         /// Whether the two frames' axes are parallel.
         /// </summary>
-        private static bool ControlParallel(Frame fr1, Frame fr2)
+        internal static bool ControlParallel(Frame fr1, Frame fr2)
         {
             return fr1.DirectionX.Cross(fr2.DirectionX).Length < 1e-6;
         }

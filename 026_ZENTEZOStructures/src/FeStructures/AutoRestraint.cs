@@ -124,7 +124,8 @@ namespace ZENTEZO.Structures.FeStructures
         }
 
         /// <summary>
-        /// No other member has an end, or runs, at the point.
+        /// No other member has an end, or runs, at the point, nor has it inside its section over
+        /// its span, running across the member (where the analysis joins the two, ConnectTwoFrame).
         /// </summary>
         static bool IsFreeEnd(Vector3d point, Frame frame, StructureElement[] allelements)
         {
@@ -133,7 +134,8 @@ namespace ZENTEZO.Structures.FeStructures
                 if (other == frame) continue;
                 var axis = other.End - other.Start;
                 double t = (point - other.Start).Dot(axis) / axis.Dot(axis);
-                if (t >= -1e-9 && t <= 1 + 1e-9 && (other.Start + axis * t - point).Length < 1e-6) return false;
+                if (t >= -1e-9 && t <= 1 + 1e-9 && ((other.Start + axis * t - point).Length < 1e-6
+                    || !ElementConnectors.ConnectorFrame.ControlParallel(other, frame) && ElementConnectors.ConnectorFrame.Reaches(other, point))) return false;
             }
             return true;
         }

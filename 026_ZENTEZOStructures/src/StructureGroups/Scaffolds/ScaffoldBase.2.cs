@@ -719,7 +719,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         void CreateColumns()
         {
             // Each line of split points gets its standards from AltOfset up to the top lift; the
-            // edge's own line is the inner one, the line B off it the outer one. Their feet are
+            // edge's own line is the inner one, the line B off it the outer one; a point already
+            // holding a standard (the corner two edges share) keeps that one. Their feet are
             // held as a column's are (their automatic supports on).
             columnsiç = new List<SteelColumn[]>();
             columnsdış = new List<SteelColumn[]>();
@@ -727,10 +728,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 return;
             for (int i = 0; i < splitlines.Count; i++)
             {
-                var columns = splitlines[i].Select(p => new SteelColumn(p + new Vector3d(0, 0, altofset), p + new Vector3d(0, 0, lifts[^1]), columnsectionselector?.Section, material) { Automatic_Restrain = { Enabled = true } }).ToArray();
+                var columns = splitlines[i].Select(p => columnsiç.Concat(columnsdış).SelectMany(c => c).FirstOrDefault(c => c.Start.DistanceTo(p + new Vector3d(0, 0, altofset)) <= Structure.NodeTolerance)
+                    ?? new SteelColumn(p + new Vector3d(0, 0, altofset), p + new Vector3d(0, 0, lifts[^1]), columnsectionselector?.Section, material) { Automatic_Restrain = { Enabled = true } }).ToArray();
                 (b > 0 && i % 2 == 1 ? columnsdış : columnsiç).Add(columns);
             }
-            ElementList.AddElements(columnsiç.Concat(columnsdış).SelectMany(c => c).ToArray(), keycolumns);
+            ElementList.AddElements(columnsiç.Concat(columnsdış).SelectMany(c => c).Distinct().ToArray(), keycolumns);
         }
 
         void CreateColumnDikmeler()
