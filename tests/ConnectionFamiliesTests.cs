@@ -160,8 +160,10 @@ namespace Tests
         // defaults (190 + 2 x 20 = 230 by 200, 20 thick) on the column cut down 50 + 20 + 20 = 90
         // under the chords (3910 to 3930), each bottom plate on its half (x 7885 to 8000, 8000 to
         // 8115; 3930 to 3950), the edge plates over the axis (x 7980 to 8000, 8000 to 8020, 200
-        // high) bolted by 2 x 2 M20 x 65 33 in from their edges (y -/+ 67, z 3983, 4117). The
-        // two-sided truss joints, whose limbs and brace plates nothing fills, make nothing.
+        // high) bolted by 2 x 2 M20 x 65 33 in from their edges (y -/+ 67, z 3983, 4117); after
+        // Edit > Update twice with a chord selected, its 2 chord welds and its bolts, those and
+        // each bottom plate's 2 on the top plate (x 8000 -/+ 57.5, y -/+ 67, z 3940), as laid.
+        // The two-sided truss joints, whose limbs and brace plates nothing fills, make nothing.
         [Fact]
         public void TrussFamiliesLayTheirPartsAsTheirSisters()
         {
@@ -183,6 +185,11 @@ namespace Tests
             Assert.Equal(new[] { new[] { (7885d, 8115d), (3910d, 3930d) }, new[] { (7885d, 8000d), (3930d, 3950d) }, new[] { (8000d, 8115d), (3930d, 3950d) }, new[] { (7980d, 8000d), (3950d, 4150d) }, new[] { (8000d, 8020d), (3950d, 4150d) } },
                 new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate[] { two.ColumnTopPlate, two.TrussBottomPlate1, two.TrussBottomPlate2, two.EdgePlate1, two.EdgePlate2 }.Select(p => new[] { Box(p)[0], Box(p)[2] }));
             Assert.Equal(new[] { (7990d, -67d, 3983d), (7990d, -67d, 4117d), (7990d, 67d, 3983d), (7990d, 67d, 4117d) }, Points(two.BoltEdgePlateEdgePlate.AllBolts.Select(b => b.Point)));
+            two.Structure.AddElements(new StructureBaseElement[] { two }); // the chooser adds it to the model
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { two.BottomFrame1 });
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { two.BottomFrame1 });
+            Assert.Equal(new object[] { 2, (7942.5, -67d, 3940d), (7942.5, 67d, 3940d), (7990d, -67d, 3983d), (7990d, -67d, 4117d), (7990d, 67d, 3983d), (7990d, 67d, 4117d), (8057.5, -67d, 3940d), (8057.5, 67d, 3940d) },
+                new object[] { two.Welds.Length }.Concat(Points(two.Bolts.SelectMany(b => b.Calculate3dBoltPositions())).Cast<object>()));
 
             foreach (var type in new[] { typeof(TrussConnectionTwoSide), typeof(TrussConnectionBoltedTwoSide) })
             {

@@ -64,6 +64,8 @@ namespace Tests
         // two working stories (CreateScaffoldsAndCranesTests'): its size panel's splits hold its 3
         // bays and 2 lifts. Non-uniform distances ticked and 4 bays typed, its standards stand at
         // x 0, 1500, 3000, 4500, 6000 on both lines; 3 lifts typed, they rise to 3 x 2 m = 6000.
+        // After File > Save and Open, the opened scaffold's non-uniform box unticked, its bays go
+        // back to at most 2000: 6000 / 2000 = 3, standards at x 0, 2000, 4000, 6000.
         [Fact]
         public void BaysAndLiftsTypedInTheScaffoldSplitPanelsLayIt()
         {
@@ -78,6 +80,11 @@ namespace Tests
             var columns = scaffold.GetColumns();
             Assert.Equal(new[] { 0.0, 1500, 3000, 4500, 6000 }.SelectMany(x => new[] { x, x }), columns.Select(c => System.Math.Round(c.StartPoint.X, 3)).OrderBy(x => x));
             Assert.All(columns, c => Assert.Equal(6000, c.EndPoint.Z, 3));
+
+            var model = Global.DegiskenlikMerkezi.CurrentContainer.Structure = ModelSavingTests.SavedAndOpened(Global.DegiskenlikMerkezi.CurrentContainer.Structure); // File > Save, then Open
+            var opened = (ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldBase)model.StructureGroups.Single();
+            new MultiValueProperty(nameof(opened.IsNonUniformDistance), new object[] { opened }).Value = false;
+            Assert.Equal(new[] { 0.0, 2000, 4000, 6000 }.SelectMany(x => new[] { x, x }), opened.GetColumns().Select(c => System.Math.Round(c.StartPoint.X, 3)).OrderBy(x => x));
         }
 
         // The menu's end plate joint of an IPE240 beam (120 wide) on an HEA200 column's top

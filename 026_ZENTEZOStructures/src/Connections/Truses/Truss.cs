@@ -147,6 +147,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            // An update lays the joint again: its keyed lists are emptied first, as its parts are.
+            foreach (var kind in new[] { BracePlateParts, GussetParts, PlatePartsTwoPart, PlateParts, BoltParts }) kind.Clear();
             BracePlate1 = new TrussColumnTopBracePlate();
             this.BracePlate2 = new TrussColumnTopBracePlate();
             BracePlateParts.Add(0, BracePlate1);

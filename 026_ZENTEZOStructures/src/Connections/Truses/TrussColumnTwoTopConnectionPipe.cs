@@ -39,37 +39,26 @@ namespace ZENTEZO.Structures.Connections.Truses
             // The base parts are built first so that an override of CreateCut can cut parts that
             // already exist.
             base.SetPartsInner();
-            // The set TrussColumnTwoTopConnection lays, under the same keys: the column's top
-            // plate, each truss's bottom plate on its half of it under its bottom chord, its edge
-            // plate standing over the column's axis; the bottom plates bolted to the top plate,
-            // the edge plates to each other, each chord welded to its bottom plate.
+            // The set TrussColumnTwoTopConnection lays, as its sisters out of the keyed part lists
+            // (which an update laying the joint again does not empty): the column's top plate,
+            // each truss's bottom plate on its half of it under its bottom chord, its edge plate
+            // standing over the column's axis; the bottom plates bolted to the top plate, the
+            // edge plates to each other, each chord welded to its bottom plate.
             BracePlate1 = new TrussColumnTopBracePlate();
             BracePlate2 = new TrussColumnTopBracePlate();
-            BracePlateParts.Add(0, BracePlate1);
-            BracePlateParts.Add(1, BracePlate2);
             GussetFront = new PartGussetRectangle() { Name = "GussetFront" };
             GussetBack = new PartGussetRectangle() { Name = "GussetBack" };
-            GussetParts.Add(0, GussetFront);
-            GussetParts.Add(1, GussetBack);
             ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
             ColumnTopPlate.SetDefault();
-            GussetParts.Add(2, ColumnTopPlate);
             TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, 0);
             TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, 0);
-            PlatePartsTwoPart.Add(0, TrussBottomPlate1);
-            PlatePartsTwoPart.Add(1, TrussBottomPlate2);
             EdgePlate1 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate1", ParentPlate = TrussBottomPlate1 };
             EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
-            PlateParts.Add(0, EdgePlate1);
-            PlateParts.Add(1, EdgePlate2);
             SizeEdgePlate(EdgePlate1, TrussBottomPlate1, BottomFrame1);
             SizeEdgePlate(EdgePlate2, TrussBottomPlate2, BottomFrame2);
             TopPlateBolt1 = new BoltPlatePlate(TrussBottomPlate1, ColumnTopPlate) { Name = "TopPlateBolt1" };
             TopPlateBolt2 = new BoltPlatePlate(TrussBottomPlate2, ColumnTopPlate) { Name = "TopPlateBolt2" };
             BoltEdgePlateEdgePlate = new BoltPlatePlate(EdgePlate1, EdgePlate2) { Name = "BoltEdgePlateEdgePlate" };
-            BoltParts.Add(0, TopPlateBolt1);
-            BoltParts.Add(1, TopPlateBolt2);
-            BoltParts.Add(2, BoltEdgePlateEdgePlate);
             new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
             new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
             CreateCut();

@@ -7,9 +7,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
     public abstract partial class ScaffoldBase
     {
         /// <summary>
-        /// Raised when a setting of the scaffold changes, with the new value, before it is stored.
+        /// Raised when a setting of the scaffold changes, with the new value, before it is stored;
+        /// empty until handed one, also on a scaffold File > Open makes without its initialisers.
         /// </summary>
-        public CollectionChangeEventHandler GroupsChanged = delegate { };
+        public CollectionChangeEventHandler GroupsChanged { get => groupschanged ??= delegate { }; set => groupschanged = value; }
+        CollectionChangeEventHandler groupschanged;
 
         /// <summary>
         /// Element types of the scaffold's shapes: the side (outer) posts and the inner posts.
