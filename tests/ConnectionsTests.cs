@@ -1474,13 +1474,17 @@ namespace Tests
             Assert.Equal((20d, 20d, 120d, 280d), (second.ConnectionRule.BeamEndPlateThickness, second.ConnectionRule.ColumnEndPlateThickness, second.ConnectionRule.EndPlateWidth, second.ConnectionRule.EndPlateHeight));
 
             // The welded end plate joint: its plate of the same defaults, welded to the beam and to
-            // the column, and no bolts.
+            // the column, and no bolts. Lying on the column's face (x 95, its mid-plane at 105,
+            // z 3000 -/+ 140 on the column up to 3500), it is welded to it round its outline on
+            // that side: 280 high and 120 wide, each twice.
             var third = new ConnectionColumnToBeam3 { Structure = structure };
             third.CreateConnection(column, beam);
             Assert.Same(third.EndPlate, Assert.Single(third.Parts));
             Assert.Equal("PL20x120x280", third.EndPlate.GetSectionString());
             Assert.Empty(third.Bolts);
             Assert.Equal(new object[] { beam, column }, third.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.MainPart).OrderBy(m => m == column));
+            Assert.Equal(new[] { (120d, 95d, 95d), (120d, 95d, 95d), (280d, 95d, 95d), (280d, 95d, 95d) }, third.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Single(w => w.MainPart == column).WeldParts
+                .Select(p => p.WeldSurface.Points).Select(p => (System.Math.Round(p[0].DistanceTo(p[1]), 3), System.Math.Round(p[0].X, 3), System.Math.Round(p[1].X, 3))).OrderBy(p => p));
         }
     }
 }
