@@ -2996,8 +2996,8 @@ namespace Tests
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal(75f, b.Length));
         }
         // The same two IPE240 on the IPE300 joined by the full-depth shear moment joint: its top
-        // plate as thick as its 10 thick shear plates (was 0); each shear plate as long as the
-        // IPE300's clear web, 300 - 2 x 10.7 = 278.6 (was the secondary beam's 4000 less 25.7),
+        // plate as thick as its 10 thick shear plates; each shear plate as long as the
+        // IPE300's clear web, 300 - 2 x 10.7 = 278.6,
         // so the joint stays connected, laid along the IPE300 from the joint (the secondary
         // beams' ends at x 3000; not from the IPE300's end at 6000), 10.7 - 5 = 5.7 in from it:
         // x 2994.3 to 2715.7. The M20 bolts laid on the first shear plate through both

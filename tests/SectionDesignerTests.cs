@@ -309,7 +309,7 @@ namespace Tests
         }
 
         // A welded I 400 x 400, tw 4, tf 6 is open and thin-walled: It = Σ b t³ / 3 =
-        // 2·400·6³/3 + 388·4³/3 = 57 600 + 8 277 = 65 877 (Saint-Venant's A⁴ / (4π² Ip) gave 152 900).
+        // 2·400·6³/3 + 388·4³/3 = 57 600 + 8 277 = 65 877.
         [Fact]
         public void WeldedIHasTheTorsionConstantOfItsThinWalls()
         {

@@ -124,8 +124,7 @@ namespace Tests
         // bottom plate (20 each, 168.2 + 2 x 20 = 208.2 long along the chord) under the chord, the
         // column cut down 57 + 20 + 20 = 97, and welds the chord to its bottom plate along its line
         // of contact, its underside (y 0, z 4000 - 57 = 3943), on both sides, over the plate from
-        // its end (x 0) to the plate's end (208.2 / 2 = 104.1): one piece, where its 64-sided
-        // outline, rising 57 (1 - cos 5.625°) = 0.27 beside that line, gave two 5.6 across its end.
+        // its end (x 0) to the plate's end (208.2 / 2 = 104.1): one piece.
         [Fact]
         public void PipeColumnTopJointWeldsTheChordToItsBottomPlate()
         {
@@ -140,7 +139,6 @@ namespace Tests
 
             var weld = Assert.Single(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>());
             Assert.Equal((members[2], joint.TrussBottomPlate), (weld.MainPart, weld.WeldedPart));
-            Assert.Contains((0d, 0d, 3943d), weld.WeldParts.SelectMany(w => w.WeldSurface.Points).Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))));
             Assert.Equal(new[] { (0d, 0d, 3943d), (104.1, 0d, 3943d) }, Assert.Single(weld.WeldParts).WeldSurface.Points.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))));
         }
 

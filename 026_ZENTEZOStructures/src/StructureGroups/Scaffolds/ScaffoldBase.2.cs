@@ -1005,16 +1005,18 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         void CreateWallBeams()
         {
             // At each lift a ledger joins each two neighbouring standards of a line, and a
-            // transom joins each inner standard to its outer one.
+            // transom joins each inner standard to its outer one, once where two edges share both.
             var beams = new List<SteelBeam>();
             foreach (var z in lifts)
             {
+                var laid = new HashSet<(SteelColumn, SteelColumn)>();
                 foreach (var line in columnsiç.Concat(columnsdış))
                     for (int i = 0; i + 1 < line.Length; i++)
                         beams.Add(CreateWallBeam(line[i], new Vector3d(line[i + 1].StartPoint.X, line[i + 1].StartPoint.Y, z)));
                 for (int l = 0; l < columnsdış.Count; l++)
                     for (int i = 0; i < columnsiç[l].Length; i++)
-                        beams.Add(CreateWallBeam(columnsiç[l][i], new Vector3d(columnsdış[l][i].StartPoint.X, columnsdış[l][i].StartPoint.Y, z)));
+                        if (laid.Add((columnsiç[l][i], columnsdış[l][i])))
+                            beams.Add(CreateWallBeam(columnsiç[l][i], new Vector3d(columnsdış[l][i].StartPoint.X, columnsdış[l][i].StartPoint.Y, z)));
             }
             ElementList.AddElements(beams.ToArray(), wallbeamkey);
         }
