@@ -153,7 +153,12 @@ namespace Tests
         // columns 4 m high at x 0 and 6000 (CAD lines to columns), a beam at z 4000 and a tie at 0
         // between their faces, x 150 to 5850 (CAD lines to beams, IPE 300 given), 10 and 4 kN/m of
         // LIVE on them, every member's automatic supports box ticked: the beam and the tie stand on
-        // the columns, each foot carrying (10 + 4) x 5.7 / 2 = 39.9 kN.
+        // the columns, each foot carrying (10 + 4) x 5.7 / 2 = 39.9 kN. The columns with a beam
+        // seated on their tops (its axis at z 4150, x 0 to 6000, its bottom flange on them) and
+        // 10 kN/m, the boxes ticked, Analysis > Supports: each foot 10 x 6 / 2 = 30 kN; a beam at
+        // 4000 from face to face drawn alone, its box ticked, Supports (its ends pinned), then the
+        // columns drawn, their boxes ticked, Supports again: the beam gives up its pins and frames
+        // into the columns, each foot 10 x 5.7 / 2 = 28.5 kN.
         [Fact]
         public void WallSheetingAndStairWeighOnWhatHoldsThem()
         {
@@ -184,6 +189,32 @@ namespace Tests
             Solve(portal, "LIVE");
             var live = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(portal).Single(c => c.Name == "LIVE");
             Assert.Equal(new[] { 39900.0, 39900 }, new[] { 0, 6 }.Select(x => System.Math.Round(portal.LastFEyapı.FindNode(new Vector3d(x, 0, 0)).GetReactionForces(live)[2], 1)));
+            var ipe300 = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
+            void draw(Structure model, bool columns, double from, double z)
+            {
+                if (columns)
+                    new ConverterManager(model).ConvertColumn(new[] { 0, 6000 }.Select(x => new LinedEntityCad(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000))).ToArray(), true, default);
+                else
+                    new ConverterManager(model).ConvertBeams(new[] { new LinedEntityCad(new Vector3d(from, 0, z), new Vector3d(6000 - from, 0, z)) }, true, default);
+                foreach (var member in Held(model.Elements.OfType<Frame>().Where(f => f is Column == columns).ToArray()))
+                    member.Section = ipe300;
+                ZENTEZO.Structures.FeStructures.AutoRestraint.Calculate(model.Elements.ToArray(), model.Details);
+            }
+            double[] feet(Structure model)
+            {
+                ZENTEZO.Editor.StructuralDesignJobs.AddDistributedLoad(model, model.Elements.OfType<Beam>().ToArray<object>(), 10);
+                Solve(model, "LIVE");
+                var modellive = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(model).Single(c => c.Name == "LIVE");
+                return new[] { 0, 6 }.Select(x => System.Math.Round(model.LastFEyapı.FindNode(new Vector3d(x, 0, 0)).GetReactionForces(modellive)[2], 1)).ToArray();
+            }
+            var seated = Window(new Structure());
+            draw(seated, true, 0, 0);
+            draw(seated, false, 0, 4150);
+            Assert.Equal(new[] { 30000.0, 30000 }, feet(seated));
+            var later = Window(new Structure());
+            draw(later, false, 150, 4000);
+            draw(later, true, 0, 0);
+            Assert.Equal(new[] { 28500.0, 28500 }, feet(later));
         }
 
         // The beam (240.04 N), wall and door of the test above selected and Edit > Copy 10000

@@ -43,7 +43,7 @@ namespace ZENTEZO.Structures.FeStructures
             }
             assingautocolumnrestraint(auto.OfType<Column>().Where(c => !onfooting(c)).ToArray(), bases);
             assingautocolumnrestraint_workshop(auto.OfType<ColumnShapeFrameBase>().Where(c => !(c is Column) && !onfooting(c)).ToArray(), allelements, bases);
-            assingautobeamrestraint(auto.OfType<Beam>().Where(b => IsFreeEnd(b.Start, b, allelements) || IsFreeEnd(b.End, b, allelements)).ToArray());
+            assingautobeamrestraint(auto.OfType<Beam>().ToArray());
             AssingShearWallAutoRestraint(allelements.OfType<ShearWall2PH>().ToArray());
         }
 
@@ -67,12 +67,16 @@ namespace ZENTEZO.Structures.FeStructures
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void assingautobeamrestraint(Beam[] beams)
         {
-            // A beam end that stands on nothing is held in its three directions (a pin).
+            // A beam end that stands on nothing is held in its three directions (a pin); one that
+            // stands on a member gives up the pin laid here (a support of any other kind stays).
+            var pin = new[] { true, true, true, false, false, false };
             foreach (var beam in beams)
             {
                 var elements = beam.Structure?.Elements.ToArray() ?? new StructureElement[0];
                 if (IsFreeEnd(beam.Start, beam, elements)) beam.Start_Restrain = new NodeRestraint(true, true, true, false, false, false);
+                else if (beam.Start_Restrain.ToBoolArray().SequenceEqual(pin)) beam.Start_Restrain = new NodeRestraint(false, false, false, false, false, false);
                 if (IsFreeEnd(beam.End, beam, elements)) beam.End_Restrain = new NodeRestraint(true, true, true, false, false, false);
+                else if (beam.End_Restrain.ToBoolArray().SequenceEqual(pin)) beam.End_Restrain = new NodeRestraint(false, false, false, false, false, false);
             }
         }
 
@@ -125,7 +129,8 @@ namespace ZENTEZO.Structures.FeStructures
 
         /// <summary>
         /// No other member has an end, or runs, at the point, nor has it inside its section over
-        /// its span, running across the member (where the analysis joins the two, ConnectTwoFrame).
+        /// its span or above its top, running across the member (where the analysis joins the two,
+        /// ConnectTwoFrame).
         /// </summary>
         static bool IsFreeEnd(Vector3d point, Frame frame, StructureElement[] allelements)
         {
@@ -134,8 +139,9 @@ namespace ZENTEZO.Structures.FeStructures
                 if (other == frame) continue;
                 var axis = other.End - other.Start;
                 double t = (point - other.Start).Dot(axis) / axis.Dot(axis);
-                if (t >= -1e-9 && t <= 1 + 1e-9 && ((other.Start + axis * t - point).Length < 1e-6
-                    || !ElementConnectors.ConnectorFrame.ControlParallel(other, frame) && ElementConnectors.ConnectorFrame.Reaches(other, point))) return false;
+                bool over = t >= -1e-9 && t <= 1 + 1e-9;
+                if (over && (other.Start + axis * t - point).Length < 1e-6 || (over || point.Z > Math.Max(other.Start.Z, other.End.Z) + 1e-6)
+                    && !ElementConnectors.ConnectorFrame.ControlParallel(other, frame) && ElementConnectors.ConnectorFrame.Reaches(other, point)) return false;
             }
             return true;
         }
