@@ -855,6 +855,38 @@ namespace Tests
             Assert.Equal(3, column.Naming.ParentAssembly.Parts.Length);
             Assert.Equal(6, beam.Naming.ParentAssembly.Parts.Length);
             Assert.Contains(joint.EndPlate2, column.Naming.ParentAssembly.Parts);
+
+            // The welded haunch and this one from the family chooser on these members, each in a
+            // model of its own, saved and opened (File > Save, Open), laid again by Edit > Update,
+            // then the opened beam made 270 deep and 135 wide in the members' editor: the welded
+            // joint keeps its 5 parts (the top plate and the two pairs of gussets), this one its 20
+            // (its 7 plates and gussets, the beam's cut, its bolt group and 11 welds); the bottom
+            // gusset runs from the column's face (95), and in this one from its two 20 thick plates
+            // (135), the beam's new depth 270 along it, from the beam's bottom, 3000 - 270 / 2 =
+            // 2865, down 270 to 2595.
+            (int, double, double, double, double) Opened(System.Type type)
+            {
+                var model = new Structure(false, true);
+                var members = new Frame[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), column.Section, steel), new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), beam.Section, steel) };
+                model.AddElements(members);
+                model.AddElements(new StructureBaseElement[] { ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(type, model, members) });
+                var opened = (ConnectionColumnToBeamMid)(Global.DegiskenlikMerkezi.CurrentContainer.Structure = ModelSavingTests.SavedAndOpened(model)).Connections.Single(); // Open makes it the window's model
+                ZENTEZO.Structures.Usermakros.MultiValueProperty.setasync = false;
+                ZENTEZO.Structures.Usermakros.MultiValueProperty.PropertyChangedFinish += ZENTEZO.Editor.StructuralDesignJobs.UpdateChangedObjects;
+                try
+                {
+                    ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { opened });
+                    new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(Frame.Section), new object[] { opened.Beam }).Value = new WideFlangeSection(270, 6.6f, 10.2f, 135);
+                }
+                finally
+                {
+                    ZENTEZO.Structures.Usermakros.MultiValueProperty.PropertyChangedFinish -= ZENTEZO.Editor.StructuralDesignJobs.UpdateChangedObjects;
+                    Global.DegiskenlikMerkezi.CurrentContainer.Structure = null;
+                }
+                var p = opened.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartGussetTriangle>().Select(g => g.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray()).OrderBy(g => g.Min(q => q.Z)).First();
+                return (opened.GetAllElements().Length, System.Math.Round(p.Min(q => q.X), 6), System.Math.Round(p.Max(q => q.X), 6), System.Math.Round(p.Min(q => q.Z), 6), System.Math.Round(p.Max(q => q.Z), 6));
+            }
+            Assert.Equal(new[] { (5, 95d, 365d, 2595d, 2865d), (20, 135d, 405d, 2595d, 2865d) }, new[] { Opened(typeof(ConnectionColumnToBeamHaunchWelded)), Opened(typeof(ConnectionColumnToBeamHaunchDoublePlate)) });
         }
 
         // The welded corner haunch at an HEA200 column (190 deep, flanges 10, web 6.5) where an

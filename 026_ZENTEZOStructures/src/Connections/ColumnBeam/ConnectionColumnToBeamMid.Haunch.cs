@@ -44,6 +44,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 return mainframe;
             }
         }
+        [System.NonSerialized]
         private HaunchFrame mainframe;
         private Vector3d jointy;
 
