@@ -949,6 +949,13 @@ namespace Tests
         // holes, Ag = 2400, An = (120 - 44) 20 = 1520 mm², min(0.9 x 235 Ag, 0.75 x 360 An) =
         // 410400 N (0.17057); sheared along two holes, Agv = 5600, Anv = 4720 mm²,
         // min(0.6 x 235 Agv, 0.75 x 0.6 x 360 Anv) = 764640 N.
+        // A column standing to 3100 with that beam from its axis at 3000 (its far end held by a
+        // pin), joined by the welded end plate from the chooser (ConnectionColumnToBeam3): the
+        // column's top, within the beam's depth, is linked to the node the two share, and the
+        // plate's weld on the column's face (x 95, up to its top: 240 + 240 + 120 at 20, A =
+        // 12000 mm², centroid at 2956, I = 73.728e6 mm⁴) takes the beam's own end forces, V =
+        // 70 kN, M = 70 x 0.095 = 6.65 kNm: √((6.65e6 x 143 / I)² + (70000 / A)²) = 14.156
+        // N/mm² over 162: 0.0874.
         [Fact]
         public void EndPlateOnAColumnFaceTakesTheLinkForces()
         {
@@ -968,6 +975,25 @@ namespace Tests
             Assert.Equal(764640, plate.Results.Last().Rv, 0);
             Assert.Equal(0.17057, plate.SafeFactor, 4);
             Assert.Equal(0.19429, endplate.DesignResult.SafeFactor, 4);
+
+            structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3100), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel)
+            {
+                Start_Release = new FrameEndRelease { R2 = 0, R3 = 0 },
+                End_Release = new FrameEndRelease { R2 = 0, R3 = 0 },
+                End_Restrain = new NodeRestraint(true, true, true, false, false, false),
+            };
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            foreach (var loadcase in new[] { dead, live })
+                beam.AddLoad(new TekilLoadsFrame(loadcase, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50, LoadDistance = 0.5f });
+            var welded = ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam3), structure, new StructureElement[] { column, beam });
+            structure.AddElements(welded);
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g));
+            Assert.Equal(0.0874, Assert.IsType<Designer.Steel.Connections.Welds.WeldDesigner>(welded.Elements.Single(e => e.Connector is ZENTEZO.Structures.Connections.Connectors.Welds.Weld w && w.MainPart == column).DesignReport).SafeFactor, 4);
         }
 
         // The end plate of that frame (280 x 120 x 20, S235, bolts 60 apart across and 230.2

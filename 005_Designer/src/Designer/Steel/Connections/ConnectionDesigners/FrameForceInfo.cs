@@ -79,14 +79,16 @@ public partial class FrameForceInfo
     }
 
     /// <summary>
-    /// The links of the analysis model at the frame's connected node.
+    /// The links of the analysis model at the frame's connected node; none where another
+    /// member's piece shares that node, which then takes the frame's forces itself.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private bool detectlink()
     {
         var piece = DirectConnect_Frame[0];
         var node = IsStartConnected ? piece.Nodes[0] : piece.Nodes[piece.Nodes.Length - 1];
-        LinksFe = (Frame.Structure?.LastFEyapı?.GetElementsAll() ?? []).OfType<LinkFE>().Where(l => l.Node1 == node || l.Node2 == node).ToArray();
+        var elements = Frame.Structure?.LastFEyapı?.GetElementsAll() ?? [];
+        LinksFe = elements.OfType<FrameFE>().Any(e => e.Nodes.Contains(node) && !Frame.FEResult.Elements.Contains(e)) ? [] : elements.OfType<LinkFE>().Where(l => l.Node1 == node || l.Node2 == node).ToArray();
         linkisstartconnected = LinksFe.Select(l => l.Node1 == node).ToArray();
         linkresults = LinksFe.Select(l => new LinkResults(l)).ToArray();
         return LinksFe.Length > 0;
