@@ -73,9 +73,9 @@ namespace ZENTEZO.Structures.FeStructures
             foreach (var beam in beams)
             {
                 var elements = beam.Structure?.Elements.ToArray() ?? new StructureElement[0];
-                if (IsFreeEnd(beam.Start, beam, elements)) beam.Start_Restrain = new NodeRestraint(true, true, true, false, false, false);
+                if (IsFreeEnd(beam.Start, beam, elements)) beam.Start_Restrain = new NodeRestraint(pin);
                 else if (beam.Start_Restrain.ToBoolArray().SequenceEqual(pin)) beam.Start_Restrain = new NodeRestraint(false, false, false, false, false, false);
-                if (IsFreeEnd(beam.End, beam, elements)) beam.End_Restrain = new NodeRestraint(true, true, true, false, false, false);
+                if (IsFreeEnd(beam.End, beam, elements)) beam.End_Restrain = new NodeRestraint(pin);
                 else if (beam.End_Restrain.ToBoolArray().SequenceEqual(pin)) beam.End_Restrain = new NodeRestraint(false, false, false, false, false, false);
             }
         }
