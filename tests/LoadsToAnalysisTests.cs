@@ -155,7 +155,9 @@ namespace Tests
         // LIVE on them, every member's automatic supports box ticked: the beam and the tie stand on
         // the columns, each foot carrying (10 + 4) x 5.7 / 2 = 39.9 kN. The columns with a beam
         // seated on their tops (its axis at z 4150, x 0 to 6000, its bottom flange on them) and
-        // 10 kN/m, the boxes ticked, Analysis > Supports: each foot 10 x 6 / 2 = 30 kN; a beam at
+        // 10 kN/m, the boxes ticked, Analysis > Supports: each foot 10 x 6 / 2 = 30 kN, and the same
+        // with an IPE 330 seated at 4165, deeper than the columns are wide (the columns' tops within
+        // its reach, its ends 165 above them beyond theirs); a beam at
         // 4000 from face to face drawn alone, its box ticked, Supports (its ends pinned), then the
         // columns drawn, their boxes ticked, Supports again: the beam gives up its pins and frames
         // into the columns, each foot 10 x 5.7 / 2 = 28.5 kN.
@@ -190,14 +192,14 @@ namespace Tests
             var live = ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(portal).Single(c => c.Name == "LIVE");
             Assert.Equal(new[] { 39900.0, 39900 }, new[] { 0, 6 }.Select(x => System.Math.Round(portal.LastFEyapı.FindNode(new Vector3d(x, 0, 0)).GetReactionForces(live)[2], 1)));
             var ipe300 = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
-            void draw(Structure model, bool columns, double from, double z)
+            void draw(Structure model, bool columns, double from, double z, ZENTEZO.Structures.DataBases.ArcelorSection section = null)
             {
                 if (columns)
                     new ConverterManager(model).ConvertColumn(new[] { 0, 6000 }.Select(x => new LinedEntityCad(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000))).ToArray(), true, default);
                 else
                     new ConverterManager(model).ConvertBeams(new[] { new LinedEntityCad(new Vector3d(from, 0, z), new Vector3d(6000 - from, 0, z)) }, true, default);
                 foreach (var member in Held(model.Elements.OfType<Frame>().Where(f => f is Column == columns).ToArray()))
-                    member.Section = ipe300;
+                    member.Section = section ?? ipe300;
                 ZENTEZO.Structures.FeStructures.AutoRestraint.Calculate(model.Elements.ToArray(), model.Details);
             }
             double[] feet(Structure model)
@@ -211,6 +213,10 @@ namespace Tests
             draw(seated, true, 0, 0);
             draw(seated, false, 0, 4150);
             Assert.Equal(new[] { 30000.0, 30000 }, feet(seated));
+            var deeper = Window(new Structure());
+            draw(deeper, true, 0, 0);
+            draw(deeper, false, 0, 4165, ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE330"));
+            Assert.Equal(new[] { 30000.0, 30000 }, feet(deeper));
             var later = Window(new Structure());
             draw(later, false, 150, 4000);
             draw(later, true, 0, 0);

@@ -216,7 +216,7 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// <summary>
         /// The point of the frame's axis nearest p.
         /// </summary>
-        static Vector3d Nearest(Frame frame, Vector3d p)
+        internal static Vector3d Nearest(Frame frame, Vector3d p)
         {
             Vector3d axis = frame.End - frame.Start;
             return frame.Start + axis * Math.Max(0, Math.Min(1, (p - frame.Start).Dot(axis) / axis.Dot(axis)));

@@ -129,8 +129,8 @@ namespace ZENTEZO.Structures.FeStructures
 
         /// <summary>
         /// No other member has an end, or runs, at the point, nor has it inside its section over
-        /// its span or above its top, running across the member (where the analysis joins the two,
-        /// ConnectTwoFrame).
+        /// its span or above its top, or its top below the point within the member's own reach there,
+        /// running across the member (where the analysis joins the two, ConnectTwoFrame).
         /// </summary>
         static bool IsFreeEnd(Vector3d point, Frame frame, StructureElement[] allelements)
         {
@@ -140,8 +140,9 @@ namespace ZENTEZO.Structures.FeStructures
                 var axis = other.End - other.Start;
                 double t = (point - other.Start).Dot(axis) / axis.Dot(axis);
                 bool over = t >= -1e-9 && t <= 1 + 1e-9;
-                if (over && (other.Start + axis * t - point).Length < 1e-6 || (over || point.Z > Math.Max(other.Start.Z, other.End.Z) + 1e-6)
-                    && !ElementConnectors.ConnectorFrame.ControlParallel(other, frame) && ElementConnectors.ConnectorFrame.Reaches(other, point)) return false;
+                var top = other.Start.Z >= other.End.Z ? other.Start : other.End;
+                if (over && (other.Start + axis * t - point).Length < 1e-6 || (over || point.Z > top.Z + 1e-6) && !ElementConnectors.ConnectorFrame.ControlParallel(other, frame)
+                    && (ElementConnectors.ConnectorFrame.Reaches(other, point) || point.Z > top.Z + 1e-6 && ElementConnectors.ConnectorFrame.Nearest(frame, top).DistanceTo(point) < 1e-6 && ElementConnectors.ConnectorFrame.Reaches(frame, top))) return false;
             }
             return true;
         }
