@@ -164,6 +164,9 @@ namespace Tests
         // Edit > Update twice with a chord selected, its 2 chord welds and its bolts, those and
         // each bottom plate's 2 on the top plate (x 8000 -/+ 57.5, y -/+ 67, z 3940), as laid.
         // The two-sided truss joints, whose limbs and brace plates nothing fills, make nothing.
+        // On a UPN 160 chord and an L 80 x 8 diagonal from it, of the catalogue's rows or of their
+        // shapes, the gusset joint's gusset and the pipe joint's brace plate are as thick as a
+        // brace's gusset, the diagonal's thickest wall rounded up: 8.
         [Fact]
         public void TrussFamiliesLayTheirPartsAsTheirSisters()
         {
@@ -198,6 +201,16 @@ namespace Tests
                 structure.AddElements(members);
                 Assert.Null(ConnectionCreateHelper.CreateWithElements(type, structure, members));
             }
+
+            float Gusset(System.Type type, bool shape)
+            {
+                SectionDesigner.GeometricSection Catalogue(string group, string name) { var row = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>(group, name); return shape ? (SectionDesigner.GeometricSection)row.CreateCopy() : row; }
+                var members = new Frame[] { new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(4000, 0, 4000), Catalogue("Tapper_Channel", "UPN160"), Steel), new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(3000, 0, 5000), Catalogue("Angle", "L80X8"), Steel) };
+                var structure = new Structure(false, true);
+                structure.AddElements(members);
+                return ConnectionCreateHelper.CreateWithElements(type, structure, members).Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset>().Single().Thickness;
+            }
+            Assert.Equal(new[] { 8f, 8f, 8f, 8f }, new[] { false, true }.SelectMany(shape => new[] { Gusset(typeof(TrussConnection), shape), Gusset(typeof(TrussConnectionPipe), shape) }));
         }
 
         // The radial top plate on an HEA200 column in a metre model: 20 mm, 0.02 thick.

@@ -1051,6 +1051,65 @@ namespace Tests
             Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
             // The beams taken in the column's place: no joint.
             Assert.Null(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { beam1, beam2, column }));
+
+            // On File > New, members from Tools > CAD lines, their sections picked in the members'
+            // editor among the catalogue's rows: an HEA 240 column (230 deep, web 7.5, flanges 12)
+            // from 0 to 4000 and an IPE 300 beam (300 deep, web 7.1, flanges 150 x 10.7) from its
+            // axis at 3500, or that beam as a main beam and an IPE 240 (flanges 9.8) from (3000, 0)
+            // to (3000, 4000), or a UPN 160 chord (65 wide) and an L 80 x 8 diagonal; each joint from
+            // the chooser reads the rows' web and flanges. 1. The bolts through the end plate (20)
+            // and the column's flange: 20 + 12 + 25 = 57, M20 x 60 (ConnectionColumnToBeam1,
+            // ConnectionEndPlate1); through the corner haunch's 10 plate: 10 + 12 + 25 = 47, 50;
+            // through the end plate and the main beam's web: 20 + 7.1 + 25 = 52.1, 55; through the
+            // clip angle (L100x8) and the column's flange, 8 + 12 + 25 = 45, or the main beam's web,
+            // 8 + 7.1 + 25 = 40.1: 45. 2. The beam-to-beam end plate, fin plate and purlin cleat
+            // on the main beam's web face, 7.1 / 2 = 3.55 off its axis, the fin plate welded to it
+            // along its one edge there. 3. ConnectionEndPlate1's stiffeners as thick as the beam's
+            // flanges, 10.7, and 230 - 2 x 12 = 206 long between the column's flanges, its web
+            // plates 206 long; ConnectionHaunch's gusset as thick as the beam's web, 7.1, its plate
+            // as its flange, 10.7; the clip angles 300 - 2 x (10.7 + 10) = 258.6 and 240 - 2 x (9.8
+            // + 10) = 200.4 high, the fin plate and the cleat 200.4; the truss gusset's top
+            // distances 65 / 4 = 16.25.
+            T Chosen<T>(params (Vector3d start, Vector3d end, string group, string name)[] lines) where T : ZENTEZO.Structures.Connections.DetailBase
+            {
+                var model = new Structure();
+                foreach (var line in lines)
+                {
+                    var cad = new object[] { new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntityCad(line.start, line.end) };
+                    if (line.start.X == line.end.X && line.start.Y == line.end.Y)
+                        new ZENTEZO.Structures.Tools.CadConverters.ConverterManager(model).ConvertColumn(cad, true, default);
+                    else
+                        new ZENTEZO.Structures.Tools.CadConverters.ConverterManager(model).ConvertBeams(cad, true, default);
+                }
+                var members = model.Elements.OfType<Frame>().ToArray();
+                ZENTEZO.Structures.Usermakros.MultiValueProperty.setasync = false;
+                for (int i = 0; i < members.Length; i++)
+                    new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(Frame.Section), new object[] { members[i] }).Value = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>(lines[i].group, lines[i].name);
+                return Assert.IsType<T>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(T), model, members));
+            }
+            var hea240 = (new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), "Flange", "HEA240");
+            var ipe300 = (new Vector3d(0, 0, 3500), new Vector3d(6000, 0, 3500), "Flange", "IPE300");
+            var ipe240 = (new Vector3d(3000, 0, 3500), new Vector3d(3000, 4000, 3500), "Flange", "IPE240");
+            double Length(BoltLinear bolts) => bolts.AllBolts.Select(b => (double)b.Length).Distinct().Single();
+            double[] Extent(ZENTEZO.Structures.Connections.ConnectionParts.Part part, int i)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => p[i]).ToArray();
+                return new[] { System.Math.Round(c.Min(), 3), System.Math.Round(c.Max() - c.Min(), 3) };
+            }
+            var endplate = Chosen<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionEndPlate1>(hea240, ipe300);
+            var haunch = Chosen<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunch>(hea240, ipe300);
+            var beamplate = Chosen<ZENTEZO.Structures.Connections.BeamBeam.BeamBeamEndPlate>(ipe300, ipe240);
+            var fin = Chosen<ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate>(ipe300, ipe240);
+            var cleat = Chosen<ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionCleatPlate>(ipe300, ipe240);
+            var angles = Chosen<ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel>(hea240, ipe300);
+            var beamangles = Chosen<ZENTEZO.Structures.Connections.BeamBeam.BeamBeamAngel>(ipe300, ipe240);
+            var truss = Chosen<ZENTEZO.Structures.Connections.Truses.TrussConnection>((new Vector3d(0, 0, 4000), new Vector3d(4000, 0, 4000), "Tapper_Channel", "UPN160"), (new Vector3d(2000, 0, 4000), new Vector3d(3000, 0, 5000), "Angle", "L80X8"));
+            Assert.Equal(new object[] { 60d, 60d, 50d, 55d, 45d, 45d, 3.55, 3.55, 3.55, 1, (10.7, 206d), 206d, (7.1, 10.7), 258.6, 200.4, 200.4, 200.4, (16.25, 16.25) }, new object[] {
+                Length(Chosen<ConnectionColumnToBeam1>(hea240, ipe300).BoltEndPlate), Length(endplate.BoltEndPlate), Length(Chosen<ConnectionHaunchCorner>(hea240, ipe300).BoltEndPlate), Length(beamplate.BoltEndPlate), Length(angles.BoltLeft), Length(beamangles.BoltLeft),
+                Extent(beamplate.EndPlate, 1)[0], Extent(fin.ShearPlate, 1)[0], Extent(cleat.CleatPlate, 1)[0], fin.Welds.Single().WeldParts.Length,
+                endplate.Stiffeners.Select(s => (System.Math.Round(s.Thickness, 3), Extent(s, 0)[1])).Distinct().Single(), endplate.WebPlates.Select(p => Extent(p, 0)[1]).Distinct().Single(),
+                (System.Math.Round(haunch.GussetTriangle.Thickness, 3), System.Math.Round(haunch.GussetTriangleBottomPlate.Thickness, 3)), Extent(angles.LeftAngle, 2)[1], Extent(beamangles.LeftAngle, 2)[1], Extent(fin.ShearPlate, 2)[1], Extent(cleat.CleatPlate, 2)[1],
+                (truss.BracePlate.FirstSideTopDistance.Value, truss.BracePlate.SecondSideTopDistance.Value) });
         }
 
         [Fact]

@@ -60,6 +60,10 @@ namespace ZENTEZO.Structures.DataBases
 
         private static void modify_values_aftercreatinf_forarcelorsections(AnalysisSection sec)
         {
+            // An I's or a channel's web and flange thicknesses and flange width, as the joints read
+            // them on a section (its shape is made of them).
+            if (sec is ArcelorSection row && (row is ArselorFlange || row is ArcelorChannel))
+                (row.WebThickness, row.tfs, row.FlangeWidth) = (row.Thickness, row.Alt_Thickness_of_chamber, row.B);
         }
 
 

@@ -56,6 +56,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         public override void SetPartsInner()
         {
             BraceGusset gg = new BraceGusset(this.SrtructuralControl, this.Chord);
+            // The gusset is as thick as a brace's (BraceConnectionEnd.SocketSizes) unless the joint
+            // sets its thickness.
+            if (sb1GussetThickness <= 0)
+                SetInitBraceGussetDefaults();
+            gg.Thickness = sb1GussetThickness;
             // The gusset takes every member that ends on the chord at the joint.
             gg.asal = this.SubFrame;
             gg.CreateGusset();

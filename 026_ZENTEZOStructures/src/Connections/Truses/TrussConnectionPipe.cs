@@ -28,6 +28,10 @@ namespace ZENTEZO.Structures.Connections.Truses
             if (BracePlate ==null)
             {
                 BracePlate = new TrussBracePlate();
+                // As thick as the truss joint's gusset (TrussConnection).
+                if (sb1GussetThickness <= 0)
+                    SetInitBraceGussetDefaults();
+                BracePlate.Thickness = sb1GussetThickness;
                 BracePlate.CreatePart(ColumnSide.Side2);
                 BracePlate.ApplyCut(BottomCut, GeometryType.NotSet);
                 Parts.Add(BracePlate);

@@ -390,7 +390,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// </summary>
         public double FaceDistance(Vector3d way)
         {
-            return Section is FrameSections.SingleSections.WideFlangeSection ? System.Math.Abs(way.Dot(DirectionY.Normalize())) * Section.tw / 2 + System.Math.Abs(way.Dot(DirectionZ.Normalize())) * Height / 2 : HalfExtent(way);
+            return Section is FrameSections.SingleSections.WideFlangeSection or DataBases.ArselorFlange ? System.Math.Abs(way.Dot(DirectionY.Normalize())) * Section.tw / 2 + System.Math.Abs(way.Dot(DirectionZ.Normalize())) * Height / 2 : HalfExtent(way);
         }
     }
 

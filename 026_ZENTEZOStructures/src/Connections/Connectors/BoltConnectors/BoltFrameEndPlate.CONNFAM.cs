@@ -68,7 +68,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 if (Plate1?.OnColumnFace is StructureElements.Frames.Frame member && (Plate2 == null || Plate2.ReferenceFrame != Plate1.ReferenceFrame))
                 {
                     var normal = ((ConnectionParts.BaseParts.PartPlate)Plate1).Normal;
-                    grip += (float)(member.Section is FrameSections.SingleSections.WideFlangeSection && System.Math.Abs(normal.Dot(member.DirectionY.Normalize())) > 0.5 ? member.Section.tw : member.Section?.tfs ?? 0);
+                    grip += (float)(member.Section is FrameSections.SingleSections.WideFlangeSection or DataBases.ArselorFlange && System.Math.Abs(normal.Dot(member.DirectionY.Normalize())) > 0.5 ? member.Section.tw : member.Section?.tfs ?? 0);
                 }
                 return grip;
             }
