@@ -664,6 +664,14 @@ namespace Tests
         // gives the table's A 5381 mm², Iy 83.56e6, Iz 6.038e6 mm⁴ within 0.03%): Zx = Wpl,y =
         // 628.4e3 mm³ (table); 1.4D gives Mu = 84 kNm against φ Mp = 0.9 x 235 x 628.4e3e-9 =
         // 132.907 kNm: ratio 0.63202 (the chords add 1 mm² of fillet, 0.02% of Zx: to 3 places).
+        // The same IPE 300 framing into a catalogue HEA 200 column (4 m, fixed at its foot) at z
+        // 3000, freed in bending there and pinned 6 m on, under D = L = 30 kN typed 2000 from its
+        // start: 1.2D + 1.6L = 84 kN, 56 kN at the column, Mu = 56 x 2 = 112 kNm under the load,
+        // between the control points: 112 / 132.907 = 0.843. Started at the column's face (95, 0,
+        // 3000), its link puts 56 x 0.095 = 5.32 kNm on the column's piece below 3000 (the one
+        // above carries nothing): Pu / φc Pn = 56 / 838.38 (WindowDesignTests) = 0.0668 < 0.2, so
+        // H1-1b: 0.0334 + 5.32 / 90.86 = 0.0919, φb Mp = 0.9 x 235 x 429.6e3 mm³ (its outline;
+        // F1-1 Cb = 1.64 of 0.12, 2.72 and 5.32 kNm at 1, 2 and 3 m keeps LTB over 4 m past Mp).
         [Fact]
         public void DatabaseCantileverInMillimetres()
         {
@@ -682,6 +690,20 @@ namespace Tests
 
             Assert.Equal(-0.0413200, beam.EndNode.NodeFe.GetDisplacement(dead)[2], 6);
             Assert.Equal(0.63202, code.Beams.Single().SafeFactor, 3);
+
+            AiscLrdfDesigner Framed(float start)
+            {
+                var model = new Structure(false, true);
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "HEA200"), MemberModels.Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+                var b1 = new SteelBeam(new Vector3d(start, 0, 3000), new Vector3d(start + 6000, 0, 3000), ipe, MemberModels.Steel()) { Start_Release = new FrameEndRelease { R2 = 0, R3 = 0 }, End_Restrain = new NodeRestraint(true, true, true, false, false, false) };
+                model.AddElements(new StructureBaseElement[] { column, b1 });
+                model.LoadManager.Add(new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false }, new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false });
+                foreach (var loadcase in ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(model))
+                    ZENTEZO.Editor.StructuralDesignJobs.AddPointLoad(model, new object[] { loadcase, b1 }, 30, 2000);
+                return MemberModels.DesignedBy(model, (s, g) => new AiscLrdfDesigner(s, g));
+            }
+            Assert.Equal(0.843, Framed(0).Beams.Single().SafeFactor, 3);
+            Assert.Equal(0.0919, Framed(95).Frames.Single().SafeFactor, 4);
         }
     }
 

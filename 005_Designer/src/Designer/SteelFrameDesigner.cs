@@ -8,6 +8,7 @@ using ZENTEZO.Structures;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.DesingCodes.AiscBases;
@@ -140,11 +141,10 @@ namespace Designer
         /// </summary>
         public void Calculate_Aisc(CodeDesignerBase codebase, AiscCodeType codetype, EartQuakeCodeBase deprem, params LoadCombination[] combinations)
         {
-            // The frame is checked at its ends, its quarter points and its middle, under each
-            // combination.
+            // The frame is checked at its control points (ControlPoints) under each combination.
             var totalresults = new List<SteelFrameMultiLocationResult>();
             ResultCombinations = (combinations ?? new LoadCombination[0]).Where(IsUygun).ToArray();
-            designcombo_aisc(totalresults, ResultCombinations, null, new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }, codetype);
+            designcombo_aisc(totalresults, ResultCombinations, null, ControlPoints(), codetype);
             Results = totalresults;
         }
 
@@ -204,11 +204,10 @@ namespace Designer
         /// </summary>
         public void Calculate_ec3(CodeDesignerBase codebase, AiscCodeType codetype, EartQuakeCodeBase deprem, params LoadCombination[] combinations)
         {
-            // The frame is checked at its ends, its quarter points and its middle, under each
-            // combination.
+            // The frame is checked at its control points (ControlPoints) under each combination.
             var totalresults = new List<SteelFrameMultiLocationResult>();
             ResultCombinations = (combinations ?? new LoadCombination[0]).Where(IsUygun).ToArray();
-            designcombo_ec3(totalresults, ResultCombinations, null, new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }, codetype);
+            designcombo_ec3(totalresults, ResultCombinations, null, ControlPoints(), codetype);
             Results = totalresults;
         }
 
@@ -258,10 +257,26 @@ namespace Designer
         }
 
         /// <summary>
+        /// The frame's ends, quarter points and middle, then each inner node of its analysis pieces
+        /// twice (GetTestLocations takes the piece above it, then the one below) and each point
+        /// load on it (relative to its length; at most 50, GetControlPointSafeFactor's): its
+        /// largest forces stand at one of them.
+        /// </summary>
+        private float[] ControlPoints()
+        {
+            var pieces = codebase_pieces();
+            double length = ParentFrame.Length * ParentFrame.Structure.LengthScale;
+            var loads = pieces.SelectMany(pc => ResultCombinations.SelectMany(c => c.LoadCases).Distinct().SelectMany(lc => pc.fe.GetLoads(lc)).OfType<TekilLoadsFrame>()
+                .Select(l => pc.start + (l.DistType == LoadDistanceType.Relatif ? l.LoadDistance * pc.fe.Length : l.LoadDistance)));
+            return new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }.Concat(pieces.Skip(1).SelectMany(pc => new[] { pc.start, pc.start }).Concat(loads).Select(x => (float)(x / length))).Take(50).ToArray();
+        }
+
+        /// <summary>
         /// The frame's test locations at the control points (relative to its length) under the
-        /// combination. The buckling lengths are the member's length times its effective length
-        /// factors (its design parameters); the compression flange is unbraced over the length
-        /// unless a diaphragm holds the member.
+        /// combination, on the piece a point falls in (at a node the piece above it, and the piece
+        /// below it where the point is given again). The buckling lengths are the member's length
+        /// times its effective length factors (its design parameters); the compression flange is
+        /// unbraced over the length unless a diaphragm holds the member.
         /// </summary>
         private Infos.SteelFrameTestLocation[] GetTestLocations(LoadCombination combo, float[] controlpoints)
         {
@@ -273,10 +288,10 @@ namespace Designer
             var pieces = codebase_pieces();
             float length = (float)(ParentFrame.Length * ParentFrame.Structure.LengthScale), ltb = Properties.DiaphragmBraced ? 0 : length;
             var k = ParentFrame.DesignParemters;
-            return controlpoints.Select(c =>
+            return controlpoints.Select((c, i) =>
             {
                 double x = c * length;
-                var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
+                var piece = pieces.Last(pc => pc.start <= x + (Array.IndexOf(controlpoints, c) < i ? -1e-6 : 1e-6) * length || pc.start == pieces[0].start);
                 var analysis = new Infos.AnalysisInfo { Forces = piece.fe.GetInternalForces(combo, Math.Min(x - piece.start, piece.fe.Length)).Data };
                 return new Infos.SteelFrameTestLocation(c, section, analysis, length, (float)(k.BucklingFactor2 * length), (float)(k.BucklingFactor3 * length), ltb, ltb, length);
             }).ToArray();
