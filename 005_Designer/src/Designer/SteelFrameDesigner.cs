@@ -266,7 +266,8 @@ namespace Designer
         {
             var pieces = codebase_pieces();
             double length = ParentFrame.Length * ParentFrame.Structure.LengthScale;
-            var loads = pieces.SelectMany(pc => ResultCombinations.SelectMany(c => c.LoadCases).Distinct().SelectMany(lc => pc.fe.GetLoads(lc)).OfType<TekilLoadsFrame>()
+            var cases = ResultCombinations.SelectMany(c => c.LoadCases).Distinct().ToArray();
+            var loads = pieces.SelectMany(pc => cases.SelectMany(lc => pc.fe.GetLoads(lc)).OfType<TekilLoadsFrame>()
                 .Select(l => pc.start + (l.DistType == LoadDistanceType.Relatif ? l.LoadDistance * pc.fe.Length : l.LoadDistance)));
             return new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }.Concat(pieces.Skip(1).SelectMany(pc => new[] { pc.start, pc.start }).Concat(loads).Select(x => (float)(x / length))).Take(50).ToArray();
         }

@@ -141,8 +141,9 @@ namespace ZENTEZO.Structures.FeStructures
                 double t = (point - other.Start).Dot(axis) / axis.Dot(axis);
                 bool over = t >= -1e-9 && t <= 1 + 1e-9;
                 var top = other.Start.Z >= other.End.Z ? other.Start : other.End;
-                if (over && (other.Start + axis * t - point).Length < 1e-6 || (over || point.Z > top.Z + 1e-6) && !ElementConnectors.ConnectorFrame.ControlParallel(other, frame)
-                    && (ElementConnectors.ConnectorFrame.Reaches(other, point) || point.Z > top.Z + 1e-6 && ElementConnectors.ConnectorFrame.Nearest(frame, top).DistanceTo(point) < 1e-6 && ElementConnectors.ConnectorFrame.Reaches(frame, top))) return false;
+                bool above = point.Z > top.Z + 1e-6;
+                if (over && (other.Start + axis * t - point).Length < 1e-6 || (over || above) && !ElementConnectors.ConnectorFrame.ControlParallel(other, frame)
+                    && (ElementConnectors.ConnectorFrame.Reaches(other, point) || above && ElementConnectors.ConnectorFrame.Nearest(frame, top).DistanceTo(point) < 1e-6 && ElementConnectors.ConnectorFrame.Reaches(frame, top))) return false;
             }
             return true;
         }
