@@ -148,8 +148,8 @@ namespace Tests
 
         // Trusses of 100 x 100 members (web 6, flanges 8) at z 4000. The two-plate joint on a
         // chord and two verticals (x 2000 and 4000): a gusset for each, as the single gusset
-        // joint lays its one, on the chord's face (z 4050), 3/4" = 19.05 past it plus 2 x 6
-        // (weld, thinnest wall) high (to 4081.05), 50 + 6 + 100 / 4 = 81 either side of its
+        // joint lays its one, on the chord's face (z 4050), 3/4" = 19.05 past it plus 100 + 2 x 6
+        // (depth, weld: thinnest wall) high (to 4181.05), 50 + 6 + 100 / 4 = 81 either side of its
         // vertical. The end plate splice of two chords meeting at x 6000: each end closed by a
         // plate of the end plate defaults (20 thick, 100 wide, 100 + 2 x 20 = 140 long), back to
         // back (x 5980 to 6000, 6000 to 6020), each chord cut at its plate (6000 - 20 = 5980
@@ -166,13 +166,19 @@ namespace Tests
         // The two-sided truss joints, whose limbs and brace plates nothing fills, make nothing.
         // On a UPN 160 chord and an L 80 x 8 diagonal from it, of the catalogue's rows or of their
         // shapes, the gusset joint's gusset and the pipe joint's brace plate are as thick as a
-        // brace's gusset, the diagonal's thickest wall rounded up: 8.
+        // brace's gusset, the diagonal's thickest wall rounded up: 8. On a 114 x 120 I chord (web
+        // 5, flanges 8) at z 5000 and an IPE 200 diagonal at 45° from x 3000 (the two-plate
+        // joint's with a box 80 x 80 x 6.3 diagonal from there too), the gusset joint's gusset,
+        // the two-plate joint's for the IPE and the pipe joint's brace plate alike: 9 thick, on
+        // the chord's face (5057), its top 19.05 + 200 (the diagonal's depth) + 2 x 5.6 = 230.25
+        // past it along the diagonal, 100 + 5 + 30 = 135 either side of it: H 258.3, points
+        // (-133.9, 0) (124.4, 258.3) (315.3, 67.4) (247.9, 0), z 5057 to 5315.3.
         [Fact]
         public void TrussFamiliesLayTheirPartsAsTheirSisters()
         {
             Frame Member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), Chord, Steel);
             var plates = Make<TrussConnectionTwoPlate>(new Structure(false, true), Member(0, 4000, 6000, 4000), Member(2000, 4000, 2000, 5000), Member(4000, 4000, 4000, 5000));
-            Assert.Equal(new[] { (1919d, 2081d, 4050d, 4081.05), (3919d, 4081d, 4050d, 4081.05) }, new[] { plates.BracePlate1, plates.BracePlate2 }.Select(p => Box(p)).Select(b => (b[0].Item1, b[0].Item2, b[2].Item1, b[2].Item2)));
+            Assert.Equal(new[] { (1919d, 2081d, 4050d, 4181.05), (3919d, 4081d, 4050d, 4181.05) }, new[] { plates.BracePlate1, plates.BracePlate2 }.Select(p => Box(p)).Select(b => (b[0].Item1, b[0].Item2, b[2].Item1, b[2].Item2)));
 
             var chords = new[] { Member(0, 4000, 6000, 4000), Member(6000, 4000, 12000, 4000) };
             var splice = Make<TrussSpliceEndPlate>(new Structure(false, true), chords);
@@ -211,6 +217,12 @@ namespace Tests
                 return ConnectionCreateHelper.CreateWithElements(type, structure, members).Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset>().Single().Thickness;
             }
             Assert.Equal(new[] { 8f, 8f, 8f, 8f }, new[] { false, true }.SelectMany(shape => new[] { Gusset(typeof(TrussConnection), shape), Gusset(typeof(TrussConnectionPipe), shape) }));
+
+            Frame[] Diagonals() => new Frame[] { new SteelBeam(new Vector3d(0, 0, 5000), new Vector3d(9000, 0, 5000), new WideFlangeSection(114, 5, 8, 120), Steel), new SteelBeam(new Vector3d(3000, 0, 5000), new Vector3d(4200, 0, 6200), new WideFlangeSection(200, 5.6f, 8.5f, 100), Steel),
+                new SteelBeam(new Vector3d(3000, 0, 5000), new Vector3d(1800, 0, 6200), new RectanglePipeSection(80, 80, 6.3f, 0, 0), Steel) };
+            var laid = new object[] { 258.3, (-133.9, 0d), (124.4, 258.3), (315.3, 67.4), (247.9, 0d), (5057d, 5315.3), 9f };
+            Assert.Equal(laid.Concat(laid).Concat(laid), new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset[] { Make<TrussConnection>(new Structure(false, true), Diagonals().Take(2).ToArray()).BracePlate, Make<TrussConnectionTwoPlate>(new Structure(false, true), Diagonals()).BracePlate1, Make<TrussConnectionPipe>(new Structure(false, true), Diagonals().Take(2).ToArray()).BracePlate }
+                .SelectMany(g => new object[] { System.Math.Round((double)g.Height, 1) }.Concat(g.PlatePoints.Select(p => (object)(System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1)))).Concat(new object[] { (System.Math.Round(Box(g)[2].Item1, 1), System.Math.Round(Box(g)[2].Item2, 1)), g.Thickness })));
         }
 
         // The radial top plate on an HEA200 column in a metre model: 20 mm, 0.02 thick.

@@ -61,6 +61,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             if (sb1GussetThickness <= 0)
                 SetInitBraceGussetDefaults();
             gg.Thickness = sb1GussetThickness;
+            gg.FrameLenght = sbPlate1Height;
             // The gusset takes every member that ends on the chord at the joint.
             gg.asal = this.SubFrame;
             gg.CreateGusset();

@@ -43,6 +43,10 @@ namespace ZENTEZO.Structures.Connections.Truses
             if (brace == null)
                 return null;
             var gusset = new BraceGusset(brace, mainFrame[0]);
+            if (sb1GussetThickness <= 0)
+                SetInitBraceGussetDefaults();
+            gusset.Thickness = sb1GussetThickness;
+            gusset.FrameLenght = sbPlate1Height;
             gusset.CreateGusset();
             gusset.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(3 / 4f) { Unit = ZENTEZO.UnitConversionLib.LengthUnit.LengthUnit.Inch };
             var side = mainFrame[0].GetSections()[0].GetFlangeWidth() / 4;

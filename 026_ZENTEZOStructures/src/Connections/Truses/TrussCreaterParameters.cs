@@ -103,5 +103,12 @@ namespace ZENTEZO.Structures.Connections.Truses
         public TrussBracePlate() : base()
         {
         }
+
+        /// <summary>
+        /// The brace plate on the chord round the brace.
+        /// </summary>
+        public TrussBracePlate(ZENTEZO.Structures.StructureElements.Frames.Frame structuralcontrol, ZENTEZO.Structures.StructureElements.Frames.Frame chord) : base(structuralcontrol, chord)
+        {
+        }
     }
 }
