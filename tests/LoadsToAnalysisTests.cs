@@ -157,7 +157,8 @@ namespace Tests
         // seated on their tops (its axis at z 4150, x 0 to 6000, its bottom flange on them) and
         // 10 kN/m, the boxes ticked, Analysis > Supports: each foot 10 x 6 / 2 = 30 kN, and the same
         // with an IPE 330 seated at 4165, deeper than the columns are wide (the columns' tops within
-        // its reach, its ends 165 above them beyond theirs); a beam at
+        // its reach, its ends 165 above them beyond theirs), and that IPE 330 running 150 (the
+        // columns' reach) past their tops, x -150 to 6150: each foot 10 x 6.3 / 2 = 31.5 kN; a beam at
         // 4000 from face to face drawn alone, its box ticked, Supports (its ends pinned), then the
         // columns drawn, their boxes ticked, Supports again: the beam gives up its pins and frames
         // into the columns, each foot 10 x 5.7 / 2 = 28.5 kN.
@@ -217,6 +218,10 @@ namespace Tests
             draw(deeper, true, 0, 0);
             draw(deeper, false, 0, 4165, ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE330"));
             Assert.Equal(new[] { 30000.0, 30000 }, feet(deeper));
+            var overhanging = Window(new Structure());
+            draw(overhanging, true, 0, 0);
+            draw(overhanging, false, -150, 4165, ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE330"));
+            Assert.Equal(new[] { 31500.0, 31500 }, feet(overhanging));
             var later = Window(new Structure());
             draw(later, false, 150, 4000);
             draw(later, true, 0, 0);

@@ -129,8 +129,9 @@ namespace ZENTEZO.Structures.FeStructures
 
         /// <summary>
         /// No other member has an end, or runs, at the point, nor has it inside its section over
-        /// its span or above its top, or its top below the point within the member's own reach there,
-        /// running across the member (where the analysis joins the two, ConnectTwoFrame).
+        /// its span or above its top, or its top below the point within the member's own reach, the
+        /// point running on past that top by no more than the other's reach, running across the member
+        /// (where the analysis joins the two, ConnectTwoFrame).
         /// </summary>
         static bool IsFreeEnd(Vector3d point, Frame frame, StructureElement[] allelements)
         {
@@ -143,7 +144,7 @@ namespace ZENTEZO.Structures.FeStructures
                 var top = other.Start.Z >= other.End.Z ? other.Start : other.End;
                 bool above = point.Z > top.Z + 1e-6;
                 if (over && (other.Start + axis * t - point).Length < 1e-6 || (over || above) && !ElementConnectors.ConnectorFrame.ControlParallel(other, frame)
-                    && (ElementConnectors.ConnectorFrame.Reaches(other, point) || above && ElementConnectors.ConnectorFrame.Nearest(frame, top).DistanceTo(point) < 1e-6 && ElementConnectors.ConnectorFrame.Reaches(frame, top))) return false;
+                    && (ElementConnectors.ConnectorFrame.Reaches(other, point) || above && ElementConnectors.ConnectorFrame.Reaches(other, top + point - ElementConnectors.ConnectorFrame.Nearest(frame, top)) && ElementConnectors.ConnectorFrame.Reaches(frame, top))) return false;
             }
             return true;
         }
