@@ -126,7 +126,13 @@ namespace Tests
         // truss's): the column-top joints (the two-top, its pipe, concrete, second and rectangle
         // sisters, the one-truss joint, its pipe and concrete sisters) stack their top plate (20,
         // 3910 to 3930) and bottom plates (20, 3930 to 3950) under the bottom chords' face (4000 -
-        // 50), and the column is cut under the top plate: 4000 - 50 - 20 - 20 = 3910 long.
+        // 50), and the column is cut under the top plate: 4000 - 50 - 20 - 20 = 3910 long. The
+        // two-truss joints (the six steel families as their concrete sister) lay each truss's
+        // brace plate on its bottom chord's face (4050), welded to it, as thick as the diagonal's
+        // thickest wall (8): 50 (brace position) + 100 (its depth) + 2 x 6 (welds) = 162 along
+        // the diagonal, 50 + 6 = 56 beside it, at 45°: (162 + 56) x 0.7071 = 154.149 high (to
+        // 4204.149) and 50 + 154.149 back from the column's axis, where the two end: x 7795.851 to
+        // 8000 and 8000 to 8204.149.
         [Fact]
         public void ColumnTopTrussJointsCutTheColumnUnderTheirTopPlate()
         {
@@ -143,6 +149,12 @@ namespace Tests
                 Assert.IsType(type, joint);
                 Assert.Equal(new[] { (3910d, 3930d), (3930d, 3950d) }, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle>().Select(p => Box(p)[2]).Distinct().OrderBy(z => z));
                 Assert.Equal(3910, column.CutLength, 6);
+                if (joint is TrussColumnTwoTopConnectionBase two)
+                {
+                    var plates = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.TrussColumnTopBracePlate>().ToArray();
+                    Assert.Equal(new[] { (8f, two.BottomFrame1, (4050d, 4204.149)), (8f, two.BottomFrame2, (4050d, 4204.149)) }, plates.Select(p => (p.Thickness, (Frame)joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Single(w => w.WeldedPart == p).MainPart, Box(p)[2])));
+                    Assert.Equal(new[] { (7795.851, 8000d), (8000d, 8204.149) }, plates.Select(p => Box(p)[0]));
+                }
             }
         }
 
@@ -161,8 +173,9 @@ namespace Tests
         // under the chords (3910 to 3930), each bottom plate on its half (x 7885 to 8000, 8000 to
         // 8115; 3930 to 3950), the edge plates over the axis (x 7980 to 8000, 8000 to 8020, 200
         // high) bolted by 2 x 2 M20 x 65 33 in from their edges (y -/+ 67, z 3983, 4117); after
-        // Edit > Update twice with a chord selected, its 2 chord welds and its bolts, those and
-        // each bottom plate's 2 on the top plate (x 8000 -/+ 57.5, y -/+ 67, z 3940), as laid.
+        // Edit > Update twice with a chord selected, its 4 chord welds (to the bottom and brace
+        // plates) and its bolts, those and each bottom plate's 2 on the top plate (x 8000 -/+
+        // 57.5, y -/+ 67, z 3940), as laid.
         // The two-sided truss joints, whose limbs and brace plates nothing fills, make nothing.
         // On a UPN 160 chord and an L 80 x 8 diagonal from it, of the catalogue's rows or of their
         // shapes, the gusset joint's gusset and the pipe joint's brace plate are as thick as a
@@ -191,7 +204,7 @@ namespace Tests
             two.Structure.AddElements(new StructureBaseElement[] { two }); // the chooser adds it to the model
             ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { two.BottomFrame1 });
             ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { two.BottomFrame1 });
-            Assert.Equal(new object[] { 2, (7942.5, -67d, 3940d), (7942.5, 67d, 3940d), (7990d, -67d, 3983d), (7990d, -67d, 4117d), (7990d, 67d, 3983d), (7990d, 67d, 4117d), (8057.5, -67d, 3940d), (8057.5, 67d, 3940d) },
+            Assert.Equal(new object[] { 4, (7942.5, -67d, 3940d), (7942.5, 67d, 3940d), (7990d, -67d, 3983d), (7990d, -67d, 4117d), (7990d, 67d, 3983d), (7990d, 67d, 4117d), (8057.5, -67d, 3940d), (8057.5, 67d, 3940d) },
                 new object[] { two.Welds.Length }.Concat(Points(two.Bolts.SelectMany(b => b.Calculate3dBoltPositions())).Cast<object>()));
 
             foreach (var type in new[] { typeof(TrussConnectionTwoSide), typeof(TrussConnectionBoltedTwoSide) })

@@ -307,7 +307,8 @@ namespace Tests
         // chord 115 - 2 x 33 = 49 holds no two bolts 2.4 x 22 = 52.8 apart, so one at its middle
         // (x 8000 -/+ 57.5), across it two (y -/+ 67), at its mid plane (z 3940). Edit > Update
         // twice with a chord selected keeps them, the edge plates' 2 x 2 (x 7990, y -/+ 67, z
-        // 3950 + 33 = 3983 and 4150 - 33 = 4117) and its 2 chord welds.
+        // 3950 + 33 = 3983 and 4150 - 33 = 4117) and its 4 chord welds (to the bottom and brace
+        // plates).
         [Fact]
         public void TwoTrussesOnOneColumnGetTheTwoTopConnection()
         {
@@ -337,7 +338,7 @@ namespace Tests
                     g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
             ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { two.BottomFrame1 });
             ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { two.BottomFrame1 });
-            Assert.Equal(new object[] { 2, (7942.5, -67d, 3940d), (7942.5, 67d, 3940d), (7990d, -67d, 3983d), (7990d, -67d, 4117d), (7990d, 67d, 3983d), (7990d, 67d, 4117d), (8057.5, -67d, 3940d), (8057.5, 67d, 3940d) },
+            Assert.Equal(new object[] { 4, (7942.5, -67d, 3940d), (7942.5, 67d, 3940d), (7990d, -67d, 3983d), (7990d, -67d, 4117d), (7990d, 67d, 3983d), (7990d, 67d, 4117d), (8057.5, -67d, 3940d), (8057.5, 67d, 3940d) },
                 new object[] { two.Welds.Length }.Concat(two.Bolts.SelectMany(b => b.Calculate3dBoltPositions()).Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p).Cast<object>()));
         }
 

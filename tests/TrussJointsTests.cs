@@ -100,9 +100,9 @@ namespace Tests
         // 8000 and 8000 to 8115, 200 wide, 20 thick, 3922.85 to 3942.85), its edge plate standing
         // over the axis (x 7980 to 8000 and 8000 to 8020, 200 high: to 4142.85), and each bottom
         // plate bolted to the top plate as above, at its mid plane (3932.85); each chord welded to
-        // its bottom plate, and the edge plates bolted together as its sister's: on the first's
-        // mid plane (x 7990), 2 across (y -/+ 67) by 2 up, 33 in from its edges (3975.85 and
-        // 4142.85 - 33 = 4109.85), 20 + 20 + 25 = 65 long.
+        // its bottom plate and brace plate, and the edge plates bolted together as its sister's:
+        // on the first's mid plane (x 7990), 2 across (y -/+ 67) by 2 up, 33 in from its edges
+        // (3975.85 and 4142.85 - 33 = 4109.85), 20 + 20 + 25 = 65 long.
         [Fact]
         public void SecondPipeTwoTopJointLaysSizedPlatesUnderItsChordsAndBoltsThem()
         {
@@ -114,8 +114,8 @@ namespace Tests
                 new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate[] { joint.ColumnTopPlate, joint.TrussBottomPlate1, joint.TrussBottomPlate2, joint.EdgePlate1, joint.EdgePlate2 }.Select(Box));
             Assert.Equal(new[] { (7942.5, -67d, 3932.85, 65f), (7942.5, 67d, 3932.85, 65f) }, Bolts(joint.TopPlateBolt1));
             Assert.Equal(new[] { (8057.5, -67d, 3932.85, 65f), (8057.5, 67d, 3932.85, 65f) }, Bolts(joint.TopPlateBolt2));
-            Assert.Equal(new object[] { (joint.BottomFrame1, joint.TrussBottomPlate1), (joint.BottomFrame2, joint.TrussBottomPlate2), (7990d, -67d, 3975.85, 65f), (7990d, -67d, 4109.85, 65f), (7990d, 67d, 3975.85, 65f), (7990d, 67d, 4109.85, 65f) },
-                joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => (object)((Frame)w.MainPart, (ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.TrussBottomPlate)w.WeldedPart)).Concat(Bolts(joint.BoltEdgePlateEdgePlate).Cast<object>()));
+            Assert.Equal(new object[] { (joint.BottomFrame1, (object)joint.TrussBottomPlate1), (joint.BottomFrame1, (object)joint.BracePlate1), (joint.BottomFrame2, (object)joint.TrussBottomPlate2), (joint.BottomFrame2, (object)joint.BracePlate2), (7990d, -67d, 3975.85, 65f), (7990d, -67d, 4109.85, 65f), (7990d, 67d, 3975.85, 65f), (7990d, 67d, 4109.85, 65f) },
+                joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => (object)((Frame)w.MainPart, (object)w.WeldedPart)).Concat(Bolts(joint.BoltEdgePlateEdgePlate).Cast<object>()));
         }
 
         // A truss's Ø114 pipe bottom chord drawn on the top (z 4000) of a Ø168.2 pipe column, its

@@ -149,10 +149,6 @@ namespace ZENTEZO.Structures.Connections.Truses
         {
             // An update lays the joint again: its keyed lists are emptied first, as its parts are.
             foreach (var kind in new[] { BracePlateParts, GussetParts, PlatePartsTwoPart, PlateParts, BoltParts }) kind.Clear();
-            BracePlate1 = new TrussColumnTopBracePlate();
-            this.BracePlate2 = new TrussColumnTopBracePlate();
-            BracePlateParts.Add(0, BracePlate1);
-            BracePlateParts.Add(1, BracePlate2);
             this.GussetFront = new PartGussetRectangle() { Name = "GussetFront" };
             this.GussetBack = new PartGussetRectangle() { Name = "GussetBack" };
             this.GussetParts.Add(0, this.GussetFront);
@@ -174,6 +170,12 @@ namespace ZENTEZO.Structures.Connections.Truses
             // Each collection keys its parts from 0.
             PlatePartsTwoPart.Add(0, TrussBottomPlate1);
             PlatePartsTwoPart.Add(1, TrussBottomPlate2);
+            // Each truss's brace plate on its chord round its sub frames, tied to its bottom plate,
+            // as on a concrete column (TrussConcreteColumnTwoTopConnection).
+            BracePlate1 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame1, SubFrames1, TrussBottomPlate1);
+            this.BracePlate2 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame2, SubFrames2, TrussBottomPlate2);
+            BracePlateParts.Add(0, BracePlate1);
+            BracePlateParts.Add(1, BracePlate2);
 
             this.EdgePlate1 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate1", ParentPlate = TrussBottomPlate1 };
             this.EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
@@ -199,10 +201,10 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateWeld()
         {
-            // Each truss's bottom chord welded to its bottom plate, as on a concrete column
-            // (TrussConcreteColumnTwoTopConnection).
-            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
-            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
+            // Each truss's bottom chord welded to its bottom plate and brace plate, as on a concrete
+            // column (TrussConcreteColumnTwoTopConnection).
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1, BracePlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2, BracePlate2);
         }
 
 

@@ -43,11 +43,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// </summary>
         public override void SetPartsInner()
         {
-            BracePlate1 = new TrussColumnTopBracePlate();
+            BracePlate1 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame1, SubFrames1, TrussBottomPlate1);
             BracePlate1.Set();
             BracePlate1.ParentConnection = this;
 
-            BracePlate2 = new TrussColumnTopBracePlate();
+            BracePlate2 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame2, SubFrames2, TrussBottomPlate2);
             BracePlate2.Set();
             BracePlate2.ParentConnection = this;
 
@@ -62,9 +62,11 @@ namespace ZENTEZO.Structures.Connections.Truses
 
             TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, 0);
             TrussBottomPlate1.ParentConnection = this;
+            BracePlate1.EndPlate = TrussBottomPlate1;
 
             TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, 0);
             TrussBottomPlate2.ParentConnection = this;
+            BracePlate2.EndPlate = TrussBottomPlate2;
 
 
             // Each bottom plate bolted to the column top plate, as TrussColumnTwoTopConnection's.
@@ -103,9 +105,10 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         private void CreateWeld()
         {
-            // Each truss's bottom chord welded to its bottom plate, as TrussColumnTwoTopConnectionPipe's.
-            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
-            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
+            // Each truss's bottom chord welded to its bottom plate and brace plate, as
+            // TrussColumnTwoTopConnectionPipe's.
+            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1, BracePlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2, BracePlate2);
         }
 
         protected virtual void CreateCut()

@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
 		    if (BracePlate1 == null)
 		    {
-			    BracePlate1 = new TrussColumnTopBracePlate();
+			    BracePlate1 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame1, SubFrames1, TrussBottomPlate1);
 			    BracePlate1.CreatePart(ColumnSide.Side1);
 			    // The column cut is applied before the bottom cut. Side 2 applies the opposite
 			    // member of each pair, so the two brace plates never take the same cut.
@@ -86,6 +86,7 @@ namespace ZENTEZO.Structures.Connections.Truses
                 {
                     // On its half of the top plate under its chord, AraMesafe from the other's.
                     TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, AraMesafe);
+                    BracePlate1.EndPlate = TrussBottomPlate1;
                     TrussBottomPlate1.CreatePart();
                     TrussBottomPlate1.ApplyCut(Columnistart? ColumnCut1 : ColumnCut2 , GeometryType.NotSet);
 
@@ -158,7 +159,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 		    // BracePlate2.CoreCutSide and Side2Frames[0].
 		    if (BracePlate2 == null)
 		    {
-			    BracePlate2 = new TrussColumnTopBracePlate();
+			    BracePlate2 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame2, SubFrames2, TrussBottomPlate2);
 			    BracePlate2.CreatePart(ColumnSide.Side2);
 			    BracePlate2.ApplyCut(Columnistart ? ColumnCut2: ColumnCut1 , GeometryType.NotSet);
 			    BracePlate2.ApplyCut(Columnistart ? BottomCut2: BottomCut1, GeometryType.NotSet);
@@ -182,6 +183,7 @@ namespace ZENTEZO.Structures.Connections.Truses
                 if (TrussBottomPlate2 == null)
                 {
                     TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, AraMesafe);
+                    BracePlate2.EndPlate = TrussBottomPlate2;
                     TrussBottomPlate2.CreatePart();
                     TrussBottomPlate2.ApplyCut(Columnistart? ColumnCut2 : ColumnCut1 , GeometryType.NotSet);
                     Parts.Add(TrussBottomPlate2);

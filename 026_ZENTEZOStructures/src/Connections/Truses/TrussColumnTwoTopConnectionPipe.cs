@@ -41,17 +41,18 @@ namespace ZENTEZO.Structures.Connections.Truses
             base.SetPartsInner();
             // The set TrussColumnTwoTopConnection lays, as its sisters out of the keyed part lists
             // (which an update laying the joint again does not empty): the column's top plate,
-            // each truss's bottom plate on its half of it under its bottom chord, its edge plate
-            // standing over the column's axis; the bottom plates bolted to the top plate, the
-            // edge plates to each other, each chord welded to its bottom plate.
-            BracePlate1 = new TrussColumnTopBracePlate();
-            BracePlate2 = new TrussColumnTopBracePlate();
+            // each truss's bottom plate on its half of it under its bottom chord, its brace plate
+            // on the chord tied to it, its edge plate standing over the column's axis; the bottom
+            // plates bolted to the top plate, the edge plates to each other, each chord welded to
+            // its bottom plate and brace plate.
             GussetFront = new PartGussetRectangle() { Name = "GussetFront" };
             GussetBack = new PartGussetRectangle() { Name = "GussetBack" };
             ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
             ColumnTopPlate.SetDefault();
             TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, 0);
             TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, 0);
+            BracePlate1 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame1, SubFrames1, TrussBottomPlate1);
+            BracePlate2 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame2, SubFrames2, TrussBottomPlate2);
             EdgePlate1 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate1", ParentPlate = TrussBottomPlate1 };
             EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
             SizeEdgePlate(EdgePlate1, TrussBottomPlate1, BottomFrame1);
@@ -59,8 +60,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             TopPlateBolt1 = new BoltPlatePlate(TrussBottomPlate1, ColumnTopPlate) { Name = "TopPlateBolt1" };
             TopPlateBolt2 = new BoltPlatePlate(TrussBottomPlate2, ColumnTopPlate) { Name = "TopPlateBolt2" };
             BoltEdgePlateEdgePlate = new BoltPlatePlate(EdgePlate1, EdgePlate2) { Name = "BoltEdgePlateEdgePlate" };
-            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
-            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
+            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1, BracePlate1);
+            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2, BracePlate2);
             CreateCut();
         }
 

@@ -63,29 +63,30 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public BoltPlatePlate BoltEdgePlateEdgePlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
       
 		/// <summary>
-		/// BracePlate1 and BracePlate2, which the editor shows, are made unless given; nothing lays them.
+		/// BracePlate1 and BracePlate2, which the editor shows, are laid on the chords as its sisters'.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void SetPartsInner()
 		{
             
-			BracePlate1 = BracePlate1 ?? new TrussColumnTopBracePlate();
-			BracePlate2 = BracePlate2 ?? new TrussColumnTopBracePlate();
 			// As TrussColumnTwoTopConnectionPipe's: the column's top plate of the end plate defaults,
 			// each truss's bottom plate on its half of it under its bottom chord, AraMesafe from the
-			// other's, its edge plate standing over the column's axis, the bottom plates bolted to
-			// the top plate, the edge plates to each other, each chord welded to its bottom plate.
+			// other's, its brace plate on the chord tied to it, its edge plate standing over the
+			// column's axis, the bottom plates bolted to the top plate, the edge plates to each
+			// other, each chord welded to its bottom plate and brace plate.
 			ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
 			ColumnTopPlate.SetDefault();
 
 			#region Kıyı Plakaları
 
 			TrussBottomPlate1 = LayBottomPlate(ColumnTopPlate, BottomFrame1, AraMesafe);
+			BracePlate1 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame1, SubFrames1, TrussBottomPlate1);
 			EdgePlate1 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate1", ParentPlate = TrussBottomPlate1 };
 			SizeEdgePlate(EdgePlate1, TrussBottomPlate1, BottomFrame1);
 			TopPlateBolt1 = new BoltPlatePlate(TrussBottomPlate1, ColumnTopPlate) { Name = "TopPlateBolt1" };
 
 			TrussBottomPlate2 = LayBottomPlate(ColumnTopPlate, BottomFrame2, AraMesafe);
+			BracePlate2 = TrussConcreteColumnTwoTopConnection.LayBracePlate(this, BottomFrame2, SubFrames2, TrussBottomPlate2);
 			EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
 			SizeEdgePlate(EdgePlate2, TrussBottomPlate2, BottomFrame2);
 			TopPlateBolt2 = new BoltPlatePlate(TrussBottomPlate2, ColumnTopPlate) { Name = "TopPlateBolt2" };
@@ -107,8 +108,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CreateWeld()
 		{
-			new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1);
-			new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2);
+			new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame1 }, TrussBottomPlate1, BracePlate1);
+			new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { BottomFrame2 }, TrussBottomPlate2, BracePlate2);
 		}
 
 		public float AraMesafe { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }

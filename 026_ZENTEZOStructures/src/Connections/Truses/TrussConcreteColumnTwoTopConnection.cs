@@ -77,6 +77,9 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// </summary>
         internal static TrussColumnTopBracePlate LayBracePlate(Connection connection, Frame chord, Frame[] subframes, TrussBottomPlate plate)
         {
+            // A truss with no sub frame at the joint has nothing to size it on: its plate is left bare.
+            if (subframes.Length == 0)
+                return new TrussColumnTopBracePlate();
             var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(subframes[0].ActualSection as SectionDesigner.GeometricSection);
             var brace = new TrussColumnTopBracePlate(chord, subframes, plate) { Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(subframes.Max(sub => ConnectionBraceBase.FaceClearance(new[] { chord }, sub, sub.Width / 2))) };
             connection.AddConnectionElementsInner(brace);

@@ -1,7 +1,9 @@
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.StructureElements;
+using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 
@@ -51,6 +53,25 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         protected override void CreatePlatePoints()
         {
             base.CreatePlatePoints();
+            // The plate ends where its chord does, at the column's axis (the two trusses' plates
+            // meet there): the outline is cut square to the chord at either end it runs past.
+            var points = PlatePoints.ToList();
+            var ends = new[] { (Chord1.DrawStart - Position).Dot(MainDirection), (Chord1.DrawEnd - Position).Dot(MainDirection) };
+            foreach (var (x, w) in new[] { (ends.Min(), 1), (ends.Max(), -1) })
+            {
+                var cut = new List<Vector2d>();
+                for (int i = 0; i < points.Count; i++)
+                {
+                    Vector2d p = points[i], q = points[(i + 1) % points.Count];
+                    double sp = (p.X - x) * w, sq = (q.X - x) * w;
+                    if (sp >= 0)
+                        cut.Add(p);
+                    if (sp * sq < 0)
+                        cut.Add(p + (q - p) * (sp / (sp - sq)));
+                }
+                points = cut;
+            }
+            SetPlatePoints(points.ToArray());
         }
 
         public override ConnectionElement CreateCopy()
