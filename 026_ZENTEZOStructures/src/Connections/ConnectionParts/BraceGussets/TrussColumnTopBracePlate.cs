@@ -1,9 +1,7 @@
-using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.StructureElements;
-using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 
@@ -54,24 +52,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         {
             base.CreatePlatePoints();
             // The plate ends where its chord does, at the column's axis (the two trusses' plates
-            // meet there): the outline is cut square to the chord at either end it runs past.
-            var points = PlatePoints.ToList();
-            var ends = new[] { (Chord1.DrawStart - Position).Dot(MainDirection), (Chord1.DrawEnd - Position).Dot(MainDirection) };
-            foreach (var (x, w) in new[] { (ends.Min(), 1), (ends.Max(), -1) })
-            {
-                var cut = new List<Vector2d>();
-                for (int i = 0; i < points.Count; i++)
-                {
-                    Vector2d p = points[i], q = points[(i + 1) % points.Count];
-                    double sp = (p.X - x) * w, sq = (q.X - x) * w;
-                    if (sp >= 0)
-                        cut.Add(p);
-                    if (sp * sq < 0)
-                        cut.Add(p + (q - p) * (sp / (sp - sq)));
-                }
-                points = cut;
-            }
-            SetPlatePoints(points.ToArray());
+            // meet there): the outline is cut square to the chord at both its ends.
+            var ends = new[] { Chord1.DrawStart - Position, Chord1.DrawEnd - Position }.OrderBy(t => t.Dot(MainDirection)).ToArray();
+            SplitLineforPlatePolygon(ends[0], ends[0] + TopDirection, out _, out var after);
+            SetPlatePoints(after);
+            SplitLineforPlatePolygon(ends[1], ends[1] + TopDirection, out var before, out _);
+            SetPlatePoints(before);
         }
 
         public override ConnectionElement CreateCopy()
