@@ -3436,7 +3436,8 @@ namespace Tests
         // 3000 - 2.5 - 10 = 2987.5 to 2997.5), 160 - 2 x (7.4 + 10) = 125.2 high, welded to the
         // rafter; its two M20 bolts at the plate's mid plane (x 2992.5), in the middle along it
         // (y 53.1: 100 - 2 x 33 holds no two 2.4 x 22 apart), 33 in from its edges across (z 3000
-        // -/+ 29.6), grip 10 + 5 + 25 = 40 giving the 40 long bolt.
+        // -/+ 29.6), grip 10 + 5 + 25 = 40 giving the 40 long bolt. A UPN 160 purlin of the
+        // program's own channel (web 7.5, flanges 10.5): its cleat 160 - 2 x (10.5 + 10) = 119 high.
         [Fact]
         public void PurlinCleatPlateIsWeldedToTheRafterAndBoltsThePurlinsWeb()
         {
@@ -3454,6 +3455,11 @@ namespace Tests
                 joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((40f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == joint.CleatPlate);
+            purlin.Section = new ChannelSection(160, 7.5f, 10.5f, 65);
+            var channel = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionCleatPlate { Structure = structure };
+            channel.CreateConnection(rafter, purlin);
+            var z = channel.CleatPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => p[2]).ToArray();
+            Assert.Equal(119, z.Max() - z.Min(), 3);
         }
 
         // Two IPE160 purlins starting on that rafter's axis at x = 3000, one along +y, one along

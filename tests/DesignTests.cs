@@ -664,6 +664,8 @@ namespace Tests
         // gives the table's A 5381 mm², Iy 83.56e6, Iz 6.038e6 mm⁴ within 0.03%): Zx = Wpl,y =
         // 628.4e3 mm³ (table); 1.4D gives Mu = 84 kNm against φ Mp = 0.9 x 235 x 628.4e3e-9 =
         // 132.907 kNm: ratio 0.63202 (the chords add 1 mm² of fillet, 0.02% of Zx: to 3 places).
+        // Its shear, the row checked as its I (G2.1(a), h / tw = 39.2 within 2.24 √(E / Fy)): Vu =
+        // 14 kN over φv Vn = 1.0 x 0.6 x 235 x 300 x 7.1 = 300.33 kN: 0.0466.
         // The same IPE 300 framing into a catalogue HEA 200 column (4 m, fixed at its foot) at z
         // 3000, freed in bending there and pinned 6 m on, under D = L = 30 kN typed 2000 from its
         // start: 1.2D + 1.6L = 84 kN, 56 kN at the column, Mu = 56 x 2 = 112 kNm under the load,
@@ -690,6 +692,7 @@ namespace Tests
 
             Assert.Equal(-0.0413200, beam.EndNode.NodeFe.GetDisplacement(dead)[2], 6);
             Assert.Equal(0.63202, code.Beams.Single().SafeFactor, 3);
+            Assert.Equal(0.0466, code.Beams.Single().GetSafeFactor(SteelFrameInfoType.Shear), 4);
 
             AiscLrdfDesigner Framed(float start)
             {

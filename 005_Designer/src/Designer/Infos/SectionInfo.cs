@@ -59,7 +59,7 @@ namespace Designer.Infos
         void Initialize(Frame frame, FrameMaterial material, GeometricSection section)
         {
             malzeme = material;
-            geometricsection = section;
+            geometricsection = section is ZENTEZO.Structures.DataBases.ArcelorSection row ? row.Shape : section;
             // The design works in N and m: the section's lengths (the model's) times its
             // structure's scale.
             double s = LengthScale = frame?.Structure?.LengthScale ?? 1;

@@ -36,7 +36,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float h { get; set; }
         public float b { get; set; }
         public float tw { get => (float)WebThickness; set => WebThickness = value; }
-        public float tf { get; set; }
+        public float tf { get => (float)tfs; set => tfs = value; }
         public float r1 { get; set; }
         public float r2 { get; set; }
 
