@@ -672,6 +672,8 @@ namespace Tests
         // above carries nothing): Pu / φc Pn = 56 / 838.38 (WindowDesignTests) = 0.0668 < 0.2, so
         // H1-1b: 0.0334 + 5.32 / 90.86 = 0.0919, φb Mp = 0.9 x 235 x 429.6e3 mm³ (its outline;
         // F1-1 Cb = 1.64 of 0.12, 2.72 and 5.32 kNm at 1, 2 and 3 m keeps LTB over 4 m past Mp).
+        // With 23 IPE 80 hangers from it every 100 from x 3000 (46 node points) the load's place
+        // is still checked: 0.843.
         [Fact]
         public void DatabaseCantileverInMillimetres()
         {
@@ -691,18 +693,21 @@ namespace Tests
             Assert.Equal(-0.0413200, beam.EndNode.NodeFe.GetDisplacement(dead)[2], 6);
             Assert.Equal(0.63202, code.Beams.Single().SafeFactor, 3);
 
-            AiscLrdfDesigner Framed(float start)
+            AiscLrdfDesigner Framed(float start, int hangers = 0)
             {
                 var model = new Structure(false, true);
                 var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "HEA200"), MemberModels.Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
                 var b1 = new SteelBeam(new Vector3d(start, 0, 3000), new Vector3d(start + 6000, 0, 3000), ipe, MemberModels.Steel()) { Start_Release = new FrameEndRelease { R2 = 0, R3 = 0 }, End_Restrain = new NodeRestraint(true, true, true, false, false, false) };
                 model.AddElements(new StructureBaseElement[] { column, b1 });
+                for (int i = 0; i < hangers; i++)
+                    model.AddElements(new SteelBeam(new Vector3d(3000 + 100 * i, 0, 3000), new Vector3d(3000 + 100 * i, 0, 2500), ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE80"), MemberModels.Steel()));
                 model.LoadManager.Add(new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false }, new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false });
                 foreach (var loadcase in ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(model))
                     ZENTEZO.Editor.StructuralDesignJobs.AddPointLoad(model, new object[] { loadcase, b1 }, 30, 2000);
                 return MemberModels.DesignedBy(model, (s, g) => new AiscLrdfDesigner(s, g));
             }
             Assert.Equal(0.843, Framed(0).Beams.Single().SafeFactor, 3);
+            Assert.Equal(0.843, Framed(0, 23).Beams.First().SafeFactor, 3);
             Assert.Equal(0.0919, Framed(95).Frames.Single().SafeFactor, 4);
         }
     }

@@ -168,7 +168,7 @@ namespace Designer
             foreach (var combo in combos)
             {
                 var points = GetTestLocations(combo, controlpoints);
-                double cb = Properties.UseMomentGradient ? MomentGradientFactor(combo) : 1;
+                double cb = Properties.UseMomentGradient ? MomentGradientFactor(points) : 1;
                 var result = new SteelFrameMultiLocationResult { PointResults = new SteelFramePointResult[points.Length] };
                 for (int i = 0; i < points.Length; i++)
                 {
@@ -188,13 +188,14 @@ namespace Designer
 
         /// <summary>
         /// Cb = 12.5 Mmax / (2.5 Mmax + 3 MA + 4 MB + 3 MC) (AISC 360-16, F1-1) of the major-axis
-        /// moments at the quarter points of the member and the largest of its moments there.
+        /// moments at the quarter points of the member (a node read from both pieces, the larger)
+        /// and the largest of its moments at its control points.
         /// </summary>
-        private double MomentGradientFactor(LoadCombination combo)
+        private double MomentGradientFactor(Infos.SteelFrameTestLocation[] points)
         {
-            var m = GetTestLocations(combo, new float[] { 0, 0.125f, 0.25f, 0.375f, 0.5f, 0.625f, 0.75f, 0.875f, 1 }).Select(p => Math.Abs(p.AnalysisInfo.Forces[4])).ToArray();
-            double max = m.Max();
-            return max == 0 ? 1 : 12.5 * max / (2.5 * max + 3 * m[2] + 4 * m[4] + 3 * m[6]);
+            double M(float x) => points.Where(p => Math.Abs(p.Location - x) < 1e-6).Max(p => Math.Abs(p.AnalysisInfo.Forces[4]));
+            double max = points.Max(p => Math.Abs(p.AnalysisInfo.Forces[4]));
+            return max == 0 ? 1 : 12.5 * max / (2.5 * max + 3 * M(0.25f) + 4 * M(0.5f) + 3 * M(0.75f));
         }
 
 
@@ -259,8 +260,7 @@ namespace Designer
         /// <summary>
         /// The frame's ends, quarter points and middle, then each inner node of its analysis pieces
         /// twice (GetTestLocations takes the piece above it, then the one below) and each point
-        /// load on it (relative to its length; at most 50, GetControlPointSafeFactor's): its
-        /// largest forces stand at one of them.
+        /// load on it (relative to its length): its largest forces stand at one of them.
         /// </summary>
         private float[] ControlPoints()
         {
@@ -269,7 +269,7 @@ namespace Designer
             var cases = ResultCombinations.SelectMany(c => c.LoadCases).Distinct().ToArray();
             var loads = pieces.SelectMany(pc => cases.SelectMany(lc => pc.fe.GetLoads(lc)).OfType<TekilLoadsFrame>()
                 .Select(l => pc.start + (l.DistType == LoadDistanceType.Relatif ? l.LoadDistance * pc.fe.Length : l.LoadDistance)));
-            return new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }.Concat(pieces.Skip(1).SelectMany(pc => new[] { pc.start, pc.start }).Concat(loads).Select(x => (float)(x / length))).Take(50).ToArray();
+            return new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }.Concat(pieces.Skip(1).SelectMany(pc => new[] { pc.start, pc.start }).Concat(loads).Select(x => (float)(x / length))).ToArray();
         }
 
         /// <summary>
