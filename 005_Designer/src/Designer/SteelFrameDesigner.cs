@@ -110,9 +110,14 @@ namespace Designer
         }
 
         /// <summary>
-        /// Designs the frame with the braces that hold it.
+        /// Designs the frame with the braces that hold it: its segment braced at both ends takes
+        /// the moment gradient factor.
         /// </summary>
-        public void CalculateWithCircularBracing() => Calculate();
+        public void CalculateWithCircularBracing()
+        {
+            CalculateCBReplated();
+            Calculate();
+        }
 
         /// <summary>
         /// The beam passes choose the buckling models of the next Calculate: the beam held by its
@@ -151,7 +156,7 @@ namespace Designer
         /// <summary>
         /// The member checks of AISC 360-16 at each control point under the forces of the last
         /// analysis there, with the code's resistance (LRFD) or safety (ASD) factors. The moment
-        /// gradient factor Cb (F1-1) comes from the moments at the quarter points, when the beam
+        /// gradient factor Cb (F1-1) comes from the moments at the quarter points, when the design
         /// passes ask for it; else it is 1.
         /// </summary>
         private void designcombo_aisc(List<SteelFrameMultiLocationResult> totalresults, LoadCombination[] combos, SectionInfo[] sectioninfos, float[] controlpoints, AiscCodeType codetype)
