@@ -182,10 +182,10 @@ namespace Tests
         // brace's gusset, the diagonal's thickest wall rounded up: 8. On a 114 x 120 I chord (web
         // 5, flanges 8) at z 5000 and an IPE 200 diagonal at 45° from x 3000 (the two-plate
         // joint's with a box 80 x 80 x 6.3 diagonal from there too), the gusset joint's gusset,
-        // the two-plate joint's for the IPE and the pipe joint's brace plate alike: 9 thick, on
-        // the chord's face (5057), its top 19.05 + 200 (the diagonal's depth) + 2 x 5.6 = 230.25
-        // past it along the diagonal, 100 + 5 + 30 = 135 either side of it: H 258.3, points
-        // (-133.9, 0) (124.4, 258.3) (315.3, 67.4) (247.9, 0), z 5057 to 5315.3.
+        // the two-plate joint's for the IPE and the pipe and bolted joints' brace plates alike: 9
+        // thick, on the chord's face (5057), its top 19.05 + 200 (the diagonal's depth) + 2 x 5.6
+        // = 230.25 past it along the diagonal, 100 + 5 + 30 = 135 either side of it: H 258.3,
+        // points (-133.9, 0) (124.4, 258.3) (315.3, 67.4) (247.9, 0), z 5057 to 5315.3.
         [Fact]
         public void TrussFamiliesLayTheirPartsAsTheirSisters()
         {
@@ -234,7 +234,7 @@ namespace Tests
             Frame[] Diagonals() => new Frame[] { new SteelBeam(new Vector3d(0, 0, 5000), new Vector3d(9000, 0, 5000), new WideFlangeSection(114, 5, 8, 120), Steel), new SteelBeam(new Vector3d(3000, 0, 5000), new Vector3d(4200, 0, 6200), new WideFlangeSection(200, 5.6f, 8.5f, 100), Steel),
                 new SteelBeam(new Vector3d(3000, 0, 5000), new Vector3d(1800, 0, 6200), new RectanglePipeSection(80, 80, 6.3f, 0, 0), Steel) };
             var laid = new object[] { 258.3, (-133.9, 0d), (124.4, 258.3), (315.3, 67.4), (247.9, 0d), (5057d, 5315.3), 9f };
-            Assert.Equal(laid.Concat(laid).Concat(laid), new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset[] { Make<TrussConnection>(new Structure(false, true), Diagonals().Take(2).ToArray()).BracePlate, Make<TrussConnectionTwoPlate>(new Structure(false, true), Diagonals()).BracePlate1, Make<TrussConnectionPipe>(new Structure(false, true), Diagonals().Take(2).ToArray()).BracePlate }
+            Assert.Equal(laid.Concat(laid).Concat(laid).Concat(laid), new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset[] { Make<TrussConnection>(new Structure(false, true), Diagonals().Take(2).ToArray()).BracePlate, Make<TrussConnectionTwoPlate>(new Structure(false, true), Diagonals()).BracePlate1, Make<TrussConnectionPipe>(new Structure(false, true), Diagonals().Take(2).ToArray()).BracePlate, Make<TrussConnectionBolted>(new Structure(false, true), Diagonals().Take(2).ToArray()).BracePlate }
                 .SelectMany(g => new object[] { System.Math.Round((double)g.Height, 1) }.Concat(g.PlatePoints.Select(p => (object)(System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1)))).Concat(new object[] { (System.Math.Round(Box(g)[2].Item1, 1), System.Math.Round(Box(g)[2].Item2, 1)), g.Thickness })));
         }
 

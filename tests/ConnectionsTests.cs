@@ -2429,9 +2429,9 @@ namespace Tests
         // A vertical (2000, 4000 to 5000) on a chord along X at 4000, both 100 x 100 (web 6,
         // flange 8), joined by a truss gusset joint: the gusset stands in their plane (X along
         // the chord, Y up) on the chord's face, z 4000 + 100 / 2 = 4050. Its top runs across the
-        // vertical 3/4" = 19.05 past the face plus 0 + 2 x 6 (the weld, the thinnest wall):
-        // 31.05; its sides 50 + 6 (edge offset, at least the weld) + 100 / 4 = 81 either side of
-        // the vertical's axis, down along it.
+        // vertical 3/4" = 19.05 past the face plus 100 (the vertical's depth) + 2 x 6 (the weld,
+        // the thinnest wall): 131.05; its sides 50 + 6 (edge offset, at least the weld) + 100 / 4
+        // = 81 either side of the vertical's axis, down along it.
         // Made again (as reading a saved model's part settings does), it keeps that outline.
         [Fact]
         public void TrussGussetOutlineStandsOnTheChordAroundTheVertical()
@@ -2445,7 +2445,7 @@ namespace Tests
             var gusset = joint.BracePlate;
             gusset.Create();
             Assert.Equal((2000d, 0d, 4050d), (gusset.Position.X, gusset.Position.Y, gusset.Position.Z));
-            Assert.Equal(new[] { (-81d, 0d), (-81d, 31.05), (81d, 31.05), (81d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
+            Assert.Equal(new[] { (-81d, 0d), (-81d, 131.05), (81d, 131.05), (81d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
         }
 
         // A stiffener on that gusset (made 12 thick), on its top side (its normal, -y), its dock

@@ -119,6 +119,23 @@ namespace ZENTEZO.Structures.Connections.Brace
         }
 
         /// <summary>
+        /// A truss joint's plate on the chord as the truss joint's gusset (TrussConnection): as
+        /// thick, round the braces, the brace its depth over 3/4" past the chord's face, a quarter
+        /// of the chord's flange width beside them.
+        /// </summary>
+        protected void SizeChordBracePlate(BraceGusset plate)
+        {
+            if (sb1GussetThickness <= 0)
+                SetInitBraceGussetDefaults();
+            plate.Thickness = sb1GussetThickness;
+            plate.FrameLenght = sbPlate1Height;
+            plate.asal = SubFrame;
+            plate.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(3 / 4f) { Unit = ZENTEZO.UnitConversionLib.LengthUnit.LengthUnit.Inch };
+            plate.SecondSideTopDistance = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(mainFrame[0].GetSections()[0].GetFlangeWidth() / 4);
+            plate.FirstSideTopDistance = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(mainFrame[0].GetSections()[0].GetFlangeWidth() / 4);
+        }
+
+        /// <summary>
         /// The plates of the connections the brace shares with the main frames.
         /// </summary>
         protected PartPlate[] Findplates(Frame brace, Frame[] mainframes)

@@ -30,7 +30,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             // object.
             if (BracePlate ==null)
             {
-                BracePlate = new TrussBracePlate();
+                BracePlate = new TrussBracePlate(SubFrame[0], mainFrame[0]);
+                SizeChordBracePlate(BracePlate);
                 BracePlate.CreatePart(ColumnSide.Side2);
                 BracePlate.ApplyCut(BottomCut, GeometryType.NotSet);
                 Parts.Add(BracePlate);

@@ -28,17 +28,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             if (BracePlate ==null)
             {
                 BracePlate = new TrussBracePlate(SubFrame[0], mainFrame[0]);
-                // As the truss joint's gusset (TrussConnection): as thick, round the braces, the
-                // brace its depth over 3/4" past the chord's face, a quarter of the chord's flange
-                // width beside them.
-                if (sb1GussetThickness <= 0)
-                    SetInitBraceGussetDefaults();
-                BracePlate.Thickness = sb1GussetThickness;
-                BracePlate.FrameLenght = sbPlate1Height;
-                BracePlate.asal = SubFrame;
-                BracePlate.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(3 / 4f) { Unit = ZENTEZO.UnitConversionLib.LengthUnit.LengthUnit.Inch };
-                BracePlate.SecondSideTopDistance = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(mainFrame[0].GetSections()[0].GetFlangeWidth() / 4);
-                BracePlate.FirstSideTopDistance = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(mainFrame[0].GetSections()[0].GetFlangeWidth() / 4);
+                SizeChordBracePlate(BracePlate);
                 BracePlate.CreatePart(ColumnSide.Side2);
                 BracePlate.ApplyCut(BottomCut, GeometryType.NotSet);
                 Parts.Add(BracePlate);
