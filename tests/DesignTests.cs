@@ -672,10 +672,12 @@ namespace Tests
         // between the control points: 112 / 132.907 = 0.843. Started at the column's face (95, 0,
         // 3000), its link puts 56 x 0.095 = 5.32 kNm on the column's piece below 3000 (the one
         // above carries nothing): Pu / φc Pn = 56 / 838.38 (WindowDesignTests) = 0.0668 < 0.2, so
-        // H1-1b: 0.0334 + 5.32 / 90.86 = 0.0919, φb Mp = 0.9 x 235 x 429.6e3 mm³ (its outline;
-        // F1-1 Cb = 1.64 of 0.12, 2.72 and 5.32 kNm at 1, 2 and 3 m keeps LTB over 4 m past Mp).
-        // With 23 IPE 80 hangers from it every 100 from x 3000 (46 node points) the load's place
-        // is still checked: 0.843.
+        // H1-1b: 0.0334 + 5.32 / 85.59 = 0.0956, φb Mn by F2-2 over its 4 m with Cb = 1 (the
+        // frame passes ask no moment gradient). With 23 IPE 80 hangers from it every 100 from
+        // x 3000 (46 node points) the load's place is still checked: 0.843. The IPE 300 standing
+        // free 5 m, fixed at its foot, under L = 10 kN across its top: Mu = 1.6 x 10 x 5 = 80 kNm,
+        // Cb = 1 (F1: its free end unbraced), Lb 5000 between Lp 1762 and Lr 5965, F2-2 Mn =
+        // 147.70 - (147.70 - 91.66) x 3238 / 4203 = 104.53 kNm: 80 / 94.07 = 0.850.
         [Fact]
         public void DatabaseCantileverInMillimetres()
         {
@@ -711,7 +713,14 @@ namespace Tests
             }
             Assert.Equal(0.843, Framed(0).Beams.Single().SafeFactor, 3);
             Assert.Equal(0.843, Framed(0, 23).Beams.First().SafeFactor, 3);
-            Assert.Equal(0.0919, Framed(95).Frames.Single().SafeFactor, 4);
+            Assert.Equal(0.09555, Framed(95).Frames.Single().SafeFactor, 5);
+
+            var free = new Structure(false, true);
+            var post = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 5000), ipe, MemberModels.Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            free.AddElements(post);
+            free.LoadManager.Add(new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false }, new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false });
+            ZENTEZO.Editor.StructuralDesignJobs.AddJointLoad(free, new object[] { ZENTEZO.Editor.StructuralDesignJobs.Cases<LoadCaseStatic>(free)[1], post }, 10, 0, 0, 0, 0, 0);
+            Assert.Equal(0.850, MemberModels.DesignedBy(free, (s, g) => new AiscLrdfDesigner(s, g)).Frames.Single().SafeFactor, 3);
         }
     }
 

@@ -110,14 +110,9 @@ namespace Designer
         }
 
         /// <summary>
-        /// Designs the frame with the braces that hold it: its segment braced at both ends takes
-        /// the moment gradient factor.
+        /// Designs the frame with the braces that hold it.
         /// </summary>
-        public void CalculateWithCircularBracing()
-        {
-            CalculateCBReplated();
-            Calculate();
-        }
+        public void CalculateWithCircularBracing() => Calculate();
 
         /// <summary>
         /// The beam passes choose the buckling models of the next Calculate: the beam held by its
@@ -156,7 +151,7 @@ namespace Designer
         /// <summary>
         /// The member checks of AISC 360-16 at each control point under the forces of the last
         /// analysis there, with the code's resistance (LRFD) or safety (ASD) factors. The moment
-        /// gradient factor Cb (F1-1) comes from the moments at the quarter points, when the design
+        /// gradient factor Cb (F1-1) comes from the moments at the quarter points, when the beam
         /// passes ask for it; else it is 1.
         /// </summary>
         private void designcombo_aisc(List<SteelFrameMultiLocationResult> totalresults, LoadCombination[] combos, SectionInfo[] sectioninfos, float[] controlpoints, AiscCodeType codetype)
