@@ -2585,6 +2585,12 @@ namespace Tests
             var corners = edge.PlatePoints.Select(p => edge.Position + edge.MainDirection * p.X + edge.TopDirection * p.Y).ToArray();
             Assert.Equal(new[] { (95d, 95d), (-50d, 50d), (2900d, 3100d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
             Assert.Equal(Enumerable.Repeat((150d, 0d, 3000d), 4), joint.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
+            // The chord drawn to the column's axis (x 0), as an analysis model joins them: the same
+            // plate, 20 x 200 x 100, on the same face (x 95, facing the chord), from z 2900.
+            var drawn = new TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            drawn.CreateConnection(column, new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel), new Frame[] { diagonal });
+            drawn.SetParts();
+            Assert.Equal(("20x200x100", 95d, 0d, 2900d, 1d), (drawn.BracePlate.EdgePlate.Size, System.Math.Round(drawn.BracePlate.EdgePlate.Position.X, 3), System.Math.Round(drawn.BracePlate.EdgePlate.Position.Y, 3), System.Math.Round(drawn.BracePlate.EdgePlate.Position.Z, 3), System.Math.Round(drawn.BracePlate.EdgePlate.Normal.X, 3)));
         }
 
         // Two pipe trusses' chords (114.3 x 6) on one column's top: the FE model of the two-top

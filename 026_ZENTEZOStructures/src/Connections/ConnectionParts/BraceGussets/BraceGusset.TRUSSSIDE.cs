@@ -28,7 +28,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
         /// <summary>
         /// The member the gusset's edge plate stands on, and that plate: on the member's face
-        /// where the chord's end meets it, along the member, twice the chord's depth long and as
+        /// toward the chord's middle, where the chord's end meets it (a chord drawn to the
+        /// member's axis too), along the member, twice the chord's depth long and as
         /// wide as the chord, as thick as the gusset.
         /// </summary>
         public Frame EdgeFrame { get; private set; }
@@ -62,7 +63,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             var near = member.DistanceToAxis(Chord1.DrawStart) <= member.DistanceToAxis(Chord1.DrawEnd) ? Chord1.DrawStart : Chord1.DrawEnd;
             var x = member.DirectionX.Normalize();
             var foot = member.DrawStart + x * (near - member.DrawStart).Dot(x);
-            var n = (near - foot).Normalize();
+            var n = x.Cross(((Chord1.DrawStart + Chord1.DrawEnd) / 2 - foot).Cross(x)).Normalize();
             var half = System.Math.Abs(n.Dot(member.DirectionY)) * member.Width / 2 + System.Math.Abs(n.Dot(member.DirectionZ)) * member.Height / 2;
             var placement = new Truses.PlacementFrame(foot + n * half - x * Chord1.Height, x, n, n.Cross(x));
             EdgePlate = new PartPlatePlateEdgeRectanglePlate(new Truses.PlacedFrame(placement, 2 * Chord1.Height), Chord1.Width, Thickness, System.Drawing.Color.Empty, true, false);
