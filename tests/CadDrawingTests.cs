@@ -279,6 +279,24 @@ namespace Tests
             Assert.Equal(new[] { "S235", "L100X8", "2" }, texts.Skip(texts.IndexOf("L100X8") - 1).Take(3));
         }
 
+        // A pipe column (200 across, 6 wall) on the pipe base with gussets (ConnectionCFCircleGusset)
+        // made on it alone: the base plate, 20 thick, does not reach past the pipe (no overhang),
+        // so the four gussets, as thick as the plate, reach (200 - 200) / 2 = 0 and have no
+        // outline. The connection drawing lists each by its thickness alone, as Reports > Plates
+        // does: PL20 four times; numbered, the column's shop drawing lists them as one row, PL20.
+        [Fact]
+        public void PlatesWithNoOutlineAreListedByTheirThickness()
+        {
+            var structure = new Structure();
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new CirclePipeSection(100, 6), new FrameSteelMaterial("S235"));
+            structure.AddElements(column);
+            var joint = ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.Foundations.ConnectionCFCircleGusset), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column });
+            structure.AddElements(new StructureBaseElement[] { joint });
+            Assert.Equal(4, Sheet(file => ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(joint, file)).Count(l => l == "PL20"));
+            NamerManagerAssembly.NameStructure(structure, true);
+            Assert.Single(Sheet(file => ZENTEZO.Editor.StructuralDesignJobs.ShopDrawing(new IDrawingPart[] { column }, file)), l => l == "PL20");
+        }
+
         // Bolts drawn as holes: the end plate's part drawing seen along the bolts draws its four
         // holes as circles 22 across (M20 + 2), of radius 22 / 2 times the drawing's scale.
         [Fact]

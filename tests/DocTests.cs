@@ -86,6 +86,29 @@ namespace Tests
             Assert.Equal(20, plate.Thicknes);
         }
 
+        // The welded gusset splice (BeamBeamSpliceWeld) of two IPE 300 (h 300, b 150, tw 7.1, tf
+        // 10.7) meeting at x 3000: Reports > Plates lists its four plates across the joint, not
+        // their holder, each 10 thick and 300 + 2 x 7.1 = 314.2 long, the two on the flanges 150
+        // wide, the two on the web 300 - 2 x 10.7 = 278.6; the connection drawing's list as well,
+        // in whole mm: PL10x150x314 and PL10x279x314 twice each.
+        [Fact]
+        public void PlateListAndConnectionDrawingListTheSplicesPlates()
+        {
+            var structure = new Structure();
+            var beams = new[] { 0d, 3000d }.Select(x => new SteelBeam(new Vector3d(x, 0, 3000), new Vector3d(x + 3000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(beams);
+            var splice = ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceWeld), structure, beams);
+            structure.AddElements(new StructureBaseElement[] { splice });
+
+            var table = ReportManager.CreatePlateListReport(structure).Bands.OfType<DetailReportBand>().Single();
+            Assert.Equal(new[] { "10x314.2x150", "10x314.2x150", "10x314.2x278.6", "10x314.2x278.6" }, ((object[])table.DataSource).Cast<ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate>().Select(p => p.Size));
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".dxf");
+            ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(splice, file);
+            var dxf = System.IO.File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
+            System.IO.File.Delete(file);
+            Assert.Equal((2, 2), (dxf.Count(l => l == "PL10x150x314"), dxf.Count(l => l == "PL10x279x314")));
+        }
+
         // File > New, a 4 m cantilever column (IPE 200 as AnalysisTests', in four members),
         // Analysis > Modal alone (which makes the model's modal case), then Reports > Earthquake
         // and > General: each shows the modal table, its first mode bending about the minor axis at

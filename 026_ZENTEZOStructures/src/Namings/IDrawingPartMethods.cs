@@ -64,10 +64,13 @@ namespace ZENTEZO.Structures.Namings
 		public static string GetProfileName(this IDrawingPart value)
 		{
 			// A member's section name; a plate as PL thickness x width x length (connection parts are in mm).
+			// A plate with no outline by its thickness alone, as its Size gives it.
 			switch (value)
 			{
 				case StructureElements.Frames.Frame frame:
 					return frame.Profile?.BaseSection?.SectionName ?? frame.Profile?.ToString();
+				case Connections.ConnectionParts.BaseParts.PartPlate plate when plate.PlatePoints == null || plate.PlatePoints.Length == 0:
+					return "PL" + plate.Size;
 				case Connections.ConnectionParts.BaseParts.PartPlate plate:
 					plate.CalculateSize(out float l1, out float l2);
 					return "PL" + System.Math.Round(plate.Thickness) + "x" + System.Math.Round(System.Math.Min(l1, l2)) + "x" + System.Math.Round(System.Math.Max(l1, l2));

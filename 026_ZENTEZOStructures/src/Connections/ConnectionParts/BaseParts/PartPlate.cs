@@ -255,7 +255,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		}
 		public void CalculateSize(out float v1length, out float v2length)
 		{
-			var stifplnpoints = GetNotChamferedPoints().ToArray();
+			var stifplnpoints = GetNotChamferedPoints();
 			// Largest extent of the outline measured along each plate axis.
 			v1length = CalculateMaxSizeofPolygon(stifplnpoints, MainDirection);
 			v2length = CalculateMaxSizeofPolygon(stifplnpoints, TopDirection);
