@@ -115,8 +115,7 @@ namespace Doc
         {
             var creator = new TableReportCreator(false);
             creator.CreateReportHeader("Plate list");
-            // A splice's holder of plates (SpliceGusset, PipeSplice) is listed as its plates.
-            var plates = yapı.Details.SelectMany(d => d.JointParts).SelectMany(p => (p as ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset)?.Plates ?? (p as ZENTEZO.Structures.Connections.BeamSplices.PipeSplice)?.Plates ?? new[] { p }).OfType<PartPlate>().ToArray();
+            var plates = yapı.Details.SelectMany(d => d.JointParts).SelectMany(ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset.Listed).OfType<PartPlate>().ToArray();
             creator.AddTable("Plates", plates, new[] { "Plate", "Size", "Thickness" }, new[] { new ColumnInfo("FullName"), new ColumnInfo("Size"), new ColumnInfo("Thicknes", "{0:0.#}") });
             setpagetopbottominfo(creator.report);
             return creator.report;

@@ -104,8 +104,7 @@ namespace CadDrawing.Tables
         {
                 var detail = (ZENTEZO.Structures.Connections.DetailBase)source;
                 List<PartInfo> yyc = new List<PartInfo>();
-                // A splice's holder of plates (SpliceGusset, PipeSplice) is listed as its plates.
-                foreach (var part in detail.JointParts.SelectMany(p => (p as ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset)?.Plates ?? (p as ZENTEZO.Structures.Connections.BeamSplices.PipeSplice)?.Plates ?? new[] { p }))
+                foreach (var part in detail.JointParts.SelectMany(ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset.Listed))
                 {
                     PartInfo vv = GetIDrawingPartInfo(part);
 

@@ -135,6 +135,12 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             }
         }
 
+        /// <summary>
+        /// A joint's part as the lists show it: a splice's holder (SpliceGusset, PipeSplice) as its
+        /// plates.
+        /// </summary>
+        public static ConnectionParts.Part[] Listed(ConnectionParts.Part part) => (part as SpliceGusset)?.Plates ?? (part as PipeSplice)?.Plates ?? new[] { part };
+
         internal static ZENTEZO.SolidL.Solid[] PlateSolids(PartPlate[] plates, Namings.DrawingSolidOption option, out bool assingautoparentobject)
         {
             assingautoparentobject = false;
