@@ -2591,6 +2591,12 @@ namespace Tests
             drawn.CreateConnection(column, new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel), new Frame[] { diagonal });
             drawn.SetParts();
             Assert.Equal(("20x200x100", 95d, 0d, 2900d, 1d), (drawn.BracePlate.EdgePlate.Size, System.Math.Round(drawn.BracePlate.EdgePlate.Position.X, 3), System.Math.Round(drawn.BracePlate.EdgePlate.Position.Y, 3), System.Math.Round(drawn.BracePlate.EdgePlate.Position.Z, 3), System.Math.Round(drawn.BracePlate.EdgePlate.Normal.X, 3)));
+            // The chord drawn toward the column (x 4000 to 100): its bolts still 50 in from its end
+            // at the column, x 150, not at its far end.
+            var toward = new TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            toward.CreateConnection(column, new SteelBeam(new Vector3d(4000, 0, 3000), new Vector3d(100, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel), new Frame[] { diagonal });
+            toward.SetParts();
+            Assert.Equal(Enumerable.Repeat((150d, 0d, 3000d), 4), toward.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
         }
 
         // Two pipe trusses' chords (114.3 x 6) on one column's top: the FE model of the two-top

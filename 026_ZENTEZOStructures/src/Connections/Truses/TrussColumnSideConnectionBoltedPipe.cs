@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             {
                 Bolt = new BoltFramePlate();
               
-                // The bolt sits half the chord section's long side along it from its start; a
+                // The bolt sits half the chord section's long side along it from its end at the column; a
                 // 100 deep section puts it 50 in.
                 Bolt.CreateParts(this, Chord,new Vector3d(Chord.LongSide*0.5,0,0),true);
                 Parts.Add(Bolt);
