@@ -90,7 +90,8 @@ namespace Tests
         // 10.7) meeting at x 3000: Reports > Plates lists its four plates across the joint, not
         // their holder, each 10 thick and 300 + 2 x 7.1 = 314.2 long, the two on the flanges 150
         // wide, the two on the web 300 - 2 x 10.7 = 278.6; the connection drawing's list as well,
-        // in whole mm: PL10x150x314 and PL10x279x314 twice each.
+        // in whole mm: PL10x150x314 and PL10x279x314 twice each; after Tools > Numbering one row
+        // each, two plates of one part mark, in the members' steel S235.
         [Fact]
         public void PlateListAndConnectionDrawingListTheSplicesPlates()
         {
@@ -107,6 +108,12 @@ namespace Tests
             var dxf = System.IO.File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
             System.IO.File.Delete(file);
             Assert.Equal((2, 2), (dxf.Count(l => l == "PL10x150x314"), dxf.Count(l => l == "PL10x279x314")));
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+            ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(splice, file);
+            dxf = System.IO.File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
+            System.IO.File.Delete(file);
+            var texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToArray();
+            Assert.Matches(@"^PA(\d+) TA\d+ 2 S235 PL10x150x314, PA(?!\1\b)\d+ TA\d+ 2 S235 PL10x279x314$", string.Join(", ", new[] { "PL10x150x314", "PL10x279x314" }.Select(p => string.Join(" ", texts, System.Array.IndexOf(texts, p) - 3, 4))));
         }
 
         // File > New, a 4 m cantilever column (IPE 200 as AnalysisTests', in four members),

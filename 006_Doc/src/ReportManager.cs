@@ -115,7 +115,7 @@ namespace Doc
         {
             var creator = new TableReportCreator(false);
             creator.CreateReportHeader("Plate list");
-            var plates = yapı.Details.SelectMany(d => d.JointParts).SelectMany(ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset.Listed).OfType<PartPlate>().ToArray();
+            var plates = yapı.Details.SelectMany(d => d.JointParts).OfType<PartPlate>().ToArray();
             creator.AddTable("Plates", plates, new[] { "Plate", "Size", "Thickness" }, new[] { new ColumnInfo("FullName"), new ColumnInfo("Size"), new ColumnInfo("Thicknes", "{0:0.#}") });
             setpagetopbottominfo(creator.report);
             return creator.report;

@@ -104,7 +104,7 @@ namespace CadDrawing.Tables
         {
                 var detail = (ZENTEZO.Structures.Connections.DetailBase)source;
                 List<PartInfo> yyc = new List<PartInfo>();
-                foreach (var part in detail.JointParts.SelectMany(ZENTEZO.Structures.Connections.BeamSplices.SpliceGusset.Listed))
+                foreach (var part in detail.JointParts)
                 {
                     PartInfo vv = GetIDrawingPartInfo(part);
 

@@ -8,9 +8,10 @@ namespace ZENTEZO.Structures.Connections
     {
         /// <summary>
         /// The connection's steel parts (the list its CreateConnection fills, without a column
-        /// base's concrete block) under the name the take-off reads.
+        /// base's concrete block, a splice's holder as its plates) under the name the take-off,
+        /// the numbering and the lists read.
         /// </summary>
-        public Part[] JointParts => parts.Where(p => !(p is ConnectionParts.EndPlate.PartPlateColumnBaseConcrete)).ToArray();
+        public Part[] JointParts => parts.Where(p => !(p is ConnectionParts.EndPlate.PartPlateColumnBaseConcrete)).SelectMany(BeamSplices.SpliceGusset.Listed).ToArray();
 
         /// <summary>
         /// The connection's parts drawn as one.

@@ -77,12 +77,15 @@ namespace ZENTEZO.Structures.Namings
         }
 
         /// <summary>
-        /// The parts welded to the part.
+        /// The parts welded to the part, and the plates put on it (PlaceAbove / PlaceBelow) or
+        /// that it is put on.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private IDrawingPart[] GetConnectedpartssimple(IDrawingPart part)
         {
-            return part.GetConnectedIdrawingParts();
+            var plate = part as Connections.ConnectionParts.BaseParts.PartPlate;
+            var placed = plate?.Parts.OfType<Connections.ConnectionParts.BaseParts.PartPlate>().Where(p => p.PlacedOn == plate).Append(plate.PlacedOn).Where(p => p != null) ?? Enumerable.Empty<IDrawingPart>();
+            return part.GetConnectedIdrawingParts().Concat(placed).Distinct().ToArray();
         }
     }
 }

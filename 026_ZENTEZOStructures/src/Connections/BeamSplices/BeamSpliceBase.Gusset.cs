@@ -68,7 +68,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
         protected override void CreateInner()
         {
-            LayPlates(Plates);
+            LayPlates(Plates, ParentConnection);
             if (ParentConnection is BeamSpliceBase joint && joint.Beam1 != null && joint.Beam2 != null)
                 LayAcrossJoint(joint.Beam1, joint.Beam2);
         }
@@ -115,15 +115,17 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         public override double GetWeight() => Plates.Sum(p => p.GetWeight());
 
         /// <summary>
-        /// Each plate laid on the face of the plate it was put on (PlaceAbove / PlaceBelow), once
+        /// Each plate, a part of the holder's connection (its steel and its structure), laid on the
+        /// face of the plate it was put on (PlaceAbove / PlaceBelow), once
         /// that one is laid: PlateHeight along its main direction and PlateWidth along its top
         /// direction, Thickness thick; unless given, the outline and thickness of the plate it is
         /// on (an end plate's 20 x 120 x 280 gives each plate on it PL 20 x 120 x 280).
         /// </summary>
-        internal static void LayPlates(PartPlate[] plates)
+        internal static void LayPlates(PartPlate[] plates, DetailBase connection)
         {
             foreach (var plate in plates)
             {
+                plate.ParentConnection = connection;
                 var host = plate.PlacedOn;
                 if (host?.PlatePoints == null)
                     continue;
@@ -136,8 +138,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
         /// <summary>
-        /// A joint's part as the lists show it: a splice's holder (SpliceGusset, PipeSplice) as its
-        /// plates.
+        /// A joint's part as its JointParts show it: a splice's holder (SpliceGusset, PipeSplice) as
+        /// its plates.
         /// </summary>
         public static ConnectionParts.Part[] Listed(ConnectionParts.Part part) => (part as SpliceGusset)?.Plates ?? (part as PipeSplice)?.Plates ?? new[] { part };
 
@@ -155,7 +157,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     {
         public PartPlate[] Plates { get; } = { new PartPlate(), new PartPlate() };
 
-        protected override void CreateInner() => SpliceGusset.LayPlates(Plates);
+        protected override void CreateInner() => SpliceGusset.LayPlates(Plates, ParentConnection);
 
         protected override void UpdateInner() => CreateInner();
 
