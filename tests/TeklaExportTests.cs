@@ -94,6 +94,14 @@ namespace Tests
             export.SetData(structure);
             export.Export();
             Assert.Equal((3, 0, 0), (new Model().Objects.OfType<Beam>().Count(), new Model().Objects.OfType<ContourPlate>().Count(), new Model().Objects.OfType<Bolt>().Count()));
+
+            // A pipe splice on two pipes of 200 x 6 in the same steel meeting at x 3000: its round
+            // end plates, 20 thick and 2 x (100 + 2 x 1.5 x (20 + 2)) = 332 across, at x 3010 and
+            // 2990, and its two plates laid on them (x 3030 and 2970), each PL20 in S235.
+            var pipes = new[] { 0d, 3000d }.Select(x => new SteelBeam(new Vector3d(x, 5000, 3000), new Vector3d(x + 3000, 5000, 3000), new CirclePipeSection(100, 6), steel)).ToArray();
+            structure.AddElements(pipes);
+            structure.AddElements(new ZENTEZO.Structures.StructureBaseElement[] { ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltPipe), structure, pipes) });
+            Assert.Equal(new[] { ("PL20", "S235", 3010d, 332d), ("PL20", "S235", 2990d, 332d), ("PL20", "S235", 3030d, 332d), ("PL20", "S235", 2970d, 332d) }, new ZENTEZO.Structures.Export.TeklaExport(structure).CreateData().elemanlar.OfType<PlateData>().Skip(2).Select(p => (p.Profile, p.Material, System.Math.Round(p.PlatePoints.Average(c => c.X), 3), System.Math.Round(p.PlatePoints.Max(c => c.Y) - p.PlatePoints.Min(c => c.Y), 3))));
         }
     }
 }

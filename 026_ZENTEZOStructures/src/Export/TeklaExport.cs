@@ -138,7 +138,7 @@ namespace ZENTEZO.Structures.Export
             {
                 try { 
                 #region Parçalar Oluşturuluyor
-                foreach (var part in connection.Parts)
+                foreach (var part in connection.Parts.SelectMany(Connections.BeamSplices.SpliceGusset.Listed))
                 {
                     if (part is PartPlate plate)
                     {
@@ -149,7 +149,7 @@ namespace ZENTEZO.Structures.Export
                             if (plate.IsDeleted) continue;
                             var profile = new PlateData();
                             profile.Profile = "PL" + plate.Thickness;
-                            profile.Material = plate._platematerial?.Name ?? ParentFrame(plate)?.Material?.Name;
+                            profile.Material = plate.PlateMaterial?.Name;
                             profile.IsConnectionElement = true;
                             // The corners on the plate's mid plane: its outline laid along its
                             // main and top directions from its position.

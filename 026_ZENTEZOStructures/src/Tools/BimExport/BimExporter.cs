@@ -95,12 +95,13 @@ namespace ZENTEZO.Structures.Tools.BimExport
         }
         /// <summary>
         /// Each bolt of the bolt groups as a fastener placed at its point along its axis, with its
-        /// diameter and length; each other part but the welds as a plate with its body.
+        /// diameter and length; each other part but the welds as a plate with its body, a splice's
+        /// holder (SpliceGusset, PipeSplice) as its plates.
         /// </summary>
         private IfcProduct[] writeconnections(IfcStore model, IfcBuilding build, IfcBuildingStorey kat, ConnectionElement[] details)
         {
             var products = new List<IfcProduct>();
-            foreach (var item in details)
+            foreach (var item in details.SelectMany(d => d is Connections.ConnectionParts.Part part ? Connections.BeamSplices.SpliceGusset.Listed(part) : new[] { d }))
             {
                 if (item is BoltLinear group)
                 {
