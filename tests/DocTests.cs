@@ -91,7 +91,10 @@ namespace Tests
         // their holder, each 10 thick and 300 + 2 x 7.1 = 314.2 long, the two on the flanges 150
         // wide, the two on the web 300 - 2 x 10.7 = 278.6; the connection drawing's list as well,
         // in whole mm: PL10x150x314 and PL10x279x314 twice each; after Tools > Numbering one row
-        // each, two plates of one part mark, in the members' steel S235.
+        // each, two plates of one part mark, in the members' steel S235. The pipe gusset splice
+        // (BeamBeamSpliceEndPlateBoltPipeGusset) of two pipes Ø 200 x 6 beside them: the first
+        // pipe's shop drawing lists its end plate and the splice plate put on it, each 20 thick
+        // and 200 + 4 x 1.5 x (20 + 2) = 332 across, each marked, and no unmarked row.
         [Fact]
         public void PlateListAndConnectionDrawingListTheSplicesPlates()
         {
@@ -108,12 +111,20 @@ namespace Tests
             var dxf = System.IO.File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
             System.IO.File.Delete(file);
             Assert.Equal((2, 2), (dxf.Count(l => l == "PL10x150x314"), dxf.Count(l => l == "PL10x279x314")));
+            var pipes = new[] { 0d, 3000d }.Select(x => new SteelBeam(new Vector3d(x, 2000, 3000), new Vector3d(x + 3000, 2000, 3000), new CirclePipeSection(100, 6), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(pipes);
+            structure.AddElements(new StructureBaseElement[] { ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltPipeGusset), structure, pipes) });
             ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
             ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(splice, file);
             dxf = System.IO.File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
             System.IO.File.Delete(file);
             var texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToArray();
             Assert.Matches(@"^PA(\d+) TA\d+ 2 S235 PL10x150x314, PA(?!\1\b)\d+ TA\d+ 2 S235 PL10x279x314$", string.Join(", ", new[] { "PL10x150x314", "PL10x279x314" }.Select(p => string.Join(" ", texts, System.Array.IndexOf(texts, p) - 3, 4))));
+            ZENTEZO.Editor.StructuralDesignJobs.ShopDrawing(new[] { pipes[0] }, file);
+            dxf = System.IO.File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
+            System.IO.File.Delete(file);
+            texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToArray();
+            Assert.Matches(@"^PA\d+ TA(\d+) PL20x332x332, PA\d+ TA\1 PL20x332x332$", string.Join(", ", Enumerable.Range(3, texts.Length - 3).Where(i => texts[i].StartsWith("PL")).Select(i => texts[i - 3] + " " + texts[i])));
         }
 
         // File > New, a 4 m cantilever column (IPE 200 as AnalysisTests', in four members),

@@ -15,6 +15,7 @@ namespace ZENTEZO.Structures.Namings
     public class AssemblyManager
     {
         private readonly HashSet<IDrawingPart> done = new HashSet<IDrawingPart>();
+        private HashSet<IDrawingPart> numbered = new HashSet<IDrawingPart>();
 
         /// <summary>
         /// Each member with the parts welded to it (and to those parts) is one assembly; a part
@@ -25,6 +26,7 @@ namespace ZENTEZO.Structures.Namings
         public void UpdateAssembly(IDrawingPart[] parts, int startyüzde = 0, int endyüzde = 100)
         {
             done.Clear();
+            numbered = new HashSet<IDrawingPart>(parts);
             var ordered = parts.Where(p => !p.IsDeleted()).OrderBy(p => p is StructureElement ? 0 : 1).ToArray();
             for (int i = 0; i < ordered.Length; i++)
             {
@@ -78,13 +80,14 @@ namespace ZENTEZO.Structures.Namings
 
         /// <summary>
         /// The parts welded to the part, and the plates put on it (PlaceAbove / PlaceBelow) or
-        /// that it is put on.
+        /// that it is put on, when they are among the parts being numbered (a plate put on it and
+        /// listed by no joint stays out).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private IDrawingPart[] GetConnectedpartssimple(IDrawingPart part)
         {
             var plate = part as Connections.ConnectionParts.BaseParts.PartPlate;
-            var placed = plate?.Parts.OfType<Connections.ConnectionParts.BaseParts.PartPlate>().Where(p => p.PlacedOn == plate).Append(plate.PlacedOn).Where(p => p != null) ?? Enumerable.Empty<IDrawingPart>();
+            var placed = plate?.Parts.OfType<Connections.ConnectionParts.BaseParts.PartPlate>().Where(p => p.PlacedOn == plate).Append(plate.PlacedOn).Where(numbered.Contains) ?? Enumerable.Empty<IDrawingPart>();
             return part.GetConnectedIdrawingParts().Concat(placed).Distinct().ToArray();
         }
     }
