@@ -1070,7 +1070,8 @@ namespace Tests
             // plates 206 long; ConnectionHaunch's gusset as thick as the beam's web, 7.1, its plate
             // as its flange, 10.7; the clip angles 300 - 2 x (10.7 + 10) = 258.6 and 240 - 2 x (9.8
             // + 10) = 200.4 high, the fin plate and the cleat 200.4; the truss gusset's top
-            // distances 65 / 4 = 16.25.
+            // distances 65 / 4 = 16.25. 4. The clip angles on the column's face, 230 / 2 = 115 off
+            // its axis, their bolts there, the beam's web bolts 95 / 2 = 47.5 further (162.5).
             T Chosen<T>(params (Vector3d start, Vector3d end, string group, string name)[] lines) where T : ZENTEZO.Structures.Connections.DetailBase
             {
                 var model = new Structure();
@@ -1111,6 +1112,7 @@ namespace Tests
                 endplate.Stiffeners.Select(s => (System.Math.Round(s.Thickness, 3), Extent(s, 0)[1])).Distinct().Single(), endplate.WebPlates.Select(p => Extent(p, 0)[1]).Distinct().Single(),
                 (System.Math.Round(haunch.GussetTriangle.Thickness, 3), System.Math.Round(haunch.GussetTriangleBottomPlate.Thickness, 3)), Extent(angles.LeftAngle, 2)[1], Extent(beamangles.LeftAngle, 2)[1], Extent(fin.ShearPlate, 2)[1], Extent(cleat.CleatPlate, 2)[1],
                 (truss.BracePlate.FirstSideTopDistance.Value, truss.BracePlate.SecondSideTopDistance.Value) });
+            Assert.Equal(new[] { 115d, 115d, 162.5 }, new[] { Extent(angles.LeftAngle, 0)[0] }.Concat(new[] { angles.BoltLeft, angles.BoltWeb }.Select(g => g.AllBolts.Select(b => System.Math.Round(b.Point.X, 3)).Distinct().Single())));
         }
 
         [Fact]
@@ -3021,8 +3023,8 @@ namespace Tests
         }
         // The same IPE240 joined by the clip angles welded to the IPE300 and bolted through its
         // web: the M20 bolts 30 in from the 200.4 high angles' ends (z 3000 -/+ 70.2), one across
-        // the 95 leg in its middle, 47.5 from the beam's end; grip 6.2 + 2 x 8 (L100x8) + 25 =
-        // 47.2 gives the 50 long bolt.
+        // the 95 leg in its middle, 47.5 from the main beam's web face (7.1 / 2 + 47.5 = 51.05);
+        // grip 6.2 + 2 x 8 (L100x8) + 25 = 47.2 gives the 50 long bolt.
         [Fact]
         public void MainWeldedClipAnglesAreBoltedThroughTheSecondaryBeamsWeb()
         {
@@ -3033,7 +3035,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { main, sub });
             var joint = new BeamBeamAngelMainWelded { Structure = structure };
             joint.CreateConnection(main, sub);
-            Assert.Equal(new[] { (3000d, 47.5, 2929.8, 50f), (3000d, 47.5, 3070.2, 50f) }, joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            Assert.Equal(new[] { (3000d, 51.05, 2929.8, 50f), (3000d, 51.05, 3070.2, 50f) }, joint.BoltWeb.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
             Assert.Equal(2, joint.Welds.Length);
         }
         // An IPE240 (A = 3718.48 mm²) from the mid-span of an IPE300 (150 wide) along y: the
@@ -3058,11 +3060,12 @@ namespace Tests
             Assert.Equal(14446294.8, FrameModelTests.Volume(sub.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 1);
         }
         // Two IPE240 (web 6.2, flanges 9.8) from both sides of an IPE300's web at x 3000, joined
-        // by clip angles as the single joint's: each beam's two 240 - 2 x (9.8 + 10) = 200.4 high,
-        // its M20 web bolts 95 / 2 = 47.5 from its end (y -/+ 47.5), 30 in from the angles' ends
-        // (z 3000 -/+ 70.2); the main beam's web bolts through both beams' angles on each side of
-        // the webs, 3.1 + 47.5 off their axis (x 3000 -/+ 50.6), through both L100x8 and the web:
-        // 8 + 7.1 + 8 + 25 = 48.1 gives the 50 long bolt.
+        // by clip angles as the single joint's, on the main beam's web faces (y -/+ 7.1 / 2 =
+        // 3.55): each beam's two 240 - 2 x (9.8 + 10) = 200.4 high, its M20 web bolts 95 / 2 = 47.5
+        // from the face (y -/+ 51.05), 30 in from the angles' ends (z 3000 -/+ 70.2); the main
+        // beam's web bolts (on the first beam's face, y 3.55) through both beams' angles on each
+        // side of the webs, 3.1 + 47.5 off their axis (x 3000 -/+ 50.6), through both L100x8 and
+        // the web: 8 + 7.1 + 8 + 25 = 48.1 gives the 50 long bolt.
         [Fact]
         public void DoubleClipAnglesShareTheMainBeamsWebBolts()
         {
@@ -3077,8 +3080,8 @@ namespace Tests
             joint.CreateConnection(main, sub1, sub2);
             Assert.Equal(4, joint.Parts.Length);
             (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
-            Assert.Equal(new[] { (3000d, -47.5, 2929.8), (3000d, -47.5, 3070.2), (3000d, 47.5, 2929.8), (3000d, 47.5, 3070.2) }, at(joint.bolt_gövde1).Concat(at(joint.bolt_gövde2)).OrderBy(p => p));
-            Assert.Equal(new[] { (2949.4, 0d, 2929.8), (2949.4, 0d, 3070.2), (3050.6, 0d, 2929.8), (3050.6, 0d, 3070.2) }, at(joint.bolt_gövde_ana1).Concat(at(joint.bolt_gövde_ana2)).OrderBy(p => p));
+            Assert.Equal(new[] { (3000d, -51.05, 2929.8), (3000d, -51.05, 3070.2), (3000d, 51.05, 2929.8), (3000d, 51.05, 3070.2) }, at(joint.bolt_gövde1).Concat(at(joint.bolt_gövde2)).OrderBy(p => p));
+            Assert.Equal(new[] { (2949.4, 3.55, 2929.8), (2949.4, 3.55, 3070.2), (3050.6, 3.55, 2929.8), (3050.6, 3.55, 3070.2) }, at(joint.bolt_gövde_ana1).Concat(at(joint.bolt_gövde_ana2)).OrderBy(p => p));
             Assert.All(joint.bolt_gövde_ana1.AllBolts, b => Assert.Equal(50f, b.Length));
         }
         // Two IPE240 from both sides of an IPE300's mid-span (web 7.1): each end plate (20 thick)
@@ -3342,9 +3345,11 @@ namespace Tests
         // An IPE120 purlin (web 4.4) ending on an IPE240 rafter (web 6.2) at (3000, 0, 3120): the
         // plate joint's shear plate (16 thick, 180 long, 240 high) square to the rafter beside the
         // purlin's web (x 3000 + 4.4 / 2 + 16 / 2 = 3010.2), from the rafter's web face (y 3.1) to
-        // y 183.1, z 3000 -/+ 120; its 2 x 2 M20 bolts 1.5 x 22 = 33 in from its edges (y 36.1,
-        // 150.1; z 2913, 3087), grip 16 + 4.4 + 25 = 45.4 giving the 50 long bolt; the plate's
-        // body is its own, so the purlin keeps its 120 depth.
+        // y 183.1, z 3000 -/+ 120; its M20 bolts 1.5 x 22 = 33 in from its edges along it (y 36.1,
+        // 150.1), across it where it overlaps the purlin's web between its flanges (z 3060 + 6.3 =
+        // 3066.3 to 3120: 53.7 holds no two 33 in and 2.4 x 22 apart) in the middle, z 3093.15;
+        // grip 16 + 4.4 + 25 = 45.4 giving the 50 long bolt; the plate's body is its own, so the
+        // purlin keeps its 120 depth.
         [Fact]
         public void PurlinPlateJointStandsItsPlateAtThePurlinsFoot()
         {
@@ -3357,7 +3362,7 @@ namespace Tests
             joint.CreateConnection(rafter, purlin);
             Assert.Same(joint.ShearPlate, Assert.Single(joint.Parts));
             Assert.Equal(120, purlin.Section.Dimensions.H);
-            Assert.Equal(new[] { (3010.2, 36.1, 2913d), (3010.2, 36.1, 3087d), (3010.2, 150.1, 2913d), (3010.2, 150.1, 3087d) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.Equal(new[] { (3010.2, 36.1, 3093.15), (3010.2, 150.1, 3093.15) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((20f, 50f), (b.BoltDiameter, b.Length)));
         }
 
@@ -3365,7 +3370,8 @@ namespace Tests
         // one from -y: the double plate joint stands a shear plate for each on its side of the
         // rafter's web, beside its web (x 3000 +/- (4.4 / 2 + 16 / 2) = 3010.2, 2989.8), and bolts
         // each purlin through its own plate, 33 in from its edges: y +/-(3.1 + 33) = 36.1 and
-        // +/-(183.1 - 33) = 150.1, z 3000 -/+ (120 - 33) = 2913, 3087.
+        // +/-(183.1 - 33) = 150.1, at z 3093.15, in the middle of the plate's overlap with the
+        // purlin's web between its flanges (3066.3 to 3120), as the single plate joint's.
         [Fact]
         public void PurlinDoublePlateJointBoltsEachPurlinThroughItsOwnPlate()
         {
@@ -3378,8 +3384,8 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoublePlate { Structure = structure };
             joint.CreateConnection(rafter, purlin1, purlin2);
             (double, double, double)[] at(BoltFramePlate g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
-            Assert.Equal(new[] { (3010.2, 36.1, 2913d), (3010.2, 36.1, 3087d), (3010.2, 150.1, 2913d), (3010.2, 150.1, 3087d) }, at(joint.BoltSub1));
-            Assert.Equal(new[] { (2989.8, -150.1, 2913d), (2989.8, -150.1, 3087d), (2989.8, -36.1, 2913d), (2989.8, -36.1, 3087d) }, at(joint.BoltSub2));
+            Assert.Equal(new[] { (3010.2, 36.1, 3093.15), (3010.2, 150.1, 3093.15) }, at(joint.BoltSub1));
+            Assert.Equal(new[] { (2989.8, -150.1, 3093.15), (2989.8, -36.1, 3093.15) }, at(joint.BoltSub2));
         }
 
         // The bolted angle joint of a 200 wide purlin (HEA200, 190 deep, web 6.5) on an IPE240

@@ -53,8 +53,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
         internal Frame Support => (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column ?? (ParentConnection as BeamColumnMids.ConnectionBeamToColumnMidBase)?.FlangeColumnRight ?? (ParentConnection as BeamBeam.BeamBeamConnection)?.MainBeam ?? (ParentConnection as BeamBeam.BeamBeamDoubleConnection)?.MainBeam;
 
         /// <summary>
-        /// The beam's end on its support (the end nearer the support's axis), the direction into
-        /// the beam from it and the web's normal on the angle's side.
+        /// The beam's end on its support (the end nearer the support's axis) taken along the beam
+        /// to the support's face (Frame.FaceDistance), the direction into the beam from it and
+        /// the web's normal on the angle's side.
         /// </summary>
         internal void AtBeamEnd(out Vector3d end, out Vector3d along, out Vector3d side)
         {
@@ -62,6 +63,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             bool atstart = main == null || main.LengthTo(ParentFrame.DrawStart).Length <= main.LengthTo(ParentFrame.DrawEnd).Length;
             end = atstart ? ParentFrame.DrawStart : ParentFrame.DrawEnd;
             along = atstart ? ParentFrame.DirectionX : -ParentFrame.DirectionX;
+            if (main != null) // out (or back) to the support's face along the beam, where the end plates stand
+            {
+                var n = (along - main.DirectionX * along.Dot(main.DirectionX)).Normalize();
+                end += along * ((main.FaceDistance(n) - (end - main.DrawStart).Dot(n)) / along.Dot(n));
+            }
             side = ParentFrame.GetPlaneFromSide(ReferenceSide).Normal; // the web face of its side (web1, web2)
         }
 

@@ -78,8 +78,9 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             Bolt.TranslateDirection = ConnectionDirection3D.SHORTTOSHORT;
 
             Bolt.VerticalTopDistance1 = 20;
-            // Half the width minus 20 and 40. For example, width 200 gives 100 - 60 = 40.
-            var veticallength =(ParentConnectedBeamFrames.Width / 2.0) - 20 - 40;
+            // Half the width minus 20 and 40, and 40 at least. For example, width 200 gives 100 - 60
+            // = 40; a UPN 160, 65 wide, 40 (32.5 - 60 < 0 would lay its second row above the first).
+            var veticallength = System.Math.Max((ParentConnectedBeamFrames.Width / 2.0) - 20 - 40, 40);
             Bolt.VerticalTopDistance2 = veticallength;
             Bolt.Lmin = 50;
             // The angles run twice Lmin into the purlin, the rows in their middle.

@@ -43,11 +43,11 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
         /// <summary>
         /// Two rows through the purlin's web and the angle, 20 under its top, half its width less
-        /// 20 and 40 apart, 50 in from its end.
+        /// 20 and 40 apart (40 at least), 50 in from its end.
         /// </summary>
         BoltFrameAngel Rows(StructureElements.Frames.Frame purlin) => new BoltFrameAngel(purlin, angel2, null, true)
         {
-            FirstModelFrames = MainFrame, Countrow1 = 2, VerticalTopDistance1 = 20, VerticalTopDistance2 = purlin.Width / 2.0 - 20 - 40, Lmin = 50
+            FirstModelFrames = MainFrame, Countrow1 = 2, VerticalTopDistance1 = 20, VerticalTopDistance2 = System.Math.Max(purlin.Width / 2.0 - 20 - 40, 40), Lmin = 50
         };
 
         public override void SetDefaults()

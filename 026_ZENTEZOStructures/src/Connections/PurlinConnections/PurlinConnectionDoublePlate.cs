@@ -35,8 +35,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             var index1 = this.MainFrame.GetLocalpointIndex(this, this.EndPoint);
             ShearPlate = Plate(SubFrame1, index1);
             ShearPlate2 = Plate(SubFrame2, index1);
-            BoltSub1 = new BoltFramePlate(this, ShearPlate) { BaseOnSetPoint = true, BoltLengthDecreaseValue = 1.5d };
-            BoltSub2 = new BoltFramePlate(this, ShearPlate2) { BaseOnSetPoint = true, BoltLengthDecreaseValue = 1.5d };
+            BoltSub1 = new BoltFramePlate(this, ShearPlate) { Frame = SubFrame1, BaseOnSetPoint = true, BoltLengthDecreaseValue = 1.5d };
+            BoltSub2 = new BoltFramePlate(this, ShearPlate2) { Frame = SubFrame2, BaseOnSetPoint = true, BoltLengthDecreaseValue = 1.5d };
             Parts.Add(BoltSub1);
             Parts.Add(BoltSub2);
             EndCut = new CutFrameFrameEnd(this, null, Point3d.O, System.Math.PI / 2 - purlinAngle, FrameEnds.End);

@@ -50,7 +50,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             ShearPlate.Tranform(index1, euler, this);
             ShearPlate.SetPart();
 
-            Bolt = new BoltFramePlate(this, ShearPlate);
+            Bolt = new BoltFramePlate(this, ShearPlate) { Frame = SubFrame };
             Bolt.BaseOnSetPoint = true;
             Bolt.BoltLengthDecreaseValue = 1.5d;
             Parts.Add(Bolt);

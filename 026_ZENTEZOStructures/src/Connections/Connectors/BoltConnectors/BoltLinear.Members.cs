@@ -152,7 +152,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// Lays the bolts on the plate: N1 along its main direction by N2 along its top direction,
         /// the edge distance (1.5 x the hole, d + 2, when none is given) in from its edges, as
         /// many of each as the plate holds at least 2.4 x the hole apart (EN 1993-1-8 Table 3.3;
-        /// one in the middle where two do not fit); the shortest standard bolt of the grip + 25.
+        /// one in the middle where two do not fit), across it only where it overlaps the clear web
+        /// (between the flanges) of the member a plate's group goes through (BoltFramePlate.Frame);
+        /// the shortest standard bolt of the grip + 25.
         /// </summary>
         protected void LayBoltsOnPlate(PartPlate plate, float grip, double edgedistance)
         {
@@ -165,6 +167,11 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             double at(int i, int n, double min, double max) => n == 1 ? (min + max) / 2 : min + e + i * (max - min - 2 * e) / (n - 1);
             double minx = points.Min(p => p.X), maxx = points.Max(p => p.X);
             double miny = points.Min(p => p.Y), maxy = points.Max(p => p.Y);
+            if (this is BoltFramePlate { Frame: StructureElements.Frames.Frame web })
+            {
+                double axis = (web.DrawStart - plate.Position).Dot(plate.TopDirection), clear = web.Height / 2 - (web.Section?.tfs ?? 0);
+                (miny, maxy) = (Math.Max(miny, axis - clear), Math.Min(maxy, axis + clear));
+            }
             N1 = Fitting(N1, maxx - minx, e);
             N2 = Fitting(N2, maxy - miny, e);
             Direction1 = new xbim.Geometry.Abstractions.IfcDirection(plate.Normal.X, plate.Normal.Y, plate.Normal.Z);
