@@ -242,6 +242,19 @@ namespace Tests
             ZENTEZO.Editor.StructuralDesignJobs.Gltf(structure, withDetails);
             Assert.Equal(new[] { (5837d, 5857d, 2450d, 2850d, -103d, -83d), (5837d, 5857d, 2450d, 2850d, 83d, 103d), (6143d, 6163d, 2450d, 2850d, -103d, -83d), (6143d, 6163d, 2450d, 2850d, 83d, 103d) },
                 Boxes(ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Reverse().Take(4 * 14)));
+
+            // Two pipes Ø 200 x 6 meeting at x 3000 (y 5000), the pipe splice from the menu on them: its end plates back to back
+            // (20 thick, x 2980 to 3020), then its two plates (38 faces: 36 sides, 2 ends), each on its end plate's outer face
+            // of its outline (332 across) and thickness (x 2960 to 2980, 3020 to 3040), and its four M20 bolts, each its shank
+            // 20 across and as long as the group's 65 (20 + 20 + 25) about its hole on the first end plate's mid plane (3010).
+            var pipes = new[] { 0d, 3000d }.Select(x => new SteelBeam(new Vector3d(x, 5000, 3000), new Vector3d(x + 3000, 5000, 3000), new CirclePipeSection(100, 6), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(pipes);
+            structure.AddElements(new StructureBaseElement[] { ConnectionCreateHelper.CreateWithElements(typeof(ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltPipe), structure, pipes) });
+            ZENTEZO.Editor.StructuralDesignJobs.Gltf(structure, withDetails);
+            var splice = ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Reverse().Take(2 * 38 + 4 * 14).Reverse().ToArray();
+            (double, double, double, double) Size(IEnumerable<Node> group) { var p = group.SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(v => System.Numerics.Vector3.Transform(v, n.WorldMatrix))).ToArray(); return (Math.Round(p.Min(v => v.X), 3), Math.Round(p.Max(v => v.X), 3), Math.Round(p.Max(v => v.Y) - p.Min(v => v.Y), 3), Math.Round(p.Max(v => v.Z) - p.Min(v => v.Z), 3)); }
+            Assert.Equal(new[] { (2960d, 2980d, 332d, 332d), (3020d, 3040d, 332d, 332d) }.Concat(Enumerable.Repeat((2977.5, 3042.5, 20d, 20d), 4)),
+                new[] { splice.Take(38), splice.Skip(38).Take(38) }.Select(Size).OrderBy(b => b).Concat(Enumerable.Range(0, 4).Select(i => Size(splice.Skip(76 + 14 * i).Take(14)))));
         }
 
         // The portal written to STL as the menu does (each member's solid, in mm) and read back:

@@ -112,6 +112,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         /// </summary>
         protected override ZENTEZO.SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption option, out bool assingautoparentobject) => PlateSolids(Plates, option, out assingautoparentobject);
 
+        protected override ZENTEZO.SolidL.SolidBrep[] GetBrepSolidInner(Namings.DrawingSolidOption option, out bool assingautoparentobject) => PlateBreps(Plates, option, out assingautoparentobject);
+
         public override double GetWeight() => Plates.Sum(p => p.GetWeight());
 
         /// <summary>
@@ -148,6 +150,12 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             assingautoparentobject = false;
             return plates.SelectMany(p => p.GetTechDrawingSolid(option) ?? new ZENTEZO.SolidL.Solid[0]).ToArray();
         }
+
+        internal static ZENTEZO.SolidL.SolidBrep[] PlateBreps(PartPlate[] plates, Namings.DrawingSolidOption option, out bool assingautoparentobject)
+        {
+            assingautoparentobject = false;
+            return plates.SelectMany(p => p.GetBrepSolid(option) ?? new ZENTEZO.SolidL.SolidBrep[0]).ToArray();
+        }
     }
 
     /// <summary>
@@ -162,6 +170,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         protected override void UpdateInner() => CreateInner();
 
         protected override ZENTEZO.SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption option, out bool assingautoparentobject) => SpliceGusset.PlateSolids(Plates, option, out assingautoparentobject);
+
+        protected override ZENTEZO.SolidL.SolidBrep[] GetBrepSolidInner(Namings.DrawingSolidOption option, out bool assingautoparentobject) => SpliceGusset.PlateBreps(Plates, option, out assingautoparentobject);
 
         public override double GetWeight() => Plates.Sum(p => p.GetWeight());
     }

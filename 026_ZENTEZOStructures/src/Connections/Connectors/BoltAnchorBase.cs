@@ -220,7 +220,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
             axis = axis.Normalize();
             var x = System.Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
             var y = axis.Cross(x);
-            float l = length ?? (this is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts[0].Length : 0);
+            float l = length ?? (this is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts[0].Length : (this as BoltConnector)?.Length ?? 0);
             return GetHoles().Select(h => SolidL.Solid.CreateElipsExtrudeSolid(axis, h.Centre - axis * (fromhole ? 0 : l / 2), x * ((diameter ?? h.Diameter) / 2), y * ((diameter ?? h.Diameter) / 2), l, 2 * System.Math.PI, 12, true)).ToArray();
         }
     }

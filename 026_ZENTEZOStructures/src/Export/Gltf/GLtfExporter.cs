@@ -51,7 +51,9 @@ namespace ZENTEZO.Structures.Export.Gltf
         private void createIdrawable(ZENTEZO.Graphics.Drawing.Entities.Entity[] ents, Scene scene, SMath.Matrix4x4 rotatex)
         {
             var surfaces = new[] { EntityType.Surface, EntityType.SurfaceTexture, EntityType.SurfaceMultiColor, EntityType.SurfaceContourColor };
-            foreach (var ent in ents.Where(e => surfaces.Contains(e.EntitType) && e.GetVertexBufer()?.Length > 0))
+            // A face whose normals are not all of length 1 is not written: one of no area (its
+            // normal not a number) or of a self-crossing outline (a corner no triangle takes, 0).
+            foreach (var ent in ents.Where(e => surfaces.Contains(e.EntitType) && e.GetVertexBufer()?.Length > 0 && e.GetNormalBufer()?.All(n => System.Math.Abs(n.Length - 1) < 1e-3) != false))
             {
                 var mesh = scene.LogicalParent.CreateMesh(null);
                 fill(ent, mesh.CreatePrimitive());

@@ -170,12 +170,12 @@ public abstract partial class FramePartBase : Part, IContainModel, IContainFrame
 
 
     /// <summary>
-    /// As for the drawing solids, the out flag is always true here.
+    /// The faces of the drawing solids (a clip or purlin angle's L); the out flag is always true here.
     /// </summary>
     protected override SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
     {
         assingautoparentobject = true;
-        return null;
+        return base.GetBrepSolidInner(option, out _);
     }
 
     public override Vector3f GetNamingPosition()
