@@ -260,7 +260,10 @@ namespace Tests
         // connection drawing shows its two members, the column and the beam, beside the angles.
         // Its list names each angle by its section, L100X8 (the thinnest catalogue angle with a
         // 95 leg), of the beam's S235, weighing (100 + 92) x 8 mm2 x (240 - 2 x (9.8 + 10)) mm
-        // x 7850 kg/m3 = 2.42 kg, listed 2.
+        // x 7850 kg/m3 = 2.42 kg, listed 2. Its bolts stand along their own axes: seen along the
+        // beam, the web's two M20 x 50 (6.2 + 2 x 8 + 25 = 47.2) 70.2 either side of its axis (30
+        // in from the angles' ends) span 2 x 70.2 + 22 (the hole) = 162.4 by their 50 across the
+        // web, and each angle's two through the column's flange are seen end on, 22 across.
         [Fact]
         public void ClipAngleConnectionDrawingShowsItsMembers()
         {
@@ -275,6 +278,7 @@ namespace Tests
             DrawingPage page = null;
             var dxf = Sheet(file => page = ZENTEZO.Editor.StructuralDesignJobs.ConnectionDrawing(joint, file));
             Assert.Equal(new object[] { column, beam }, page.GetAllDrawing()[0].drawingparts.OfType<FramePart>().Select(p => p.ParentObject).OrderBy(p => p is SteelBeam));
+            Assert.Equal(new[] { (162.4, 22d), (162.4, 22d), (162.4, 50d) }, page.GetAllDrawing()[0].drawingparts.OfType<BoltPart>().Select(b => (System.Math.Round(b.PartBound.Right - b.PartBound.Left, 3), System.Math.Round(b.PartBound.Top - b.PartBound.Bottom, 3))).OrderBy(b => b));
             var texts = Enumerable.Range(0, dxf.Length / 2).Where(i => dxf[2 * i] == "1").Select(i => dxf[2 * i + 1]).ToList();
             Assert.Equal(new[] { "S235", "L100X8", "2" }, texts.Skip(texts.IndexOf("L100X8") - 1).Take(3));
         }

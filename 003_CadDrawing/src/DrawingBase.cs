@@ -388,13 +388,13 @@ namespace CadDrawing
 
         /// <summary>
         /// The bolts whose holes go through the parts drawn: the members' bolts that hole them,
-        /// the plates' connection bolts that join them, those of each part of a group.
+        /// the plates' connection bolts and anchors that join them, those of each part of a group.
         /// </summary>
         static IDrawingPart[] HoleBolts(IDrawingPart[] draws)
         {
             return draws.SelectMany(d => d is DrawingPartGroup group ? HoleBolts(group.Parts)
                 : d is ZENTEZO.Structures.StructureElements.StructureElement element ? element.StructureElementDetails.SelectMany(c => c.Connectors).OfType<ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltConnector>().Where(b => b.HoledStructureElements?.Contains(element) == true).Cast<IDrawingPart>()
-                : d is ZENTEZO.Structures.Connections.ConnectionParts.Part part && part.ParentConnection != null ? part.ParentConnection.Connectors.OfType<ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltConnector>().Where(b => b.ConnectedPart?.Contains(part) == true).Cast<IDrawingPart>()
+                : d is ZENTEZO.Structures.Connections.ConnectionParts.Part part && part.ParentConnection != null ? part.ParentConnection.Connectors.OfType<ZENTEZO.Structures.Connections.Connectors.BoltAnchorBase>().Where(b => b.ConnectedPart?.Contains(part) == true).Cast<IDrawingPart>()
                 : new IDrawingPart[0]).Distinct().ToArray();
         }
 

@@ -32,7 +32,9 @@ namespace ZENTEZO.Structures.Connections.Connectors
 
         /// <summary>
         /// Lays the anchors on their column base's plate: the pattern about the column axis in the
-        /// plate's mid plane, x along the plate's height and y along its width.
+        /// plate's mid plane, x along the plate's height and y along its width; where no R is set,
+        /// on the circle through the middle of their band round the column's end cut (Margin
+        /// then Thickness, as the plate is widened by them).
         /// </summary>
         protected override void CreateInner()
         {
@@ -42,6 +44,9 @@ namespace ZENTEZO.Structures.Connections.Connectors
             Position = ((ConnectionParts.BaseParts.PartPlate)plate).Position;
             Plane1 = new ZENTEZO.Graphics.PlaneD(Position, plate.MainDirection);
             Plane2 = new ZENTEZO.Graphics.PlaneD(Position, plate.TopDirection);
+            var cut = ColumnCut?.GetRectProperties();
+            if (R == 0 && cut != null)
+                R = System.Math.Max(cut.Top - cut.Bottom, cut.Right - cut.Left) / 2 + Margin + Thickness / 2;
         }
 
         protected override void UpdateInner()

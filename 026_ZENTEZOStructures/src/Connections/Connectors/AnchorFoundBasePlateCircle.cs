@@ -38,6 +38,8 @@ namespace ZENTEZO.Structures.Connections.Connectors
             this.NavigatonH = 50;
             this.Direction = Vector3d.ZAxis;
             this.Length = Vector3d.MinValue;
+            // 20 mm anchors, L-shaped and 20 diameters long, as the box anchors' defaults.
+            this.Shape = new AnchorBolts.AnchorShapes.AnchorShapeL { D = 20, L = 20 * 20 };
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AnchorFoundBasePlateCircle(StructureElement element, params IContainModel[] parts) : base(element, parts)
@@ -52,7 +54,15 @@ namespace ZENTEZO.Structures.Connections.Connectors
         }
 
         public override StructureElement[] ConnectedStructureElement { [MethodImpl(MethodImplOptions.NoInlining)] get => new StructureElement[] { this.foundation }; }
-        public override ConnectionParts.Part[] ConnectedPart { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+        /// <summary>
+        /// The plate the anchors go through: their column base's.
+        /// </summary>
+        public override ConnectionParts.Part[] ConnectedPart { [MethodImpl(MethodImplOptions.NoInlining)] get { return new ConnectionParts.Part[] { (ParentConnection as Foundations.ConnectionCFCircleBase)?.BasePlate }; } }
+
+        /// <summary>
+        /// The anchors' holes, d0: 2 mm wider than the anchor.
+        /// </summary>
+        public override float CutDiameter => Shape == null ? 0 : Shape.D + 2;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private PartPlate findplate()

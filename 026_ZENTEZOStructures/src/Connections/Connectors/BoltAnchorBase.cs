@@ -200,12 +200,15 @@ namespace ZENTEZO.Structures.Connections.Connectors
 
         /// <summary>
         /// The bolts' axis: across the bolt plane's two directions, else the normal of the first
-        /// plate joined.
+        /// plate joined that has one, else the first laid-out bolt's own (its Direction1).
         /// </summary>
         public Vector3d BoltAxis()
         {
             var axis = CalculateNormal();
-            return axis.Length >= 1e-9 ? axis : ConnectedPart?.OfType<PartPlate>().Select(p => (Vector3d)p.Normal).FirstOrDefault() ?? default;
+            if (!(axis.Length >= 1e-9))
+                axis = ConnectedPart?.OfType<PartPlate>().Select(p => (Vector3d)p.Normal).FirstOrDefault(n => n.Length >= 1e-9) ?? default;
+            var laid = (this as BoltLinear)?.AllBolts?.Select(b => b.Direction1).FirstOrDefault(d => d != null);
+            return axis.Length >= 1e-9 || laid == null ? axis : new Vector3d(laid.X, laid.Y, laid.Z);
         }
 
         /// <summary>

@@ -112,6 +112,8 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             PartPlate at = plate;
             Plates[0] = plate;
             var m = Foundations.WD.UFloat.m;
+            // The bolts of their diameter and shortest length, from the plate into the concrete.
+            Shape = new Connectors.AnchorBolts.AnchorShapes.AnchorShapeL { D = (float)(Diameter * m), L = (float)(Lmin * m) };
             var rowspacing = (float)(FirstFirstRowDistance * m);
             var across = plate.Width - 2 * (float)(FirstColumnStart * m);
             Distances1 = Enumerable.Repeat(rowspacing, System.Math.Max(Countrow - 1, 0)).ToArray();

@@ -57,8 +57,8 @@ public abstract partial class AnchorBolt : BoltAnchorBase
         // The out flag is assigned on this path because C# requires it before any return.
         assingautoparentobject = false;
         // Each anchor as its shank, of its shape's diameter and length, from its hole along the
-        // anchors' axis (into the concrete under their plate).
-        if (drawoption.HasFlag(DrawingSolidOption.Solids) && Shape != null)
+        // anchors' axis (into the concrete under their plate), in 3D and in the drawings.
+        if ((drawoption.HasFlag(DrawingSolidOption.Solids) || drawoption.HasFlag(DrawingSolidOption.TechDrawing)) && Shape != null)
             return HoleSolids(Shape.D, Shape.L, true);
         return null;
     }

@@ -59,6 +59,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             Matrix = Plate.Matrix;
             if (Plate.BolttPoints.Length > 0)
                 Point = Plate.BolttPoints[0];
+            if (Gusset != null)
+                AllBolts = Plate.AttachedBolts.ToList();
             if (Gusset != null || Plate.PlatePoints == null || Plate.PlatePoints.Length == 0)
                 return;
             Plate.AttachedBolts.Clear();

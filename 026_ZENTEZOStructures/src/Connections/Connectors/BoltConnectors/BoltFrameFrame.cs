@@ -21,9 +21,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         #region Properies
         /// <summary>
-        /// Always a fresh empty array, never null, so callers can enumerate it without a check.
+        /// The two frames the bolts go through, the main one first.
         /// </summary>
-        public override StructureElements.StructureElement[] ConnectedStructureElement => new StructureElements.StructureElement[] { };
+        public override StructureElements.StructureElement[] ConnectedStructureElement => new StructureElements.StructureElement[] { BoltMainFrame, OtherFrame };
         public Frame BoltMainFrame { get; set; }
         public Frame OtherFrame { get; set; }
         #endregion

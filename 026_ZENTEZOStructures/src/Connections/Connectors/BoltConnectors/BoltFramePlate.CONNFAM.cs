@@ -22,6 +22,12 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public PartPlate Plate { get; set; }
 
         /// <summary>
+        /// The plates the bolts go through: the plate they are laid on and the gusset it holds
+        /// (null where none).
+        /// </summary>
+        public override ConnectionParts.Part[] ConnectedPart => new ConnectionParts.Part[] { Plate, Gusset };
+
+        /// <summary>
         /// The bolt's material (its BoltMaterial).
         /// </summary>
         public BoltMaterial Material

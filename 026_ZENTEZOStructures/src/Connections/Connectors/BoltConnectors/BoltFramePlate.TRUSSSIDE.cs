@@ -14,6 +14,11 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public Frame Frame { get; set; }
 
+        /// <summary>
+        /// The member the bolts go through.
+        /// </summary>
+        public override StructureElements.StructureElement[] HoledStructureElements => new StructureElements.StructureElement[] { Frame };
+
         public List<BraceGusset> Gussets { get; } = new List<BraceGusset>();
 
         /// <summary>
