@@ -64,7 +64,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             if (Gusset != null || Plate.PlatePoints == null || Plate.PlatePoints.Length == 0)
                 return;
             Plate.AttachedBolts.Clear();
-            LayBoltsOnPlate(Plate, Plate.Thickness + (float)(2 * ((Frame ?? Plate.Frames.FirstOrDefault())?.GetWebHalfThickness() ?? 0)), 0);
+            LayBoltsOnPlate(Plate, Plate.Thickness + (float)(2 * ((Frame ?? Plate.Frames.FirstOrDefault())?.GetWebHalfThickness() ?? 0)), 0, Frame);
             AllBolts = Plate.AttachedBolts.ToList();
         }
     }

@@ -153,10 +153,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// the edge distance (1.5 x the hole, d + 2, when none is given) in from its edges, as
         /// many of each as the plate holds at least 2.4 x the hole apart (EN 1993-1-8 Table 3.3;
         /// one in the middle where two do not fit), across it only where it overlaps the clear web
-        /// (between the flanges) of the member a plate's group goes through (BoltFramePlate.Frame);
+        /// (between the flanges) of the member given, where one is (a plate's group's Frame);
         /// the shortest standard bolt of the grip + 25.
         /// </summary>
-        protected void LayBoltsOnPlate(PartPlate plate, float grip, double edgedistance)
+        protected void LayBoltsOnPlate(PartPlate plate, float grip, double edgedistance, StructureElements.Frames.Frame web = null)
         {
             var points = plate.GetNotChamferedPoints();
             if (points == null || points.Length == 0)
@@ -167,7 +167,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             double at(int i, int n, double min, double max) => n == 1 ? (min + max) / 2 : min + e + i * (max - min - 2 * e) / (n - 1);
             double minx = points.Min(p => p.X), maxx = points.Max(p => p.X);
             double miny = points.Min(p => p.Y), maxy = points.Max(p => p.Y);
-            if (this is BoltFramePlate { Frame: StructureElements.Frames.Frame web })
+            if (web != null)
             {
                 double axis = (web.DrawStart - plate.Position).Dot(plate.TopDirection), clear = web.Height / 2 - (web.Section?.tfs ?? 0);
                 (miny, maxy) = (Math.Max(miny, axis - clear), Math.Min(maxy, axis + clear));
