@@ -3406,6 +3406,15 @@ namespace Tests
             Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
             Assert.Equal(new[] { (3000d, 50d, 3155d), (3000d, 50d, 3195d) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((65f, 20f), (b.Length, b.BoltDiameter)));
+            // A purlin running on over the rafter, from y -5000 to 5000: the joint where it
+            // crosses it, as at the end above (y 0 to 100, rows at 50), not at its start.
+            var through = new SteelBeam(new Vector3d(3000, -5000, 3120), new Vector3d(3000, 5000, 3120), purlin.Section, steel);
+            structure.AddElements(new StructureBaseElement[] { through });
+            var crossing = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt { Structure = structure };
+            crossing.CreateConnection(rafter, through);
+            Assert.All(crossing.Bolt.AllBolts, b => Assert.Equal(50, b.Point.Y, 6));
+            double[] Along(ZENTEZO.Structures.Connections.ConnectionParts.Part part) { var y = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.Y, 6)).ToArray(); return new[] { y.Min(), y.Max() }; }
+            Assert.Equal(new[] { 0d, 100d, 0d, 100d }, Along(crossing.angel).Concat(Along(crossing.angel2)));
         }
 
         // Two 200 wide purlins (HEA200, web 6.5) meeting on an IPE240 rafter at (3000, 0, 3120),
@@ -3550,6 +3559,14 @@ namespace Tests
             var side = System.Math.Sign(Range(joint.angel, p => p.X - 3000).Sum());
             Assert.Equal(side > 0 ? new[] { 3002.5, 3102.5 } : new[] { 2897.5, 2997.5 }, Range(joint.BasePlate, p => p.X));
             Assert.Equal(3130, Range(joint.angel, p => p.Z)[0], 6);
+            // A purlin running on over the rafter, from y -5000 to 5000: the joint where it
+            // crosses it, as at the end above, not at its start (y -5000).
+            var through = new SteelBeam(new Vector3d(3000, -5000, 3200), new Vector3d(3000, 5000, 3200), purlin.Section, steel);
+            structure.AddElements(new StructureBaseElement[] { through });
+            var crossing = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBasePlate { Structure = structure };
+            crossing.CreateConnection(rafter, through);
+            Assert.Equal(50, Assert.Single(crossing.Bolt.AllBolts).Point.Y, 6);
+            Assert.Equal(new[] { 0d, 100d, 0d, 100d }, Range(crossing.angel, p => p.Y).Concat(Range(crossing.BasePlate, p => p.Y)));
         }
 
         // Two IPE160 purlins on an IPE240 rafter meeting over its axis at (3000, 0, 3200), one

@@ -15,8 +15,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
         public PurlinAngleBasePlate BasePlate { get; set; }
         /// <summary>
         /// The angle joint's (PurlinConnectionAngle) first angle at the purlin's end, 2 x 50 long,
-        /// the purlin's web bolted to it by the joint's M22 x 50 bolt 50 in from the purlin's end;
-        /// the angle's foot on the base plate.
+        /// the purlin's web bolted to it by the joint's M22 x 50 bolt 50 in from the purlin's end
+        /// (from where it crosses the main frame, if it runs on); the angle's foot on the base plate.
         /// </summary>
         public override void SetPartsInner()
         {
@@ -24,10 +24,11 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             var angles = this.SubFrame.StartEndEulerAngles;
             angel = new PartAngleAsık(this) { Section = SteelSection.GetAngleProfile("L150X100X15"), BaseOnRotationAngel1 = true, BaseOnSetPoint = true, L = 2 * 50 };
             angel.Tranform(index1, new Euler(-angles.X, angles.Y, angles.Z), this);
+            angel.StartOfset = -(float)CrossingStep;
             angel.Rotationangel = System.Math.PI / 2;
             angel.AutoWeldSetting(20, 10, 6, WeldLocation.Outer, false);
             angel.SetPart(false);
-            var f = new Point3d(0, 0, 50);
+            var f = new Point3d(0, 0, 50 + CrossingStep);
             f.Transform(Point3d.O, new Euler(3 * System.Math.PI / 2, 0, 0), this);
             Bolt = new BoltFrameAngel(this, true, CoreApi.FuncLib.Plane.XY, this.EndPoint + f, "ıso-m22*50-k") { Frame = SubFrame, Angel1 = angel };
             Bolt.SetAngelOfXyPlane(System.Math.PI);

@@ -83,8 +83,11 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             var veticallength = System.Math.Max((ParentConnectedBeamFrames.Width / 2.0) - 20 - 40, 40);
             Bolt.VerticalTopDistance2 = veticallength;
             Bolt.Lmin = 50;
-            // The angles run twice Lmin into the purlin, the rows in their middle.
+            // The angles run twice Lmin into the purlin, the rows in their middle, from where it
+            // crosses the main frame if it runs on.
             angel.L = angel2.L = (float)(2 * Bolt.Lmin);
+            angel.StartOfset = angel2.StartOfset = -(float)CrossingStep;
+            Bolt.Lmin += CrossingStep;
 
             // Registers the bolt with the connection's bolt list.
             this.SetBoots.Add(Bolt);

@@ -12,6 +12,13 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
         /// </summary>
         public Vector3d EndPoint => MainFrame.LengthTo(SubFrame.StartPoint).Length <= MainFrame.LengthTo(SubFrame.EndPoint).Length ? SubFrame.StartPoint : SubFrame.EndPoint;
 
+        /// <summary>
+        /// How far along the purlin from EndPoint it crosses the main frame's axis: 0 where it ends
+        /// there or short of it, the length it runs on past it otherwise (where the angle joints
+        /// stand).
+        /// </summary>
+        internal double CrossingStep => System.Math.Max(0, -(EndPoint - MainFrame.DrawStart).Dot(MainFrame.DirectionY) / (EndPoint == SubFrame.StartPoint ? SubFrame.DirectionX : -SubFrame.DirectionX).Normalize().Dot(MainFrame.DirectionY));
+
         public Plane Plane { get; set; }
     }
 }
