@@ -2601,6 +2601,26 @@ namespace Tests
             Assert.Equal(Enumerable.Repeat((150d, 0d, 3000d), 4), toward.Bolt.Calculate3dBoltPositions().Select(b => (System.Math.Round(b.X, 3), System.Math.Round(b.Y, 3), System.Math.Round(b.Z, 3))));
         }
 
+        // A pipe chord (114.3 x 6.3) at z 4000 ending at an HEA200 column's axis (x 9000) and a
+        // diagonal of that pipe rising at 45° from its end: the pipe side joint's gusset on the
+        // chord's top face (z 4057.15) has no top corner below it. Its top edge, square to the
+        // diagonal, stands so far along it that its lower corner, the pipe's radius and the
+        // margin (the chord's weld, 6.3) across the diagonal's axis, meets the face: 63.45 √2 =
+        // 89.732 either side of where the axis meets the face (x -57.15 off the node), the upper
+        // corner 89.732 above it: a triangle (its corner was 22.5 under the face).
+        [Fact]
+        public void ColumnSidePipeJointsGussetStandsOnTheChordsFace()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(9000, 0, 0), new Vector3d(9000, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(4000, 0, 4000), new Vector3d(9000, 0, 4000), new CirclePipeSection(57.15f, 6.3f), steel);
+            var diagonal = new SteelBeam(new Vector3d(9000, 0, 4000), new Vector3d(8000, 0, 5000), new CirclePipeSection(57.15f, 6.3f), steel);
+            var joint = new TrussColumnSideConnectionBoltedPipe { Structure = new Structure(false, true) };
+            joint.CreateConnection(column, chord, new Frame[] { diagonal });
+            joint.SetParts();
+            Assert.Equal(new[] { (-146.882, 0d), (-57.15, 89.732), (32.582, 0d) }, joint.BracePlate.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
+        }
+
         // Two pipe trusses' chords (114.3 x 6) on one column's top: the FE model of the two-top
         // pipe joint rests through one spring on each of the four plates the trusses bear on,
         // the two edge plates and the two bottom plates.

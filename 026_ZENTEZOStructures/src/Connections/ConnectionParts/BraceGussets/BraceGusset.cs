@@ -251,7 +251,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 var p = n.Cross(d).Normalize();
                 var wb = Math.Abs(p.Dot(f.DirectionY)) * f.Width / 2 + Math.Abs(p.Dot(f.DirectionZ)) * f.Height / 2;
                 var onface = new Vector2d((nodef - node).Dot(c) + u.X / u.Y * hc, 0);
-                var a = onface + u * (gap + FrameLenght + 2 * f.GetWeldLenght());
+                // Far enough along the sub that neither top corner falls below the face.
+                var a = onface + u * Math.Max(gap + FrameLenght + 2 * f.GetWeldLenght(), (wb + (u.X < 0 ? m1 : m2)) * Math.Abs(u.X) / u.Y);
                 var side = new Vector2d(-u.Y, u.X);
                 tops.Add(a + side * (wb + m1));
                 tops.Add(a - side * (wb + m2));
@@ -265,9 +266,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 a2 = EndSideAngle * Math.PI / 180;
             var tl = tops[0];
             var tr = tops[tops.Count - 1];
-            var points = new List<Vector2d> { new Vector2d(tl.X - tl.Y / Math.Tan(a1), 0) };
+            // A side whose top corner stands on the face has no foot of its own.
+            var points = new List<Vector2d>();
+            if (tl.Y > 1e-6)
+                points.Add(new Vector2d(tl.X - tl.Y / Math.Tan(a1), 0));
             points.AddRange(tops);
-            points.Add(new Vector2d(tr.X - tr.Y / Math.Tan(a2), 0));
+            if (tr.Y > 1e-6)
+                points.Add(new Vector2d(tr.X - tr.Y / Math.Tan(a2), 0));
             // A second chord (the other main member of a two-frame joint) bounds the plate at its
             // face towards the subs: the outline is cut along that face.
             if (Chord2 != null)
