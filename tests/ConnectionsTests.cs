@@ -3435,6 +3435,12 @@ namespace Tests
             Assert.All(crossing.Bolt.AllBolts, b => Assert.Equal(50, b.Point.Y, 6));
             double[] Along(ZENTEZO.Structures.Connections.ConnectionParts.Part part) { var y = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).SelectMany(x => x.Faces).SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.Y, 6)).ToArray(); return new[] { y.Min(), y.Max() }; }
             Assert.Equal(new[] { 0d, 100d, 0d, 100d }, Along(crossing.angel).Concat(Along(crossing.angel2)));
+            // Edit > Update, twice, makes the joint again: still one group of its 2 bolts.
+            structure.AddElements(new StructureBaseElement[] { crossing });
+            for (int i = 0; i < 2; i++)
+                ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { rafter, through });
+            Assert.Same(crossing.Bolt, Assert.Single(crossing.Bolts));
+            Assert.Equal(2, crossing.Bolt.AllBolts.Count());
         }
 
         // Two 200 wide purlins (HEA200, web 6.5) meeting on an IPE240 rafter at (3000, 0, 3120),
@@ -3587,6 +3593,13 @@ namespace Tests
             crossing.CreateConnection(rafter, through);
             Assert.Equal(50, Assert.Single(crossing.Bolt.AllBolts).Point.Y, 6);
             Assert.Equal(new[] { 0d, 100d, 0d, 100d }, Range(crossing.angel, p => p.Y).Concat(Range(crossing.BasePlate, p => p.Y)));
+            // A purlin along the rafter does not cross it: no step, the bolt 50 in from its end.
+            var along = new SteelBeam(new Vector3d(1000, 0, 3200), new Vector3d(4000, 0, 3200), purlin.Section, steel);
+            structure.AddElements(new StructureBaseElement[] { along });
+            var beside = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBasePlate { Structure = structure };
+            beside.CreateConnection(rafter, along);
+            var point = Assert.Single(beside.Bolt.AllBolts).Point;
+            Assert.Equal((1050d, 0d, 3200d), (System.Math.Round(point.X, 6), System.Math.Round(point.Y, 6), System.Math.Round(point.Z, 6)));
         }
 
         // Two IPE160 purlins on an IPE240 rafter meeting over its axis at (3000, 0, 3200), one

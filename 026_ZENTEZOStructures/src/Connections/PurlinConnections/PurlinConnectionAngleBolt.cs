@@ -90,6 +90,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             Bolt.Lmin += CrossingStep;
 
             // Registers the bolt with the connection's bolt list.
+            this.SetBoots.Clear(); // the group of an earlier making is replaced
             this.SetBoots.Add(Bolt);
 
 

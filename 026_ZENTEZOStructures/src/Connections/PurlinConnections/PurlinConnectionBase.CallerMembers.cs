@@ -14,10 +14,10 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
         /// <summary>
         /// How far along the purlin from EndPoint it crosses the main frame's axis: 0 where it ends
-        /// there or short of it, the length it runs on past it otherwise (where the angle joints
-        /// stand).
+        /// there or short of it, or runs beside it and does not cross it, the length it runs on
+        /// past it otherwise (where the angle joints stand).
         /// </summary>
-        internal double CrossingStep => System.Math.Max(0, -(EndPoint - MainFrame.DrawStart).Dot(MainFrame.DirectionY) / (EndPoint == SubFrame.StartPoint ? SubFrame.DirectionX : -SubFrame.DirectionX).Normalize().Dot(MainFrame.DirectionY));
+        internal double CrossingStep => (EndPoint == SubFrame.StartPoint ? SubFrame.DirectionX : -SubFrame.DirectionX).Normalize().Dot(MainFrame.DirectionY) is var across && System.Math.Abs(across) > 1e-9 ? System.Math.Max(0, -(EndPoint - MainFrame.DrawStart).Dot(MainFrame.DirectionY) / across) : 0;
 
         public Plane Plane { get; set; }
     }
