@@ -162,8 +162,10 @@ namespace BaseDefinitions
         public void GetOptions(Structure yapi)
         {
             // Building this temporary object also replaces the static mdata with it, through line
-            // 131. It does not leave this instance as the global one.
+            // 131, so the previous global instance is put back right after it is built.
+            MainData oncekiMdata = mdata;
             MainData mdata2 = new MainData(true, yapi);
+            mdata = oncekiMdata;
             // The freshly loaded defaults are filled from this instance's current settings, so
             // values already set on this object are applied over the saved defaults. These calls
             // must stay after the load on line 146, or the load would overwrite them.
@@ -247,8 +249,8 @@ namespace BaseDefinitions
             // The seismic settings class is picked by its type name, so renaming
             // SeismicDataTDY2018 or SeismicDataTDY2007 would stop older data from matching here.
             dos.Fill("SeismicType", out string SeismicType);
-            // An unmatched or missing SeismicType leaves OptSeismic as it was before this call. In
-            // the loading constructor that means it has not been assigned yet.
+            // An unmatched or missing SeismicType leaves OptSeismic as it was before this call. If
+            // it has not been assigned yet, it starts as the TDY2007 type with no stored values.
             switch (SeismicType)
             {
                 case nameof(SeismicDataTDY2018):
@@ -258,6 +260,10 @@ namespace BaseDefinitions
                 case nameof(SeismicDataTDY2007):
                     OptSeismic = new SeismicDataTDY2007(this);
                     dos.Get(OptSeismic);
+                    break;
+                default:
+                    if (OptSeismic == null)
+                        OptSeismic = new SeismicDataTDY2007(this);
                     break;
             }
 
