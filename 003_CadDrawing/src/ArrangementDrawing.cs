@@ -42,8 +42,8 @@ namespace CadDrawing
             Plane = plane;
             PlaneVector1 = planev1;
             PlaneVector2 = planev2;
-            this.frontcutdistance = viewinfo.Back_level;
-              backcutdistance = viewinfo.Front_level;
+            this.frontcutdistance = frontcutdistance;
+            this.backcutdistance = backcutdistance;
             IsPlanecut = isplanecut;
             // The plane info must exist before Calculateshortening, which clips against it.
             CreatePlaneInfo();
