@@ -35,8 +35,8 @@ namespace CadDrawing
             Plane = plane;
             PlaneVector1 = planev1;
             PlaneVector2 = planev2;
-            frontcutdistance = viewinfo.Back_level;
-            backcutdistance = viewinfo.Front_level;
+            frontcutdistance = viewinfo.Front_level;
+            backcutdistance = viewinfo.Back_level;
             // The plane info must exist before Calculateshortening clips against it.
             CreatePlaneInfo();
             Calculateshortening();
