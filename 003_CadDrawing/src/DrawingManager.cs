@@ -40,6 +40,12 @@ namespace CadDrawing
         public void AddPage(params DrawingPage[] pages)
         {
             this.pageslist.AddRange(pages);
+            foreach (var page in pages)
+            {
+                var handler = AddedDrawingEvent;
+                if (handler != null)
+                    handler(page);
+            }
         }
 
         /// <summary>
@@ -49,7 +55,12 @@ namespace CadDrawing
         {
             foreach (var page in pages)
             {
-                this.pageslist.Remove(page);
+                if (this.pageslist.Remove(page))
+                {
+                    var handler = RemovedDrawingEvent;
+                    if (handler != null)
+                        handler(page);
+                }
             }
         }
         /// <summary>
