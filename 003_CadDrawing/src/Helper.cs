@@ -43,26 +43,25 @@ namespace CadDrawing
 
 
         /// <summary>
-        /// The primary coordinate is compared exactly. On equal primary values, secondary values
-        /// within 1 unit count as equal. The desc cases swap the lambda parameters to reverse the
+        /// The primary coordinate is compared exactly. On equal primary values, the secondary
+        /// coordinate is compared exactly too. The desc cases swap the lambda parameters to reverse the
         /// order.
         /// </summary>
         public static void SortListVector(List<Vector3d> points,vectorsorttype sorttype)
         {
-            long tolerance = 1;
             switch(sorttype)
             {
                 case vectorsorttype.ascx:
-                    points.Sort((a, b) =>  a.x < b.x ? -1 : (a.x == b.x? ( Math.Abs(a.y-b.y)<=tolerance ? 0: a.y > b.y ?1:-1 )  : 1 ));
+                    points.Sort((a, b) =>  a.x < b.x ? -1 : (a.x == b.x? ( a.y == b.y ? 0: a.y > b.y ?1:-1 )  : 1 ));
                     break;
                 case vectorsorttype.ascy:
-                    points.Sort((a, b) => a.y < b.y ? -1 : (a.y == b.y ? (Math.Abs(a.x - b.x) <= tolerance ? 0 : a.x > b.x ? 1 : -1) : 1));
+                    points.Sort((a, b) => a.y < b.y ? -1 : (a.y == b.y ? (a.x == b.x ? 0 : a.x > b.x ? 1 : -1) : 1));
                     break;
                 case vectorsorttype.descx:
-                    points.Sort((b, a) => a.x < b.x ? -1 : (a.x == b.x ? (Math.Abs(a.y - b.y) <= tolerance ? 0 : a.y > b.y ? 1 : -1) : 1));
+                    points.Sort((b, a) => a.x < b.x ? -1 : (a.x == b.x ? (a.y == b.y ? 0 : a.y > b.y ? 1 : -1) : 1));
                     break;
                 case vectorsorttype.descy:
-                    points.Sort((b, a) => a.y < b.y ? -1 : (a.y == b.y ? (Math.Abs(a.x - b.x) <= tolerance ? 0 : a.x > b.x ? 1 : -1) : 1));
+                    points.Sort((b, a) => a.y < b.y ? -1 : (a.y == b.y ? (a.x == b.x ? 0 : a.x > b.x ? 1 : -1) : 1));
                     break;
 
 
