@@ -38,10 +38,10 @@ namespace CadDrawing.Snaps
                 if (new int[] { 0 }.Contains( i) && isfree)
                 {
                     // In free mode the ray meets the Z plane, and a positive touch parameter
-                    // places the point along the ray from the plane's start.
+                    // places the point along the ray from the ray's start.
                     var rsty = eqwsd.PlaneTouchDirection(Vector3d.Z);
                     if (rsty > 0)
-                        v1 = CurrentPage.Drawing.PlaneByPointNormal(Vector3d.Zero, Vector3d.Z).Item2.start +
+                        v1 = eqwsd.start +
                         rsty * eqwsd.direction;
                     else
                         v1 = eqwsd.start + Vector3d.X* rsty;
