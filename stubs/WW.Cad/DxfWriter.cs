@@ -156,7 +156,7 @@ namespace WW.Cad.IO
                     Pair(50, Degrees(t.Rotation));
                     if (t.Style != null)
                         Pair(7, Name(t.Style.Name));
-                    int h = t.HorizontalAlignment == WW.Drawing.HorizontalAlignmentStyle.Center ? 1 : 0;
+                    int h = t.HorizontalAlignment == WW.Drawing.HorizontalAlignmentStyle.Center ? 1 : t.HorizontalAlignment == WW.Drawing.HorizontalAlignmentStyle.Right ? 2 : 0;
                     int v = t.VerticalAlignment == WW.Drawing.VerticalAlignmentStyle.Middle ? 2 : 0;
                     if (h != 0 || v != 0)
                     {

@@ -7,7 +7,8 @@ namespace WW.Drawing
     public enum HorizontalAlignmentStyle
     {
         Left,
-        Center
+        Center,
+        Right
     }
 
     public enum VerticalAlignmentStyle

@@ -144,7 +144,7 @@ namespace CadDrawing.Tables
             Entity en;
 
             // The font height in millimetres equals TextHeight.
-            en = new TextCadem(Value.ToString(), noe, WW.Drawing.VerticalAlignmentStyle.Baseline, WW.Drawing.HorizontalAlignmentStyle.Center, WW.Math.Transformation.identity, TextHeight, new System.Drawing.Font("Times new roman", TextHeight, GraphicsUnit.Millimeter));
+            en = new TextCadem(Value.ToString(), noe, WW.Drawing.VerticalAlignmentStyle.Baseline, ValueHorizontalAling == HorizontalAling.Left ? WW.Drawing.HorizontalAlignmentStyle.Left : ValueHorizontalAling == HorizontalAling.Right ? WW.Drawing.HorizontalAlignmentStyle.Right : WW.Drawing.HorizontalAlignmentStyle.Center, WW.Math.Transformation.identity, TextHeight, new System.Drawing.Font("Times new roman", TextHeight, GraphicsUnit.Millimeter));
             en.IsSelectable = false;
             return new Entity[] { e,en };
         }
