@@ -167,9 +167,9 @@ namespace CadDrawing.Tables
                             KeyValuePair<Mode, KeyValuePair<Vector3d, (bool, BoltViewOption)>> view = new KeyValuePair<Mode, KeyValuePair<Vector3d, (bool, BoltViewOption)>>(MainDrawing.DisplaySetting.ParentDrawing.Mode, new KeyValuePair<Vector3d, (bool, BoltViewOption)>(cen + Vector3d.X *(vct.FindAll(valuero=>vc.x==valuero.x&& vc.y == valuero.y).Count+count) * distguildwidth, (false, BoltViewOption.NoAuto)));
 
 
-                            if (MainDrawing.DisplaySetting.ParentDrawing.BoltPositionSaved.Exists(qq => qq.Key == view.Key && qq.Value.Key == view.Value.Key && qq.Value.Value.Item1))
+                            if (MainDrawing.DisplaySetting.ParentDrawing.BoltPositionSaved.Exists(qq => qq.Key == view.Key && qq.Value.Key == view.Value.Key))
                             {
-                                var io = MainDrawing.DisplaySetting.ParentDrawing.BoltPositionSaved.Find(qq => qq.Key == view.Key && qq.Value.Key == view.Value.Key && qq.Value.Value.Item1);
+                                var io = MainDrawing.DisplaySetting.ParentDrawing.BoltPositionSaved.Find(qq => qq.Key == view.Key && qq.Value.Key == view.Value.Key);
                                 view = new KeyValuePair<Mode, KeyValuePair<Vector3d, (bool, BoltViewOption)>>(view.Key, new KeyValuePair<Vector3d, (bool, BoltViewOption)>(view.Value.Key, (view.Value.Value.Item1, io.Value.Value.Item2)));
                             }
                             else
@@ -190,6 +190,7 @@ namespace CadDrawing.Tables
                         {
                         part.ShapeFill = new EntityFillStyle(System.Drawing.Color.White);
                         part.ShapeFill.ActiveSwitch = true;
+                        MainDrawing.DrawingEntity.Entities.Add(part);
    
        
                             }
