@@ -163,8 +163,8 @@ namespace Designer.EarthQuake.Braces
             float D1 = k.LoadCase.Ya;
             float D3 = j.LoadCase.Ya;
 
-            // The signed values are compared here, so a large negative drift counts as small.
-            MaxD = Math.Max(D1, D3);
+            // The magnitudes are compared here, so a large drift in either direction governs.
+            MaxD = Math.Max(Math.Abs(D1), Math.Abs(D3));
 
             // Below Ycr the displacements are only recorded, in positive then negative order, and
             // no limit is applied.
@@ -187,10 +187,9 @@ namespace Designer.EarthQuake.Braces
             }
             else
             {
-                // This uses D1 alone, not MaxD, so a governing negative-direction drift does not
-                // change the ratio.
-                float _Ycr = (D1 - Ycr) / (Ypl - Ycr); //enerji tüketme bölgesinin başı
-                // Once D1 passes Ypl the ratio exceeds 1 and Ym2 turns negative.
+                // This uses MaxD, the position between Ypl and Ym, so either direction governs.
+                float _Ycr = Math.Min(1f, (MaxD - Ypl) / (Ym - Ypl)); //enerji tüketme bölgesinin başı
+                // The ratio is capped at 1, so Ym2 does not turn negative.
                 float Ym2 = (Ym - Ypl) * (1 - _Ycr);
 
                 IRigidityControl N = (IRigidityControl)code.RijitlikControl;
@@ -285,7 +284,7 @@ namespace Designer.EarthQuake.Braces
             float D1 = k.LoadCase.Ya;
             float D3 = j.LoadCase.Ya;
 
-            MaxD = Math.Max(D1, D3);
+            MaxD = Math.Max(Math.Abs(D1), Math.Abs(D3));
 
             if (MaxD < Ycr)
             {
@@ -356,12 +355,12 @@ namespace Designer.EarthQuake.Braces
             int yatay1Index = Brace.Frame.LaneIndex(rga);
             int yatay2Index = Brace.Frame.LaneIndex(rgb);
 
-            // The upper rise is assumed present on the chosen side; if only the lower one was
-            // found, this cast result is null and the next line throws.
+            // If only the lower rise was found on the chosen side, this cast result is null and
+            // the first column is taken from the else branch.
             Rise rise = ((Rise)base.GetBraceObject(vs[rga, 0]));
 
             //birinci kolon rise ile baglı ise yatay 1 den baskasini sec
-            if (rise.BLeftIndex == yatay1Index)
+            if (rise != null && rise.BLeftIndex == yatay1Index)
             {
                 //Kesisim gosterilen kolonlardan baskasi aranmali
                 kol1 = Brace.Frame.LaneIntersects[rga, yatay2Index].BaseColumn;
