@@ -420,7 +420,7 @@ namespace Designer.EarthQuake.ColumnBeamZone
                 var newmp = beama.GetMp2(ColumnBeamOrderType.Column, double.MaxValue, double.MaxValue, new HingeState(HingeConnectionState.Sinnetli, HingeConnectionState.Mafsal));
 
                 if (newmp > 0)
-                    jj.Append(newmp + this.Kolon_Mp2);
+                    jj = jj.Append(newmp + this.Kolon_Mp2).ToArray();
             }
 
 
@@ -432,7 +432,7 @@ namespace Designer.EarthQuake.ColumnBeamZone
                 var newmp = beama.GetMp3(ColumnBeamOrderType.Beam, double.MaxValue, double.MaxValue, new HingeState(HingeConnectionState.Sinnetli, HingeConnectionState.Mafsal));
 
                 if (newmp > 0)
-                    jj2.Append(newmp + this.Kolon_Mp3);
+                    jj2 = jj2.Append(newmp + this.Kolon_Mp3).ToArray();
             }
 
 
@@ -446,13 +446,14 @@ namespace Designer.EarthQuake.ColumnBeamZone
 
             double EMax = 0;
 
+            Vcol = Kolon.AktarımKuvveti(GetColumnSize);
+
             /// <summary>
             /// Eğer burguling mevcutsa oradan alınır.
             /// </summary>
             if (this.Kolon.lastburguling != null)
             {
-                // Runs before Vcol is assigned further down in this method, so it sees whatever
-                // value Vcol held before the call.
+                // Uses the Vcol value assigned just above for this column.
                 var calculater = Kolon.lastburguling.Calculate(Vcol * 100);
 
                 LkcolSMAX = calculater.s;
@@ -484,10 +485,10 @@ namespace Designer.EarthQuake.ColumnBeamZone
 
 
 
-            Vcol = Kolon.AktarımKuvveti(GetColumnSize);
 
 
 
+            if (beama != null)
             {
                 var NC2 = CalculateNC2(Vcol, Hcol, Kolon_Mp2 + Kolon_Mp3);
 
