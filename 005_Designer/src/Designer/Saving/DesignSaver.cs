@@ -101,6 +101,7 @@ namespace Designer.Saving
         /// </summary>
         public void Open(Structure yapı, string path, string filename)
         {
+            reader = null;
             try
             {
                 reader = new BinaryObjectReader(path + ("\\" + filename + "_designs.design"));
@@ -114,7 +115,9 @@ namespace Designer.Saving
                 reader.Close();
             }
             catch (Exception ex)
-            { }
+            {
+                reader?.Close();
+            }
         }
 
         /// <summary>
@@ -420,11 +423,11 @@ namespace Designer.Saving
 
                     var Calculator_SideShear = reader.ReadInto<bool>("Calculator_SideShear", 0);
 
-                    var GeneralResults = reader.ReadInto<Result>("GeneralResults", 0);
+                    var GeneralResults = reader.ReadInto<bool>("GeneralResults", 0);
 
-                    var GeneralResults2 = reader.ReadInto<Result>("GeneralResults2", 0);
+                    var GeneralResults2 = reader.ReadInto<bool>("GeneralResults2", 0);
 
-                    var CM2FACTOR = reader.ReadInto<double>("CM2", 0);
+                    multilocationresult[j].CM2FACTOR = reader.ReadInto<double>("CM2", 0);
 
 
                     // SectionRes takes the tension-only flag of its location before the UI is
@@ -460,7 +463,7 @@ namespace Designer.Saving
 
                     pointresults[j].factorterHolder = reader.ReadInto<FactorterHolder>("FactorterHolder", 0);
 
-                    var CM2FACTOR = reader.ReadInto<double>("CM2", 0);
+                    pointresults[j].CM2FACTOR = reader.ReadInto<double>("CM2", 0);
 
 
                     var Calculator_I2 = reader.ReadInto<bool>("Calculator_I2", 0);
@@ -472,9 +475,9 @@ namespace Designer.Saving
 
                     var Calculator_SideShear = reader.ReadInto<bool>("Calculator_SideShear", 0);
 
-                    var GeneralResults = reader.ReadInto<Result>("GeneralResults", 0);
+                    var GeneralResults = reader.ReadInto<bool>("GeneralResults", 0);
 
-                    var GeneralResults2 = reader.ReadInto<Result>("GeneralResults2", 0);
+                    var GeneralResults2 = reader.ReadInto<bool>("GeneralResults2", 0);
 
 
 
@@ -520,12 +523,11 @@ namespace Designer.Saving
 
                     var Calculator_SideShear = reader.ReadInto<bool>("Calculator_SideShear", 0);
 
+                    var GeneralResults = reader.ReadInto<bool>("GeneralResults", 0);
+
+                    var GeneralResults2 = reader.ReadInto<bool>("GeneralResults2", 0);
+
                     var CM2FACTOR = reader.ReadInto<double>("CM2", 0);
-
-
-                    var GeneralResults = reader.ReadInto<Result>("GeneralResults", 0);
-
-                    var GeneralResults2 = reader.ReadInto<Result>("GeneralResults2", 0);
 
                     SteelAutomationresultUI.FillSteelFrameResults(this, petekresult[j], false);
                     // The calculator flag is set after FillSteelFrameResults, so the fill still
@@ -708,6 +710,14 @@ namespace Designer.Saving
         }
 
         /// <summary>
+        /// Reads the next value as the type of sample.
+        /// </summary>
+        private T ReadLike<T>(T sample, string key)
+        {
+            return reader.ReadInto<T>(key, 0);
+        }
+
+        /// <summary>
         /// Only a European1993DesignResult stores its load combination, as Id and DistincId after a
         /// true flag. Any other container writes only false.
         /// </summary>
@@ -805,9 +815,6 @@ namespace Designer.Saving
                 it.SteelChecks.PrincipalStress3.SectionCheckResults = reader.ReadInto<SectionCheckResult>("3_AnaGerilme_s7", 0);
                 it.SteelChecks.WebBuckling3.SectionCheckResults = reader.ReadInto<SectionCheckResult>("3_WebBuckling_s8", 0);
 
-                it.SteelChecks.ShearFlexureInteraction.SectionCheckResults = reader.ReadInto<SectionCheckResult>("8_shearFlexure", 0);
-
-
                 //calculator
                 reader.ReadInto<bool>("Katsayılar", 0);
                 reader.ReadInto<bool>("calculatorsection2", 0);
@@ -820,6 +827,8 @@ namespace Designer.Saving
                 var generalres = reader.ReadInto<ZENTEZO.Structures.Validation.Result>("GeneralRessults", 0);
 
                 var anlres = reader.ReadInto<ZENTEZO.Structures.Validation.Result>("AnalysisResults", 0);
+
+                it.SteelChecks.ShearFlexureInteraction.SectionCheckResults = reader.ReadInto<SectionCheckResult>("8_shearFlexure", 0);
 
                 it.SteelChecks.GeneralResults = generalres;
                 it.SteelChecks.AnalysisResults = anlres;
@@ -835,16 +844,22 @@ namespace Designer.Saving
             // Runs across all designers, so point PMMs fill pointresults in the order they were
             // written, designer by designer.
             var pointpokcount = 0;
+            var multilocationpokcount = 0;
 
+            reader.ReadInto<int>("alres", 0);
             for (int i = 0; i < indexes; i++)
             {
                 Readpmm(ref aisclrdfresult[i].PmmRes);
+                reader.ReadInto<int>("pmmid", 0);
 
 
 
                 var pmmcount = reader.ReadInto<int>("point pmmids", 0);
                 for (int j = 0; j < pmmcount; j++)
                 {
+                    reader.ReadInto<int>("point   pmm", 0);
+                    reader.ReadInto<int>("point   frameid", 0);
+                    ReadLike(pointresults[pointpokcount].Location, "point   location");
                     Readpmm(ref pointresults[pointpokcount].PmmRes);
 
 
@@ -856,7 +871,16 @@ namespace Designer.Saving
                 var multilocationpmmcount = reader.ReadInto<int>("multilocation pmmids", 0);
                 for (int j = 0; j < multilocationpmmcount; j++)
                 {
-                    Readpmm(ref multilocationresult[j].PmmRes);
+                    reader.ReadInto<int>("multilocation   pmm", 0);
+                    reader.ReadInto<int>("multilocation   frameid", 0);
+                    ReadLike(multilocationresult[multilocationpokcount].Location, "multilocation   location");
+                    Readpmm(ref multilocationresult[multilocationpokcount].PmmRes);
+                    ReadLike(multilocationresult[multilocationpokcount].Lengt3_Buckling, "multilocation   location3");
+                    ReadLike(multilocationresult[multilocationpokcount].Lengt2_Buckling, "multilocation   location2");
+                    ReadLike(multilocationresult[multilocationpokcount].LTb_Top, "multilocation   location_ltbtop");
+                    ReadLike(multilocationresult[multilocationpokcount].LTb_Bottom, "multilocation   location_ltbbottom");
+                    ReadLike(multilocationresult[multilocationpokcount].Ltorsion, "multilocation   location_Torsion");
+                    multilocationpokcount++;
 
 
                 }
@@ -876,8 +900,6 @@ namespace Designer.Saving
                 ///designerresult
 
                 var sectionid = reader.ReadInto<int>("sectionid", 0);
-                var frameid = reader.ReadInto<int>("frameid", 0);
-                var loadcomid = reader.ReadInto<int>("LoadcombcoundId", 0);
                 var jointnode1id = reader.ReadInto<int>("jointnode1", 0);
                 var jointnode2id = reader.ReadInto<int>("jointnode2", 0);
                 var positive = reader.ReadInto<bool>("positive", 0);
