@@ -56,7 +56,8 @@ public partial class RotationCenter_IC
 		var ey = 1 - Math.Cos(Rot);
 		var sumx = 0.0;
 		var sumy = 0.0;
-		for (j = 0; j < xy.Length; j++)
+		var n = j;
+		for (j = 0; j < n; j++)
 		{
 			for (var i = 0; i < Q.Length; i++)
 			{
@@ -91,7 +92,7 @@ public partial class RotationCenter_IC
 			sumx += 4 * NoOfCol * NoOfCol * NoOfCol * tx * tx * Q[0] / Resul;
 			sumy += 4 * NoOfRow * NoOfRow * NoOfRow * ty * ty * Q[2] / Resul;
 		}
-		return Math.Sqrt(sumx * sumx + sumy * sumy) / Math.Sqrt(2) + Math.Sqrt((1 - sumx / xy.Length) * (1 - sumx / xy.Length) + (1 - sumy / xy.Length) * (1 - sumy / xy.Length)) / Math.Sqrt((2 - 1.41 * 1.41) + (1 - 1.41 * 1.41)) - 1;
+		return Math.Sqrt(sumx * sumx + sumy * sumy) / Math.Sqrt(2) + Math.Sqrt((1 - sumx / n) * (1 - sumx / n) + (1 - sumy / n) * (1 - sumy / n)) / Math.Sqrt((2 - 1.41 * 1.41) + (1 - 1.41 * 1.41)) - 1;
 	}
 
 	/// <summary>
