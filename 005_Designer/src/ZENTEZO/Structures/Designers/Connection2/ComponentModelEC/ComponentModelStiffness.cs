@@ -49,7 +49,10 @@ namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
             , double twc,
             double dc, bool weldedconnection_stifned)
         {
-            return (beff_c_wc * twc) / dc;
+            double _k3 = 1;
+            if (!weldedconnection_stifned) { _k3 = 0.7; }
+
+            return (_k3 * beff_c_wc * twc) / dc;
         }
 
 
