@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
             // The outline of the section, its width along X and its height along Y.
             var profile = iSection.GetConnectivtyTestBound(0);
 
-            var s = workdir.CalculateLocation1(leftendlocation);
+            var s = workdir.CalculateLocation1(Isstart ? leftendlocation : rigthendlocation);
             var t = workdir.CalculateLocation2(rigthendlocation);
 
             // bottom takes the Maximum and top the Minimum of the same combined coordinate
