@@ -195,6 +195,8 @@ namespace DevExpress.XtraReports.UI
 
     public class XRTable : XRControl
     {
+        public XRControlCollection Rows => Controls;
+
         /// <summary>The stand-in lays nothing out, so there is nothing to hold back until EndInit.</summary>
         public void BeginInit()
         {

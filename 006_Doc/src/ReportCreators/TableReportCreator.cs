@@ -125,7 +125,7 @@ namespace Doc.ReportCreators
 			headerlabel.Text = caption; ;
 			// The label is anchored on both axes and text is aligned to the bottom, so the heading
 			// sits on the band's lower edge whatever the band height.
-			headerlabel.SizeF = new System.Drawing.SizeF(1578, 800);
+			headerlabel.SizeF = new System.Drawing.SizeF(1578, 26);
 			headerlabel.AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Both;
 			headerlabel.AnchorHorizontal = DevExpress.XtraReports.UI.HorizontalAnchorStyles.Both;
 			headerlabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
@@ -227,7 +227,7 @@ namespace Doc.ReportCreators
 			AddGroupHeader(tabledetailbandreport, header);
 
 			report.Bands.Add(tabledetailbandreport);
-			report.Bands.Add(tablegroupfooterband);
+			tabledetailbandreport.Bands.Add(tablegroupfooterband);
 			// The column header table goes into the group header, under the heading label at Y =
 			// 26.
 			tabledetailbandreport.Bands[BandKind.GroupHeader].Controls.Add(tableheader);
@@ -319,7 +319,7 @@ namespace Doc.ReportCreators
 			AddGroupHeader(tabledetailbandreport, header);
 
 			report.Bands.Add(tabledetailbandreport);
-			report.Bands.Add(tablegroupfooterband);
+			tabledetailbandreport.Bands.Add(tablegroupfooterband);
 			tabledetailbandreport.Bands[BandKind.GroupHeader].Controls.Add(tableheader);
 		}
 
@@ -405,13 +405,13 @@ namespace Doc.ReportCreators
 		}
 
 		/// <summary>
-		/// Rebuilds the header row from Tag each time the table prints. A table whose Tag is null
+		/// Builds the header row from Tag the first time the table prints. A table whose Tag is null
 		/// prints without added cells.
 		/// </summary>
 		private void tableHeader_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
 		{
 			XRTable table = sender as XRTable;
-			if ((string[])table.Tag != null)
+			if ((string[])table.Tag != null && table.Rows.Count == 0)
 			{
 				XRTableRow tableRow = new XRTableRow();
 				table.Controls.Add(tableRow);
@@ -478,7 +478,7 @@ namespace Doc.ReportCreators
 		private void Tablefooter_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
 		{
 			XRTable table = sender as XRTable;
-			if ((string[])table.Tag != null)
+			if ((string[])table.Tag != null && table.Rows.Count == 0)
 			{
 				XRTableRow tableRow = new XRTableRow();
 				table.Controls.Add(tableRow);
