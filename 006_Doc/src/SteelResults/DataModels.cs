@@ -157,7 +157,7 @@ namespace Doc.SteelResults
                 // These captions are set only for castellated beams. For other members they stay
                 // null unless a caption property is assigned later.
                 pmm_n_caption = "Aisc Axial Ratio";
-                pmm_m2_caption = "LTB-Moment Ratio for Major Axis -  M2	--->";
+                pmm_m2_caption = "LTB-Moment Ratio for Minor Axis -  M2	--->";
                 pmm_m3_caption = "LTB-Moment Ratio for Major Axis -  M3  --->";
 
 
