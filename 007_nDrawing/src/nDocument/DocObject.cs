@@ -986,11 +986,14 @@ namespace nDocument
                 if (txtTrEn.Length == 0) return;
                 if (txtTrEn.Length >= 2)
                 {
-                    // The first item of a pair goes through the dynamic Misc.ToString overload, so
-                    // its runtime type chooses the formatting.
-                    txt = Misc.ToString((dynamic)txtTrEn[0]);
-                    buff.Add(txt);
-                    buff.Add((string)txtTrEn[1]);
+                    for (int i = 0; i + 1 < txtTrEn.Length; i += 2)
+                    {
+                        // The first item of a pair goes through the dynamic Misc.ToString overload, so
+                        // its runtime type chooses the formatting.
+                        txt = Misc.ToString((dynamic)txtTrEn[i]);
+                        buff.Add(txt);
+                        buff.Add((string)txtTrEn[i + 1]);
+                    }
                 }
                 else if (txtTrEn.Length == 1)
                 {
@@ -1127,8 +1130,8 @@ namespace nDocument
 
                                     if (Baslik[0].Length >= 2) g.Axlabl += '\n' + (string)Baslik[0][1];
                                     if (Baslik[1].Length >= 2) g.Axlabl += " + " + (string)Baslik[1][1];
-                                    if (Baslik[0].Length + Baslik[1].Length >= 4) g.Axlabl += '\n' + (string)Baslik[0][2] + " + " + (string)Baslik[1][2];
-                                    if (Baslik[0].Length + Baslik[1].Length >= 6) g.Axlabl += '\n' + (string)Baslik[0][3] + " + " + (string)Baslik[1][3];
+                                    if (Baslik[0].Length >= 3 && Baslik[1].Length >= 3) g.Axlabl += '\n' + (string)Baslik[0][2] + " + " + (string)Baslik[1][2];
+                                    if (Baslik[0].Length >= 4 && Baslik[1].Length >= 4) g.Axlabl += '\n' + (string)Baslik[0][3] + " + " + (string)Baslik[1][3];
 
                                     // Every body row must hold parseable numbers in its first two
                                     // cells. double.Parse throws otherwise.
@@ -2354,7 +2357,7 @@ namespace nDocument
                     {
                         if (Asgari2.TryFind<byte>(str.Split(' '), x => byte.TryParse(x, out _), out var vv, out ind))
                         {
-                            str = str.Remove(ind);
+                            str = str.Remove(string.Join(" ", str.Split(' ').Take(ind)).Length);
                             pH = new Heading(vv, str);
                         }
                         else pH = new Heading(1, str);
@@ -2913,7 +2916,7 @@ namespace nDocument
                 double[] Ext = StartInRad.KOORD(R);
                 double[] End = (StartInRad + RotateInRad).KOORD(R);
                 double[] Arr1 = (OkUcu < 0) ? Ext : End;
-                double[] Arr2 = (OkUcu > 0) ? Ext : End;
+                double[] Arr2 = (OkUcu < 0) ? End : Ext;
 
                 l.Append((float)(Arr1[0] + Cent.X), (float)(Arr1[1] + Cent.Y),
                     (float)(-(OkUcu * Math.Cos(increasedAngle) + Arr2[0]) + Cent.X), (float)(-(OkUcu * Math.Sin(increasedAngle) + Arr2[1]) + Cent.Y));
@@ -2938,7 +2941,7 @@ namespace nDocument
                 double[] Ext = StartInRad.KOORD(R);
                 double[] End = (StartInRad + RotateInRad).KOORD(R);
                 double[] Arr1 = (OkUcu < 0) ? Ext : End;
-                double[] Arr2 = (OkUcu > 0) ? Ext : End;
+                double[] Arr2 = (OkUcu < 0) ? End : Ext;
 
                 l.Append((float)(Arr1[0] + Cent.X), (float)(Arr1[1] + Cent.Y),
                     (float)(-(OkUcu * Math.Cos(increasedAngle) + Arr2[0]) + Cent.X), (float)(-(OkUcu * Math.Sin(increasedAngle) + Arr2[1]) + Cent.Y));
@@ -3092,8 +3095,8 @@ namespace nDocument
                         l.Append((float)(K1New + D6).X, (float)(K1New + D6).Y);
                     }
 
-                    D1 = new Vec2(Points[2 + i * 2] - Points[0 + i * 2], Points[3 + i * 2] - Points[1 + i * 2]);
-                    K1 = new Vec2(Points[0 + i * 2], Points[1 + i * 2]);
+                    D1 = D2;
+                    K1 = K2;
                 }
 
                 l.Append(
@@ -3109,7 +3112,7 @@ namespace nDocument
             {
                 PoliLine c = AddPoliLine(false, strt, new Vec2f((float)(end.X+thck), (float)(end.Y-thck)));
                 c.AppendDelta(new Vec2((strt.X-end.X) / AraKirim, (strt.Y - end.Y) / AraKirim));
-                c.AppendDelta(new Vec2(2 * (end.X - (strt.X / 2)), 2 * (end.Y - (strt.X / 2))));
+                c.AppendDelta(new Vec2(2 * (end.X - (strt.X / 2)), 2 * (end.Y - (strt.Y / 2))));
                 c.AppendDelta(new Vec2((end.X - strt.X) / AraKirim, (end.Y - strt.Y) / AraKirim));
                 return c;
             }
@@ -3118,7 +3121,7 @@ namespace nDocument
             {
                 PoliLine c = AddPoliLine(false, strt + new Vec2(thck, -thck));
                 c.AppendDelta(new Vec2((strt.X - end.X) / AraKirim, (strt.Y - end.Y) / AraKirim));
-                c.AppendDelta(new Vec2(2 * (end.X - strt.X), 2 * (end.Y - strt.X)));
+                c.AppendDelta(new Vec2(2 * (end.X - strt.X), 2 * (end.Y - strt.Y)));
                 c.AppendDelta(new Vec2((end.X - strt.X) / AraKirim, (end.Y - strt.Y) / AraKirim));
                 return c;
             }
@@ -3416,7 +3419,11 @@ namespace nDocument
             /// </summary>
             public void Rotate(double RotInRad)
             {
-                for (int i = 0; i < Entities.Count; i++) Entities[i].Rotate(0, 0, RotInRad);
+                for (int i = 0; i < Entities.Count; i++)
+                {
+                    if (Entities[i] is PoliLine) Entities[i].Rotate(0f, 0f, (float)RotInRad);
+                    else Entities[i].Rotate(0, 0, RotInRad);
+                }
             }
 
             /// <summary>
@@ -4305,7 +4312,7 @@ namespace nDocument
                     {
                         if (Bold && Italic)
                         {
-                            if (!FntsBI.TryGetValue(SayfaOzellikleri.TextSizeFontUse.Size, out var fnt))
+                            if (!FntsBI.TryGetValue(b, out var fnt))
                                 FntsBI.TryAdd(b, TextDrawLenC.ToNewSize(SayfaOzellikleri.TextSizeFontUse, b * 0.9f, true, FontStyle.Bold | FontStyle.Italic).Font);
                             return (FntsBI.TryGetValue(b, out fnt)) ? fnt : GetRegularFont(b);
                         }
