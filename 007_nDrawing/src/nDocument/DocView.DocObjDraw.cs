@@ -307,12 +307,13 @@ namespace nDocument
                     // not found, so it gets added again.
                     bool dcDetectAltUstCiz(float[] PgLenTab, List<float> AltUstCiz, int Page, int Ids)//Ayni cizgi son eklenenler arasinda varsa false doner
                     {
-                        // Comparisons include a page offset of PgLenTab[Page] * Page, so stored X
-                        // values are expected to carry that shift.
+                        // Comparisons include a page offset of PgLenTab[Page] * Page for stored X
+                        // values that carry that shift; the -2 marker form is matched as well.
                         for (int u = Ids - 10; u < Ids; u++)
                             if (u >= 0 && TotalList[u].Type == Position.PosType.Line && TotalList[u].PageNo == Page && //Ve bu sayfa onceden cizildi
                                 ((TotalList[u] as LinePosition).set & LinePosition.LineSettings.Double) != 0 &&
-                                (TotalList[u] as LinePosition).loc.X == AltUstCiz[0] + PgLenTab[Page] * Page && (TotalList[u] as LinePosition).loc2.X == AltUstCiz[1] + PgLenTab[Page] * Page)
+                                (((TotalList[u] as LinePosition).loc.X == AltUstCiz[0] + PgLenTab[Page] * Page && (TotalList[u] as LinePosition).loc2.X == AltUstCiz[1] + PgLenTab[Page] * Page) ||
+                                ((TotalList[u] as LinePosition).loc.X == -2 && (TotalList[u] as LinePosition).loc2.X == AltUstCiz[0] && (TotalList[u] as LinePosition).loc2.Y == AltUstCiz[1])))
                             {
                                 return false;
                             }
@@ -387,7 +388,7 @@ namespace nDocument
                 internal System.Drawing.Brush FillBrush;
                 internal VectorCircle(PointF center,float rad, System.Drawing.Pen pen1, int page)
                 {
-                    loc = center; this.rad = rad; this.PageNo = page; Pen = pen1;
+                    loc = new PointF(center.X - rad, center.Y - rad); this.rad = rad; this.PageNo = page; Pen = pen1;
                 }
                 internal VectorCircle(float x, float y, float rad, System.Drawing.Pen pen1, int page)
                 {
@@ -453,15 +454,14 @@ namespace nDocument
                         mtrx1.Rotate(-(float)(RotInRad*180.0 / Math.PI));
                         System.Drawing.Drawing2D.Matrix mtrx3 = new System.Drawing.Drawing2D.Matrix();
                         mtrx3.Translate((loc.X + x), loc.Y + y);
-                        mtrx2.Multiply(mtrx1); mtrx2.Multiply(mtrx3);
+                        mtrx2.Multiply(mtrx1, System.Drawing.Drawing2D.MatrixOrder.Append); mtrx2.Multiply(mtrx3, System.Drawing.Drawing2D.MatrixOrder.Append);
                         graph.MultiplyTransform(mtrx2);
                         // The AltLeft offset is rotated to match. With a zero offset the text is
                         // drawn at the anchor.
                         graph.DrawString(str, F, B, AltLeft.X*(float)Math.Cos(RotInRad) + AltLeft.Y * (float)Math.Sin(RotInRad) + x + loc.X, -AltLeft.X * (float)Math.Sin(RotInRad) + AltLeft.Y * (float)Math.Cos(RotInRad) + y + loc.Y);
-                        mtrx1.Invert();
                         mtrx2.Invert();
-                        mtrx1.Multiply(mtrx2);
-                        graph.MultiplyTransform(mtrx1);
+                        graph.MultiplyTransform(mtrx2);
+                        mtrx1.Dispose(); mtrx2.Dispose(); mtrx3.Dispose();
                     }
                     // aciya gore 
                     DrowOnSurface(g, new PointF(), RotInRad, str, F);
