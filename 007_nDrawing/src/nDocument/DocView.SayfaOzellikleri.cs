@@ -157,8 +157,9 @@ namespace nDocument
 
                 PointF linGen, linEqu, linBaslik1, linBaslik2, linBaslik3;
 
-                // Every font made above is replaced by this call, and the old ones are never
-                // disposed. The blocks above only release what the previous call left behind.
+                // Every font made above is replaced by this call, so they are released first.
+                // The blocks above release what the previous call left behind.
+                foreach (Font f in new Font[] { this.FontGen, this.FontBold, this.FontItalic, this.FontBas1, this.FontBas2, this.FontBas3, this.FontSuperScript, this.FontSuperScriptAra, this.FontLink, this.FontEqu, this.FontEquBld, this.FontEquIta }) f?.Dispose();
                 Fnts.FontlariOlustur(Graph, this.ForPrint, out this.FontGen, out this.FontBold, out this.FontItalic, out this.FontBas1, out this.FontBas2, out this.FontBas3, out this.FontSuperScript, out this.FontSuperScriptAra, out this.FontLink, out this.FontEqu, out this.FontEquBld, out this.FontEquIta);
                            
                 // Needs the fonts just made, because the paths are sized from FontGen.
