@@ -133,7 +133,7 @@ namespace nDocument
                 }
                 // Always true, so the table is rebuilt on every resize.
                 bool optmst(int oldWd, int oldHg) => true;
-                vcnt.ZoomVal = vcnt.LastDoc == null ? vcnt.Settings.viewer_Zoom_MaxVal : this.vcnt.ZoomTable.Length * vcnt.Settings.viewer_Zoom_MaxVal / ScreenZoomFit;
+                vcnt.ZoomVal = vcnt.LastDoc == null ? vcnt.Settings.viewer_Zoom_MaxVal : (this.vcnt.ZoomTable.Length - 1) * vcnt.Settings.viewer_Zoom_MaxVal / ScreenZoomFit;
 
                 vcnt.Drawing = false;
                 if (vcnt.ZoomVal == vcnt.Settings.viewer_Zoom_MaxVal)
@@ -314,7 +314,7 @@ namespace nDocument
         private void Sayfa_MouseWheel(object sender, MouseEventArgs e)
         {
             if (vcnt.Drawing) { vcnt.AdditionalScrool -= e.Delta; vcnt.CizimYenile(); }
-            else if (!vcnt.InTxtChange && this.Focused) { vcnt.vScroolVal -= e.Delta * 10; vcnt.CizimYenile(); vcnt.OnSelectWords = true; }
+            else if (!vcnt.InTxtChange && this.Focused) { vcnt.vScroolVal -= e.Delta * 10; vcnt.CizimYenile(); }
         }
 
         private void BaslikOlustur_Click(object sender, EventArgs e)
@@ -343,7 +343,7 @@ namespace nDocument
                         }
                         else
                         {
-                            txtPage.Text = (vcnt.CurrentPage1).ToString();
+                            txtPage.Text = (vcnt.CurrentPage1 + 1).ToString();
                             txtPage.Select();
                             txtPage.SelectAll();
                         }
