@@ -227,6 +227,11 @@ namespace nDocument
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void Yenile()
