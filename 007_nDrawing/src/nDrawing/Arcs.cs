@@ -46,7 +46,8 @@ namespace nDrawing
 
         public void Remove(Entity item)
         {
-            // Only the own list and the shared list are updated; a database list keeps the arc.
+            // The database list, the own list and the shared list are updated.
+            if (item is Arc arc) RemoveFromDatabase(arc);
             innerList.Remove(item);
             AEC.Config.List.Remove(item);
         }
@@ -59,13 +60,13 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// These read the shared list of all kinds, so a cast fails when the entry is not an arc.
+        /// The indexer reads this list; Last reads the shared list of all kinds, so a cast fails when the entry is not an arc.
         /// </summary>
-        public Arc this[int No] => (Arc)AEC.Config.List[No];
+        public Arc this[int No] => (Arc)innerList[No];
 
         public Arc Last { get => (Arc)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
