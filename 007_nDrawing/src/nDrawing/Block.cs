@@ -122,6 +122,7 @@ namespace nDrawing
         }
         void CopyProps(Dimension source, Dimension dest, DimStyle dimstyle, DrawingFormats f)
         {
+            dest.Style = dimstyle;
             dest.Posittooffset = source.Posittooffset;
             dest.offset = source.offset;
             dest.defPoint1 = source.defPoint1;
