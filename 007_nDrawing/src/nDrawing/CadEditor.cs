@@ -522,10 +522,9 @@ namespace nDrawing
 					// line.
 					LastMainLineNo = aec.LinesNo;
 					Line line = aec.AddLine(vec2 - ter * 5.6 * 25.4 / 1000.0 * 1000.0, vec2 + ter * 5.6 * 25.4 / 1000.0 * 1000.0, lay);
-					// A zero X + Y sum counts as no text direction given, and a direction is then
-					// chosen from the two perpendiculars of DisYon. A vector such as (1, -1) also
-					// sums to zero and is replaced the same way.
-					if (YazYon.X + YazYon.Y == 0.0)
+					// A zero vector counts as no text direction given, and a direction is then
+					// chosen from the two perpendiculars of DisYon.
+					if (YazYon.X == 0.0 && YazYon.Y == 0.0)
 					{
 						YazYon = Tol4b4Yab4(-vec, vec, DisYon);
 					}
@@ -587,12 +586,12 @@ namespace nDrawing
 				public Line AddMainLine(Vec2 p0, Vec2 p1, AllEntityCollections aec)
 				{
 					// As in the constructor, the index is stored before the line is added so it
-					// names the new line; LastMainLine.Layer is then read, and this only works
-					// when a main line already exists, because the index has been moved ahead
-					// before AddLine runs.
+					// names the new line; the layer of the previous main line is read before the
+					// index is moved ahead.
+					Layer layer = LastMainLine.Layer;
 					LastMainLineNo = aec.LinesNo;
 					Line result;
-					result = aec.AddLine(p0, p1, LastMainLine.Layer);
+					result = aec.AddLine(p0, p1, layer);
 					return result;
 				}
 
@@ -733,7 +732,7 @@ namespace nDrawing
 						// Entities must hold at least two items.
 						if (FrameNameNo0 == ushort.MaxValue)
 						{
-							if (FrameName == null)
+							if (FrameNameCevre == null)
 							{
 								return base.Entities[1].PointSample().ToArray();
 							}
@@ -1067,12 +1066,12 @@ namespace nDrawing
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					set
 					{
-						// For non-Dirsek welds, vertex 3 is set perpendicular to KayNok0→value;
+						// For non-Dirsek welds, vertex 2 is set perpendicular to KayNok0→value;
 						// for Dirsek welds, the bend setter is run again.
 						Ok.Vertices[1].Point = value;
 						if (pt != WeldPositionType.Dirsek)
 						{
-							Ok.Vertices[3].Point = KayNok0 + (value - KayNok0).Ccw90() * KaynakBil.QC5Mk0LOoao();
+							Ok.Vertices[2].Point = KayNok0 + (value - KayNok0).Ccw90() * KaynakBil.QC5Mk0LOoao();
 						}
 						else
 						{
