@@ -70,7 +70,7 @@ namespace nDrawing
                 BM_Math.Matrix4x4_Delegator Delegator=new BM_Math.Matrix4x4_Delegator(glMatrCont.Model);//Сделать ориентацию по вертикали рабочей поверхности
                 // Builds the model-view matrix from the model matrix and loads it as the current
                 // GL model-view matrix. The GL context must be current on the calling thread.
-                OpenTK.Matrix4 modelView=new  OpenTK.Matrix4(-(float)((Delegator.m2*2)+Delegator.m0),(float)((Delegator.m4*2)+Delegator.m0),(float)((Delegator.m6*2)+Delegator.m0),1,(float)((Delegator.m1*2)+Delegator.m5),-(float)((Delegator.m5*2)+Delegator.m9),(float)((Delegator.m9*2)+Delegator.m13),0,(float)((Delegator.m3*2)+Delegator.m11),(float)((Delegator.m7*2)+Delegator.m15),(float)((Delegator.m11*2)+Delegator.m3),1.5f,(float)Delegator.m11,0,0,0);
+                OpenTK.Matrix4 modelView=new  OpenTK.Matrix4((float)Delegator.m0,(float)Delegator.m1,(float)Delegator.m2,(float)Delegator.m3,(float)Delegator.m4,(float)Delegator.m5,(float)Delegator.m6,(float)Delegator.m7,(float)Delegator.m8,(float)Delegator.m9,(float)Delegator.m10,(float)Delegator.m11,(float)Delegator.m12,(float)Delegator.m13,(float)Delegator.m14,(float)Delegator.m15);
                 GL.MatrixMode(MatrixMode.Modelview);
                 GL.LoadMatrix(ref modelView);
             }
