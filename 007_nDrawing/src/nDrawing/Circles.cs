@@ -73,14 +73,13 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Index, Last and Count read the shared entity list, which also holds entities of other
-        /// kinds, so a cast can fail.
+        /// Index, Last and Count read this collection's own list, which holds only circles.
         /// </summary>
-        public Circle this[int No] => (Circle)AEC.Config.List[No];
+        public Circle this[int No] => (Circle)innerList[No];
 
-        public Circle Last { get => (Circle)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Circle Last { get => (Circle)innerList.Last(); set => Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
