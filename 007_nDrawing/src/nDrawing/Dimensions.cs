@@ -78,18 +78,16 @@ namespace nDrawing
         public Dimension AddRotated(Vec2 DefPoint1, Vec2 DefPoint2, double LinePosHorDist)
         {
             // The line sits LinePosHorDist straight above the midpoint, at rotation 0. The inner
-            // AddRotated already adds d, so the Add that follows adds it a second time.
+            // AddRotated already adds d.
             Dimension d = AddRotated(DefPoint1, DefPoint2, DefPoint1 + (DefPoint2 - DefPoint1) / 2 + new Vec2(0, LinePosHorDist), 0);
-            Add(d);
             return d;
         }
 
         public Dimension AddRotated(double DefPoint1X, double DefPoint1Y, double DefPoint2X, double DefPoint2Y, double LinePosHorDist)
         {
             Vec2 DefPoint1 = new Vec2(DefPoint1X, DefPoint1Y), DefPoint2 = new Vec2(DefPoint2X, DefPoint2Y);
-            // Same as the Vec2 form: midpoint plus a vertical offset, and d is added twice.
+            // Same as the Vec2 form: midpoint plus a vertical offset, and the inner call adds d.
             Dimension d = AddRotated(DefPoint1, DefPoint2, DefPoint1 + (DefPoint2 - DefPoint1) / 2 + new Vec2(0, LinePosHorDist), 0);
-            Add(d);
             return d;
         }
 
@@ -138,7 +136,7 @@ namespace nDrawing
         {
             // Each dimension is dropped from the database and the shared list before this list is
             // emptied.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Dimension)entity);
                 AEC.Config.List.Remove(entity);
