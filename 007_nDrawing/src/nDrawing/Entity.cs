@@ -191,9 +191,9 @@ namespace nDrawing
                 Pen p = Genel.Tools2D.DrawingPenBrush.Pen(ColorDC, DrawLineWidth);
                 // BYLAYER and BYBLOCK both take the layer's linetype, so a null Layer throws here.
                 Linetype cLT = (Linetype == Linetype.BYLAYER || Linetype == Linetype.BYBLOCK) ? Layer.LineType : Linetype;
-                p.DashStyle = PenStyle2DashStyle(cLT);
-                // PenStyle2DashStyle never returns Custom, so the pattern branch below is not
-                // reached through this path.
+                p.DashStyle = (cLT == Linetype.DashDotGap || cLT == Linetype.DASHED2 || cLT == Linetype.DASHEDX2 || cLT == Linetype.CENTERX2 || cLT == Linetype.HIDDENX2 || cLT == Linetype.PHANTOMX2 || cLT == Linetype.CENTER2 || cLT == Linetype.HIDDEN2 || cLT == Linetype.PHANTOM2) ? DashStyle.Custom : PenStyle2DashStyle(cLT);
+                // Linetypes with hand-built patterns are set to Custom above, so they reach the
+                // pattern branch below.
                 if (p.DashStyle == DashStyle.Custom)
                 {
                     float scale = LineTypeScale;
@@ -221,7 +221,7 @@ namespace nDrawing
                             p.DashPattern = new float[] { 40f / DrawLineWidth * scale, 8f / DrawLineWidth * scale, 8f / DrawLineWidth * scale, 8f / DrawLineWidth * scale, 8f / DrawLineWidth * scale, 8f / DrawLineWidth * scale };
                             break;
                         case Linetype.CENTER2:
-                            p.DashPattern = new float[] { 20f / DrawLineWidth * scale, 5f / DrawLineWidth * scale, 2 / DrawLineWidth * scale, 5f / DrawLineWidth * scale };
+                            p.DashPattern = new float[] { 20f / DrawLineWidth * scale, 5f / DrawLineWidth * scale, 2f / DrawLineWidth * scale, 5f / DrawLineWidth * scale };
                             break;
                         case Linetype.HIDDEN2:
                             p.DashPattern = new float[] { 12f / DrawLineWidth * scale, 3f / DrawLineWidth * scale };
@@ -313,9 +313,9 @@ namespace nDrawing
         /// </summary>
         public void CopyFormat(Entity target)
         {
-            // That fallback runs only when target.AEC is null, and then
-            // target.AEC.EntityCollectionBase throws.
-            DrawingBase ent = target.AEC != null ? target.AEC.MyDrawingBase : ((Block)target.AEC.EntityCollectionBase).MyBlockBase.MyDrawingBase;
+            // Without its own collection set the entity's drawing is found through the target's
+            // collection owner, which must then be a Block.
+            DrawingBase ent = AEC != null ? AEC.MyDrawingBase : ((Block)target.AEC.EntityCollectionBase).MyBlockBase.MyDrawingBase;
             CopyFormat(target, ent);
         }
         private void CopyFormat(Entity a, DrawingFormats c)
