@@ -138,33 +138,43 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Any failure while building the arc yields null, but the empty polyline added beforehand
-        /// stays in the collection.
+        /// Any failure while building the arc yields null, and the empty polyline added beforehand
+        /// is removed from the collection again.
         /// </summary>
         public PoliLine AddArc(Vec2 Cent, double R, double StartInRad, double RotateInRad, int ParSa)
         {
+            PoliLine poliline = null;
             try
             {
-                PoliLine poliline = Add(false);
+                poliline = Add(false);
                 poliline.AppendArc(Cent, R, StartInRad, RotateInRad, ParSa);
                 return poliline;
             }
-            catch { return null; }
+            catch
+            {
+                if (poliline != null) { AEC.Entities.Remove(poliline); Remove(poliline); }
+                return null;
+            }
         }
 
         /// <summary>
-        /// As with AddArc, a failure returns null and leaves the already added empty polyline
-        /// registered.
+        /// As with AddArc, a failure returns null and removes the already added empty polyline
+        /// again.
         /// </summary>
         public PoliLine AddEllipse(Vec2 Cent, double Rx, double Ry, double StartInRad, double RotateInRad, int ParSa)
         {
+            PoliLine poliline = null;
             try
             {
-                PoliLine poliline = Add(false);
+                poliline = Add(false);
                 poliline.AddEllipse(Cent, Rx, Ry, StartInRad, RotateInRad, ParSa);
                 return poliline;
             }
-            catch { return null; }
+            catch
+            {
+                if (poliline != null) { AEC.Entities.Remove(poliline); Remove(poliline); }
+                return null;
+            }
         }
 
         public PoliLine AddCross(double X, double Y, double Width)
@@ -192,9 +202,14 @@ namespace nDrawing
             // Half extents along the given direction and its clockwise normal; DirXNorm is used as
             // given, so it should already have unit length.
             Vec2 dirX = DirXNorm * w / 2, dirY = DirXNorm.Vcw() * h / 2;
-            // The rectangle is rebuilt from two opposite corners with axis-aligned vertex order,
-            // so a rotated direction does not keep its rotation in the corners.
-            return AddRectange(Center - dirX - dirY, Center + dirX + dirY);
+            // The four corners are built from both half extents, so the rotation is kept.
+            PoliLine poliline = new PoliLine();
+            poliline.Closed = true;
+            poliline.Add(Center - dirX - dirY);
+            poliline.Add(Center + dirX - dirY);
+            poliline.Add(Center + dirX + dirY);
+            poliline.Add(Center - dirX + dirY);
+            return Add(poliline);
         }
 
         public PoliLine AddRectange(Vec2 Pnt1, Vec2 Pnt2, double w)
@@ -226,14 +241,14 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Indexing, Last and Count go through the shared entity list, not this collection's own
-        /// list, so they cover every entity kind held there.
+        /// Last goes through the shared entity list; indexing and Count use this collection's own
+        /// list.
         /// </summary>
-        public PoliLine this[int No] => (PoliLine)AEC.Config.List[No];
+        public PoliLine this[int No] => (PoliLine)innerList[No];
 
         public PoliLine Last { get => (PoliLine)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
