@@ -291,7 +291,7 @@ namespace nDrawing
     {
       // Each side is raised to at least 1 because Bitmap does not accept a zero size. The bitmap
       // only serves as a measuring surface for Graphics.
-      Bitmap bfr1 = new Bitmap(Math.Max(1, (int)height), Math.Max(1, (int)width));
+      using (Bitmap bfr1 = new Bitmap(Math.Max(1, (int)height), Math.Max(1, (int)width)))
       using (Graphics graphics = Graphics.FromImage(bfr1))
       {
         System.Drawing.Font font;
@@ -311,6 +311,7 @@ namespace nDrawing
         // An empty or null content is measured as "a", so empty text still gets a non-zero width.
         // GenericTypographic leaves out the extra padding that GDI+ adds by default.
         SizeF size = graphics.MeasureString(content == null || content == string.Empty ? "a" : content, font, new PointF(0.0f, 0.0f), StringFormat.GenericTypographic);
+        font.Dispose();
         // Only the measured width is used; the height of the result is the requested width, cut to
         // an int. For example, a measured width of 37.8 with width 8 gives (37, 8).
         return (Vec2)new Size((int)size.Width, (int)width);
@@ -337,8 +338,8 @@ namespace nDrawing
     /// <param name="MoveJustfy"></param>
     public void MoveByJustfy(MoveJustfy MoveJustfy)
     {
-      // The −1 factor reaches the negative branch below, which sets Height to 1.
-      MoveByJustfy(MoveJustfy, -1);
+      // The factor of 1 keeps the current Height.
+      MoveByJustfy(MoveJustfy, 1);
     }
 
     /// <summary>
