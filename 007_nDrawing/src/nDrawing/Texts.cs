@@ -93,14 +93,13 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Index, Last and Count use the shared list of all entity kinds, so a non-text entry fails
-        /// the cast.
+        /// Index, Last and Count use this collection's own list of texts.
         /// </summary>
-        public Text this[int No] => (Text)AEC.Config.List[No];
+        public Text this[int No] => (Text)innerList[No];
 
-        public Text Last { get => (Text)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Text Last { get => (Text)innerList.Last(); set => Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
