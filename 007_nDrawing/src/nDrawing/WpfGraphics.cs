@@ -85,6 +85,8 @@ namespace nDrawing
 
             public void Draw()
             {
+                if((int)(Image.ActualWidth*2)<=0 || (int)(Image.ActualHeight*2)<=0)
+                    return;
                 PrepareGraphics();
                 Drawing.ToGraphics(g,false,false);
                 using(MemoryStream ms=new MemoryStream())
@@ -114,11 +116,13 @@ namespace nDrawing
             }
 
             /// <summary>
-            /// Disposes the Graphics before the bitmap it draws on. The mouse handlers stay
-            /// attached to the image.
+            /// Disposes the Graphics before the bitmap it draws on. The mouse handlers are
+            /// detached from the image.
             /// </summary>
             public void Dispose()
             {
+                Image.MouseDown-=OnImageMouseDown;
+                Image.MouseMove-=OnImageMouseMove;
                 g?.Dispose();
                 bmp?.Dispose();
             }
