@@ -88,11 +88,9 @@ namespace nDrawing
                         {
                             var p = Paftalar[i];
                             p.paftano = PaftaHepsi.Count;
-                            // Sheets after the first are renamed as prefix + "PAFT-" + two-digit
-                            // position, counting from one. The third sheet under prefix "KOLON"
-                            // becomes "KOLONPAFT-03". The first sheet keeps the bare prefix as
-                            // PIsim.
-                            p.PIsim = isim + "PAFT-" + Genel.Tools2D.StringExts.ToString(i + 1, "00");
+                            // Every sheet of the series takes the bare prefix as PIsim, as the first
+                            // one does and as PaftaSeriEkle names its sheets.
+                            p.PIsim = isim;
                             p.EkBil = ekbil;
                             PaftaHepsi[PaftaHepsi.Count - 1].Add(p);
                         }
@@ -225,9 +223,8 @@ namespace nDrawing
                 {
                     this.CizimKonu = CizimKonu;
                     this.PaftaKisaltma = PaftaKisaltma;
-                    // Concat's result is discarded, so EkAciklamalar never reaches ProjeKelime.
-                    // ProjeKelime always holds exactly the project name and a single space.
-                    _ = (ProjeKelime = new string[] { ProjectName, " " }).Concat(EkAciklamalar);
+                    // ProjeKelime holds the project name, a single space and then EkAciklamalar.
+                    ProjeKelime = new string[] { ProjectName, " " }.Concat(EkAciklamalar).ToArray();
                     // The company text is split on CR, LF, '*' and space. Consecutive separators
                     // yield empty entries, so "A  B" gives three words. A null Firma throws.
                     FirmKelime = Firma.Split('\r', '\n', '*', ' ');
@@ -327,11 +324,11 @@ namespace nDrawing
                                     new PaftaEbat("A4", 0.297, 0.21025, true)
                             };
                             PaftaEbat.DefaultA = paflar;
-                            // The code is mapped by absolute value to table index minus one, so 1
-                            // gives A0 and 5 gives A4. Zero, or values whose absolute value is
-                            // above 5, throw IndexOutOfRangeException. This path copies only name,
+                            // The code is mapped by absolute value to table index, so 1 gives A1
+                            // and 4 gives A4. Values whose absolute value is above 4 throw
+                            // IndexOutOfRangeException. This path copies only name,
                             // orientation and size, leaving the Pref* scales at zero.
-                            PaftaEbat seck = paflar[System.Math.Abs(Auto) - 1];
+                            PaftaEbat seck = paflar[System.Math.Abs(Auto)];
 
                             this.Name = seck.Name;
                             this.Dikey = seck.Dikey;
