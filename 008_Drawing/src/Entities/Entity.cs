@@ -209,22 +209,22 @@ namespace ZENTEZO.Graphics.Drawing.Entities
 
         }
         /// <summary>
-        /// Re-pushes colours only for channels currently overridden by a selection, meaning those
-        /// with a saved tag.
+        /// Re-pushes colours only for channels not currently overridden by a selection, meaning those
+        /// without a saved tag.
         /// </summary>
         public void UpdateColorsBufer(WPFDraw wpf)
         {
-            if (this.edgecolortag != null)
+            if (this.edgecolortag == null)
                 UpdateObjeBuferColorEdgeLine(this.GetEdgeColor(), wpf);
-            if (this.colortag != null)
+            if (this.colortag == null)
                 UpdateObjeBuferColor(this.GetColor(), wpf);
         }
 
         public void UpdateColorsBufer()
         {
-            if (this.edgecolortag != null)
+            if (this.edgecolortag == null)
                 UpdateObjeBuferColorEdgeLine(this.GetEdgeColor(), WPF.DrawVtk);
-            if (this.colortag != null)
+            if (this.colortag == null)
                 UpdateObjeBuferColor(this.GetColor(), WPF.DrawVtk);
         }
 
