@@ -166,7 +166,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
                 // buffer needs a new buffer id.
                 if (IsImmutable)
                 {
-                    var flags = BufferStorageFlags.MapWriteBit | BufferStorageFlags.MapPersistentBit | BufferStorageFlags.MapCoherentBit;
+                    var flags = BufferStorageFlags.MapWriteBit | BufferStorageFlags.DynamicStorageBit | BufferStorageFlags.MapPersistentBit | BufferStorageFlags.MapCoherentBit;
                     GL.BufferStorage(BufferTarget.ArrayBuffer, vertex_data.Length * sizeof(float), vertex_data, flags);
                     // The mapping stays valid while drawing because of the persistent and coherent
                     // bits; the pointer is only usable until the buffer is deleted.
@@ -178,20 +178,19 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
                 }
 
 
-                // The element buffer takes triangle_data, not the adjacency indices the indirect
-                // commands point into.
-                if (triangle_data != null)
+                // The element buffer takes the adjacency indices the indirect commands point into.
+                if (triangle_adcancy_data != null)
                 {
                     id_ebo = GL.GenBuffer();
                     GL.BindBuffer(BufferTarget.ElementArrayBuffer, id_ebo);
                     if (IsImmutable)
                     {
                         var flags = BufferStorageFlags.MapWriteBit | BufferStorageFlags.MapPersistentBit | BufferStorageFlags.MapCoherentBit;
-                        GL.BufferStorage(BufferTarget.ElementArrayBuffer, triangle_data.Length * sizeof(uint), triangle_data, flags);
+                        GL.BufferStorage(BufferTarget.ElementArrayBuffer, triangle_adcancy_data.Length * sizeof(uint), triangle_adcancy_data, flags);
                     }
                     else
                     {
-                        GL.BufferData(BufferTarget.ElementArrayBuffer, triangle_data.Length * sizeof(uint), triangle_data, BufferUsageHint.StaticDraw);
+                        GL.BufferData(BufferTarget.ElementArrayBuffer, triangle_adcancy_data.Length * sizeof(uint), triangle_adcancy_data, BufferUsageHint.StaticDraw);
                     }
                 }
             }
@@ -202,8 +201,8 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
             // The stride is in floats per vertex, not bytes.
             Stride = Format.vertexcount;
 
-            // This must run after triangle_data and edge_data are set; the draw count comes from
-            // the length of triangle_data.
+            // This must run after triangle_data and edge_data are set; nothing is drawn while
+            // triangle_data is empty.
             CreateIndirectData();
         }
 
@@ -367,18 +366,17 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
 
                         if (isdrawface)
                         {
-                            // A negative stride is passed here, while the other calls pass 0,
-                            // which means the commands are tightly packed.
-                            GL.MultiDrawElementsIndirect(PrimitiveType.Patches, DrawElementsType.UnsignedInt, IntPtr.Zero, indirectdatalengthtri, -1);
+                            // A stride of 0 means the commands are tightly packed.
+                            GL.MultiDrawElementsIndirect(PrimitiveType.Patches, DrawElementsType.UnsignedInt, IntPtr.Zero, trianglebaseindex_array.Length, 0);
                         }
                         else
                         {
-                            GL.MultiDrawElementsIndirect(PrimitiveType.Patches, DrawElementsType.UnsignedInt, IntPtr.Zero, indirectdatalengthtri, 0);
+                            GL.MultiDrawElementsIndirect(PrimitiveType.Patches, DrawElementsType.UnsignedInt, IntPtr.Zero, trianglebaseindex_array.Length, 0);
                         }
                     }
                     else
                     {
-                        GL.MultiDrawElementsIndirect(PrimitiveType.Patches, DrawElementsType.UnsignedInt, IntPtr.Zero, indirectdatalengthtri, 0);
+                        GL.MultiDrawElementsIndirect(PrimitiveType.Patches, DrawElementsType.UnsignedInt, IntPtr.Zero, trianglebaseindex_array.Length, 0);
                     }
 
 
@@ -398,6 +396,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
         {
             GL.DeleteBuffer(id_vbo);
             GL.DeleteBuffer(id_ebo);
+            GL.DeleteBuffer(id_indirectbuf_tri);
 
             isloaded = false;
         }
@@ -419,9 +418,9 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
                     updatebufer(fpointer, ent, container.baseindex);
                     GL.BindBuffer(BufferTarget.ArrayBuffer, id_vbo);
                     
-                    // The uploaded size is triangle count × floats per vertex, while updatebufer
-                    // writes 3 vertices × 6 floats per triangle.
-                    GL.BufferSubData(BufferTarget.ArrayBuffer, (IntPtr)trianglebaseindex_array[container.baseindex], ent.triangle_data.Length * ent.format.vertexcount * sizeof(float), vertex_data);
+                    // The uploaded size matches what updatebufer writes: 3 vertices × 6 floats per
+                    // triangle.
+                    GL.BufferSubData(BufferTarget.ArrayBuffer, (IntPtr)trianglebaseindex_array[container.baseindex], ent.triangle_data.Length * 18 * sizeof(float), vertex_data);
 
                     GL.BindBuffer(BufferTarget.ArrayBuffer, 0);
                 }
