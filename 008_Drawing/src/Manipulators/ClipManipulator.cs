@@ -18,7 +18,7 @@ namespace Drawing.Manipulators
         /// </summary>
         private QuadFace lastent = null;
 
-        private Vector3d startLocation, _axis1, _axis2;
+        private Vector3d startLocation, _axis1, _axis2, _normal;
 
         private WPFDraw dh;
         private int di;
@@ -30,7 +30,7 @@ namespace Drawing.Manipulators
 
 
         /// <summary>
-        /// The control must not be null here, because building the entity reads its camera at once.
+        /// The control must not be null here, because the new face is built with it at once.
         /// </summary>
         public ClipManipulator(Vector3d pos, Vector3d normal, int clipplane,WPFDraw control)
         {
@@ -39,6 +39,7 @@ namespace Drawing.Manipulators
 
             // First point at the specified location.
             startLocation = new Vector3d(pos.X, pos.Y, pos.Z);
+            _normal = new Vector3d(normal.X, normal.Y, normal.Z);
             // Find axises
             findaxis(normal, out _axis1, out _axis2);
 
@@ -67,6 +68,7 @@ namespace Drawing.Manipulators
             // stored start point.
             startLocation = new Vector3d(pos.X, pos.Y, pos.Z);
 
+            _normal = new Vector3d(normal.X, normal.Y, normal.Z);
             findaxis(normal, out _axis1, out _axis2);
             // The face's control point, normal and axes must all be set before UpdateBuffers, or
             // the buffers mix old and new values.
@@ -115,8 +117,8 @@ namespace Drawing.Manipulators
             section.DrawType = PrimitiveType.Quads;
             section.Optimize = false;
             section.IsDynamic = true;
-            section.NormalAxis = new Vector3d(DrawingControl.stapanel.controlcamera.CrossSectionNormal.X, DrawingControl.stapanel.controlcamera.CrossSectionNormal.Y, DrawingControl.stapanel.controlcamera.CrossSectionNormal.Z);
-            section.controlPoint = new Vector3d(DrawingControl.stapanel.controlcamera.Caretpos.X, DrawingControl.stapanel.controlcamera.Caretpos.Y, DrawingControl.stapanel.controlcamera.Caretpos.Z);
+            section.NormalAxis = new Vector3d(_normal.X, _normal.Y, _normal.Z);
+            section.controlPoint = new Vector3d(startLocation.X, startLocation.Y, startLocation.Z);
             return section;
         }
 
