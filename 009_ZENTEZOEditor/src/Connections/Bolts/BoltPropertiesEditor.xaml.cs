@@ -29,6 +29,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
         public void SetData(BoltConnector[] boltconnector)
         {
 
+            if (connectorsall != null)
+                foreach (var old in connectorsall)
+                    if (old?.Bolt != null)
+                        old.Bolt.PropertyChanged -= OnBoltPropertyChanged;
             connectorsall=boltconnector;
  
             
@@ -43,8 +47,8 @@ namespace ZENTEZO.Editor.Connections.Bolts
             {
                 var bolt = from x in boltconnector select x.Bolt;
               
-                // Each call adds another subscription per bolt; no earlier subscription is removed
-                // here.
+                // Each call adds one subscription per bolt; the previous selection's subscriptions
+                // were removed above.
                 foreach (var item in bolt)
                 {
                     if (item!=null)
@@ -59,8 +63,11 @@ namespace ZENTEZO.Editor.Connections.Bolts
                                                        select Struct.GetStringCol(x);
                 // The first connector's bolt supplies the initial torque and location, whatever
                 // the other connectors hold.
-                checkbox_tolerance.IsChecked = boltconnector[0].Bolt.IsSetTorque;
-                combo_boltcreatelocation.Text = Struct.GetStringCol(boltconnector[0].Bolt.BoltLoc);
+                if (boltconnector[0].Bolt != null)
+                {
+                    checkbox_tolerance.IsChecked = boltconnector[0].Bolt.IsSetTorque;
+                    combo_boltcreatelocation.Text = Struct.GetStringCol(boltconnector[0].Bolt.BoltLoc);
+                }
             }
         }
 
@@ -103,7 +110,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 // Writes go to each connector's bolt; the group handler is added before the change
                 // is raised on that same bolt.
                 if (value != null&&connectorsall!=null)
-                    connectorsall.Select(x => x.Bolt).ToList().ForEach(x => { x.AddGroupPropertyChangeHandler(option: value.EditGroup, x); x.OnPropertyChanged(value.PropertChangeInfo, x); });
+                    connectorsall.Select(x => x.Bolt).Where(x => x != null).ToList().ForEach(x => { x.AddGroupPropertyChangeHandler(option: value.EditGroup, x); x.OnPropertyChanged(value.PropertChangeInfo, x); });
             }
         }
 
@@ -148,7 +155,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
             {
                
                 // Materials are compared by their Standard value, not as material objects.
-                if (connectorsall == null || !(connectorsall.Select(x => x.Bolt.Material.Standard).Distinct().Count() == 1))
+                if (connectorsall == null || !(connectorsall.Where(x => x.Bolt != null && x.Bolt.Material != null).Select(x => x.Bolt.Material.Standard).Distinct().Count() == 1))
                 {
                     return new MultiValueProperty("جنس پیچ", ValueChangeAction.MultiPropertyEdit,nameof(BoltConnector.BoltMaterial), nameof(BoltConnector.SetBoltMaterial));
                 }
