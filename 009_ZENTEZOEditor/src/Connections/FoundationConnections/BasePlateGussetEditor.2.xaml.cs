@@ -16,18 +16,6 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
     public partial class BasePlateGussetEditor : UserControl
     {
         ConnectionCF2[] iw;
-        public BasePlateGussetEditor()
-        {
-            // Loads the paired XAML markup; keep it first so later constructor code can reach
-            // named elements.
-            InitializeComponent();
-        }
-        public ConnectionCF2[] connections { get { return null; } set { } }
-        public void SetData(ConnectionCF2[] connections)
-        {
-          
-
-        }
 
         /// <summary>
         /// The signature matches RoutedEventHandler, so this method can be attached to a routed
