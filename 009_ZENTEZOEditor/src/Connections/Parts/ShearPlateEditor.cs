@@ -46,8 +46,8 @@ namespace ZENTEZO.Editor.Connections.Parts
         public static DependencyProperty ImageOptionProperty;
         public ShearPlateImageOption ImageOption
         {
-            get ;
-            set ;
+            get { return (ShearPlateImageOption)GetValue(ImageOptionProperty); }
+            set { SetValue(ImageOptionProperty, value); }
         }
 
         public ShearPlateEditor()
