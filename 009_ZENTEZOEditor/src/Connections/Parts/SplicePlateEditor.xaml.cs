@@ -2,6 +2,7 @@ using DevExpress.Xpf.Editors;
 using Microsoft.Win32;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Usermakros;
+using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -45,22 +46,19 @@ namespace ZENTEZO.Editor.Connections.Parts
             // No offset set at all uses the asymmetric picture.
             if (checkbox_topofsetfix.IsChecked == false && checkbox_bottomofsetfix.IsChecked == false && checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == false) { ImageOption = ShearPlateImageOption.AsymmetricPlate; return; }
 
-            if (checkbox_topofsetfix.IsChecked == false && checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == true && checkbox_bottomofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.AsymmetricPlate; return; }
-            if (checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == false && checkbox_topofsetfix.IsChecked == true && checkbox_bottomofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.AsymmetricPlate; return; }
-
             // Crossed pairs, one box from each group, use the symmetric picture.
             if (checkbox_topofsetfix.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == true && checkbox_topofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.Symmetric; return; }
             if (checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == false && checkbox_topofsetfix.IsChecked == true && checkbox_bottomofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.Symmetric; return; }
 
-            // Exactly one box checked: each of the four single boxes has its own picture.
+            // Exactly one box, or both boxes of one pair, checked: each combination has its own picture.
             if (checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == false && checkbox_topofsetfix.IsChecked == true) { ImageOption = ShearPlateImageOption.Lower_WithClearance_Fli_ExceptUpper; return; }
             if (checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == true && checkbox_bottomofsetfix.IsChecked == false && checkbox_topofsetfix.IsChecked == false) { ImageOption = ShearPlateImageOption.Lower_WithClearance_except_upper; return; }
 
-            if (checkbox_topofsetfix.IsChecked == false && checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.WithClearance_Flip_Except_Lower; return; }
+            if (checkbox_topofsetfix.IsChecked == false && checkbox_topofsetfix2.IsChecked == true && checkbox_bottomofsetfix.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.WithClearance_Flip_Except_Lower; return; }
             if (checkbox_topofsetfix.IsChecked == false && checkbox_bottomofsetfix.IsChecked == true && checkbox_bottomofsetfix2.IsChecked == false && checkbox_topofsetfix2.IsChecked == false) { ImageOption = ShearPlateImageOption.WithClearance_Except_Lower; return; }
 
-            if (checkbox_topofsetfix.IsChecked == false && checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == true && checkbox_bottomofsetfix2.IsChecked == false) { ImageOption = ShearPlateImageOption.WithClearance_Lower_Except_Upper; return; }
-            if (checkbox_bottomofsetfix.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == false && checkbox_topofsetfix.IsChecked == true && checkbox_topofsetfix2.IsChecked == false) { ImageOption = ShearPlateImageOption.WithClearance_Upper_Flip_Except_Lower; return; }
+            if (checkbox_topofsetfix.IsChecked == true && checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == true && checkbox_bottomofsetfix2.IsChecked == false) { ImageOption = ShearPlateImageOption.WithClearance_Lower_Except_Upper; return; }
+            if (checkbox_bottomofsetfix.IsChecked == false && checkbox_bottomofsetfix2.IsChecked == false && checkbox_topofsetfix.IsChecked == false && checkbox_topofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.WithClearance_Upper_Flip_Except_Lower; return; }
 
             if (checkbox_topofsetfix.IsChecked == false && checkbox_topofsetfix2.IsChecked == false && checkbox_bottomofsetfix.IsChecked == true && checkbox_bottomofsetfix2.IsChecked == true) { ImageOption = ShearPlateImageOption.WithClearance2; return; }
 
@@ -104,13 +102,13 @@ namespace ZENTEZO.Editor.Connections.Parts
             // OffsetLeft feeds the first pair of boxes and OffsetRight the second. Each assignment
             // that changes a box raises Checked or Unchecked and reruns AttachImage, so the
             // picture is final only after the last one.
-            checkbox_bottomofsetfix.IsChecked = (bool)mms.PropertyValues[0].Value;
+            checkbox_bottomofsetfix.IsChecked = Convert.ToBoolean(mms.PropertyValues[0].Value);
             MultiValueProperty mmss = this.GetPropertyValue<SplicePlate, double>(plate, a => a.Profile.OffsetLeft);
-            checkbox_topofsetfix.IsChecked = (bool)mmss.PropertyValues[0].Value;
+            checkbox_topofsetfix.IsChecked = Convert.ToBoolean(mmss.PropertyValues[0].Value);
             MultiValueProperty mm = this.GetPropertyValue<SplicePlate, double>(plate, a => a.Profile.OffsetRight);
-            checkbox_topofsetfix2.IsChecked = (bool)mm.PropertyValues[0].Value;
+            checkbox_topofsetfix2.IsChecked = Convert.ToBoolean(mm.PropertyValues[0].Value);
             MultiValueProperty mmm = this.GetPropertyValue<SplicePlate, double>(plate, a => a.Profile.OffsetRight);
-            checkbox_bottomofsetfix2.IsChecked = (bool)mmm.PropertyValues[0].Value;
+            checkbox_bottomofsetfix2.IsChecked = Convert.ToBoolean(mmm.PropertyValues[0].Value);
         }
 
         #region ImageOption=>
