@@ -11,6 +11,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
     [ZENTEZO.Editor.General.EditorType(typeof(PartGussetPlateFrame))]
     public partial class GeneralFramePlateGussetEditor : UserControl, General.IEditorControl
     {
+        private System.Windows.Controls.Grid current_load_cell_grid;
         public GeneralFramePlateGussetEditor()
         {
             InitializeComponent();
@@ -62,6 +63,9 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
             // LoadRow runs after AddTo and SetData, so rows are built into the grid with the
             // gussets already set.
             load_cell_editor.LoadRow();
+            if (current_load_cell_grid != null)
+                grid_picture.Children.Remove(current_load_cell_grid);
+            current_load_cell_grid = load_cell_grid;
             grid_picture.Children.Add(load_cell_grid);
             Grid.SetRow(load_cell_grid, 0);
             Grid.SetColumn(load_cell_grid, 0);
