@@ -71,9 +71,11 @@ namespace ZENTEZO.Editor.General.Sections
 
         }
 
+        bool texteditorSubscribed;
+
         /// <summary>
         /// The property is stored even when null; the text editor is only filled and subscribed
-        /// when it is non-null. Each call adds one more handler.
+        /// when it is non-null. The handler is added only on the first such call.
         /// </summary>
         public void SetData(MultiValueProperty sectionpropert)
         {
@@ -86,7 +88,11 @@ namespace ZENTEZO.Editor.General.Sections
 
                 // The change info is dropped, because any change only needs to raise the concrete
                 // update.
-                texteditor.PropertyChanged += (s, e) => Texteditor_PropertyChanged(null);
+                if (!texteditorSubscribed)
+                {
+                    texteditor.PropertyChanged += (s, e) => Texteditor_PropertyChanged(null);
+                    texteditorSubscribed = true;
+                }
 
             }
 
