@@ -48,8 +48,8 @@ namespace ZENTEZO.Editor.StructureElements.BuiltUpColumns
                 this.RotateDock = new MultiValueProperty(t => t.vertex.Section.SectionDesign.HorizontalDockRotateBase.Value, (t, s) => t.vertex.Section.SectionDesign.HorizotalDockRotateBaseBeta = s, frames);
                 this.VerticalDockOfset = new MultiValueProperty(t => t.vertex.Section.SectionDesign.OfsetY.LengthValue, (t, s) => t.vertex.Section.SectionDesign.OfsetY.LengthValue = s, frames);
                 this.HorizotalDockOfset = new MultiValueProperty(t => t.vertex.Section.SectionDesign.OfsetX.LengthValue, (t, s) => t.vertex.Section.SectionDesign.OfsetX.LengthValue = s, frames);
-                // Reads Value but writes DegreeValue, so the rotation is entered in degrees.
-                this.RotateDockOfset = new MultiValueProperty(t => t.vertex.Section.SectionDesign.AdditionalRotateAngle.Value, (t, s) => t.vertex.Section.SectionDesign.AdditionalRotateAngle.DegreeValue = s, frames);
+                // Reads and writes DegreeValue, so the rotation is entered in degrees.
+                this.RotateDockOfset = new MultiValueProperty(t => t.vertex.Section.SectionDesign.AdditionalRotateAngle.DegreeValue, (t, s) => t.vertex.Section.SectionDesign.AdditionalRotateAngle.DegreeValue = s, frames);
                 this.Section = new MultiValueProperty(t => t.vertex.Section, (t, s) => t.vertex.Section = s, frames);
             }
         }
