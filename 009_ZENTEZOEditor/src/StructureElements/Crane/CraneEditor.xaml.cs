@@ -22,6 +22,7 @@ namespace ZENTEZO.Editor.StructureElements.Crane
     {
         ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro[] cranes;
         private System.Windows.Window lastcranewindow;
+        private AccordionItem elementsItem;
 
         public Crane1Editor()
         {
@@ -65,8 +66,13 @@ namespace ZENTEZO.Editor.StructureElements.Crane
                 ss.BeginInit();
                 ss.SetSource(collist.ToArray());
                 ss.EndInit();
-                // Each call adds another accordion item and keeps the earlier ones.
-                explorer.Items.Add(new AccordionItem() { Header = Localizator.GetString(LocalizationCategory.Comans, "Crane Elements"), ItemsSource = new Object[] { ss } });
+                // Each call replaces the accordion item added by the previous call.
+                if (elementsItem != null)
+                {
+                    explorer.Items.Remove(elementsItem);
+                }
+                elementsItem = new AccordionItem() { Header = Localizator.GetString(LocalizationCategory.Comans, "Crane Elements"), ItemsSource = new Object[] { ss } };
+                explorer.Items.Add(elementsItem);
 
 
             }
