@@ -69,9 +69,14 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
             }
             else {
                 // This control is reused, so visibility from an earlier concrete selection
-                // persists. These lines show the material and brace type again.
+                // persists. These lines show the steel layout again: material, grids, mass and
+                // brace type.
                 label_malzeme.Visibility = System.Windows.Visibility.Visible;
                 editor_material.Visibility = System.Windows.Visibility.Visible;
+                grid_concretebeam.Visibility = System.Windows.Visibility.Collapsed;
+                grid_other.Visibility = System.Windows.Visibility.Visible;
+                editor_mass.IsChecked = false;
+                editor_mass.IsEnabled = true;
                 label_çapraztipi.Visibility = System.Windows.Visibility.Visible;
                 editor_bracetype.Visibility = System.Windows.Visibility.Visible;                
             }
