@@ -68,6 +68,7 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
 
                 // The selector lists the section kinds a chord end can take.
                 selector.ItemsSource = Enum.GetNames(typeof(SectionTypes));
+                selector.SelectionChanged -= Selector_SelectionChanged;
                 selector.SelectionChanged += Selector_SelectionChanged;               
             }
             else
