@@ -29,8 +29,10 @@ namespace Genel
             // The interpolation is set only once Cls has created a buffer, and grafx is then
             // expected to exist.
             if (g != null)
+            {
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
-            grafx.Render(e.Graphics);
+                grafx.Render(e.Graphics);
+            }
         }
 
         public Bitmap ToBitmap()
@@ -55,13 +57,18 @@ namespace Genel
                 if ((this.Width != LastBufW) || (this.Height != LastBufH))
                 {
                     if (grafx != null) grafx.Dispose();
-                    grafx = context.Allocate(this.CreateGraphics(), this.ClientRectangle);
+                    using (Graphics cg = this.CreateGraphics())
+                        grafx = context.Allocate(cg, this.ClientRectangle);
                     grafx.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
                     LastBufW = Width;
                     LastBufH = Height;
                 }
                 else
-                    grafx = context.Allocate(this.CreateGraphics(), this.ClientRectangle);
+                {
+                    if (grafx != null) grafx.Dispose();
+                    using (Graphics cg = this.CreateGraphics())
+                        grafx = context.Allocate(cg, this.ClientRectangle);
+                }
                 g = grafx.Graphics;
             }
         }
