@@ -227,17 +227,21 @@ namespace Genel
             // skip this and leave the model unlocked.
             MainWindow.mosel.modbus.LpSapModel.SetModelIsLocked(i2);
 
-            // If no joint was read, the bounds stay at their start values and the centre is
-            // computed from MinValue and MaxValue.
+            // If no joint was read, the bounds stay at their start values, so a zero centre and
+            // zero size are returned as when the model is missing.
+            if (maxx < minx)
+            {
+                Coo = new Vec3(0, 0, 0);
+                return 0;
+            }
             Coo = new Vec3((minx + maxx) / 2d, (miny + maxy) / 2d, (minz + maxz) / 2d);
             // The largest side of the box. Example: X from 0 to 12, Y from 0 to 8, Z from 0 to 3
             // gives 12, with centre (6, 4, 1.5).
             double length = Math.Max((maxx - minx), Math.Max(maxy - miny, maxz - minz));
-            // A single point or coincident joints give zero length. Then minx is used, or 10 when
-            // minx is 0, so a fit to this size still has a nonzero extent. A negative minx gives a
-            // negative length.
+            // A single point or coincident joints give zero length. Then the size of minx is used,
+            // or 10 when minx is 0, so a fit to this size still has a nonzero, positive extent.
             if (length == 0)
-                length = minx == 0 ? 10 : minx;
+                length = minx == 0 ? 10 : Math.Abs(minx);
             return length;
         }
         private void RestoreView(GLProperties.SaveInfo t)
