@@ -266,7 +266,7 @@ namespace Genel
             {
                 string SayiMiCalc = SayiMiCalc_(Deger.ToString());
                 // Only a "NaN" text fails here; any other formatted value passes.
-                return SayiMiCalc == "" || double.TryParse(SayiMiCalc, out _);
+                return SayiMiCalc == "" || (SayiMiCalc != "NaN" && double.TryParse(SayiMiCalc, out _));
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private static string SayiMiCalc_(string data)
@@ -332,8 +332,9 @@ namespace Genel
                         string num = next.ToString();
                         next = (char)SonrakiKarakter(denk);
 
-                        // "-(" has no digits to read, so it becomes -1 * (...).
-                        if (next == '(' && num == "-")
+                        // "-(", "-π" or a '-' before a function has no digits to read, so it
+                        // becomes -1 * (...).
+                        if (num == "-" && (next == '(' || next == pi || (next >= sin && next <= exp)))
                         {
                             Sablon(-1.0);
                             Sablon(Islemler.carp);
@@ -415,13 +416,12 @@ namespace Genel
                                 // The bracket content is evaluated now and enters the list as one
                                 // number.
                                 double d = Hesapla(new string(parantezIc));
-                                Sablon(d);
 
-                                if (!(temel.Count > 0 && temel[^1].islem == Islemler.sayi))
+                                if (temel.Count > 0 && temel[^1].islem == Islemler.sayi)
                                 {
                                     Sablon(Islemler.carp);
-                                    Sablon(d);
                                 }
+                                Sablon(d);
 
                                 break;
                             }
