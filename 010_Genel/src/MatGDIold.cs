@@ -91,8 +91,11 @@ public class MatGDIold
         CircQuality = 8;
         double[] array = new double[6];
         // Copies the six elements of the Graphics transform. Reading g.Transform returns a new
-        // Matrix, and it is not disposed here.
-        g.Transform.Elements.CopyTo(array, 0);
+        // Matrix, which is disposed after the copy.
+        using (Matrix transform = g.Transform)
+        {
+            transform.Elements.CopyTo(array, 0);
+        }
         M11 = array[0];
         M12 = array[1];
         M21 = array[2];
@@ -129,8 +132,8 @@ public class MatGDIold
         {
             Vec2 vec = ModelCoords[i];
             // The Y result is negated, so model Y points up while screen Y points down. The M21
-            // term is not used for X.
-            array[i] = new Vec2(vec.X * M11 + M31, 0.0 - (vec.X * M12 + vec.Y * M22 - M32));
+            // term adds the Y contribution to X.
+            array[i] = new Vec2(vec.X * M11 + vec.Y * M21 + M31, 0.0 - (vec.X * M12 + vec.Y * M22 - M32));
         }
         return array;
     }
@@ -138,13 +141,13 @@ public class MatGDIold
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Vec2 ModelToScreen(Vec2 ModelCoord)
     {
-        return new Vec2(ModelCoord.X * M11 + M31, 0.0 - (ModelCoord.X * M12 + ModelCoord.Y * M22 - M32));
+        return new Vec2(ModelCoord.X * M11 + ModelCoord.Y * M21 + M31, 0.0 - (ModelCoord.X * M12 + ModelCoord.Y * M22 - M32));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Vec2 ModelToScreen(double X, double Y)
     {
-        return new Vec2(X * M11 + M31, 0.0 - (X * M12 + Y * M22 - M32));
+        return new Vec2(X * M11 + Y * M21 + M31, 0.0 - (X * M12 + Y * M22 - M32));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,13 +155,13 @@ public class MatGDIold
     {
         // Inverts ModelToScreen when M21 is zero. M11 and M22 must be nonzero, or the division
         // gives infinity or NaN.
-        return new Vec2((Point.X - M31) / M11, 0.0 - ((0.0 - Point.Y) / M22 + M31 * M12 / M11 / M22 + M32 / M22));
+        return new Vec2((Point.X - M31) / M11, (M32 - Point.Y - (Point.X - M31) * M12 / M11) / M22);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Vec2 ScreenToModel(double X, double Y)
     {
-        return new Vec2((X - M31) / M11, 0.0 - ((0.0 - Y) / M22 + M31 * M12 / M11 / M22 + M32 / M22));
+        return new Vec2((X - M31) / M11, (M32 - Y - (X - M31) * M12 / M11) / M22);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -259,20 +262,19 @@ public class MatGDIold
             Vec2 vec = Pnts[i];
             list.Add(new PointF((float)(vec.X * M11 + M31), (float)(0.0 - (vec.X * M12 + vec.Y * M22 - M32))));
         }
-        // Dashes are built from the model coordinates in Pnts and drawn without transforming them.
-        // The screen points collected in list are not used for drawing.
+        // Dashes are built from the screen points collected in list.
         for (int j = 0; j < Pnts.Count - 1; j++)
         {
-            Vec2 vec2 = Pnts[j];
-            Vec2 vec3 = Pnts[j + 1];
-            GraphicsPath graphicsPath = DashedLineGenerator((float)vec2.X, (float)vec2.Y, (float)vec3.X, (float)vec3.Y, LineTypeScale);
+            PointF vec2 = list[j];
+            PointF vec3 = list[j + 1];
+            GraphicsPath graphicsPath = DashedLineGenerator(vec2.X, vec2.Y, vec3.X, vec3.Y, LineTypeScale);
             g.DrawLines(Pen, graphicsPath.PathPoints);
         }
         // The closing segment runs from the last point back to the first. Pnts must hold at least
         // one point, or the index is out of range.
         if (Closed)
         {
-            GraphicsPath graphicsPath2 = DashedLineGenerator(Pnts[Pnts.Count - 1], Pnts[0], LineTypeScale);
+            GraphicsPath graphicsPath2 = DashedLineGenerator(list[list.Count - 1].X, list[list.Count - 1].Y, list[0].X, list[0].Y, LineTypeScale);
             g.DrawLines(Pen, graphicsPath2.PathPoints);
         }
     }
@@ -281,7 +283,10 @@ public class MatGDIold
     public void DrawLine(Graphics g, Pen Pen, Vec2 PntA, Vec2 PntB, float LineTypeScale)
     {
         GraphicsPath graphicsPath = DashedLineGenerator((float)PntA.X, (float)PntA.Y, (float)PntB.X, (float)PntB.Y, LineTypeScale);
-        graphicsPath.Transform(ToGDIMatrix);
+        using (Matrix matrix = new Matrix((float)M11, (float)(0.0 - M12), (float)M21, (float)(0.0 - M22), (float)M31, (float)M32))
+        {
+            graphicsPath.Transform(matrix);
+        }
         g.DrawPath(Pen, graphicsPath);
     }
 
@@ -294,7 +299,7 @@ public class MatGDIold
     {
         GraphicsPath graphicsPath = new GraphicsPath();
         graphicsPath.AddLine(x1, y1, x2, y2);
-        Matrix matrix = new Matrix();
+        using Matrix matrix = new Matrix();
         // A zero or negative scale would give zero-length dashes, so it falls back to 1.
         if (LineTypeScale <= 0f)
         {
@@ -314,11 +319,12 @@ public class MatGDIold
         graphicsPath.Flatten(matrix, 1f);
         // Widen turns the centre line into the outline of the dashed strokes, so the returned path
         // describes the dash shapes.
-        graphicsPath.Widen(new Pen(Color.Black)
+        using Pen pen = new Pen(Color.Black)
         {
             DashPattern = array,
             Alignment = PenAlignment.Center
-        });
+        };
+        graphicsPath.Widen(pen);
         return graphicsPath;
     }
 
@@ -348,11 +354,10 @@ public class MatGDIold
         // the default 8, a half circle gives round(0.5 * 8) = 4, and 4 * 4 = 16 segments.
         int num = (int)(Math.Max(1, (int)Math.Round(SweepAngInRad / (Math.PI * 2.0) * (double)ParcSa)) * 4);
         // Control-point factor for a cubic Bezier approximating each arc segment. It is computed
-        // from the segment angle, SweepAngInRad / num. A zero sweep makes the sine zero, so the
-        // factor becomes infinite or NaN.
-        float num2 = (float)(4.0 * (1.4142135381698608 - Math.Cos(SweepAngInRad / (double)num)) / (3.0 * Math.Sin(SweepAngInRad / (double)num)));
+        // from the segment angle, SweepAngInRad / num. A zero sweep gives a factor of zero.
+        float num2 = (float)(4.0 / 3.0 * Math.Tan(SweepAngInRad / (double)num / 4.0));
         double num3 = (Center.X - R) * M11 + M31;
-        double num4 = 0.0 - ((Center.Y - R) * M22 + (Center.X - R) * M12 - M32);
+        double num4 = 0.0 - ((Center.Y + R) * M22 + (Center.X - R) * M12 - M32);
         double width = 2.0 * R * M11;
         double height = 2.0 * R * M22;
         double num5 = StartAngInRad + SweepAngInRad;
@@ -366,27 +371,33 @@ public class MatGDIold
             double num11 = 0.0 - (Center.Y + R * Math.Sin(num7)) * M22 + M32;
             float height2;
             float width2;
+            float height3;
+            float width3;
             // The last segment ends exactly at StartAngInRad + SweepAngInRad, computed directly.
             // This keeps the end point from depending on the step sum.
             if (i == num)
             {
                 num11 = 0.0 - (Center.Y + R * Math.Sin(num5)) * M22 + M32;
                 num10 = (Center.X + R * Math.Cos(num5)) * M11 + M31;
-                width2 = (float)(0.0 - (num10 - num8) * (double)num2);
-                height2 = (float)(0.0 - (num11 - num9) * (double)num2);
+                width2 = (float)(0.0 - R * Math.Sin(num6) * M11 * (double)num2);
+                height2 = (float)(0.0 - R * Math.Cos(num6) * M22 * (double)num2);
+                width3 = (float)(0.0 - R * Math.Sin(num5) * M11 * (double)num2);
+                height3 = (float)(0.0 - R * Math.Cos(num5) * M22 * (double)num2);
             }
             else
             {
-                width2 = (float)(0.0 - (num10 - num8) * (double)num2);
-                height2 = (float)(0.0 - (num11 - num9) * (double)num2);
+                width2 = (float)(0.0 - R * Math.Sin(num6) * M11 * (double)num2);
+                height2 = (float)(0.0 - R * Math.Cos(num6) * M22 * (double)num2);
+                width3 = (float)(0.0 - R * Math.Sin(num7) * M11 * (double)num2);
+                height3 = (float)(0.0 - R * Math.Cos(num7) * M22 * (double)num2);
             }
             // The eight-point path holds one start point (type 0) and three Bezier points (type
             // 3). It ends with four more start points at the origin.
-            GraphicsPath path = new GraphicsPath(new PointF[8]
+            using GraphicsPath path = new GraphicsPath(new PointF[8]
             {
                 new PointF((float)num8, (float)num9),
                 new PointF((float)num8 + width2, (float)num9 + height2),
-                new PointF((float)num10 - width2, (float)num11 - height2),
+                new PointF((float)num10 - width3, (float)num11 - height3),
                 new PointF((float)num10, (float)num11),
                 new PointF(0f, 0f),
                 new PointF(0f, 0f),
@@ -427,32 +438,40 @@ public class MatGDIold
         double num5 = MyFont.Size / 96.0 * 25.4 * (1.0 / num);
         g.TextRenderingHint = TextRenderingHint.AntiAlias;
         g.SmoothingMode = SmoothingMode.HighQuality;
-        // This overwrites this object's own matrix, and the Graphics transform is never set. After
-        // the call the matrix is always identity, so callers must Save and Restore around it.
+        // The text matrix is built in this object's own fields and applied to the Graphics. Both
+        // this object's matrix and the Graphics transform are restored after drawing.
+        double[] gstate = Save();
         ResetTransform();
         Translate(0.0 - vec.X, 0.0 - vec.Y);
         Rotate(num4);
         Translate(vec.X, vec.Y);
         Scale(1.0, num2 / num);
-        Font mFont = new Font(MyFont.FontFamily, (float)num5, MyFont.Style, MyFont.Unit, MyFont.GdiCharSet);
+        GraphicsState graphicsState = g.Save();
+        using (Matrix matrix = ToGDIMatrix)
+        {
+            g.MultiplyTransform(matrix);
+        }
+        using Font mFont = new Font(MyFont.FontFamily, (float)num5, MyFont.Style, MyFont.Unit, MyFont.GdiCharSet);
         g.DrawString(txt, mFont, MyBrsh, new PointF((float)vec.X, (float)vec.Y));
-        ResetTransform();
+        g.Restore(graphicsState);
+        Restore(gstate);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Vec2[] VisibleClipBounds(Graphics g)
     {
         RectangleF visibleClipBounds = g.VisibleClipBounds;
+        Matrix matrix = ToGDIMatrix;
         Vec2[] result = new Vec2[4]
         {
-            new Vec2(visibleClipBounds.Left, visibleClipBounds.Top).TMatrix(ToGDIMatrix),
-            new Vec2(visibleClipBounds.Left, visibleClipBounds.Bottom).TMatrix(ToGDIMatrix),
-            new Vec2(visibleClipBounds.Right, visibleClipBounds.Top).TMatrix(ToGDIMatrix),
-            new Vec2(visibleClipBounds.Right, visibleClipBounds.Bottom).TMatrix(ToGDIMatrix)
+            new Vec2(visibleClipBounds.Left, visibleClipBounds.Top).TMatrix(matrix),
+            new Vec2(visibleClipBounds.Left, visibleClipBounds.Bottom).TMatrix(matrix),
+            new Vec2(visibleClipBounds.Right, visibleClipBounds.Top).TMatrix(matrix),
+            new Vec2(visibleClipBounds.Right, visibleClipBounds.Bottom).TMatrix(matrix)
         };
-        // ToGDIMatrix builds a new Matrix on every read. This Dispose acts on a fresh instance,
-        // not on the four used above.
-        ToGDIMatrix.Dispose();
+        // ToGDIMatrix builds a new Matrix on every read, so it is read once, used for all four
+        // corners and disposed here.
+        matrix.Dispose();
         return result;
     }
 
