@@ -286,7 +286,7 @@ public static Vec2f Kesisim(Vec2f Point1, Vec2f Norm1, Vec2f Point2, Vec2f Norm2
 public static float KesisimUzakPoint2(Vec2f Point1, Vec2f Norm1, Vec2f Point2, Vec2f Norm2)
 	{
 		Vec2f AK = Point2 - Point1;
-		double cross1 = AK.X * Norm2.Y - AK.Y * Norm2.X;
+		double cross1 = AK.X * Norm1.Y - AK.Y * Norm1.X;
 		double cross2 = Norm1.X * Norm2.Y - Norm1.Y * Norm2.X;
 		double LengthOfl2 = cross1 / cross2;
 		return (float)LengthOfl2;
