@@ -616,7 +616,7 @@ public static Vec3[] ArrSlow(params double[] Degerler)
 public static Vec3 AraVecBul(Vec3 v1, Vec3 v2, double v1Orani, bool ShortPath)
 	{
 		if (v1Orani < 0 || v1Orani > 1) return v2;
-		if (v1Orani == 0) return v1;
+		if (v1Orani == 0) return v2;
 
 		var ArV = (v1 * v1Orani) + (v2 * (1 - v1Orani));
 		if (ShortPath == true)
