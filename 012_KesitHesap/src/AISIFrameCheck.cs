@@ -116,7 +116,7 @@ namespace KesitHesap
             {
                 this.LoadedWidth = (float)(p1 - p0).Length;
                 this.w_Eksenel = w_Eksenel;
-                this.WidthToThickness = LoadedWidth;
+                this.WidthToThickness = LoadedWidth / t;
             }
             /// <summary>
             /// Corner part. Example: R = 3, t05 = 0.75 and EgrilikAci = 1.5708 give
