@@ -33,11 +33,11 @@ internal static class FillResults
                 // no summary text is built.
                 var st = Connections.parknames.Where(next => next.Item2 == dfp.Form.Name).Select(jp => jp.Item1).ToArray();
                 // Joins one description per line. If names exist but no warning matches, the
-                // result is an empty string, not null, so the default message below is not shown.
+                // result is an empty string, which is treated like null below.
                 var pr = st.Length > 0 ? string.Join(Environment.NewLine, Connections.uyarılar.Where(uenz => uenz.FormName == dfp.Form.Name && st.Contains(uenz.Kontrol)).Select(uenz => uenz.Açıklama)) : null;
-                // The default "all checks within elastic limits" text appears only when no check
-                // names were found for the form.
-                dfp.Form.kisaolarak.Text = pr ?? "TÜM KONTROLLER ELASTİK SINIRLAR İÇERİSİNDEDİR.";
+                // The default "all checks within elastic limits" text appears when no check
+                // names were found for the form or no warning matched them.
+                dfp.Form.kisaolarak.Text = string.IsNullOrEmpty(pr) ? "TÜM KONTROLLER ELASTİK SINIRLAR İÇERİSİNDEDİR." : pr;
             }
     }
 }
