@@ -43,7 +43,7 @@ namespace Metraj
                     }
                     p1.Add(list);
                 }
-                c.AddPaths(p1, SectionDesigner.Clipper.JoinType.jtMiter, SectionDesigner.Clipper.EndType.etClosedLine);
+                c.AddPaths(p1, SectionDesigner.Clipper.JoinType.jtMiter, SectionDesigner.Clipper.EndType.etClosedPolygon);
                 List<List<IntPoint>> sonuc = new List<List<IntPoint>>();
                 c.Execute(ref sonuc, offset);
                 if (sonuc.Count > 0)

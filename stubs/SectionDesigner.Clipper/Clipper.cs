@@ -28,7 +28,7 @@ namespace SectionDesigner.Clipper
 
     public enum JoinType { jtMiter }
 
-    public enum EndType { etClosedLine }
+    public enum EndType { etClosedPolygon }
 
     public class Clipper
     {
@@ -72,7 +72,7 @@ namespace SectionDesigner.Clipper
         readonly List<List<IntPoint>> paths = new List<List<IntPoint>>();
 
         /// <summary>
-        /// Takes the outlines to offset, their corners mitred and each closed on itself.
+        /// Takes the outlines to offset as polygons, their corners mitred.
         /// </summary>
         public void AddPaths(List<List<IntPoint>> paths, JoinType joinType, EndType endType)
         {
@@ -84,7 +84,7 @@ namespace SectionDesigner.Clipper
         /// </summary>
         public void Execute(ref List<List<IntPoint>> solution, double delta)
         {
-            solution = Clipper.FromPaths(C2.Clipper.InflatePaths(Clipper.ToPaths(paths), delta, C2.JoinType.Miter, C2.EndType.Joined, 2, Clipper.Precision));
+            solution = Clipper.FromPaths(C2.Clipper.InflatePaths(Clipper.ToPaths(paths), delta, C2.JoinType.Miter, C2.EndType.Polygon, 2, Clipper.Precision));
         }
     }
 }
