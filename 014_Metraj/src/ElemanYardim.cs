@@ -45,9 +45,9 @@ namespace Metraj
                 // with Height 0.5 gives 0.3.
                 if (bd.MaxY - H > ZUst) ZUst = bd.MaxY - H;
                 if (bd.MinX < SolAlt) SolAlt = bd.MinX;
-                if (bd.MinX < SolUst * -1) SolUst = bd.MinX;
+                if (bd.MinX < SolUst) SolUst = bd.MinX;
                 if (bd.MaxX > SagAlt) SagAlt = bd.MaxX;
-                if (bd.MaxX > SagUst * -1) SagUst = bd.MaxX;
+                if (bd.MaxX > SagUst) SagUst = bd.MaxX;
             }
         }
         #region Frame Yardımcı
