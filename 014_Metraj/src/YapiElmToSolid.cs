@@ -207,9 +207,9 @@ namespace Metraj
                             FcIndzForConvexCut
                             .SelectMany(p => p
                                         .Where(x => !Enumerable.Range(0, 8).Where(f => Math.Abs(p[f] - x) < 1e-3).IsNullOrEmpty())
-                                        .Select(f => CutD[f])
+                                        .Select(f => CutD[Array.IndexOf(p, f)])
                             ));
-                        while (PttDcn.Count > 1)
+                        if (PttDcn.Count > 1)
                         {
                             FaceRebuild(PttDcn[false], CutPln, IndzCut);
                         }
@@ -219,7 +219,7 @@ namespace Metraj
                         FaceRebuild(PttLst, CutPln, new List<int[]>() { CutD });
                     }
                 }
-                break;
+                vc++; cc++;
             }
             return null;
         }
