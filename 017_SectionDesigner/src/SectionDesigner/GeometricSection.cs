@@ -429,9 +429,9 @@ namespace SectionDesigner
 
 
             var leftpoint = grr.GetNearestNode(0, out _);
-            var rightpoint = grr.GetNearestNode(2 * Math.PI / 3, out _);
+            var rightpoint = grr.GetNearestNode(Math.PI, out _);
             var upoint = grr.GetNearestNode(Math.PI / 2, out _);
-            var downpoint = grr.GetNearestNode(-Math.PI / 3, out _);
+            var downpoint = grr.GetNearestNode(-Math.PI / 2, out _);
 
 
             var origin = (bb.center);
