@@ -413,14 +413,13 @@ namespace SectionDesigner
             var C1 = new CurveBrep(calculatePathPoints().Select(item => origin + v1 * item.x + v2 * item.y).ToArray());
             TriangleMesh tr = null;
             // An empty hole array is treated the same as having no holes.
-            if (HoleEdges != null && HoleEdges.Length > 0)
+            if (isaddhole && HoleEdges != null && HoleEdges.Length > 0)
             {
                 var c1 = new CurveBrep[HoleEdges.Length];
                 for (int i = 0; i < HoleEdges.Length; i++)
                 {
-                    // Holes use only each edge's p3_Start, one point per edge, while the outer
-                    // curve uses the sampled path points.
-                    c1[i] = new CurveBrep(HoleEdges[i].Select((item) => origin + v1 * item.p3_Start.x + v2 * item.p3_Start.y).ToArray());
+                    // Holes use the sampled path points, the same as the outer curve.
+                    c1[i] = new CurveBrep(calculatePathPoints(HoleEdges[i]).Select((item) => origin + v1 * item.x + v2 * item.y).ToArray());
                 }
                 tr = new TriangleMesh(C1, c1);
             }
