@@ -104,8 +104,10 @@ public partial struct SectionBound
                 toReturn.Top = Right;
                 break;
             case FrameRotateDock.Rotate180:
-                toReturn.Left = Left * -1;
-                toReturn.Right = Right * -1;
+                toReturn.Left = Right * -1;
+                toReturn.Right = Left * -1;
+                toReturn.Bottom = Top * -1;
+                toReturn.Top = Bottom * -1;
                 break;
             case FrameRotateDock.Rotate90M:
                 toReturn.Left = Top * -1;
