@@ -182,9 +182,9 @@ namespace SectionDesigner.SectionRegions
             double startX =(centerX+ ((Points[0].X*Math.Cos(angle))-(Points[0].Y*Math.Sin(angle))));
             double startY = (centerY+((Points[0].X*Math.Sin(angle))+(Points[0].Y*Math.Cos(angle))));
 
-            Points[0] = new Vector2d(startX, startY);
-            Points[2] = new Vector2d(centerX, centerY);
-            Points[1] = new Vector2d(endX, endY);
+            Vector2d start = Points[0];
+            Points[0] = Points[2];
+            Points[2] = start;
 
         }
 
