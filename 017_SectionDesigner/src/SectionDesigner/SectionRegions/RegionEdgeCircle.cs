@@ -175,7 +175,12 @@ namespace SectionDesigner.SectionRegions
             }
 
 
-            // Only centres are compared. Radius is not part of equality.
+            // Centres and radius are compared.
+            if (Math.Abs(Radius - circle.Radius) > tolerance)
+            {
+                return false;
+            }
+
             for (int i = 0; i < Points.Length; i++)
             {
 
