@@ -209,7 +209,7 @@ namespace SectionDesigner.VariableSections
                     {
                         Vector3d p2 = vectors2[j];
 
-                        aling = p1.Y - p2.Y;
+                        aling = p1.X - p2.X;
 
                         Vector2d alingp2 = new Vector2d(aling + deltaalingx, deltaalingy);
 
