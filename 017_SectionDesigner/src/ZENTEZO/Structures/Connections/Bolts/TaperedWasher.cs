@@ -45,7 +45,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
         {
             get
             {
-                return ((innerDiameter > outerDiameter) ? innerDiameter : outerDiameter);
+                return thickness;
             }
         }
 
