@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.DataBases;
@@ -9,13 +10,13 @@ namespace ZENTEZO.Structures.DataBases
     public static class Helper
     {
         /// <summary>
-        /// Dots become commas before a current-culture parse. A failed parse returns 0.
+        /// Commas become dots before an invariant-culture parse. A failed parse returns 0.
         /// </summary>
         public static float convert(string str)
         {
             float değer;
-            string str2 = str.Replace(".", ",");
-            float.TryParse(str2, out değer);
+            string str2 = str.Replace(",", ".");
+            float.TryParse(str2, NumberStyles.Float, CultureInfo.InvariantCulture, out değer);
             return değer;
         }
     }
