@@ -283,7 +283,8 @@ namespace SonluEleman
                 glPrTemp.CameraTarget = campos.Target;
                 if (campos == GLProperties.CamPosDfn.Default)
                     glPrTemp.CubeRotViewMod = GLProperties.CertainCamPos.Default;
-                glPrTemp.CubeRotViewMod = GLProperties.CertainCamPos.Custom;
+                else
+                    glPrTemp.CubeRotViewMod = GLProperties.CertainCamPos.Custom;
                 Bitmap ToReturn = glPrTemp.TakeSnapShot(glc);
                 // The scene's GL resources are released while the control is still alive.
                 // Disposing glc first would leave them without a context.
