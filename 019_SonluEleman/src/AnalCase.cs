@@ -479,20 +479,20 @@ namespace SonluEleman
         internal bool Solved;
 
         /// <summary>
-        /// The getter always returns true, so the value stored by the constructor or a setter has
-        /// no effect on readers.
+        /// Whether displacement results are requested; set by the constructor or this setter.
         /// </summary>
         public bool FindDisp
         {
             get
             {
-                return true;
+                return findDisp;
             }
             set
             {
-                // Setting the same value returns early; any other value is not stored either.
+                // Setting the same value returns early.
                 if (value == findDisp)
                     return;
+                findDisp = value;
             }
         }
         public double[,] OzVektor;
@@ -527,10 +527,11 @@ namespace SonluEleman
         public AnalDinamik(string Name, FEModel mod)
         {
             this.Name = Name;
+            this.findDisp = true;
         }
         /// <summary>
-        /// Only this constructor stores the FindDisp flag; the mod argument is ignored by both
-        /// constructors.
+        /// Only this constructor takes the FindDisp flag; the other defaults it to true. The mod
+        /// argument is ignored by both constructors.
         /// </summary>
         public AnalDinamik(string Name, bool FindDisp, FEModel mod)
         {
@@ -663,16 +664,17 @@ namespace SonluEleman
                 // PeriyotBil change, so assign null through the setter to force a rebuild.
                 if (flexmat != null) return flexmat;
 
-                // Sized from rnTop, so OzVektor must have at least rnTop.Length rows and columns,
-                // and PeriyotBil at least that many modes, or indexing throws.
+                // Sized from rnTop, so OzVektor must have at least rnTop.Length rows; the sum
+                // runs over the modes available in both OzVektor and PeriyotBil.
                 flexmat = new double[rnTop.Length, rnTop.Length];
                 int n = rnTop.Length;
+                int m = Math.Min(PeriyotBil.Length, OzVektor.GetLength(1));
 
                 // Triple loop, O(n^3) in the number of entries of rnTop, and a zero mode value
                 // divides to infinity or NaN.
                 for (int i = 0; i < n; i++)
                     for (int j = 0; j < n; j++)
-                        for (int k = 0; k < n; k++)
+                        for (int k = 0; k < m; k++)
                             flexmat[i, j] += OzVektor[i, k] * OzVektor[j, k] / PeriyotBil[k].Eigen;
 
                 return flexmat;
@@ -794,8 +796,8 @@ namespace SonluEleman
             this.DinAnal = DinAnal;
         }
         /// <summary>
-        /// Copies only the two solution flags from the source case; the force type and load-set
-        /// references are not carried over.
+        /// Copies the solution flags, force type, integer options and load-set references from
+        /// the source case.
         /// </summary>
         public AnalDeprem(string Name, AnalDinamik DinAnal, AnalDeprem CopyFrom)
         {
@@ -803,6 +805,11 @@ namespace SonluEleman
             this.DinAnal = DinAnal;
             this.EsdegerDepYukuBul = CopyFrom.EsdegerDepYukuBul;
             this.KutlesizSerbTumModBul = CopyFrom.KutlesizSerbTumModBul;
+            this.ForceType = CopyFrom.ForceType;
+            this.DepYukDuzYap = CopyFrom.DepYukDuzYap;
+            this.EsdTepeDepYuk = CopyFrom.EsdTepeDepYuk;
+            this.LCaseModal = CopyFrom.LCaseModal;
+            this.LCaseEsdeger = CopyFrom.LCaseEsdeger;
         }
         /// <summary>Spektrum, spektral ivmeyi veren çarpanı ve deprem doğrultusu (UX, UY ya da UZ).</summary>
         public Spectrum Spect;
