@@ -109,9 +109,10 @@ public partial class AnalDeprem : AnalCase
         {
             // A user-defined spectrum copies its point list, so the copy and the source do not
             // share one list. Other types are rebuilt from the type alone, and their parameters
-            // are copied below.
+            // and points are copied below.
             Spectrum spc = SpectrumType != Type.USERDEF ?
             new(Name, SpectrumType) : new(Name, Spektrum?.ToList());
+            spc.Spektrum ??= Spektrum?.ToList();
             spc.TA = TA;
             spc.TB = TB;
             spc.EtkinYerIvmesi = EtkinYerIvmesi;
@@ -160,10 +161,11 @@ public partial class AnalDeprem : AnalCase
                 {
                     //(T=2*Math.PI*√(d/(a)) döngüsel frekansa göre dönüslüm
                     var x = ElastikSpekt[i].X;
-                    // The X of each point becomes ω² = 4π²/T², so T = 0.5 gives about 157.9. A
-                    // point at T = 0 divides by zero and yields infinity. Y is scaled by SpcCarp,
+                    // The X of each point becomes Sd = Sa·T²/(4π²), so a point at T = 0 gives 0.
+                    // Y is scaled by SpcCarp,
                     // so a 2018 spectrum stored as a ratio of ag is returned in absolute units.
-                    spktr[i] = new Vec2(4 * Math.PI * Math.PI / (x * x), ElastikSpekt[i].Y * SpcCarp);
+                    var sa = ElastikSpekt[i].Y * SpcCarp;
+                    spktr[i] = new Vec2(sa * x * x / (4 * Math.PI * Math.PI), sa);
                 }
                 return spktr;
             }
@@ -181,8 +183,8 @@ public partial class AnalDeprem : AnalCase
         {
             if (Spektrum != null)
             {
-                var sdsa = Spect2SdSa();
-                // The Sd-Sa array is rebuilt from Spektrum on every call, and only the
+                var sdsa = Spektrum.Select(p => new Vec2(p.X, p.Y * EtkinYerIvmesi)).ToArray();
+                // The period-Sa array is rebuilt from Spektrum on every call, and only the
                 // interpolated Y is passed on.
                 return Value_Sde(T, GenMath.Interpolate(T, sdsa));
             }
@@ -406,8 +408,8 @@ public partial class AnalDeprem : AnalCase
 
 
 
-            Vec2[] SdSa = Spect2SdSa();
-            // ω² falls as the period grows, so the converted points come out in descending X.
+            Vec2[] SdSa = Spektrum?.Select(p => new Vec2(p.X, Value(p.X))).ToArray() ?? Array.Empty<Vec2>();
+            // The curve uses period on X, like the markers below.
             // Sorting puts them in ascending order for drawing.
             var sorted = SdSa.OrderBy(k => k.X).ToArray();
             // el1 is the last valid index, which is -1 when the spectrum is empty.
