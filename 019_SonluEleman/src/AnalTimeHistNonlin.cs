@@ -64,6 +64,7 @@ namespace SonluEleman
             // earlier call is kept.
             if (GammaSabit == false)
             {
+               PasterShell = f.Shells.Select(a => a.Value).ToList();
                var tt = new Task[PasterShell.Count];
                for (int i = 0; i < PasterShell.Count; i++)
                {
