@@ -26,8 +26,9 @@ namespace SonluEleman
       Kap[1].M3 = -Math.Min(KapNeg_Mp, KapPos_Tp);
       if (tip == CalisTip.CelikA)
       {
-        // For CelikA both directions get the same value, min(KapPos_Tp, −KapNeg_Mp).
-        Kap[0].M3 = Kap[1].M3 = Math.Min(KapPos_Tp, -KapNeg_Mp);
+        // For CelikA both directions get the same magnitude, the smaller of the two stored values.
+        Kap[0].M3 = Math.Min(KapPos_Tp, KapNeg_Mp);
+        Kap[1].M3 = -Kap[0].M3;
       }
     }
 
