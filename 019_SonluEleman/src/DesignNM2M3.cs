@@ -156,6 +156,7 @@ namespace SonluEleman
         var kpj2 = KapasNok[4, 0];
         if (injektörTip == 0)
         {//manşet çelik çekme eğrisi
+          if (KapaYuz.Count < 5) KapaYuz.Add(new List<KapasYuz>());
           KapaYuz[1].Add(new KapasYuz(kpj, SekilNok[0,0], kpj1, SekilNok[3, 0], kpj2, SekilNok[4, 0], kpj0, SekilNok[1, 0]));
           KapaYuz[4].Add(new KapasYuz(kpj0, SekilNok[1, 0], kpj1, SekilNok[3, 0], kpj2, SekilNok[4, 0], kpj, SekilNok[0,0]));
         }
@@ -172,11 +173,12 @@ namespace SonluEleman
       if (ad != null)
       {
         // A change whose section has no name, or has this design's name, is ignored. Every other
-        // change, including a null name, breaks into the debugger.
+        // change, including a null name, breaks into the debugger when one is attached.
         if (kesit.Name == null || kesit.Name == Name)
           return;
       }
-      System.Diagnostics.Debugger.Break();
+      if (System.Diagnostics.Debugger.IsAttached)
+        System.Diagnostics.Debugger.Break();
     }
 
     public override bool Ayni(DesignBase karsi)
@@ -205,9 +207,9 @@ namespace SonluEleman
       DonatiYer.CopyTo(dy, 0); DonatiYerEkle.CopyTo(dy, d);
       DonatiAlan.CopyTo(da, 0); DonatiAlanEkle.CopyTo(da, d);
       int tasinan;
-      // Repeatedly finds the first adjacent pair that is not strictly ordered by X and then Y, or
-      // that is equal, and rotates that item to the front. Areas move with their positions. Two
-      // identical bar positions stop the loop only when they reach index 1, otherwise it repeats.
+      // Repeatedly finds the first adjacent pair that is out of order by X and then Y, and moves
+      // that item back to its sorted place. Areas move with their positions. Identical bar
+      // positions keep their order.
       do
       {
         tasinan = -1;
@@ -215,7 +217,7 @@ namespace SonluEleman
         {
           c = i - 1;
           f = dy[i].X > dy[c].X || (dy[i].X == dy[c].X && dy[i].Y > dy[c].Y);
-          if ((dy[c].X > dy[i].X || (dy[c].X == dy[i].X && dy[c].Y > dy[i].Y)) == f)
+          if ((dy[c].X > dy[i].X || (dy[c].X == dy[i].X && dy[c].Y > dy[i].Y)) && !f)
           {
             tasinan = i;
             break;
@@ -225,14 +227,15 @@ namespace SonluEleman
         {
           var seAr = dy[tasinan];
           var dbAl = da[tasinan];
-          for (int j = tasinan; j > 0; j--)
+          int j = tasinan;
+          for (; j > 0 && (dy[j - 1].X > seAr.X || (dy[j - 1].X == seAr.X && dy[j - 1].Y > seAr.Y)); j--)
           {
             c = j - 1;
             dy[j] = dy[c];
             da[j] = da[c];
           }
-          dy[0] = seAr;
-          da[0] = dbAl;
+          dy[j] = seAr;
+          da[j] = dbAl;
         }
       } while (tasinan > 0);
       DonatiYer = new Vec2[d + a];
