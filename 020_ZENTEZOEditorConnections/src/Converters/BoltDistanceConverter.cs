@@ -52,13 +52,13 @@ namespace ZENTEZO.Editor.Connections.Converters
             else
             {
                 // Free text is parsed with the current culture. Text that neither matches a label
-                // nor parses gives 95.0.
+                // nor parses is rejected as a conversion failure.
                 double d;
                 if (double.TryParse((string)value, out d))
                     return d;
                 else
                 {
-                    return 95.0;
+                    return DependencyProperty.UnsetValue;
                 }
             }
         }
