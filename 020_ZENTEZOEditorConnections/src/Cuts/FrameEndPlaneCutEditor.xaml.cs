@@ -61,7 +61,7 @@ namespace ZENTEZO.Editor.Connections.Cuts
 
             // The key expression always evaluates to the empty string, so the lookup never depends
             // on item.
-            return presenter.FindResource("" ?? "" ) as DataTemplate;
+            return presenter.TryFindResource("" ?? "" ) as DataTemplate;
         }
     }
 
