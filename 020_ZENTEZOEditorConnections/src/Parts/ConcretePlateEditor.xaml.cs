@@ -73,8 +73,6 @@ namespace ZENTEZO.Editor.Connections.Parts
                     Thickness.Values.Add(item.Size.Thickness);
                     if (item.Type == PlatePositionType.BetonPlakası)
                         iscreate = true;
-                    else
-                        iscreate = false;
 
                 }
 
