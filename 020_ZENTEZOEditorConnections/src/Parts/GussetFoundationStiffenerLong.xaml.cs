@@ -78,7 +78,6 @@ namespace ZENTEZO.Editor.Connections.Parts
             foreach (var item in found_gusset)
             {
                 Bk.Values.Add(item.Bk);
-                Bk.Values.Add(item.C2.H);
                 B.Values.Add(item.Size.B);
                 H.Values.Add(item.Size.H);
                 Material.Values.Add(item.Material);
