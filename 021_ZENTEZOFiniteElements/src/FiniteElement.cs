@@ -63,8 +63,8 @@ namespace ZENTEZO.FiniteElements
 			: base()
 		{
 
-			// The physical element argument is not stored here; PhysicalElement stays unset until
-			// it is assigned.
+			// The physical element argument is stored so that PhysicalElement is set on construction.
+			this.PhysicalElement = physicalElement;
 			this.Malzeme = malzeme;
 		}
 
@@ -202,7 +202,7 @@ namespace ZENTEZO.FiniteElements
 			Vector force;
 			// The stiffness is taken in local axes, so the force is local until it is converted on
 			// the next step.
-			force = stiffnessmatrixglobal.MultiplyReal(disp, false);
+			force = stiffnessmatrixglobal.MultiplyReal(this.GetLocalDisplacement(loadcase) ?? disp, false);
 			Debug.Assert(force.Count == this.NodeCount * 6);
 
 			force = this.ConvertDisplacementLocalToGlobal(force);
@@ -227,7 +227,7 @@ namespace ZENTEZO.FiniteElements
 				disp[j] = this.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
 			}
 			Vector force;
-			force = stiffnessmatrixglobal.MultiplyReal(disp, false);
+			force = stiffnessmatrixglobal.MultiplyReal(this.GetLocalDisplacement(loadcase) ?? disp, false);
 			Debug.Assert(force.Count == this.NodeCount * 6);
 
 			// The caller's matrix maps the local forces to global; it must be square with
