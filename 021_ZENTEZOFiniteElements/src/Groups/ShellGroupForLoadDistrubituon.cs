@@ -81,10 +81,10 @@ namespace ZENTEZO.FiniteElements.Groups
         public override void CreateMeshInner()
         {
             // Bound needs at least three points, since the first three define the plane. Holes
-            // needs at least one entry, because the loop reads its last hole.
+            // may be null or empty.
             var points = Bound.Select(x => x.Position).ToArray();
 
-            var grp = points.Where(x => x != null).Concat(Holes.Where(x => x != null).SelectMany(y => y.Select(z => z.Position)));
+            var grp = points.Where(x => x != null).Concat((Holes ?? new NodeFE[0][]).Where(x => x != null).SelectMany(y => y.Select(z => z.Position)));
             Vector3d xaxiss;
             // Without a usable section axis (null or under 0.001 long), local x runs between the
             // two points DisatnecAxis returns from the boundary and hole points.
@@ -116,6 +116,7 @@ namespace ZENTEZO.FiniteElements.Groups
             // The transpose maps points into the local frame. The result is flat, with point i at
             // indices 3i, 3i+1 and 3i+2.
             var copkovan = matrix.Transpose().LinearTransform(points);
+            Func<Vector3d, Vector3d> toLocal = p => { var t = matrix.Transpose().LinearTransform(new[] { p }); return new Vector3d(t[0], t[1], t[2]); };
             var newlist = new List<Vector3d>();
             var newtags = new List<Label>();
             var newlistInner = new List<Vector3d>();
@@ -123,7 +124,7 @@ namespace ZENTEZO.FiniteElements.Groups
 
             for (int i = 0; i < Bound.Length; i++)
             {
-                if (Bound[i] == Holes[Holes.Length - 1].Last())//handling last hole
+                if (Holes != null && Holes.Length > 0 && Bound[i] == Holes[Holes.Length - 1].Last())//handling last hole
                 {
                     newlist.Add(new Vector3d(copkovan[i * 3], copkovan[i * 3 + 1], copkovan[i * 3 + 2]));
                     newtags.Add(Bound[i].Tag as Label);
@@ -132,14 +133,14 @@ namespace ZENTEZO.FiniteElements.Groups
                         continue;
                     foreach (var item1 in InnerPoints)
                         {
-                        newlistInner.Add(item1.Position);
+                        newlistInner.Add(toLocal(item1.Position));
                         newtagsInner.Add(item1.Tag as Label);
                     }
                     foreach (var item in Holes)
                     {
                         foreach (var item1 in item)
                         {
-                            newlist.Add(item1.Position);
+                            newlist.Add(toLocal(item1.Position));
                             newtags.Add(item1.Tag as Label);
                         }
                     }
@@ -150,19 +151,19 @@ namespace ZENTEZO.FiniteElements.Groups
                     newtags.Add(Bound[i].Tag as Label);
                     if (InnerPoints == null)
                         continue;
-                    else if (Bound[i] == Holes[doublecount].First())
+                    else if (Holes != null && doublecount < Holes.Length && Bound[i] == Holes[doublecount].First())
                     {
                         // Hole nodes are added in reverse order, without the hole's last node,
                         // which is the first of the reversed sequence.
                         foreach (var item in Enumerable.Reverse(Holes[doublecount]).Skip(1))
                         {
-                            newlist.Add(item.Position);
+                            newlist.Add(toLocal(item.Position));
                             newtags.Add(item.Tag as Label);
                         }
                         // Inner points are added again for every matched hole.
                         foreach (var item in InnerPoints)
                         {
-                            newlistInner.Add(item.Position);
+                            newlistInner.Add(toLocal(item.Position));
                             newtagsInner.Add(item.Tag as Label);
                         }
                         doublecount++;
@@ -403,6 +404,7 @@ namespace ZENTEZO.FiniteElements.Groups
                 if (item.IsInArea(box))
                 {
                     var load = item.CreateSelfWeightLoad(pattern, scale);
+                    pointloads.Add(new ResultShellSelfWeight(item, load, scale));
                 }
 
             }
