@@ -13,6 +13,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         {
         }
 
+        public override bool IsMultiResultContainer()
+        {
+            return true;
+        }
+
         public LoadCaseStatic[] LoadCases { get; set; }
 
         protected internal override void CreateAutomaticLoad(FeStructure yapı)
