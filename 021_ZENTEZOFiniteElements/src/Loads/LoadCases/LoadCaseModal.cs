@@ -157,7 +157,7 @@ public ModalCaseResult GetMaxMassratioResult(FeStructure yapı, ModalCaseResult[
 
             // Sums modes in sorted order while the absolute total exceeds MinModalMassRatio, and
             // stops at the first mode that does not. If no mode passes, or the array is empty,
-            // totalmodalcase stays null and the naming below throws NullReferenceException.
+            // totalmodalcase stays null and a UserException is thrown before the naming below.
             ModalCaseResult totalmodalcase=null;
             int totalmodu=0;
             for(int imod=0; imod< modalresults.Length; imod++)
@@ -179,6 +179,9 @@ public ModalCaseResult GetMaxMassratioResult(FeStructure yapı, ModalCaseResult[
                 else break;
 
             }
+
+            if (totalmodalcase == null)
+                throw new UserException("GetMaxMassratioResult eşiği aşan mod yok: " + dir);
 
             // Three modes kept in X give the name "0-3 X".
             totalmodalcase._resultname = "0-" + totalmodu + " " + dir;
