@@ -185,9 +185,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// </summary>
     public override string GetEnglishName()
     {
-      // ToUpper uses the current culture, so the Turkish letters in the compared names depend on
-      // it.
-      var name = Name.ToUpper();
+      // ToUpperInvariant does not use the current culture, so the compared names match under any
+      // culture.
+      var name = Name.ToUpperInvariant();
       if (name.Equals("DEAD") || name.Equals("ÖLÜ") || name.Equals("DEAD LOAD") || name.Equals("ÖLÜ YÜK"))
       {
         return "DEAD";
