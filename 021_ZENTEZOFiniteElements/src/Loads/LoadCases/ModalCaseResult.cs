@@ -175,8 +175,8 @@ public static void CalculateMassRatio(FeStructure yapı, ModalCaseResult[] resul
         {
             if (totalmassx == 0 || totalmassy == 0 || totalmassz == 0) { throw new UserException(); }
 
-            // These accumulators are allocated once, before the mode loop, and never cleared. Each
-            // mode's Smax sums therefore include terms from the modes before it.
+            // These arrays are allocated once, before the mode loop, and overwritten for each mode,
+            // so each mode's Smax sums hold only its own terms.
             var fcum1tm = new double[dispcount];
 
             var fcum1ti_distx_mggx = new double[dispcount];
@@ -220,12 +220,12 @@ public static void CalculateMassRatio(FeStructure yapı, ModalCaseResult[] resul
                     r = distx * mggz * zforcet;
                     mod1._MassRatioZ = mod1.MassRatioZ + r * r;
 
-                    fcum1ti_distx_mggx[i] += distx * mggx * massmatrixscale;
-                    fcum1ti_disty_mggy[i] += distx * mggy * massmatrixscale;
-                    fcum1ti_distz_mggz[i] += distx * mggz * massmatrixscale;
+                    fcum1ti_distx_mggx[i] = distx * mggx * massmatrixscale;
+                    fcum1ti_disty_mggy[i] = distx * mggy * massmatrixscale;
+                    fcum1ti_distz_mggz[i] = distx * mggz * massmatrixscale;
                 }
 
-                // All six sums restart at zero for each mode, unlike the accumulators above.
+                // All six sums restart at zero for each mode, like the arrays above.
                 mod1.Smaxplus = 0;
                 mod1.Smaxminus = 0;
                 mod1.Smay_plus = 0;
