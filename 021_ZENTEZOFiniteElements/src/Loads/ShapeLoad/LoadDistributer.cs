@@ -337,7 +337,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
 
                         // Points that no frame accepts, or that merge into an existing node, are
                         // not added again.
-                        if (minframe == null || CreateNewNode(boundnodes, allnodes, newpoint, minframe, out var addednew, out var existind) == null)
+                        if (minframe == null || (CreateNewNode(boundnodes, allnodes, newpoint, minframe, out var addednew, out var existind) == null && j != 0))
                             continue;
 
                         if (addednew)
@@ -350,10 +350,10 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
                             else
                             {
                                 yeniinnerpoints.Add(newpoint);
-                                if (allpoints.Length > 1)
+                                if (yeniinnerpoints.Count > 1)
                                 {
                                     // Links each new inner point to the one before it; the first
-                                    // inner point of all gives a start index of -1.
+                                    // inner point of all has no predecessor and gets no edge.
                                     yeniinneredges.Add((yeniinnerpoints.Count - 2, yeniinnerpoints.Count - 1));
                                 }
                             }
