@@ -47,13 +47,12 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
         #endregion
         public bool OnlyFrameConnectetNode=false;
         /// <summary>
-        /// Only load1 is used; load2 and load3 are ignored, so the three corner values do not
-        /// blend.
+        /// The three corner values are summed into a single load value.
         /// </summary>
         internal static Vector CalculateLoadVector(YayılıLoadDirection direction, float load1, float load2, float load3, ShellFE shell, bool onlyFrameNode)
         {
 
-            var vect = ShellAreaLoadConstant.CalculateDirectionalLoad(direction, load1, shell.GetLocalAxis(), shell.matTriad,
+            var vect = ShellAreaLoadConstant.CalculateDirectionalLoad(direction, load1 + load2 + load3, shell.GetLocalAxis(), shell.matTriad,
                         (shell as iLoadableFE).LoadOrientationMatrix, onlyFrameNode);
             return vect;
            
@@ -66,8 +65,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
             if (IsHarmonicCreated) return null;
             var shellfe = (ShellFE)parantobject;
             
-            // Each corner value is divided by three, for example 9, 6, 3 become 3, 2, 1, and only
-            // the 3 goes on.
+            // Each corner value is divided by three, for example 9, 6, 3 become 3, 2, 1, and their
+            // sum 6 is the average load.
             var load = CalculateLoadVector(Direction, Load1/3, Load2/3, Load3/3, shellfe, OnlyFrameConnectetNode);
 
             // A Subtract add type flips the sign of the whole vector.
