@@ -81,7 +81,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
                 var temperatureMatrix = CalculateTemperatureMatrix(shell4, DeltaTemperature * 0.5, DeltaTemperature, 0, 0, 0, 0, 0, 0, 0, 0);
 
                 // Multiplying by a vector of ones sums each row of the temperature matrix.
-                yuu = temperatureMatrix.Multiply(Vector.Ones(12));
+                yuu = temperatureMatrix?.Multiply(Vector.Ones(12)) ?? yuu;
             }
             yuu = transformation * yuu;
             return yuu;
