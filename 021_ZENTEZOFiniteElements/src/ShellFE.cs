@@ -119,9 +119,8 @@ namespace ZENTEZO.FiniteElements
                                     // 0.5.
                                     planeinscale = Math.Max(v11new, v22new)/Math.Max(1/v11,1/v22);
                                     planeinshearscale = (1/v12)/(-resultm[1] - v12);
-                                    // Positive values are capped at 100; negative values below
-                                    // -100 are also replaced by 100.
-                                    planeinshearscale = Math.Abs(planeinshearscale) < 100 ? planeinshearscale : 100;
+                                    // The magnitude is capped at 100, keeping the sign.
+                                    planeinshearscale = Math.Abs(planeinshearscale) < 100 ? planeinshearscale : Math.Sign(planeinshearscale) * 100;
 
                                     break;
                                 case GerilmeKontrolTipi.Donatı_Acilari:
@@ -185,9 +184,8 @@ namespace ZENTEZO.FiniteElements
         {
             if (SomeLoads == null)
             {
-                // On first use only the first load is kept and the rest are dropped; an empty
-                // array throws.
-                SomeLoads = new[] { loads[0] };
+                // On first use all given loads are kept.
+                SomeLoads = loads.ToArray();
             }
             else
             {
@@ -198,11 +196,14 @@ namespace ZENTEZO.FiniteElements
                 if(loads.OfType<ShellLoad>().Any(load =>
                 loadlist.OfType<ShellLoad>().Any(load1 => load1.LoadPattern == load.LoadPattern)))
                 {
-                    var oldcase = loads.FirstOrDefault(x => {
+                    var oldcase = loadlist.OfType<ShellLoad>().FirstOrDefault(x => {
                         return ((Load)x).LoadPattern==loads[0].LoadPattern;
                     });
                     if(oldcase != null)
+                    {
                         this.RemoveSurfaceLoad((oldcase as ShellLoad).ASDShellLoad);
+                        loadlist.Remove(oldcase);
+                    }
                     loads = new Load[] { loads[0] };
                 }
                     
