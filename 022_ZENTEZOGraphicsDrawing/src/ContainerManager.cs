@@ -69,9 +69,8 @@ public class ContainerManager
         if (containers == null)
             return;
 
-        // Locks the argument array, not the groups, so two threads adding different arrays are not
-        // serialized against each other.
-        lock (containers)
+        // Locks the groups, so adding is serialized against other adds, refreshes, deletes and clears.
+        lock (containergroups)
         {         
             for (int i = 0; i < containers.Length; i++)
             {
@@ -109,7 +108,7 @@ public class ContainerManager
     public void Delete(EntityContainer containers)
     {
         if (containers == null) return;
-        lock (containers)
+        lock (containergroups)
         {
             containers.isdelete = true;
                  
