@@ -126,18 +126,18 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
 
 
         /// <summary>
-        /// With Close set, a copy of the first point is added even when the points already end on
-        /// it, and the display list is not rebuilt here.
+        /// With Close set, a copy of the first point is added unless the points already end on
+        /// it, and the display list is rebuilt here.
         /// </summary>
         public void Update(Vector3f[] points)
         {
-            if (this.Close == true)
+            if (this.Close == true && (points.Length == 0 || points[points.Length - 1] != points[0]))
             {
                 Array.Resize(ref points, points.Length + 1);
                 points[points.Length - 1] = points[0];
             }
             this.BuferFloat = points;
-
+            zentezo_CreateList();
 
         }
     }
@@ -160,7 +160,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
             this.Color = color;
         }
         /// <summary>
-        /// Reuses the five-slot buffer made by the constructor and does not rebuild the display
+        /// Reuses the five-slot buffer made by the constructor and rebuilds the display
         /// list.
         /// </summary>
         public void Update(DrawingPlane drawplane, Vector2f origin, float width, float height)
@@ -170,6 +170,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
             this.BuferFloat[2] = drawplane.ToVector3d(new Vector2f(width / 2, height / 2)) + origin;
             this.BuferFloat[3] = drawplane.ToVector3d(new Vector2f(-width / 2, height / 2)) + origin;
             this.BuferFloat[4] = drawplane.ToVector3d(new Vector2f(-width / 2, -height / 2)) + origin;
+            zentezo_CreateList();
         }
     }
     #region LINESMOOTH
@@ -198,6 +199,15 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
 
         public RichLine(Vector3f[] vertex, bool closedpolygon = false)
         {
+            if (closedpolygon)
+            {
+                if (vertex.Length > 0 && vertex[vertex.Length - 1] != vertex[0])
+                {
+                    Array.Resize(ref vertex, vertex.Length + 1);
+                    vertex[vertex.Length - 1] = vertex[0];
+                }
+                this.IsClosedPolyLine = true;
+            }
             BuferFloat = vertex;
             EntitType = EntityType.solidline;
         }
