@@ -62,8 +62,8 @@ public class LinedEntity : Entity
         var S1 = new Dictionary<Solid.Vertex, int>();
         for (int i = 0; i < solid.Faces.Length; i++)
         {
-            // S2 maps the vertices of this face to their indices. Dictionary.Add throws if the
-            // same vertex appears twice in one face.
+            // S2 maps the vertices of this face to their indices. A vertex that appears twice in
+            // one face keeps its first index.
             var S2 = new Dictionary<Solid.Vertex, int>();
             var startpoint = solid.Faces[i].Edges[0].Vertexs[0];
             // One pass of this loop walks one closed polygon of the face. NextEdge wraps back to
@@ -85,8 +85,10 @@ public class LinedEntity : Entity
                     if (null == cedge) cedge = solid.Faces[i].Edges[0];
                     dizi.Add(cedge.Vertexs[0].position);
                     dizi.Add(cedge.Vertexs[1].position);
-                    S2.Add(cedge.Vertexs[0], indexs[startj++]);
-                    S2.Add(cedge.Vertexs[1], indexs[startj++]);
+                    if (!S2.ContainsKey(cedge.Vertexs[0])) S2.Add(cedge.Vertexs[0], indexs[startj]);
+                    startj++;
+                    if (!S2.ContainsKey(cedge.Vertexs[1])) S2.Add(cedge.Vertexs[1], indexs[startj]);
+                    startj++;
                     startpoint = cedge.Vertexs[1];
                 } while (!(cedge.Vertexs[1] == solid.Faces[i].Edges[starti].Vertexs[0]));
 
@@ -111,9 +113,9 @@ public class LinedEntity : Entity
                 }
             }
 
-            // The vertex maps of the faces so far are merged. ToDictionary throws on a key that
-            // appears in both.
-            S1 = S1.Concat(S2).ToDictionary(x => x.Key, x => x.Value);
+            // The vertex maps of the faces so far are merged. A key that appears in both keeps its
+            // earlier value.
+            S1 = S1.Concat(S2.Where(x => !S1.ContainsKey(x.Key))).ToDictionary(x => x.Key, x => x.Value);
         }
 
         Vertexs = dizi.ToArray();
@@ -285,10 +287,16 @@ public class LinedEntity : Entity
         // each closer one lowers the limit.
         var tho = info.AbsoluteSensitivite;
         Time0t7sHBIV9qCercdPW5dEfNCMO.yqDzzghHxBVhg47ookC.p1EqsiQkSeX5N5HYYeH();
-        for (int i = 0; i < indexbufer.Length; i += 2)
+        for (int i = 0; i + 1 < indexbufer.Length; i += 2)
         {
             vv[0] = Vertexs[indexbufer[i]];
             vv[1] = Vertexs[indexbufer[i + 1]];
+
+            if (ofset != null)
+            {
+                vv[0] = vv[0].TransformMatrix(ofset.Value);
+                vv[1] = vv[1].TransformMatrix(ofset.Value);
+            }
 
             var s = info.ray.IntersecLineSegment(vv[0], vv[1], out var p2, out var p3, out var destc1);
 
