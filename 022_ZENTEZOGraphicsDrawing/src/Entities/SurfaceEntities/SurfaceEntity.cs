@@ -121,6 +121,7 @@ public class SurfaceEntity : Entity
             SetBufer(Vertexs, VertexNormal);
         else
         {
+            SetBufer(Vertexs, null);
             SetBufer(Vertexs, GetNormalBufer());
         }
     }
