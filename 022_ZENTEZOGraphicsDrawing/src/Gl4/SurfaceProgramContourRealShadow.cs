@@ -120,7 +120,7 @@ out vec2 texpos1;
 out float stress1;
 in float stress;
 out float stress1c;
-out vec3 lightpos;
+out vec4 lightpos;
 out vec4 LightSpaceViewVertex;
 out vec3 FragmentPositionUnitViewSpace;
 out vec3 normal1;
