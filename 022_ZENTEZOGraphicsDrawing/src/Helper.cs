@@ -47,7 +47,8 @@ namespace ZENTEZO.Graphics.Drawing
         public static void SetNormalAutomatic(Vector3f[] bufer, int[] üçgen_index, Vector3f[] normaller)
         {
             #region initialize
-            normaller = new Vector3f[bufer.Length];
+            if (normaller == null)
+                normaller = new Vector3f[bufer.Length];
             #endregion
 
            
