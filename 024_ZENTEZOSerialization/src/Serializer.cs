@@ -220,13 +220,14 @@ namespace ZENTEZO.Serialization
             // included.
             obje.CreateInnerdata();
             GetFullCreated(obje, out typeBinder, out savables_could_not_be_created);
-            if (savables_could_not_be_created.Length > 0)
-                throw new Exception();
             while (true)
             {
                 GetFullCreated(obje, out typeBinder, out savables_could_not_be_created);
                 if (savables_could_not_be_created.Length == 0)
                     break;
+                // A pass that has no object left to give an id to would repeat forever, so it throws.
+                if (!savables_could_not_be_created.Any(x => x != null && x.savable_id == null && x != obje))
+                    throw new Exception();
                 foreach (var item in savables_could_not_be_created)
                 {
                     if (item != null)
