@@ -72,9 +72,9 @@ namespace ZENTEZO.Serialization.Test
         }
         DataBaseObjeWriter FindDataBaseWriter(DataBaseObjeWriter[] writers, FieldInfo fieldinfo)
         {
-            // The attribute is read from the field, not from its type; a field without it throws
-            // even when its type carries one.
-            var ct = fieldinfo.GetCustomAttribute<Editortype>();
+            // The attribute is read from the field first, then from its type; it throws only
+            // when neither carries one.
+            var ct = fieldinfo.GetCustomAttribute<Editortype>() ?? fieldinfo.FieldType.GetCustomAttribute<Editortype>();
             if (ct != null)
             {
                 for (int i = 0; i < writers.Length; i++)
