@@ -59,9 +59,10 @@ namespace ZENTEZO.Serialization
             data.TypeNames = new List<string>(reader.ReadStringArray());
             for (int i = 0; i < data.TypeNames.Count; i++)
             {
-                // FullName carries no assembly, so only types in the calling assembly or mscorlib
-                // resolve.
-                data.tipler.Add(Type.GetType(data.TypeNames[i]));
+                // FullName carries no assembly, so types outside the calling assembly or mscorlib
+                // are looked up in the assemblies already loaded.
+                data.tipler.Add(Type.GetType(data.TypeNames[i]) ?? AppDomain.CurrentDomain.GetAssemblies()
+                    .Select(a => a.GetType(data.TypeNames[i])).FirstOrDefault(t => t != null));
             }
             return data;
         }
