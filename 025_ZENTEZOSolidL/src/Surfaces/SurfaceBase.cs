@@ -159,8 +159,8 @@ public abstract partial class SurfaceBase : AutoSavable
     /// <summary>
     /// Only outer loops feed the boundary; vertex loops and inner loops are skipped, so holes are
     /// not traced. Open curves add one straight segment from start to end; closed curves are
-    /// sampled with at least 20 points, or 50 per unit of Ulength. The holes array always has one
-    /// element that is left null.
+    /// sampled with at least 20 points, or 50 per unit of Ulength. The holes array is always
+    /// empty.
     /// </summary>
     public void GetTriangulateUVMapData(SolidFaceBrep shell, out Vector2d[] pnts, out Vector2d[][] holes)
     {
@@ -197,8 +197,8 @@ public abstract partial class SurfaceBase : AutoSavable
         pnts = new Vector2d[bound.Triangulation.Points.Length];
         var uvs = GetCoordUv(bound.Triangulation.Points);
 
-        // The single hole entry stays null, so callers that read hole lengths must expect it.
-        holes = new Vector2d[1][];
+        // No holes are traced, so the holes array is empty.
+        holes = new Vector2d[0][];
 
         for (int i = 0; i < pnts.Length; i++)
         {
@@ -320,9 +320,8 @@ public abstract partial class SurfaceBase : AutoSavable
             }
 
             TriangleResult3d result = new TriangleResult3d(trires.CoveredDimension, trires.IsCounterClockWise);
-            // Triangulated points are treated as scaled UV here, while the boundary points were
-            // produced as raw UV.
-            result.Points = GetCoordFromUvScaled(trires.Points);
+            // Triangulated points are raw UV here, as the boundary points were produced as raw UV.
+            result.Points = trires.Points.Select(x => GetCoord(x)).ToArray();
             result.Normals = GetNormal(result.Points);
             result.Indices = trires.Indices;
             return result;
@@ -435,7 +434,7 @@ public abstract partial class SurfaceBase : AutoSavable
 
         // Convert the 2D UV triangulation into 3D by “lifting” points.
         TriangleResult3d result3d = new TriangleResult3d(result.CoveredDimension, result.IsCounterClockWise);
-        result3d.Points = GetCoordFromUvScaled(result.Points);
+        result3d.Points = result.Points.Select(x => GetCoord(x)).ToArray();
 
         result3d.Normals = GetNormal(result3d.Points);
         result3d.Indices = result.Indices;
@@ -467,7 +466,8 @@ public abstract partial class SurfaceBase : AutoSavable
     
     
     /// <summary>
-    /// Steps along the normal by the quadric distance until the move is under 1E-12. A NaN step
+    /// Steps along the normal by the quadric distance until the move is under 1E-12 or stops
+    /// shrinking. A NaN step
     /// falls back to the input point. The result is snapped onto the surface through a UV round
     /// trip.
     /// </summary>
@@ -475,6 +475,7 @@ public abstract partial class SurfaceBase : AutoSavable
     {
         Vector3d projection = coord;
         Vector3d newprojection;
+        double prevgdv = double.MaxValue;
 
         while (true)
         {
@@ -497,6 +498,13 @@ public abstract partial class SurfaceBase : AutoSavable
                 break;
             }
 
+            if (gdv >= prevgdv)
+            {
+                newprojection = projection;
+                break;
+            }
+
+            prevgdv = gdv;
             projection = newprojection;
         }
 
