@@ -61,10 +61,12 @@ namespace ZENTEZO.Mesh
             vertices = new ZENTEZO.Graphics.Vector3d[vv2dArr.Length];
 
             // Lifts each 2D vertex to 3D as origin + x*u + y*v + height*w. The height is always
-            // _raw[0].z, so _raw needs at least one point. Example: with origin (0,0,0), u
-            // (1,0,0), v (0,1,0), w (0,0,1), vertex (2,3) and z 5, the result is (2,3,5).
+            // the offset of _raw[0] from the origin along w, so _raw needs at least one point.
+            // Example: with origin (0,0,0), u (1,0,0), v (0,1,0), w (0,0,1), vertex (2,3) and
+            // _raw[0].z 5, the result is (2,3,5).
+            double height = (_raw[0].x - orjin.x) * uvVector3.x + (_raw[0].y - orjin.y) * uvVector3.y + (_raw[0].z - orjin.z) * uvVector3.z;
             for (int i = 0; i < vertices.Length; i++)
-                vertices[i] = orjin + vv2dArr[i].x * uvVector1 + vv2dArr[i].y * uvVector2 + _raw[0].z * uvVector3;
+                vertices[i] = orjin + vv2dArr[i].x * uvVector1 + vv2dArr[i].y * uvVector2 + height * uvVector3;
 
             // OutlineArr is not forwarded here. Null is passed, so loops are connected without a
             // template.
