@@ -22,8 +22,7 @@ namespace ZENTEZO.Structures.AutoConnections
             if (!(objects.FirstOrDefault() is CraneMacro))
                 return objects.OfType<CranemakroBase>().SelectMany(CreateConnection).ToArray();
             CraneMacro crane = (CraneMacro)objects[0];
-            CreateConnection(crane);
-            return null;
+            return CreateConnection(crane);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ConnectionTypeLinker[] GetConnectionTips()
@@ -74,7 +73,7 @@ namespace ZENTEZO.Structures.AutoConnections
                     WeldTol = new WeldTol(6, TolMod.MSZ14005)
                 }
             };
-            return null;
+            return new DetailBase[] { info1, info2, detail3, detail4 };
         }
         /// <summary>
         /// Each runway beam end resting on a bracket (a steel beam whose axis lies (hb + hc) / 2
