@@ -73,8 +73,8 @@ namespace ZENTEZO.Structures.AutoConnections
 
                 };
                 detailBases.Add(spheredetail);
-                // The inner detail may be null when fewer than two non-clone beams exist. Only
-                // this branch guards against that.
+                // The inner detail may be null when fewer than two non-clone beams exist. Every
+                // branch guards against that.
                 var a = Createinnerspacesphere(steelBeams);
                 if (a != null)
                     detailBases.Add(a);
@@ -84,9 +84,10 @@ namespace ZENTEZO.Structures.AutoConnections
                 foreach (var item in cloneposopposites)
                 {
                     // Prepend places the clone first so that Createinnerspacesphere can find it. A
-                    // null result is added to the list unchecked.
+                    // null result is skipped.
                     spheredetail = Createinnerspacesphere(sabituclu.Where(x => x.ConnectedElement == item).Prepend(item).ToArray());
-                    detailBases.Add(spheredetail);
+                    if (spheredetail != null)
+                        detailBases.Add(spheredetail);
                 }
             }
             
@@ -95,7 +96,8 @@ namespace ZENTEZO.Structures.AutoConnections
                 spheres.ForEach(x =>
                 {
                     spheredetail = Createinnerspacesphere(sabituclu.Where(y => y.ConnectedElement == x).Prepend(x).ToArray());
-                    detailBases.Add(spheredetail);
+                    if (spheredetail != null)
+                        detailBases.Add(spheredetail);
                 });
             }
 
