@@ -246,6 +246,8 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 				if(!gussetconnection.IsCreateSucceed && weldedconnection.IsCreateSucceed)
 				{
 					this.TopConnectionMode = TopConnectionMode.PipeConnection;
+					gussetconnection.Remove_LastCreated_StructureGropContains();
+					weldedconnection.Remove_LastCreated_StructureGropContains();
 					var conns = CreateConnectionCorner(Creater);
 					foreach (var item in conns) { item.BuiltDefaultConnections(false); }
 					return conns;
@@ -293,8 +295,8 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 
 		/// <summary>
 		/// Walks the other connections of the truss for a corner point at the same height. The
-		/// first match within tolerance returns at once; any point that fails the test sets
-		/// containhiger.
+		/// first match within tolerance returns at once; a higher point, or a switched one, sets
+		/// containhiger, and a lower one is passed over.
 		/// </summary>
 		private void find_othertruss_cornerinfos(double sameheighttolerance, out TrussPointInfo sameheightinfo,out bool containhiger)
 		{
@@ -337,15 +339,15 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 				// The height midpoint is X plus half of Y, so an X of 200 and a Y of 400 give 400.
 				var ptmidle = height1.X + (0.5 * height1.Y);
 				var pt2middle = height2.X + (height2.Y * 0.5);
-				// The difference is signed, so any neighbour lower than this point also counts as
-				// same height.
-				if (pt2middle - ptmidle < sameheighttolerance && !switched)
+				// The difference is taken as an absolute value, so only a neighbour within the
+				// tolerance above or below counts as same height.
+				if (Math.Abs(pt2middle - ptmidle) < sameheighttolerance && !switched)
 				{
 					containhiger = false;
 					sameheightinfo = conn.PointInfo;
 					return;
 				}
-				else
+				else if (pt2middle > ptmidle || switched)
 				{
 					containhiger = true;
 				}
