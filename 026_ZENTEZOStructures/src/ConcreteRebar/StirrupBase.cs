@@ -173,11 +173,10 @@ public class StirrupPolygon : StirrupBase
         Curve gcurve = Curve.createBezier(curvepoints, 2, false);
 
 
-        Vector2d[] ak = new Vector2d[curvepoints.Length];
+        Vector2d[] ak = new Vector2d[gcurve.GetPolygonalizedPoints2D().Length];
 
-        // Copies the polygonalized curve into an array sized to the control point count. If the
-        // curve yields more points than that, the index goes out of range.
-        for (int i = 0; i < gcurve.GetPolygonalizedPoints3D().Length; i++)
+        // Copies the polygonalized curve into an array sized to the polygonalized point count.
+        for (int i = 0; i < gcurve.GetPolygonalizedPoints2D().Length; i++)
         {
 
             ak[i] = gcurve.GetPolygonalizedPoints2D()[i];
@@ -230,7 +229,7 @@ public class StirrupPolygon : StirrupBase
         hd = System.Math.Acos(htwo / (2.5 * DmBase.GetD(Number)).ToDouble() / 48);
         hytwo = System.Math.Sin(hd) * hx.X;
 
-        ans[4] = new Vector2d((-wtwo + ofset / 48), -htwo - hytwo) + vx * vy * hxtwo;
+        ans[4] = new Vector2d((-wtwo + ofset / 48), -(htwo - hytwo)) + vx * vy * hxtwo;
         ans[5] = new Vector2d(-wtwo, -(htwo - hxtwo));
         ans[6] = new Vector2d(wtwo, -(htwo - hxtwo));
         ans[7] = new Vector2d((wtwo - ofset / 48), -(htwo - hytwo)) + vx * vy * hxtwo;
