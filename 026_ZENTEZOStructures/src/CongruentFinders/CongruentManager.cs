@@ -165,7 +165,7 @@ namespace ZENTEZO.Structures.CongruentFinders
 
             Parallel.ForEach(solidspart
                 .Where(yy =>
-                yy.Parent.GetVolume() == testelement.GetVolume()
+                yy.Parent != null && yy.Parent.GetVolume() == testelement.GetVolume()
                 &&
                 yy.Parent != testelement), item =>
                 {
@@ -251,8 +251,8 @@ namespace ZENTEZO.Structures.CongruentFinders
             Parallel.ForEach(parts, prt =>
             {
                 infos.Add(new CongruentInfoPart(prt));
-                say++;
-                process(say, total,startyüzde,endyüzde);
+                int current = System.Threading.Interlocked.Increment(ref say);
+                process(current, total,startyüzde,endyüzde);
             });
           // Reports a fixed 20 once all parts are done, whatever the start and end range is.
           Tools.ProgressReportManager.RaiseInfoProgress("CONGRUENT PARTS", 20, false);
