@@ -86,18 +86,18 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
             // ConnectionFrame needs two entries. Example: length 6000 and step 100 give splice
-            // stations 50, 500, 5850 and 6300, and gusset stations 5900 and 6300.
+            // stations 50, 500, 5500 and 5950, and gusset stations 5500 and 5900.
             SpliceSplit = new FrameArray.SplitInfo();
 
             SpliceSplit.Add(StartOfsetStep - 50);
             SpliceSplit.Add(StartOfsetStep + 400);
 
-            SpliceSplit.Add(ConnectionFrame[1].Length - StartOfsetStep - 50);
-            SpliceSplit.Add(ConnectionFrame[1].Length - StartOfsetStep + 400);
+            SpliceSplit.Add(ConnectionFrame[1].Length - StartOfsetStep - 400);
+            SpliceSplit.Add(ConnectionFrame[1].Length - StartOfsetStep + 50);
 
             GussetSplit = new FrameArray.SplitInfo();
+            GussetSplit.Add(ConnectionFrame[1].Length - StartOfsetStep - 400);
             GussetSplit.Add(ConnectionFrame[1].Length - StartOfsetStep);
-            GussetSplit.Add(ConnectionFrame[1].Length - StartOfsetStep + 400);
 
             // The pipe splice kept and registered below is this new one, so the end plates are
             // placed on it again.
