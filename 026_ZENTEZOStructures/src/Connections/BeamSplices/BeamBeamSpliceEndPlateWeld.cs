@@ -33,9 +33,9 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
            
 
             var endplate2 = new PartPlateFrameEndRectangle("endplate2", Beam1, Utility.ReferanceSide.H2) { OnBeamEnd = Beam2 };
-            // The plate exists only when EndPlateCreate is set. It is at the Start position but
-            // takes the SB profile material.
-            var endplateMatrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
+            // The plate exists only when EndPlateCreate is set. It is at the Start position and
+            // takes the MB profile material.
+            var endplateMatrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileMB.Material };
             endplateMatrix.Position = BeamSpliceGussetPosition.Start;
 
             endplate2.Parts.Add(endplateMatrix);
