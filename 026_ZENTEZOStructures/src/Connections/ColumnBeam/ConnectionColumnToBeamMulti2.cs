@@ -74,7 +74,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             if (ConnectionRule.EndPlateWidth <= 0)
                 feedback.Error(this, "EndPlateWidth", "Height must be greter than 0");
 
-            // Stop before geometry when a plate size is invalid.
+            if (beam == null)
+                feedback.Error(this, "Beam", "At least one beam is required");
+
+            // Stop before geometry when a plate size is invalid or no beam is present.
             if (feedback.HasError(this)) return;
 
             CS cs = column.FrameCS;
