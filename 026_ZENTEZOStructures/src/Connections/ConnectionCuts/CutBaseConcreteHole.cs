@@ -66,12 +66,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         public float D { get; set; }
 
         /// <summary>
-        /// The copy keeps the same base plate object. Apart from the base values, only the plate is
-        /// passed on.
+        /// The copy keeps the same base plate object. Apart from the base values, the plate, D and
+        /// the offsets are passed on.
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
             CutBaseConcreteHole connection = new CutBaseConcreteHole(this.BasePlate);
+            connection.D = this.D;
+            connection.OfsetX = this.OfsetX;
+            connection.OfsetY = this.OfsetY;
             base.CopyBaseValuesToCopyParts(connection);
             return connection;
         }
