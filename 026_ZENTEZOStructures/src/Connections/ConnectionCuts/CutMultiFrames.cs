@@ -94,7 +94,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             }
 
             ConnectionCuts    = CreateCutEntities();
-            ConnectionCuts.forEach((m) => m.Update());
+            ConnectionCuts?.forEach((m) => m.Update());
        
         }
         #region Methods
@@ -206,14 +206,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
                 }
 
                 cl.InitialPlane.Plane       = cl.InitialPlane.Plane.Value.CreateCopy();
-                cl.FinalPlane.Plane         = cl.InitialPlane.Plane.Value.CreateCopy();
+                cl.FinalPlane.Plane         = cl.FinalPlane.Plane.Value.CreateCopy();
             }
             for (int i = 0; i < copy.MainFrame.Length; i++)
             {
                 CutElements.CutMain cl      = copy.MainFrame[i];
                 cl.BelongsToCut             = copy;
                 cl.InitialPlane.Plane       = cl.InitialPlane.Plane.Value.CreateCopy();
-                cl.FinalPlane.Plane         = cl.InitialPlane.Plane.Value.CreateCopy();
+                cl.FinalPlane.Plane         = cl.FinalPlane.Plane.Value.CreateCopy();
 
 
                 cl.LineStart                = new DocumentObjects.RelatedPointRef(cl, "LineStart");
