@@ -185,7 +185,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
                 }
 
                 cl.InitialPlane.Plane = cl.InitialPlane.Plane.Value.CreateCopy();
-                cl.FinalPlane.Plane   = cl.InitialPlane.Plane.Value.CreateCopy();
+                cl.FinalPlane.Plane   = cl.FinalPlane.Plane.Value.CreateCopy();
 
                 if(cl.PlaneCorrection != null)
                 {
@@ -208,7 +208,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
                 CutElements.CutMain cl      = copy.MainFrame[i];
                 cl.BelongsToCut             = copy;
                 cl.InitialPlane.Plane       = cl.InitialPlane.Plane.Value.CreateCopy();
-                cl.FinalPlane.Plane         = cl.InitialPlane.Plane.Value.CreateCopy();
+                cl.FinalPlane.Plane         = cl.FinalPlane.Plane.Value.CreateCopy();
 
                 cl.LineStart                = new DocumentObjects.RelatedPointRef(cl, "LineStart");
                 cl.LineEnd                  = new DocumentObjects.RelatedPointRef(cl, "LineEnd");
