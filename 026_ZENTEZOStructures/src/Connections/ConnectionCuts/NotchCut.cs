@@ -45,7 +45,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NotchCut(Frame frame_main, Frame frame_cutting, CutBeambeamDock dock) : base()
         {
-
+            this.frame_main = frame_main;
+            this.frame_cutting = frame_cutting;
+            this.dock = dock;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void AddCutToConnectedElements()
