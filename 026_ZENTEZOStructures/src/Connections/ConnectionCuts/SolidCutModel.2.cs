@@ -274,6 +274,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             SolidCutModel oz = new SolidCutModel(solidmodel, ParentCut.CutFrame.CutedElement);
 
             oz.UseFrameBoundModel = UseFrameBoundModel;
+            oz.UseFrameHoles = UseFrameHoles;
             oz.FrameModelEndExtend = FrameModelEndExtend;
             oz.FrameModelStartExtend = FrameModelStartExtend;
             oz.SolidOfset = SolidOfset;
