@@ -131,8 +131,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
             Entity[] cells = CreateCutEntities().Where(x => x is IGraphicsBody).ToArray();
 
-            // Starts at 1, so the first graphics body is never in the result.
-            for (int i = 1; i < cells.Length; i++)
+            // Starts at 0, so every graphics body is in the result.
+            for (int i = 0; i < cells.Length; i++)
             {
                 if (cells[i] is IGraphicsBody body)
                 {
