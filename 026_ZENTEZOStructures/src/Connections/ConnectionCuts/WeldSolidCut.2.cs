@@ -126,7 +126,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
             // p1 and p2 are assigned before Dir1 and Dir2 are read, so the Dir getters use the
             // refreshed points.
-            p1 = P1;p2 = P2;p1dir = Dir1;p2dir = Dir2;
+            p1 = P1;p2 = P2;p1dir = Dir1 - (p1 + Vector3d.Zero);p2dir = Dir2 - (p2 + Vector3d.Zero);
         }
 
         public override bool IsEnableForFrameGraphicPoints(Frame frame)
