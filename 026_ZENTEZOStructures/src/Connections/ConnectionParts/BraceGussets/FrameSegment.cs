@@ -19,8 +19,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
         public void Translete(double amount)
         {
-            start += point1 * amount;
-            end += point2 * amount;
+            start += direction * amount;
+            end += direction * amount;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 }
                 // This keeps dir's length but gives it the sign of n. For example, n = -3 turns
                 // dir into -dir.
-                dir *= n / Math.Abs(n);
+                if (n != 0) dir *= n / Math.Abs(n);
                 var diff1 = position - segment1.start;
 				var diff2 = position - segment1.end;
 				var diff3 = position - segment2.start;
