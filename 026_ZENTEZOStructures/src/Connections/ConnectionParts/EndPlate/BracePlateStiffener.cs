@@ -342,8 +342,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             B = Math.Max(30f, moz * 20f);
             // When Dir is close to perpendicular to EdgeDir (dot below 0.3), the top and bottom
             // take the bolt heights; otherwise they take the width and B.
-            HofsetTop = this.Dir.Dot(EdgeDir) < 0.3f? maxbheigth + dir : maxbwidth + dir;
-            HofsetBottom = this.Dir.Dot(EdgeDir) < 0.3f ? maxbheigthh : B;
+            HofsetTop = Math.Abs(this.Dir.Dot(EdgeDir)) < 0.3f? maxbheigth + dir : maxbwidth + dir;
+            HofsetBottom = Math.Abs(this.Dir.Dot(EdgeDir)) < 0.3f ? maxbheigthh : B;
 
             Thickness = info.Thickness;
 
