@@ -265,7 +265,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             }
             // sp is the far end of the first row: its start plus Direction times BoundingLenght.
             Vector3d sp = Rows[0].StartBoltPosition + Rows[0].Direction * Rows[0].BoundingLenght;
-            while (p1 != sp)
+            while (p1 != null && p1 != sp)
             {
                 float maxx = -1;
                 foreach (var item in Rows)
@@ -316,7 +316,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
                     ms2 = Math.Max(ms2, maxx);
 
-                    p1 = Rows[0].NextBoltPoint(p1);
+                    p1 = ss.NextBoltPoint(p1);
                 }
 
                 // The width is the largest normal distance plus the positive-side clearances plus
@@ -366,7 +366,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
                     float rownum = (float)Math.Floor(item.ColCount / 2f);
                     float val = item.RowOfset - info.BoltHoleDiameter / 2;
-                    maxbheigth = (float)Math.Sqrt(r * r - val * val) * 2 * rownum;
+                    maxbheigth += (float)Math.Sqrt(r * r - val * val) * 2 * rownum;
                     if (cnt)
                         maxbheigth += val;
                     else
