@@ -108,7 +108,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             // off H2Auto in both cases.
             if (this.IsParentXFlipped)
             {
-                HofsetTop = H2Auto - HofsetTopAuto;
+                HofsetTop = H2Auto - HofsetBottomAuto;
                 HofsetBottom = H1Auto;
             }
             else
