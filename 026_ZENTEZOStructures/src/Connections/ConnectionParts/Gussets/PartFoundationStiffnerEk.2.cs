@@ -195,9 +195,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 
         public override ConnectionElement CreateCopy()
         {
-            // The copy is always a start node and shares DockedFrame and Dock with the original.
+            // The copy keeps the node end and shares DockedFrame and Dock with the original.
             // Sizes and chamfers are rebuilt by its own Create.
-            PartFoundationStiffnerEk p = new PartFoundationStiffnerEk(DockedFrame, Dock,true);
+            PartFoundationStiffnerEk p = new PartFoundationStiffnerEk(DockedFrame, Dock,IsStartNode);
 
             return p;
         }
