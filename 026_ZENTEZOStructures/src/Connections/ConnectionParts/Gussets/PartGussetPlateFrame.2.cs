@@ -36,7 +36,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         {
             this.mainplate = mainplate;
             this.otherplate = otherplate;
-            this.dock = dock;
+            Dock = dock;
         }
 
         public ChamferBase ChamferOut
@@ -161,9 +161,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 
         protected override void CreateInner()
         {
-            // Each assignment below triggers UpdateInner if the value changes, before H and B get
+            // The MainPlate assignment below triggers UpdateInner if the value changes, before H and B get
             // their defaults.
-            OtherPlate = Dock.OtherPlate;
+            otherplate = Dock.OtherPlate;
             MainPlate = Dock.ParentFrame;
             // The offset is written to the field directly, so no update is triggered.
             normalofset = Dock.NormalOfset;
