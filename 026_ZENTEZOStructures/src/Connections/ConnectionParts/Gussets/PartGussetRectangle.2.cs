@@ -71,7 +71,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         }
 
         /// <summary>
-        /// The copy carries PartNo, center, GussetDir, h and b.
+        /// The copy carries PartNo, center, GussetDir, h, b and the corner chamfers.
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
@@ -81,6 +81,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             frame.GussetDir = GussetDir;
             frame.h = h;
             frame.b = b;
+            frame.innercornerchamfer = innercornerchamfer;
+            frame.outercornerchamfer = outercornerchamfer;
 
             return frame;
         }
