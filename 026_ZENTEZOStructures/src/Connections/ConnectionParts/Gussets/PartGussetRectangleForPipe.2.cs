@@ -70,6 +70,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             frame.PartNo = PartNo;
             frame.center = center;
             frame.GussetDir =GussetDir;
+            frame.angle = angle;
+            frame.h = h;
+            frame.b = b;
+            frame.innercornerchamfer = innercornerchamfer;
+            frame.outercornerchamfer = outercornerchamfer;
+            frame.sideofset = sideofset;
 
             return frame;
         }
