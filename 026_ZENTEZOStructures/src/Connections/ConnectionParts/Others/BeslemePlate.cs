@@ -337,7 +337,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
             // Steps back from the second member's position along the found normal by half its
             // width plus B, e.g. 120/2 + 10 = 70.
-            var OPosition = point + -Geometry3d.VectorAlgebra.Unit(normalrel) * ((ParentFrame2.Section.Dimensions.B / 2.0) + B);
+            var OPosition = point + -Geometry3d.VectorAlgebra.Unit(normalplane) * ((ParentFrame2.Section.Dimensions.B / 2.0) + B);
             var ClosePoint = ParentFrame.GetClosestPointTo(OPosition, Geometry3d.CoordinateAxis.X);
             // This reduces to ClosePoint, the point on ParentFrame nearest to OPosition.
             Position = OPosition + ((ClosePoint - OPosition));
