@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
-            FoundationShearFrame connectionPart = Activator.CreateInstance(GetType()) as FoundationShearFrame;
+            FoundationShearFrame connectionPart = Activator.CreateInstance(GetType(), true) as FoundationShearFrame;
             connectionPart.L = L;
             connectionPart.OfsetX = OfsetX;
             connectionPart.OfsetY = OfsetY;
