@@ -188,7 +188,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
                     float tcross = Vector3d.lineIntersectionWithLine(item.PartLocation, item.ToLocation,  newpoint, point1, out float t3);
                     if (tcross<t1)
                     {
-                        if (tcross<1 && t1> -0.5f && t3>0)
+                        if (tcross<1 && tcross> -0.5f && t3>0)
 	                    {	 
                             t1 = tcross;
 	                    }
@@ -200,7 +200,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
                     float tcross = Vector3d.lineIntersectionWithLine(item.PartLocation, item.ToLocation, newpoint, point2, out float t3);
                     if (tcross < t2)
                     {
-                        if (tcross < 1 && t2 > -0.5f && t3>0)
+                        if (tcross < 1 && tcross > -0.5f && t3>0)
                         {
                             t2 = tcross;
                         }
