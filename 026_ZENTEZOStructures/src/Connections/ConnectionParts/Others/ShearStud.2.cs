@@ -91,10 +91,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         protected override SolidL.Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)
         {
             assingautoparentobject = true;
-            // The cylinder has radius d/2 and length h + tvida, with its centre h/2 along
-            // X_Direction. For example, h = 100 and tvida = 10 give a length of 110 centred 50
+            // The cylinder has radius d/2 and length h + tvida, with its centre (h + tvida)/2 along
+            // X_Direction. For example, h = 100 and tvida = 10 give a length of 110 centred 55
             // from the mid-plane.
-            Solid[] solids = new Solid[1] { Solid.GetCylinder(d / 2, h + tvida,  MidPlanePosition + X_Direction.GetMultipliedBy(h * 0.5f), X_Direction.ToPoint3d())};
+            Solid[] solids = new Solid[1] { Solid.GetCylinder(d / 2, h + tvida,  MidPlanePosition + X_Direction.GetMultipliedBy((h + tvida) * 0.5f), X_Direction.ToPoint3d())};
             // The pose reverses X_Direction, matching the -X_Direction placement used for the
             // drawing entity.
             solids[0].Poses = Matrix4x4d.GetTransformMatrix(MidPlanePosition.ToPoint3d(), - X_Direction.ToPoint3d(),Y_Direction.ToPoint3d());
