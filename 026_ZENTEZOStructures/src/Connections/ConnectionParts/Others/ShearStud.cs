@@ -114,7 +114,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// </summary>
         public override Connections.ConnectionElement CreateCopy()
         {
-            ShearStud connectionPart = Activator.CreateInstance(GetType()) as ShearStud;
+            ShearStud connectionPart = Activator.CreateInstance(GetType(), true) as ShearStud;
             connectionPart.ParentFrame = ParentFrame;
             connectionPart.FramePosition = FramePosition;
             connectionPart.SideOfset = SideOfset;
