@@ -135,8 +135,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public override ConnectionElement CreateCopy()
         {
-            // This returns the same instance, so changes to the "copy" also change this plate.
-            return this;
+            // This returns a shallow copy that refers to the same two gussets as this plate.
+            return (ConnectionElement)MemberwiseClone();
         }
     }
 }
