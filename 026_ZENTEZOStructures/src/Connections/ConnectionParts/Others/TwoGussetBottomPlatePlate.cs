@@ -75,7 +75,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
-            TwoGussetBottomPlatePlate PartPlate = Activator.CreateInstance(GetType()) as TwoGussetBottomPlatePlate;
+            TwoGussetBottomPlatePlate PartPlate = Activator.CreateInstance(GetType(), true) as TwoGussetBottomPlatePlate;
             PartPlate.SectionCreator = SectionCreator.Copy() as THF;
             PartPlate.Plate1 = Plate1;
             PartPlate.Plate2 = Plate2;
