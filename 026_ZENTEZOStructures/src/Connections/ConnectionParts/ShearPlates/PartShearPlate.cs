@@ -81,13 +81,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
             GetXYofsetPositionCondition(out top, out bottom);
             if (top)
             {
-                // Web mode here takes half the bolt group OffsetXH instead of a fixed 80, so a
-                // zero OffsetXH gives zero and sends the top case to the next branch.
-                htop = (TopOfsetMode == EndPartOfsetMode.Web ? boltGroup.OffsetXH/2 : base.H + 10); //Technical hole spacing
+                // Web mode here takes a fixed 80, as in the general centre search.
+                htop = (TopOfsetMode == EndPartOfsetMode.Web ? 80 : base.H + 10); //Technical hole spacing
             }
             if (bottom)
             {
-                hbottom = (BottomOfsetMode == EndPartOfsetMode.Web ? boltGroup.OffsetXH/2 : base.H + 10);//Technical hole spacing
+                hbottom = (BottomOfsetMode == EndPartOfsetMode.Web ? 80 : base.H + 10);//Technical hole spacing
             }
 
             // The end-cut state of the main frame decides, for non-frame bound objects, whether
