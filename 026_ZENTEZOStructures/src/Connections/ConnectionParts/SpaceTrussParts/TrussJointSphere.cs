@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts
 
         /// <summary>
         /// Half chord length where a line through the centre, shifted cutd along Y, meets the
-        /// sphere. Example: D = 10 and shifted distance from origin 3 gives sqrt(25 - 9) = 4.
+        /// sphere. Example: D = 10 and shifted distance from centre 3 gives sqrt(25 - 9) = 4.
         /// </summary>
         public double Calcultedistanceforcutd( double cutd)
         {
@@ -31,8 +31,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts
 
             var centerline = center + Vector3d.YAxis * cutd;
 
-            // Distance is measured from the world origin, not from the sphere centre.
-            var centerxpoint = centerline.DistanceTo(Vector3d.Origin);
+            // Distance is measured from the sphere centre.
+            var centerxpoint = centerline.DistanceTo(center);
 
             var r  = D / 2;
 
