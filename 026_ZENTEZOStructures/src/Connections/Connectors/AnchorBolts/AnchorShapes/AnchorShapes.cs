@@ -31,7 +31,16 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
         {
 
            
-                return true;
+                if (ReferenceEquals(other, null) || other.GetType() != GetType())
+                    return false;
+                return L == other.L && LTop == other.LTop && L_ÜstDişUzunluğu == other.L_ÜstDişUzunluğu
+                    && BoltD == other.BoltD && BoltNumber == other.BoltNumber && BoltT == other.BoltT
+                    && WasherD == other.WasherD && WasherT == other.WasherT
+                    && TopWasherPlateD == other.TopWasherPlateD && TopWasherPlateT == other.TopWasherPlateT
+                    && TopWasherVisible == other.TopWasherVisible && BottomWasherVisible == other.BottomWasherVisible
+                    && TopWasherPlateVisible == other.TopWasherPlateVisible && BottomBoltVisible == other.BottomBoltVisible
+                    && MinBoltOfsetLength == other.MinBoltOfsetLength && IsAutoSize == other.IsAutoSize
+                    && IsAutoTopLength == other.IsAutoTopLength && BoltSizeAutomatic == other.BoltSizeAutomatic;
         }
 
  
@@ -172,7 +181,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
         {
            
 
-            return base.IsEqual(other);
+            return base.IsEqual(other) && other is AnchorShapeFlootBolt o && e == o.e && d == o.d
+                && BottomPlateD == o.BottomPlateD && BottomPlateT == o.BottomPlateT;
         }
 
         /// <summary>
@@ -210,7 +220,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
 
         public override bool IsEqual(AnchorShapeBase other)
         {
-            return base.IsEqual(other);
+            return base.IsEqual(other) && other is AnchorShapeL o && a == o.a && b == o.b;
         }
 
         public float a { get; set; }
@@ -231,7 +241,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
 
         public override bool IsEqual(AnchorShapeBase other)
         {
-            return base.IsEqual(other);
+            return base.IsEqual(other) && other is AnchorShapeRadius o && a == o.a && b == o.b && c == o.c;
         }
 
         public float a { get; set; }
