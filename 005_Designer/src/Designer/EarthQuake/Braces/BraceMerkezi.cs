@@ -301,7 +301,7 @@ namespace Designer.EarthQuake.Braces
             }
             else
             {
-                float _Ycr = (D1 - Ycr) / (Ypl - Ycr); //enerji tüketme bölgesinin başı
+                float _Ycr = Math.Min(1f, (MaxD - Ypl) / (Ym - Ypl)); //enerji tüketme bölgesinin başı
                 float Ym2 = (Ym - Ypl) * (1 - _Ycr);
 
                 IRigidityControl N = (IRigidityControl)code.RijitlikControl;
@@ -373,7 +373,7 @@ namespace Designer.EarthQuake.Braces
             rise = ((Rise)base.GetBraceObject(vs[rga, 1]));
 
             //ikinci kolon rise ile baglı ise yatay 1 den baskasini sec
-            if (rise.BRightIndex == yatay1Index)
+            if (rise != null && rise.BRightIndex == yatay1Index)
             {
                 //Kesisim gosterilen kolonlardan baskasi aranmali
                 kol2 = Brace.Frame.LaneIntersects[rga, yatay2Index].BaseColumn;
