@@ -446,7 +446,7 @@ namespace Doc.ReportCreators
 		private void tableDetail_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
 		{
 			XRTable table = sender as XRTable;
-			if ((string[])table.Tag != null)
+			if ((string[])table.Tag != null && table.Rows.Count == 0)
 			{
 				XRTableRow tableRow = new XRTableRow();
 				table.Controls.Add(tableRow);
