@@ -47,5 +47,23 @@ namespace Tests
             // Every other value comes back too: the settings read back write the same lines.
             Assert.Equal(data.SaveFile(), read.SaveFile());
         }
+
+        // The general options are taken over from the saved defaults (none saved here): the
+        // settings in use keep their own values, and the global settings stay the ones in use.
+        [Fact]
+        public void GetOptionsWithoutSavedDefaultsKeepsTheSettingsAndTheGlobalOne()
+        {
+            var data = new MainData(null);
+            data.OptDesign.KolonMinPurs = 8;
+            data.OptDesign.KolonMaxPurs = 10;
+            var global = MainData.mdata;
+
+            data.GetOptions(null);
+
+            Assert.Same(global, MainData.mdata);
+            Assert.IsType<MainData.SeismicDataTDY2007>(data.OptSeismic);
+            Assert.Equal(8, data.OptDesign.KolonMinPurs);
+            Assert.Equal(10, data.OptDesign.KolonMaxPurs);
+        }
     }
 }
