@@ -321,5 +321,15 @@ namespace Tests
             }
             finally { CadDrawing.Settings.SettingManager.GeneralDrawingSetting.BoltViewOpt = BoltViewOption.AddBolt; }
         }
+
+        // Grid points on one vertical line (same x), 0.8 apart in y and given top down, come out
+        // bottom up when sorted by x and then y.
+        [Fact]
+        public void GridPointsOnOneLineAreSortedByTheirSecondCoordinate()
+        {
+            var points = new System.Collections.Generic.List<Vector3d> { new Vector3d(5, 2.4, 0), new Vector3d(5, 1.6, 0), new Vector3d(5, 0.8, 0), new Vector3d(5, 0, 0) };
+            CadDrawing.Helper.SortListVector(points, vectorsorttype.ascx);
+            Assert.Equal(new[] { 0, 0.8, 1.6, 2.4 }, points.Select(p => p.y));
+        }
     }
 }
