@@ -4318,13 +4318,13 @@ namespace nDocument
                         }
                         if (Bold)
                         {
-                            if (!FntsB.TryGetValue(SayfaOzellikleri.TextSizeFontUse.Size, out var fnt))
+                            if (!FntsB.TryGetValue(b, out var fnt))
                                 FntsB.TryAdd(b, TextDrawLenC.ToNewSize(SayfaOzellikleri.TextSizeFontUse, b * 0.9f, true, FontStyle.Bold).Font);
                             return (FntsB.TryGetValue(b, out fnt)) ? fnt : GetRegularFont(b);
                         }
                         if (Italic)
                         {
-                            if (!FntsI.TryGetValue(SayfaOzellikleri.TextSizeFontUse.Size, out var fnt))
+                            if (!FntsI.TryGetValue(b, out var fnt))
                                 FntsI.TryAdd(b, TextDrawLenC.ToNewSize(SayfaOzellikleri.TextSizeFontUse, b * 0.9f, true, FontStyle.Italic).Font);
                             return (FntsI.TryGetValue(b, out fnt)) ? fnt : GetRegularFont(b);
                         }
@@ -4334,19 +4334,19 @@ namespace nDocument
                     {
                         if (Bold && Italic)
                         {
-                            if (!FntsBI.TryGetValue(SayfaOzellikleri.TextSizeFontUseSpec.Size, out var fnt))
+                            if (!FntsBI.TryGetValue(b, out var fnt))
                                 FntsBI.TryAdd(b, TextDrawLenC.ToNewSize(SayfaOzellikleri.TextSizeFontUseSpec, b * 0.9f, true, FontStyle.Bold | FontStyle.Italic).Font);
                             return (FntsBI.TryGetValue(b, out fnt)) ? fnt : GetRegularFont(b);
                         }
                         if (Bold)
                         {
-                            if (!FntsB.TryGetValue(SayfaOzellikleri.TextSizeFontUseSpec.Size, out var fnt))
+                            if (!FntsB.TryGetValue(b, out var fnt))
                                 FntsB.TryAdd(b, TextDrawLenC.ToNewSize(SayfaOzellikleri.TextSizeFontUseSpec, b * 0.9f, true, FontStyle.Bold).Font);
                             return (FntsB.TryGetValue(b, out fnt)) ? fnt : GetRegularFont(b);
                         }
                         if (Italic)
                         {
-                            if (!FntsI.TryGetValue(SayfaOzellikleri.TextSizeFontUseSpec.Size, out var fnt))
+                            if (!FntsI.TryGetValue(b, out var fnt))
                                 FntsI.TryAdd(b, TextDrawLenC.ToNewSize(SayfaOzellikleri.TextSizeFontUseSpec, b * 0.9f, true, FontStyle.Italic).Font);
                             return (FntsI.TryGetValue(b, out fnt)) ? fnt : GetRegularFont(b);
                         }
