@@ -38,9 +38,9 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
         {
             if (objects[0] is ConnectionColumnToBeamHaunch[])
             {
-                // Cast from the outer params array, so the field holds it only when that array's
-                // runtime type is ConnectionColumnToBeamHaunch[].
-                this.connecions = (objects as ConnectionColumnToBeamHaunch[]);
+                // Cast from the first argument, which the check above has shown to be a
+                // ConnectionColumnToBeamHaunch[].
+                this.connecions = (objects[0] as ConnectionColumnToBeamHaunch[]);
          
                 // DataContext becomes the connection array itself, not one element of it.
                 this.DataContext = objects[0];
