@@ -38,9 +38,9 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
         {
             if (objects[0] is ConnectionColumnToBeamHaunchDoublePlate[])
             {
-                // Cast from the outer params array, so the field holds it only when that array's
-                // runtime type is ConnectionColumnToBeamHaunchDoublePlate[].
-                this.connecions = (objects as ConnectionColumnToBeamHaunchDoublePlate[]);
+                // Cast from the first argument, which the check above has shown to be a
+                // ConnectionColumnToBeamHaunchDoublePlate[].
+                this.connecions = (objects[0] as ConnectionColumnToBeamHaunchDoublePlate[]);
             
                 // DataContext becomes the connection array itself, not one element of it.
                 this.DataContext = objects[0];
