@@ -35,9 +35,9 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
         {
             if (objects[0] is ConnectionColumnToBeamHaunchWelded[])
             {
-                // Cast from the outer params array, so the field holds it only when that array's
-                // runtime type is ConnectionColumnToBeamHaunchWelded[].
-                this.connecions = (objects as ConnectionColumnToBeamHaunchWelded[]);
+                // Cast from the first argument, which the check above has shown to be a
+                // ConnectionColumnToBeamHaunchWelded[].
+                this.connecions = (objects[0] as ConnectionColumnToBeamHaunchWelded[]);
             
                 // DataContext becomes the connection array itself, not one element of it.
                 this.DataContext = objects[0];
