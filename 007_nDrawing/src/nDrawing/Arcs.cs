@@ -60,18 +60,18 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// The indexer reads this list; Last reads the shared list of all kinds, so a cast fails when the entry is not an arc.
+        /// Index, Last and Count use this collection's own list of arcs.
         /// </summary>
         public Arc this[int No] => (Arc)innerList[No];
 
-        public Arc Last { get => (Arc)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Arc Last { get => (Arc)innerList.Last(); set => Add(value); }
 
         public int Count => innerList.Count;
 
         public void Clear()
         {
             // The database and shared list are cleaned for each arc before this list is emptied.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Arc)entity);
                 AEC.Config.List.Remove(entity);
