@@ -60,7 +60,8 @@ namespace nDrawing
 
         public void Remove(Entity item)
         {
-            // Unlike Clear, removal here leaves any database list untouched.
+            // As in Clear, the database list, the own list and the shared list are updated.
+            if (item is Circle circle) RemoveFromDatabase(circle);
             innerList.Remove(item);
             AEC.Config.List.Remove(item);
         }
@@ -85,7 +86,7 @@ namespace nDrawing
         {
             // Each circle is dropped from the database and the shared list before the own list is
             // emptied.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Circle)entity);
                 AEC.Config.List.Remove(entity);
