@@ -80,7 +80,8 @@ namespace nDrawing
 
         public void Remove(Entity item)
         {
-            // The database list is not touched here, only this list and the shared list.
+            // The database list, this list and the shared list are updated.
+            if (item is Text text) RemoveFromDatabase(text);
             innerList.Remove(item);
             AEC.Config.List.Remove(item);
         }
@@ -104,7 +105,7 @@ namespace nDrawing
         public void Clear()
         {
             // Database and shared-list entries are removed per text before this list is emptied.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Text)entity);
                 AEC.Config.List.Remove(entity);
