@@ -102,8 +102,8 @@ namespace nDrawing
 
         public PoliLine AddArrow(Vec2 Start, Vec2 End, double EndArrSize, bool Close, double ArrawHeadRatio = 0.2)
         {
-            // New() supplies the polyline to fill, and Last then reads it back from the shared
-            // list, so this relies on New() having just appended it there.
+            // New() supplies the polyline to fill, and Last then reads it back from this
+            // collection's list, so this relies on New() having just appended it there.
             AddArrow(Add(), Start, End, EndArrSize, Close, ArrawHeadRatio);
             return Last;
         }
@@ -241,20 +241,19 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Last goes through the shared entity list; indexing and Count use this collection's own
-        /// list.
+        /// Indexing, Last and Count use this collection's own list.
         /// </summary>
         public PoliLine this[int No] => (PoliLine)innerList[No];
 
-        public PoliLine Last { get => (PoliLine)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public PoliLine Last { get => (PoliLine)innerList.Last(); set => Add(value); }
 
         public int Count => innerList.Count;
 
         public void Clear()
         {
             // Each entity leaves the database and the shared list before the own list is emptied
-            // after the loop, so the loop never edits the list it walks.
-            foreach (var entity in innerList)
+            // after the loop; the loop walks a copy, since the database list may be this one.
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((PoliLine)entity);
                 AEC.Config.List.Remove(entity);
