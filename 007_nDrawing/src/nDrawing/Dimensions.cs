@@ -93,8 +93,7 @@ namespace nDrawing
 
         public Dimension AppendLast(double DefPoint2x, double DefPoint2y)
         {
-            // Only DefPoint2 of the most recent entry in the shared list is moved; that entry must
-            // be a Dimension or the cast throws.
+            // Only DefPoint2 of the most recent dimension of this collection is moved.
             Dimension _ = Last;
             _.DefPoint2 = new Vec2(DefPoint2x, DefPoint2y);
             return _;
@@ -123,14 +122,13 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// These read the shared list of all kinds, so an entry that is not a Dimension fails the
-        /// cast.
+        /// These read this collection's own list of dimensions.
         /// </summary>
-        public Dimension this[int No] => (Dimension)AEC.Config.List[No];
+        public Dimension this[int No] => (Dimension)innerList[No];
 
-        public Dimension Last { get => (Dimension)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Dimension Last { get => (Dimension)innerList.Last(); set => Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
