@@ -52,18 +52,18 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Index, Last and Count use the shared list, so a non-insert entry fails the cast.
+        /// Index, Last and Count use this collection's own list of inserts.
         /// </summary>
-        public Insert this[int No] => (Insert)AEC.Config.List[No];
+        public Insert this[int No] => (Insert)innerList[No];
 
-        public Insert Last { get => (Insert)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Insert Last { get => (Insert)innerList.Last(); set => Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
             // Database and shared-list entries go first, then this list is emptied once.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Insert)entity);
                 AEC.Config.List.Remove(entity);
