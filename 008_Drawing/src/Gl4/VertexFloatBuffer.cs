@@ -488,7 +488,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
                     updatebufer(fpointer, ent, container.baseindex);
                     GL.BindBuffer(BufferTarget.ArrayBuffer, id_vbo);
 
-                    GL.BufferSubData(BufferTarget.ArrayBuffer, (IntPtr)trianglebaseindex_array[container.baseindex], ent.triangle_data.Length * ent.format.vertexcount * sizeof(float), new IntPtr(fpointer));
+                    GL.BufferSubData(BufferTarget.ArrayBuffer, (IntPtr)trianglebaseindex_array[container.baseindex], ent.triangle_data.Length * 18 * sizeof(float), new IntPtr(fpointer));
 
                     GL.BindBuffer(BufferTarget.ArrayBuffer, 0);
                 }
