@@ -152,6 +152,47 @@ namespace Tests
         }
 
         [Fact]
+        public void TextsAndCirclesOfADrawingWithLinesCountAndIndexOnlyTheirOwn()
+        {
+            // A line, a text and a circle: one text and one circle, each found at index 0.
+            DrawingBase d = new DrawingBase();
+            d.Lines.Add(0, 0, 10, 0);
+            Text t = d.Texts.Add(1, 1, "Kolon S1");
+            Circle c = d.Circles.Add(new PointF(5, 5), 2);
+            Assert.Equal(1, d.Texts.Count);
+            Assert.Same(t, d.Texts[0]);
+            Assert.Equal(1, d.Circles.Count);
+            Assert.Same(c, d.Circles[0]);
+        }
+
+        [Fact]
+        public void TextTurnedKeepsItsHeight()
+        {
+            // Turning a bottom-left text a quarter turn moves its base point, not its size.
+            Text t = new DrawingBase().Texts.Add(10, 10, "Kolon S1");
+            t.Height = 2.5f;
+            t.Just = Text.Justify.BottomLeft;
+            t.ChangeTxtRot(Math.PI / 2, false, false);
+            Assert.Equal(2.5f, t.Height);
+        }
+
+        [Fact]
+        public void RectangleAlongASlopedSegmentKeepsItsSlope()
+        {
+            // (0,0)-(3,4) is 5 long along (0.6, 0.8); a width of 2 puts the corners 1 to each
+            // side along (-0.8, 0.6).
+            PoliLine p = new DrawingBase().PoliLines.AddRectange(new Vec2(0, 0), new Vec2(3, 4), 2);
+            double[][] expected = { new[] { -0.8, 0.6 }, new[] { 0.8, -0.6 }, new[] { 2.2, 4.6 }, new[] { 3.8, 3.4 } };
+            double[][] corners = p.ToPoints().Select(v => new[] { v.X, v.Y }).OrderBy(v => v[0]).ToArray();
+            Assert.Equal(4, corners.Length);
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.Equal(expected[i][0], corners[i][0], 6);
+                Assert.Equal(expected[i][1], corners[i][1], 6);
+            }
+        }
+
+        [Fact]
         public void RectangularSectionPropertiesMatchHandValues()
         {
             // b = 0.3, h = 0.5, placed away from the origin: A = bh, I = bh³/12, W = bh²/6,
