@@ -206,13 +206,13 @@ public class MatGDIold
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void DrawLine(Graphics g, Pen Pen, double PntAX, double PntAY, double PntBX, double PntBY)
     {
-        g.DrawLine(Pen, (float)(PntAX * M11 + M31), (float)(0.0 - (PntAX * M12 + PntAY * M22 - M32)), (float)(PntBX * M11 + M31), (float)(0.0 - (PntBX * M12 + PntBY * M22 - M32)));
+        g.DrawLine(Pen, (float)(PntAX * M11 + PntAY * M21 + M31), (float)(0.0 - (PntAX * M12 + PntAY * M22 - M32)), (float)(PntBX * M11 + PntBY * M21 + M31), (float)(0.0 - (PntBX * M12 + PntBY * M22 - M32)));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void DrawLine(Graphics g, Pen Pen, Vec2 PntA, Vec2 PntB)
     {
-        g.DrawLine(Pen, (float)(PntA.X * M11 + M31), (float)(0.0 - (PntA.X * M12 + PntA.Y * M22 - M32)), (float)(PntB.X * M11 + M31), (float)(0.0 - (PntB.X * M12 + PntB.Y * M22 - M32)));
+        g.DrawLine(Pen, (float)(PntA.X * M11 + PntA.Y * M21 + M31), (float)(0.0 - (PntA.X * M12 + PntA.Y * M22 - M32)), (float)(PntB.X * M11 + PntB.Y * M21 + M31), (float)(0.0 - (PntB.X * M12 + PntB.Y * M22 - M32)));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -222,7 +222,7 @@ public class MatGDIold
         for (int i = 0; i < Pnts.Length; i++)
         {
             Vec2 vec = Pnts[i];
-            array[i] = new PointF((float)(vec.X * M11 + M31), (float)(0.0 - (vec.X * M12 + vec.Y * M22 - M32)));
+            array[i] = new PointF((float)(vec.X * M11 + vec.Y * M21 + M31), (float)(0.0 - (vec.X * M12 + vec.Y * M22 - M32)));
         }
         if (Closed)
         {
@@ -241,7 +241,7 @@ public class MatGDIold
         for (int i = 0; i < Pnts.Count; i++)
         {
             Vec2 vec = Pnts[i];
-            array[i] = new PointF((float)(vec.X * M11 + M31), (float)(0.0 - (vec.X * M12 + vec.Y * M22 - M32)));
+            array[i] = new PointF((float)(vec.X * M11 + vec.Y * M21 + M31), (float)(0.0 - (vec.X * M12 + vec.Y * M22 - M32)));
         }
         if (Closed)
         {
@@ -260,7 +260,7 @@ public class MatGDIold
         for (int i = 0; i < Pnts.Count; i++)
         {
             Vec2 vec = Pnts[i];
-            list.Add(new PointF((float)(vec.X * M11 + M31), (float)(0.0 - (vec.X * M12 + vec.Y * M22 - M32))));
+            list.Add(new PointF((float)(vec.X * M11 + vec.Y * M21 + M31), (float)(0.0 - (vec.X * M12 + vec.Y * M22 - M32))));
         }
         // Dashes are built from the screen points collected in list.
         for (int j = 0; j < Pnts.Count - 1; j++)
