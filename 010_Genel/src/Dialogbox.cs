@@ -245,7 +245,8 @@ namespace Genel
 
             // The buffer is sized to the client area at construction, before any case below
             // resizes the form.
-            grafx = BufferedGraphicsManager.Current.Allocate(this.CreateGraphics(), this.ClientRectangle);
+            using (Graphics cg = this.CreateGraphics())
+                grafx = BufferedGraphicsManager.Current.Allocate(cg, this.ClientRectangle);
             switch (dialogbil.DialogTip)
             {
                 case DialogTip.Bilgi:
