@@ -139,6 +139,7 @@ namespace ZENTEZO.Editor.StructureElements.Crane
     {
         ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral[] cranes;
         private System.Windows.Window lastcranewindow;
+        private AccordionItem elementsItem;
 
         public CraneGeneralEditor()
         {
@@ -168,7 +169,12 @@ namespace ZENTEZO.Editor.StructureElements.Crane
                 ss.BeginInit();
                 ss.SetSource(collist.ToArray());
                 ss.EndInit();
-                explorer.Items.Add(new AccordionItem() { Header = Localizator.GetString(LocalizationCategory.Comans, "Crane Elements"), ItemsSource = new Object[] { ss } });
+                if (elementsItem != null)
+                {
+                    explorer.Items.Remove(elementsItem);
+                }
+                elementsItem = new AccordionItem() { Header = Localizator.GetString(LocalizationCategory.Comans, "Crane Elements"), ItemsSource = new Object[] { ss } };
+                explorer.Items.Add(elementsItem);
 
 
             }
