@@ -15,6 +15,7 @@ namespace ZENTEZO.Editor.StructureElements.BuiltUpColumns
     public partial class BuildUpsColumnsEditor : UserControl, IEditorControl
     {
         private ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroup[] beams;
+        private AccordionItem elementsItem;
 
         public BuildUpsColumnsEditor()
         {
@@ -55,8 +56,14 @@ namespace ZENTEZO.Editor.StructureElements.BuiltUpColumns
             columneditor.SetSource(beams[0].Columns);
             columneditor.EndInit();
 
-            // Both editors share one accordion item. Each call adds a new item.
-            explorer.Items.Add(new AccordionItem() { Header = Localizator.GetString(LocalizationCategory.Comans, "Truss Elements"), ItemsSource = new Object[] { columneditor,GG } });
+            // Both editors share one accordion item. Each call replaces the item added by the
+            // previous call.
+            if (elementsItem != null)
+            {
+                explorer.Items.Remove(elementsItem);
+            }
+            elementsItem = new AccordionItem() { Header = Localizator.GetString(LocalizationCategory.Comans, "Truss Elements"), ItemsSource = new Object[] { columneditor,GG } };
+            explorer.Items.Add(elementsItem);
 
         }
 
