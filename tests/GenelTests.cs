@@ -31,6 +31,7 @@ namespace Tests
         [InlineData("(2+3)*4-1,5", 18.5)]
         [InlineData("2^3-3*-2", 14)]
         [InlineData(" 3 + 4 * (1 + 1) ", 11)]
+        [InlineData("2(3+4)", 14)]
         public void CalculatorWorksOutExpressions(string denklem, double sonuc)
         {
             Assert.Equal(sonuc, HesapMak.YaziHesaplayici.Hesapla(denklem), 10);
