@@ -24,10 +24,18 @@ namespace Tests
             Assert.Equal(6.0 / 9, spc.Value(3.0), 9);  // 3.75·Tc·Td/T² beyond Td
             Assert.Equal(0.5, spc.Value(3.9), 9);      // floored at Beta (0.39 unfloored)
 
-            // Sd-Sa form: X = 4π²/T², Y scaled by the ground acceleration.
+            // Sd-Sa form: X = Sd = Sa·T²/(4π²), Y scaled by the ground acceleration.
             var sdsa = spc.Spect2SdSa();
-            Assert.Equal(4 * System.Math.PI * System.Math.PI, sdsa[10].X, 9);
+            Assert.Equal(3.0 * 0.4 / (4 * System.Math.PI * System.Math.PI), sdsa[10].X, 9);
             Assert.Equal(3.0 * 0.4, sdsa[10].Y, 9);
+
+            // Spectral displacement at T = 1 s: Sa·g·T²/(4π²) with Sa = 3.0·0.4 (in g).
+            Assert.Equal(3.0 * 0.4 * 9.80665 / (4 * System.Math.PI * System.Math.PI), spc.Value_Sde(1.0), 9);
+
+            // A copy of a code spectrum keeps its own points.
+            var copy = (AnalDeprem.Spectrum)spc.Copy();
+            Assert.Equal(3.0, copy.Value(1.0), 9);
+            Assert.Equal(0.5, copy.Value(3.9), 9);
         }
 
         [Fact]
