@@ -43,6 +43,21 @@ namespace Tests
             Assert.Equal(25 / 3.75 / 9, mode.MassRatioY, 12);
         }
 
+        // One degree of freedom of mass 1, force 1 along X, two equal modes φ = [1]: each mode's
+        // Mφ = 1 and mgg = 1 · 1, so r = 1 and its X ratio is 1; its X term φ·mgg·F·ratio = 1 is
+        // added by each of the three sign tests, Smaxplus = 3. The second mode's sums hold only
+        // its own terms, so they are the first's.
+        [Fact]
+        public void ForceBasedModalSumsOfEachModeHoldOnlyItsOwnTerms()
+        {
+            var modes = new[] { new ModalCaseResult { e_vectors = new[] { 1.0 } }, new ModalCaseResult { e_vectors = new[] { 1.0 } } };
+            var mass = new SparseMatrix { matdata = new double[] { 1 }, indices = new[] { 0 }, pointerB = new[] { 0 }, pointerE = new[] { 1 } };
+            ModalCaseResult.CalculateMassRatio(null, modes, 1, 1, 1, 1, mass, new[] { 1.0 }, new[] { 0.0 }, new[] { 0.0 });
+            Assert.All(modes, m => Assert.Equal(1, m.MassRatioX, 12));
+            Assert.All(modes, m => Assert.Equal(3, m.Smaxplus, 12));
+            Assert.All(modes, m => Assert.Equal(0, m.Smaxminus, 12));
+        }
+
         [Fact]
         public void LoadManagerRegistersEachCaseOnceAndClearsAutoLoads()
         {
@@ -130,6 +145,19 @@ namespace Tests
             spectrum.CalculateResponse(fe, new ZENTEZO.FiniteElements.SectionCuts.SectionCutGroups[0]);
 
             Assert.Equal(20387.36, fe.Shell4.Sum(s => Enumerable.Range(0, 4).Where(k => s.Nodes[k].Position.z == 0).Sum(k => spectrum.Shell4Forces[s.GlobalElementNumber * 24 + k * 6])), 2.0);
+        }
+
+        // A 1 m square four-node shell given two body forces of one case in its first AddLoad,
+        // 1000 and 500 N/m² down: its nodes carry (1000 + 500) · 1 m² = 1500 N down in all.
+        [Fact]
+        public void ShellKeepsEveryLoadOfItsFirstAddLoad()
+        {
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var shell = new Shell4FE(null, new NodeFE(new Vector3d(0, 0, 0)), new NodeFE(new Vector3d(1, 0, 0)), new NodeFE(new Vector3d(1, 1, 0)), new NodeFE(new Vector3d(0, 1, 0)), new ShellSection(0.2, "S"), new MaterialFE(3e10, 0));
+            shell.AddLoad(new LoadBodyForce { Element = shell, LoadPattern = dead, Vector = new Vector3d(0, 0, -1000), Csys = Csys.Global },
+                new LoadBodyForce { Element = shell, LoadPattern = dead, Vector = new Vector3d(0, 0, -500), Csys = Csys.Global });
+            var load = shell.CalculateLoadGlobal(dead);
+            Assert.Equal(-1500, Enumerable.Range(0, 4).Sum(k => load[6 * k + 2]), 9);
         }
 
         [Fact]
