@@ -31,7 +31,7 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 
             if (CoverInfo.Bottom != 0)
             {
-                RebarInfos.Add(frameinfo);
+                RebarInfos.Add(createframeinfo());
             }
 
         }
