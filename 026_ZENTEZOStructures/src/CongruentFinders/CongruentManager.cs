@@ -271,8 +271,8 @@ namespace ZENTEZO.Structures.CongruentFinders
             Parallel.ForEach(parts, prt =>
             {
                 infos.Add(new CongruentInfoAssembly(prt));
-                say++;
-                process(say, total, startyüzde, endyüzde);
+                int current = System.Threading.Interlocked.Increment(ref say);
+                process(current, total, startyüzde, endyüzde);
             });
             return infos.ToArray();
         }
