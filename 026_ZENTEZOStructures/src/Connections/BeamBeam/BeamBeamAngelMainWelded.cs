@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             LeftAngle.Angle.Horizentals = 2; LeftAngle.Length = 20;
 
             RightAngle = new PartClipAngle("BB-Angel2", Base, ReferanceSide.web2_H2, false, 20, 20, 95, 0, 10, 30, 30, 0); parts.Add(RightAngle);
-            RightAngle.NewPlane = Base.GetPlaneFromSide(ReferanceSide.web1_H2);
+            RightAngle.NewPlane = Base.GetPlaneFromSide(ReferanceSide.web2_H2);
             RightAngle.Location = new Base.Point3d(Base.Profile.Width / 2 - s/2, -Base.Profile.Height / 2 + 10, 0);
             RightAngle.Height = Profile1.Height - 2 * (Profile1.Depth + 10);
             RightAngle.Angle.Verticals = 0;
