@@ -58,9 +58,6 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             Part.EndPlate1.Id = 1;
             Part.EndPlate2.Id = 2;
 
-            Part.EndPlate1.Id = 3;
-            Part.EndPlate2.Id = 4;
-
             Part.BoltBottomPlate1 = new BoltPlatePlate();
 
 
