@@ -565,6 +565,7 @@ namespace Tests
             wall.ConcreRebarInfo.Update();
             var layers = ((ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ReatinWallConcreteInfo)wall.ConcreRebarInfo).RebarInfos;
             Assert.Equal(new[] { (0.05f, 0.07f), (0.05f, 0.07f) }, layers.Select(l => (l.TopAdvance, l.BottomAdvance)));
+            Assert.NotSame(layers[0], layers[1]);
             Assert.Equal(0, wall.ConcreRebarInfo.GetRebarSurfaceInfo().Direction.DistanceTo(new Vector3d(0, 0, 1)), 9);
         }
 
@@ -610,6 +611,11 @@ namespace Tests
 
             Assert.Equal(50, Assert.Single(info.RebarInfos).TopAdvance);
             Assert.Equal(0, info.GetRebarSurfaceInfo().Direction.DistanceTo(new Vector3d(-1, 0, 0)), 6);
+            // With a bottom cover of 70 as well, each face has a layer of its own (two objects).
+            footing.Cover.Bottom = 70;
+            info.Update();
+            Assert.Equal(new[] { (50f, 70f), (50f, 70f) }, info.RebarInfos.Select(l => (l.TopAdvance, l.BottomAdvance)));
+            Assert.NotSame(info.RebarInfos[0], info.RebarInfos[1]);
         }
     }
 
