@@ -3039,6 +3039,8 @@ namespace Tests
             (double, double)[] box(ZENTEZO.Structures.Connections.ConnectionParts.Part p) { var c = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray(); return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(q => q[i]), 3), System.Math.Round(c.Max(q => q[i]), 3))).ToArray(); }
             Assert.Equal(new[] { (2896.9, 2996.9), (2899.8, 3100.2) }, box(joint.LeftAngle));
             Assert.Equal(new[] { (3003.1, 3103.1), (2899.8, 3100.2) }, box(joint.RightAngle));
+            // Each angle's plane is the web face it stands on: x 2996.9 facing -x, x 3003.1 facing +x.
+            Assert.Equal(new[] { (-1d, 2996.9), (1d, 3003.1) }, new[] { joint.LeftAngle, joint.RightAngle }.Select(a => (System.Math.Round(a.NewPlane.Value.Normal.X, 6), System.Math.Round(a.NewPlane.Value.Origin.X, 3))));
             Assert.Equal(new[] { joint.LeftAngle, joint.RightAngle }, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.WeldedPart));
         }
         // The same IPE240 joined by the clip angles welded to the IPE300 and bolted through its
