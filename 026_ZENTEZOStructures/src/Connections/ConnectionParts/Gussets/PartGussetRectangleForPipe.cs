@@ -57,11 +57,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         }
 
         /// <summary>
-        /// The copy relies on the public parameterless constructor.
+        /// The copy relies on the public parameterless constructor and carries angle, B, H, the
+        /// corner chamfers and SideOfset.
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
-            var c = new PartGussetRectangleForPipe();
+            var c = new PartGussetRectangleForPipe() { angle = angle, B = B, H = H, InnerCornerChamfer = InnerCornerChamfer, OuterCornerChamfer = OuterCornerChamfer, SideOfset = SideOfset };
             return c;
         }
     }
