@@ -234,7 +234,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// </summary>
         public override Connections.ConnectionElement CreateCopy()
         {
-            GroupSectionMidPlate PartPlate = Activator.CreateInstance(GetType()) as GroupSectionMidPlate;
+            GroupSectionMidPlate PartPlate = Activator.CreateInstance(GetType(), true) as GroupSectionMidPlate;
             PartPlate.SectionCreator = SectionCreator.Copy() as THF;
             PartPlate.ParentFrame = ParentFrame;
             PartPlate.ParentFrame2 = ParentFrame2;
