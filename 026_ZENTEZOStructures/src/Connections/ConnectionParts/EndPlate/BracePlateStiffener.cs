@@ -311,13 +311,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
                 }
                 else
                 {
-                    // Otherwise the height is replaced, not added to, by one chord of radius r per
+                    // Otherwise the height grows by one chord of radius r per
                     // pair of rows. Example: r = 20, val = 12 gives 32 per pair.
                     bool cnt = item.RowCount % 2 == 0;
 
                     float rownum = (float)Math.Floor(item.RowCount / 2f);
                     float val = item.RowOfset - info.BoltHoleDiameter / 2;
-                    maxbheigth = (float)Math.Sqrt(r * r - val * val) * 2 * rownum;
+                    maxbheigth += (float)Math.Sqrt(r * r - val * val) * 2 * rownum;
                     if (cnt)
                         maxbheigth += val;
                     else
