@@ -20,8 +20,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
 
 
         /// <summary>
-        /// Equality compares only the runtime type, so two shapes of the same kind count as equal
-        /// whatever their sizes are.
+        /// Equal when the runtime type and all sizes and options match.
         /// </summary>
         public virtual bool IsEqual(AnchorShapeBase other)
         {
@@ -30,7 +29,14 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
             {
                 return false;
             }
-            return true;
+            return L == other.L && LTop == other.LTop && L_ÜstDişUzunluğu == other.L_ÜstDişUzunluğu && D == other.D
+                && BoltD == other.BoltD && BoltNumber == other.BoltNumber && BoltT == other.BoltT
+                && WasherD == other.WasherD && WasherT == other.WasherT
+                && TopWasherPlateD == other.TopWasherPlateD && TopWasherPlateT == other.TopWasherPlateT
+                && TopWasherVisible == other.TopWasherVisible && BottomWasherVisible == other.BottomWasherVisible
+                && TopWasherPlateVisible == other.TopWasherPlateVisible && BottomBoltVisible == other.BottomBoltVisible
+                && MinBoltOfsetLength == other.MinBoltOfsetLength && IsAutoSize == other.IsAutoSize
+                && IsAutoTopLength == other.IsAutoTopLength && BoltSizeAutomatic == other.BoltSizeAutomatic;
         }
 
 
