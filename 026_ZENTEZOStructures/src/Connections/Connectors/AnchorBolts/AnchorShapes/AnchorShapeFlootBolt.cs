@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
         }
 
         /// <summary>
-        /// Only the type is compared, so e, d and the bottom plate sizes never affect equality.
+        /// Besides the base sizes, e, d and the bottom plate sizes must match.
         /// </summary>
         public override bool IsEqual(AnchorShapeBase other)
         {
@@ -21,7 +21,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
             {
                 return false;
             }
-            return true;
+            return base.IsEqual(other) && e == ((AnchorShapeFlootBolt)other).e && d == ((AnchorShapeFlootBolt)other).d
+                && BottomPlateD == ((AnchorShapeFlootBolt)other).BottomPlateD && BottomPlateT == ((AnchorShapeFlootBolt)other).BottomPlateT;
         }
         public float e { get; set; }
 
