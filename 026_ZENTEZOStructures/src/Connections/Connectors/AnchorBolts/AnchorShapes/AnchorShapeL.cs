@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
         }
 
         /// <summary>
-        /// Only the type is compared, so a and b never make two L shapes differ.
+        /// Besides the base sizes, a and b must match.
         /// </summary>
         public override bool IsEqual(AnchorShapeBase other)
         {
@@ -21,7 +21,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
             {
                 return false;
             }
-            return true;
+            return base.IsEqual(other) && a == ((AnchorShapeL)other).a && b == ((AnchorShapeL)other).b;
         }
         public float a
         { get; set; }
