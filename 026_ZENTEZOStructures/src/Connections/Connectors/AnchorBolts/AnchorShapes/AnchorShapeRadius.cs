@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
         }
 
         /// <summary>
-        /// Only the type is compared, so a, b and c never make two radius shapes differ.
+        /// Besides the base sizes, a, b and c must match.
         /// </summary>
         public override bool IsEqual(AnchorShapeBase other)
         {
@@ -21,7 +21,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
             {
                 return false;
             }
-            return true;
+            return base.IsEqual(other) && a == ((AnchorShapeRadius)other).a && b == ((AnchorShapeRadius)other).b && c == ((AnchorShapeRadius)other).c;
         }
 
 
