@@ -636,6 +636,9 @@ namespace Tests
             Assert.Equal(new[] { 300.0, 900, 1500, 2100, 2700, 3300, 3900, 4500, 5100, 5700 }, studs.Select(s => System.Math.Round(s.FramePosition.x, 6)).Distinct().OrderBy(x => x));
             Assert.Equal(new[] { -30.0, 30 }, studs.Select(s => System.Math.Round(s.FramePosition.y, 6)).Distinct().OrderBy(y => y));
             Assert.All(studs, s => Assert.Equal(100, s.h));
+            // A stud copied on its own (CreateCopy) keeps its place on the flange.
+            var copy = Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Others.ShearStud>(studs[1].CreateCopy());
+            Assert.Equal(studs[1].FramePosition, copy.FramePosition);
         }
 
         // The top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on its top
@@ -1903,6 +1906,9 @@ namespace Tests
             joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
             Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
             Assert.Equal(new[] { (19.443, 29.043, -149.043, -139.443, 0d, 16d), (19.443, 29.043, 139.443, 149.043, 0d, 16d), (40d, 80d, 20d, 60d, 0d, 16d), (-80d, -40d, 20d, 60d, 0d, 16d) }, joint.GussetPlates.Select(Box));
+            // Its shear frame copied on its own (CreateCopy) is a shear frame of the same L and offsets.
+            var copy = Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Others.FoundationShearFrame>(joint.ShearFrame.CreateCopy());
+            Assert.Equal((joint.ShearFrame.L, joint.ShearFrame.OfsetX, joint.ShearFrame.OfsetY), (copy.L, copy.OfsetX, copy.OfsetY));
         }
 
         // The box base under an SHS 200x10 column leaning 1000 in 3000 (in mm) lies level: the
