@@ -636,6 +636,9 @@ namespace Tests
             Assert.Equal(new[] { 300.0, 900, 1500, 2100, 2700, 3300, 3900, 4500, 5100, 5700 }, studs.Select(s => System.Math.Round(s.FramePosition.x, 6)).Distinct().OrderBy(x => x));
             Assert.Equal(new[] { -30.0, 30 }, studs.Select(s => System.Math.Round(s.FramePosition.y, 6)).Distinct().OrderBy(y => y));
             Assert.All(studs, s => Assert.Equal(100, s.h));
+            // A stud copied on its own (CreateCopy) keeps its place on the flange.
+            var copy = Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Others.ShearStud>(studs[1].CreateCopy());
+            Assert.Equal(studs[1].FramePosition, copy.FramePosition);
         }
 
         // The top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on its top
@@ -1903,6 +1906,9 @@ namespace Tests
             joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
             Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
             Assert.Equal(new[] { (19.443, 29.043, -149.043, -139.443, 0d, 16d), (19.443, 29.043, 139.443, 149.043, 0d, 16d), (40d, 80d, 20d, 60d, 0d, 16d), (-80d, -40d, 20d, 60d, 0d, 16d) }, joint.GussetPlates.Select(Box));
+            // Its shear frame copied on its own (CreateCopy) is a shear frame of the same L and offsets.
+            var copy = Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Others.FoundationShearFrame>(joint.ShearFrame.CreateCopy());
+            Assert.Equal((joint.ShearFrame.L, joint.ShearFrame.OfsetX, joint.ShearFrame.OfsetY), (copy.L, copy.OfsetX, copy.OfsetY));
         }
 
         // The box base under an SHS 200x10 column leaning 1000 in 3000 (in mm) lies level: the
@@ -3039,6 +3045,8 @@ namespace Tests
             (double, double)[] box(ZENTEZO.Structures.Connections.ConnectionParts.Part p) { var c = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray(); return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(q => q[i]), 3), System.Math.Round(c.Max(q => q[i]), 3))).ToArray(); }
             Assert.Equal(new[] { (2896.9, 2996.9), (2899.8, 3100.2) }, box(joint.LeftAngle));
             Assert.Equal(new[] { (3003.1, 3103.1), (2899.8, 3100.2) }, box(joint.RightAngle));
+            // Each angle's plane is the web face it stands on: x 2996.9 facing -x, x 3003.1 facing +x.
+            Assert.Equal(new[] { (-1d, 2996.9), (1d, 3003.1) }, new[] { joint.LeftAngle, joint.RightAngle }.Select(a => (System.Math.Round(a.NewPlane.Value.Normal.X, 6), System.Math.Round(a.NewPlane.Value.Origin.X, 3))));
             Assert.Equal(new[] { joint.LeftAngle, joint.RightAngle }, joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.WeldedPart));
         }
         // The same IPE240 joined by the clip angles welded to the IPE300 and bolted through its

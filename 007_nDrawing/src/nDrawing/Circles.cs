@@ -60,7 +60,8 @@ namespace nDrawing
 
         public void Remove(Entity item)
         {
-            // Unlike Clear, removal here leaves any database list untouched.
+            // As in Clear, the database list, the own list and the shared list are updated.
+            if (item is Circle circle) RemoveFromDatabase(circle);
             innerList.Remove(item);
             AEC.Config.List.Remove(item);
         }
@@ -73,20 +74,19 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Index, Last and Count read the shared entity list, which also holds entities of other
-        /// kinds, so a cast can fail.
+        /// Index, Last and Count read this collection's own list, which holds only circles.
         /// </summary>
-        public Circle this[int No] => (Circle)AEC.Config.List[No];
+        public Circle this[int No] => (Circle)innerList[No];
 
-        public Circle Last { get => (Circle)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Circle Last { get => (Circle)innerList.Last(); set => Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
             // Each circle is dropped from the database and the shared list before the own list is
             // emptied.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Circle)entity);
                 AEC.Config.List.Remove(entity);

@@ -78,25 +78,22 @@ namespace nDrawing
         public Dimension AddRotated(Vec2 DefPoint1, Vec2 DefPoint2, double LinePosHorDist)
         {
             // The line sits LinePosHorDist straight above the midpoint, at rotation 0. The inner
-            // AddRotated already adds d, so the Add that follows adds it a second time.
+            // AddRotated already adds d.
             Dimension d = AddRotated(DefPoint1, DefPoint2, DefPoint1 + (DefPoint2 - DefPoint1) / 2 + new Vec2(0, LinePosHorDist), 0);
-            Add(d);
             return d;
         }
 
         public Dimension AddRotated(double DefPoint1X, double DefPoint1Y, double DefPoint2X, double DefPoint2Y, double LinePosHorDist)
         {
             Vec2 DefPoint1 = new Vec2(DefPoint1X, DefPoint1Y), DefPoint2 = new Vec2(DefPoint2X, DefPoint2Y);
-            // Same as the Vec2 form: midpoint plus a vertical offset, and d is added twice.
+            // Same as the Vec2 form: midpoint plus a vertical offset, and the inner call adds d.
             Dimension d = AddRotated(DefPoint1, DefPoint2, DefPoint1 + (DefPoint2 - DefPoint1) / 2 + new Vec2(0, LinePosHorDist), 0);
-            Add(d);
             return d;
         }
 
         public Dimension AppendLast(double DefPoint2x, double DefPoint2y)
         {
-            // Only DefPoint2 of the most recent entry in the shared list is moved; that entry must
-            // be a Dimension or the cast throws.
+            // Only DefPoint2 of the most recent dimension of this collection is moved.
             Dimension _ = Last;
             _.DefPoint2 = new Vec2(DefPoint2x, DefPoint2y);
             return _;
@@ -125,20 +122,19 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// These read the shared list of all kinds, so an entry that is not a Dimension fails the
-        /// cast.
+        /// These read this collection's own list of dimensions.
         /// </summary>
-        public Dimension this[int No] => (Dimension)AEC.Config.List[No];
+        public Dimension this[int No] => (Dimension)innerList[No];
 
-        public Dimension Last { get => (Dimension)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Dimension Last { get => (Dimension)innerList.Last(); set => Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
             // Each dimension is dropped from the database and the shared list before this list is
             // emptied.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Dimension)entity);
                 AEC.Config.List.Remove(entity);

@@ -80,7 +80,8 @@ namespace nDrawing
 
         public void Remove(Entity item)
         {
-            // The database list is not touched here, only this list and the shared list.
+            // The database list, this list and the shared list are updated.
+            if (item is Text text) RemoveFromDatabase(text);
             innerList.Remove(item);
             AEC.Config.List.Remove(item);
         }
@@ -93,19 +94,18 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Index, Last and Count use the shared list of all entity kinds, so a non-text entry fails
-        /// the cast.
+        /// Index, Last and Count use this collection's own list of texts.
         /// </summary>
-        public Text this[int No] => (Text)AEC.Config.List[No];
+        public Text this[int No] => (Text)innerList[No];
 
-        public Text Last { get => (Text)AEC.Config.List.Last(); set => AEC.Config.List.Add(value); }
+        public Text Last { get => (Text)innerList.Last(); set => Add(value); }
 
-        public int Count => AEC.Config.List.Count;
+        public int Count => innerList.Count;
 
         public void Clear()
         {
             // Database and shared-list entries are removed per text before this list is emptied.
-            foreach (var entity in innerList)
+            foreach (var entity in innerList.ToList())
             {
                 RemoveFromDatabase((Text)entity);
                 AEC.Config.List.Remove(entity);

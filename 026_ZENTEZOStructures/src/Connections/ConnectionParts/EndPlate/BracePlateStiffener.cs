@@ -311,13 +311,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
                 }
                 else
                 {
-                    // Otherwise the height is replaced, not added to, by one chord of radius r per
+                    // Otherwise the height grows by one chord of radius r per
                     // pair of rows. Example: r = 20, val = 12 gives 32 per pair.
                     bool cnt = item.RowCount % 2 == 0;
 
                     float rownum = (float)Math.Floor(item.RowCount / 2f);
                     float val = item.RowOfset - info.BoltHoleDiameter / 2;
-                    maxbheigth = (float)Math.Sqrt(r * r - val * val) * 2 * rownum;
+                    maxbheigth += (float)Math.Sqrt(r * r - val * val) * 2 * rownum;
                     if (cnt)
                         maxbheigth += val;
                     else
@@ -342,8 +342,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             B = Math.Max(30f, moz * 20f);
             // When Dir is close to perpendicular to EdgeDir (dot below 0.3), the top and bottom
             // take the bolt heights; otherwise they take the width and B.
-            HofsetTop = this.Dir.Dot(EdgeDir) < 0.3f? maxbheigth + dir : maxbwidth + dir;
-            HofsetBottom = this.Dir.Dot(EdgeDir) < 0.3f ? maxbheigthh : B;
+            HofsetTop = Math.Abs(this.Dir.Dot(EdgeDir)) < 0.3f? maxbheigth + dir : maxbwidth + dir;
+            HofsetBottom = Math.Abs(this.Dir.Dot(EdgeDir)) < 0.3f ? maxbheigthh : B;
 
             Thickness = info.Thickness;
 
