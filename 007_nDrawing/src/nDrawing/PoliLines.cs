@@ -203,13 +203,7 @@ namespace nDrawing
             // given, so it should already have unit length.
             Vec2 dirX = DirXNorm * w / 2, dirY = DirXNorm.Vcw() * h / 2;
             // The four corners are built from both half extents, so the rotation is kept.
-            PoliLine poliline = new PoliLine();
-            poliline.Closed = true;
-            poliline.Add(Center - dirX - dirY);
-            poliline.Add(Center + dirX - dirY);
-            poliline.Add(Center + dirX + dirY);
-            poliline.Add(Center - dirX + dirY);
-            return Add(poliline);
+            return Add(true, Center - dirX - dirY, Center + dirX - dirY, Center + dirX + dirY, Center - dirX + dirY);
         }
 
         public PoliLine AddRectange(Vec2 Pnt1, Vec2 Pnt2, double w)

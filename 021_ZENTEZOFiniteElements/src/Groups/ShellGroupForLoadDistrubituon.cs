@@ -116,7 +116,8 @@ namespace ZENTEZO.FiniteElements.Groups
             // The transpose maps points into the local frame. The result is flat, with point i at
             // indices 3i, 3i+1 and 3i+2.
             var copkovan = matrix.Transpose().LinearTransform(points);
-            Func<Vector3d, Vector3d> toLocal = p => { var t = matrix.Transpose().LinearTransform(new[] { p }); return new Vector3d(t[0], t[1], t[2]); };
+            var transpose = matrix.Transpose();
+            Func<Vector3d, Vector3d> toLocal = p => { var t = transpose.LinearTransform(new[] { p }); return new Vector3d(t[0], t[1], t[2]); };
             var newlist = new List<Vector3d>();
             var newtags = new List<Label>();
             var newlistInner = new List<Vector3d>();
