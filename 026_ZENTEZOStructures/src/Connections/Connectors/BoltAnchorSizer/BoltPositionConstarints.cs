@@ -295,9 +295,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer
 				double cos = 1;
 				// When the haunch direction has X exactly 0, the beam direction is used in place
 				// of the haunch direction for the angle with the end plate normal.
-				if (bolthounchdirection.X == 0) cos = beamdirection.Angle(endplatenormal);
-				else cos = bolthounchdirection.Angle(endplatenormal);
-				// This adds half the plate thickness multiplied by the value returned by Angle;
+				if (bolthounchdirection.X == 0) cos = Math.Cos(beamdirection.Angle(endplatenormal));
+				else cos = Math.Cos(bolthounchdirection.Angle(endplatenormal));
+				// This adds half the plate thickness multiplied by the cosine of the angle returned by Angle;
 				// for example a 20 mm plate with a value of 1 gives 0.01 m.
 				dist += (float)(cos * platethick / 2);
 			}
