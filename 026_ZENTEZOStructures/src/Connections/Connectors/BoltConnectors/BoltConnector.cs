@@ -90,6 +90,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public Vector3d CalculateBoltGroupCenter()
         {
             int n = BoltsPositions.Length;
+            if (n == 0)
+                return new Vector3d(0, 0, 0);
             return new Vector3d(BoltsPositions.Select(k => k.x).Sum(k => k) / n, BoltsPositions.Select(k => k.y).Sum(k => k) / n, 0);
         }
         #endregion
