@@ -53,7 +53,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 }
             }
 
-            AllBolts = lst;
+            if (lst.Count > 0 || AllBolts == null)
+                AllBolts = lst;
         }
 
         /// <summary>
