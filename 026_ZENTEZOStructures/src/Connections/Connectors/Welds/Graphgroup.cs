@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
             //check connections
             weldsegment[] segments = weldsegment.create(p1,p2,v1,v2,v3);
             List<Graphgroup> groups = new List<Graphgroup>();
-            // The first group whose last segment finds a connected segment gets that segment. If
+            // The first group whose last segment connects to the current item gets that item. If
             // no group does, the current item starts a new group.
             foreach (var item in segments)
             {
@@ -32,10 +32,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
                 {
                     // Which end matched is not read here.
                     weldsegment.connecttype cı;
-                    var connectedseg=group.lastsegment.findconnectedsegment(segments, out cı);
+                    var connectedseg=group.lastsegment.findconnectedsegment(new weldsegment[] { item }, out cı);
                     if (connectedseg!=null)
                     {
-                        group.add(connectedseg);
+                        group.add(item);
                         add = true;
                         break;
                     }
