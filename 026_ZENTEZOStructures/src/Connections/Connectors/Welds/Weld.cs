@@ -99,6 +99,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
             newweld.SelectSectionInfoIndex = this.SelectSectionInfoIndex;
             newweld.IsSetmaxWeld = IsSetmaxWeld;
             newweld.IsFullWeld = IsFullWeld;
+            newweld.FullWeldMode = FullWeldMode;
+            newweld.PositionType = PositionType;
+            newweld.WeldSectionSelector = WeldSectionSelector?.CreateCopy();
             return newweld;
         }
         #endregion
