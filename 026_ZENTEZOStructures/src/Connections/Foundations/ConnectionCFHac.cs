@@ -201,7 +201,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
             var e = SingleColumn.EndPointOnColumn.GetTranslatedPoint(ds).SetInPlaneElement(ccp);
             var cutinfos = new InnerGeneralPlate.ColumnCutInfo[2]
                {
-                    new InnerGeneralPlate.ColumnCutInfo(s,s.GetTranslatedPoint(DirectionOnColumn.Web * ccp.CutAboveValue)?? (s - DirectionOnColumn.Web * 100 * WD.UFloat.mm)),
+                    new InnerGeneralPlate.ColumnCutInfo(s,s.GetTranslatedPoint(DirectionOnColumn.Web * ccp.CutAboveValue)?? (s + DirectionOnColumn.Web * 100 * WD.UFloat.mm)),
                     new InnerGeneralPlate.ColumnCutInfo(e,e.GetTranslatedPoint(DirectionOnColumn.Web * ccp.CutAboveValue)?? (e + DirectionOnColumn.Web*100*WD.UFloat.mm))
                };
             cutinfos[0].ReferencePointOnColumn = s;
