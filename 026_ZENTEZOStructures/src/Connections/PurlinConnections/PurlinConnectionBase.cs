@@ -26,7 +26,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             SubFrame = subframes;
 
             CreateConnection(new Frame[] { mainframe, subframes });
-            Name = "Purlin Cleat Plate Connection";
+            Name = GetType().Name;
 
 
         }
