@@ -234,13 +234,13 @@ namespace ZENTEZO.Structures.Connections.Truses
             // Each bottom plate takes half of TotalpinTotalForce, divided by its own limb's
             // section area. For example, a total of 120000 and an area of 4000 give 60000 / 4000 =
             // 15. The force is cast to float before the division.
-            this.TrussBottomPlate1.Reset(true, (float)(TotalpinTotalForce / 2) / area_1);
+            this.TrussBottomPlate1.Reset(true, area_1 > 0 ? (float)(TotalpinTotalForce / 2) / area_1 : 0);
 
             // Same rule as for limb 0, but limb 1's area sizes the second bottom plate. So the two
             // plates can differ when the limbs have different sections.
             var sectiondata2 = Limbs[1].CreaterParameters.Where(x => x is SectionDataAreaInfo).Select(x => (SectionDataAreaInfo)x).FirstOrDefault();
             var area_2 = sectiondata2?.SectionData?.Area ?? 0;
-            this.TrussBottomPlate2.Reset(true, (float)(TotalpinTotalForce / 2) / area_2);
+            this.TrussBottomPlate2.Reset(true, area_2 > 0 ? (float)(TotalpinTotalForce / 2) / area_2 : 0);
         }
 
         /// <summary>
