@@ -23,8 +23,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 
             CreateCut();
 
-            // The plate is created once; later calls only re-apply the bottom cut to the same
-            // object.
+            // The plate is created once; later calls re-apply the bottom cut to the same
+            // object and add it to the parts again.
             if (BracePlate ==null)
             {
                 BracePlate = new TrussBracePlate(SubFrame[0], mainFrame[0]);
@@ -36,6 +36,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             else
             {
                 BracePlate.ApplyCut(BottomCut, GeometryType.NotSet);
+                Parts.Add(BracePlate);
             }
 
             addkapatmalevhası();
