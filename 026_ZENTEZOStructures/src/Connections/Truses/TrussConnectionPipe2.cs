@@ -23,6 +23,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         public BraceGusset BracePlate { get; set; }
 
+        private bool partOffsetsApplied;
+
         public override void SetPartsInner()
         {
             base.SetPartsInner();
@@ -80,8 +82,9 @@ namespace ZENTEZO.Structures.Connections.Truses
             rowleft.Spacing = (float)bracesection.WidthOfSectionRightFlange + 50;
 
             rowleft.ShapeType = TypeOfWorkingShape.CopyOfParent;
-            // This subtracts from the current value, so each call moves the row another 2.5.
-            rowleft.Distance1 = rowleft.Distance1 - 2.5f;
+            // This subtracts 2.5 from the current value, once per connection.
+            if (!partOffsetsApplied)
+                rowleft.Distance1 = rowleft.Distance1 - 2.5f;
             rowleft.NumberOfBolts = 2;
 
             var rowUpper = BoltAssembly1.Position.GetRow(RowPositionsEnum.Upper);
@@ -104,10 +107,12 @@ namespace ZENTEZO.Structures.Connections.Truses
             // ForceScale is on only for the centre-point change and off again at once, so later
             // edits to the cut are not forced.
             cut.ForceScale = true;
-            // Halves the current centre point, for example (100, 40) to (50, 20); a second call
-            // halves it again.
-            cut.CenterPoint *= .5f;
+            // Halves the current centre point, for example (100, 40) to (50, 20); this is done
+            // once per connection.
+            if (!partOffsetsApplied)
+                cut.CenterPoint *= .5f;
             cut.ForceScale = false;
+            partOffsetsApplied = true;
         }
 
         protected virtual void CreateCut()
