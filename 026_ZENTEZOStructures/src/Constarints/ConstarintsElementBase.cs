@@ -90,9 +90,9 @@ namespace ZENTEZO.Structures.Constarints
                                 {
                                     // The value becomes null when the source has no suitably named
                                     // parameter, which overwrites the target.
-                                    pro.Value = c.UserParameters.FirstOrDefault(x =>
+                                    pro.Value = this.UserParameters.FirstOrDefault(x =>
                                     !(x is MacroPropertyProperty) && IsSuitableName(x) &&
-                                    x.Name == s + this.Name)?.Value;
+                                    x.Name == s)?.Value;
                                 }
 
                             }
@@ -144,9 +144,9 @@ namespace ZENTEZO.Structures.Constarints
                                                  && x.Name == property.Name + this.Name);
                                         if (pro != null)
                                         {
-                                            pro.Value = c.UserParameters.FirstOrDefault(x =>
+                                            pro.Value = elements.UserParameters.FirstOrDefault(x =>
                                             !(x is MacroPropertyProperty) && IsSuitableName(x)
-                                            && x.Name == property.Name + this.Name)?.Value;
+                                            && x.Name == property.Name)?.Value;
                                         }
                                     }
 
