@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Constarints
         }
 
         public ConstraintPair(ConstarintsElementBase element1, ConstarintsElementBase element2, string property1, string property2)
-            : base(element1, element2)
+            : base(new ConstarintsElementBase[] { element1, element2 })
         {
             this.proname1 = property1;
             this.proname2 = property2;
