@@ -50,7 +50,7 @@ namespace ZENTEZO.Structures.DesingCodes
            
 
             // A null solver or tclManager throws NullReferenceException here.
-            return solver.tclManager.LoadCaseBases.ToArray();
+            return CreateLoadsPreAnalysisInner(solver);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace ZENTEZO.Structures.DesingCodes
         public LoadCaseBase[] CreateLoadsAfterAnalysis(Solver solver)
         {
            
-            return solver.tclManager.LoadCaseBases.ToArray();
+            return CreateLoadsAfterAnalysisInner(solver);
         }
 
 
