@@ -195,10 +195,9 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.Steel
                             // effects Calculate has on the result objects.
                             var hesapmsg1 = failcalc.Calculate().Message;  
                             var hesapmsg2 = failcalc2.Calculate().Message;
-                            // Only ShakeCombination types are collected. The same combination can
-                            // be added more than once when it appears on several segments, because
-                            // nothing removes duplicates.
-                            combinations.AddRange(seg.Loads.Combinations.OfType<LoadCombination>().Where(c => c.Type == LoadCombinationType.ShakeCombination));
+                            // Only ShakeCombination types are collected. A combination already
+                            // gathered from an earlier segment is not added again.
+                            combinations.AddRange(seg.Loads.Combinations.OfType<LoadCombination>().Where(c => c.Type == LoadCombinationType.ShakeCombination && !combinations.Contains(c)));
 
 
 
