@@ -38,13 +38,13 @@ namespace ZENTEZO.Structures.DesingCodes
        
 
         /// <summary>
-        /// The value is fixed at 1.0 and the minimum at 0.1, so only maxsafefactor changes the grey
-        /// shade. Example: max 1.9 gives newVal 0.5 and grey (128,128,128).
+        /// The value is SafeFactor and the minimum is fixed at 0.1, so SafeFactor and maxsafefactor set the grey
+        /// shade. Example: SafeFactor 1.0 with max 1.9 gives newVal 0.5 and grey (128,128,128).
         /// </summary>
         public Color GetColor(float maxsafefactor)
         {
            
-                return GetColor(1.0f, 0.1f, maxsafefactor);
+                return GetColor(SafeFactor, 0.1f, maxsafefactor);
             
         }
 
