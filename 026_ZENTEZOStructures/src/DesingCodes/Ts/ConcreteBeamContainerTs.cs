@@ -16,7 +16,7 @@ public class ConcreteBeamContainerTs:FrameResultContainerBase {
 	/// </summary>
 	public override void Calculate(LoadCombination[] combinations) {
         // Query is lazy and parallel, so the foreach below is what triggers evaluation.
-        var results=_frame.Informations.AsParallel().Select(p=>p as ConcreteBeamResultTs);
+        var results=_frame.Informations.AsParallel().AsOrdered().Select(p=>p as ConcreteBeamResultTs);
         foreach(var r in results){
             r.Calculate(combinations);
         }
