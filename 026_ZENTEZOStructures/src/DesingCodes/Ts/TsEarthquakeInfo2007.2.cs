@@ -15,17 +15,17 @@ public partial class TsEarthquakeInfo2007 : CodeInfoBase
 
     private StructureType structuretypey = StructureType.BetonÇtPerdeC_BET2;
 
-    public CerceveTıpı CerceveTıpıX;
+    public CerceveTıpı CerceveTıpıX = CerceveTıpı.Perde;
 
-    public CerceveTıpı CerceveTıpıY;
+    public CerceveTıpı CerceveTıpıY = CerceveTıpı.Moment;
 
-    public CaprazTıpı CaprazTıpıX;
+    public CaprazTıpı CaprazTıpıX = CaprazTıpı.YoxHesap;
 
-    public CaprazTıpı CaprazTıpıY;
+    public CaprazTıpı CaprazTıpıY = CaprazTıpı.YoxHesap;
 
-    public PerdeTıpı PerdeTipiX;
+    public PerdeTıpı PerdeTipiX = PerdeTıpı.PerdeOlmayanYapı;
 
-    public PerdeTıpı PerdeTipiY;
+    public PerdeTıpı PerdeTipiY = PerdeTıpı.UsdekiAğırlığınOn;
 
     private bool _ötelemeSınırıYüzdeElli;
 
