@@ -56,7 +56,7 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
 
     /// <summary>
     /// Works out the top-force and base-shear coefficients for each direction from the period band.
-    /// Below Ta the shear is scaled by (Tb/T)^0.83, and above Tb by Tb/T. For blocks taller than 25
+    /// Below Ta the shear is scaled by (T/Ta)^0.83, and above Tb by Tb/T. For blocks taller than 25
     /// the coefficient is held to at least 0.18.
     /// </summary>
     public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, BuildingBlock block)
@@ -89,7 +89,7 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         else if (TimePeriodX < Ta())
         {
             tepeFx = (float)0.1 * num * 1.5f * (float)Structures.Steel.Eurocode.SteelOverwrites.g;
-            float num2 = (float)Math.Pow(Tb() / TimePeriodX, 0.8299999833106995);
+            float num2 = (float)Math.Pow(TimePeriodX / Ta(), 0.8299999833106995);
             vtex_notmin = (2f / Rx) * 1.5f * (float)0.1 * num2 * num;
             if (vtex_notmin < vtex)
             {
@@ -119,7 +119,7 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         else if (TimePeriodY < Ta())
         {
             tepeFy = 0.1f * num * 1.5f * (float)Structures.Steel.Eurocode.SteelOverwrites.g;
-            float num3 = (float)Math.Pow(Tb() / TimePeriodY, 0.8299999833106995);
+            float num3 = (float)Math.Pow(TimePeriodY / Ta(), 0.8299999833106995);
             vtey_notmin = (2f / Ry) * 1.5f * 0.1f * num3 * num;
             if (vtey_notmin < vtey)
             {
