@@ -18,9 +18,9 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override float GetMassEksantiriste()
     {
-        // Mass eccentricity ratio used by callers: 0.15 of the plan dimension, so a 20 m side
-        // gives a 3 m offset.
-        return 0.15f;
+        // Mass eccentricity ratio used by callers: 0.05 of the plan dimension, so a 20 m side
+        // gives a 1 m offset.
+        return 0.05f;
     }
 
     /// <inheritdoc/>
