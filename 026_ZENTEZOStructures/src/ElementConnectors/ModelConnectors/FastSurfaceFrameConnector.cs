@@ -79,14 +79,16 @@ namespace ZENTEZO.Structures.ElementConnectors.ModelConnectors
 
                         // Only a surface meeting a frame is linked here. Its edges are linked in
                         // parallel, so EdgeFrameLinker.Update runs at the same time for one frame.
-                        if (otherisframe && element is SurfaceElement)
+                        if ((otherisframe && element is SurfaceElement) || (elementisframe && otherelement is SurfaceElement))
                         {
-                            var edgs = element.GetSurfaceEdgeConnectivityModels();
+                            var surface = otherisframe ? element : otherelement;
+                            var frame = (otherisframe ? otherelement : element) as Frame;
+                            var edgs = surface.GetSurfaceEdgeConnectivityModels();
 
                             Parallel.For(0, edgs.Length, (edgeindex) =>
                             {
                                 var edge = edgs[edgeindex];
-                                (new EdgeFrameLinker(otherelement as Frame, edge)).Update();
+                                (new EdgeFrameLinker(frame, edge)).Update();
                             });
 
                         }
