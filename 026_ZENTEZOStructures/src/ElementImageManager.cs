@@ -102,9 +102,8 @@ namespace ZENTEZO.Structures
         public static System.Linq.IGrouping<string, StructureGroup>[] GetStructureGroupGrouping()
         {
             // Groups that share a GroupName end up in one bucket, keyed by that name. If
-            // GetAllGroups yields null, GroupBy throws ArgumentNullException instead of returning
-            // an empty array.
-            return GetAllGroups().GroupBy(c => c.GroupName).ToArray();
+            // GetAllGroups yields null, an empty array is returned.
+            return (GetAllGroups() ?? new StructureGroup[0]).GroupBy(c => c.GroupName).ToArray();
         }
 
         /// <summary>
