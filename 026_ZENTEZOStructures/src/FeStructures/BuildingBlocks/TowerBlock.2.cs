@@ -35,9 +35,8 @@ public partial class TowerBlock : AutoSavable
                     for (int i = 0; i < tr.Length; i++)
                     {
                         TowerBlock item = tr[i];
-                        // Exact equality between a double elevation and a float-cast distance.
-                        // Nearly equal values do not match.
-                        if (item.Zmin == (float)a.EndNodeConnections.ConnectElements.Frames[0].P0().DistanceTo(a.PointInZmax(item.Zmin)))
+                        // Equality between the elevation and the distance, both compared as float.
+                        if ((float)item.Zmin == (float)a.EndNodeConnections.ConnectElements.Frames[0].P0().DistanceTo(a.PointInZmax(item.Zmin)))
                         {
                             a.Tower = item;
                             break;
@@ -99,10 +98,9 @@ public partial class TowerBlock : AutoSavable
         var blokl = blocks;
         while (blokl.Any())
         {
-            // Reads the last tower before any has been added. With a non-empty input list, this
-            // throws on the first pass.
-            int kl = towers[^1].GetLastStoryIndex();
-            if (kl == -1)
+            // Before any tower has been added, starts from the first story.
+            int kl = towers.Count == 0 ? -1 : towers[^1].GetLastStoryIndex();
+            if (kl == -1 && towers.Count > 0)
             {
                 return [];
             }
