@@ -103,7 +103,9 @@ namespace ZENTEZO.Structures.FemModels
 
         public override StructureElement[] GetConstraintsElements()
         {
-            return (new StructureElement[] { MainFrame, MainFrame });
+            var elements = new List<StructureElement> { MainFrame };
+            elements.AddRange(OtherFrames);
+            return (elements.ToArray());
         }
 
         /// <summary>
