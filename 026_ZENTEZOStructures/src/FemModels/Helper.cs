@@ -128,7 +128,7 @@ namespace ZENTEZO.Structures.FemModels
         /// <summary>
         /// Builds two points along the frame and returns the floor closest to that line among those
         /// found near the end point. When a start or end lies in the geometry and floors are found
-        /// near the start, the polygon centre is used in place of that point.
+        /// near that point, the polygon centre is used in place of that point.
         /// </summary>
         public static Floor selectelemetn(Floor[] floors, Frame frame)
         {
@@ -155,9 +155,8 @@ namespace ZENTEZO.Structures.FemModels
             if (frame.PointInGeometryEnd)
             {
                 floors2 = floors.GetCloseToPoint3D(frame.EndPoint, 0.01);
-                // This tests floors1, the start-point set, even though floors2 has just been
-                // computed for the end point.
-                if (floors1.Count > 0)
+                // This tests floors2, the set just computed for the end point.
+                if (floors2.Count > 0)
                 {
                     domainpoints.Add(frame.GraphicsData.GetPolygonCenter());
                 }
