@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.FrameArray
     {
         public ArrayFrame(Chord firschord, Chord seconschord, SplitInfo SplitInfo)
         {
-           
+            this.SplitInfo = SplitInfo;
         }
 
         #region property
@@ -124,26 +124,42 @@ namespace ZENTEZO.Structures.FrameArray
 
         }
 
+        private bool directionCheckRunning;
+
         private bool ControlSameDirection()
         {
+            // While the check itself lays out the points, the division is taken as not inverted.
+            if (directionCheckRunning)
+                return true;
+            Vector3d[] segmentPoints;
+            directionCheckRunning = true;
+            try
+            {
+                segmentPoints = this.GetSegmentPoints();
+            }
+            finally
+            {
+                directionCheckRunning = false;
+            }
             // Compares the heading in the XZ plane from the first point to the third with the
             // heading from the last chord 1 point to the second-to-last point overall.
-            var pt1 = this.GetSegmentPoints().First();
+            var pt1 = segmentPoints.First();
 
-            var Mesh1 = this.GetSegmentPoints().ElementAt(2);
+            var Mesh1 = segmentPoints.ElementAt(2);
             var vecm1m2 = Mesh1 - pt1;
             // Adding 2π before the modulo maps the Atan2 result from (-π, π] into [0, 2π).
             var angle1 = (Math.Atan2(vecm1m2[2], vecm1m2[0]) + 2 * Math.PI) % (2 * Math.PI);
             /////
-            var ptEnd = this.GetSegmentPoints().ElementAt(this.GetSegmentPoints().Length / 2 - 1);
-            var Meshend = this.GetSegmentPoints().ElementAt(this.GetSegmentPoints().Length - 2);
+            var ptEnd = segmentPoints.ElementAt(segmentPoints.Length / 2 - 1);
+            var Meshend = segmentPoints.ElementAt(segmentPoints.Length - 2);
             var vecmEnd = Meshend - ptEnd;
             var anglend = (Math.Atan2(vecmEnd[2], vecmEnd[0]) + 2 * Math.PI) % (2 * Math.PI);
 
 
-            // The difference is taken as plain degrees with no wrap-around, so headings of 359 and
-            // 1 degrees count as 358 apart.
+            // The difference is taken in degrees with wrap-around, so headings of 359 and
+            // 1 degrees count as 2 apart.
             var yonfarkı = Math.Abs((anglend - angle1) * 180 / Math.PI);
+            yonfarkı = Math.Min(yonfarkı, 360 - yonfarkı);
 
             // Directions within 5 degrees count as the same; otherwise SplitChords inverts the
             // division.
@@ -250,8 +266,8 @@ namespace ZENTEZO.Structures.FrameArray
 
             // With n1 = 4 and both offsets 0, the parameters run from 0 to 0.75 in steps of 0.25.
             // Each whole offset unit moves the range by one step.
-            var devider1 = ZENTEZO.Graphics.MathNet.Numerics.Generate.LinearSpaced(N1 + 1, 0 + chord1startofset * inter1, 1 - inter1 + (int)chord1endofset * inter1);
-            var devider2 = ZENTEZO.Graphics.MathNet.Numerics.Generate.LinearSpaced(N2 + 1, 0 + chord2startofset * inter2, 1 - inter2 + (int)chord2endofset * inter2);
+            var devider1 = ZENTEZO.Graphics.MathNet.Numerics.Generate.LinearSpaced(N1 + 1, 0 + chord1startofset * inter1, 1 - inter1 + chord1endofset * inter1);
+            var devider2 = ZENTEZO.Graphics.MathNet.Numerics.Generate.LinearSpaced(N2 + 1, 0 + chord2startofset * inter2, 1 - inter2 + chord2endofset * inter2);
             if (IsInverseDirection)
             {
                 CMath.IntegrateDevide(ref devider2);
