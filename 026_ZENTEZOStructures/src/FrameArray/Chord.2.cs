@@ -46,6 +46,8 @@ public partial class Chord(params Vector3d[] points) : AutoSavable, IFrameSpline
         vectors.Add(points[0]);
         if (StartOfset != 0)
             vectors.Add(vectors[0] + (points[1] - points[0]).GetUnitVector() * StartOfset);
+        for (int i = 1; i < points.Length - 1; i++)
+            vectors.Add(points[i]);
         if (EndOfset != 0)
         {
             vectors.Add(points[^1] + (points[^2] - points[^1]).GetUnitVector() * EndOfset);
@@ -220,10 +222,10 @@ public partial class Chord(params Vector3d[] points) : AutoSavable, IFrameSpline
 
         for (int i = 0; i <= n; i++)
         {
-            // Height peaks at h and falls linearly with |h/2 - distance|, scaled by the last
-            // summed distance.
+            // Height peaks at h and falls linearly with |midspan distance - distance|, scaled by
+            // the last summed distance.
             var val =
-            (h - (Abs(h / 2 - dsmlend[i]) * h / dsmlend[^1]));
+            (h - (Abs(dsmlend[^1] / 2 - dsmlend[i]) * h / dsmlend[^1]));
             NodesChord1.Add(Vector3d.LineLock(start, end, dsmlend[i]) + Up * val);
         }
 
