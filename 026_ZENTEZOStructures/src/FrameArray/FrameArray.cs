@@ -132,6 +132,10 @@ namespace ZENTEZO.Structures.FrameArray
                 }
                 if (i == pointdistances.Length - 1)
                 {
+                    if (distance == pointdistances[i])
+                    {
+                        return (Vector3d)Points.Last().Clone();
+                    }
                     return this.start.Clone(new Vector3d((float)Start.X + (float)distance, (float)Start.Y, (float)Start.Z));
                 }
             }
