@@ -30,7 +30,7 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
                 new float[][]{
                     new float[2]{Büst, H},
                     new float[2]{Büst,H-R },
-                    new float[2]{H-2*R+T2,H-R },
+                    new float[2]{2*R-T1,H-R },
                     new float[2]{2*R-T2,H-R },
                 },
                 new float[][]{
