@@ -70,7 +70,7 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         {
             get
             {
-                return 0;
+                return r;
             }
             set
             {
