@@ -67,7 +67,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public override int[] GetDominantSectionIndex()
         {
-            return new int[4] { 0, 1, 2, 3 };
+            return new int[2] { 0, 1 };
         }
 
         public override SectionDesigner.GeometricSection GetDominantSection(int index)
@@ -81,8 +81,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                 case (int)ChannelWideFlangeProp.Channel:
                     return Channel.GeometricSection;
             }
-            // Any index other than the wide flange or channel returns default, even though four
-            // indices are reported above.
+            // Any index other than the wide flange or channel returns default.
             return default;
 
         }
@@ -139,8 +138,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     var tf_ = Channel.FlangeThickness + bfy_;
 
                     var gsec_ = GeometricSectionGenerator.CreateChannel(tf_, tw_, bf_, Channel.Thickness, (float)Channel.RollRadius, (float)Channel.RollRadius).GeometricSection;
-                    WideFlange.UpdateGeometricSection(gsec_);
-                    parts[(int)ChannelWideFlangeProp.Wideflange].GeometricSection = gsec_;
+                    Channel.UpdateGeometricSection(gsec_);
+                    parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = gsec_;
                     parts[(int)ChannelWideFlangeProp.Wideflange].BaseLine = new LineGeometry(0,0,0);
 
 
