@@ -112,9 +112,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     parts[(int)ChannelWideFlangeProp2.WideFlange].GeometricSection = (SectionDesigner.GeometricSection)section.CreateCopy();
 
                     // update part 2
-                    var aramesafe = AraMesafe;
-                    // On a wide flange edit the gap is AraMesafe alone (20 by default), not the
-                    // five-fold value used in CreateParts.
+                    var aramesafe = AraMesafe*5;
+                    // On a wide flange edit the gap is five times AraMesafe, the same value used
+                    // in CreateParts.
                     var thickness = aramesafe + Channel.MaxY - Channel.MinY;
                     var baseline = parts[(int)ChannelWideFlangeProp2.WideFlange].GeometricSection.CreateBaseLine(thickness,out var newsection);
                     parts[(int)ChannelWideFlangeProp2.Channel].GeometricSection =ChannelChangeSide(newsection.RotateBy90());
