@@ -27,7 +27,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public SectionDoubleChannelWideFlange(WideFlangeSection wideflange, ChannelSection channel)
         {
 
-            this.Channel = channel;
+            this.Channel = (ChannelSection)channel.Clone();
             this.WideFlange = wideflange;
             Name = $"DCWF{wideflange.Name}x{channel.Name}";
             CreateParts();
