@@ -43,8 +43,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             parts.Add(part);
 
 
-            // Both parts get the name "WideFlange", so parts cannot be told apart by name.
-            partname = $"{nameof(WideFlange)}";
+            // The side part is named after its own property, so parts can be told apart by name.
+            partname = $"{nameof(SideWideFlange)}";
             // create side part
             part = CreatePart(partname, SideWideFlange.GeometricSection);
 
@@ -110,9 +110,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                 case (int)ChannelWideFlangeProp.Channel:
                     SideWideFlange.UpdateGeometricSection(section);
                     parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = (SectionDesigner.GeometricSection)section.CreateCopy();
-                    // Z adds half the new height to the previous Z. Repeated channel edits
-                    // therefore accumulate.
-                    parts[(int)ChannelWideFlangeProp.Channel].BaseLine = new LineGeometry(section.CenterX, section.MaxY, parts[(int)ChannelWideFlangeProp.Channel].BaseLine.Start.Z + ((section.MaxY + section.MinY) * 0.5f));
+                    // The offset is recomputed against the main section with the same rule as in
+                    // CreateParts.
+                    parts[(int)ChannelWideFlangeProp.Channel].BaseLine = new LineGeometry(0, WideFlange.GeometricSection.MinX - section.MaxX, (WideFlange.GeometricSection.MaxY + WideFlange.GeometricSection.MinY));
 
 
                     UpdateName();
