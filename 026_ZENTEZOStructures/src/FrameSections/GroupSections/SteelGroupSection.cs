@@ -168,6 +168,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
             // thinnest thickness of the section
             var den=BuildUpSectionParameters.Take(2).ToArray();
+            var savedflags = BuildUpSectionParameters.Select(x => (x.LeftBottom, x.fixInY, x.fixoutY)).ToArray();
             // den.Min throws on an empty sequence, so at least one build-up parameter must exist.
             var minthick= den.Min(x => Math.Min(x.Thickness, x.MinThicknes));
 
@@ -219,9 +220,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             }
 
 
-            // FindIndex returns at least 0 here, so holdindex is always 1.
-            // BuildUpSectionParameters[i - 1] below therefore starts at index 0.
-            var holdindex = Math.Min(1, minindex + 1);
+            // FindIndex returns at least 0 here, so holdindex is at least 1.
+            // BuildUpSectionParameters[i - 1] below therefore starts at index minindex.
+            var holdindex = Math.Max(1, minindex + 1);
            
             for (int i = holdindex; i < parts.Count; i++)
             {
@@ -284,9 +285,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
                     var teta = Parts[i].GeometricSection.CalculateIntersectionAngle();
                     var web = public_maxthickness- mesafe;
-                    // This scales by the angle in radians, e.g. 30 degrees gives × 0.524.
+                    // This scales by the cosine of the angle, e.g. 60 degrees gives × 0.5.
                     if (teta!=0)
-                        web*=teta * Math.PI / 180;
+                        web*=Math.Cos(teta * Math.PI / 180);
 
                     lwc += web;
 
@@ -395,6 +396,13 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
 
 
+
+            for (int k = 0; k < savedflags.Length; k++)
+            {
+                BuildUpSectionParameters[k].LeftBottom = savedflags[k].Item1;
+                BuildUpSectionParameters[k].fixInY = savedflags[k].Item2;
+                BuildUpSectionParameters[k].fixoutY = savedflags[k].Item3;
+            }
 
             var value = (b - ante) * minthick;
 
