@@ -107,11 +107,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             // When the flag is set, the existing _Cross values are kept as they are.
             if (_UsesGeometricPropertyFlag) return;
-            // Ix and Iz use the same expression. With spacing 10, Height 80 and Thickness 8: (10 +
-            // 20)² · 8 · 2 = 14400, plus 2 · Alpha.
-            _Cross.Ix = (_AraMesafe + _Angel.Height / 4) * _Angel.Thickness * (_AraMesafe + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
-            _Cross.Iy = (_AraMesafe / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * _Angel.Height * (_AraMesafe / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * 2 + _Angel.Ibeta * 2;
-            _Cross.Iz = (_AraMesafe + _Angel.Height / 4) * _Angel.Thickness * (_AraMesafe + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
+            // Ix and Iz use the same expression. With spacing 10 and Height 80: (10 +
+            // 20)² · Area · 2, plus 2 · Alpha.
+            _Cross.Ix = (_AraMesafe + _Angel.Height / 4) * _Angel.Area * (_AraMesafe + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
+            _Cross.Iy = (_AraMesafe / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * _Angel.Area * (_AraMesafe / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * 2 + _Angel.Ibeta * 2;
+            _Cross.Iz = (_AraMesafe + _Angel.Height / 4) * _Angel.Area * (_AraMesafe + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
             _Cross.A = _Angel.Area * 2;
             _Cross.ShearCoefficient = 2.0f;
             // The constants add 12 to this denominator and 11 to the one in Az. At spacing 0 only
