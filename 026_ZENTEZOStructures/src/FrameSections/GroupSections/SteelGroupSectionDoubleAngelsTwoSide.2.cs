@@ -73,6 +73,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             ConstHelper.CopyAngleSection(_Angel, (AnglesSection)section);
         }
 
+        private float _BaseLineShift;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreateParts()
         {
@@ -80,7 +82,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 // The shift is half the Y spacing plus Ibeta. For example, spacing 20 gives −10 −
                 // Ibeta.
-                _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(-(_ArMesafeY*0.5f) - _Angel.Ibeta, 0));
+                float shift = (float)(-(_ArMesafeY*0.5f) - _Angel.Ibeta);
+                _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(shift - _BaseLineShift, 0));
+                _BaseLineShift = shift;
             }
         }
 
