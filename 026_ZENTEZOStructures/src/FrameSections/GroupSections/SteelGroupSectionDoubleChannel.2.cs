@@ -560,7 +560,10 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public override void SetDominantSection(GeometricSection section, int index)
         {
             if (section is WideFlangeSection x)
+            {
                 WideFlange = x;
+                UpdateSection();
+            }
         }
 
         protected override void CreateParts()
