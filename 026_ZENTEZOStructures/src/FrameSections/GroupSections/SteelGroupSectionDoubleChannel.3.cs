@@ -99,9 +99,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             // When the flag is set, existing _Cross values are left in place.
             if (_UsesGeometricPropertyFlag) return;
-            // The full spacing, not half of it, is squared here. Spacing 100 and channel area 1000
-            // give 100² · 1000 · 2 = 2e7, plus 2 · the channel's Ix.
-            _Cross.Ix = _AraMesafe * _AraMesafe * _Channel.Area * 2 + _Channel.Ix * 2;
+            // Half the spacing is squared here. Spacing 100 and channel area 1000
+            // give 50² · 1000 · 2 = 5e6, plus 2 · the channel's Ix.
+            _Cross.Ix = (_AraMesafe / 2) * (_AraMesafe / 2) * _Channel.Area * 2 + _Channel.Ix * 2;
             _Cross.Iy = (_AraMesafe / 2 - _Channel.CurrentCentre.Y) * (_AraMesafe / 2 - _Channel.CurrentCentre.Y) * _Channel.Area * 2 + _Channel.Iy * 2;
             _Cross.Iz = (_AraMesafe / 2 - _Channel.CurrentCentre.Y) * (_AraMesafe / 2 - _Channel.CurrentCentre.Y) * _Channel.Area * 2 + _Channel.Iz * 2;
             _Cross.A = _Channel.Area * 2.0f;
