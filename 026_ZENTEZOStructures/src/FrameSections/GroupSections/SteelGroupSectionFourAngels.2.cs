@@ -40,6 +40,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             _AraMesafeY = aramesafey;
             CreateParts();
         }
+        private float _AppliedBaseLineShift;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
 
         protected override void CreateParts()
@@ -47,7 +49,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             // Without an angle, no offset is applied. With Y spacing 10 and angle Height 60, the
             // shift is −10 − 30 = −40.
             if (_Angel is not null)
-                _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(-(_AraMesafeY) - _Angel.Height * 0.5f, 0));
+            {
+                float shift = (float)(-(_AraMesafeY) - _Angel.Height * 0.5f);
+                _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(shift - _AppliedBaseLineShift, 0));
+                _AppliedBaseLineShift = shift;
+            }
 
         }
         public AnglesSection Angel { [MethodImpl(MethodImplOptions.NoInlining)] get { return _Angel; } [MethodImpl(MethodImplOptions.NoInlining)] set { _Angel = value; CreateParts(); } }
