@@ -90,7 +90,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             if (index == 0)
             {
                  // Only index 0 is applied; other indices are ignored.
-                 Angel= section as AnglesSection;
+                 if (section is AnglesSection angel)
+                 {
+                     Angel = angel;
+                     UpdateSection();
+                 }
             }
         }
     }
