@@ -53,12 +53,12 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 FlexsionCheckResultStr = null;
                 // HHalf still holds the old main height at this point. For example, old height 400
-                // with plate 10 gives 210. A new height of 500 sets the plate to 250 − 210 = 40.
+                // with plate 10 gives 210. A new height of 410 sets the plate to 210 − 205 = 5.
                 if (MainWideFlange.Height != temp.Height)
                 {
                     // This call already runs UpdateSection, so the side beam is synced with the
                     // old main beam before the copy and again after it.
-                    SetGussetPlateThickness(temp.Height / 2 - HHalf);
+                    SetGussetPlateThickness(HHalf - temp.Height / 2);
                 }
                 // The copy comes before UpdateSection so the side beam follows the new main
                 // dimensions.
