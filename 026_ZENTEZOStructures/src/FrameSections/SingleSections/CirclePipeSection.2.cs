@@ -111,7 +111,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             }
             else
             {
-                if (faces == 24 || faces == 12 || faces == 48) this.SectionPropertis.WarpingConstant = 2f / 3 * (R * R * R * R * R * R * R * R - (t + R - t) * (t + R - t) * (t + R - t) * (t + R - t));
+                if (faces == 24 || faces == 12 || faces == 48) this.SectionPropertis.WarpingConstant = 2f / 3 * (R * R * R * R - (R - t) * (R - t) * (R - t) * (R - t));
                 else this.SectionPropertis.WarpingConstant = 0;
             }
 
