@@ -40,9 +40,9 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         protected override void UpdateName()
         {
-            // Both numbers in the name come from R converted to inches. For example, R converting
-            // to 2 gives "OD2x2".
-            SectionName = "OD" + UnitMng.LenghtConverter("Inch", R).ToString() + "x" + UnitMng.LenghtConverter("Inch", R).ToString();
+            // Both numbers in the name come from the diameter 2R converted to inches. For example, R converting
+            // to 2 gives "OD4x4".
+            SectionName = "OD" + UnitMng.LenghtConverter("Inch", 2 * R).ToString() + "x" + UnitMng.LenghtConverter("Inch", 2 * R).ToString();
         }
 
         public override void UpdateSectionMeshanicalProperty()
