@@ -122,8 +122,8 @@ r2 {r2}
             this.SectionPropertis.ElasticModulusY = (float)Shape.Wy;
             this.SectionPropertis.ElasticModulusZ = (float)Shape.Wz;
 
-            this.SectionPropertis.Dy = (float)Shape.Ey;
-            this.SectionPropertis.Dz = (float)Shape.Ez;
+            this.SectionPropertis.Dy = this.H;
+            this.SectionPropertis.Dz = this.B;
 
             // This section is given no warping constant.
             this.SectionPropertis.WarpingConstant = 0;
