@@ -59,9 +59,9 @@ namespace ZENTEZO.Structures.FrameSystems
                 {
                     if (item2 == item) continue;
                     bool conis = AreAllConnected(MainFrame, other.MainFrame, item, item2);
-                    // One unconnected pair stops the whole search and returns null, even if
-                    // earlier pairs matched.
-                    if (!conis) return null;
+                    // An unconnected pair is skipped and the search goes on with the next
+                    // pair.
+                    if (!conis) continue;
                     double ang1 = Frame.CalculateAngle1(MainFrame, other.MainFrame);
                     double ang2 = Frame.CalculateAngle1(item, item2);
                     if (Math.Sign(ang1) == Math.Sign(ang2)) continue;
