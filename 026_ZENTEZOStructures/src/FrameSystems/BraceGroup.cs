@@ -47,8 +47,11 @@ namespace ZENTEZO.Structures.FrameSystems
             foreach (var item in groups)
             {
                 // FindConnected sets matched entries of groups to null and can return null itself,
-                // so later passes and Add can meet nulls.
-                dict.Add(FindConnected(item,groups),"");
+                // so nulls are skipped.
+                if (item == null) continue;
+                var connected = FindConnected(item,groups);
+                if (connected == null) continue;
+                dict.Add(connected,"Success");
             }
             // Clusters are tried from the smallest to the largest.
             dict = dict.OrderBy(x => x.Key.Length).ToDictionary(x => x.Key, x => x.Value);
@@ -83,8 +86,7 @@ namespace ZENTEZO.Structures.FrameSystems
                     braces = braces.Distinct().ToList();
                 }
                 braceGroup.Braces = braces.ToArray();
-                // Every value is added as an empty string, so this condition never holds and the
-                // method returns null.
+                // The first cluster that yields both columns is returned.
                 if (item.Value == "Success" && (braceGroup.Column1 != null && braceGroup.Column2 != null))
                 {
                     return braceGroup;
@@ -100,7 +102,7 @@ namespace ZENTEZO.Structures.FrameSystems
             List<BraceConnectedElements> connecteds = new List<BraceConnectedElements>();
             for (var i=0; i<elements.Length; i++)
             {
-                if (element.IsConnectedTo(elements[i]))
+                if (elements[i] != null && element.IsConnectedTo(elements[i]))
                 {
                     connecteds.Add(elements[i]); elements[i] = null;
                 }
