@@ -7,7 +7,7 @@ using UnitConversionLib;
 
 namespace ZENTEZO.Structures.Grids;
 
-public class GridSystem : CoreApi.AutoSaving.AutoSavable
+public partial class GridSystem : CoreApi.AutoSaving.AutoSavable
 {
 
     #region event
@@ -150,7 +150,7 @@ public class GridSystem : CoreApi.AutoSaving.AutoSavable
             // and skips the position comparisons below.
             if (pointyeni1.IsEqual(point1))
             {
-                if (higherOffset < item.Width) { lowerpostion = item.Width; higherOffset = item.Width; }
+                if (higherOffset < item.Width) { lowerOffset = item.Width; higherOffset = item.Width; }
                 continue;
 
             }
