@@ -76,12 +76,12 @@ namespace ZENTEZO.Structures.Models
             return getsolidframe(option);
         }
         /// <summary>
-        /// Rebuilds when the option, the bound offset or either end extent has changed since the
-        /// last build. Otherwise the cached solid is returned.
+        /// Rebuilds when nothing has been built yet, or when the option, the bound offset or either
+        /// end extent has changed since the last build. Otherwise the cached solid is returned.
         /// </summary>
         public Solid getsolidframe(ModelSolidOption option, double sectionboundofset = 0)
         {
-            if (option != lastoption || sectionboundofset != lastsectionboundofset || laststartextent != startextendofset || lastendextend != endextendofset)
+            if (this.Solidframe == null || option != lastoption || sectionboundofset != lastsectionboundofset || laststartextent != startextendofset || lastendextend != endextendofset)
             {
                 this.Solidframe = createsolid(option, sectionboundofset);
                 lastoption = option;
@@ -220,6 +220,9 @@ namespace ZENTEZO.Structures.Models
         private ZENTEZO.Structures.Models.ModelGeometry.ModelShape lastmodelshape;
         private ZENTEZO.SolidL.SolidBrep lastbrepsolid;
         private ModelSolidOption lastoptionbrep;
+        private double lastbrepsectionboundofset;
+        private double laststartextentbrep;
+        private double lastendextendbrep;
 
         /// <summary>
         /// Returns the last built BRep without rebuilding. The option is not used here.
@@ -600,6 +603,10 @@ namespace ZENTEZO.Structures.Models
                         weldSectionInfoEdges.Clear();
                     }
                 }
+                if (weldSectionInfoEdges.Count > 0)
+                {
+                    listof.Add(new WeldSectionInfo(weldSectionInfoEdges.ToArray()));
+                }
             }
             return listof.ToArray();
         }
@@ -667,18 +674,17 @@ namespace ZENTEZO.Structures.Models
             return new WeldableEdge[0];
         }
         /// <summary>
-        /// Results are cached per tip. The first lookup runs outside the lock, and the build inside
-        /// it overwrites the entry for that tip.
+        /// Results are cached per tip. The lookup and the build both run inside the lock.
         /// </summary>
         public override WeldableEdge[] GetWeldableEdges(WeldEdgeTip tip)
         {
-            if (weldableedges.ContainsKey(tip))
-            {
-                return weldableedges[tip];
-            }
-
             lock (lockobject)
             {
+                if (weldableedges.ContainsKey(tip))
+                {
+                    return weldableedges[tip];
+                }
+
                 var weldingsectioninfos = GetWeldSectionInfo();
                 List<WeldableEdge> weldableEdges = new List<WeldableEdge>();
                 for (int i = 0; i < weldingsectioninfos.Length; i++)
@@ -735,8 +741,8 @@ namespace ZENTEZO.Structures.Models
                     }
                 }
                 weldableedges[tip] = weldableEdges.ToArray();
+                return weldableedges[tip];
             }
-            return weldableedges[tip];
 
         }
 
@@ -745,13 +751,15 @@ namespace ZENTEZO.Structures.Models
 
         public SolidBrep getbrepsolidframe(ModelSolidOption option, double sectionboundofset = 0)
         {
-            // This check does not look at the extents. It shares lastsectionboundofset with
-            // getsolidframe, so a call to one can change whether the other rebuilds.
-            if (option != lastoptionbrep || sectionboundofset != lastsectionboundofset)
+            // Rebuilds when nothing has been built yet, or when the option, the bound offset or
+            // either end extent has changed since the last BRep build.
+            if (this.BRepSolidframe == null || option != lastoptionbrep || sectionboundofset != lastbrepsectionboundofset || laststartextentbrep != startextendofset || lastendextendbrep != endextendofset)
             {
                 this.BRepSolidframe = createbrepsolid(option, sectionboundofset);
                 lastoptionbrep = option;
-                lastsectionboundofset = sectionboundofset;
+                lastbrepsectionboundofset = sectionboundofset;
+                laststartextentbrep = startextendofset;
+                lastendextendbrep = endextendofset;
             }
             return this.BRepSolidframe;
         }
