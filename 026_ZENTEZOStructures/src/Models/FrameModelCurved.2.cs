@@ -62,6 +62,7 @@ namespace ZENTEZO.Structures.Models
                 }
 
                 CurvedFrameModels = models;
+                weldableedges = null;
             }
         }
 
@@ -318,8 +319,7 @@ namespace ZENTEZO.Structures.Models
 
         public override WeldableEdge[] GetWeldableEdges(WeldEdgeTip tip)
         {
-            // Results are cached per tip on first call and never cleared, so a later rebuild of
-            // the segments still returns the old edges.
+            // Results are cached per tip on first call and cleared when the segments are rebuilt.
             weldableedges ??= new Dictionary<WeldEdgeTip, WeldableEdge[]>();
             if (weldableedges.TryGetValue(tip, out WeldableEdge[] value1)) return value1;
             Frame[] parts = CurvedFrameParts;
