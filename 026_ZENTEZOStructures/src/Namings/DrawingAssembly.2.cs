@@ -21,7 +21,7 @@ namespace ZENTEZO.Structures.Namings
         {
             get
             {
-                if (name == null) name = "TA0001";
+                if (name == null) return "TA0001";
                 return name;
             }
             // The parts read the name through their Naming.ParentAssembly.
