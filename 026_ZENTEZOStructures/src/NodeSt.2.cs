@@ -149,9 +149,8 @@ namespace ZENTEZO.Structures
         /// </summary>
         internal void ApplyNewNode(NodeSt a)
         {
-            // StructureElementsLinked reaches through every link, so elements of linked nodes are
-            // rewired to the new node as well.
-            foreach (var item in StructureElementsLinked)
+            // Only elements of this node, attached or not linked, are rewired to the new node.
+            foreach (var item in StructureElements.Concat(StructureElementsNotLinked).ToArray())
             {
                 if (item is SteelLine)
                 {
@@ -165,9 +164,8 @@ namespace ZENTEZO.Structures
                     for (int i = 0; i < c.Nodes.Length; i++)
                     {
                         var node = c.Nodes[i];
-                        // Matches by DesignNo instead of by reference, so any node with the same
-                        // design number is replaced too.
-                        if (node.DesignNo == this.DesignNo)
+                        // Matches by reference, so only this node is replaced.
+                        if (node == this)
                         {
                             c.Nodes[i] = a;
                         }
@@ -180,7 +178,7 @@ namespace ZENTEZO.Structures
                     for (int i = 0; i < ms.Nodes.Count; i++)
                     {
                         var node = ms.Nodes[i];
-                        if (node.DesignNo == this.DesignNo)
+                        if (node == this)
                         {
                             ms.Nodes[i] = a;
                         }
@@ -236,13 +234,14 @@ namespace ZENTEZO.Structures
             {
                 // The HashSet drops an element reached through more than one link or through both
                 // ends of a link.
-                var r = new HashSet<StructureElement>();
+                var r = new HashSet<StructureElement>(structureElements);
+                r.UnionWith(StructureElementsNotLinked);
                 foreach (var link in this.links)
                 {
                     foreach (var node in link.Nodes)
                     {
-                        // This node's own elements appear only through its links; with no links
-                        // the result is empty, and StructureElementsNotLinked is never read here.
+                        // This node's own and not-linked elements are added first; links add the
+                        // elements of the linked nodes.
                         foreach (var st in node.StructureElements)
                         {
                             r.Add(st);
