@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures
     /// Represents a joint connecting structure elements.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class NodeSt : AutoSavable, INodeFEContain, IStringInfoObject
+    public partial class NodeSt : AutoSavable, INodeFEContain, IStringInfoObject
     {
         /// <summary>
         /// Base joint constructor
