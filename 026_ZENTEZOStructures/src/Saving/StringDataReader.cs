@@ -113,7 +113,7 @@ namespace ZENTEZO.Structures.Saving
         string[] strArray3 = strArray2;
         char[] chArray2 = new char[1]{ ',' };
         foreach (char ch2 in chArray2)
-          strArray3[3] = ((IEnumerable<string>) strArray3).Last<string>().Replace(ch2.ToString(), String.Empty);
+          strArray3[strArray3.Length - 1] = ((IEnumerable<string>) strArray3).Last<string>().Replace(ch2.ToString(), String.Empty);
         chamferBase = StringDataReader.CreateChamfer(strArray2[4], StringDataReader.ReadDouble(strArray2[1]), StringDataReader.ReadDouble(strArray2[2]));
       }
       return chamferBase;
@@ -215,7 +215,7 @@ namespace ZENTEZO.Structures.Saving
       }
       catch (Exception)
       {
-        return (T[]) null;
+        throw;
       }
     }
 
@@ -489,7 +489,7 @@ namespace ZENTEZO.Structures.Saving
       if (StringDataReader.IsNull(str))
         return 0.0f;
       float result;
-      float.TryParse(str, NumberStyles.Number, (IFormatProvider) StringDataReader.numberformat, out result);
+      float.TryParse(str, NumberStyles.Number | NumberStyles.AllowExponent, (IFormatProvider) StringDataReader.numberformat, out result);
       return result;
     }
 
