@@ -62,15 +62,14 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// Walks the SameEdge chain recursively, but every path ends by returning null, so callers
-        /// always get null here.
+        /// Walks the SameEdge chain recursively and returns the last edge of the chain.
         /// </summary>
         private EdgeBase FindSameEdgeEnd(EdgeBase edge)
         {
             EdgeBase result;
             if (edge.SameEdge == null)
             {
-                result = null;
+                result = edge;
             }
             else
             {
@@ -80,25 +79,28 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// Runs only when a split is set and flagged as connected. Each connected group is paired
-        /// with its confirst entry by the same index i.
+        /// Runs only when a split is set and flagged as connected. Each connected edge in a group is
+        /// paired with its confirst entry, which is stored per connection in order.
         /// </summary>
         internal void ApplySplitToConnectedEdges()
         {
             if (split != null && split.isconnectededisregard)
             {
                 EdgeBase[][] edges = FindConnectedEdges(GetParentEdges(), out var confirst);
+                int k = 0;
                 for (int i = 0; i < edges.Length; i++)
                 {
-                    foreach (var item in edges[i])
+                    for (int j = 2; j < edges[i].Length; j++)
                     {
+                        var item = edges[i][j];
+                        bool[] flags = confirst[k++];
                         if (item.isusesamevalueconnectededges)
                         {
-                            if (confirst[i][0])
+                            if (flags[0])
                             {
                                 item.split.splitindex.SetSpliceUVToBeginningOfArray(null!);
                             }
-                            if (confirst[i][1])
+                            if (flags[1])
                             {
                                 item.split.splitindexcount.SetSpliceUVToEndOfArray(null!);
                             }
@@ -192,14 +194,14 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// The getter reads from the root, which always returns null, because the root is defined
-        /// by a null sameedge. The setter writes to this edge and rejects self-links.
+        /// The getter reads this edge's own link. The setter writes to this edge and rejects
+        /// self-links.
         /// </summary>
         public EdgeBase SameEdge
         {
             get
             {
-                return GetRootEdge().sameedge;
+                return sameedge;
             }
             set
             {
@@ -243,7 +245,7 @@ namespace ZENTEZO.Structures.Shapes
                     item4.P1.UnMesh();
                     item4.P2.UnMesh();
                 }
-                // FindSameEdgeEnd returns null here, so the second slot of each group is null.
+                // The second slot of each group is the end of the item's same-edge chain.
                 List<EdgeBase> list3 = [item, item.FindSameEdgeEnd(item)];
 
                 foreach (var item2 in edges)
