@@ -301,9 +301,9 @@ namespace ZENTEZO.Structures.Shapes
                 }
 
                 counter++;
-                // This is a guard against looping forever. More than 1000 dequeues means over 1000
-                // edges or a cycle in the bookkeeping, and either one throws.
-                if (counter > 1000)
+                // This is a guard against looping forever. Each edge is queued at most once, so
+                // more dequeues than edges means a cycle in the bookkeeping, and that throws.
+                if (counter > edges.Length)
                 {
                     throw new Exception("impossible situation occured");
 
