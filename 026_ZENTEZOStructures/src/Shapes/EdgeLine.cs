@@ -73,19 +73,19 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// This is the normalised position at the middle of the domain, not the segment direction.
+        /// This is the normalised direction of the segment, from P1 towards P2.
         /// </summary>
         public Vector3d GetDir()
         {
 
             Vector3d dir = default;
-            dir = EdgeCurve.Evaluate(EdgeCurve.domain.middle);
+            dir = P2.Position - P1.Position;
 
 
 
 
 
-            dir.Normalize();
+            dir = dir.Normalize();
 
 
 
