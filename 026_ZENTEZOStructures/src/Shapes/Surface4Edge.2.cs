@@ -39,8 +39,8 @@ namespace ZENTEZO.Structures.Shapes
             EdgeBase edge2;
             if (mainedge is EdgeLine edgeLine)
             {
-                edge = new EdgeLine(new ShapePoint(pos), new ShapePoint(vector3d));
-                edge2 = new EdgeLine(new ShapePoint(pos2), new ShapePoint(vector3d2));
+                edge = new EdgeLine(new ShapePoint(pos), new ShapePoint(pos2));
+                edge2 = new EdgeLine(new ShapePoint(vector3d), new ShapePoint(vector3d2));
             }
             else
             {
@@ -102,7 +102,7 @@ namespace ZENTEZO.Structures.Shapes
                     // The flag is set when edge3 shares a point object with an end of edge1 or
                     // edge2. In that case the two side edges are never swapped below.
                     flag |= edge3.GetStartPoint() == edge1.GetStartPoint() || edge3.GetEndPoint() == edge1.GetStartPoint();
-                    flag |= edge3.GetStartPoint() == edge2.GetEndPoint() || edge3.GetEndPoint() == edge2.GetEndPoint();
+                    flag |= edge3.GetStartPoint() == edge2.GetStartPoint() || edge3.GetEndPoint() == edge2.GetStartPoint();
                     flag |= edge3.GetStartPoint() == edge1.GetEndPoint() || edge3.GetEndPoint() == edge1.GetEndPoint();
                     flag |= edge3.GetStartPoint() == edge2.GetEndPoint() || edge3.GetEndPoint() == edge2.GetEndPoint();
                     if (edge1.GetStartPoint() == edge2.GetStartPoint() || edge1.GetStartPoint().IsSamePosition(edge2.GetStartPoint()))
@@ -236,8 +236,8 @@ namespace ZENTEZO.Structures.Shapes
                     artiload = OptionsHolder.loadoptions!.GetSameAriLoad(surface4Edge.StaticalType, surface4Edge.Structure!.StaticalType);
                 }
 
-                // Change listeners stay off while the defaults are set. If anything throws before
-                // line 1050, they stay suspended, because the catch does not reset them.
+                // Change listeners stay off while the defaults are set. If anything throws, the
+                // catch turns them back on.
                 SaveChanger.SuspendChangeListeners = true;
 
                 surface4Edge.Structure.RemoveShapeBase(surface4Edge);
@@ -268,6 +268,7 @@ namespace ZENTEZO.Structures.Shapes
             }
             catch (Exception ex)
             {
+                SaveChanger.SuspendChangeListeners = false;
                 error = ex.Message;
                 result = null;
             }
@@ -776,7 +777,6 @@ namespace ZENTEZO.Structures.Shapes
                     list.Add(item2);
                     list2.Add(item);
                     list.Add(GetOppositePoint(item, item2));
-                    list2.Add(item);
                 }
             }
             list.Add(shapePoint);
