@@ -61,7 +61,7 @@ namespace ZENTEZO.Structures.Shapes
 
 
 
-            return V11.Z  + v12.Z + v12.Z * Math.Abs(v13) + v14.Z;
+            return V11.Z  + v12.Z * Math.Abs(v13) + v14.Z;
         }
 
         /// <summary>
