@@ -417,22 +417,17 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string FindEmtySelectionGroupName(string name)
 		{
-			int num = -1;
+			int num = 0;
 			
 			string name3 = name + "_" + num;
 			bool flag = this.IsExistSelectionGroupname(name3);
-			string result;
-			if (flag)
+			while (flag)
 			{
-				result = name3;
+				num++;
+				name3 = name + "_" + num;
+				flag = this.IsExistSelectionGroupname(name3);
 			}
-			else
-			{
-
-
-				result = name + "_" + 0;
-			}
-			return result;
+			return name3;
 			
 
 		}
@@ -691,19 +686,22 @@ namespace ZENTEZO.Structures
 						sortedList.Add(structureBaseElement.IdNum, null);
 					}
 				}
-				// The walk starts at the connection count plus one. The first sorted id that
-				// breaks the consecutive run is returned. For example, with 2 connections the
-				// start is 3. Ids {3,4,7} return 7, ids {3,4} return 5, and no ids return 3.
+				// The walk starts at the connection count plus one. The first free id in the
+				// consecutive run is returned. For example, with 2 connections the
+				// start is 3. Ids {3,4,7} return 5, ids {3,4} return 5, and no ids return 3.
 				int num = this.getmaxconecctionaddorder();
 				foreach (object obj in sortedList.Keys)
 				{
 					int num2 = (int)obj;
-					bool flag2 = num2 != num;
+					bool flag2 = num2 > num;
 					if (flag2)
 					{
-						return num2;
+						return num;
 					}
-					num++;
+					if (num2 == num)
+					{
+						num++;
+					}
 				}
 				result = num;
 			}
@@ -838,6 +836,7 @@ namespace ZENTEZO.Structures
 					bool flag2 = detailBase == structureBaseElement2;
 					if (flag2)
 					{
+						list2.Add(detailBase);
 						bool flag3 = detailBase.Details != null && detailBase.Details.Length != 0;
 						if (flag3)
 						{
