@@ -52,9 +52,8 @@ namespace ZENTEZO.Structures.StructureElements.Floors
 
         public DeckSection CreateCopy()
         {
-            // Always returns the first catalogue entry itself and not a new object, so changing
-            // the result also changes the shared catalogue.
-            return DeckSection.DatabaseSections[0];
+            // Returns a new object holding the values of this section.
+            return (DeckSection)MemberwiseClone();
         }
 
         public abstract float GetUnitAreaWeight();
