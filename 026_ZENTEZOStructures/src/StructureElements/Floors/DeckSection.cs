@@ -47,7 +47,8 @@ namespace ZENTEZO.Structures.StructureElements.Floors
 
                 var assembly = Assembly.GetExecutingAssembly();
 
-                Stream strm = assembly.GetManifestResourceStream(resourceName);
+                using (Stream strm = assembly.GetManifestResourceStream(resourceName))
+                {
                 if (strm == null)
                     return null;
 
@@ -59,6 +60,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
                 bitmapImage.StreamSource = strm;
                 bitmapImage.EndInit();
                 return bitmapImage;
+                }
             }
 
 
