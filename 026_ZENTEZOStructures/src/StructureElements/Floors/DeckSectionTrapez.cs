@@ -42,7 +42,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
 
         /// <summary>
         /// Height offsets every point in local z; a1 and a2 pull the ends inward from the half
-        /// span, e.g. span 1, a2 0.15 gives x -0.65 and 0.35.
+        /// span, e.g. span 1, a2 0.15 gives x -0.35 and 0.35.
         /// </summary>
         public override Vector3f[] GetSectionTopPoints(Vector3f p1, Vector3f p2, Vector3f Normal, float height)
         {
@@ -56,8 +56,8 @@ namespace ZENTEZO.Structures.StructureElements.Floors
             var TransRot = Matrix4d.LocalZeroTransform(Center, XVector, YVector);
 
             Vector3d[] result = new Vector3d[4];
-            result[0] = TransRot.GetDotVector(new Vector3d((-P1.DistanceTo(P2) - (2*a2))*0.5f, 0, -h*0.5f + height));
-            result[1] = TransRot.GetDotVector(new Vector3d((-P1.DistanceTo(P2) - (2*a1))*0.5f, 0, height));
+            result[0] = TransRot.GetDotVector(new Vector3d((-P1.DistanceTo(P2) + (2*a2))*0.5f, 0, -h*0.5f + height));
+            result[1] = TransRot.GetDotVector(new Vector3d((-P1.DistanceTo(P2) + (2*a1))*0.5f, 0, height));
             result[2] = TransRot.GetDotVector(new Vector3d((P1.DistanceTo(P2) - (2*a1))*0.5f, 0, h * 0.5f + height));
             result[3] = TransRot.GetDotVector(new Vector3d((P1.DistanceTo(P2) - (2*a2))*0.5f, 0, h*0.5f + height));
 
@@ -71,7 +71,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
 
         public override Vector3f CalculateDirVector()
         {
-            // Unit x axis scaled by DirAngle in radians.
+            // Unit x axis turned clockwise by DirAngle.
             return DirAngle.Conv_ToradianRounded() * Vector3d.I ;
         }
 
