@@ -102,7 +102,7 @@ public abstract partial class Floor : SurfaceElement
 		Vector3d vector3d = Bound.CalculatePlane().Normal;
 
 		if (!vector3d.IsValid())
-			vector3d = Vector3d.XVector.Cross(vector3d);
+			vector3d = Vector3d.XVector.Cross(Vector3d.YAxis);
 		// Normalized so callers get a unit vector whatever the size of the bound.
 		return vector3d.Normalized;
 	}
