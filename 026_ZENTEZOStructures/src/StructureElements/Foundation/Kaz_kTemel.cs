@@ -33,7 +33,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         /// <param name="section">Cross-section of the pile</param>
         /// <param name="FrameMaterial">Concrete material of the pile</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public KazıkTemel(Vector3d p1, Vector3d p2, GeometricSection section, FrameConcreteMaterial FrameMaterial) 
+        public KazıkTemel(Vector3d p1, Vector3d p2, GeometricSection section, FrameConcreteMaterial FrameMaterial) : base(p1, p2, section, FrameMaterial)
         {
         }
         #endregion
