@@ -131,9 +131,11 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         public override void Move(CopyData data)
         {
-            // Only the tangent surface is moved; the refresh afterwards rebuilds the shell curves
-            // from the moved surface.
+            // The tangent surface is moved and P1 and P2 are read back from it; the refresh afterwards
+            // rebuilds the shell curves from the moved surface.
             TangentSurface.Move(data.Matrix);
+            P1 = new Vector3d(TangentSurface.Curves[0].CalculatePoint(0));
+            P2 = new Vector3d(TangentSurface.Curves[1].CalculatePoint(0));
             UpdateStructureElement();
         }
         private void CopyPropertiesTo(MatSlabWall target, MatrixDG matrix)
@@ -151,10 +153,10 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             // owner, so the copy gets its own geometry rather than sharing this wall's surface.
             target.TangentSurface = TangentSurface.CreateCopyWithSameMaterialInparameter(matrix, target);
 
-            // P1 and P2 are read from the start points of this wall's own curves, not the
-            // transformed copy, so after a moving copy they still hold the source positions.
-            Vector3d p1 = TangentSurface.Curves[0].CalculatePoint(0);
-            Vector3d p2 = TangentSurface.Curves[1].CalculatePoint(0);
+            // P1 and P2 are read from the start points of the copied surface's curves, so they
+            // follow the transformed geometry.
+            Vector3d p1 = target.TangentSurface.Curves[0].CalculatePoint(0);
+            Vector3d p2 = target.TangentSurface.Curves[1].CalculatePoint(0);
             target.P1 = new Vector3d(p1);
             target.P2 = new Vector3d(p2);
         }
