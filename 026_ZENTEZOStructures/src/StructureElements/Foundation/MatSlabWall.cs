@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
     /// <summary>
     /// Represents a foundation wall of a mat slab.
     /// </summary>
-    public class MatSlabWall : SurfaceElement, FeSurfaceElement
+    public partial class MatSlabWall : SurfaceElement, FeSurfaceElement
     {
         #region Properties
 
