@@ -21,6 +21,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         public ColumnShapeFrameBase(Vector3d node1, Vector3d node2, GeometricSection section, FrameMaterial material)
+            : base(node1, node2, section, material)
         {
         }
 
