@@ -22,6 +22,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
             var res = new FrameDesingTyper(parentframe)
             {
+                DesingType = DesingType
             };
 
             return res;
