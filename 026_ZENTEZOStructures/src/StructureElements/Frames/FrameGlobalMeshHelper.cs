@@ -54,9 +54,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             // With no regions the loop does not run and the result is 0.
             for (int i = 0; i < feas.Length; i++)
             {
-                // Each region adds its area times its MaterialIndex. A region with area 2.0 and
-                // index 3 adds 6.0, and any region with index 0 adds nothing.
-                res += feas[i].Area * feas[i].MaterialIndex;
+                // Each region adds its area.
+                res += feas[i].Area;
             }
             return res;
         }
