@@ -82,7 +82,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
                     (float)curcoedge.R1.X, (float)curcoedge.R1.Y, (float)curcoedge.R1.Z,
                     (float)curcoedge.R2.X, (float)curcoedge.R2.Y, (float)curcoedge.R2.Z,
                     enterangle: curcoedge.StartVertexPosition().AngleBetween(prev.StartVertexPosition(), curcoedge.EndVertexPosition(), curcoedge.Url is CurveBrep ? VectorReferenceSense.CENTER2D : VectorReferenceSense.NORMAL),
-                    exitingangle: curcoedge.EndVertexPosition().AngleBetween(next.EndVertexPosition(), prev.StartVertexPosition(), curcoedge.Url is CurveBrep ? VectorReferenceSense.CENTER2D : VectorReferenceSense.NORMAL)
+                    exitingangle: curcoedge.EndVertexPosition().AngleBetween(next.EndVertexPosition(), curcoedge.StartVertexPosition(), curcoedge.Url is CurveBrep ? VectorReferenceSense.CENTER2D : VectorReferenceSense.NORMAL)
                     );
                 outer.EdgeList.Add(j);
             }
