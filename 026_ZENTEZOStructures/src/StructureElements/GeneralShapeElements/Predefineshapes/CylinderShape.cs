@@ -45,7 +45,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
 
         /// <summary>
         /// Two cylinders match when the largest distance over all node point pairs is under 0.1;
-        /// any other shape type counts as the same.
+        /// any other shape type does not match.
         /// </summary>
         public override bool IsSame(predefineshapebase other)
         {
@@ -55,7 +55,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
                     (x, y) => x.GetDistanceTo(y)).Max() < 0.1;
 
             }
-            return true;
+            return false;
         }
 
         public override SolidBrep GetSolid()
