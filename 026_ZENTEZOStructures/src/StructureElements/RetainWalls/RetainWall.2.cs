@@ -94,9 +94,9 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
             // total.
             while (gecti)
             {
-                // The probe is built from LocationX, Ordinate and Z, not from the moving nodes. So
-                // the trimmed nodes do not change the test point.
-                Vector3d ilkayakyrakkontrol = new Vector3d(LocationX, Ordinate, Z) + (new Vector3d(0, 1, 0) * ((float)Depth / 2f + 0.1f));
+                // The probe is built from the moving node1. So each trim moves the test point with
+                // the node.
+                Vector3d ilkayakyrakkontrol = node1 + (new Vector3d(0, 1, 0) * ((float)Depth / 2f + 0.1f));
                 if (IsContainedWithin(ilkayakyrakkontrol))
                 {
                     node1 += drect * 0.1f;
@@ -122,7 +122,7 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
             // to the face than the first probe reached.
             while (gecti)
             {
-                Vector3d ilkayakyrakkontrol = new Vector3d(LocationX, Ordinate, Z) + (new Vector3d(0, 1, 0) * ((float)Depth / 2f + 0.02f));
+                Vector3d ilkayakyrakkontrol = node1 + (new Vector3d(0, 1, 0) * ((float)Depth / 2f + 0.02f));
                 if (IsContainedWithin(ilkayakyrakkontrol))
                 {
                     node1 += drect * 0.1f;
