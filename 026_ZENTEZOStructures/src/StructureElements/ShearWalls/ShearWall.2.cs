@@ -21,7 +21,7 @@ public abstract class ShearWall : ShapeElementBase, IAncharableObject
 {
     private FrameConcreteMaterial material;
     public bool islantavia_rijitlikazalt;
-    internal bool isautosetbaserestraint;
+    internal bool isautosetbaserestraint = true;
     private ZENTEZO.FiniteElements.NodeRestraint startrestraint;
     private ZENTEZO.FiniteElements.NodeRestraint endrestraint;
     internal FrameHorizontalDock horizontaldock;
@@ -52,7 +52,7 @@ public abstract class ShearWall : ShapeElementBase, IAncharableObject
     /// <param name="holes">nesnenin ıc boslukları</param>
     public ShearWall(Wire bound, params Wire[] holes) : base()
     {
-        // Builds the wall before ShapeType is set; the holes are taken but never stored.
+        // Builds the wall before ShapeType is set; the holes are stored with the bounds.
         CreateWall(bound, holes);
         ShapeType = ShapeType.Surface;
     }
@@ -62,8 +62,8 @@ public abstract class ShearWall : ShapeElementBase, IAncharableObject
     {
         get
         {
-            // The getter always returns true; the value stored by the setter is never read back.
-            return true;
+            // The getter returns the value stored by the setter; it defaults to true.
+            return this.isautosetbaserestraint;
         }
         set
         {
@@ -102,6 +102,7 @@ public abstract class ShearWall : ShapeElementBase, IAncharableObject
     public void CreateWall(Wire bound, params Wire[] holes)
     {
         this.SteelPlateWireBounds = bound;
+        this.SteelPlateWireHoles = holes;
         this.UpdateFromBounds();
     }
     /// <summary>
