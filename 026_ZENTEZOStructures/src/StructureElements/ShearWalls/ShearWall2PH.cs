@@ -40,6 +40,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         public ShearWall2PH(Vector3d p1, Vector3d p2, float h1, float h2) : base()
         {
             Radius = 0;
+            CreateWall2PH(p1, p2, h1, h2);
         }
         /// <summary>
         /// Takes a copy of the project's "W25_300" section if one exists. Otherwise it makes a
