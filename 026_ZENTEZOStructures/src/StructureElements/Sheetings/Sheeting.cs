@@ -86,9 +86,9 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
             if (IsCenterSurface)
                 thickness = thickness / 2;
             var uppCenter = MathHelper.Up ;
-            // This vector is not normalized, so the offsets scale with the P1–P2 distance.
+            // For vertical elements the offset direction is the unit P1–P2 direction.
             if (this.PrincipalAxis.IsVertical)
-                uppCenter = this.P1 - this.P2;
+                uppCenter = (this.P1 - this.P2).Normalize();
 
 
 
