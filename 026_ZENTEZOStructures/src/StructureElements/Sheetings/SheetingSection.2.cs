@@ -110,7 +110,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
                new Vector3f(0,t,(h - lower2 * (point30 * 1.0f / (a1+a+a2)))),
                new Vector3f(0,t,(h - lower2 * (point30 * 1.0f / a1))),
                new Vector3f(0,t,(h - lower2 * (1.0f/point30)*((a2)*0.5f))),
-               new Vector3f(0,t,(lower2*((1/point30)*a)))+new Vector3f(0,t,0),
+               new Vector3f(0,0,(lower2*((1/point30)*a)))+new Vector3f(0,t,0),
                new Vector3f(lower2*((1/point30)*a2)*0.5f,0,0)
             };
             return secp;
