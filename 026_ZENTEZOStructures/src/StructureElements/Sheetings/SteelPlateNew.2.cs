@@ -111,10 +111,10 @@ public partial class SteelPlateNew : ShapeElementBase
         var wires = SteelPlateWireBounds.pnts;
         if (Properties.UseNumericalErrorControl)
         {
-            // Inflated points closer than Numeric.error to the first point are removed, so
+            // Inflated points after the first that lie closer than Numeric.error to it are removed, so
             // duplicates of the start do not reach the mesher.
             wires = ZENTEZO.Numerics.STNumericalErrorControl.InflateWire(wires);
-            wires = wires.Where(z => z.Distance(wires[0]) > Numeric.error).ToArray();
+            wires = wires.Where((z, i) => i == 0 || z.Distance(wires[0]) > Numeric.error).ToArray();
         }
         // The mesh is written back through ref and later used for the connectivity solid.
         var entity = SurfaceEntity.CreateSurfaceEntity(wires, new Vector3d[][] { }, this.materials.surfacematerial, this.Thickness, ref mesh);
