@@ -207,7 +207,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
             {
                 return null;
             }
-            int tcount = circle1.Length;
+            int tcount = circlevector1.Count();
             if (tcount == 0)
             {
                 return null;
