@@ -117,13 +117,13 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
             boundvectors = new Vector3d[4];
 
-            // All four z values use _start.z, so a sloped plank still gets a level outline centred
-            // on the start height, H/2 above and below.
+            // Each corner takes the z value of its own end, so a sloped plank gets a sloped outline
+            // centred on the plank, H/2 above and below.
             boundvectors[0] = new Vector3d(_start.x + u1.x, _start.y + u1.y, _start.z - H / 2.0);
 
-            boundvectors[1] = new Vector3d(_end.x + u1.x, _end.y + u1.y, _start.z - H / 2.0);
+            boundvectors[1] = new Vector3d(_end.x + u1.x, _end.y + u1.y, _end.z - H / 2.0);
 
-            boundvectors[2] = new Vector3d(_end.x + u1.x, _end.y + u1.y, _start.z + H / 2.0);
+            boundvectors[2] = new Vector3d(_end.x + u1.x, _end.y + u1.y, _end.z + H / 2.0);
 
             boundvectors[3] = new Vector3d(_start.x + u1.x, _start.y + u1.y, _start.z + H / 2.0);
 
@@ -291,9 +291,8 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
             var points = surface.SearchWire(Wire.SearchWirePosition.Inner).Points;
 
-            // Points 0 and 2 of the inner wire are opposite corners, which gives a diagonal
-            // direction.
-            Vector3d[] pp = new[] { points[0], points[2] };
+            // The direction is taken along the plank axis from start to end.
+            Vector3d[] pp = new[] { _start, _end };
 
 
 
@@ -318,7 +317,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
 
 
-            Vector3d[] nodes = { v1, v2 + (-H / 2) * zvector, v2 + (H / 2) * zvector, v1 + (H / 2) * zvector };
+            Vector3d[] nodes = { v1 + (-H / 2) * zvector, v2 + (-H / 2) * zvector, v2 + (H / 2) * zvector, v1 + (H / 2) * zvector };
             // The holes are built twice, once for each face; the second set is moved by Normal.
             Vector3d[][] holes = createcircleholes(xVector, Offset);
 
