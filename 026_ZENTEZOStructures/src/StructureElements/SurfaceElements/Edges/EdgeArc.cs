@@ -80,20 +80,22 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             IsStartEndCoincide = c.IsStartEndCoincide;
         }
         /// <summary>
-        /// After the move, Vmid is reset from SN and EN, and V1 and V2 are rebuilt against the
+        /// After the move, Vmid is shifted with the chord middle, and V1 and V2 are rebuilt against the
         /// unchanged CenterPoint. Radius is not recalculated.
         /// </summary>
         public override void SetStart(Vector3d vec)
         {
+            Vector3d oldMid = SN.Location.MiddleVector(EN.Location);
             SN.SetLocation(vec);
-            Vmid = SN.Location.MiddleVector(EN.Location);
+            Vmid = Vmid + SN.Location.MiddleVector(EN.Location) - oldMid;
             V1 = SN.Location - CenterPoint;
             V2 = EN.Location - CenterPoint;
         }
         public override void SetEnd(Vector3d vec)
         {
+            Vector3d oldMid = SN.Location.MiddleVector(EN.Location);
             EN.SetLocation(vec);
-            Vmid = SN.Location.MiddleVector(EN.Location);
+            Vmid = Vmid + SN.Location.MiddleVector(EN.Location) - oldMid;
             V1 = SN.Location - CenterPoint;
             V2 = EN.Location - CenterPoint;
         }
@@ -137,7 +139,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         /// <param name="r"></param>
         public EdgeArc(Vector3d nodestart, Vector3d nodeend, Vector3d arcnormal, float r)
         {
-            // First Vmid holds the chord SN − EN. Then it becomes sqrt(r² − (L/2)²)·A plus the
+            // First Vmid holds the chord SN − EN. Then it becomes (r − sqrt(r² − (L/2)²)) along unit A plus the
             // chord middle. For example, chord 4 and r 2.5 give sqrt(6.25 − 4) = 1.5. An r below
             // half the chord makes the root NaN.
             SN = new NodeSt(nodestart);
@@ -145,7 +147,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             Vector3d center = SN.Location.MiddleVector(EN.Location);
             Vmid = SN.Location - EN.Location;
             Vector3d A = Vector3d.CrossProduct(arcnormal, Vmid);
-            Vmid = (float)(Math.Sqrt(r * r - Vmid.Length * 0.5f * Vmid.Length * 0.5f)) * A + center;
+            Vmid = (float)((r - Math.Sqrt(r * r - Vmid.Length * 0.5f * Vmid.Length * 0.5f)) / A.Length) * A + center;
         }
         /// <summary>
         /// Pmid is transformed as an absolute point and stored back relative to CenterPoint.
@@ -188,9 +190,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         public override void Invert()
         {
             base.Invert();
-            // Vmid is reflected through CenterPoint. For example, C (0,0,0) and Vmid (0,1,0)
-            // become (0,−1,0).
-            Vmid = 2 * CenterPoint - Vmid;
+            // V1 and V2 swap with the ends; Vmid stays on the same arc.
+            (V1, V2) = (V2, V1);
         }
         #endregion
     }
