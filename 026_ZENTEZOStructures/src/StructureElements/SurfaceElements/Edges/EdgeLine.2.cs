@@ -159,7 +159,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
-                return true;
+                return StartLocation.GetDistanceBetweenPoints(EndLocation) < ModelCenter.Settings.Nodes.OverLappingNodesWarningTolerance;
             }
         }
 
