@@ -113,7 +113,7 @@ Vector3d nodes, bool pointinside, bool forceadd, SurfaceBase pointonsurface = nu
             else
                 segments[segs - 1] = new Segment
                 {
-                    I = segs - 2,
+                    I = segs - 1,
                     J = 0
                 };
             var mesh = new FeMesher.Mesh(points2d, segments);
