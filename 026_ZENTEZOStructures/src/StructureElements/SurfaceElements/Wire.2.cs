@@ -62,7 +62,7 @@ public class Wire:AutoSavable
                     if (pt1 == pta)
                     {
                         if (pta.PointInPolygon((garr.Points[i] + garr.Points[j] + garr.Points[k] )/ 3.0))
-                            trianglearr.Add(new Vector2d[] { garr.Points[i], garr.Points[j], garr.Points[j] });
+                            trianglearr.Add(new Vector2d[] { garr.Points[i], garr.Points[j], garr.Points[k] });
                     }
                 }
             }
@@ -173,7 +173,7 @@ public class Wire:AutoSavable
         for (int i = 0; i < Edges.Length; i++)
         {
             
-            endnode = new NodeSt(points[(i+1) / 2]);
+            endnode = new NodeSt(points[((i+1) * 2) % points.Length]);
             Edges[i] = new Edge(startnode, endnode);
             startnode = endnode;
         }
