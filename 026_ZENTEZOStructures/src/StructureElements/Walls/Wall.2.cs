@@ -185,6 +185,8 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         /// </summary>
         public void GetCurve(out Curves3dBase BaseCurve, out Curves3dBase topcurve, bool isgraphicpoint = true)
         {
+            BaseCurve = null;
+            topcurve = null;
 
 
         }
@@ -209,11 +211,15 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
         protected override void GetCurve(out Curves3dBase BaseCurve, out Curves3dBase topcurve)
         {
+            BaseCurve = null;
+            topcurve = null;
 
         }
 
         internal override void GetCurve_eskisil(out Curve BaseCurve, out Curve topcurve, bool isgraphicpoint = true)
         {
+            BaseCurve = null;
+            topcurve = null;
 
 
         }
