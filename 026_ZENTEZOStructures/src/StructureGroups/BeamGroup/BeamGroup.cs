@@ -142,9 +142,9 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         protected void CreateElements()
         {
             Frames[0].InsertEdgeBeamsIfNone(Frames[0].Length * 0.05);
-            // Both beams take their edge offset from the first beam's length. For the sample's
+            // Each beam takes its edge offset from its own length. For the sample's
             // 21.5-long beam that is 1.075.
-            Frames[1].InsertEdgeBeamsIfNone(Frames[0].Length * 0.05);
+            Frames[1].InsertEdgeBeamsIfNone(Frames[1].Length * 0.05);
             foreach (var item in Frames)
             {
                 // A section set on the group overrides each beam's own section.
