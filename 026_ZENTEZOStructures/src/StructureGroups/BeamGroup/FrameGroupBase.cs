@@ -718,7 +718,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
 
 
-            this.UseGeneralAlignment = true;
             if (this.UseGeneralAlignment)
             {
                 // With an arc, MainFrames[1] and MainFrames[0] replace the SortMain choice for
