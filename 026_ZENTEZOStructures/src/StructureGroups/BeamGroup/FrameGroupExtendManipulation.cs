@@ -36,7 +36,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// <summary>
         /// baslangıc veya bitisde calissin
         /// </summary>
-        public bool Start { get => true; set { } }
+        public bool Start { get => startvalue; set { } }
 
 
 
