@@ -42,10 +42,10 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// <param name="data"></param>
         public void Move(CopyData data)
         {
-            // dir1 is the world Y axis. dir2 is the cross product of the first and last node
-            // positions, taken as vectors from the origin.
+            // dir1 is the world Y axis. dir2 is the cross product of the Y axis and the array
+            // direction from the first node to the last node.
             Vector3d dir1 = Vector3d.YAxis;
-            Vector3d dir2 = Vector3d.Cross(FrameGroup.ArrayGroup.IFrameArray.FirstNodes[0].Point, FrameGroup.ArrayGroup.IFrameArray.LastNodes[0].Point);
+            Vector3d dir2 = Vector3d.Cross(dir1, FrameGroup.ArrayGroup.IFrameArray.LastNodes[0].Point - FrameGroup.ArrayGroup.IFrameArray.FirstNodes[0].Point);
             DirectionControlMode control = DirectionControlMode.Both;
             Vector3d mind = data.GetMind(Point, control, 0, dir1, dir2);
             // Rotation is applied before the length check, so the 0.2 threshold tests the rotated
