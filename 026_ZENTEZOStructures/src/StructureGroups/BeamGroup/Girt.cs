@@ -82,7 +82,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                         if (it.DistanceTo(p) < 200)
                         {
                             item1.Origin = p;
-                            points[2] = p.Add(item1.Origin.Add(item1.Direction.Multiply(4)));
+                            points[2] = item1.Origin.Add(item1.Direction.Multiply(4));
                         }
 
                         var r2= RayD.CreateFromIntervalD(columns[0].Interval);
@@ -91,7 +91,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                         if (it2.DistanceTo(pt2) < 200)
                         {
                             item2.Origin = pt2;
-                            points[3] = pt2.Add(item2.Origin.Add(item2.Direction.Multiply(4)));
+                            points[3] = item2.Origin.Add(item2.Direction.Multiply(4));
                         }
                     }
                     
@@ -132,7 +132,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             // Without an aligner, the update returns and nothing is changed.
             if (alingbase is null)
             {
-                Debugger.Break();
+                if (Debugger.IsAttached) Debugger.Break();
                 return;
             }
             var alingerwidth = UseGeneralAlignment ? null : alingbase.GetAxisSideWidth((middle / 2) - 1);
@@ -239,7 +239,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                     }
                     foreach (var child in item.Children?.Where(c => c is Surface).ToArray() ?? new Surface[] { })
                     {
-                        if (!item.StructureElements.Contains(child)) item.StructureElements.Add(child);
+                        if (item.StructureElements is not null && !item.StructureElements.Contains(child)) item.StructureElements.Add(child);
                     }
                 }
             }
