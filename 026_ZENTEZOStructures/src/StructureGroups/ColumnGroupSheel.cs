@@ -47,15 +47,17 @@ namespace ZENTEZO.Structures.StructureGroups
                     Section.Quality = 4;
                     var beams = new Frame[] {new Beam(new Line(p1,p2)
                     ,new ArcedSolid(p1 ,p2 , Section ,(p1-p2).Normalized ,4)) };
-                    // Each call subscribes PlaneMoved to both planes again, so after n calls a
-                    // single plane move raises it n times.
+                    // Each call replaces the earlier PlaneMoved subscriptions, so a single plane
+                    // move raises it once.
                     AlingFrames(beams);
                     return beams;
                 }
 
                 private void AlingFrames(Frame[] frames)
                 {
+                    Column1.Plane.Moved -= PlaneMoved;
                     Column1.Plane.Moved += PlaneMoved;
+                    Column2.Plane.Moved -= PlaneMoved;
                     Column2.Plane.Moved += PlaneMoved;
 
                     SurfaceAreaAlingBehavior behevior1 = new SurfaceAreaAlingBehavior(Column1.Plane, frames,
@@ -175,17 +177,18 @@ namespace ZENTEZO.Structures.StructureGroups
 
                 #region Methods
                 /// <summary>
-                /// Every CreateBeams call builds new frames and subscribes the move handlers once
-                /// more, so the three behaviors act on three separate beam arrays. The third
+                /// CreateBeams is called once here, so the three behaviors act on one common
+                /// beam array. The third
                 /// behavior gets LocalGeometryDir only when LocalAlingDir has a value.
                 /// </summary>
                 public PlaneConstarints CreatePlaneConstarint()
                 {
 
                     var alingType1 = new PlaneAlingType(GeometryConstarintType.Position, true, false, true);
+                    var beams = CreateBeams();
 
                     SurfaceAreaAlingBehavior behevior1 =
-                        new SurfaceAreaAlingBehavior(Column1.Plane, CreateBeams(), alingType1);
+                        new SurfaceAreaAlingBehavior(Column1.Plane, beams, alingType1);
                     behevior1.LocalGeometryDir = new Vector2d(Column1.Bx / 2, 0);
                     behevior1.SetAlingDir(AlingDir);
 
@@ -193,14 +196,14 @@ namespace ZENTEZO.Structures.StructureGroups
                     var alingType2 = new PlaneAlingType(GeometryConstarintType.Position, true, false, true);
 
                     SurfaceAreaAlingBehavior behevior2 =
-                        new SurfaceAreaAlingBehavior(Column2.Plane, CreateBeams(), alingType2);
+                        new SurfaceAreaAlingBehavior(Column2.Plane, beams, alingType2);
                     behevior2.LocalGeometryDir = new Vector2d(-Column1.Bx / 2, 0);
                     behevior2.SetAlingDir(AlingDir);
 
 
 
                     SurfaceAreaAlingBehavior behevior =
-                        new SurfaceAreaAlingBehavior(Column2.Plane, CreateBeams(), AlingType);
+                        new SurfaceAreaAlingBehavior(Column2.Plane, beams, AlingType);
                     if (LocalAlingDir != null)
                         behevior.LocalGeometryDir = (Vector2d)LocalAlingDir;
 
@@ -247,13 +250,17 @@ namespace ZENTEZO.Structures.StructureGroups
 
                 /// <summary>
                 /// No plane behaviors are attached here. The beam follows only through PlaneMoved
-                /// and PartMoved, which are subscribed again on every CreateBeams call.
+                /// and PartMoved, which are subscribed once, replacing earlier subscriptions.
                 /// </summary>
                 private void AlingFrames(Frame[] frames)
                 {
+                    Column1.Plane.Moved -= PlaneMoved;
                     Column1.Plane.Moved += PlaneMoved;
+                    Column2.Plane.Moved -= PlaneMoved;
                     Column2.Plane.Moved += PlaneMoved;
+                    Column2.PartMoved -= PartMoved;
                     Column2.PartMoved += PartMoved;
+                    Column1.PartMoved -= PartMoved;
                     Column1.PartMoved += PartMoved;
                 }
 
