@@ -84,7 +84,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         {
             // The union takes the first two solids, so both solid builders must return at least
             // two.
-            var solids = Bas.Similar(Son) ? create_cranesolids() : GetCranesSolids();
+            var solids = Bas.Similar(Son) ? GetCranesSolids() : create_cranesolids();
             return solids[0].Union(solids[1]);
         }
         private Solid[] create_cranesolids()
@@ -116,9 +116,9 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         private Solid Create_Crane_beam(Vector3d start, Vector3d end, double b, double h1, double h2, double l_h1, double l_egim)
         {
             var initVector = new Vector3d(0, 0, 1);
-            // The default side direction is the cross product with Z, minus the start point. Runs
-            // along the X or Z axis replace it with a direct cross product.
-            var beamDir = initVector.CrossProduct(end - start).Subtract(start);
+            // The default side direction is the cross product with Z. Runs along the X axis or
+            // horizontal runs replace it with a direct cross product.
+            var beamDir = initVector.CrossProduct(end - start);
 
             if (end.Subtract(start).Y == 0)
             {
@@ -126,7 +126,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             }
             else if (end.Subtract(start).Z == 0)
             {
-                beamDir = end.Subtract(start).CrossProduct(new Vector3d(0, 1, 0));
+                beamDir = end.Subtract(start).CrossProduct(initVector);
             }
 
             var point1 = start + beamDir.Unitize() * b / 2;
@@ -151,7 +151,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         private Solid Create_Crane_altbeam(Vector3d start, Vector3d end, double b, double h)
         {
             var initVector = new Vector3d(0, 0, 1);
-            var beamDir = initVector.CrossProduct(end - start).Subtract(start);
+            var beamDir = initVector.CrossProduct(end - start);
 
 
 
