@@ -143,6 +143,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             // Columns are remapped through GetByDNA to their copied counterparts before the macro
             // is rebuilt. A copied column that is not a SteelColumn makes the cast throw.
             var yeni = new CraneMacro2();
+            yeni.CraneBeamSection = CraneBeamSection;
             var cols1 = ColumnGroup1.Select(x => x.GetByDNA(data)).Cast<SteelColumn>().ToArray();
             var cols2 = ColumnGroup2.Select(x => x.GetByDNA(data)).Cast<SteelColumn>().ToArray();
             yeni.CreateCraneMacro(cols1, cols2);
