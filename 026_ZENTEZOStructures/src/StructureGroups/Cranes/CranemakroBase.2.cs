@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
     /// <summary>
     /// Shared base for crane groups: holds the crane, beam end offsets and crane load cases.
     /// </summary>
-    public abstract class CranemakroBase : StructureGroup
+    public abstract partial class CranemakroBase : StructureGroup
     {
         public Crane crane;
         /// <summary>
