@@ -70,8 +70,16 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
 
         public override StructureElement ParentElement
         {
-            // Always null, unlike FloorScaffold, which returns its floor.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return null; }
+            // Like FloorScaffold, which returns its floor: the column first, then the wall.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                if (ConcreteColumn != null)
+                {
+                    return ConcreteColumn;
+                }
+                return ShearWall;
+            }
         }
 
         #endregion
