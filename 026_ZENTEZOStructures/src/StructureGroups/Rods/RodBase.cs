@@ -252,7 +252,7 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
                 p2end = appPoint;
                 return;
             }
-            if (fr1.EndNode.Position.IntersectOrNothing(fr2.EndNode.Position))
+            if (fr1.EndNode.Position.IntersectOrNothing(fr2.StartNode.Position))
             {
                 p2end = point2;
                 p2start = appPoint;
