@@ -146,7 +146,7 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
                 frame5.Material = frames[0].Material;
                 frame5.FrameType = frames[0].FrameType;
                 frame5.ZRotate = frames[0].ZRotate;
-                // Unlike frame5, frame6 never gets FrameType set.
+                // Like frame5, frame6 copies its frame's FrameType.
                 Frame frame6 = new Frame(vector3d, vector3d7);
                 if (!IscreateTopRod)
                 {
@@ -159,6 +159,7 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
                 frame6.StructureLine.GroupType = "#Cıvata";
                 frame6.FrameSection = new ZENTEZOSection(RectangleSection.CreateSquare(TopEdgeOfset - 0.2f, TopEdgeOfset - 0.2f));
                 frame6.Material = frames[1].Material;
+                frame6.FrameType = frames[1].FrameType;
                 frame6.ZRotate = frames[1].ZRotate;
                 if (IscreateTopRod)
                 {
@@ -516,10 +517,10 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
                     {
                         
                         // Only line group 0 frames get offset copies.
-                        if (frame.LineGroupIndex == 0)
+                        if (frame.LineGroupIndex == "0")
                         {
                             Vector3d start = frame.StartNode.Position;
-                            Vector3d direction = start.DirectionTo(topdir);
+                            Vector3d direction = topdir;
                             Frame[] array3 = ZENTEZOLib.StaticFunctions.ByPassNull(NearestFrame(start));
                             Transform t = new Transform(null, direction);
                             Frame[] array4 = array3;
