@@ -142,11 +142,11 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
                         foreach (Frame item5 in framesInLine)
                         {
                             // Only frames in line group 0 get an offset copy.
-                            if (item5.LineGroupIndex != 0)
+                            if (item5.LineGroupIndex != "0")
                             {
                                 continue;
                             }
-                            if (item5.LineGroupIndex == 0)
+                            if (item5.LineGroupIndex == "0")
                             {
                                 Vector3d start2 = item5.StartNode.Position;
                                 Vector3d direction = start2.DirectionTo(topdir);
@@ -242,9 +242,9 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
             Transform tRotate = new Transform(new Vector3d(0.0, 0.0, (0.0 - data.ZAxisRotate).ToRadians()));
             Transform tRevert = new Transform(Vector3d.Zero, data.ZAxisRotate);
             Transform t3 = new Transform(Vector3d.Zero, data.RotateDir.AngleTo(new Vector3d(0.0, 1.0, 0.0)));
-            React += tRotate.Matrix;
-            React += tRevert.Matrix;
-            React += t3.Matrix;
+            React *= tRotate.Matrix;
+            React *= tRevert.Matrix;
+            React *= t3.Matrix;
             data.LastTransForm = React;
             baseTransform = data.LastTransForm * data.zMove.Matrix;
             Move((ulong)ZENTEZOTotalMove.Pzağır);
