@@ -240,7 +240,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                                                AreaShell = oneArea*(this.Height/2.0f)*sidecount
                                            },
                                    };
-                // This branch adds a new CustomLoad on every call and does not clear Loads first.
+                // This branch replaces the CustomLoad of an earlier call and keeps the other loads.
+                foreach (var old in this.Loads.OfType<CustomLoad>().Where(c => c.Name == "Platform Ölü").ToList())
+                {
+                    this.Loads.Remove(old);
+                }
                 this.Loads.Add(
                     new CustomLoad() { Name = "Platform Ölü", LoadCase = LoadCase.D, Loads = addLoads});
             }
@@ -751,6 +755,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 var column = frames2.GetAllFrames(SectionAlignment.Posz);
                 var framesv = column.CreateSingleVerticalFrames(spliz1, SectionAlignment.Posz);
                 this.FrameArrays.Add(frames4);
+                this.FrameArrays.Add(frames2);
             }
         }
 
@@ -819,9 +824,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                    
                     this.FrameArrays.Add(frames);
 
-                    // CreateSheets returns without doing anything unless the surface is Çelik and
-                    // IsCreateTekmelik is set.
-                    this.CreateSheets();
+                    // The sheets for this level are created once, in CreateColumns.
                 }
             }
         }
@@ -1008,7 +1011,6 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     if (alt < 2)
                     {
                         ust = alt + 2;
-                        alt = ust;
                     }
                     ZSplit.AddSplit(ust - alt, 1);
                     alt = ust;
@@ -1213,7 +1215,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                             var p10 = edgepasag.Segments[j].Begin;
                             var n1 = j==edgepasag.Segments.Count-1? edgepasag.Segments[j].TrDirection.GetMultiply(-0.1f)
                                 : edgepasag.Segments[j + 1].TrDirection.GetMultiply(-0.1f);
-                            var n2 = edgepasag.Segments[j + 1].TrDirection.GetMultiply(0.1f);
+                            var n2 = j==edgepasag.Segments.Count-1? edgepasag.Segments[j].TrDirection.GetMultiply(0.1f)
+                                : edgepasag.Segments[j + 1].TrDirection.GetMultiply(0.1f);
                             // SL is 1 below a walkway width of 0.9, otherwise 0.75. Unlike the SL
                             // in createçelikkalas, it does not depend on IsNonUniformDistance.
                             var SL = this.YurumeYoluGenişliği < 0.9f ? 1f : 0.75f;
@@ -1491,12 +1494,12 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                             ct3 = ct3.AsEnumerable().Reverse().ToList();
                         }
 
-                        for (int i = 0; i < ct3.Count; i++)
+                        for (int i = 0; i < ct3.Count - 1; i++)
                         {
                             var p1 = ct3[i];
-                            // The modulo pairs the last point with the first. An empty list runs
-                            // no iterations, and a single point pairs with itself.
-                            var p2 = ct3[(i + 1) % ct3.Count];
+                            // Each point is paired with the next one. Fewer than two points run
+                            // no iterations.
+                            var p2 = ct3[i + 1];
                             {
                                 var bend = p1.Z;
                                 var s = p2.X - p1.X;
