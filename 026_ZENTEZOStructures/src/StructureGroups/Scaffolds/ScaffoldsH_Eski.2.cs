@@ -856,7 +856,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         /// <summary>
         /// Creates a wall beam on a storey column at the height given by offset.z. It returns null
-        /// when the ratio denominator h2 - h1 + offset.z is zero.
+        /// when the ratio denominator h2 - h1 is zero.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         SteelBeam CreateWallBeam(Column storyColumn, Vector3 offset)
@@ -865,12 +865,12 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             Vector3 g1 = storyColumn.JointI.Points[0], g2 = storyColumn.JointI.Points[1];
 
             float h1 = g1.z, h2 = g2.z;
-            if (((h2 - h1 + offset.z) != 0))
+            if (((h2 - h1) != 0))
             {
-                // Worked example: h1 0, h2 200 and offset.z 50 give ratio 50 / 250 = 0.2. The
-                // weights are then 0.2 on g1 and -0.2 on g2.
-                float level = offset.z, ratio = (level - h1) / (h2 - h1 + offset.z);
-                var st = new float[] { ratio, -ratio };
+                // Worked example: h1 0, h2 200 and offset.z 50 give ratio 50 / 200 = 0.25. The
+                // weights are then 0.75 on g1 and 0.25 on g2.
+                float level = offset.z, ratio = (level - h1) / (h2 - h1);
+                var st = new float[] { 1 - ratio, ratio };
                 var n = new int[] { 0, 1 };
                 var pos = g2 * (st[1]) + g1 * (st[0]);
                 Vector3 normal;
@@ -1074,7 +1074,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                         {
                             // Each piece takes on the end joint of the piece before it as a start
                             // joint, which chains the pieces together.
-                            rs[alpha - 1].SetStartJoint(cs[alpha - 1]);
+                            rs[alpha].SetStartJoint(cs[alpha - 1]);
                         }
                     }
                     // With fixed posts, the closing piece covers the last full maximum length back
@@ -1086,7 +1086,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                         var last = ElementFactory.CreateUNJStraight(i2 + ofset, endPoint + ofset, normal, newcolsection);
                         if (alpha > 0)
                         {
-                            rs[alpha - 1].SetStartJoint(cs[alpha - 1]);
+                            last.SetStartJoint(cs[alpha - 1]);
                             last.SetEndJoint(new SteelBeamJoint(XFAdapterKeys.XfrKey) { HingeRemoveAngleZ = -90 });
                         }
                         res[alpha] = last;
@@ -1095,8 +1095,9 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     {
                         // alpha equals dist2 here, which is positive inside this branch, so index
                         // alpha - 1 lies within the arrays.
-                        rs[alpha - 1].SetStartJoint(cs[alpha - 1]);
-                        res[alpha] = ElementFactory.CreateUNJStraight(startPoint + horzdir * ScaffHFrameMaxLength * alpha + ofset, endPoint + ofset, Matrix3.GetI(), newcolsection);
+                        rs[alpha] = ElementFactory.CreateUNJStraight(startPoint + horzdir * ScaffHFrameMaxLength * alpha + ofset, endPoint + ofset, Matrix3.GetI(), newcolsection);
+                        rs[alpha].SetStartJoint(cs[alpha - 1]);
+                        res[alpha] = rs[alpha];
                     }
                     return res;
                 }
@@ -1160,7 +1161,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     res[index] = rs[index];
                     if (alpha > 0)
                     {
-                        rs[index - 1].SetStartJoint(cs[index - 1]);
+                        rs[index].SetStartJoint(cs[index - 2]);
                     }
                     // The upper rail is shifted 10 in x and 10 in z from the lower rail of the
                     // same piece.
@@ -1170,12 +1171,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     res[index + 1] = rs[index + 1];
                     if (alpha > 0)
                     {
-                        rs[index - 1 + 1].SetStartJoint(cs[index - 1 + 1]);
+                        rs[index + 1].SetStartJoint(cs[index - 1]);
                     }
                 }
-                // The closing rails start at dk, halfway between the end of the last loop piece
-                // and endPoint.
-                var dk = (startPoint + horzdir * ScaffHFrameMaxLength * alpha) * 0.5f + (endPoint) * 0.5f;
+                // The closing rails start at dk, at the end of the last loop piece.
+                var dk = startPoint + horzdir * ScaffHFrameMaxLength * alpha;
                 var p = new SteelPlate(Edges[0], new Vector3(0, 90, 0)) { ZOfset = ofset.z };
                 p.IsShellPlate = false;
                 p.ReRenderThreadSafe(p.Width, p.Length, 0);
@@ -1188,12 +1188,18 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 var f1 = ElementFactory.CreateUNJStraight(dk + ofset + new Vector3(0, 0, 0), endPoint + ofset + new Vector3(0, 0, 0), normal, newcolsection);
                 var f2 = ElementFactory.CreateUNJStraight(dk + ofset + new Vector3(0, 0, 10), endPoint + ofset + new Vector3(0, 0, 10), normal, newcolsection);
 
-                // Uses indices alpha * 2 - 2 and alpha * 2 - 1, so this branch relies on the loop
-                // having produced at least one piece.
-                rs[alpha * 2 - 2].SetStartJoint(cs[alpha * 2 - 2]);
+                // Uses indices alpha * 2 - 2 and alpha * 2 - 1, so the closing rails are chained
+                // only when the loop has produced at least one piece.
+                if (alpha > 0)
+                {
+                    f1.SetStartJoint(cs[alpha * 2 - 2]);
+                }
                 res[alpha * 2] = f1;
 
-                rs[alpha * 2 - 1].SetStartJoint(cs[alpha * 2 - 1]);
+                if (alpha > 0)
+                {
+                    f2.SetStartJoint(cs[alpha * 2 - 1]);
+                }
                 res[alpha * 2 + 1] = f2;
                 frames = res;
                 p1 = new SteelPlate[] { p };
