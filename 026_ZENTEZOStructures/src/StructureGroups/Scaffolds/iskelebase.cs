@@ -252,7 +252,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         public int[] DisableWallRestraint { get; set; }
         /// <summary>
         /// For each level, ties the first two columns (IDs keycolumns + i*1000 + 1 and + 2) to the
-        /// wall beam keycolumndikme + i*1000 + 1 through elastic bonds. A level where any of the
+        /// wall beam wallbeamkey + i*1000 + 1 through elastic bonds. A level where any of the
         /// three is missing is skipped.
         /// </summary>
         private void setframeelasticbağandrestraint()
@@ -262,7 +262,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 var wall_1 = GetColumns().FindByID1(int.Parse(keycolumns) + i * 1000 + 1);
                 var wall_2 = GetColumns().FindByID1(int.Parse(keycolumns) + i * 1000 + 2);
                 if (wall_1 == null || wall_2 == null) continue;
-                var wallbeam = Structures.FindAll<SteelBeam>().FindByID1(int.Parse(keycolumndikme) + i * 1000 + 1);
+                var wallbeam = Structures.FindAll<SteelBeam>().FindByID1(int.Parse(wallbeamkey) + i * 1000 + 1);
 
                 if (wallbeam == null) continue; ;
 
@@ -456,14 +456,14 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                             }
                         }
                     }
-                    // Everything past this continue runs only for the last two nodes. The wall
+                    // Everything past this continue runs only for the last node. The wall
                     // beam ID does not depend on j; setframeelasticbağandrestraint looks it up as
-                    // keycolumndikme + i*1000 + 1.
-                    if (j < Nodescount - 2) continue;
+                    // wallbeamkey + i*1000 + 1.
+                    if (j < Nodescount - 1) continue;
                     {
                         if (WallBeamSectionSelector != null)
                         {
-                            kırışleri.Add(new SteelBeam(BattenArrangement.Beams_3Battens) { ID = int.Parse(keycolumndikme) + i * 1000 + 1, Start = LevelSplit[i].NodeIndex, StartJointMoveking = MovingType.RightOfColumn, EndPoint = LevelSplit[i + 1].NodeIndex, EndJointMovingType = MovingType.RightOfColumn, PreferJointMoving = Scaffolds.MovingType.RightOfColumn, SectionSelector = new tubularSteelSectionSelector() { } });
+                            kırışleri.Add(new SteelBeam(BattenArrangement.Beams_3Battens) { ID = int.Parse(wallbeamkey) + i * 1000 + 1, Start = LevelSplit[i].NodeIndex, StartJointMoveking = MovingType.RightOfColumn, EndPoint = LevelSplit[i + 1].NodeIndex, EndJointMovingType = MovingType.RightOfColumn, PreferJointMoving = Scaffolds.MovingType.RightOfColumn, SectionSelector = new tubularSteelSectionSelector() { } });
                         }
                     }
                 }
@@ -508,14 +508,14 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 for (int j = 0; j < Nodescount; j++)
                 {
                     if (j % 1 != 0) continue;
-                    if (LevelSplit[i].NodeIndex == Nodepoints[j]) continue;
+                    if (LevelSplit[i].NodeIndex == Nodepoints[j + i * Nodescount]) continue;
                     if (j == Nodescount - 1)
                     {
-                        col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[0] };
+                        col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[0 + i * Nodescount] };
                     }
                     else
                     {
-                        col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[j + 1] };
+                        col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[j + 1 + i * Nodescount] };
                     }
 
 
@@ -1039,9 +1039,8 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     var yeni1 = LevelSplit[i].NodeIndex + new Vector3d(0, 0, CaprazOfsetBottom);
                     var @out = LevelSplit[i].NodeIndex + new Vector3d(0, B, CaprazOfsetTop);
                     var yeni4 = LevelSplit[i + 1].NodeIndex + new Vector3d(0, 0, CaprazOfsetTop);
-                    // from keeps X and Z of the upper point but sets Y to B outright, while @out
-                    // adds B to NodeIndex.Y.
-                    var from = new Vector3d(yeni4.X, B, yeni4.Z);
+                    // Like @out, from adds B to the Y of the upper point and keeps its X and Z.
+                    var from = yeni4 + new Vector3d(0, B, 0);
                     col = new SteelBeam() { ID = int.Parse(keycolumndikme) + j + i * 1000 + 3000, Material = Material, SectionSelector = DiagonalSectionSelector };
                     col.Start = yeni1;
                     col.EndPoint = @out;
