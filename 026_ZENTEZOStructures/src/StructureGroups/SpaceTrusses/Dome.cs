@@ -263,6 +263,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
             clone.Parent = Parent;
             clone.sectionselector = sectionselector;
             clone.topsection = topsection;
+            clone.SheetingSection = SheetingSection;
 
             return clone.CloneCopyData(data);
         }
