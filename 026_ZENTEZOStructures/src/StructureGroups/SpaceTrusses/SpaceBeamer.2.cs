@@ -70,10 +70,10 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 
 
             // The cast throws when the selected design is not a Section. A null Section property
-            // fails at this line before CreateBeam's own null check is reached.
-            Section sec = (Section)Section.SectionDesign;
+            // leaves sec null, and CreateBeam's own null check handles it.
+            Section sec = (Section)Section?.SectionDesign;
 
-            sec.CalculateCentroid();
+            sec?.CalculateCentroid();
 
             for (int i = 0; i < Surface.Length; i++)
             {
