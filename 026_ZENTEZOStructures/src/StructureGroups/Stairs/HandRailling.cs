@@ -220,6 +220,8 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         public void CreateHandRailling(StructureElements.Frames.Frame[] frames, StructureElements.Frames.Frame startframe, bool startframeisstart)
         {
             MainFrames = frames;
+            StartFrame = startframe;
+            IsStartFrameStart = startframeisstart;
             if (startframeisstart)
             {
                 StartOfset = 0;
@@ -247,7 +249,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         {
             if (IsFitCurve)
             {
-                createsegmentframes(Segments);
+                CreateMainColumns(Segments);
             }
             else
             {
@@ -476,7 +478,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
                 BigestFrame = MainFrames[0].Location.DistanceTo(IsStartFrameStart ? MainFrames[1].Location :
                     MainFrames[MainFrames.Length - 1].Location).Length >
                     MainFrames[1].Location.DistanceTo(IsStartFrameStart ? MainFrames[0].Location :
-                    MainFrames[MainFrames.Length - 2].Location).Length ? MainFrames[1] : MainFrames[0];
+                    MainFrames[MainFrames.Length - 2].Location).Length ? MainFrames[0] : MainFrames[1];
             }
             Graphics.Point3d int3d = BigestFrame.IntersectPoints(MainFrames[BigestFrame == MainFrames[0] ? 1 : MainFrames.Length - 2]);
 
