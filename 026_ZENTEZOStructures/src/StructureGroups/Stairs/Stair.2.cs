@@ -424,13 +424,13 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             }
             catch (Exception ee)
             {
-
+                throw;
             }
 
             // Rigid links are remapped by index. Each end is found in the original list and the
             // frame at the same position in the clone is used. If a reference is in none of the
-            // three lists, that end stays null. An exception earlier in the try block leaves the
-            // clone lists short, and the index lookup then throws.
+            // three lists, that end stays null. An exception earlier in the try block is passed on
+            // to the caller.
             foreach (var rigidlink in FinElements.Rigids)
             {
                 var a = ((ZENTEZO.Structures.StructureElements.Frames.Frame)rigidlink.StartReference);
