@@ -117,6 +117,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         /// </summary>
         public void CreateStair(Graphics.Vector3d p1, Graphics.Vector3d p2, float h)
         {
+            H = h;
             CreateLines(p1, p2);
             CalculateBasamakLineInfo();
             CalculateBasamakInfo();
@@ -187,10 +188,12 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             sonbasamak.AddConnectedElement(novabasamak);
 
             // Only the translation directions restrained at the last step's node are copied from
-            // BottomRestraint. Line 149 dereferences BottomRestraint even when it is null.
+            // BottomRestraint. Nothing is copied when BottomRestraint is null.
             var trnsy = sondugum.GetTranslationRestraints();
             foreach (int item in trnsy)
             {
+                if (BottomRestraint == null)
+                    break;
                 FiniteElements.NodeRestraint nr = new NodeRestraint(IsGlobal);
                 nr.SetRestraint(item, BottomRestraint.GetRestraint(item));
                 novabasamak.Nodes[0].SetRestraints(nr);
@@ -225,7 +228,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             float thickness = 15;
             Basamak fbasamak = BasamakLines_Table[0][0, 0];
             Graphics.Vector3d oldpoint = fbasamak.Nodes[1].Location - new Graphics.Vector3d(0, thickness, 0);
-            for (int i = 0; i < FirstBands.Length; i++)
+            for (int i = 0; i < FirstBands[0]; i++)
             {
                 Graphics.Vector3d point1 = BasamakLines_Table[0][i, 0].Nodes[1].Location -
                      new Graphics.Vector3d(0, thickness, 0);
@@ -237,14 +240,13 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
                 sp.CreateFiniteElement();
                 sp.IsVisibleFiniteElementOnTheScene = false;
                 Structure.AddStructureGroup(sp);
-                // oldpoint moves to this step's start node so the next step's plate joins up with
-                // this one.
-                oldpoint = BasamakLines_Table[0][i, 0].Nodes[0].Location + new Graphics.Vector3d(0, -thickness, 0);
-
                 sp = new SteelPlate(oldpoint, point1, point2, point2);
                 sp.CreateFiniteElement();
                 sp.IsVisibleFiniteElementOnTheScene = false;
                 Structure.AddStructureGroup(sp);
+                // oldpoint moves to this step's start node so the next step's plate joins up with
+                // this one.
+                oldpoint = BasamakLines_Table[0][i, 0].Nodes[0].Location + new Graphics.Vector3d(0, -thickness, 0);
             }
 
             // Closes the flight against the first landing point with two triangles, one on each
@@ -259,7 +261,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
             spp.IsVisibleFiniteElementOnTheScene = false;
             Structure.AddStructureGroup(spp);
             SteelPlate sppp = new SteelPlate
-                (Sahanlık1Point - new Graphics.Vector3d(0, thickness, 0),
+                (son.Nodes[1].Location - new Graphics.Vector3d(0, thickness, 0),
                 son.Nodes[0].Location - new Graphics.Vector3d(0, thickness, 0),
                 Sahanlık1Point - new Graphics.Vector3d(0, thickness, 0), Sahanlık1Point - new Graphics.Vector3d(0, thickness, 0));
             sppp.CreateFiniteElement();
