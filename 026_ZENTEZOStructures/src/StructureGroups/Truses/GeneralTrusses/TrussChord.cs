@@ -13,10 +13,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
     {
 
         /// <summary>
-        /// Null until ChordPoints is set. AddPoint, ClearPoints and the getter need the setter to
-        /// have run first.
+        /// Empty until ChordPoints is set or points are added.
         /// </summary>
-        internal List<TrusChordPoint> chordpoints;
+        internal List<TrusChordPoint> chordpoints = new List<TrusChordPoint>();
 
 
 
