@@ -1273,9 +1273,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                   // Remaining distance from column2's end to EndPoint. It subtracts the end
                   // plane-in offset, doubled gaps and both columns' partition sizes, and is
                   // normalised by dividevalue2 below.
-                  var per2 = StartPoint.Distance(EndPoint) - StartPoint.Distance(column2.End) -  2*column.topgap-2*column2.bottomgap
+                  var per2 = StartPoint.Distance(EndPoint) - (column2 != null ? StartPoint.Distance(column2.End) : 0) -  2*column.topgap-2*(column2 != null ? column2.bottomgap : 0)
                       -  (endaling == TrussAlingType.Top ? TopChordPlaneInEndOfset :  BottomChordPlaneInEndOfset)
-                      -2*column.PartitionSize.Y-2*column2.PartitionSize.Y;
+                      -2*column.PartitionSize.Y-2*(column2 != null ? column2.PartitionSize.Y : 0);
                 if (column2 != null)
                 {
                     per2 /= dividevalue2;
@@ -1659,7 +1659,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                  + trusscolumn1.ZAxis*10;
 
 
-            var end3 =trusscolumn1.Start-trusscolumn1.YAxis*((trusscolumn1.StartPartitionSize.Y+trusscolumn1.topgap));
+            var end3 =trusscolumn1.Start-trusscolumn1.YAxis*((trusscolumn1.StartPartitionSize.Y+trusscolumn1.bottomgap));
 
             start1.Lerp(start3,MathHelp.PercentOfExistence(Math.Min(sectiontopchord?.Height??0,trusscolumn2?.GetTransFrameSize().Height??0),
                 Math.Max(sectionbottomchord?.Height??0,trusscolumn2?.GetTransFrameSize().Height??0)));
