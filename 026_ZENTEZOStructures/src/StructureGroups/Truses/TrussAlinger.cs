@@ -39,13 +39,13 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                     Vector3d p2 = element.Points[1];
                     double scale1 = ray.GetScaleAtPlaneZ(p1.Z);
                     double scale2 = ray.GetScaleAtPlaneZ(p2.Z);
-                    if (scale1 < zcoord && zcoord < scale2)
+                    if (scale1 < scale && scale < scale2)
                     {
-                        return ray.GetPoint(zcoord);
+                        return ray.GetPoint(scale);
                     }
-                    if (scale2 < zcoord && zcoord < scale1)
+                    if (scale2 < scale && scale < scale1)
                     {
-                        return ray.GetPoint(zcoord);
+                        return ray.GetPoint(scale);
                     }
                     // When neither range test holds, M3 falls through to null, as do any types not
                     // listed.
