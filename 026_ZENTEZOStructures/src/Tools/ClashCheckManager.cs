@@ -64,6 +64,7 @@ namespace ZENTEZO.Structures.Tools
 
       void CreateData() 
       {
+          testobjects.Clear();
           parallelcreatedata();
           // Bolted connections and bolt systems join the test list as connectors so they can skip
           // the parts they join.
