@@ -90,9 +90,9 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
                 var equals = finddetailsame(item);
                 if (equals.Length > 0)
                 {
-                    // AddRange appends, so calling Calculate twice on the same structure adds the
-                    // same matches a second time.
-                    item.containconnections.AddRange(equals);
+                    // Matches whose genom the detail already holds from an earlier smart copy are
+                    // not appended again.
+                    item.containconnections.AddRange(equals.Where(t => !item.containconnections.Any(c => c.connectiontype == t.connectiontype)).ToArray());
                 }
             } 
             var s11 = System.DateTime.Now;
