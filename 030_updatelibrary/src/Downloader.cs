@@ -51,8 +51,17 @@ namespace updatelibrary
             client.DownloadFileCompleted += Client_DownloadFileCompleted;
 
             client.DownloadProgressChanged += client_DownloadProgressChanged;
-            client.DownloadFileTaskAsync(new Uri(url), downloadingFile).Wait();
-            client.Dispose();
+            try
+            {
+                client.DownloadFileTaskAsync(new Uri(url), downloadingFile).Wait();
+            }
+            catch (AggregateException)
+            {
+            }
+            finally
+            {
+                client.Dispose();
+            }
         }
 
         void client_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
@@ -65,8 +74,8 @@ namespace updatelibrary
         {
             if (e.Error == null)
             {
-                updateapplication_new();
                 succeed = true;
+                updateapplication_new();
                
              
             }
@@ -112,6 +121,7 @@ namespace updatelibrary
             }
             catch (Exception ex)
             {
+             succeed = false;
              System.Windows.MessageBox.Show(ex.ToString());  
             }
 
