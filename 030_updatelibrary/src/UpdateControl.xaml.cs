@@ -42,7 +42,7 @@ namespace updatelibrary
 
         public async void startupdate()
         {
-            System.Threading.Thread.Sleep(4000);
+            await Task.Delay(4000);
 
             if (!ControlUpdateProblem())
                
@@ -204,9 +204,14 @@ namespace updatelibrary
 
                 client.DownloadProgressChanged += Client_DownloadProgressChanged;
 
-                await client.DownloadFileTaskAsync(new Uri(downloadlist[i].WebAdress), downloadlist[i].LocalFileName);
-
-                client.Dispose();
+                try
+                {
+                    await client.DownloadFileTaskAsync(new Uri(downloadlist[i].WebAdress), downloadlist[i].LocalFileName);
+                }
+                finally
+                {
+                    client.Dispose();
+                }
 
             }
 
@@ -232,10 +237,21 @@ namespace updatelibrary
 
         private async void installasync()
         {
-        await  Task.Run(() =>
+            try
             {
-                install();
-            });
+                await Task.Run(() =>
+                {
+                    install();
+                });
+            }
+            catch (Exception)
+            {
+                if (currentprogcontrol != null)
+                {
+                    currentprogcontrol.progress.IsIndeterminate = false;
+                    currentprogcontrol.infotext.Text = "Dosyalar açılırken hata oluştu..";
+                }
+            }
 
 
 
