@@ -492,7 +492,6 @@ namespace YapiCizim
                                     {
                                         GrpSec[j] = GrpSec[j].Concat(this.SnapIsaretler).ToArray<Vec2>();
                                     }
-                                    GrpSec[j] = GrpSec[j].Select((Vec2 l) => l.Topla(this.SnapPnt)).ToArray<Vec2>();
                                 }
                             }
                         }
@@ -561,6 +560,7 @@ namespace YapiCizim
                 // offset is paf.TanimNok when OnOfHatYazYukDeg is missing or locked. Otherwise it
                 // is the unit vector when OnOfHatYaz is true, else OnOfHatYazYukDeg as a vector.
                 Vec2 nok = FrmGrp.SagUstNok - (((FrmGrp != null) && ((FrmGrp.OnOfHatYazYukDeg == null) || ((Genel.IAciK)FrmGrp.OnOfHatYazYukDeg).Kilitli)) ? paf.TanimNok : ((FrmGrp.OnOfHatYaz == true) ? Vec2.BirlerVec : FrmGrp.OnOfHatYazYukDeg.ToVec()));
+                if (FrmGrp.OnOfHatYazYukDeg == null) return nok;
 
                 // The marker is pushed along OnOfHatYazYukDeg by pix5 * 16 * Value. With pix5 0.5
                 // and Value 2, that is 16 times the vector.
@@ -672,7 +672,7 @@ namespace YapiCizim
                             }
 
                             int retind2 = kont.LastIndexOf(":", retind1);
-                            int retind3 = retind1;
+                            int retind3 = Math.Max(retind1, retind2 + 1);
 
                             for (; retind3 < kont.Length; retind3++)
                             {
@@ -681,7 +681,7 @@ namespace YapiCizim
                             }
 
                             // retind3 first skips the digits, '.' and ',' that directly follow
-                            // word. The text from just after the last ':' at or before retind1 up
+                            // word or its ':'. The text from just after the last ':' at or before retind1 up
                             // to retind3 is then replaced by prm.
                             kont = kont.Substring(0, retind2 + 1) + (prm) + kont.Substring(retind3);
                             int indwrd = kont.IndexOf(word);
@@ -734,7 +734,7 @@ namespace YapiCizim
                             }
 
                             int retind2 = kont.LastIndexOf(":", retind1);
-                            int retind3 = retind1;
+                            int retind3 = Math.Max(retind1, retind2 + 1);
 
                             for (; retind3 < kont.Length; retind3++)
                             {
