@@ -223,14 +223,14 @@ namespace YapiCizim.Forms
         }
 
         /// <summary>
-        /// Visibility is recomputed only when show is 0 or FromUser is true; other calls leave the
+        /// Visibility is recomputed only when show is 1 or FromUser is true; other calls leave the
         /// panels as they are. Group mode shows the edit dock, the label button and both edit
         /// boxes, and element mode shows only the options box. With neither radio checked, all of
         /// them are hidden.
         /// </summary>
         private void GrupVisAyar(int show, bool FromUser)
         {
-            if (show == 0 || FromUser)
+            if (show == 1 || FromUser)
             {
                 this.menuElemanDuzenle.Visibility = (this.optGrupIslem.IsChecked == true) ? Visibility.Visible : Visibility.Hidden;
                 this.menuGrupDuzenle.Visibility = (this.optGrupIslem.IsChecked == true) ? Visibility.Visible : Visibility.Hidden;
