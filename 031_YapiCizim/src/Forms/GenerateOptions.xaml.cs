@@ -19,10 +19,10 @@ namespace YapiCizim.Forms
 	public partial class GenerateOptions : UserControl
     {
         /// <summary>
-        /// Tags of CmbElmIsmYaz joined by underscores. MenuAyarla uses the position of the stored
-        /// tag in this string as the selected index.
+        /// Tags of CmbElmIsmYaz joined by commas. MenuAyarla uses the position of the stored
+        /// tag among these tags as the selected index.
         /// </summary>
-        private static string ElmIsmYazma = "Eleman_I_S_K_P_P_N_I_D";
+        private static string ElmIsmYazma = "Eleman,I_S,K_P,P_N,I_D";
 
         internal ItemCollection ListSecItems => this.lstListSec.Items;
 
@@ -62,7 +62,7 @@ namespace YapiCizim.Forms
         {
             // komut 0 reloads every option. A tag not found in the string gives -1, which leaves
             // the combo with no selection.
-            this.CmbElmIsmYaz.SelectedIndex = GenerateOptions.ElmIsmYazma.IndexOf(Config.ElamanCizimGorunum);
+            this.CmbElmIsmYaz.SelectedIndex = Array.IndexOf(GenerateOptions.ElmIsmYazma.Split(','), Config.ElamanCizimGorunum);
             this.chkElemIsim.IsChecked = Config.ElemanIsimYaz;
             this.chkElemKesit.IsChecked = Config.ElemanKesitYaz;
             this.chkElemPartName.IsChecked = Config.ElemanPartNameYaz;
@@ -74,7 +74,7 @@ namespace YapiCizim.Forms
                 this.DuzEgimLevCiz = Config.DuzEgimLevCiz;
                 // The 3D box is shown only while sloped plate drawing is on.
                 this.chk3DEkle.Visibility = (Config.DuzEgimLevCiz == true) ? Visibility.Visible : Visibility.Hidden;
-                this.Ekle3DGor = this.chk3DEkle.IsChecked == true;
+                this.Ekle3DGor = GenelData.EkleAxyukSag;
                 this.BirlesDetay3D = Config.BirlesDetay3D;
             }
             
