@@ -31,7 +31,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             SubFrame2 = subframes2;
 
             CreateConnection(new Frame[] { mainframe, subframes1 , subframes2});
-            Name = "Purlin Cleat Plate Connection";
+            Name = GetType().Name;
 
         }
         public override string ConnectionType
