@@ -238,6 +238,20 @@ namespace Tests
                 .SelectMany(g => new object[] { System.Math.Round((double)g.Height, 1) }.Concat(g.PlatePoints.Select(p => (object)(System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1)))).Concat(new object[] { (System.Math.Round(Box(g)[2].Item1, 1), System.Math.Round(Box(g)[2].Item2, 1)), g.Thickness })));
         }
 
+        // A truss's chord (100 x 100, x 0 to 4000 at z 4000) and a vertical on it at x 2000:
+        // the pipe and the bolted truss joints made on them and then made again (as an update
+        // does) keep their one brace plate among their parts.
+        [Fact]
+        public void PipeAndBoltedTrussJointsKeepTheirBracePlateWhenMadeAgain()
+        {
+            Frame[] Members() => new Frame[] { new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(4000, 0, 4000), Chord, Steel), new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 5000), Chord, Steel) };
+            var pipe = Make<TrussConnectionPipe>(new Structure(false, true), Members());
+            var bolted = Make<TrussConnectionBolted>(new Structure(false, true), Members());
+            pipe.SetPartsInner();
+            bolted.SetPartsInner();
+            Assert.Equal(new object[] { pipe.BracePlate, bolted.BracePlate }, new DetailBase[] { pipe, bolted }.Select(j => j.GetAllElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset>().SingleOrDefault()));
+        }
+
         // The radial top plate on an HEA200 column in a metre model: 20 mm, 0.02 thick.
         [Fact]
         public void RadialTopPlateIsTwentyMillimetresInTheModelsUnit()
