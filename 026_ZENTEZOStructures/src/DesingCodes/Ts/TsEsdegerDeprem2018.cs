@@ -21,8 +21,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override float GetMassEksantiriste()
     {
-        // Same 0.15 mass eccentricity ratio as the 2007 rules.
-        return 0.15f;
+        // Same 0.05 mass eccentricity ratio as the 2007 rules.
+        return 0.05f;
     }
 
     /// <inheritdoc/>
