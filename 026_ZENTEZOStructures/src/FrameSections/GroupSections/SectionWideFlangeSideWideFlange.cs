@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public override int[] GetDominantSectionIndex()
         {
-            return new int[4] { 0, 1, 2, 3 };
+            return new int[2] { 0, 1 };
         }
 
         public override SectionDesigner.GeometricSection GetDominantSection(int index)
