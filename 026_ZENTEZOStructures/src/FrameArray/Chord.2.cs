@@ -260,7 +260,7 @@ public partial class Chord(params Vector3d[] points) : AutoSavable, IFrameSpline
         for (int i = 0; i <= n; i++)
         {
             var val =
-            (h - (Abs(h / 2 - dsmlend[i]) * h / dsmlend[^1]));
+            (h - (Abs(dsmlend[^1] / 2 - dsmlend[i]) * h / dsmlend[^1]));
             NodesChord1.Add(Vector3d.LineLock(Node1, Node2, dsmlend[i]) + Up * val);
         }
 
