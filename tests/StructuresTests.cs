@@ -2503,6 +2503,20 @@ namespace Tests
             Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
         }
 
+        // Choosing the 200 x 75 channel (tw 6, tf 8) after a 300 deep I remakes the channel part to
+        // the I as above (280 deep, 12.8 thick) and leaves the I part the I.
+        [Fact]
+        public void ChannelOnWideFlangeRemakesTheChannelPartForANewChannel()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionChannelWideFlange(new WideFlangeSection(190, 6.5f, 10, 200), new ChannelSection(200, 6, 8, 75));
+            group.SetDominantSection(new WideFlangeSection(300, 7.1f, 10.7f, 150), 0);
+            group.SetDominantSection(new ChannelSection(200, 6, 8, 75), 1);
+
+            var channel = (ChannelSection)group.Parts[1].GeometricSection;
+            Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
+            Assert.IsType<WideFlangeSection>(group.Parts[0].GeometricSection);
+        }
+
         // A 200 x 75 channel turned flat over a 300 deep I, 20 (the gap) clear of its top flange:
         // its outline runs from 150 + 20 = 170 to 170 + 75 = 245 up, -100 to 100 across.
         [Fact]
