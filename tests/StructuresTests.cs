@@ -2528,6 +2528,19 @@ namespace Tests
             Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
         }
 
+        // One channel given to two groups: the second lays it as the first did (170 to 245 up,
+        // -100 to 100 across), the channel left unturned by the first.
+        [Fact]
+        public void DoubleChannelWideFlangeLeavesTheGivenChannelUnturned()
+        {
+            var channel = new ChannelSection(200, 6, 8, 75);
+            new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), channel);
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), channel);
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
+        }
+
         // The catalogue of group kinds: its channel-over-wide-flange (4th) holds both sections,
         // the (empty) channel laid the gap, 20, over the (empty) wide flange's top at 0.
         [Fact]
