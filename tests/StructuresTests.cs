@@ -2569,6 +2569,16 @@ namespace Tests
             Assert.Equal(18.75, new ZENTEZO.Structures.Shapes.SurfaceCalculater().Calculate(new double[] { 0, 10, 20, 40 }, 0.25, 0.5), 9);
         }
 
+        // A linear graph over (0, 0, 0), (3000, 0, 0), (3000, 4000, 0) is 7000 long: at 7000 it
+        // stands on its last point.
+        [Fact]
+        public void LinearGraphEndsOnItsLastPoint()
+        {
+            var points = new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 4000, 0) };
+            var graph = new ZENTEZO.Structures.FrameArray.LinearGraph(points[0], points[2], points, null, false);
+            Assert.Equal(new Vector3d(3000, 4000, 0), graph.GetPoint(graph.Length));
+        }
+
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
         // beside its edge BC, whose edges touch AB at B, BC along it and CD at C, not DA.
         [Fact]
