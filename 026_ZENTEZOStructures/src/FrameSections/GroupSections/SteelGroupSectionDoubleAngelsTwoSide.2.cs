@@ -105,9 +105,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             if (_UsesGeometricPropertyFlag) return;
             // Only _ArMesafeX enters Ix, Iz, Ay and Az. _ArMesafeY affects only Iy and the
             // baseline offset.
-            _Cross.Ix = (_ArMesafeX + _Angel.Height / 4) * _Angel.Thickness * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
-            _Cross.Iy = (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * _Angel.Height * (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * 2 + _Angel.Ibeta * 2;
-            _Cross.Iz = (_ArMesafeX + _Angel.Height / 4) * _Angel.Thickness * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
+            _Cross.Ix = (_ArMesafeX + _Angel.Height / 4) * _Angel.Area * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
+            _Cross.Iy = (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * _Angel.Area * (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * 2 + _Angel.Ibeta * 2;
+            _Cross.Iz = (_ArMesafeX + _Angel.Height / 4) * _Angel.Area * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
             _Cross.A = _Angel.Area * 2;
             _Cross.ShearCoefficient = 2.0f;
             // The constant terms total 12 here and 11 in Az. At X spacing 0 this gives Ay = A/6
