@@ -99,13 +99,17 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             if (section is RectanglePipeSection)
                 ConstHelper.CopyRectanglePipeSection((RectanglePipeSection)section, _Rectangle);
         }
+        private float _BaseLineShift;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
 
         protected override void CreateParts()
         {
             // The baseline shifts down by half the pipe's Y extent plus the angle's Ibeta. For
             // example, Max.Y 100 and Min.Y 0 give −50 − Ibeta.
-            _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(-(_Rectangle.Max.Y + _Rectangle.Min.Y) / 2 - _Angel.Ibeta, 0));
+            float shift = (float)(-(_Rectangle.Max.Y + _Rectangle.Min.Y) / 2 - _Angel.Ibeta);
+            _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(shift - _BaseLineShift, 0));
+            _BaseLineShift = shift;
 
         }
         public RectanglePipeSection Rectangle { [MethodImpl(MethodImplOptions.NoInlining)] get { return _Rectangle; } [MethodImpl(MethodImplOptions.NoInlining)] set { _Rectangle = value; CreateParts(); } }
