@@ -107,7 +107,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             if (index == 0)
             {
-                 Angel= section as AnglesSection;
+                 if (section is AnglesSection angel)
+                 {
+                     Angel = angel;
+                     UpdateSection();
+                 }
             }
         }
     }
