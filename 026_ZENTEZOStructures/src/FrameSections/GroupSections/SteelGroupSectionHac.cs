@@ -165,10 +165,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     var refere_section = MainWideFlange.Clone();
                     Sections[0] = refere_section;
 
-                    // Averages the current values with the main clone's. Both averages use the
-                    // main section.
+                    // Averages the current values with the side section's.
                     var _main = (FlangeThickness + WebThickness) / 2;
-                    var _side = (refere_section.WebThickness + refere_section.FlangeThickness) / 2;
+                    var _side = (SideWideFlange.WebThickness + SideWideFlange.FlangeThickness) / 2;
                     var total_replace = (_side + _main) / 2;
                     FlangeThickness = total_replace;
                     WebThickness = total_replace;
