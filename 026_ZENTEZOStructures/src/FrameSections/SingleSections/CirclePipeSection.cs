@@ -95,9 +95,9 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         protected override void UpdateName()
         {
-            // The name carries R, not D, followed by t. For example, R -> 3 and t -> 0.25 give
-            // "PIPED 3x0.25".
-            SectionName = "PIPED" + " " + UnitMng.LenghtConverter("Inch", R).ToString() + "x" + UnitMng.LenghtConverter("Inch", t).ToString(); ;
+            // The name carries the diameter 2R, followed by t. For example, R -> 3 and t -> 0.25 give
+            // "PIPED 6x0.25".
+            SectionName = "PIPED" + " " + UnitMng.LenghtConverter("Inch", 2 * R).ToString() + "x" + UnitMng.LenghtConverter("Inch", t).ToString(); ;
         }
 
         public override string ConvertToString()
