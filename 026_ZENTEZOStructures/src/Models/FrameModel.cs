@@ -667,11 +667,14 @@ namespace ZENTEZO.Structures.Models
         private Dictionary<WeldEdgeTip, WeldableEdge[]> weldableedges = new Dictionary<WeldEdgeTip, WeldableEdge[]>();
         public WeldableEdge[] GetWeldableEdgesCurvedSpecial(WeldEdgeTip tip)
         {
-            if (weldableedges.ContainsKey(tip))
+            lock (lockobject)
             {
-                return weldableedges[tip];
+                if (weldableedges.ContainsKey(tip))
+                {
+                    return weldableedges[tip];
+                }
+                return new WeldableEdge[0];
             }
-            return new WeldableEdge[0];
         }
         /// <summary>
         /// Results are cached per tip. The lookup and the build both run inside the lock.
