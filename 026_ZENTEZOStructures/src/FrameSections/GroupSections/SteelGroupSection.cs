@@ -310,7 +310,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     var web = public_maxthickness - mesafe* (teta == 0?1: Math.Cos(teta * Math.PI / 180));
 
                     if (teta != 0)
-                        web *= teta * Math.PI / 180;
+                        web *= Math.Cos(teta * Math.PI / 180);
                     
                     lwc += web;
                    area += (mesafe) * loc22;
@@ -355,7 +355,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                         var loc2 =  wd;
 
                         if (teta != 0)
-                            loc2 *= teta * Math.PI / 180;
+                            loc2 *= Math.Cos(teta * Math.PI / 180);
 
                         if (blockinsidesp == true)
                         {
