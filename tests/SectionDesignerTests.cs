@@ -111,6 +111,18 @@ namespace Tests
             Assert.Equal(500f, reversed.GetBound().Width);
         }
 
+        // An angle chosen for a four-angle group lays all four parts again: four L 50 x 5 (sharp
+        // corners) have A = 4(50·5 + 45·5) = 1900.
+        [Fact]
+        public void FourAnglesTakeTheAngleChosenForThem()
+        {
+            foreach (var section in new ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSection[] { new SteelGroupSectionFourAngels(new AnglesSection(100, 100, 10), 150, 150), new SteelGroupSectionFourAngelsTers(new AnglesSection(100, 100, 10), 150, 150) })
+            {
+                section.SetDominantSection(new AnglesSection(50, 50, 5), 0);
+                Assert.Equal(1900.0, Math.Round(section.Area));
+            }
+        }
+
         // Two channels 100 x 50, web 5, flanges 10 (sharp corners), back to back 10 apart: one has
         // A = 1000 + 400 = 1400, I about x = (50·100³ − 45·80³)/12 = 2 246 667, and about its back
         // 2·10·50³/3 + 80·5³/3 = 836 667 with a first moment of 26 000; its back 5 from the
