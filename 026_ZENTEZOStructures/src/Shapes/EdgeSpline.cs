@@ -113,13 +113,12 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// This is the normalised curve position at the middle of the domain, measured in the
-        /// curve's own coordinates, not a tangent.
+        /// This is the normalised direction from P1 towards P2.
         /// </summary>
         public Vector3d GetDir()
         {
             Vector3d dir = default;
-            dir = EdgeCurve.Evaluate(0.5);
+            dir = P2.Position - P1.Position;
             dir = dir.Normalize();
             return dir;
         }
