@@ -2375,6 +2375,25 @@ namespace Tests
             Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
+        // The same joint deleted among a selection (the list overload): it leaves the model's
+        // connections and the beam is whole again, 3718.48 x 6000 = 22 310 880 mm³.
+        [Fact]
+        public void JointDeletedAmongASelectionLeavesTheModel()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+
+            structure.RemoveElements(new StructureBaseElement[] { joint });
+            Assert.DoesNotContain(joint, structure.Connections);
+            Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
         // A stiffened end-plate joint of two IPE240 (A = 3718.48 mm²) in line at x 6000: the main
         // beam's plate (20 thick) closes its end, x 6000 to 6020; the secondary beam's plate lies
         // on it, 6020 to 6040 (plate centres 6010, 6030), and that beam is cut at its face:
