@@ -2743,6 +2743,18 @@ namespace Tests
             Assert.Equal(1000, copy.TangentSurface.Points[0].X, 6);
         }
 
+        // The same wall's ends are its surface's first two corners: a copy moved 1000 along X has
+        // them at (1000, 0, 0) and (4000, 0, 0); the wall moved 500 along Y at (0, 500, 0) and
+        // (3000, 500, 0).
+        [Fact]
+        public void MatSlabWallEndsFollowItsMovedSurface()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall { Thickness = 250, TangentSurface = new ZENTEZO.Structures.StructureElements.Foundation.SurfaceLoop(new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 2000), new Vector3d(0, 0, 2000) }) };
+            var copy = (ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall)wall.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(1000, 0, 0)) });
+            wall.Move(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 500, 0)) });
+            Assert.Equal(new[] { new Vector3d(1000, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(0, 500, 0), new Vector3d(3000, 500, 0) }, new[] { copy.P1, copy.P2, wall.P1, wall.P2 });
+        }
+
         // A strip 6000 long, its base 1200 wide and 300 high, its web 400 wide and 500 high on it:
         // 6000 x (1200 x 300 + 400 x 500) = 3.36e9 mm³; a 2000 x 3000 footing 600 high is drawn
         // as 2000 x 3000 x 600 = 3.6e9 mm³.
