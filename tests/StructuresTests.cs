@@ -2835,6 +2835,17 @@ namespace Tests
             var top = deck.GetSectionTopPoints(new Vector3f(0, 0, 0), new Vector3f(1, 0, 0), new Vector3f(0, 0, 1), 0.2f)[2];
             Assert.Equal((0.1, 0.225, 0.0), (System.Math.Round(top.x, 6), System.Math.Round(top.y, 6), System.Math.Round(top.z, 6)));
         }
+
+        // The same deck's left top corners lie inside the span too, a2 and a1 in from the half
+        // span: local (-0.5 + 0.15, 0, -0.025 + 0.2) = (-0.35, 0, 0.175) is (0.85, 0.175, 0), and
+        // (-0.5 + 0.1, 0, 0.2) = (-0.4, 0, 0.2) is (0.9, 0.2, 0).
+        [Fact]
+        public void TrapezDeckLeftTopCornersLieInsideTheSpan()
+        {
+            var deck = new ZENTEZO.Structures.StructureElements.Floors.DeckSectionTrapez { a1 = 0.1f, a2 = 0.15f, h = 0.05f };
+            var top = deck.GetSectionTopPoints(new Vector3f(0, 0, 0), new Vector3f(1, 0, 0), new Vector3f(0, 0, 1), 0.2f);
+            Assert.Equal(new[] { (0.85, 0.175, 0.0), (0.9, 0.2, 0.0) }, top.Take(2).Select(p => (System.Math.Round(p.x, 6), System.Math.Round(p.y, 6), System.Math.Round(p.z, 6))));
+        }
     }
 
     public class SurfaceElementTests
