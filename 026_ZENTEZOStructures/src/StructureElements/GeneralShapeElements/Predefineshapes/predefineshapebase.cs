@@ -54,7 +54,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
         }
 
         /// <summary>
-        /// Never matches another cone; any other shape type counts as the same.
+        /// Never matches another cone; any other shape type does not match.
         /// </summary>
         public override bool IsSame(predefineshapebase other)
         {
@@ -63,7 +63,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
                 return false;
 
             }
-            return true;
+            return false;
         }
         public override SolidBrep GetSolid()
         {
@@ -95,7 +95,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
         }
 
         /// <summary>
-        /// Never matches another sphere; a non-sphere counts as the same.
+        /// Never matches another sphere; a non-sphere does not match.
         /// </summary>
         public override bool IsSame(predefineshapebase other)
         {
@@ -104,7 +104,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
                 return false;
 
             }
-            return true;
+            return false;
         }
         public override SolidBrep GetSolid()
         {
