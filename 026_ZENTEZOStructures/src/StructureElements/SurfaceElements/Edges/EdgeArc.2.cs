@@ -252,7 +252,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
-                return true;
+                return StartLocation.GetDistanceBetweenPoints(EndLocation) < ModelCenter.Settings.Nodes.OverLappingNodesWarningTolerance;
             }
         }
 
