@@ -131,7 +131,7 @@ public partial class SteelPlateNew : ShapeElementBase
         if (Properties.UseNumericalErrorControl)
         {
             wires = ZENTEZO.Numerics.STNumericalErrorControl.InflateWire(wires);
-            wires = wires.Where(z => z.Distance(wires[0]) > Numeric.error).ToArray();
+            wires = wires.Where((z, i) => i == 0 || z.Distance(wires[0]) > Numeric.error).ToArray();
         }
         return [wires];
     }
