@@ -2882,6 +2882,23 @@ namespace Tests
             Assert.Equal(707.107, points[2].X, 3);
             Assert.Equal(707.107, points[2].Y, 3);
         }
+
+        // The same quarter arc reversed runs back along the same circle: 5 points, the middle one
+        // at 45° (707.107, 707.107, 0); with both ends then lifted 500 along Z, the arc is lifted
+        // with them, its middle point at (707.107, 707.107, 500).
+        [Fact]
+        public void ArcEdgeKeepsItsCircleWhenReversedAndMoved()
+        {
+            var arc = new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.EdgeArc(
+                new Vector3d(1000, 0, 0), new Vector3d(0, 1000, 0), new Vector3d(1000 / System.Math.Sqrt(2), 1000 / System.Math.Sqrt(2), 0));
+            arc.Invert();
+            var points = arc.GetEdgePoints(new FeMesher.MeshCreateInfo { RadLength = 400 });
+            Assert.Equal((5, 707.107, 707.107), (points.Length, System.Math.Round(points[2].X, 3), System.Math.Round(points[2].Y, 3)));
+            arc.SetStart(new Vector3d(0, 1000, 500));
+            arc.SetEnd(new Vector3d(1000, 0, 500));
+            points = arc.GetEdgePoints(new FeMesher.MeshCreateInfo { RadLength = 400 });
+            Assert.Equal((5, 707.107, 707.107, 500.0), (points.Length, System.Math.Round(points[2].X, 3), System.Math.Round(points[2].Y, 3), System.Math.Round(points[2].Z, 3)));
+        }
     }
 }
 
