@@ -2712,6 +2712,15 @@ namespace Tests
             Assert.Equal(0.0127, FrameModelTests.Volume(Assert.Single(plank.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
         }
 
+        // A scaffold plank sloping from (0, 0, 0) up to (2, 0, 1), 0.1 high: its outline stands
+        // 0.05 below and above each end, at z -0.05 and 0.05 over its start, 0.95 and 1.05 over its end.
+        [Fact]
+        public void SlopedScaffoldPlankOutlineFollowsItsEnds()
+        {
+            var plank = new ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası(new Vector3d(0, 0, 0), new Vector3d(2, 0, 1), 0.2f, 0.1f);
+            Assert.Equal(new[] { -0.05, 0.95, 1.05, 0.05 }, plank.Wires[0].Points.Select(p => System.Math.Round(p.Z, 6)));
+        }
+
         // A 2000 x 1000 mm steel plate of a 20 mm plate section: its body is 2000 x 1000 x 20 =
         // 4e7 mm³ (the section's thickness read by the plate).
         [Fact]
