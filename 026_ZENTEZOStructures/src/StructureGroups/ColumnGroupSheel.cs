@@ -109,7 +109,9 @@ namespace ZENTEZO.Structures.StructureGroups
 
                 private void AlingFrames(Frame[] frames)
                 {
+                    Column1.Plane.Moved -= PlaneMoved;
                     Column1.Plane.Moved += PlaneMoved;
+                    Column2.Plane.Moved -= PlaneMoved;
                     Column2.Plane.Moved += PlaneMoved;
 
                     SurfaceAreaAlingBehavior behevior1 = new SurfaceAreaAlingBehavior(Column1.Plane, frames,
