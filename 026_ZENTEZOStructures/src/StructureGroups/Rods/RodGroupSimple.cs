@@ -149,7 +149,7 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
                             if (item5.LineGroupIndex == "0")
                             {
                                 Vector3d start2 = item5.StartNode.Position;
-                                Vector3d direction = start2.DirectionTo(topdir);
+                                Vector3d direction = topdir;
                                 Frame[] array4 = ZENTEZOLib.StaticFunctions.ByPassNull(NearestFrame(start2));
                                 // The nearest frames are transformed in place, so they stay moved
                                 // after this method.
