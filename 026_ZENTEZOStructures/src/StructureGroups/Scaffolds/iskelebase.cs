@@ -572,7 +572,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                 for (int j = 0; j < Nodescount; j++)
                 {
                     if (j % 1 != 0) continue;
-                    if (LevelSplit[i].NodeIndex == Nodepoints[j]) continue;
+                    if (LevelSplit[i].NodeIndex == Nodepoints[j + i * Nodescount]) continue;
                     var bot = LevelSplit[i].NodeIndex + new Vector3d(0, 0, ColumnDikmeOfsetTop);
                     // When the first truss split point lies above the level node, the guardrail
                     // starts at the node itself; otherwise it starts ColumnDikmeOfsetTop above it.
@@ -581,11 +581,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     {
                         if (isAçılı)
                         {
-                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[0] };
+                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[0 + i * Nodescount] };
                         }
                         else
                         {
-                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = bot, EndPoint = Nodepoints[0] };
+                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = bot, EndPoint = Nodepoints[0 + i * Nodescount] };
 
                         }
                     }
@@ -593,11 +593,11 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
                     {
                         if (isAçılı)
                         {
-                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[j + 1] };
+                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = LevelSplit[i].NodeIndex, EndPoint = Nodepoints[j + 1 + i * Nodescount] };
                         }
                         else
                         {
-                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = bot, EndPoint = Nodepoints[j + 1] };
+                            col = new SteelBeam() { ID = int.Parse(keyyankorkuluk) + j + i * 1000 + 1, Material = Material, SectionSelector = ColumnSectionSelector, Start = bot, EndPoint = Nodepoints[j + 1 + i * Nodescount] };
 
                         }
                     }
