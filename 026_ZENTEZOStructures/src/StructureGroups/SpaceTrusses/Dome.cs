@@ -282,6 +282,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
                 Parent = Parent,
                 sectionselector = sectionselector,
                 topsection = topsection,
+                SheetingSection = SheetingSection,
                 DeadLoad=DeadLoad,
                 LiveLoad=LiveLoad
             };
