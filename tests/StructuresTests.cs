@@ -1643,6 +1643,19 @@ namespace Tests
             Assert.Equal(20, panels.Length);
             Assert.Contains(panels[5].Wires[0].GetPoints(), p => p.DistanceTo(new Vector3d(0, 7.2, 0)) < 1e-6);
         }
+
+        // That dome copied: the copy keeps its sheeting section, so it too gives its 20 panels.
+        [Fact]
+        public void CopiedDomeKeepsItsPanels()
+        {
+            var section = new ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection();
+            section.Sheeting = new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting(new[] { new Vector3d(0, 0, 1.5), new Vector3d(7.2, 0, 0), new Vector3d(7.2 * System.Math.Cos(System.Math.PI / 10), 7.2 * System.Math.Sin(System.Math.PI / 10), 0) }, section);
+            var dome = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome { R = 7.2f, SplitCount = 20, SheetingSection = section };
+
+            var copy = (ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome)dome.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 0, 0)) });
+
+            Assert.Equal(20, copy.GetSheting().Length);
+        }
     }
 
     public class FrameArrayJobTests
