@@ -1167,6 +1167,19 @@ namespace Tests
             Assert.Equal((0, 8.2, 10, 8.2), (crane.StartPoint.X, System.Math.Round(crane.StartPoint.Y, 5), crane.EndPoint.X, System.Math.Round(crane.EndPoint.Y, 5)));
             Assert.Contains(crane, macro.ElementList.GetAll());
         }
+
+        // That macro copied 20 along Z: the copy's crane beams keep its 0.2 deep section, so they
+        // too stand 6 + 11 x 0.2 = 8.2 up.
+        [Fact]
+        public void CopiedCraneMacroKeepsItsCraneBeamSection()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2(new[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 6, 0), ipe, null) }, new[] { new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 6, 0), ipe, null) }, 6, ipe);
+
+            var copy = (ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2)macro.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 0, 20)) });
+
+            Assert.Equal(8.2, copy.BeamLeft[0].StartPoint.Y, 5);
+        }
     }
 
     public class ShapedRailTests
