@@ -3040,6 +3040,25 @@ namespace Tests
             Assert.Empty(columnbase.containconnections);
             Assert.Single(second.Parts);
         }
+
+        // Smart copy run twice, each time from a new copier, with the joint itself as its source:
+        // the joint holds its one match once, not once per run.
+        [Fact]
+        public void SmartCopyRunTwiceKeepsOneMatch()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ConnectionColumnToBeam1 { Structure = structure };
+            joint.CreateConnection(column, beam);
+            structure.AddElements(new StructureBaseElement[] { joint });
+
+            new ConnectionIntelligentCopy(new DetailBase[] { joint }).Calculate(structure);
+            new ConnectionIntelligentCopy(new DetailBase[] { joint }).Calculate(structure);
+
+            Assert.Single(joint.containconnections);
+        }
     }
 
     public class CopyPropertyTests
