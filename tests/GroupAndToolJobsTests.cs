@@ -171,6 +171,22 @@ namespace Tests
             Assert.DoesNotContain(clash.Results, r => r.Obje1 is SteelColumn || r.Obje2 is SteelColumn || r.Obje1 is ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle || r.Obje2 is ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle);
         }
 
+        // Clash check run twice on two IPE 300 beams 1 m apart: the second run, like the first,
+        // finds no clash (each member is tested once, not against another copy of itself).
+        [Fact]
+        public void ClashCheckRunTwiceFindsNoMemberClashingWithItself()
+        {
+            var structure = new Structure(false, true);
+            var ipe = new WideFlangeSection(300, 7.1f, 10.7f, 150);
+            structure.AddElements(new Frame[] { new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(5000, 0, 3000), ipe, new FrameSteelMaterial("S235")),
+                new SteelBeam(new Vector3d(0, 1000, 3000), new Vector3d(5000, 1000, 3000), ipe, new FrameSteelMaterial("S235")) });
+            var clash = new ZENTEZO.Structures.Tools.ClashCheckManager(structure);
+            clash.Run();
+            clash.Run();
+
+            Assert.Empty(clash.Results);
+        }
+
         // CAD lines to grids in a new model (its axes 1 at x = 0 and A at y = 0): a line at
         // x = 6000 and one at y = 4000 become axes 2 and B; 1 and A keep their names.
         [Fact]
