@@ -1167,6 +1167,19 @@ namespace Tests
             Assert.Equal((0, 8.2, 10, 8.2), (crane.StartPoint.X, System.Math.Round(crane.StartPoint.Y, 5), crane.EndPoint.X, System.Math.Round(crane.EndPoint.Y, 5)));
             Assert.Contains(crane, macro.ElementList.GetAll());
         }
+
+        // That macro copied 20 along Z: the copy's crane beams keep its 0.2 deep section, so they
+        // too stand 6 + 11 x 0.2 = 8.2 up.
+        [Fact]
+        public void CopiedCraneMacroKeepsItsCraneBeamSection()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2(new[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 6, 0), ipe, null) }, new[] { new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 6, 0), ipe, null) }, 6, ipe);
+
+            var copy = (ZENTEZO.Structures.StructureGroups.Cranes.CraneMacro2)macro.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 0, 20)) });
+
+            Assert.Equal(8.2, copy.BeamLeft[0].StartPoint.Y, 5);
+        }
     }
 
     public class ShapedRailTests
@@ -1642,6 +1655,19 @@ namespace Tests
 
             Assert.Equal(20, panels.Length);
             Assert.Contains(panels[5].Wires[0].GetPoints(), p => p.DistanceTo(new Vector3d(0, 7.2, 0)) < 1e-6);
+        }
+
+        // That dome copied: the copy keeps its sheeting section, so it too gives its 20 panels.
+        [Fact]
+        public void CopiedDomeKeepsItsPanels()
+        {
+            var section = new ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection();
+            section.Sheeting = new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting(new[] { new Vector3d(0, 0, 1.5), new Vector3d(7.2, 0, 0), new Vector3d(7.2 * System.Math.Cos(System.Math.PI / 10), 7.2 * System.Math.Sin(System.Math.PI / 10), 0) }, section);
+            var dome = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome { R = 7.2f, SplitCount = 20, SheetingSection = section };
+
+            var copy = (ZENTEZO.Structures.StructureGroups.SpaceTrusses.Dome)dome.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 0, 0)) });
+
+            Assert.Equal(20, copy.GetSheting().Length);
         }
     }
 
@@ -2375,6 +2401,25 @@ namespace Tests
             Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
+        // The same joint deleted among a selection (the list overload): it leaves the model's
+        // connections and the beam is whole again, 3718.48 x 6000 = 22 310 880 mm³.
+        [Fact]
+        public void JointDeletedAmongASelectionLeavesTheModel()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+
+            structure.RemoveElements(new StructureBaseElement[] { joint });
+            Assert.DoesNotContain(joint, structure.Connections);
+            Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
         // A stiffened end-plate joint of two IPE240 (A = 3718.48 mm²) in line at x 6000: the main
         // beam's plate (20 thick) closes its end, x 6000 to 6020; the secondary beam's plate lies
         // on it, 6020 to 6040 (plate centres 6010, 6030), and that beam is cut at its face:
@@ -2503,12 +2548,39 @@ namespace Tests
             Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
         }
 
+        // Choosing the 200 x 75 channel (tw 6, tf 8) after a 300 deep I remakes the channel part to
+        // the I as above (280 deep, 12.8 thick) and leaves the I part the I.
+        [Fact]
+        public void ChannelOnWideFlangeRemakesTheChannelPartForANewChannel()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionChannelWideFlange(new WideFlangeSection(190, 6.5f, 10, 200), new ChannelSection(200, 6, 8, 75));
+            group.SetDominantSection(new WideFlangeSection(300, 7.1f, 10.7f, 150), 0);
+            group.SetDominantSection(new ChannelSection(200, 6, 8, 75), 1);
+
+            var channel = (ChannelSection)group.Parts[1].GeometricSection;
+            Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
+            Assert.IsType<WideFlangeSection>(group.Parts[0].GeometricSection);
+        }
+
         // A 200 x 75 channel turned flat over a 300 deep I, 20 (the gap) clear of its top flange:
         // its outline runs from 150 + 20 = 170 to 170 + 75 = 245 up, -100 to 100 across.
         [Fact]
         public void DoubleChannelWideFlangeLaysTheChannelOverTheWideFlange()
         {
             var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), new ChannelSection(200, 6, 8, 75));
+
+            var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
+            Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
+        }
+
+        // One channel given to two groups: the second lays it as the first did (170 to 245 up,
+        // -100 to 100 across), the channel left unturned by the first.
+        [Fact]
+        public void DoubleChannelWideFlangeLeavesTheGivenChannelUnturned()
+        {
+            var channel = new ChannelSection(200, 6, 8, 75);
+            new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), channel);
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionDoubleChannelWideFlange(new WideFlangeSection(300, 7.1f, 10.7f, 150), channel);
 
             var b = group.Parts[1].GetSectionGraphicsData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.LowQuality).GetBound();
             Assert.Equal((170, 245, -100, 100), (System.Math.Round(b.Ymin), System.Math.Round(b.Ymax), System.Math.Round(b.Xmin), System.Math.Round(b.Xmax)));
@@ -2540,6 +2612,16 @@ namespace Tests
         public void SurfaceHeightIsBilinearInItsCorners()
         {
             Assert.Equal(18.75, new ZENTEZO.Structures.Shapes.SurfaceCalculater().Calculate(new double[] { 0, 10, 20, 40 }, 0.25, 0.5), 9);
+        }
+
+        // A linear graph over (0, 0, 0), (3000, 0, 0), (3000, 4000, 0) is 7000 long: at 7000 it
+        // stands on its last point.
+        [Fact]
+        public void LinearGraphEndsOnItsLastPoint()
+        {
+            var points = new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 4000, 0) };
+            var graph = new ZENTEZO.Structures.FrameArray.LinearGraph(points[0], points[2], points, null, false);
+            Assert.Equal(new Vector3d(3000, 4000, 0), graph.GetPoint(graph.Length));
         }
 
         // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
@@ -2656,6 +2738,15 @@ namespace Tests
             Assert.Equal(0.0127, FrameModelTests.Volume(Assert.Single(plank.GetTechDrawingSolid(new DrawingSolidOption()))), 6);
         }
 
+        // A scaffold plank sloping from (0, 0, 0) up to (2, 0, 1), 0.1 high: its outline stands
+        // 0.05 below and above each end, at z -0.05 and 0.05 over its start, 0.95 and 1.05 over its end.
+        [Fact]
+        public void SlopedScaffoldPlankOutlineFollowsItsEnds()
+        {
+            var plank = new ZENTEZO.Structures.StructureElements.Sheetings.celikiskelekalası(new Vector3d(0, 0, 0), new Vector3d(2, 0, 1), 0.2f, 0.1f);
+            Assert.Equal(new[] { -0.05, 0.95, 1.05, 0.05 }, plank.Wires[0].Points.Select(p => System.Math.Round(p.Z, 6)));
+        }
+
         // A 2000 x 1000 mm steel plate of a 20 mm plate section: its body is 2000 x 1000 x 20 =
         // 4e7 mm³ (the section's thickness read by the plate).
         [Fact]
@@ -2685,6 +2776,18 @@ namespace Tests
             var copy = (ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall)wall.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(1000, 0, 0)) });
             Assert.Equal(1.5e9, FrameModelTests.Volume(Assert.Single(wall.GetTechDrawingSolid(new DrawingSolidOption()))), 0);
             Assert.Equal(1000, copy.TangentSurface.Points[0].X, 6);
+        }
+
+        // The same wall's ends are its surface's first two corners: a copy moved 1000 along X has
+        // them at (1000, 0, 0) and (4000, 0, 0); the wall moved 500 along Y at (0, 500, 0) and
+        // (3000, 500, 0).
+        [Fact]
+        public void MatSlabWallEndsFollowItsMovedSurface()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall { Thickness = 250, TangentSurface = new ZENTEZO.Structures.StructureElements.Foundation.SurfaceLoop(new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 2000), new Vector3d(0, 0, 2000) }) };
+            var copy = (ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall)wall.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(1000, 0, 0)) });
+            wall.Move(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = MatrixDG.CreateTranslateMatrix(new Vector3d(0, 500, 0)) });
+            Assert.Equal(new[] { new Vector3d(1000, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(0, 500, 0), new Vector3d(3000, 500, 0) }, new[] { copy.P1, copy.P2, wall.P1, wall.P2 });
         }
 
         // A strip 6000 long, its base 1200 wide and 300 high, its web 400 wide and 500 high on it:
@@ -2767,6 +2870,17 @@ namespace Tests
             var top = deck.GetSectionTopPoints(new Vector3f(0, 0, 0), new Vector3f(1, 0, 0), new Vector3f(0, 0, 1), 0.2f)[2];
             Assert.Equal((0.1, 0.225, 0.0), (System.Math.Round(top.x, 6), System.Math.Round(top.y, 6), System.Math.Round(top.z, 6)));
         }
+
+        // The same deck's left top corners lie inside the span too, a2 and a1 in from the half
+        // span: local (-0.5 + 0.15, 0, -0.025 + 0.2) = (-0.35, 0, 0.175) is (0.85, 0.175, 0), and
+        // (-0.5 + 0.1, 0, 0.2) = (-0.4, 0, 0.2) is (0.9, 0.2, 0).
+        [Fact]
+        public void TrapezDeckLeftTopCornersLieInsideTheSpan()
+        {
+            var deck = new ZENTEZO.Structures.StructureElements.Floors.DeckSectionTrapez { a1 = 0.1f, a2 = 0.15f, h = 0.05f };
+            var top = deck.GetSectionTopPoints(new Vector3f(0, 0, 0), new Vector3f(1, 0, 0), new Vector3f(0, 0, 1), 0.2f);
+            Assert.Equal(new[] { (0.85, 0.175, 0.0), (0.9, 0.2, 0.0) }, top.Take(2).Select(p => (System.Math.Round(p.x, 6), System.Math.Round(p.y, 6), System.Math.Round(p.z, 6))));
+        }
     }
 
     public class SurfaceElementTests
@@ -2802,6 +2916,23 @@ namespace Tests
             Assert.Equal(5, points.Length);
             Assert.Equal(707.107, points[2].X, 3);
             Assert.Equal(707.107, points[2].Y, 3);
+        }
+
+        // The same quarter arc reversed runs back along the same circle: 5 points, the middle one
+        // at 45° (707.107, 707.107, 0); with both ends then lifted 500 along Z, the arc is lifted
+        // with them, its middle point at (707.107, 707.107, 500).
+        [Fact]
+        public void ArcEdgeKeepsItsCircleWhenReversedAndMoved()
+        {
+            var arc = new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.EdgeArc(
+                new Vector3d(1000, 0, 0), new Vector3d(0, 1000, 0), new Vector3d(1000 / System.Math.Sqrt(2), 1000 / System.Math.Sqrt(2), 0));
+            arc.Invert();
+            var points = arc.GetEdgePoints(new FeMesher.MeshCreateInfo { RadLength = 400 });
+            Assert.Equal((5, 707.107, 707.107), (points.Length, System.Math.Round(points[2].X, 3), System.Math.Round(points[2].Y, 3)));
+            arc.SetStart(new Vector3d(0, 1000, 500));
+            arc.SetEnd(new Vector3d(1000, 0, 500));
+            points = arc.GetEdgePoints(new FeMesher.MeshCreateInfo { RadLength = 400 });
+            Assert.Equal((5, 707.107, 707.107, 500.0), (points.Length, System.Math.Round(points[2].X, 3), System.Math.Round(points[2].Y, 3), System.Math.Round(points[2].Z, 3)));
         }
     }
 }
@@ -2908,6 +3039,25 @@ namespace Tests
             Assert.Single(second.containconnections);
             Assert.Empty(columnbase.containconnections);
             Assert.Single(second.Parts);
+        }
+
+        // Smart copy run twice, each time from a new copier, with the joint itself as its source:
+        // the joint holds its one match once, not once per run.
+        [Fact]
+        public void SmartCopyRunTwiceKeepsOneMatch()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ConnectionColumnToBeam1 { Structure = structure };
+            joint.CreateConnection(column, beam);
+            structure.AddElements(new StructureBaseElement[] { joint });
+
+            new ConnectionIntelligentCopy(new DetailBase[] { joint }).Calculate(structure);
+            new ConnectionIntelligentCopy(new DetailBase[] { joint }).Calculate(structure);
+
+            Assert.Single(joint.containconnections);
         }
     }
 

@@ -73,6 +73,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             ConstHelper.CopyAngleSection(_Angel, (AnglesSection)section);
         }
 
+        private float _BaseLineShift;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreateParts()
         {
@@ -80,7 +82,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 // The shift is half the Y spacing plus Ibeta. For example, spacing 20 gives −10 −
                 // Ibeta.
-                _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(-(_ArMesafeY*0.5f) - _Angel.Ibeta, 0));
+                float shift = (float)(-(_ArMesafeY*0.5f) - _Angel.Ibeta);
+                _Cross.CentralBaseLine.MoveWithoutProperty(new ZCoordinate(shift - _BaseLineShift, 0));
+                _BaseLineShift = shift;
             }
         }
 
@@ -101,9 +105,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             if (_UsesGeometricPropertyFlag) return;
             // Only _ArMesafeX enters Ix, Iz, Ay and Az. _ArMesafeY affects only Iy and the
             // baseline offset.
-            _Cross.Ix = (_ArMesafeX + _Angel.Height / 4) * _Angel.Thickness * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
-            _Cross.Iy = (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * _Angel.Height * (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * 2 + _Angel.Ibeta * 2;
-            _Cross.Iz = (_ArMesafeX + _Angel.Height / 4) * _Angel.Thickness * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
+            _Cross.Ix = (_ArMesafeX + _Angel.Height / 4) * _Angel.Area * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
+            _Cross.Iy = (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * _Angel.Area * (_ArMesafeY / 2 + _Angel.Width / 2 - _Angel.LocalCoordinateCenter.X) * 2 + _Angel.Ibeta * 2;
+            _Cross.Iz = (_ArMesafeX + _Angel.Height / 4) * _Angel.Area * (_ArMesafeX + _Angel.Height / 4) * 2 + _Angel.Alpha * 2;
             _Cross.A = _Angel.Area * 2;
             _Cross.ShearCoefficient = 2.0f;
             // The constant terms total 12 here and 11 in Az. At X spacing 0 this gives Ay = A/6
