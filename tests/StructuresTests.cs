@@ -2382,42 +2382,31 @@ namespace Tests
         // line at x = 6000 closes the main beam's end with its 20 thick end plate (x 6000 to 6020)
         // and cuts the secondary beam 10 off the plate's face, at x = 6030; of its 6000 it keeps
         // 5970: A = 2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2 = 3718.48 mm², 3718.48 x 5970 =
-        // 22 199 325.6 mm³. The joint deleted, the beam is whole again: 3718.48 x 6000 =
-        // 22 310 880 mm³.
+        // 22 199 325.6 mm³. The joint deleted, on its own or among a selection (the list
+        // overload), it leaves the model's connections and the beam is whole again: 3718.48 x
+        // 6000 = 22 310 880 mm³.
         [Fact]
         public void JointPlaneCutShortensTheSecondaryBeamsModel()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235");
-            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
-            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
-            structure.AddElements(new StructureBaseElement[] { main, sub });
-            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure };
-            joint.CreateConnection(main, sub);
-            structure.AddElements(joint);
+            foreach (var amongASelection in new[] { false, true })
+            {
+                var structure = new Structure(false, true);
+                var steel = new FrameSteelMaterial("S235");
+                var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+                var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+                structure.AddElements(new StructureBaseElement[] { main, sub });
+                var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure };
+                joint.CreateConnection(main, sub);
+                structure.AddElements(joint);
 
-            Assert.Equal(22199325.6, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
-            structure.RemoveElements(joint);
-            Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
-        }
-
-        // The same joint deleted among a selection (the list overload): it leaves the model's
-        // connections and the beam is whole again, 3718.48 x 6000 = 22 310 880 mm³.
-        [Fact]
-        public void JointDeletedAmongASelectionLeavesTheModel()
-        {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235");
-            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
-            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
-            structure.AddElements(new StructureBaseElement[] { main, sub });
-            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure };
-            joint.CreateConnection(main, sub);
-            structure.AddElements(joint);
-
-            structure.RemoveElements(new StructureBaseElement[] { joint });
-            Assert.DoesNotContain(joint, structure.Connections);
-            Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+                Assert.Equal(22199325.6, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+                if (amongASelection)
+                    structure.RemoveElements(new StructureBaseElement[] { joint });
+                else
+                    structure.RemoveElements(joint);
+                Assert.DoesNotContain(joint, structure.Connections);
+                Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+            }
         }
 
         // A stiffened end-plate joint of two IPE240 (A = 3718.48 mm²) in line at x 6000: the main
