@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace ZENTEZO.Structures.Constarints
 {
-    // The element's constraints (ConstarintsElementBase.2.cs, left out as a repeat, kept them in
+    // The element's constraints (ConstarintsElementBase.Repeat.cs, left out as a repeat, kept them in
     // its constarints field).
     public abstract partial class ConstarintsElementBase
     {

@@ -3,7 +3,7 @@ using ZENTEZO.Structures.Shapes;
 
 namespace ZENTEZO.Structures.CopyOperations
 {
-    // What ShapeBase's copy and move (ShapeBase.2.cs) call on the copy data.
+    // What ShapeBase's copy and move (ShapeBase.cs) call on the copy data.
     public partial class CopyData
     {
         readonly Dictionary<object, ICopyObject> copies = new Dictionary<object, ICopyObject>();

@@ -1,68 +1,45 @@
-using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.NodesElements;
-using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.Mesh;
-using ZENTEZO.Mesh.Shell;
-using ZENTEZO.Section;
-using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Deckings;
-using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.SteelCodeControllers;
-using ZENTEZO.Model.Materials.SteelMaterialProjectNS;
-using ZENTEZO.Structures.StructureElements.Slabs;
-using ZENTEZO.Structures.StructureElements.Storeys;
-using OpenTK;
 using CoreApi.AutoSaving;
-using Hesaplamalar;
-using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.Structures.AnalysisResults;
+using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    public abstract partial class CodeDesigner:AutoSavable
+    public abstract class CodeDesigner : AutoSavable
     {
-        internal CodeDesigner()
+        CodeGroup group;
+        public CodeGroup Group
         {
+            get => group;
+
+            set
+            {
+                group = value;
+            }
         }
 
-        /// <summary>
-        /// The group is only stored; nothing here checks it for null.
-        /// </summary>
-        public CodeDesigner(CodeGroup group)
-        {
-            Group = group;
-        }
+        public abstract CodeDesignerType DesignType { get; }
+
+        internal CodeDesigner() { }
+        public CodeDesigner(CodeGroup group) => Group = group;
+
+        protected abstract void CalculateInner();
 
         /// <summary>
-        /// Derived codes override this; the base returns the enum's default value.
+        /// The cast throws if this designer does not derive from CodeDesignerBase. Detailed results
+        /// are replaced before each run, so results from an earlier run are lost.
         /// </summary>
-        public virtual SteelStandart SteelStandartType { get { return default(SteelStandart); } }
-       
-        public CodeGroup Group { get; set; }
-
-
-
-
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public void RunDesign()
         {
-
-           
-
-            
-
-
-
+            (this as CodeDesignerBase).Yapı.Results.DetailedAnalysisResults = new FiniteElements.LimitStates.DetailLimitStates();
+            // The design results are kept by the structure's blocks.
+            (this as CodeDesignerBase).Yapı.CalculateBlocks(Group?.EartQuakeCode);
+            CalculateInner();
 
         }
 
-        /// <summary>
-        /// Empty hook that derived codes may override to set values before the analysis runs.
-        /// </summary>
         public virtual void SetPreAnalysisParameters()
         {
+            return;
         }
     }
 }

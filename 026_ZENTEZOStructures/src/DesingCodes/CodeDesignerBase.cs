@@ -1,108 +1,89 @@
+using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.NodesElements;
-using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.Mesh;
-using ZENTEZO.Mesh.Shell;
-using ZENTEZO.Section;
-using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Deckings;
-using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.SteelCodeControllers;
-using ZENTEZO.Model.Materials.SteelMaterialProjectNS;
-using ZENTEZO.Structures.StructureElements.Slabs;
-using ZENTEZO.Structures.StructureElements.Storeys;
-using System.Linq;
-using OpenTK;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Structures.Models;
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    /// <summary>
-    /// Adds the structure (Yapı) to the group-owning CodeDesigner.
-    /// </summary>
-    public abstract class CodeDesignerBase:CodeDesigner
-   
+    public abstract partial class CodeDesignerBase : CodeDesigner
     {
-        internal CodeDesignerBase()
+        private Structure yapı;
+        public Structure Yapı
         {
+            get => yapı;
+            set
+            {
+                yapı = value;
+            }
         }
-
-        public CodeDesignerBase(Structure yapı, CodeGroup group)
-            : base(group)
+        internal CodeDesignerBase() { }
+        public CodeDesignerBase(Structure yapı, CodeGroup group) : base(group)
         {
-            Yapı=yapı;
+            Yapı = yapı;
         }
-
-        public Structure Yapı { get; set; }
-
-
 
         /// <summary>
-        /// Returns a snapshot array of the solver's load cases, so later additions to the manager
-        /// are not seen in it.
+        /// The public entry points forward to protected virtual hooks. By default the hooks return
+        /// empty arrays, so a code with no extra loads needs no override.
         /// </summary>
         public LoadCaseBase[] CreateLoadsPreAnalysis(Solver solver)
         {
-            
-           
-
-            // A null solver or tclManager throws NullReferenceException here.
+            STSolver = solver;
             return CreateLoadsPreAnalysisInner(solver);
         }
 
-        /// <summary>
-        /// The base returns null, not an empty array; callers must handle null from codes that do
-        /// not override it.
-        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         internal virtual LoadCombination[] CreateEarthQuakeCombination(float Dx,float Dy)
         {
-            
            
-
-
-           
-
-
-
-            
-
-            return null;
+            return Array.Empty<LoadCombination>();
         }
 
-      
-
         public LoadCaseBase[] CreateLoadsAfterAnalysis(Solver solver)
-        {
-           
+                {
+            STSolver = solver;
+            // The effective length factors the analysis found (Structure.IsSolveBuckling) become
+            // the members' own, which the design reads.
+            foreach (var group in solver.Structure.grouplist.OfType<FiniteElements.Groups.FrameGroup>())
+                if (group.PhysicalElement is StructureElements.Frames.Frame frame)
+                {
+                    frame.DesignParemters.BucklingFactor2 = group.BucklingFactor2 ?? frame.DesignParemters.BucklingFactor2;
+                    frame.DesignParemters.BucklingFactor3 = group.BucklingFactor3 ?? frame.DesignParemters.BucklingFactor3;
+                }
             return CreateLoadsAfterAnalysisInner(solver);
         }
 
-
-
-
         /// <summary>
-        /// The base returns the solver's existing load cases unchanged; overrides may create new
-        /// ones.
+        /// The solver of the analysis the code designs from.
         /// </summary>
+        public Solver STSolver { get; private set; }
+        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual LoadCaseBase[] CreateLoadsPreAnalysisInner(Solver solver)
         {
-
-
-
-            return solver.tclManager.LoadCaseBases.ToArray();
+            return new LoadCaseBase[0];
         }
-
+        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
         {
-
-
-
-            return solver.tclManager.LoadCaseBases.ToArray();
+            return new LoadCaseBase[0];
         }
 
+        /// <summary>
+        /// Returns only the structure's combinations that are meant for design (a combination of
+        /// type NoDesign is solved but left out of design) and that the code makes on its analysis
+        /// (STSolver): those of its names, as its combinations item and its design add them, not
+        /// another code's.
+        /// </summary>
+        public virtual LoadCombination[] GetDesignCombinations()
+        {
+            var own = CreateLoadsAfterAnalysisInner(STSolver).Select(x => x.Name).ToArray();
+            return Yapı.LoadManager.LoadCombinations.Where(x => x.CaseType != LoadCaseType.NoDesign && own.Contains(x.Name)).ToArray();
+        }
 
     }
 }

@@ -1,82 +1,67 @@
-using AdaptiveSectioner.Sections;
-using ZENTEZO.Solvers;
-using ZENTEZO.Mesh;
-using ZENTEZO.Mesh.Shell;
-using ZENTEZO.Section.Rebar;
-using ZENTEZO.Structures.DesingCodes.Esdeger.Mesh;
-using ZENTEZO.Structures.DesingCodes.SteelCodes.TBDY2018;
-using ZENTEZO.Structures.DesingCodes.UserInterface.Core;
-using ZENTEZO.Structures.StructureElements.Slabs;
-using ZENTEZO.Structures.StructureElements.Storeys;
-using ZENTEZO.Structures.StructureElements.Transverses;
-using System.Drawing;
-using Base.Output;
 using CoreApi.AutoSaving;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using System;
+using System.Drawing;
 
-namespace ZENTEZO.Structures.DesingCodes
+namespace ZENTEZO.Structures.DesingCodes;
+
+/// <summary>
+/// Base for a design result that carries one safety factor; values at or below 1 count as adequate.
+/// </summary>
+public abstract class ResultBase : AutoSavable
 {
-    public abstract class ResultBase : AutoSavable
+    private float safefactor;
+
+    public ResultBase()
     {
-        public ResultBase()
+    }
+
+    public float SafeFactor
+    {
+        set { safefactor = value; }
+        get
         {
+            return safefactor;
         }
+    }
 
-        public float SafeFactor { get; set; }
+    /// <summary>
+    /// True when the safety factor is at most 1, so exactly 1.0 still passes.
+    /// </summary>
+    public bool IsYeterli => safefactor <= 1;
 
-        public bool IsYeterli
+    /// <summary>
+    /// Maps the inverse of the safety factor to a colour against maxsafefactor: blue at low ratios
+    /// shading to green near 0.95 of the maximum, then green shading to red above the maximum
+    /// divided by 1.05. A zero safety factor gives an infinite ratio, which clamps to pure red.
+    /// </summary>
+    public Color GetColor(float maxsafefactor)
+    {
+        // Example with maxsafefactor 1: the red band starts where the inverse ratio reaches about
+        // 0.952.
+        if ((float)(1.0 / safefactor) >= maxsafefactor / 1.05)
         {
-            get
-            {
-                
-                return true;
-                
-            }
+            double v = ((double)(float)(1.0 / safefactor) - (double)maxsafefactor / 1.05) / (0.05 * (double)maxsafefactor);
+            return BlendColor(v, 1.0 - v, 0.0);
         }
-
-        
-
-       
-
-        /// <summary>
-        /// The value is SafeFactor and the minimum is fixed at 0.1, so SafeFactor and maxsafefactor set the grey
-        /// shade. Example: SafeFactor 1.0 with max 1.9 gives newVal 0.5 and grey (128,128,128).
-        /// </summary>
-        public Color GetColor(float maxsafefactor)
+        if ((float)(1.0 / safefactor) >= (double)maxsafefactor * 0.95)
         {
-           
-                return GetColor(SafeFactor, 0.1f, maxsafefactor);
-            
+            double v2 = ((double)(float)(1.0 / safefactor) - (double)maxsafefactor * 0.95) / (0.1 * (double)maxsafefactor);
+            return BlendColor(0.0, v2, 1.0 - v2);
         }
+        double v3 = (double)(float)(1.0 / safefactor) / ((double)maxsafefactor * 0.95);
+        return BlendColor(0.0, v3, 1.0 - v3);
+    }
 
-        /// <summary>
-        /// Unlike the container version there is no clamp: a value below mincolor gives
-        /// remainingColor above 255, and FromArgb throws ArgumentException.
-        /// </summary>
-        private Color GetColor(double value, double mincolor, double maxcolor)
-        {
-
-            // Values above the maximum are drawn black.
-            if (value > maxcolor)
-            {
-                return Color.Black;
-
-            }
-            else if ((mincolor - maxcolor) != 0)
-            {
-
-                var newVal = ((value - mincolor) / (maxcolor - mincolor));
-
-                var remainingColor = 255 - (int)(255 * newVal);
-
-                return Color.FromArgb(255, remainingColor, remainingColor,remainingColor);
-            }
-            else
-            {
-                var remainingColor = 255;
-                return Color.FromArgb(255, remainingColor, remainingColor,remainingColor);
-            }
-
-        }
-
+    /// <summary>
+    /// Each channel is clamped to 0..1 and NaN is treated as 0, so odd ratios still yield a valid
+    /// colour.
+    /// </summary>
+    private Color BlendColor(double red, double green, double blue)
+    {
+        red = double.IsNaN(red) ? 0.0 : Math.Max(0.0, Math.Min(1.0, red));
+        green = double.IsNaN(green) ? 0.0 : Math.Max(0.0, Math.Min(1.0, green));
+        blue = double.IsNaN(blue) ? 0.0 : Math.Max(0.0, Math.Min(1.0, blue));
+        return Color.FromArgb((int)(red * 255.0), (int)(green * 255.0), (int)(blue * 255.0));
     }
 }

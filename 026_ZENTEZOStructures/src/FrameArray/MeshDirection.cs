@@ -1,26 +1,29 @@
 using CoreApi.AutoSaving;
+
 using ZENTEZO.Graphics;
 
-namespace ZENTEZO.Structures.FrameArray
+using System.Collections.Concurrent;
+
+namespace ZENTEZO.Structures.FrameArray;
+
+/// <summary>
+/// Start and end vectors that guide how chords are split.
+/// </summary>
+public class MeshDirection : AutoSavable
 {
-    /// <summary>
-    /// Holds the start and end points that give a mesh direction.
-    /// </summary>
-    public class MeshDirection : AutoSavable
+    public MeshDirection(Vector3d start, Vector3d end)
     {
-        public MeshDirection(Vector3d start, Vector3d end)
-        {
-        }
-
-        /// <summary>
-        /// Returns null, so a copy cannot be relied on until this is filled in.
-        /// </summary>
-        public MeshDirection CreateCopy()
-        {
-            return null;
-        }
-
-        public Vector3d Start { get; set; }
-        public Vector3d End { get; set; }
+        Start = start;
+        End = end;
     }
+    /// <summary>
+    /// Returns a new instance holding the same Start and End values.
+    /// </summary>
+    public MeshDirection CreateCopy()
+    {
+        return new(Start, End);
+    }
+
+    public Vector3d Start { get; set; }
+    public Vector3d End { get; set; }
 }

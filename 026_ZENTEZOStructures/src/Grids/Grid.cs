@@ -1,135 +1,211 @@
-using CoreApi.AutoSaving;
-using ZENTEZO.Structures.Conditions;
-using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.CopyOperations.Deligates;
-using ZENTEZO.Structures.Exceptions.ExceptionCustomObjects;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Settings;
-using ZENTEZO.Structures.Enums;
-using System.Runtime.CompilerServices;
+using System;
+using System.Windows;
 
 namespace ZENTEZO.Structures.Grids
 {
     /// <summary>
-    /// the base class of all types of grids 
+    /// Abstract Grid
     /// </summary>
-    public abstract class Grid : UserMacroContainer, IMoveObject
+    public abstract partial class Grid : UserMacroContainer, IMoveObject
     {
-        #region Properties
+
+        GridSystem _GridSystem = default;
+        public GridSystem GridSytem
+        {
+            get => _GridSystem;
+            set => _GridSystem = value;
+        }
 
         /// <summary>
-        /// The grid system this grid belongs to.
+        /// New grids start in auto-name mode with the placeholder label "&lt;Name&gt;".
         /// </summary>
-        public GridSystem GridSytem { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        #endregion
+        internal bool isautoname = true;
+        internal string label = "<Name>";
+        internal int id;
 
-        #region Methodes
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// copygrid is excluded from serialization, so it is always null after deserializing.
+        /// </summary>
+        [NonSerialized]
+        internal Grid copygrid;
         public Grid()
         {
 
         }
 
         /// <summary>
-        /// Inside this constructor, Label names the parameter, which hides the property. Assigning
-        /// the property needs this.Label.
+        /// A grid given a name keeps it: it is not named automatically.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Grid(string  Label)
+        public Grid(string Label)
         {
+            label = Label;
+            isautoname = Label == null;
         }
-        public bool IsAutoname { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-        public  string Label { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public bool IsAutoname
+        {
+            get => isautoname;
+            set => isautoname = value;
+        }
+        public string Label
+        {
+            get => label;
+            set
+            {
+                if (value == null)
+                    value = "Grid";
+
+                label = value;
+            }
+        }
+        public int Id => id;
+
+
         /// <summary>
-        /// Main gridid
+        /// Intersection of this grid with another grid
         /// </summary>
-        public int Id { [MethodImpl(MethodImplOptions.NoInlining)]get { return int.MaxValue; } }
-
-        #endregion
-
-
-
-        /// <summary>
-        /// Returns a 2D point; an infinite intersection treats both grids as unbounded lines.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <param name="grid"></param>
+        /// <returns></returns>
         public Vector2d IntersectInfiniteZentezo4(Grid grid)
         {
+            if (grid is GridLine)
+            {
+                var line = grid as GridLine;
+                return GeometryUtil.IntersectInfiniteLine(Start.ToXY,End.ToXY, line.Start.ToXY, line.End.ToXY);
+            }
+            else if (grid is GridArc)
+            {
+                var arc = grid as GridArc;
+                return IntersectUtil.IntersectLineArc(Start.ToXY, End.ToXY, arc.CenterVector2d, arc.Radious);
+
+            }
+
             return default;
         }
 
-        #region interface implementation
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return Label;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
+
+
+        /// <summary>
+        /// Called when Moving 
+        /// </summary>
+        /// <param name="data"></param>
         public virtual void Move(CopyData data)
         {
         }
 
-        /// <summary>
-        /// Explicit interface implementation: Mode is reachable only through an IMoveObject
-        /// reference, not through a Grid reference.
-        /// </summary>
-        MoveMode IMoveObject.Mode { [MethodImpl(MethodImplOptions.NoInlining)]get { return default; } }
-
-
+        MoveMode IMoveObject.Mode => MoveMode.GridObject;
 
         /// <summary>
-        /// gridofset gives the offset for the move; isaddundoredo chooses whether the move is
-        /// recorded for undo and redo. The returned array holds the affected objects.
+        /// called when moving two elements 
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <param name="data"></param>
+        /// <param name="gridofset"></param>
+        /// <param name="isaddundoredo"></param>
         public virtual object[] MoveWithElements(CopyData data, double gridofset, bool isaddundoredo)
         {
-            return null;
+            return default;
         }
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// To record object edite
+        /// </summary>
+        /// <returns></returns>
         public virtual object GetParentUpdateObject()
         {
-            return null;
+            return GridSytem?.Structure;
         }
-        public virtual MoveInfo MoveInfo { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } }
 
 
+
+
+
+        public virtual MoveInfo MoveInfo => null;
         /// <summary>
-        /// Internal and virtual, so only code in this assembly can make a positioned copy; derived
-        /// grids copy their own data.
+        /// return CopyProperties Grid
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <param name="data"></param>
+        /// <returns></returns>
         internal virtual Grid CreateCopy(CopyData data)
         {
-            return null;
+            return default;
         }
-        /// <summary>
-        /// Virtual, so each derived grid can return a copy of its own properties.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
         public virtual Grid CreateCopyProperties()
         {
-            return null;
+            return default;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
+
+        /// <summary>
+        /// Compare
+        /// </summary>
+        /// <param name="grid"></param>
+        /// <returns></returns>
         public virtual bool IsSame(Grid grid)
         {
+            // The base implementation treats any two grids as equal, so a subclass that does not
+            // override this matches every grid.
             return true;
         }
+
         /// <summary>
-        /// Virtual, so each grid type can report whether it has limits; IntersectInfiniteZentezo4
-        /// ignores those limits.
+        /// Is grid Bond 
         /// </summary>
-        public virtual bool Bounded { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
-        #endregion
+        public virtual bool Bounded => true;
 
 
 
+        /// <summary>
+        /// Classification depends on the exact runtime type and on Curve. An unbounded grid, or one
+        /// of an unlisted type, gets default, which is GridType.X.
+        /// </summary>
+        public GridType ClassifieyGrid()
+        {
+            if (Bounded)
+            {
+                if (this is GridLine)
+                {
+                    var line = this as GridLine;
+                    if (line.Curve == null)
+                    {
+                        // A Z of exactly zero at either end makes the grid an "Original" kind. The
+                        // comparison is exact, so a Z of 1e-12 gives X rather than XOriginal.
+                        if (line.Start.Z == 0 || line.End.Z == 0)
+                            return GridType.XOriginal;
+
+                        return GridType.X;
+                    }
+                    else
+                    {
+                        if (line.Start.Z == 0 || line.End.Z == 0)
+                            return GridType.YOriginal;
+
+                        return GridType.Y;
+                    }
+                }
+                else if (this is GridArc)
+                    return GridType.XN;
+
+                else if (this is CurveGrid)
+                    return GridType.YN;
+
+            }
+
+
+            return default;
+        }
     }
 
 
+    public enum GridType
+    {
+        X, XOriginal, XN, Y, YOriginal, YN
+    }
 }

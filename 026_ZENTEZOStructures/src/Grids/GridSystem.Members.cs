@@ -3,7 +3,7 @@ namespace ZENTEZO.Structures.Grids
     public partial class GridSystem
     {
         /// <summary>
-        /// A change of the grid system (from GridSystem.2.cs, which is left out as a repeat).
+        /// A change of the grid system (from GridSystem.Repeat.cs, which is left out as a repeat).
         /// </summary>
         public delegate void GridSystemChanged();
     }

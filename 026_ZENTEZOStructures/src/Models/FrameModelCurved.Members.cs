@@ -9,7 +9,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Models
 {
-    // What FrameModelCurved.2.cs calls: a curved member's arc and its straight pieces along it.
+    // What FrameModelCurved.cs calls: a curved member's arc and its straight pieces along it.
     public partial class FrameModelCurved
     {
         public FrameModelCurved(Frame frame) : base(frame)

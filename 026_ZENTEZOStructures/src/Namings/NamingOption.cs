@@ -1,105 +1,220 @@
-using CoreApi.AutoSaving;
-using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Constants;
-using ZENTEZO.Structures.StructureElements.PartAssembly;
-using ZENTEZO.Graphics;
-using System.Runtime.CompilerServices;
+﻿using CoreApi.AutoSaving;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.Structures.Namings
 {
-    /// <summary>
-    /// NamingOption is about how to name a structures , elements ,connections and assemplies
-    /// </summary>
-    public class NamingOption : AutoSavable
+    public class SurfaceAreaOption
     {
-        #region Methodes
+        public bool UseProfileHoleArea = false;
+    }
 
+    public partial class NamingOption : AutoSavable
+    {
+        /// <summary>
+        /// Aynı grup içerisindeki ilk iş parçası
+        /// </summary>
+        public IDrawingPart SamePart;
+        internal double OldArea = 0;
+
+        private int count = 0;
+
+        public int Count
+        {
+            get { return count; }
+            set
+            {
+                count = value;
+            }
+        }
+        public int AssemblyCount
+        {
+            get { return SameAssembly == null ? 0 : SameAssembly.Count; }
+        }
 
         /// <summary>
-        /// Count has both a getter and a setter, while AssemblyCount below has only a getter and
-        /// cannot be assigned from outside.
+        /// Hangi montajların derlendiğini gösterir.
         /// </summary>
-        public int Count { [MethodImpl(MethodImplOptions.NoInlining)]set { } [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } }
-        public int AssemblyCount { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } }
-        public bool IsAutoPrefixForDesigType { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-
-        #endregion
-
-        #region interface implementation
-
+        public DrawingAssembly ParentAssembly;
         /// <summary>
-        /// The parent object is passed in, so the copy can be linked to a different owner than the
-        /// source.
+        /// Aynı montajı bulmak için referansı tutar
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DrawingAssembly SameAssembly;
+        public string oldassemlyname = null;
+
+
+        public bool isrequirenaming=false;
+        private bool isautoprefixfordesigntype = true;
+
+        public bool IsAutoPrefixForDesigType
+        {
+            get
+            {
+                return isautoprefixfordesigntype;
+            }
+            set
+            {
+                isautoprefixfordesigntype = value;
+            }
+        }
+        
+        private object ahi;
         public NamingOption CreateCopy(object parentobject)
         {
+            
             return null;
         }
-        #endregion
-
-
-
-
-        /// <summary>
-        /// Internal, so code outside this assembly has to supply a parent object.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        
         internal NamingOption()
         {
-
+            //empyt
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public NamingOption(object parentobject)
         {
+            ParentObject = parentobject;
         }
-        public object ParentObject { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        /// <summary>
-        /// The Display properties have only getters; they are read-only views, and the plain names
-        /// are the values that are set or stored.
-        /// </summary>
-        public string PartNameDisplay { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } }
-        public string PartName { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-        public string AssemblyNameDisplay { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } }
-        public string AssemblyName { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } }
-        public string PartPrefix { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
 
-
-        public string AssemblyPrefix { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-
-        public int PartStartNumber { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-
-        public int AssemblyStartNumber { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-
-        /// <summary>
-        /// Takes a prefix string and returns a string, so callers use the returned value instead of
-        /// their input.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public string ControlPrefixname(string prefixname)
+        public object ParentObject
         {
-            return null;
+            get { return ahi; }
+            set { ahi = value; }
+        }
+
+        private string partname;
+        public string PartNameDisplay
+        {
+            get
+            {
+                return PartName;
+            }
         }
         /// <summary>
-        /// to render prefix and suffix eaier 
+        /// PartName has no fallback and stays null until set.
         /// </summary>
-        /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string PartName
+        {
+            get { return partname; }
+            set { partname = value; }
+        }
+        public string AssemblyNameDisplay
+        {
+            get
+            {
+                return AssemblyName;
+            }
+        }
+        public string AssemblyName
+        {
+            get
+            {
+                // Throws when ParentAssembly is null.
+                return ParentAssembly.Name;
+            }
+        }
+
+        /// <summary>
+        /// Falls back to "PA" until set. The setter runs ControlPrefixname, so the stored prefix
+        /// never ends in digits.
+        /// </summary>
+        private string partprefix = null;
+        public string PartPrefix
+        {
+            get
+            {
+                if (partprefix == null)
+                    partprefix = "PA";
+                return partprefix;
+            }
+            set { partprefix = ControlPrefixname(value); }
+        }
+        public static string ControlPrefixname(string prefixname)
+        {
+            int count = prefixname.Length;
+            string result = prefixname.TrimEnd(' ');
+            count = result.LastIndexOf(' ');
+            // Counts the trailing digits of the untrimmed input.
+            var onlynumberscount = prefixname.Reverse().TakeWhile(char.IsDigit).Count();
+            // Cuts at the last space only when that space sits right before the trailing digits.
+            // Example: "AB 12" becomes "AB".
+            if (count >= 0 && count == prefixname.Length - onlynumberscount-1)
+            {
+                prefixname = result.Remove(count);
+            }
+            count = prefixname.Length;
+            int i = 1;
+            // Then strips any trailing digits. Example: "PA12" becomes "PA", and an all-digit
+            // prefix becomes empty. A null prefix throws.
+            while (i <= count && char.IsDigit(prefixname[count-i]))
+            {
+                i++;
+            }
+            result = prefixname.Remove(count - i + 1);
+            return result;
+        }
+
+        private string assemblyprefix = null;
+        public string AssemblyPrefix
+        {
+            get
+            {
+                if (assemblyprefix == null)
+                    assemblyprefix = "TA";
+                return assemblyprefix;
+
+            }
+            // Unlike PartPrefix, the assembly prefix is stored as given, with no digit stripping.
+            set { assemblyprefix = value; }
+        }
+        public double partnamepriorty = 0;
+
+        private int partstartnumber = 1;
+        public int PartStartNumber
+        {
+            get
+            {
+                return partstartnumber;
+            }
+            set
+            {
+                partstartnumber = value;
+            }
+        }
+
+        private int assemblystartnumber = 1;
+        public int AssemblyStartNumber
+        {
+            get
+            {
+                return assemblystartnumber;
+            }
+            set
+            {
+                assemblystartnumber = value;
+            }
+        }
+
         public override string ToString()
         {
-            return null;
+            return PartPrefix;
         }
 
-
         /// <summary>
-        /// defines prefix; asume it is auto
+        /// Applies only when SamePart is a connection part. It copies both connection part
+        /// prefixes and then turns automatic prefixing off.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetAutoPrefix()
         {
+            if (!(SamePart is Structures.Connections.ConnectionElement conn)) return;
+
+            string prefix = NamingPrefixOptions.PartPrefix;
+            string assmeblyprefix = NamingPrefixOptions.PartAssemblyPrefix;
+
+
+            PartPrefix = prefix;
+            AssemblyPrefix = assmeblyprefix;
+            isautoprefixfordesigntype = false;
         }
     }
 }

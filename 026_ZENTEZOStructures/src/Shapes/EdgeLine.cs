@@ -1,42 +1,32 @@
-using CoreApi.AutoSaving;
-using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Curves;
-using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Structures.CopyOperations;
 using System;
-using System.Linq;
+using Drawing.Entities;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Saving;
 
 namespace ZENTEZO.Structures.Shapes
 {
-    public partial class EdgeLine : EdgeBase
+    /// <summary>
+    /// A straight edge between two shape points. P1 is the start and P2 the end.
+    /// </summary>
+    public class EdgeLine : EdgeBase
     {
+        public ShapePoint P1;
 
-
-
-
-
-
+        public ShapePoint P2;
 
         internal EdgeLine()
         {
-
         }
 
-
-
-        /// <summary>
-        /// Stores the given points by reference; the edge shares them with the caller.
-        /// </summary>
         public EdgeLine(ShapePoint p1, ShapePoint p2)
         {
             P1 = p1;
             P2 = p2;
         }
 
-
         public override ShapePoint[] GetEdgePoints()
         {
-            return new ShapePoint[] { P1, P2 };
+            return [P1, P2];
         }
 
         public override ShapePoint GetStartPoint()
@@ -49,99 +39,55 @@ namespace ZENTEZO.Structures.Shapes
             return P2;
         }
 
-        #region damped
-
-
-
         /// <summary>
-        /// The end points are copied, but Split is shared by reference. The curve is not rebuilt
-        /// here, so CreateCurve has to run before EdgeCurve is used.
+        /// The end points are copied, so the new line does not share ShapePoint objects with this
+        /// one.
         /// </summary>
         public override EdgeBase CreateCopy()
         {
-
-
-            ShapePoint nP1 = P1.CreateCopy();
-            ShapePoint nP2 = P2.CreateCopy();
-
-            EdgeLine copyline = new EdgeLine(nP1, nP2);
-
-            copyline.copyparam(this);
-
-            copyline.Split = this.Split;
-            return copyline;
+            EdgeLine result = new EdgeLine(P1.CreateCopy(), P2.CreateCopy());
+            nullentitycreated = false;
+            return result;
         }
 
-        /// <summary>
-        /// This is the normalised direction of the segment, from P1 towards P2.
-        /// </summary>
         public Vector3d GetDir()
         {
+            // Two points at the same place give no direction, and that throws.
 
-            Vector3d dir = default;
-            dir = P2.Position - P1.Position;
-
-
-
-
-
-            dir = dir.Normalize();
-
-
-
-            return dir;
+            return (P2.pos - P1.pos).GetLength() > 0 ? (P2.pos - P1.pos).Normalize() : throw new Exception("Cant calculate line dir");
         }
-        #region common
-
 
         public override void CreateCurve(SurfaceBase region)
         {
-
-
-            // Both ends are shifted by the origin of the region's first subdivision, so the curve
-            // lives in region-local coordinates.
-            LineSegment line = new LineSegment(P1.Position - region.SubDivisions[0].Origin, P2.Position - region.SubDivisions[0].Origin);
-            var crv = GeomBuilders.LineBuilder.CreateCurve(line);
-            EdgeCurve = crv;
-            EdgeCurve.IsParameterEval = true;
-
-
-
+            EdgeCurve = new Graphics.Curves.Curve(P1.pos, P2.pos);
 
         }
 
-
         /// <summary>
-        /// Compares the cached curve samples, not P1 and P2, so the curves must already be built on
-        /// both edges. The direction of either edge does not matter.
+        /// Matches in either direction, and only against other lines. Positions are compared
+        /// exactly, with no tolerance.
         /// </summary>
         public override bool IsSamePosition(EdgeBase other)
         {
-
-            return (EdgeCurve.Points.First() == other.EdgeCurve.Points.First() && EdgeCurve.Points.Last() == other.EdgeCurve.Points.Last()) || (EdgeCurve.Points.First() == other.EdgeCurve.Points.Last() && EdgeCurve.Points.Last() == other.EdgeCurve.Points.First());
-
-
+            if (!(other is EdgeLine edgeLine))
+            {
+                return false;
+            }
+            if ((P1.pos == edgeLine.P1.pos && P2.pos == edgeLine.P2.pos) || (P1.pos == edgeLine.P2.pos && P2.pos == edgeLine.P1.pos))
+            {
+                return true;
+            }
+            return false;
         }
-        #endregion
 
         public override void UpdateIfRequired()
         {
+            
         }
 
-
-
-        /// <summary>
-        /// Only P1 and P2 move; EdgeCurve keeps its old samples until it is rebuilt.
-        /// </summary>
         protected override void TransformPoints(MatrixDG matrix)
         {
-            P1.TransForm(matrix);
-            P2.TransForm(matrix);
-
-
-
-
+           
         }
-        #endregion
     }
 }

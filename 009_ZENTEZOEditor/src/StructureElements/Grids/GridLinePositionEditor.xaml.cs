@@ -1,60 +1,47 @@
-using DevExpress.Xpf.Editors;
-using FeMesher;
-using ZENTEZO.Structures;
-using ZENTEZO.Structures.Grids;
+﻿using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
-using System.Windows.Markup;
-#pragma warning disable CA1812, CS1591
+
 namespace ZENTEZO.Editor.StructureElements.Grids
 {
-    /// <summary>
-    /// Interaction logic for GridLinePositionEditor.xaml
-    /// </summary>
-    public partial class GridLinePositionEditor : System.Windows.Controls.UserControl
+    public partial class GridLinePositionEditor : UserControl
     {
         GridLine[] _grids;
-
-        /// <summary>
-        /// LineGridEditor.xaml creates this control as editor_position, and that needs this public
-        /// parameterless constructor.
-        /// </summary>
-        public GridLinePositionEditor()
-        {
-        }
-
         public GridLine[] Grids
         {
             get => _grids;
-            set
-            {
-
-            }
-
+            set => _grids = value;
         }
-
+        public GridLinePositionEditor()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// The Grids setter only stores the array, while SetData also rebuilds the DataContext, so
+        /// use SetData to change the grids on screen.
+        /// </summary>
         public void SetData(GridLine[] grids)
         {
-
-        }
-        private void OnGridPropertyChanged(PropertyCahngedInfo info)
-        {
-
-        }
-
-        private void OnFirstButtonClick(object sender, RoutedEventArgs e)
-        {
-
+            _grids = grids;
+            // The boxes edit the end points of every grid line.
+            box_x1.DataContext = new MultiValueProperty(nameof(GridLine.X1), grids);
+            box_y1.DataContext = new MultiValueProperty(nameof(GridLine.Y1), grids);
+            box_x2.DataContext = new MultiValueProperty(nameof(GridLine.X2), grids);
+            box_y2.DataContext = new MultiValueProperty(nameof(GridLine.Y2), grids);
         }
 
-        private void OnSecondButtonClick(object sender, RoutedEventArgs e)
-        {
 
+        void OnCoordinateChanged(PropertyCahngedInfo o)
+        {
+        }
+        private void point1manuel_Checked(object o, RoutedEventArgs s)
+        {
+        }
+        private void point2manuel_Checked(object o, RoutedEventArgs s)
+        {
         }
     }
+
 }

@@ -1,21 +1,10 @@
-using DevExpress.Xpf.Accordion;
-using FeMesher;
-using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.StructureElements.Grids;
-using ZENTEZO.Editor.StructureElements.Loads;
-using ZENTEZO.FiniteElements.Loads;
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.Graphics;
-using ZENTEZO.Structures.StructureElements;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
+using ZENTEZO.Structures.Usermakros;
+using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Markup;
-
-#pragma warning disable CA1812, CS1591, CA1506
 
 namespace ZENTEZO.Editor.StructureElements.Loads
 {
@@ -24,49 +13,45 @@ namespace ZENTEZO.Editor.StructureElements.Loads
     /// </summary>
     public partial class FrameDisturubitedLoadEditor : UserControl
     {
+        YayılıLoadsFrame az;
+        public MultiValueProperty D1Value { get; set; }
+        public MultiValueProperty D2Value { get; set; }
+        public MultiValueProperty P1Value { get; set; }
+        public MultiValueProperty P2Value { get; set; }
+        public MultiValueProperty DirectionValue { get; set; }
+        public MultiValueProperty LoadTypeValue { get; set; }
+        public YayılıLoadsFrame Load { get; set; }
 
-
-        YayılıLoadsFrame _load;
-        /// <summary>
-        /// Markup and designers can only create a WPF control through a public parameterless
-        /// constructor; the overload below takes a YayılıLoadsFrame instead.
-        /// </summary>
         public FrameDisturubitedLoadEditor()
         {
-
+            InitializeComponent();
         }
         public FrameDisturubitedLoadEditor(YayılıLoadsFrame load)
         {
+            InitializeComponent();
 
+            this.Load = load;
+
+            // A one-item array lets the single load go through MultiValueProperty, which works on
+            // a set of loads.
+            var loads = new YayılıLoadsFrame[] { load };
+            D1Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadDistance1), loads);
+            box_d1value.DataContext = D1Value;
+            D2Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadDistance2), loads);
+            box_d2value.DataContext = D2Value;
+            P1Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadValue1), loads);
+            box_p1value.DataContext = P1Value;
+            P2Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadValue2), loads);
+            box_p2value.DataContext = P2Value;
+            DirectionValue = new MultiValueProperty(nameof(YayılıLoadsFrame.Direction), loads);
+            LoadTypeValue = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadType), loads);
+
+            editor_loaddirection.BindEnum(DirectionValue);
+            editor_loadtype.BindEnum(LoadTypeValue);
+            combo_disttype.BindEnum(new MultiValueProperty(nameof(YayılıLoadsFrame.DistType), loads));
         }
 
-
-        private void ApplyLoad(YayılıLoadsFrame load)
-        {
-
-        }
-
-        private void OnValuePropertyChanged(Structures.Usermakros.PropertyCahngedInfo info)
-        {
-
-        }
-
-        public Structures.Usermakros.MultiValueProperty D1Value { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty D2Value { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty P1Value { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty P2Value { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty DirectionValue { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty LoadTypeValue { get; set; }
-
-        public YayılıLoadsFrame Load { get; set; }
-
-
-        private void FillComboLoadType()
+        void SetPropValue()
         {
 
         }

@@ -1,20 +1,10 @@
+﻿using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Editor.General;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.Usermakros;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
+using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Markup;
-using ZENTEZO;
-using ZENTEZO.Editor;
-using ZENTEZO.Editor.StructureElements.Grids;
-using ZENTEZO.Graphics;
-using ZENTEZO.Editor.StructureElements.Loads;
-using ZENTEZO.Structures.StructureElements;
 
-#pragma warning disable CA1812, CS1591
 namespace ZENTEZO.Editor.StructureElements.Loads
 {
     /// <summary>
@@ -22,17 +12,16 @@ namespace ZENTEZO.Editor.StructureElements.Loads
     /// </summary>
     public partial class LoadCasePropertEditor : UserControl
     {
-        /// <summary>
-        /// LoadCaseEditor.xaml creates this control from markup, and that needs this public
-        /// parameterless constructor.
-        /// </summary>
         public LoadCasePropertEditor()
         {
-
+            InitializeComponent();
         }
-        public void setdata(LoadCaseStatic loadcase)
-        {
 
+        public void setdata(params LoadCaseStatic[] loadcase)
+        {
+            // Lists every kind of load case in the type combo and shows the cases' own kind.
+            combo_tip.BindEnum(new MultiValueProperty(nameof(LoadCaseStatic.CaseType), loadcase));
+            box_name.DataContext = new MultiValueProperty(nameof(LoadCaseStatic.Name), loadcase);
         }
     }
 }

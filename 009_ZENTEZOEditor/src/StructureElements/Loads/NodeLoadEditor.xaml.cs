@@ -1,51 +1,37 @@
-using FeMesher;
-using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.StructureElements.Grids;
-using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Loads.NodeLoads;
+﻿using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
-using CadDrawing;
-using ZENTEZO.Editor.StructureElements.Loads;
-using System.ComponentModel;
-using ZENTEZO.Structures;
-using DevExpress.Xpf.Grid;
-using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
-using System.Windows.Markup;
-#pragma warning disable CA1812, CS1591
+
 namespace ZENTEZO.Editor.StructureElements.Loads
 {
     /// <summary>
     /// Interaction logic for NodeLoadEditor.xaml
     /// </summary>
-    public partial class NodeLoadEditor : System.Windows.Controls.UserControl
+    public partial class NodeLoadEditor : UserControl
     {
-        /// <summary>
-        /// WPF data binding reads properties, not fields, so Location can be set and read from code
-        /// but cannot be a binding source.
-        /// </summary>
-        public Vector3d Location;
-
-        /// <summary>
-        /// Markup and designers can only create a WPF control through a public parameterless
-        /// constructor; the overload below takes a load and a location.
-        /// </summary>
         public NodeLoadEditor()
         {
-
+            InitializeComponent();
         }
+        public Vector3d Location;
 
         public NodeLoadEditor(NodePointLoad load, Vector3d location)
         {
+            InitializeComponent();
 
-        }
+            Location = location;
+            label_location.Content = "Location: " + location.ToString();
 
-        private void ApplyLoad(NodePointLoad load)
-        {
-
+            // The load's forces and moments, written to it as typed.
+            var loads = new NodePointLoad[] { load };
+            box_fx.DataContext = new MultiValueProperty(nameof(NodePointLoad.Fx), loads);
+            box_fy.DataContext = new MultiValueProperty(nameof(NodePointLoad.Fy), loads);
+            box_fz.DataContext = new MultiValueProperty(nameof(NodePointLoad.Fz), loads);
+            box_mx.DataContext = new MultiValueProperty(nameof(NodePointLoad.Mx), loads);
+            box_my.DataContext = new MultiValueProperty(nameof(NodePointLoad.My), loads);
+            box_mz.DataContext = new MultiValueProperty(nameof(NodePointLoad.Mz), loads);
         }
     }
 }

@@ -1,43 +1,43 @@
-using FeMesher;
+﻿using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Accordion;
-using ZENTEZO.Editor.StructureElements.Grids;
-using ZENTEZO.Editor.StructureElements.Loads;
-using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
-using System.Windows.Markup;
-#pragma warning disable CA1812, CS1591
+using System.Windows.Documents;
 
 namespace ZENTEZO.Editor.StructureElements.Loads
 {
     /// <summary>
     /// Interaction logic for STElemenetLoadEditor.xaml
     /// </summary>
-    public partial class STElemenetLoadEditor : System.Windows.Controls.UserControl
+    public partial class STElemenetLoadEditor : UserControl
     {
-
-        /// <summary>
-        /// The XAML gives textblock an auto-height top row, and editor_loads takes all the
-        /// remaining height.
-        /// </summary>
         public STElemenetLoadEditor()
         {
+            InitializeComponent();
         }
 
         public void SetData(StructureElement[] elements)
         {
-
+            // An empty selection leaves the panel as it was; otherwise only the first element is
+            // shown, with one editor per load applied to it.
+            if (elements.Length == 0)
+                return;
+            Elements = elements;
+            var obj = elements[0];
+            textblock.Text = obj.GetType().Name;
+            editor_loads.Items.Clear();
+            foreach (var load in obj.AppliedLoads)
+            {
+                if (load is TekilLoadsFrame single)
+                    editor_loads.Items.Add(new SingleLoadEditor(single));
+                else if (load is YayılıLoadsFrame distributed)
+                    editor_loads.Items.Add(new FrameDisturubitedLoadEditor(distributed));
+            }
         }
 
         public StructureElement[] Elements { get; set; }
     }
-
 }

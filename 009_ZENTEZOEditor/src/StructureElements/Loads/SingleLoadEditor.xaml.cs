@@ -1,21 +1,9 @@
-using DevExpress.Xpf.Accordion;
-using FeMesher;
-using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.StructureElements.Grids;
-using ZENTEZO.Editor.StructureElements.Loads;
-using ZENTEZO.FiniteElements.Loads;
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.Graphics;
-using ZENTEZO.Structures.StructureElements;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Markup;
-
-#pragma warning disable CA1812, CS1591, CA1506
 
 namespace ZENTEZO.Editor.StructureElements.Loads
 {
@@ -24,50 +12,41 @@ namespace ZENTEZO.Editor.StructureElements.Loads
     /// </summary>
     public partial class SingleLoadEditor : UserControl
     {
+        TekilLoadsFrame bg;
 
-        TekilLoadsFrame _load;
+        public MultiValueProperty DValue { get; set; }
+        public MultiValueProperty D2Value { get; set; }
+        public MultiValueProperty PValue { get; set; }
+        public MultiValueProperty P2Value { get; set; }
+        public MultiValueProperty DirectionValue { get; set; }
+        public MultiValueProperty LoadTypeValue { get; set; }
+        public TekilLoadsFrame Load { get; set; }
 
-        /// <summary>
-        /// Markup and designers can only create a WPF control through a public parameterless
-        /// constructor; the overload below takes a TekilLoadsFrame.
-        /// </summary>
         public SingleLoadEditor()
         {
+            InitializeComponent();
+
 
         }
         public SingleLoadEditor(TekilLoadsFrame load)
         {
+            InitializeComponent();
 
+            this.Load = load;
+
+            // A one-item array lets the single load go through MultiValueProperty, which works on
+            // a set of loads.
+            var loads = new TekilLoadsFrame[] { load };
+            DValue = new MultiValueProperty(nameof(TekilLoadsFrame.LoadDistance), loads);
+            box_dvalue.DataContext = DValue;
+            PValue = new MultiValueProperty(nameof(TekilLoadsFrame.LoadValue), loads);
+            box_pvalue.DataContext = PValue;
+            DirectionValue = new MultiValueProperty(nameof(TekilLoadsFrame.Direction), loads);
+            LoadTypeValue = new MultiValueProperty(nameof(TekilLoadsFrame.LoadType), loads);
+
+            editor_loaddirection.BindEnum(DirectionValue);
+            editor_loadtype.BindEnum(LoadTypeValue);
+            combo_disttype.BindEnum(new MultiValueProperty(nameof(TekilLoadsFrame.DistType), loads));
         }
-
-
-        private void ApplyLoad(TekilLoadsFrame load)
-        {
-
-        }
-
-        private void OnValuePropertyChanged(Structures.Usermakros.PropertyCahngedInfo info)
-        {
-
-        }
-
-        private void fillCombos()
-        {
-
-        }
-
-        public Structures.Usermakros.MultiValueProperty DValue { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty D2Value { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty PValue { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty P2Value { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty DirectionValue { get; set; }
-
-        public Structures.Usermakros.MultiValueProperty LoadTypeValue { get; set; }
-
-        public TekilLoadsFrame Load { get; set; }
     }
 }

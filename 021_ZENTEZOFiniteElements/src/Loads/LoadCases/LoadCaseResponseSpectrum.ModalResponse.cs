@@ -5,7 +5,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 {
     // The response-spectrum calculation of LoadCaseResponseSpectrum on arrays of six values a
     // node (NodeFE.GetDofIdex) and twelve an element (GlobalElementNumber), which
-    // CalculateLoadVector (LoadCaseResponseSpectrum.2.cs) fills.
+    // CalculateLoadVector (LoadCaseResponseSpectrum.ModeCombination.cs) fills.
     public partial class LoadCaseResponseSpectrum
     {
         /// <summary>

@@ -1,118 +1,109 @@
-using ZENTEZO.FiniteElements.Elements;
-using ZENTEZO.FiniteElements.ElementBase;
-using ZENTEZO.FiniteElements;
-using ZENTEZO.Analysis;
-using ZENTEZO.Mathematic.Simplification;
-using ZENTEZO.Mathematic.Expression;
-using ZENTEZO.Model.Connections.Connectors;
-using ZENTEZO.Model.Materials;
-using ZENTEZO.Model.Mathematics;
-using ZENTEZO.Model;
-using ZENTEZO.Model.StructureElements.Sections;
-using ZENTEZO.FiniteElements.Dof;
-using ZENTEZO.Analysis.Exceptions;
-using static ZENTEZO.Structures.AnchorBolt;
-using ZENTEZO.Structures.Load;
-using ZENTEZO.Model.Results;
-using ZENTEZO.Structures.MaterialSection;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures;
-using ZENTEZO.Structures.Sections;
-using ZENTEZO.Model.StructureElements.Sections.SectionEditors;
-using ZENTEZO.Structures.StructureElements.Frames.FrameEdites;
-using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Materials.Sections;
-using ZENTEZO.Request;
-using ZENTEZO.Structures.StructureElements.Graphics;
-using ZENTEZO.SectionDesigner.Library;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.FiniteElements.ElementBase.Local_Coordinate;
-using ZENTEZO.FiniteElements.ElementBase.FaceInterfaces;
-using ZENTEZO.FiniteElements.ElementBase.Cutting;
-using System.Diagnostics.Eventing.Reader;
-using System.Windows;
-using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.SolidL;
+using ZENTEZO.Structures.Properties;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {
     /// <summary>
-    /// The cut adds no geometry: most members return null or do nothing, so callers must cope with
-    /// null results.
+    /// Kalıp ve Donatı Model sını tanımlar
     /// </summary>
-    public class ConcreteCutModel:CutSolid
+    public class ConcreteCutModel : CutSolid
     {
+        
         /// <summary>
-        /// The arguments go only to the base; SolidModel and CutedElement below are separate
-        /// properties and stay unset here.
+        /// Frame kullanılması gerekiyorsa
         /// </summary>
-        public ConcreteCutModel(IContainModel solidmodel,IContainModel kesilecekeleman)
-            :base(solidmodel,kesilecekeleman)
+        public bool UseFrameBoundModel;
+        /// <summary>
+        /// Uzatlacak değer UseFrameModel True olarak atanmışsa ayarlanacak değer
+        /// </summary>
+        public double FrameModelStartExtend;
+        /// <summary>
+        /// Uzatlacak değer UseFrameModel True olarak atanmışsa ayarlanacak değer
+        /// </summary>
+        public double FrameModelEndExtend;
+        /// <summary>
+        /// Model olarak ayarlenacak değer
+        /// </summary>
+        IContainModel formworkModel;
+        /// <summary>
+        /// bağlı elemanın solid modeli
+        /// </summary>
+        IContainModel connectedSolidModel;
+        /// <summary>
+        /// new instance
+        /// </summary>
+        public ConcreteCutModel(IContainModel solidmodel, IContainModel kesilecekeleman)
         {
+            // The cut is applied automatically, without a separate apply step.
+            AutoApplyCut = true;
+            // Frame bounds are used by default, so the two extend values below take effect.
+            UseFrameBoundModel = true;
+            // Both ends are extended by 0.05 in model units. For example, a frame 3.00 long is
+            // bounded over 3.10 in total.
+            FrameModelEndExtend = 0.05;
+            FrameModelStartExtend = 0.05;
+            this.SolidModel = solidmodel;
+            this.CutedElement = kesilecekeleman;
         }
 
         /// <summary>
-        /// Returns true for every frame, so the cut never filters graphic points.
+        /// Any frame accepts frame graphic points here, and the frame argument is never read.
         /// </summary>
         public override bool IsEnableForFrameGraphicPoints(Frame frame)
         {
             return true;
-
         }
+
         internal override void AddCutToConnectedElements()
         {
-            
         }
 
         protected override void CreateInner()
         {
-           
-        }
 
+        }
         protected override void UpdateInner()
         {
-        }
 
+        }
         public IContainModel SolidModel
         {
-            get; set;
+            get { return null; }
+            set { }
         }
+
+        /// <summary>
+        /// Geometrisi oluşturulmuş model
+        /// </summary>
         public IContainModel CutedElement
         {
-            get; set;
+            get { return null; }
+            set { }
         }
 
         public override SolidCutShape GetSolidCutShape()
         {
+            // This returns null rather than a shape, so callers must check for null before use.
             return null;
         }
-        public override SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
+
+        public override ZENTEZO.SolidL.SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
         {
             return null;
-        }
-        /// <summary>
-        /// Unlike the brep and shape methods, this returns an empty array instead of null, so
-        /// callers can loop over it without a null check.
-        /// </summary>
-        public override SolidL.Solid[] GetCutSolid(ModelSolidOption option)
-        {
-            return new SolidL.Solid[0];
         }
 
         /// <summary>
-        /// No copy is made; callers duplicating connections get null for this cut.
+        /// Copy
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
-                return null;
+            return null;
         }
 
-       
         /// <summary>
-        /// Null rather than an empty array, so callers that enumerate the result must check for
-        /// null first.
+        /// This returns null, not an empty array. Iterating the result without a null check throws.
         /// </summary>
         internal override ConnectionElement[] GetDependedElements()
         {
@@ -120,10 +111,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         }
 
         /// <summary>
-        /// Null rather than an empty array, so callers that enumerate the result must check for
-        /// null first.
+        /// This also returns null rather than an empty array.
         /// </summary>
-        internal override  StructureElement[] GetUsedStructureElements()
+        internal override StructureElement[] GetUsedStructureElements()
+        {
+            return null;
+        }
+        /// <summary>
+        /// As with the brep variant, no solids are produced for any option.
+        /// </summary>
+        public override ZENTEZO.SolidL.Solid[] GetCutSolid(ModelSolidOption option)
         {
             return null;
         }

@@ -1,168 +1,169 @@
-using ZENTEZO.FiniteElements.Results.Envelopes.Enumerations;
-using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionElements;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.PlateConnectors;
-using ZENTEZO.Structures.Connections.Fittings;
-using ZENTEZO.Structures.Connections.Models;
-using ZENTEZO.Structures.FrameSections.SolidSections;
-using ZENTEZO.Structures.FrameSections.SolidSections.Base;
-using ZENTEZO.Structures.FrameSections.SolidSections.ColdRolled;
-using ZENTEZO.Structures.FrameSections.SolidSections.Sheet;
-using ZENTEZO.Structures.FrameSections.SolidSections.Tubes;
-using ZENTEZO.Structures.FrameSections.SolidSections.WF;
-using ZENTEZO.Structures.StandardSections.ColdRolled;
-using ZENTEZO.Structures.StandardSections.Concrete;
-using ZENTEZO.Structures.StandardSections.HSS;
-using ZENTEZO.Structures.StandardSections.Sheet;
-using ZENTEZO.Structures.StandardSections.Tubes;
-using ZENTEZO.Structures.StandardSections.WF;
-using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Slab;
-using System.Runtime.CompilerServices;
-
-using BIMCOMMON.Core.AttributeExtensions;
-using ZENTEZO.Structures.StructureElements.Slab.SolidSlab;
+using System.Linq;
+using ZENTEZO.Graphics.Drawing.Entities;
+using Drawing.Entities;
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+using System.Xml.Serialization;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {
     /// <summary>
-    /// Notch cut made in one frame where another frame meets it. It holds both frames, the dock
-    /// setting and two offsets.
+    /// Notch between a main frame and a cutting frame, placed by a CutBeambeamDock.
     /// </summary>
-    public class NotchCut : CutSolid
+    public class NotchCut:CutSolid
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal NotchCut() : base()
-        {
-
+        private float kenarofset;
+        private float duseyofset;
+        private Frame framemain;
+        private Frame framecutting;
+        private CutBeambeamDock cutdock;
+        /// <summary>
+        /// Read-only to callers because assigning this property always throws.
+        /// </summary>
+        public float KenarOfset { get {
+    return kenarofset;
+} 
+            set
+            {
+                throw new Exception("Read Only");
+            }
+        
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public NotchCut(Frame frame_main, Frame frame_cutting, CutBeambeamDock dock) : base()
+        /// <summary>
+        /// Read-only to callers because assigning this property always throws.
+        /// </summary>
+        public float DuseyOfset {
+    get {
+    return duseyofset;
+} 
+            set
+            {
+                throw new Exception("Read Only");
+            }
+        
+        }
+        /// <summary>
+        /// This constructor leaves both frames and the dock null. They must be set through the
+        /// properties before CreateInner runs.
+        /// </summary>
+        internal NotchCut() { }
+        public NotchCut( Frame frame_main, Frame frame_cutting, CutBeambeamDock dock) : base()
         {
             this.frame_main = frame_main;
             this.frame_cutting = frame_cutting;
             this.dock = dock;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public Frame frame_main { get => framemain; set => framemain = value; }
+        public Frame frame_cutting { get => framecutting; set => framecutting = value; }
+        public CutBeambeamDock dock { get => cutdock; set => cutdock = value; }
+
+        /// <summary>
+        /// The notched member takes the notch among its cuts.
+        /// </summary>
         internal override void AddCutToConnectedElements()
         {
-           
+            frame_main?.AddCut(this);
         }
-   
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
         public override bool IsEnableForFrameGraphicPoints(Frame frame)
         {
-            // Every frame is accepted, so this cut always takes part in frame graphic points.
             return true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
         public override Entity[] CreateCutEntities()
         {
-          
-            // Returns null, not an empty array, so callers must check for null before they
-            // iterate.
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
+
         protected override void CreateInner()
         {
 
+
+            // Argument order matters: frame_cutting goes first and frame_main second.
+            // SolidCutMultiFrames passes each of its other frames and the main frame in the same
+            // order.
+            CutFrame(frame_cutting, frame_main);
+
+            AddConnectedElement(frame_cutting);
+            AddConnectedElement(frame_main);
+            AddCutToConnectedElements();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void UpdateInner()
         {
-
         }
         /// <summary>
-        /// Defaults to 0 until it is set.
+        /// The notch of the cutting member's section along its axes; none for other sections.
         /// </summary>
-        public float KenarOfset
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-        /// <summary>
-        /// Defaults to 0 until it is set.
-        /// </summary>
-        public float DuseyOfset
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-        public Frame frame_main
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-        public Frame frame_cutting
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-        public CutBeambeamDock dock
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override SolidCutShape GetSolidCutShape()
         {
-            // The cut shape can be null, and callers have to handle that.
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SolidCutShape create_I_cut(WideFlangeSection wf, Vector3d axis1, Vector3d axis2, Vector3d axis3)
-        {
-            // The shape can be null for a wide flange section.
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SolidCutShape create_C_cut(ChannelSection ch, Vector3d axis1, Vector3d axis2, Vector3d axis3)
-        {
-            // The shape can be null for a channel section.
-            return null;
-        }
-   
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override bool? CalculateContitionalVisibleinner()
-        {
-            // Always reports visible (true, never null), whatever the frames or dock are.
-            return true;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Solid[] GetCutSolid(ModelSolidOption option)
-        {
-            // Returns an empty array rather than null, so callers can iterate without a null
-            // check.
-            return new Solid[] { };
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
-        {
-            return new SolidBrep[] { };
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override ConnectionElement CreateCopy()
-        {
-            // The copy is null, so callers must not assume a new instance.
+            var x = frame_cutting.DirectionX.Normalize();
+            if (frame_cutting.Section is WideFlangeSection wf)
+                return create_I_cut(wf, x, frame_cutting.DirectionY, frame_cutting.DirectionZ);
+            if (frame_cutting.Section is ChannelSection ch)
+                return create_C_cut(ch, x, frame_cutting.DirectionY, frame_cutting.DirectionZ);
             return null;
         }
 
+        /// <summary>
+        /// The notch of an I: its flanges (b wide, tf + r1 deep from their outer faces) and its web
+        /// between them (axis2 across the flanges, axis3 along the depth), drawn along axis1 across
+        /// the notched member (its section's width and height), centred on the joint (the point of
+        /// the cutting member's axis nearest the notched member's end). KenarOfset is
+        /// the flange's reach past the web face, DuseyOfset the notch's depth.
+        /// </summary>
+        public SolidCutShape create_I_cut(WideFlangeSection wf, Vector3d axis1, Vector3d axis2, Vector3d axis3)
+        {
+            kenarofset = (wf.b - wf.tw) / 2;
+            duseyofset = wf.tf + wf.r1;
+            double hb = wf.b / 2, hh = wf.h / 2, hw = wf.tw / 2, fi = hh - duseyofset;
+            return createcut(axis1, axis2, axis3, new[] { (-hb, -hh), (hb, -hh), (hb, -fi), (hw, -fi), (hw, fi), (hb, fi), (hb, hh), (-hb, hh), (-hb, fi), (-hw, fi), (-hw, -fi), (-hb, -fi) });
+        }
+
+        /// <summary>
+        /// As create_I_cut for a channel, its web on the axis2 side opposite its flanges' tips (the
+        /// section centred on its bounding box).
+        /// </summary>
+        public SolidCutShape create_C_cut(ChannelSection ch, Vector3d axis1, Vector3d axis2, Vector3d axis3)
+        {
+            kenarofset = ch.b - ch.tw;
+            duseyofset = ch.tf + ch.r1;
+            double hb = ch.b / 2, hh = ch.h / 2, hw = -hb + ch.tw, fi = hh - duseyofset;
+            return createcut(axis1, axis2, axis3, new[] { (-hb, -hh), (hb, -hh), (hb, -fi), (hw, -fi), (hw, fi), (hb, fi), (hb, hh), (-hb, hh) });
+        }
+
+        private SolidCutShape createcut(Vector3d axis1, Vector3d axis2, Vector3d axis3, (double u, double v)[] outline)
+        {
+            var end = frame_cutting.DistanceToAxis(frame_main.DrawStart) <= frame_cutting.DistanceToAxis(frame_main.DrawEnd) ? frame_main.DrawStart : frame_main.DrawEnd;
+            var joint = frame_cutting.DrawStart + axis1 * axis1.Dot(end - frame_cutting.DrawStart);
+            var bound = frame_main.Section.GetBound();
+            double length = bound.Width + bound.Height;
+            var start = joint - axis1 * (length / 2);
+            return new SolidCutShape(outline.Select(p => start + axis2 * p.u + axis3 * p.v).ToArray(), axis1, length);
+        }
+
+        protected override bool? CalculateContitionalVisibleinner()
+        {
+            return base.CalculateContitionalVisibleinner();
+        }
+
+        public override SolidL.Solid[] GetCutSolid(ModelSolidOption option)
+        {
+            var shape = GetSolidCutShape();
+            return shape == null ? new SolidL.Solid[0] : new[] { shape.GetSolid() };
+        }
+        public override SolidL.SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
+        {
+            return null;
+        }
+
+        public override ConnectionElement CreateCopy()
+        {
+            return null;
+        }
     }
 }

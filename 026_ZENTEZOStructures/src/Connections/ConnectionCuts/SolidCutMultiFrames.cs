@@ -1,163 +1,178 @@
-using ZENTEZO.DocumentObjects.Cloning;
-using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.IfcModel;
-using ZENTEZO.Numerics;
-using ZENTEZO.Report;
-using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.GraphicsBodies;
-using ZENTEZO.SolidL.Preview;
-using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.Graphics;
+using Drawing.Entities;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {
+
+
     /// <summary>
-    /// Solid cut of one main frame against several other frames.
+    /// Trims the main frame with the planes of several other frames.
     /// </summary>
-    public class SolidCutMultiFrames : CutSolid
+    public class SolidCutMultiFrames:CutSolid
     {
+        private Frame mainframe;
+        private Frame[] otherframes;
 
-        #region Constructors
+        public bool UseFrameBoundModel;
+
         /// <summary>
-        /// The arrays are stored as given. AddCutToConnectedElements reads OtherFrames, so
-        /// OtherFrames must be set before that call.
+        /// Registers itself as a built-in child of parentdetail during construction, so
+        /// parentdetail must not be null.
         /// </summary>
-        public SolidCutMultiFrames(Frame frame_main, Frame[] otherframes, DetailBase parentdetail)
+        public SolidCutMultiFrames( Frame frame_main, Frame[] otherframes,DetailBase parentdetail) : base()
         {
-            this.frame_main  = frame_main;
-            OtherFrames     = otherframes;          
-           ParentDetail    = parentdetail;
-
+            mainframe = (Frame)frame_main;
+            this.otherframes = otherframes;
+            parentdetail?.AddBuildInChild(this);
         }
 
-        #endregion
-
-        #region OverridesMethods
-
-        /// <summary>
-        /// The other frames are added first, then the main frame. Each is added at most once.
-        /// </summary>
         internal override void AddCutToConnectedElements()
         {
-            for (int i = 0; i < OtherFrames.Length; i++)
-            {
-                var itemframe          = OtherFrames[i];
+            AddConnectedElement(frame_main);
+            frame_main.AddCut(this);
 
-                if (ConnectedElements.Contains(itemframe) == false)
-                {
-                    ConnectedElements.Add(itemframe);
-                }
-            }         
-        
-            if(ConnectedElements.Contains(frame_main) == false)
+            foreach (var item in OtherFrames)
             {
-                ConnectedElements.Add(frame_main);
+                AddConnectedElement(item);
             }
         }
 
+        /// <summary>
+        /// Each other frame is cut against the main frame. UpdateInner repeats the same loop.
+        /// </summary>
         protected override void CreateInner()
         {
-            ParentDetail.AddPart(this);
-            AddCutToConnectedElements();
-            ConnectionCuts = CreateCutEntities();            
+            foreach (var item in OtherFrames)
+            {
+                CutFrame(item, frame_main);
+            }
         }
-
         protected override void UpdateInner()
         {
-            ConnectionCuts = CreateCutEntities();
-            ConnectionCuts.forEach(entity => entity.Update());
-         }
-        #endregion
+            foreach (var item in OtherFrames)
+            {
+                CutFrame(item, frame_main);
+            }
+        }
+        public Frame frame_main { get => mainframe; set 
+            
+            {
+                // Assigning the same reference raises no change notification.
+                if (mainframe==value)
+                {
+                    return;
+                }
+                mainframe = value;
 
-        #region Properties
+                OnProperyChanged();
+            }
+            
+            }
+        public Frame[] OtherFrames { get => otherframes; set
+            {
 
-        public Frame frame_main { get; set; }
-        public Frame[] OtherFrames { get; set; }
+                // The same reference, or the same frames in the same order, counts as unchanged. A
+                // reordered array does raise a notification.
+                if (otherframes == value || (otherframes != null && value != null && value.SequenceEqual(otherframes)))
+                {
+                    return;
+                }
+                otherframes = value; OnProperyChanged();
+            }
+        }
 
         public override SolidCutShape GetSolidCutShape()
         {
+            List<SolidCutItem> sl = new List<SolidCutItem>();
 
-            Entity[] plane1 = CreateCutEntities();
-
-            SolidCutShape shape = new SolidCutShape(SolidL.CutType.IntersectionConsider);
-            foreach (Entity item1 in plane1)
+            // Adds one plane per other frame, built from Item1 and Item3 of its plane data.
+            foreach (var item in OtherFrames)
             {
-                if (item1 is IGraphicsBody body)
-                {
-                    shape.AddPolygonSurface(body.SolidPolySurface);
-                }
+                var e = item.ElementPlaneData;
+                var g1 = e.Item1;
+                var g2 = e.Item3;
+                sl.Add(new SolidCutPart(g1,g2));
 
             }
 
-            return shape;
+
+            // An empty OtherFrames gives an empty shape.
+            return new SolidCutShape(sl);
         }
 
-        /// <summary>
-        /// The bodies of ConnectionCuts are merged into one shape, and the tool solids are taken
-        /// away from it. Each tool gives only its first solid, built with default options rather
-        /// than the caller's option.
-        /// </summary>
         public override Solid[] GetCutSolid(ModelSolidOption option)
         {
-            var cutshape = new SolidCutShape(CutType.DifferenceConsider);
-            var itemsolid = new SolidCutShape(CutType.IntersectionConsider);
+            var pl = GetSolidCutShape();
 
-            foreach (var create in ConnectionCuts)
+            List<Solid> culist = new List<Solid>();
+            // With UseFrameBoundModel the solid is clipped by the main frame's bounding shape.
+            // Otherwise it is built unbounded.
+            if (UseFrameBoundModel)
             {
-                if(create is IGraphicsBody cl)
+                if (ConIfVisibleToFrame(frame_main))
                 {
-                    cutshape.AddPolygonSurface(cl.SolidPolySurface);
+                    Solid sl = pl.GetSolid(frame_main.GetBoundingShape(), option);
+
+                    culist.Add(sl);
+                }
+            }
+            else
+            {
+
+                if (ConIfVisibleToFrame(frame_main))
+                {
+                    var sl = pl.GetSolid(false, option);
+
+                    culist.Add(sl);
                 }
             }
 
-   
-            foreach (ISolidCreator solidc in option.Tools)
-            {
-                itemsolid.AddPolygonSurface(solidc.GetSolid(new ModelSolidOption())[0].SolidSurface);
-            }
-
-
-            return cutshape.Difference(itemsolid);
+            return culist.ToArray();
         }
-
-        public override SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
+        public override SolidL.SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
         {
-            List<SolidBrep> cutSolid = new List<SolidBrep>();
+            var pl = GetSolidCutShape();
 
-            Entity[] cells = CreateCutEntities().Where(x => x is IGraphicsBody).ToArray();
-
-            // Starts at 0, so every graphics body is in the result.
-            for (int i = 0; i < cells.Length; i++)
+            List<SolidL.SolidBrep> culist = new List<SolidL.SolidBrep>();
+            if (UseFrameBoundModel)
             {
-                if (cells[i] is IGraphicsBody body)
+                if (ConIfVisibleToFrame(frame_main))
                 {
-                    cutSolid.Add(body.SolidBrep);
-                }
+                    SolidL.SolidBrep sl = pl.GetBrep(frame_main.GetBoundingShape(), option);
 
-            }       
-            return cutSolid.ToArray();
+                    culist.Add(sl);
+                }
+            }
+            else
+            {
+
+                if (ConIfVisibleToFrame(frame_main))
+                {
+                    var sl = pl.GetBrep(false, option);
+
+                    culist.Add(sl);
+                }
+            }
+
+            return culist.ToArray();
         }
 
-        /// <summary>
-        /// The constructor gets nulls and the frames are set afterwards. The copy shares the same
-        /// frame objects with this cut.
-        /// </summary>
         public override ConnectionElement CreateCopy()
         {
-            var _cp = new SolidCutMultiFrames(null, null, ParentDetail);
-
-            _cp.frame_main = frame_main;
-            _cp.OtherFrames = OtherFrames;
-
-            CopyBaseValuesToCopyParts(_cp);
-
-            return _cp;
+            // The copy shares the same frame array and registers under the parent cut's host
+            // connection.
+            SolidCutMultiFrames fds = new SolidCutMultiFrames(frame_main, OtherFrames, ParentDetail);
+            fds.UseFrameBoundModel = UseFrameBoundModel;
+            return fds;
         }
-        #endregion
+
+
+        
     }
 }

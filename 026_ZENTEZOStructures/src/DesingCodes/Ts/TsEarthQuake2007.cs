@@ -1,220 +1,460 @@
+using System;
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Walls;
-using System.Windows.Media.Media3D;
-using System.Linq;
 
-namespace ZENTEZO.Structures.DesingCodes.Ts
+namespace ZENTEZO.Structures.DesingCodes.Ts;
+
+/// <summary>
+/// Earthquake code object that holds the code parameters, the base shears and moments, and the
+/// weak-storey check.
+/// </summary>
+public partial class TsEarthQuake2007 : EartQuakeCodeBase
 {
-    /// <summary>
-    /// Deprem yuku hesaplayan class.
-    /// </summary>
-    public class TsEarthQuake2007 : EartQuakeCodeBase
+    public TsEarthquakeInfo2007 Info;
+
+    private double kesmex;
+
+    private double kesmex_yaklasık;
+
+    private double kesmey;
+
+    private double kesmey_yaklasık;
+
+    private double momentx;
+
+    private double momenty;
+
+    internal TsEarthQuake2007()
     {
-        /// <summary>
-        /// Has no parameters and skips the base setup that takes a structure, group and info.
-        /// </summary>
-        internal TsEarthQuake2007()
-        {
-        }
-       
-        /// <summary>
-        /// NoInlining keeps this constructor as its own frame in stack traces and reflection.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public TsEarthQuake2007(Structure yapı, CodeGroup group, TsEarthquakeInfo2007 info) : base(yapı, group, info)
-        {
-            Info = info;
-        }
+    }
 
-        public TsEarthquakeInfo2007 Info;
+    public TsEarthQuake2007(Structure yapı, CodeGroup group, TsEarthquakeInfo2007 info)
+        : base(yapı, group)
+    {
+        Info = info;
+    }
 
-        /// <summary>
-        /// Deprem Hesabı İleitmler
-        /// </summary>
-        /// <returns></returns>
-        public override bool IsContainEarthQuakeForce()
+    /// <summary>
+    /// True when either base shear is positive; if X is zero or negative, the result depends on Y
+    /// alone.
+    /// </summary>
+    public override bool IsContainEarthQuakeForce()
+    {
+        if (KesmeX <= 0.0)
         {
-            // This is the only member here with a fixed non-default value: earthquake force is
-            // always reported as present.
-            return true;
+            return KesmeY > 0.0;
         }
 
-        public override double? GetDepremAltKotuYüksekliği()
+        return true;
+    }
+
+    /// <summary>
+    /// Null means there is no basement, so there is no lower earthquake level.
+    /// </summary>
+    public override double? GetDepremAltKotuYüksekliği()
+    {
+        if (!Info.BodrumKatVarmı)
         {
-            // Returns null, which means no lower level is given for the earthquake height.
-            return default;
+            return null;
         }
 
-        public override SpectrumBase GetSpectrum()
+        return Info.BodrumKatÜstKotu;
+    }
+
+    /// <summary>
+    /// Chooses the spectrum from the soil class; any class outside ZA to ZD gives null.
+    /// </summary>
+    public override SpectrumBase GetSpectrum()
+    {
+        if (Info.ZeminSınıfı == ZeminSınıfı.ZA)
         {
-            // Returns null, so code that reads spectrum values must check for null first.
-            return default;
+            return TsEarquake2007SpectrumA.GetInstance();
         }
 
-        public override float GetMassEksantiriste()
+        if (Info.ZeminSınıfı == ZeminSınıfı.ZB)
         {
-            // Returns 0, so no mass eccentricity is applied.
-            return default;
+            return TsEarquake2007SpectrumB.GetInstance();
         }
 
-        internal override float GetStatic_ATorsion_EksantirsteScale()
+        if (Info.ZeminSınıfı == ZeminSınıfı.ZC)
         {
-            // Returns 0. A scale of zero cancels any torsion eccentricity that is multiplied by
-            // it.
-            return default;
+            return TsEarquake2007SpectrumC.GetInstance();
         }
 
-        /// <summary>
-        /// Takes no action, so no drift check is made for this load.
-        /// </summary>
-        public override void ControlDeflection(LoadCaseResponseSpectrumBZ depremyükü)
+        if (Info.ZeminSınıfı == ZeminSınıfı.ZD)
         {
+            return TsEarquake2007SpectrumD.GetInstance();
         }
 
-        public override CodeInfoBase GetEaCodeInfo()
+        return null;
+    }
+
+    public override float GetMassEksantiriste()
+    {
+        return Info.eksantiriste;
+    }
+
+    /// <summary>
+    /// Static torsion eccentricity is scaled by Cz times the soil stress increase; both default to
+    /// 1.
+    /// </summary>
+    internal override float GetStatic_ATorsion_EksantirsteScale()
+    {
+        return Info.Cz * Info.DepremZeminGerilmeArttırım;
+    }
+
+    public override void ControlDeflection(LoadCaseResponseSpectrum depremyükü)
+    {
+    }
+
+    public override CodeInfoBase GetEaCodeInfo()
+    {
+        return Info;
+    }
+
+    /// <summary>
+    /// The Y state is placed before the X state in the super state, and CalculateInner reads
+    /// SubStates[0].
+    /// </summary>
+    public override FeaState GetState()
+    {
+        TsEarthQuakeStateX tsEarthQuakeStateX = new TsEarthQuakeStateX();
+        tsEarthQuakeStateX.MainDeprem = false;
+        tsEarthQuakeStateX.DesignCode = this;
+        TsEarthQuakeStateY tsEarthQuakeStateY = new TsEarthQuakeStateY();
+        tsEarthQuakeStateY.MainDeprem = false;
+        tsEarthQuakeStateY.DesignCode = this;
+
+        return new SuperState(tsEarthQuakeStateY, tsEarthQuakeStateX);
+    }
+
+    public double KesmeX
+    {
+        get
         {
-            // Returns null, so callers must check the result for null.
-            return default;
+            return kesmex;
+        }
+        set
+        {
+            kesmex = value;
+        }
+    }
+
+    public double KesmeX_Yaklasık
+    {
+        get
+        {
+            return kesmex_yaklasık;
+        }
+        set
+        {
+            kesmex_yaklasık = value;
+        }
+    }
+
+    public double KesmeY
+    {
+        get
+        {
+            return kesmey;
+        }
+        set
+        {
+            kesmey = value;
+        }
+    }
+
+    public double KesmeY_Yaklasık
+    {
+        get
+        {
+            return kesmey_yaklasık;
+        }
+        set
+        {
+            kesmey_yaklasık = value;
+        }
+    }
+
+    public double MomentX
+    {
+        get
+        {
+            return momentx;
+        }
+        set
+        {
+            momentx = value;
+        }
+    }
+
+    public double MomentY
+    {
+        get
+        {
+            return momenty;
+        }
+        set
+        {
+            momenty = value;
+        }
+    }
+
+    public override double Rx => Info.GetRvalue(Info.StructureTypeX);
+
+    public override double Ry => Info.GetRvalue(Info.StructureTypeY);
+
+    public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
+    {
+        newstates = null;
+        return CreateResponseSpectrumCases(solver);
+    }
+
+    public override double Calculate_Sar(bool xdirection, double T, double? userR = null)
+    { 
+        return Info.calculate_Ra(T, xdirection, userR ?? (xdirection ? Rx : Ry));
+    }
+
+    public override double Calculate_SarBodrum(bool xdirection, double T)
+    {
+        return 0;
+    }
+
+    protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Base acceleration is not supported in this mode, so it is rejected before any loads are
+    /// built. Two spectrum cases are returned, X and Y, each covering both signs of the torsion,
+    /// their modal base shears raised to β of the equivalent ones.
+    /// </summary>
+    protected override LoadCaseBase[] CreateLoadsPreAnalysisInner(Solver solver)
+    {
+        if (WillContainBaseAcceleration)
+        {
+            throw new Exception("TS500-2000 deprem hesabı etkili ivme 2007 algoritması ile elastic modellerde hesaplanamaz.");
         }
 
-        public override ZENTEZO.FiniteElements.States.FeaState GetState()
+        LoadCaseSeismic loadCaseSeismic = CreateSeismicLoadResultant();
+        CreateSupportDisplacement();
+        return ScaledToEquivalent(solver, new LoadCaseResponseSpectrum[2] { EkBurulmaDurumuNoKo012(true), EkBurulmaDurumuNoKo012(false) });
+    }
+
+    public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
+    {
+        return 0;
+    }
+
+    /// <summary>
+    /// Throws if no analysis has been run. Otherwise it checks each frame view's storey force ratio
+    /// against ZayıfKat_Oran, then builds the X and Y coefficients from weighted node heights.
+    /// </summary>
+    protected override void CalculateInner()
+    {
+        if (State == null)
         {
-            // Returns null, so callers must not read from the state without a check.
-            return default;
+            throw new Exception("Analiz yapılmamış.");
         }
 
-        /// <summary>
-        /// These setters throw the value away, so reading back always gives 0.
-        /// </summary>
-        public double KesmeX { get => default; set => _ = value; }
-
-        public double KesmeX_Yaklasık { get => default; set => _ = value; }
-
-        public double KesmeY { get => default; set => _ = value; }
-
-        public double KesmeY_Yaklasık { get => default; set => _ = value; }
-
-        public double MomentX { get => default; set => _ = value; }
-
-        public double MomentY { get => default; set => _ = value; }
-
-        public override DepremStandart StandartType => DepremStandart.TDY2007;
-
-        public override double Rx => Info.GetRvalue(Info.StructureTypeX);
-
-        public override double Ry => Info.GetRvalue(Info.StructureTypeY);
-
-        /// <summary>
-        /// NoInlining keeps this method as its own frame when it is examined at run time.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
+        if (State is SuperState superState)
         {
-            // The modal case and the EX and EY response spectrum cases (CQC) of Sar(T) (TDY 2007,
-            // 2.8), tabulated every 0.01 s to 10 s (each soil class's TA and TB among them) with the
-            // given TA and TB; the modal base shears raised to β (0.80, 0.90) of the equivalent
-            // ones (2.8.5, TsEsdegerDeprem2007). The code gives no states.
-            newstates = null;
-            var modal = new LoadCaseModal { Name = "MODAL" };
-            var periods = Enumerable.Range(0, 1001).Select(i => i * 0.01).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();
-            LoadCaseResponseSpectrum create(string name, CaseDirection direction, bool x) => new LoadCaseResponseSpectrum(modal, direction)
+            // R is scaled by 9.81, for example R 4 gives 39.24.
+            double num2 = Rx * 9.81;
+            double num3 = Ry * 9.81;
+            base.Mass = Structure.CalculateMass(TsEarthQuakeBase.GetMassLoadcombination());
+            int num4 = 0;
+            float num5 = 0f;
+            FrameView[] frameViews = Structure.FrameViews;
+            foreach (FrameView view in frameViews)
             {
-                Name = name,
-                CombinationType = ModeCombinationType.CQC,
-                SpectrumPeriods = periods,
-                SpectrumAccelerations = periods.Select(t => Calculate_Sar(x, t)).ToArray(),
-            };
-            var cases = new[] { create("EX", CaseDirection.X, true), create("EY", CaseDirection.Y, false) };
-            var equivalent = new TsEsdegerDeprem2007 { Yapı = Yapı, Info = Info };
-            equivalent.ScaleToEquivalent(solver, cases, block => { equivalent.CreateSeismicLoads(out var vx, out var vy, out _, out _, out _, out _, equivalent.GetDepremAltKotuYüksekliği() ?? 0, block); return new[] { vx, vy }; });
-            return new LoadCaseBase[] { modal, cases[0], cases[1] };
+                // Ratio of the storey's force along Y (the state's direction, SubStates[0]) to the
+                // weight of the storey masses. Views at or above ZayıfKat_Oran are skipped.
+                float num6 = Structure.CalculateForcesTotal(ForceDirection.FY, superState.SubStates[0], view.Frames, view.StartOffsetY, view.StartOffsetZ, view.EndOffsetY, view.EndOffsetJ) / (view.Frames.Sum((Frame i) => base.Mass.GetStory(i.Story).Dz) * 9.81f);
+                if (!(num6 < Info.ZayıfKat_Oran))
+                {
+                    continue;
+                }
+
+                bool flag = num4 == 0;
+                bool flag2 = num4 == Structure.ViewCount - 1;
+                float num7 = (flag2 ? view.FirstDiscrete : (1f - view.LastDiscrete));
+                foreach (Frame item in view.Frames)
+                {
+                    float num8 = (float)(flag ? item.StartPoint.Z : item.StartPoint.Z) *
+                                 (float)(flag2 ? item.EndPoint.Z : item.EndPoint.Z);
+                    // Sums height products squared times the discrete weight, for example heights
+                    // 3 and 6 with weight 1 give 324. This sum is the divisor used below.
+                    num5 += num8 * num8 * num7;
+                }
+
+                num4++;
+            }
+
+            double num9 = 0.0;
+            double num10;
+            // When no view qualifies the sum stays 0, and the lower bound Rv0 is used in place of
+            // a division by zero.
+            if (num5 != 0f)
+            {
+                frameViews = Structure.FrameViews;
+                foreach (FrameView frameView in frameViews)
+                {
+                    num4 = 0;
+                    foreach (Frame item2 in frameView.Frames)
+                    {
+                        bool flag3 = num4 == 0;
+                        bool flag4 = num4 == Structure.ViewCount - 1;
+                        float num11 = (flag4 ? frameView.FirstDiscrete : (1f - frameView.LastDiscrete));
+                        float num12 = (float)(flag3 ? item2.StartPoint.Z : item2.StartPoint.Z) *
+                                      (float)(flag4 ? item2.EndPoint.Z : item2.EndPoint.Z);
+                        num9 += num2 * item2.FromAsalX * (num12 * num12 * num11) / num5;
+                        num4++;
+                    }
+                }
+
+                // Reduced by eccentricity, for example with eccentricity 0.1: 0.09 / 1.055, which
+                // is about 0.0853 times the sum.
+                num10 = num9 * 0.09 / (double)(1f + Structure.Eksantrisite * 0.55f);
+                num10 = Math.Max(num10, Info.Rv0);
+                num10 = Math.Min(num10, Info.Rvmax);
+                num9 = Math.Max(num9, Info.Rv0);
+                num9 = Math.Min(num9, Info.RvmaxNotChecked);
+            }
+            else
+            {
+                num10 = Info.Rv0;
+            }
+
+            double num13 = 0.0;
+            if (num5 != 0f)
+            {
+                frameViews = Structure.FrameViews;
+                foreach (FrameView frameView2 in frameViews)
+                {   
+                    num4 = 0;
+                    foreach (Frame item3 in frameView2.Frames)
+                    {
+                        bool flag5 = num4 == 0;
+                        bool flag6 = num4 == Structure.ViewCount - 1;
+                        float num14 = (flag6 ? frameView2.FirstDiscrete : (1f - frameView2.LastDiscrete));
+                        float num15 = (float)(flag5 ? item3.StartPoint.Z : item3.StartPoint.Z) *
+                                      (float)(flag6 ? item3.EndPoint.Z : item3.EndPoint.Z);
+                        num13 += num3 * item3.FromAsalY * (num15 * num15 * num14) / num5;
+                        num4++;
+                    }
+                }
+
+                // The Y pass overwrites the X limit value and uses the Rvmin bounds.
+                num10 = num13 * 0.09 / (double)(1f + Structure.Eksantrisite * 0.55f);
+                num10 = Math.Max(num10, Info.Rv0);
+                num10 = Math.Min(num10, Info.Rvmin);
+                num13 = Math.Max(num13, Info.Rv0);
+                num13 = Math.Min(num13, Info.RvminNotChecked);
+            }
+
+            // If either directional coefficient is below the limit, the code only issues a
+            // warning; no value is changed.
+            if (num9 < num10 || num13 < num10)
+            {
+                CreateWarning("Perde kolon R katsayısı 0.09L/a' dan küçük çıktığı için R=ARTTIRILMIŞ ELASTİK HESAPTA bu katsayıya eşitlenmiştir." + base.Name);
+            }
+        }
+    }
+
+    public override double Calculate_Sarvertical(double T)
+    {
+        return 0;
+    }
+
+    public override double Column_ShearWallRatio()
+    {
+        return 0;
+    }
+
+    protected override LoadCombination[] CreateElementWiseLoadsInner(CodeDesignerBase codedesigner, Frame frame)
+    {
+        return null;
+    }
+
+    public override LoadCombination[] CreateElementWiseLoads(CodeDesignerBase codedesigner, Structures.Connections.DetailBase detail)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Capacity multiplier for each structure type; types not listed give 0.
+    /// </summary>
+    public float calculatekapasiteçarpan(StructureType tip)
+    {
+        if (tip == StructureType.CariyerSistem)
+        {
+            return 0.33f;
         }
 
-        /// <summary>
-        /// TBDY2007 Şekil 2.1'i döndürürür
-        /// </summary>
-        /// <param name="xdirection"></param>
-        /// <param name="T"></param>
-        /// <returns>(m/sn2)</returns>
-        public override double Calculate_Sar(bool xdirection, double T, double? userR = null)
+        if (tip == StructureType.BetonÇtPerde_BET1)
         {
-            // Sar = A(T) g / Ra(T) (TDY 2007, 2.4), with the user's R or that of the direction.
-            return Info.calculate_Ra(T, xdirection, userR ?? (xdirection ? Rx : Ry));
+            return 0.5f;
         }
 
-        /// <summary>
-        /// TBDY2007 - Madde 2.7-2007'ye göre hesaplanır.
-        /// </summary>
-        /// <param name="xdirection"></param>
-        /// <param name="T"></param>
-        /// <returns></returns>
-        public override double Calculate_SarBodrum(bool xdirection, double T)
+        if (tip == StructureType.BetonÇtPerdeC_BET2)
         {
-            // Returns 0 for every period.
-            return default;
+            return 0.5f;
         }
 
-        protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
+        if (tip == StructureType.ÇelikÇtCaprazÇerçeve_CEL1)
         {
-            return default;
+            return 0.5f;
         }
 
-        protected override LoadCaseBase[] CreateLoadsPreAnalysisInner(Solver solver)
+        if (tip == StructureType.ÇelikMoment_CEL2)
         {
-            return default ;
+            return 0.4f;
         }
 
-        /// <summary>
-        /// TBDY2007'ye göre 2.7-2007
-        /// </summary>
-        /// <param name="modalkesme"></param>
-        /// <param name="blokeşdeğerkesme"></param>
-        /// <returns></returns>
-        public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
+        if (tip == StructureType.CelikEksantrikCaprazSistem_CEL3)
         {
-            // Returns 0 for every pair of shears, so a result multiplied by this scale becomes 0.
-            return default;
+            return 0.5f;
         }
 
-        protected override void CalculateInner()
+        if (tip == StructureType.ÇelikÇtYığmaDolguDuvar_CEL4)
         {
+            return 0.17f;
         }
 
-        /// <summary>
-        /// Returns 0 for every period.
-        /// </summary>
-        public override double Calculate_Sarvertical(double T)
+        if (tip == StructureType.CelikCaprazSistem_CEL5)
         {
-            return default;
+            return 0.33f;
         }
 
-        public override double Column_ShearWallRatio()
+        if (tip == StructureType.CelikPlakaliKayma_CEL6)
         {
-            // Returns 0, so the ratio can never pass a positive threshold.
-            return default ;
+            return 0.33f;
         }
 
-        protected override LoadCombination[] CreateElementWiseLoadsInner(CodeDesignerBase codedesigner, Frame frame)
+        if (tip == StructureType.CelikYanalMesnetliCaprazSistem_CEL8)
         {
-            // Returns null for every frame.
-            return default ;
+            return 0.33f;
         }
 
-        public override LoadCombination[] CreateElementWiseLoads(CodeDesignerBase codedesigner, ZENTEZO.Structures.Connections.DetailBase detail)
+        if (tip == StructureType.BirleşikCelik__CEL9)
         {
-            // Returns null for every detail.
-            return default;
+            return 0.33f;
         }
 
-        private float calculatekapasiteçarpan(StructureType tip)
+        if (tip == StructureType.ÖnGerilmeliB__BET3)
         {
-            // Returns 0 for every structure type.
-            return default ;
+            return 0.33f;
         }
+
+        return 0.0f;
     }
 }

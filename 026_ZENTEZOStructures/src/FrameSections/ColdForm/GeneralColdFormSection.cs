@@ -1,42 +1,26 @@
-using ZENTEZO.Structures;
 using SectionDesigner;
-using SectionDesigner.SectionRegions;
-using CoreApi.Design.SectionClass;
-using ZENTEZO.Structures.Materials;
 using SectionDesigner.ModelingInfo;
-using CoreApi.Attributies;
-using CoreApi.Extensions;
-using CoreApi;
 using CoreApi.Design;
+using ZENTEZO.Structures.Materials;
+using SectionDesigner.SectionRegions;
 using ZENTEZO.Graphics;
-using ZENTEZO.Extensions;
+using CoreApi.Design.SectionClass;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {
-    /// <summary>
-    /// Has no named dimension properties; the second constructor takes ColdFormPointData instead.
-    /// </summary>
     public class GeneralColdFormSection : ColdFormSection
     {
-
-  
-        public GeneralColdFormSection() : base()
+        public GeneralColdFormSection()
         {
-
-            
-
         }
 
-
-        public GeneralColdFormSection(ColdFormPointData[] secdatas) : base()
+        /// <summary>
+        /// The points go through SetSectionData rather than a direct field write, so they take the
+        /// same path as any later update.
+        /// </summary>
+        public GeneralColdFormSection(ColdFormPointData[] secdatas)
         {
-
-
-           
-
-
-
-        }
-
+			SetSectionData(secdatas);
+		}
     }
 }

@@ -9,7 +9,7 @@ using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {
-    // What MatSlabWall.2.cs (the fuller copy of MatSlabWall) calls.
+    // What MatSlabWall.cs (the fuller copy of MatSlabWall) calls.
     public partial class MatSlabWall
     {
         SurfaceLoop tangentsurface;

@@ -1,363 +1,195 @@
+using FeMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
-using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures;
 using ZENTEZO.Structures.CopyOperations;
-
-using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using System.Runtime.CompilerServices;
-using ZENTEZO.FiniteElements;
+using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using System.Linq;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {
-    /// <summary>
-    /// Represents a foundation wall of a mat slab.
-    /// </summary>
     public partial class MatSlabWall : SurfaceElement, FeSurfaceElement
     {
-        #region Properties
 
-        /// <summary>
-        /// Gets or sets the wall thickness
-        /// </summary>
+        float thickness;
+        FrameConcreteMaterial material;
+        object foundabarinfo;
+
+
+
+
         public float Thickness
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
+            get => thickness;
+            set => thickness = value;
         }
-
-        /// <summary>
-        /// Gets or sets the material for this wall element
-        /// </summary>
-        public FrameConcreteMaterial Material
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-
-        /// <summary>
-        /// Gets or sets the rebar information for the wall foundation
-        /// </summary>
-        public object FoundationBarInfo
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-        #endregion
-
-        #region Surface
-        /// <summary>
-        /// Gets the alignment of this wall surface.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FrameConcreteMaterial Material { get => material; set => material = value; }
+        public object FoundationBarInfo { get => foundabarinfo; set => foundabarinfo = value; }
         public override SurfaceAlignment GetSurfaceAligment()
         {
-            return default(SurfaceAlignment);
+            return default;
         }
-        #endregion
-
-        #region Methods
-
-        /// <summary>
-        /// Creates a wall with the specified parameters.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CreateWall2PH(Vector3d p1, Vector3d p2,float h1,float h2)
+        public void CreateWall2PH(Vector3d p1, Vector3d p2, float h1, float h2)
         {
         }
-        #endregion
+        public float radius;
 
-        /// <summary>
-        /// Gets or sets the radius
-        /// </summary>
-        public float Radius
-        {
-            // Radius of the wall, stored alongside the straight end points.
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+        protected float h1, h2;
+        protected bool isequalheight;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-
-        /// <summary>
-        /// Runs when the structure element is refreshed; the base class decides when it is called.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        public float Radius { get => radius; set => radius = value; }
         protected override void UpdateStructureElementInner()
         {
+            // The shell curves are always rebuilt from the current tangent surface, so geometry
+            // edits must go through TangentSurface.
+            ChangeShellCurves(this.TangentSurface);
         }
 
-        /// <summary>
-        /// Called only from within this class.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdatePoints()
+
+        private void UpdateEdgeOffsets()
         {
         }
 
-        /// <summary>
-        /// First end point of the wall's base line.
-        /// </summary>
-        public Vector3d P1
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
+        public Vector3d P1 { get; set; }
 
-        
-        /// <summary>
-        /// Second end point of the wall's base line.
-        /// </summary>
-        public Vector3d P2
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+        public Vector3d P2 { get; set; }
+        public float H1 { get => h1; set => h1 = value; }
+        public float H2 { get => h2; set => h2 = value; }
+        public bool IsEqualHeight { get => isequalheight; set => isequalheight = value; }
+        public override NodeSt[] Nodes => nodes;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-
-       
-        /// <summary>
-        /// Height at the P1 end of the wall, paired with H2 at the P2 end, as given to
-        /// CreateWall2PH.
-        /// </summary>
-        public float H1
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-
-        /// <summary>
-        /// Height at the P2 end of the wall.
-        /// </summary>
-        public float H2
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set;
-        }
-
-        public bool IsEqualHeight
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
-        }
-
-        public override NodeSt[] Nodes
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        #region Fetures
-        /// <summary>
-        /// Creates the finite element representation of this wall.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CreateFiniteElement()
         {
+            CreateMeshElements();
         }
 
-        /// <summary>
-        /// Creates the visual representation of the wall.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
         public override void CreateEntity()
         {
-        }
+            this.AddEntity(CreateSurfaceEntity());
 
-        /// <summary>
-        /// Both curves are passed out together so the caller always receives a base and a top curve
-        /// from one call.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void GetCurve(out Curve BaseCurve, out Curve topcurve)
+        }
+        internal void GetBoundaryCurves(out Curve a, out Curve b)
         {
-            BaseCurve = null;
-            topcurve = null;
+            // Curves 0 and 2 are taken as the two boundary curves; this assumes GetCurves returns
+            // at least three curves in a fixed order.
+            a = GetCurves()[0];
+            b = GetCurves()[2];
         }
-        #endregion
-
-        #region Solid
-        /// <summary>
-        /// The offset is in model units and is passed on to build a solid grown by that amount
-        /// around the wall.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Solid CreateConnectivityBoundSolidInner(double ofset)
         {
-            return null;
+            Solid result = null;
+            return result;
         }
-
-        /// <summary>
-        /// Solids used for technical drawings; the drawing option selects which are produced.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
         {
-            return null;
+            // The drawing solid uses the total material thickness, while the surface entity and
+            // the finite element thickness use Thickness alone; the two can differ.
+            return new Solid[] { TangentSurface.GetPlanarLoopSolid((float)GetMaterialTotalThickness()) };
+
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity CreateWallEntity()
+        private ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity CreateSurfaceEntity()
         {
-            return default(ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity);
+            return TangentSurface.GetPlanarLoopEntity(Thickness);
         }
-        #endregion
 
-        #region Copy/Paste
-        /// <summary>
-        /// Copies the properties only, for use when one element's settings are applied to another.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override StructureElement CreateCopyProperties()
         {
-            return default(StructureElement);
+            MatSlabWall matSlabWall = new MatSlabWall();
+            // Copying properties uses a transform built from a zero vector and a unit vector,
+            // meant to leave the geometry where it is.
+            this.CopyPropertiesTo(matSlabWall, MatrixDG.CreateTranslateMatrix(Vector3d.Zero));
+            return matSlabWall;
         }
 
-        /// <summary>
-        /// Builds a new wall from the copy data, which holds the transform and options of the copy.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
         public override ICopyObject CreateCopy(CopyData data)
         {
-            return default(ICopyObject);
+            MatSlabWall matSlabWall = new MatSlabWall();
+            this.CopyPropertiesTo(matSlabWall, data.Matrix);
+            return matSlabWall;
         }
 
         public override MoveInfo MoveInfo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get
+            {
+                MoveInfo moveInfo = new MoveInfo();
+                return moveInfo;
+
+            }
         }
 
-        /// <summary>
-        /// Moves this wall in place using the same copy data that a copy would use.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Move(CopyData data)
         {
+            // The tangent surface is moved and P1 and P2 are read back from it; the refresh afterwards
+            // rebuilds the shell curves from the moved surface.
+            TangentSurface.Move(data.Matrix);
+            P1 = new Vector3d(TangentSurface.Curves[0].CalculatePoint(0));
+            P2 = new Vector3d(TangentSurface.Curves[1].CalculatePoint(0));
+            UpdateStructureElement();
         }
+        private void CopyPropertiesTo(MatSlabWall target, MatrixDG matrix)
+        {
+            // The raw fields are copied here, so any logic placed in the property setters is not
+            // run on the copy.
+            target.isequalheight = this.isequalheight;
+            target.Thickness = thickness;
+            target.FoundationBarInfo = foundabarinfo;
+            target.Material = material;
+            target.radius = radius;
+            target.h1 = h1;
+            target.h2 = h2;
+            // The copied surface is built through the supplied matrix and handed the target as
+            // owner, so the copy gets its own geometry rather than sharing this wall's surface.
+            target.TangentSurface = TangentSurface.CreateCopyWithSameMaterialInparameter(matrix, target);
+
+            // P1 and P2 are read from the start points of the copied surface's curves, so they
+            // follow the transformed geometry.
+            Vector3d p1 = target.TangentSurface.Curves[0].CalculatePoint(0);
+            Vector3d p2 = target.TangentSurface.Curves[1].CalculatePoint(0);
+            target.P1 = new Vector3d(p1);
+            target.P2 = new Vector3d(p2);
+        }
+        public override ElementType ElementType => ElementType.ShellWall;
+
+        ZENTEZO.Structures.StructureElements.StructureElement FeSurfaceElement.StructureElement => this;
 
         /// <summary>
-        /// Applies the matrix to the points of the given wall, which may be a different instance
-        /// from this one.
+        /// The test face is the first brep face of the slab solid after ordering by
+        /// GetTestFaceOrder; an empty face list makes indexing throw.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TransformPoint(ZENTEZO.Structures.StructureElements.Foundation.MatSlabWall wall, MatrixDG matrix)
-        {
-        }
-        #endregion
+        SolidFaceBrep FeSurfaceElement.TestFace => TangentSurface.PlaneSection.GetPlanarLoopSolid(FeThickness).GetBrepFaces().OrderBy(x => GetTestFaceOrder(x)).ToList()[0];
+
 
         /// <summary>
-        /// The wall is always reported as a 3D shell element to the analysis model, whatever its
-        /// thickness or height.
+        /// The center face is picked the same way, by ordering with GetCenterFaceOrder and taking
+        /// the first face.
         /// </summary>
-        public override ElementType ElementType
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ElementType.Shell3D; }
-        }
+        SolidFaceBrep FeSurfaceElement.CenterFace => TangentSurface.PlaneSection.GetPlanarLoopSolid(FeThickness).GetBrepFaces().OrderBy(x => GetCenterFaceOrder(x)).ToList()[0];
+
+
+
+        public override float FeThickness => thickness;
+
+        MaterialFE FeSurfaceElement.Material => material?.Fematerial;
+
+        MaterialBase FeSurfaceElement.MaterialYapı => material;
+
 
         /// <summary>
-        /// The FeSurfaceElement members are implemented explicitly, so they can only be reached
-        /// through that interface and do not clash with the public members of the same name, such
-        /// as Material.
+        /// Starts as an empty array so the mesher can read it before any nodes are assigned without
+        /// hitting null.
         /// </summary>
-        StructureElement FeSurfaceElement.StructureElement
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        SolidFaceBrep FeSurfaceElement.TestFace
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        SolidFaceBrep FeSurfaceElement.CenterFace
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// The thickness the analysis reads; it is exposed separately from the Thickness property
-        /// used for modelling.
-        /// </summary>
-        public override float FeThickness
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(float); }
-        }
-
-        /// <summary>
-        /// The interface asks for a finite element material, which is a different type from the
-        /// concrete material held by the public Material property.
-        /// </summary>
-        MaterialFE FeSurfaceElement.Material
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        MaterialBase FeSurfaceElement.MaterialYapı => Material;
-
-        /// <summary>
-        /// Nodes produced by meshing this surface; both get and set go through the interface.
-        /// </summary>
-        NodeSt[] FeSurfaceElement.MeshNewNodes
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
-            }
-        }
+        NodeSt[] FeSurfaceElement.MeshNewNodes { get; set; } =new NodeSt[0];
     }
 }

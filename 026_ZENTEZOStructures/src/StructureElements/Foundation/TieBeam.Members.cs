@@ -6,7 +6,7 @@ using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {
-    // What TieBeam.2.cs (the fuller copy of TieBeam) calls.
+    // What TieBeam.cs (the fuller copy of TieBeam) calls.
     public partial class TieBeam
     {
         /// <summary>

@@ -11,7 +11,7 @@ using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 namespace ZENTEZO.Structures.StructureElements.Sheetings
 {
-    // What SteelPlate.2.cs (the fuller copy of SteelPlate) calls on the plate, and the values its
+    // What SteelPlate.cs (the fuller copy of SteelPlate) calls on the plate, and the values its
     // callers (the wind wall) set.
     public partial class SteelPlate
     {

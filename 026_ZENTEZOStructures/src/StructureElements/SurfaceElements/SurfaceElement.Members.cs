@@ -11,7 +11,7 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements
 {
-    // Members SurfaceElement.2.cs (the fuller copy of SurfaceElement, built) calls under these names.
+    // Members SurfaceElement.cs (the fuller copy of SurfaceElement, built) calls under these names.
     public abstract partial class SurfaceElement : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;

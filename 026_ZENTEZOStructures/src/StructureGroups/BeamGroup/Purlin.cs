@@ -1,165 +1,166 @@
-using Structures.SResults.MaterialResults;
-using System.Runtime.CompilerServices;
-using Graphic = ZENTEZO.Graphics;
-using Graphics = ZENTEZO.Graphics;
-using ZENTEZO;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Bases;
-using ZENTEZO.Structures.Helpers;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Alings;
+using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureGroups.Truses;
-using Structures;
-using System.Xml.Serialization;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.StructureElements.Joints;
-using ZENTEZO.Structures.ModelExporter;
-using ZENTEZO.Structures.Loads.LoadStructures;
-using ZENTEZO.Structures.Geometries;
-using ZENTEZO.Geometrics;
-using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Structures.Alings;
-using ZENTEZO.Structures.Alings.PositionConstarints;
-using static ZENTEZO.Eng.LoadSystems.SystemsSeperate;
 using ZENTEZO.Structures.StructureGroups.Rods;
-
-
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.Alings.PositionConstarints;
+using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.StructureGroups.BraceGroups;
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {
-    /// <summary>
-    /// Purlin group of plain frames, the counterpart of SpacePurlin. It does not override
-    /// CreateCopyProperties, so copying a Purlin yields the base result, null.
-    /// </summary>
-    public class Purlin : PurlinGirtBase
+    public partial class Purlin : PurlinGirtBase
     {
-        /// <summary>
-        /// Gets the same argument as SpacePurlin.FrameKey but is its own static field; assigning
-        /// one leaves the other unchanged.
-        /// </summary>
-        public static string FrameKey = " ".optxS("nbZnonT9UdfgJ0qxtx");
-        public static string SheetingKey = " ".optxS("uDd5NAbdIDAQbmqP4Y");
-        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        internal bool iscreatesheeting = true;
+        internal bool autosnaptruspoint = true;
+        protected static string FrameKey = "Frames";
+        protected static string SheetingKey = "Sheeting";
         public Purlin()
-            :base()
         {
 
         }
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateSampleElement()
         {
+        }
+        public Purlin(params Frame[] beams)
+        {
+            CreatePurlin(beams);
             
         }
-
-        /// <summary>
-        /// This chains to the parameterless constructor first, so base() setup has run before this
-        /// body.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Purlin(params Frame[] beams) : this()
-        {
-           
-        }
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override void CreateChanges()
         {
-
+            base.CreateChanges();
         }
-
-
-
+   
         /// <summary>
-        /// Overload resolution picks this version for Frame arguments and the Vector3d overload for
-        /// four points. A call with no arguments binds here with an empty array.
+        /// Laid again on its two beams as they now stand.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal override void LayOnDependedElements() => CreatePurlin(SourceFrames);
         public void CreatePurlin(params Frame[] beams)
         {
-
-
+            // Any count other than two beams is ignored and nothing is created.
+            if (beams.Length != 2)
+                return;
+            SourceFrames = beams;
+            // Corners are min of first, max of second, min of second, max of first, unlike Girt,
+            // which uses both min points first.
+            CreatePurlin(beams[0].GetMinPoint(), beams[1].GetMaxPoint(),
+                            beams[1].GetMinPoint(), beams[0].GetMaxPoint());
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Frame[] GetGroupFrames()
         {
-
-            return null;
+            return ElementList?.GetElements<Frame>(FrameKey) ?? new Frame[0];
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AutoSetSplitForTruss()
-        {
-            
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Vector3d GetPlaneDirection()
-        {
-            return default;
-        }
-        /// <summary>
-        /// C# requires mainframe to be assigned on every path. It is null whenever the truss result
-        /// is null, so check it before use.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private Truss GetTrussFrame(out Frame mainframe)
-        {
-            mainframe = null;
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CreatePurlin(Vector3d p1, Vector3d p2,Vector3d p3, Vector3d p4)
-        {
-
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void UpdateStructureGroupsInner()
+        private void UpdateGroupFrames()
         {
          
-
-
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void createparts(bool iscreate)
-        {
-            return;
-            
-        }
-        public bool IsCreateSheeting { [MethodImpl(MethodImplOptions.NoInlining)] get =>  true; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public bool AutoSnapTrussPoints { [MethodImpl(MethodImplOptions.NoInlining)] get => true; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected void CreateElements()
-        {
-            return;
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Aling()
-        {
-            
-
-        }
-
 
         /// <summary>
-        /// With no points passed, the params array is empty, not null. It is null only if a caller
-        /// passes null explicitly.
+        /// Returns the default zero vector, so it is not usable as a direction.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private  void createframeaxisconstraint(FrameAlinger alinger, params Vector3d[] points)
+        public override Vector3d GetPlaneDirection()
+        {
+           return default;
+        }
+        /// <summary>
+        /// Always yields null for both the truss and the out frame.
+        /// </summary>
+        private Truss FindTruss(out Frame frame)
         {
 
-
+            frame = null;
+            return null;
         }
+        /// <summary>
+        /// Align types are filled only when StPointAlingType is null, so existing alignment
+        /// survives a rebuild.
+        /// </summary>
+        public void CreatePurlin(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            if (this.STPointAlingType == null)
+            {
+                // Start, centre and end align types all come from (p3, p1, p2) and begin
+                // identical.
+                this. STPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+                this. CTPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+                this.EdPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+            }
+            // The corners are passed as (p3, p1, p2, p4), the same order used for the align types.
+            CreateFrameGroupBase(p3, p1, p2, p4);
+        }
+        protected override void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            // The main frames are laid on the corners, then the group is built.
+            base.CreateFrameGroupBase(p1, p2, p3, p4);
+            CreateChanges();
+        }
+        protected override void UpdateStructureGroupsInner()
+        {
+            // The members are made again on the main frames.
+            base.UpdateStructureGroupsInner();
+            CreateElements();
+            CreateRod();
+            UpdateSheeting();
+        }
+        private void SetCreateSheeting(bool value)
+        {
+            iscreatesheeting = value;
+            SwitchSheeting(value, FrameKey, SheetingKey);
+        }
+        /// <summary>
+        /// The editor's Create Sheeting box: switched, it lays the group's sheeting over it or
+        /// takes it off (SetCreateSheeting).
+        /// </summary>
+        public bool IsCreateSheeting{
+            get
+            {
+                return iscreatesheeting;
+            }
+
+            set
+            {
+                SetCreateSheeting(value);
+            }
+          
+        }
+        /// <summary>
+        /// Always reads true whatever is assigned.
+        /// </summary>
+        public bool AutoSnapTrussPoints{
+            get
+            {
+                return true;
+            }
+
+            set
+            {
+              
+            }
+          
+        }
+        protected void CreateElements()
+        {
+            // Each update starts a new element list; members already made on it stay.
+            if (ElementList.FindGroupList(FrameKey) == null)
+                ElementList.AddElements(CreateElements(null), FrameKey);
+        }
+        private void UpdateSheeting()
+        {
+            LaySheeting(iscreatesheeting, FrameKey, SheetingKey);
+        }
+        private void AlignFrame(FrameAlinger alinger,  params Vector3d[] points)
+        {
+          
+        }
+       
 
     }
+   
 }

@@ -1,78 +1,186 @@
-using System.Runtime.CompilerServices;
-using System.Xml.Serialization;
-using ZENTEZO.Structures.StructureGroups.Rods;
-using ZENTEZO.Structures.StructureGroups.BraceGroups;
-using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Alings;
 using ZENTEZO.Structures.Alings.PositionConstarints;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.StructureGroups.Rods;
+using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.StructureGroups.BraceGroups;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {
     /// <summary>
-    /// Abstract base for Purlin and SpacePurlin. It holds the rod group, the sheeting section, rod
-    /// creation and the out-of-plane alignment settings they share.
+    /// Shared base for girts, purlins and space purlins, holding sag rod, sheeting and out-of-plane
+    /// alignment options.
     /// </summary>
-    public abstract class PurlinGirtBase : FrameGroupBase
+    public abstract partial class PurlinGirtBase : FrameGroupBase
     {
-      
-       
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// This key is shared by every derived group type because the field is static.
+        /// </summary>
+        protected static string RodKey = "Rod";
+        RodGroup  rodgroup;
+         SheetingSection sheetingsection;
+        public  Sheeting basesheting;
+        bool iscreaterod = true;
+        protected BraceFrameAlingType planeoutmainaling;
+        protected PlaneAlingType planeoutaling;
+        protected float planeoutofset;
         public PurlinGirtBase()
-            :base()
         {
+            SectionSelector = SectionSelector.IPE_160;
+            rodgroup = new RodGroup();
 
         }
 
-        public override string MenuGroupType { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
-
-
-
         /// <summary>
-        /// The internal setter lets only code in this assembly replace the rod group; other code
-        /// can only read it.
+        /// The editor's Create Sheeting switch: the sheeting laid is taken off the group, and a new
+        /// one laid over it when switched on (LaySheeting).
         /// </summary>
-        public  RodGroup RodPropertyBase { [MethodImpl(MethodImplOptions.NoInlining)] get =>null; [MethodImpl(MethodImplOptions.NoInlining)] internal set {; } }
-        public ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection SheetingSection { [MethodImpl(MethodImplOptions.NoInlining)] get =>null; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-
-        /// <summary>
-        /// Subclasses that do not override this, such as Purlin, return null from a copy request.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override StructureGroup CreateCopyProperties()
+        protected void SwitchSheeting(bool iscreatesheeting, string framekey, string sheetingkey)
         {
-            return null;
+            ElementList?.DeleteElements(sheetingkey);
+            basesheting = null;
+            LaySheeting(iscreatesheeting, framekey, sheetingkey);
         }
 
-
-        public bool IsCreateRod { [MethodImpl(MethodImplOptions.NoInlining)] get => true; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        #region Rod
         /// <summary>
-        /// A single static shared by every derived class, computed once at type initialization.
+        /// As the dome lays its base sheeting: the group's sheeting, when asked for (as a new
+        /// group is), laid over it by CreateSheeting once it stands on its main frames.
         /// </summary>
-        public static string RodKey = " ".optxS("PLIAmaC7VsvV2maJHt");
+        protected void LaySheeting(bool iscreatesheeting, string framekey, string sheetingkey)
+        {
+            if (iscreatesheeting && MainFrame1 != null && MainFrame2 != null)
+                CreateSheeting(iscreatesheeting, framekey, sheetingkey, basesheting ??= new Sheeting { Section = SheetingSection });
+        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string MenuGroupType
+        {
+            get
+            {
+
+                return null;
+            }
+        }
+        /// <summary>
+        /// The rod group whose properties (section, material, single or double rods) the
+        /// group's rods take; it lays them bay by bay.
+        /// </summary>
+        public RodGroup RodPropertyBase
+        {
+            get
+            {
+                return rodgroup;
+            }
+
+            internal set
+            {
+                rodgroup = value;
+            }
+        }
+        /// <summary>
+        /// Always returns null; assigning a section is not kept.
+        /// </summary>
+        public SheetingSection SheetingSection
+        {
+            get
+            {
+                return null;
+            }
+
+            set
+            {
+            }
+        }
+
+        public bool IsCreateRod
+        {
+            get
+            {
+                return iscreaterod;
+            }
+
+            set
+            {
+                iscreaterod = value;
+            }
+        }
+        /// <summary>
+        /// Lays the rods across the group's members, each bay's through RodPropertyBase, when
+        /// IsCreateRod (as the members, once on each new element list).
+        /// </summary>
         protected void CreateRod()
         {
-           
+            if (!iscreaterod || rodgroup == null || ElementList.FindGroupList(RodKey) != null)
+                return;
+            foreach (var bay in GetFrameColumns())
+            {
+                rodgroup.CreateRod(bay);
+                ElementList.AddElements(rodgroup.RodFrames, RodKey);
+            }
         }
-       
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private Frame[][] GetRodFrames()
+        private Frame[][] GetFrameRows()
         {
-            return null ;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private Frame[][] getsplitframes()
-        {
-            
             return null;
         }
-        #endregion
+        /// <summary>
+        /// The group's members bay by bay, in order across the bay: the one bay between the
+        /// group's two main frames.
+        /// </summary>
+        private Frame[][] GetFrameColumns()
+        {
+            return GetGroupFrames().Length < 2 ? new Frame[0][] : new[] { GetGroupFrames() };
+        }
+        /// <summary>
+        /// Returns the enum default, whatever was assigned.
+        /// </summary>
+        public BraceFrameAlingType PlaneOutMainAling
+        {
+            get
+            {
 
-        public BraceFrameAlingType PlaneOutMainAling { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public PlaneAlingType PlaneOutAling { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public float PlaneOutOfset { [MethodImpl(MethodImplOptions.NoInlining)] get =>default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-      
+                return default;
+            }
+
+            set
+            {
+            
+            }
+        }
+        public PlaneAlingType PlaneOutAling
+        {
+            get
+            {
+
+                return default;
+            }
+
+            set
+            {
+               
+            }
+        }
+        /// <summary>
+        /// Always reads 0, so any offset set here is not applied.
+        /// </summary>
+        public float PlaneOutOfset{
+            get
+            {
+
+                return 0;
+            }
+
+            set
+            {
+             
+            }
+        }
+   
     }
 }

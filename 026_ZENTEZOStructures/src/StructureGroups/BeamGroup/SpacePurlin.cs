@@ -1,234 +1,418 @@
-using System.Runtime.CompilerServices;
-using Graphic = ZENTEZO.Graphics;
-using Graphics = ZENTEZO.Graphics;
-using ZENTEZO;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Bases;
-using ZENTEZO.Structures.Helpers;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Alings;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.StructureGroups.Rods;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameArray;
-using Structures;
-using System.Xml.Serialization;
-using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.StructureElements.Joints;
-using ZENTEZO.Structures.ModelExporter;
-using ZENTEZO.Structures.Loads.LoadStructures;
-using ZENTEZO.Structures.Geometries;
-using ZENTEZO.Geometrics;
-using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Structures.Alings;
 using ZENTEZO.Structures.Alings.PositionConstarints;
-using Xbim.Presentation.XplorerPluginSystem;
-using ZENTEZO.Structures.StructureGroups.Rods;
-using ZENTEZO.Structures.StructureGroups.BraceGroups;
+using ZENTEZO.Structures.StructureGroups.Truses;
+
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {
-    /// <summary>
-    /// Roof purlin group built as a space truss. It inherits the rod, sheeting-section and
-    /// out-of-plane alignment settings from PurlinGirtBase, so it shares them with Purlin.
-    /// </summary>
-    public class SpacePurlin :  PurlinGirtBase
+    public partial class SpacePurlin : PurlinGirtBase
     {
+        bool iscreatesheeting = true;
         /// <summary>
-        /// Computed once, when the type is first initialized. It gets the same argument as
-        /// Purlin.FrameKey but is a separate static field, so assigning one leaves the other
-        /// unchanged.
+        /// Top chord frames of the space truss.
         /// </summary>
-        public static string FrameKey = " ".optxS("nbZnonT9UdfgJ0qxtx");
-        public static string SheetingKey = " ".optxS("uDd5NAbdIDAQbmqP4Y");
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        private List<Frame> topframes;
+        protected SectionSelector bottomframesectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+        protected SectionSelector bottomdiagonalsectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+        protected SectionSelector topdiagonalsectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+        /// <summary>
+        /// Selector for the top vertical members, named Dikme here.
+        /// </summary>
+        protected SectionSelector topdikmesectionselector = new SectionSelector(Document.ProjectBase.Instance.DesignManager.ProjectSettings.DefaultRectangularShapes[0]);
+
+        protected float bottomdistance;
+        protected float bottomframeofset;
+        protected float innerarraystartendofset;
+        protected float innerarraymidofset;
+        protected float topmainframewidth;
+        protected float topdiagonalmiddistance;
+        protected float bottomdiagonalmiddistance;
+        /// <summary>
+        /// Split settings for the inner frame array.
+        /// </summary>
+        protected SplitInfo innersplitinfo;
+        protected static string FrameKey = "Frames";
+        protected static string SheetingKey = "Sheeting";
+        internal bool autosnaptruspoint = true;
+ 
         public SpacePurlin()
-            : base()
         {
-
+            innersplitinfo = new SplitInfo();
         }
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateSampleElement()
         {
-           
-            
         }
-
-        /// <summary>
-        /// This chains to the parameterless constructor first, so base() setup has run before
-        /// anything in this body.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public SpacePurlin(params Frame[] beams) : this()
         {
-            
-
+            CreatePurlin(beams);
         }
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override void CreateChanges()
         {
-
+            base.CreateChanges();
         }
-
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// Laid again on its two beams as they now stand.
+        /// </summary>
+        protected internal override void LayOnDependedElements() => CreatePurlin(SourceFrames);
         public void CreatePurlin(params Frame[] beams)
         {
-
-
+            // Only exactly two beams are accepted; anything else returns without building.
+            if (beams.Length != 2)
+                return;
+            SourceFrames = beams;
+            // Corners use the same order as Purlin: min of first, max of second, min of second,
+            // max of first.
+            CreatePurlin(beams[0].GetMinPoint(), beams[1].GetMaxPoint(),
+                            beams[1].GetMinPoint(), beams[0].GetMaxPoint());
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
+   
         public override Frame[] GetGroupFrames()
         {
-
-            return null;
+            return ElementList?.GetElements<Frame>(FrameKey) ?? new Frame[0];
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AutoSetSplitForTruss()
+        private void UpdateGroupFrames()
         {
-            
+           
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
+    
+        /// <summary>
+        /// Returns the zero vector; do not normalise it.
+        /// </summary>
         public override Vector3d GetPlaneDirection()
         {
-            return default;
+           return default;
         }
         /// <summary>
-        /// C# requires the out parameter to be assigned on every return path. Here mainframe comes
-        /// back null along with the null result, so check it before use.
+        /// Always gives null for both the truss and the out frame.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private Truss GetTrussFrame(out Frame mainframe)
+        private Truss FindTruss(out Frame frame)
         {
-            mainframe = null;
+            frame = null;
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CreatePurlin(Vector3d p1, Vector3d p2,Vector3d p3, Vector3d p4)
+        /// <summary>
+        /// Align types are filled only when none exist yet, so a reloaded group keeps its own.
+        /// </summary>
+        public void CreatePurlin(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
+            if (this.STPointAlingType == null)
+            {
+                // Start, centre and end align types share one source (p3, p1, p2) and begin
+                // identical.
+                this.STPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+                this.CTPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+                this.EdPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+            }
 
+            // The corners are passed as (p3, p1, p2, p4), the same order used for the align types.
+            CreateFrameGroupBase(p3, p1, p2, p4);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
-
+            base.CreateFrameGroupBase(p1, p2, p3, p4);
+            CreateChanges();
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void UpdateStructureGroupsInner()
         {
-
-
-
+            base.UpdateStructureGroupsInner();
+            CreateElements();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void createparts(bool iscreate)
+
+        private void SetCreateSheeting(bool value)
         {
-            return;
-            
         }
-        public bool IsCreateSheeting { [MethodImpl(MethodImplOptions.NoInlining)] get =>  true; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public bool AutoSnapTrussPoints { [MethodImpl(MethodImplOptions.NoInlining)] get => true; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
 
 
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CreateSheeting()
+        /// <summary>
+        /// Always reads true; the setter does nothing.
+        /// </summary>
+        public bool IsCreateSheeting
         {
-            return;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CreateSheetingflat()
-        {
-            return;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CreateSheetingcurve()
-        {
-            return;
+            get
+            {
+                return true;
+            }
+
+            set
+            {
+              
+            }
+          
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// Always reads true whatever is assigned.
+        /// </summary>
+        public bool AutoSnapTrussPoints
+        {
+            get
+            {
+                return true;
+            }
+
+            set
+            {
+
+            }
+       
+        }
+
+
+        private void CreateTopFrames()
+        {
+        }
+
+        private void CreateBottomFrames()
+        {
+        }
+
+        private void CreateDiagonalFrames()
+        {
+        }
+
         protected void CreateElements()
         {
-            return;
+            ElementList.AddElements(CreateElements((a, b, index, total, d1, d2) => CreateTrussElements(a, b, total, index, d1, d2)), FrameKey);
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private StructureElement[] CreateSpaceBeam(Vector3d p1, Vector3d p2, int index,int totalindex, Vector3d frame1dir, Vector3d frame2dir)
+        /// <summary>
+        /// The space truss of one purlin line: two top chords TopMainFrameWidth apart in the roof
+        /// plane (the purlin's and the first main frame's), the line's InnerSplitInfo panels
+        /// (InnerArrayStartEndOfset in from its ends) with a strut across the top chords at each
+        /// panel point and a top diagonal in each panel, a bottom node BottomDistance below each
+        /// panel's middle joined to its four top corners, and the bottom chord joining the bottom
+        /// nodes (none while BottomDistance is 0).
+        /// </summary>
+        private StructureElement[] CreateTrussElements(Vector3d start, Vector3d end, int count, int index, Vector3d topDirection,Vector3d bottomDirection)
         {
-            return null;
+            var x = (end - start).Normalized;
+            var n = x.Cross(topDirection).Normalized;
+            if (n.Z < 0) n = n.Negated();
+            var w = n.Cross(x).Normalized * (topmainframewidth / 2);
+            var ratios = (innersplitinfo.N > 0 ? innersplitinfo : new SplitInfo { N = 1 }).GetSummedDistanceratioNormalized();
+            var stations = ratios.Select(r => Vector3d.Lerp(start + x * innerarraystartendofset, end - x * innerarraystartendofset, r)).ToArray();
+            var elements = new List<StructureElement>();
+            var laid = new HashSet<(Vector3d, Vector3d)>();
+            void Add(Vector3d a, Vector3d b, SectionSelector selector)
+            {
+                if (a != b && laid.Add((a, b)) && laid.Add((b, a)))
+                    elements.Add(new SteelBeam(a, b, selector?.Section, Material));
+            }
+            Add(start + w, end + w, SectionSelector);
+            Add(start - w, end - w, SectionSelector);
+            for (int k = 0; k < stations.Length; k++)
+            {
+                if (topmainframewidth > 0)
+                    Add(stations[k] + w, stations[k] - w, topdikmesectionselector);
+                if (k == 0) continue;
+                if (topmainframewidth > 0)
+                    Add(stations[k - 1] + w, stations[k] - w, topdiagonalsectionselector);
+                if (bottomdistance == 0) continue;
+                var bottom = 0.5 * (stations[k - 1] + stations[k]) - n * bottomdistance;
+                if (k > 1)
+                    Add(0.5 * (stations[k - 2] + stations[k - 1]) - n * bottomdistance, bottom, bottomframesectionselector);
+                foreach (var corner in new[] { stations[k - 1] + w, stations[k - 1] - w, stations[k] + w, stations[k] - w })
+                    Add(bottom, corner, bottomdiagonalsectionselector);
+            }
+            return elements.ToArray();
         }
-        public SectionSelector BottomFrameSectionSelector { [MethodImpl(MethodImplOptions.NoInlining)] get => null; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public SectionSelector BottomDiagonalSectionSelector { [MethodImpl(MethodImplOptions.NoInlining)] get => null; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public SectionSelector TopDiagonalSectionSelector { [MethodImpl(MethodImplOptions.NoInlining)] get => null; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public SectionSelector TopDikmeSectionSelector { [MethodImpl(MethodImplOptions.NoInlining)] get => null; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public float BottomDistance { [MethodImpl(MethodImplOptions.NoInlining)] get=>default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public float BottomFrameOfset { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-       
-        public float InnerArrayStartEndOfset { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        /// <summary>
-        /// The name is spelled with the dotless ı, not i. An ASCII spelling would refer to a
-        /// different, nonexistent member, so references and any name-based serialization must match
-        /// it exactly.
-        /// </summary>
-        public float InnerArrayMıdOfset { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public float TopMainFrameWidth { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-      
-        public float TopDiagonalMidDistance { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
-        public float BottomDiagonalMidDistance { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
 
-        public SplitInfo InnerSplitInfo { [MethodImpl(MethodImplOptions.NoInlining)] get => null; [MethodImpl(MethodImplOptions.NoInlining)] set {; } }
 
         /// <summary>
-        /// Returns an array of arrays, one inner array per space truss. This body returns null, so
-        /// callers must handle a null result.
+        /// The sections of the bottom chord, the bottom and top diagonals and the top struts.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SectionSelector BottomFrameSectionSelector
+        {
+            get
+            {
+                return bottomframesectionselector;
+            }
+
+            set
+            {
+                bottomframesectionselector = value;
+            }
+        }
+        public SectionSelector BottomDiagonalSectionSelector
+        {
+            get
+            {
+
+                return bottomdiagonalsectionselector;
+            }
+
+            set
+            {
+                bottomdiagonalsectionselector = value;
+            }
+        }
+        public SectionSelector TopDiagonalSectionSelector
+        {
+            get
+
+            {
+
+                return topdiagonalsectionselector;
+            }
+
+            set
+            {
+                topdiagonalsectionselector = value;
+            }
+        }
+        public SectionSelector TopDikmeSectionSelector
+        {
+            get
+            {
+                return topdikmesectionselector;
+            }
+
+            set
+            {
+                topdikmesectionselector = value;
+            }
+        }
+        /// <summary>
+        /// The bottom chord's depth below the top and the panels' offsets from the line's ends.
+        /// </summary>
+        public float BottomDistance
+        {
+            get
+            {
+                return bottomdistance;
+            }
+
+            set
+            {
+                bottomdistance = value;
+            }
+        }
+        public float BottomFrameOfset
+        {
+            get
+            {
+                return bottomframeofset;
+            }
+
+            set
+            {
+                bottomframeofset = value;
+            }
+        }
+        public float InnerArrayStartEndOfset
+        {
+            get
+
+            {
+
+                return innerarraystartendofset;
+            }
+
+            set
+            {
+                innerarraystartendofset = value;
+            }
+        }
+        /// <summary>
+        /// The name uses a dotless ı, so callers must spell it exactly this way.
+        /// </summary>
+        public float InnerArrayMıdOfset
+        {
+            get
+            {
+                return innerarraymidofset;
+            }
+
+            set
+            {
+                innerarraymidofset = value;
+            }
+        }
+        public float TopMainFrameWidth
+        {
+            get
+            {
+                return topmainframewidth;
+            }
+
+            set
+            {
+                topmainframewidth = value;
+            }
+        }
+        public float TopDiagonalMidDistance
+        {
+            get
+            {
+
+                return topdiagonalmiddistance;
+            }
+
+            set
+            {
+                topdiagonalmiddistance = value;
+            }
+        }
+        public float BottomDiagonalMidDistance
+        {
+            get
+
+            {
+
+                return bottomdiagonalmiddistance;
+            }
+
+            set
+            {
+                bottomdiagonalmiddistance = value;
+            }
+        }
+        /// <summary>
+        /// The panels of each purlin line's truss.
+        /// </summary>
+        public SplitInfo InnerSplitInfo
+        {
+            get
+            {
+
+                return innersplitinfo;
+            }
+
+            set
+            {
+                innersplitinfo = value;
+            }
+        }
+
+        /// <summary>
+        /// Returns null rather than an empty array; check before indexing.
+        /// </summary>
         public Frame[][] GetInnerSpacePurlinTruss()
         {
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private  void Aling(SectionSelector selector,bool alingplane, params Frame[] frames)
+
+        private void ApplySection(SectionSelector selector, bool isFrozen,  params Frame [] frames)
         {
-            
         }
-
-
-        /// <summary>
-        /// A params array is empty, never null, when called with no points. Code that passes null
-        /// explicitly reaches here with null.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private  void createframeaxisconstraint(SectionSelector secselector, bool alingplane, FrameAlinger alinger, params Vector3d[] points)
+        private void CreateAlignedFrame(SectionSelector selector, bool isFrozen,  FrameAlinger alinger ,params Vector3d[] points)
         {
-
-
+          
         }
-
-        /// <summary>
-        /// The copy comes from the parameterless constructor, so it starts from the same initial
-        /// state as any new SpacePurlin. This overrides the base version, which returns null.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override StructureGroup CreateCopyProperties()
-        {
-            SpacePurlin beam = new SpacePurlin();
-
-
-
-            return beam;
-
-
-        }
-
     }
+  
+
+  
 }

@@ -1,399 +1,491 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Media.Effects;
-using SectionDesigner;
 using ZENTEZO.Graphics;
-using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Errors;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.FrameSections.SingleSections;
-using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Tools;
+using System.Collections.Generic;
+using System.Linq;
+using System;
+using System.Windows;
 
-namespace ZENTEZO.Structures.StructureGroups.Rods
+namespace ZENTEZO.Structures.StructureGroups.Rods;
+[Serializable]
+public abstract partial class RodBase : StructureGroup
 {
-    /// <summary>
-    /// Abstract base for tie-rod groups built from one or two host frames; subclasses supply the
-    /// rod geometry in create_gergiler.
-    /// </summary>
-    public abstract partial class RodBase : StructureGroup
+    protected float roddistance;
+    protected static string RodBeamsKey = "RodFrames";
+    protected RodSpanType rodspantype;
+    protected FrameSteelMaterial material = DefaultMaterials.defaultsteelmaterial;
+    protected Frame[] mainframes;
+    protected float rodextend;
+    // A new rod group's rods are 16 mm round bars.
+    protected SectionSelector sectionselector = new SectionSelector(new FrameSections.SingleSections.CircleSection(8));
+    internal bool ischengenormal = false;
+    public override string MenuGroupType => null;
+
+
+    public RodBase()
     {
-        public RodBase()
+
+    }
+
+    public RodBase(Frame[] frames)
+       : base()
+    {
+
+        this.mainframes = frames;
+        this.rodspantype = RodSpanType.OneSpan;
+    }
+
+    internal override void CreateSampleElement()
+    {
+        CreateRod(RodBase.CreateSampleElements());
+    }
+
+    /// <summary>
+    /// Two 6000 long IPE 160 purlins 1500 apart, 3000 above the ground: the frames a sample rod
+    /// group spans.
+    /// </summary>
+    static Frame[] CreateSampleElements()
+    {
+        return new Frame[]
         {
+            new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), SectionSelector.IPE_160.Section, null),
+            new SteelBeam(new Vector3d(0, 1500, 3000), new Vector3d(6000, 1500, 3000), SectionSelector.IPE_160.Section, null),
+        };
+    }
+
+    /// <summary>
+    /// Lays the group's rods between the two frames.
+    /// </summary>
+    public void CreateRod(Frame[] frames)
+    {
+        this.mainframes = frames;
+        UpdateStructureGroups();
+    }
+
+    public Vector3d CalculateDir()
+    {
+        this.GetDirections(out Vector3d dir1, out Vector3d dir2);
+        return dir1;
+    }
+
+    /// <summary>
+    /// The direction from the first main frame to the second (across which the rods run) and
+    /// the direction of the main frames.
+    /// </summary>
+    internal void GetDirections(out Vector3d dir1, out Vector3d dir2)
+    {
+        var fr1 = this.mainframes[0];
+        var fr2 = this.mainframes[this.mainframes.Length - 1];
+        dir1 = ((fr2.StartPoint + fr2.EndPoint) / 2 - (fr1.StartPoint + fr1.EndPoint) / 2).Normalize();
+        dir2 = fr1.Direction;
+    }
+
+    /// <summary>
+    /// The copy is built only when every main frame has a copy in this pass; if any is
+    /// missing, nothing is registered and null is returned. rodspantype is not carried over, so
+    /// it takes the OneSpan default from the constructor.
+    /// </summary>
+    protected StructureGroup CreateCopy(CopyData data, Func<Frame[], RodBase> create)
+    {
+        StructureElement[] newframes = this.mainframes.Select(x => x.CopiedElement).ToArray();
+        if (newframes.Count(x => x == null) == 0)
+        {
+            RodBase newgroup = create(newframes.Cast<Frame>().ToArray());
+            newgroup.roddistance = roddistance; newgroup.material = material; newgroup.rodextend = rodextend; newgroup.sectionselector = sectionselector; newgroup.ischengenormal = ischengenormal;
+
+            data.SetNewGroup(newgroup);
+            return newgroup;
         }
-        public override string MenuGroupType => null;
+        return null;
+    }
 
-        /// <summary>
-        /// With one frame the rod follows that frame directly, so the frame is marked movable; with
-        /// two frames the construction lines are built from both.
-        /// </summary>
-        public RodBase(Frame[] frames)
+    /// <summary>
+    /// Unlike CreateCopy, this copies material, mainframes and sectionselector rather than
+    /// sharing references.
+    /// </summary>
+    public override StructureGroup CreateCopyProperties()
+    {
+        RodBase newconcretegroup = (RodBase)Activator.CreateInstance(GetType());
+        newconcretegroup.roddistance = this.roddistance;
+        newconcretegroup.material = (FrameSteelMaterial)this.material?.Clone();
+        newconcretegroup.mainframes = (Frame[])this.mainframes?.Clone();
+        newconcretegroup.rodextend = this.rodextend;
+        newconcretegroup.sectionselector = (SectionSelector)this.sectionselector?.Clone();
+        newconcretegroup.ischengenormal = this.ischengenormal;
+
+        return newconcretegroup;
+    }
+
+    /// <summary>
+    /// The move tool of the group moves the frames the rods span.
+    /// </summary>
+    public override MoveInfo MoveInfo => new MoveInfo(this, this.mainframes);
+
+
+    protected override void UpdateStructureGroupsInner()
+    {
+        this.create_gergiler();
+
+    }
+
+
+    protected internal override void SetDependedElements()
+    {
+        var signscaffold = this.DrawingElements.Where(a => ZENTEZOStructureObjectFinder.IsSignScaffold(a)).FirstOrDefault();
+        this.DependedElements = null;
+        if (signscaffold != null)
         {
-            // The frame list is replaced rather than appended, so calling this again never leaves
-            // frames from an earlier selection.
-            this.frames.Clear();
-            this.frames.AddRange(frames);
-            CreatePointsFromFrames();
-            if (frames.Length == 1) 
-            {
-                frames[0].CanMove = true;
-            }
-        }
-        internal override void CreateSampleElement()
-        {
-        }
-
-        /// <summary>
-        /// Same set-up as the frame constructor, for an instance that was created empty first.
-        /// </summary>
-        public void CreateRod(Frame[] frames)
-        {
-            this.frames.Clear();
-            this.frames.AddRange(frames);
-            CreatePointsFromFrames();
-            if (frames.Length == 1)
-            {
-                frames[0].CanMove = true;
-            }
-        }
-        protected override void UpdateStructureGroupsInner()
-        {
-        }
-
-        /// <summary>
-        /// Rebuilds the dependent element list from scratch on every call, so it never collects
-        /// duplicates.
-        /// </summary>
-        protected internal override void SetDependedElements()
-        {
-            elements.Clear();
-            if (frames.Count == 1)
-            {
-                elements.Add(frames[0]);
-            }
-            else
-            {
-                // sortframe throws if the two frames do not intersect, so with two or more frames
-                // this can fail before any element is added.
-                sortframe();
-                foreach (Frame item in frames)
-                {
-                    // A frame whose start and end both match MoveTotal is left out of the elements
-                    // and loses offset movement; any other frame is kept.
-                    if (!(MoveTotal.IntersectOrNothing(item.StartNode.Position) && MoveTotal.IntersectOrNothing(item.EndNode.Position)))
-                    {
-                        elements.Add(item);
-                    }
-                    else
-                    {
-                        item.CanOffsetMove = false;
-                    }
-                }
-            }
-            // Properties are applied only after the element list is final.
-            SetProperties();
-        }
-
-        /// <summary>
-        /// Checks that the first two frames intersect and picks an ordering from the angle each one
-        /// makes with a reference direction.
-        /// </summary>
-        private void sortframe()
-        {
-            Frame fr1 = frames[0];
-            Frame fr2 = frames[1];
-            Vector3d vector3d = fr1.BaseDirection;
-
-            // The reference axis is global Z, unless the frame itself points straight up, where Y
-            // is used so the cross product is not zero.
-            Vector3d vector3d2 = new Vector3d(0.0, 0.0, 1.0);
-            if (vector3d.Z == 1.0)
-            {
-                vector3d2 = new Vector3d(0.0, 1.0, 0.0);
-            }
-
-            Vector3d direction = vector3d.Cross(vector3d2);
-            // Projects the first frame 100 units along its own direction so the intersection test
-            // works on a long segment.
-            Vector3d vector3d4 = StructureLine.Extend(vector3d.Multiply(100.0), fr1.StartNode.Position);
-            if (!StructureLine.CheckIsLinesIntersect(fr1.StartNode.Position, vector3d4, fr2.StartNode.Position, fr2.EndNode.Position, out Vector3d _))
-            {
-                throw new ZENTEZOException("Parçalar paralel değil.");
-            }
-
-            double x = StructureLine.Angle(vector3d4.Subtract(fr1.StartNode.Position), direction.Subtract(fr1.StartNode.Position));
-            double x2 = StructureLine.Angle(vector3d4.Subtract(fr2.StartNode.Position), direction.Subtract(fr2.StartNode.Position));
-            // The tolerance is one degree in radians; within it the frames count as sharing a
-            // common tangent.
-            if (Math.Abs(x - x2) < 0.01745329238474369)
-            {
-                rodrodsortcommontangetfounded(fr1, fr2);
-            }
-            else
-            {
-                rodrodsortnormalfounded(fr1, fr2);
-            }
-        }
-
-        /// <summary>
-        /// Works out the two rod construction lines and the top and bottom directions from a pair
-        /// of frames. The second frame's ends are pushed 100 units along topdir, because
-        /// subtracting bottomdir, which is topdir reversed, adds to topdir.
-        /// </summary>
-        protected void calculatepointsandnormalfromtwoframe(Frame fr1, Frame fr2, out Vector3d p1start, out Vector3d p2start, out Vector3d p1end, out Vector3d p2end, out Vector3d bottomdir, out Vector3d topdir)
-        {
-            topdir = CalculateDir();
-            bottomdir = topdir.Revert();
-            Vector3d vector3d = fr1.BaseDirection;
-            Vector3d vector3d2 = new Vector3d(0.0, 0.0, 1.0);
-            if (vector3d.Z == 1.0)
-            {
-                vector3d2 = new Vector3d(0.0, 1.0, 0.0);
-            }
-            Vector3d vector3d3 = vector3d.Cross(vector3d2);
-            Vector3d point = StructureLine.Extend(vector3d.Multiply(100.0), fr1.StartNode.Position);
-            // The frames must intersect, extended or not; otherwise this throws with "Parçalar
-            // paralel değil."
-            if (!StructureLine.CheckIsLinesIntersect(fr1.StartNode.Position, point, fr2.StartNode.Position, fr2.EndNode.Position, out var appPoint))
-            {
-                throw new ZENTEZOException("Parçalar paralel değil.");
-            }
-            double num = fr2.EndNode.Position.DistanceTo(appPoint);
-            double num2 = fr2.StartNode.Position.DistanceTo(appPoint);
-            // point2 is the end of the second frame that lies nearer the intersection point.
-            Vector3d point2 = num > num2 ? fr2.StartNode.Position : fr2.EndNode.Position;
-            double x = StructureLine.Angle(point.Subtract(fr1.StartNode.Position), vector3d3.Subtract(fr1.StartNode.Position));
-            double x2 = StructureLine.Angle(point.Subtract(point2), vector3d3.Subtract(point2));
-            // If the angles differ by one degree or more, both lines get the same shifted copy of
-            // the second frame and the method returns early.
-            if (!(Math.Abs(x - x2) < 0.01745329238474369))
-            {
-                p2start = fr2.StartNode.Position.Subtract(bottomdir.Multiply(100.0));
-                p2end = fr2.EndNode.Position.Subtract(bottomdir.Multiply(100.0));
-                p1start = p2start;
-                p1end = p2end;
-                return;
-            }
-            // num3 is 0 when the second frame's end lies nearer the intersection than its start,
-            // and 1 otherwise.
-            int num3 = 0;
-            if (num < num2)
-            {
-                num3 = 0;
-            }
-            else
-            {
-                num3 = 1;
-            }
-            if (num3 == 0)
-            {
-                p2start = fr2.StartNode.Position.Subtract(bottomdir.Multiply(100.0));
-                p2end = fr2.EndNode.Position.Subtract(bottomdir.Multiply(100.0));
-                // Where the frames share an end point, the order of that shared end decides which
-                // way p1 runs, so the rod line follows the joint.
-                if (fr1.StartNode.Position.IntersectOrNothing(fr2.StartNode.Position))
-                {
-                    p1start = point2;
-                    p1end = appPoint;
-                    return;
-                }
-                if (fr1.EndNode.Position.IntersectOrNothing(fr2.StartNode.Position))
-                {
-                    p1end = point2;
-                    p1start = appPoint;
-                    return;
-                }
-                if (fr1.StartNode.Position.IntersectOrNothing(fr2.EndNode.Position))
-                {
-                    p1start = point2;
-                    p1end = appPoint;
-                    return;
-                }
-                if (fr1.EndNode.Position.IntersectOrNothing(fr2.EndNode.Position))
-                {
-                    p1end = point2;
-                    p1start = appPoint;
-                    return;
-                }
-                // With no shared end, the line is ordered by which end of the first frame is
-                // nearer the second frame's end.
-                num = fr2.EndNode.Position.DistanceTo(fr1.StartNode.Position);
-                num2 = fr2.EndNode.Position.DistanceTo(fr1.EndNode.Position);
-                if (num > num2)
-                {
-                    p1start = point2;
-                    p1end = appPoint;
-                }
-                else
-                {
-                    p1start = appPoint;
-                    p1end = point2;
-                }
-                return;
-            }
-            p1start = fr2.StartNode.Position.Subtract(bottomdir.Multiply(100.0));
-            p1end = fr2.EndNode.Position.Subtract(bottomdir.Multiply(100.0));
-            if (fr1.StartNode.Position.IntersectOrNothing(fr2.EndNode.Position))
-            {
-                p2start = point2;
-                p2end = appPoint;
-                return;
-            }
-            if (fr1.EndNode.Position.IntersectOrNothing(fr2.EndNode.Position))
-            {
-                p2end = point2;
-                p2start = appPoint;
-                return;
-            }
-            if (fr1.StartNode.Position.IntersectOrNothing(fr2.StartNode.Position))
-            {
-                p2start = point2;
-                p2end = appPoint;
-                return;
-            }
-            if (fr1.EndNode.Position.IntersectOrNothing(fr2.StartNode.Position))
-            {
-                p2end = point2;
-                p2start = appPoint;
-                return;
-            }
-            num = fr2.EndNode.Position.DistanceTo(fr1.StartNode.Position);
-            num2 = fr2.EndNode.Position.DistanceTo(fr1.EndNode.Position);
-            if (num > num2)
-            {
-                p2start = appPoint;
-                p2end = point2;
-            }
-            else
-            {
-                p2start = point2;
-                p2end = appPoint;
-            }
-        }
-
-        /// <summary>
-        /// Only a two-frame rod gets construction lines here; nothing happens for any other frame
-        /// count.
-        /// </summary>
-        protected void CreatePointsFromFrames()
-        {
-            if (frames.Count == 2)
-            {
-                calculatepointsandnormalfromtwoframe(frames[0], frames[1], out var p1start, out var p2start, out var p1end, out var p2end, out var bottomdir, out var topdir);
-                // Nodes[0..3] must exist before this runs, or the indexing throws.
-                StructureLine structureLine = new StructureLine(p1start, p1end, Nodes[0], Nodes[1]);
-                structureLine.TagIndex = TagIndex * 10;
-                Lines.Add(structureLine);
-                StructureLine structureLine2 = new StructureLine(p2start, p2end, Nodes[2], Nodes[3]);
-                structureLine2.GroupLineIndex = 1;
-                structureLine2.TagIndex = TagIndex * 10;
-                Lines.Add(structureLine2);
-                ((FrameLine)frames[0].StructureLine.GroupLine).Direction = topdir;
-                ((FrameLine)frames[0].StructureLine.GroupLine).SetSameDirectionAllLines();
-                ((FrameLine)frames[1].StructureLine.GroupLine).Direction = bottomdir;
-                ((FrameLine)frames[1].StructureLine.GroupLine).SetSameDirectionAllLines();
-            }
-        }
-
-        // RodSpacing (Boşluk) özelliği
-        public float RodDistance { get; set; } = 0.2f;
-
-        // Rod'un hangi düzlemde veya şekilde kurulacağını belirlemek için (Tekli, çift, vb.)
-        public RodSpanType RodSpanType { get; set; } = RodSpanType.Tekli;
-
-        // Rodun malzeme tipi
-        public FrameSteelMaterial Material { get; set; } = null;
-
-        // Uzatma miktarı (isteğe bağlı, RodExtend)
-        public float RodExtend { get; set; } = 0.0f;
-
-        // Hangi kesit profili (RodSection) kullanılacak?
-        public SectionSelector SectionSelector { get; set; } = null;
-
-        public bool IsChangeNormal { get; set; } = true;
-
-        public Frame[] MainFrames { get; set; } = null;
-
-        /// <summary>
-        /// Returns the normalized average of the two frame directions. Two anti-parallel frames sum
-        /// to zero, so the normalize step has nothing to work on.
-        /// </summary>
-        public Vector3d CalculateDir()
-        {
-            if (frames.Count != 2)
-            {
-                // This throws for any count other than two, so a one-frame rod that reaches this
-                // call fails.
-                throw new ZENTEZOException("Rod en az iki frame ile oluşturulmalı!");
-            }
-
-            Vector3d dir1 = frames[0].StartNode.Position.DirectionTo(frames[0].EndNode.Position);
-            Vector3d dir2 = frames[1].StartNode.Position.DirectionTo(frames[1].EndNode.Position);
-
-            Vector3d avg = (dir1 + dir2).Normalize();
-            return avg;
-        }
-
-        /// <summary>
-        /// bottomdir stays the zero vector unless ExtraDimensions is longer than 0.01.
-        /// </summary>
-        internal void CalculateDirs(out Vector3d topdir, out Vector3d bottomdir)
-        {
-            bottomdir = new Vector3d();
-            topdir = CalculateDir();
-            Vector3d direction = frames[0].BaseDirection;
-            Vector3d vector3d = topdir;
-            Vector3d vector3d2 = direction.Cross(vector3d);
-            if (ExtraDimensions.Length() > 0.01)
-            {
-                bottomdir = vector3d2.Revert();
-            }
-        }
-
-        /// <summary>
-        /// Builds one rod frame shifted across the gap by RodDistance*(0.5+indexofset). With the
-        /// default 0.2, index 0 sits 0.1 along the shift direction and index 1 sits 0.3.
-        /// </summary>
-        protected Frame[] createrodsinner(Vector3d start, Vector3d end, int indexofset, Vector3d startofset, Vector3d endofset)
-        {
-            Vector3d start2 = StructureLine.Extend(startofset, start.Add(startofset.DirectionTo(endofset).Multiply(RodDistance * (0.5 + indexofset))));
-            // The end offset scales the vector after Multiply rather than inside it; for a scalar
-            // factor both give the same result.
-            Vector3d end2 = StructureLine.Extend(endofset, end.Add(startofset.DirectionTo(endofset).Multiply(RodDistance) * (0.5 + indexofset)));
-            Frame frame = new Frame(start2, end2);
-            frame.Material = Material;
-            if (SectionSelector != null) frame.FrameSection = SectionSelector.CurrentFrameSection;
-            frame.FrameType = FrameType.Default;
-            return new Frame[] { frame };
-        }
-
-        public override StructureGroup CreateCopy(CopyData data)
-        {
-            return null;
-        }
-
-        public override void Move(CopyData data)
-        {
-        }
-
-        public override StructureGroup CreateCopyProperties()
-        {
-            return null;
-        }
-
-
-
-        public override MoveInfo MoveInfo => null;
-
-        /// <summary>
-        /// Line-type tag that marks a frame as a main rod beam.
-        /// </summary>
-        public static readonly string RodBeamsKey;
-
-        static RodBase()
-        {
-            RodBase.RodBeamsKey = "RodBeamsKey";
+            this.DependedElements = new StructureElement[] { signscaffold };
         }
     }
+    /// <summary>
+    /// Derives rod start and end points from two frames. Frame EndPoints form the bottom side and
+    /// OtherPoints the top side; each side's midpoint anchors the rod line, and rotatevec runs from
+    /// the bottom midpoint to the top midpoint.
+    /// </summary>
+    protected void calculatepointsandnormalfromtwoframe(Frame fr1, Frame fr2, out Vector3d p1start, out Vector3d p2start, out Vector3d p1end, out Vector3d p2end, out Vector3d bottomdir, out Vector3d topdir)
+    {
+       
+        var p11 = fr1.EndPoint;
+        var p12 = fr1.OtherPoint;
+        var p21 = fr2.EndPoint;
+        var p22 = fr2.OtherPoint;
+        var mid1 = (p11 + p21) / 2;
+        var mid2 = (p12 + p22) / 2;
+        topdir = (p12 - p22).Normalize();
+        bottomdir = (p11 - p21).Normalize();
+
+        var rotatevec = (mid2 - mid1).Normalize();
+
+        if (_Debug.IsDebug)
+        {
+            _Debug.Line(mid1, mid2, "rodsides");
+            _Debug.Line(p12, p22, "rodtopdirection");
+            _Debug.Line(p11, p21, "rodbottomdirection");
+        }
+
+        // a pushes the start point back by roddistance plus rodextend, and b pulls the end point
+        // forward by roddistance minus rodextend. For example, roddistance 500 and rodextend 50
+        // give a = 550 and b = 450. Start points are also pushed back by each frame's profile
+        // height.
+        var a = this.roddistance + this.rodextend;
+        var b = this.roddistance - this.rodextend;
+        // Each start point is offset by its own frame's ProfileHeight, so two frames with
+        // different profiles give start points at different distances from their midpoints.
+        p1start = mid1 - (rotatevec * (a + fr1.Profile.Height));
+        p2start = mid2 - (rotatevec * (a + fr2.Profile.Height));
+        p1end = mid1 + (rotatevec * b);
+        p2end = mid2 + (rotatevec * b);
+
+    }
+
+
+    public float RodDistance
+    {
+        get => roddistance;
+        set => roddistance = value;
+    }
+
+    public RodSpanType RodSpanType
+    {
+        get => rodspantype;
+        set => rodspantype = value;
+    }
+
+    public FrameSteelMaterial Material
+    {
+        get => material;
+        set => material = value;
+    }
+
+    public Frame[] MainFrames
+    {
+        get => mainframes;
+        set => mainframes = value;
+    }
+
+    public float RodExtend
+    {
+        get => rodextend;
+        set => rodextend = value;
+    }
+
+    public SectionSelector SectionSelector
+    {
+        get => sectionselector;
+        set => sectionselector = value;
+    }
+    public bool IsChangeNormal
+    {
+        get => ischengenormal;
+        set => ischengenormal = value;
+    }
+    protected abstract void create_gergiler();
+
+
+
+}
+[Serializable]
+public partial class RodGroup : RodBase
+{
+    float topedgeofset;
+    float toprodextend;
+    float toprodradius;
+    internal bool iscreatetoprod = true;
+
+    public RodGroup()
+    {
+
+    }
+
+    public RodGroup(Frame[] frames)
+       : base(frames)
+    {
+    }
+
+    public override StructureGroup CreateCopy(CopyData data) => CreateCopy(data, frames => new RodGroup(frames));
+
+    public Frame[] RodFrames => this.GetRodFrames();
+
+    /// <summary>
+    /// For TwoSpan groups, the rods are left to the other group where a joint of this group
+    /// holds exactly two rod groups whose first directions point the same way (positive dot
+    /// product).
+    /// </summary>
+    Frame[] GetRodFrames()
+    {
+        var list = this.DrawingElements.OfType<Frame>().ToList();
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            foreach (DetailBase joint in this.GetConnections())
+            {
+                RodGroup[] array = joint.ConnectionStructureElements.Select(x => x.ParentGroup).OfType<RodGroup>().Distinct().ToArray();
+                if(array.Length==2 && array[0] is RodGroup r1 && array[1] is RodGroup r2)
+                {
+                    // The dot product's return flag is ignored, so result is read even when the
+                    // call reports failure.
+                    r1.CalculateDir().Dot(r2.CalculateDir(),out double result);
+                    if(result>0 && this == r2)
+                    {
+                        list.Clear();
+                    }
+                }
+               
+            }
+        }
+
+
+        return list.ToArray();
+    }
+
+    /// <summary>
+    /// For TwoSpan, frames judged first-vertical are appended again, so they appear twice in the
+    /// returned array.
+    /// </summary>
+    Frame[] GetMainFrames()
+    {
+        var beams = this.mainframes.ToList();
+
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.ToArray();
+    }
+
+
+    public float TopEdgeOfset
+    {
+        get => topedgeofset;
+        set => topedgeofset = value;
+    }
+
+    public float TopRodExtend
+    {
+        get => toprodextend;
+        set => toprodextend = value;
+    }
+    public float ToprodRadius
+    {
+        get => this.toprodradius;
+        set => this.toprodradius = value;
+    }
+
+
+
+    public bool IscreateTopRod
+    {
+        get => iscreatetoprod;
+        set => iscreatetoprod = value;
+    }
+
+
+    Frame[] CreateTopRods(Frame fr1, Frame fr2, Vector3d start, Vector3d end, Vector3d startofset, Vector3d endofset)
+    {
+        return CreateTopRodsOver(this.mainframes);
+    }
+
+    /// <summary>
+    /// Lays the rods across its frames (two or more, in order across the bay); fewer leave the
+    /// drawing elements unchanged. The frames are reversed in place when the second has the lower
+    /// EndPoint Y, which fixes the rod direction between runs.
+    /// </summary>
+    protected override void create_gergiler()
+    {
+        // Reset on every rebuild, so any value copied in from another group does not carry
+        // through.
+        this.ischengenormal = false;
+
+        if (this.mainframes != null && this.mainframes.Length >= 2)
+        {
+            if(this.mainframes[0].EndPoint.Y > mainframes[1].EndPoint.Y)
+            {
+                Array.Reverse(mainframes);
+            }
+
+            var fr1 = this.mainframes[0];
+            var fr2 = this.mainframes[1];
+            this.calculatepointsandnormalfromtwoframe(fr1, fr2, out Vector3d p1start, out Vector3d p2start, out Vector3d p1end, out Vector3d p2end, out Vector3d bottomdir, out Vector3d topdir);
+            var frbeams = CreateRodsBetween(this.mainframes);
+            // A top direction perpendicular to world Z (|cos| below 1e-5) means the top side is
+            // horizontal. This turns the top rod off permanently, since iscreatetoprod is never
+            // set back to true here.
+            if(topdir.Dot(new Vector3d(0, 0, 1), out double cos))
+            {
+                if(Math.Abs(cos)<0.00001)
+                {
+                    this.iscreatetoprod = false;
+                }
+            }
+            if (this.iscreatetoprod)
+            {
+                // Top rods run from the bottom-rod end points, with topdir and bottomdir as
+                // offsets, and are listed ahead of the bottom rods.
+                var frtop = CreateTopRods(fr1, fr2, p1end, p2end, topdir, bottomdir);
+                this.SetDrawingElements(frtop.Concat(frbeams));
+            }
+            else
+            {
+                this.SetDrawingElements(frbeams);
+            }
+        }
+    }
+}
+[Serializable]
+public partial class RodGroupSimple : RodBase
+{
+
+
+    public RodGroupSimple()
+    {
+
+    }
+
+    public RodGroupSimple(Frame[] frames)
+        : base(frames)
+    {
+    }
+
+    public Frame[] RodFrames => this.GetRodFrames();
+
+    Frame[] GetRodFrames()
+    {
+
+
+        var beams = this.DrawingElements.ToList();
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical((Frame)x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.Cast<Frame>().ToArray();
+    }
+
+    Frame[] GetMainFrames()
+    {
+        var beams = this.mainframes.ToList();
+
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.ToArray();
+    }
+
+    public override StructureGroup CreateCopy(CopyData data) => CreateCopy(data, frames => new RodGroupSimple(frames));
+
+
+
+
+
+    /// <summary>
+    /// Rods run directly between the frame EndPoints and OtherPoints, with no distance or extension
+    /// offsets. Drawing elements are replaced only when every created rod is non-null.
+    /// </summary>
+    protected override void create_gergiler()
+    {
+        if (this.mainframes != null && this.mainframes.Length == 2)
+        {
+            if (this.mainframes[0].EndPoint.Y > mainframes[1].EndPoint.Y)
+            {
+                Array.Reverse(mainframes);
+            }
+            
+            var fr1 = this.mainframes[0];
+            var fr2 = this.mainframes[1];
+
+            StructureElement[] frs = this.createrodsinner(fr1.EndPoint, fr2.EndPoint, 1, fr1.OtherPoint, fr2.OtherPoint);
+            if (frs.Count(x=>x== null)==0)
+            {
+                if (this.rodspantype == RodSpanType.TwoSpan)
+                {
+                    var l = frs.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical((Frame)x)).ToList();
+                    // Every second vertical rod, starting with the first, is flipped when its
+                    // start lies below its end in Y, so alternating rods face opposite ways in a
+                    // two-span layout.
+                    for (int i = 0; i < l.Count; i += 2)
+                    {
+                        var fr = (Frame)l[i];
+                        if (fr.StartPoint.Y < fr.EndPoint.Y)
+                        {
+                            fr.ChangeNormal();
+                            fr.SaveBaseElementsProperties();
+                        }
+                    }
+                }
+                this.SetDrawingElements(frs);
+
+            }
+        }
+    }
+
 }

@@ -195,7 +195,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 
         /// <summary>
         /// The truss and the stair whose sections and sizes the scaffold's truss and stair take,
-        /// made on defaults as the fuller copy (ScaffoldsH_Eski.2.cs) makes them.
+        /// made on defaults as the fuller copy (ScaffoldsH_Eski.Repeat.cs) makes them.
         /// </summary>
         public Truses.GeneralTrusses.TrusGeneralChord propertytruss = new Truses.GeneralTrusses.TrusGeneralChord();
         public Stairs.Stair stairproperty = new Stairs.Stair();

@@ -4,7 +4,7 @@ using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 {
-    // Members SpaceBeamer.2.cs reads that no file declared.
+    // Members SpaceBeamer.cs reads that no file declared.
     public partial class SpaceBeamer
     {
         /// <summary>

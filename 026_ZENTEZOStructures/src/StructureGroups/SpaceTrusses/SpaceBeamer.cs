@@ -1,246 +1,273 @@
-using SectionDesigner;
-using ZENTEZO;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Numerics;
+using ZENTEZO.SolidL;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.DisplayManager;
-using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.Materials.SteelMaterials;
-using ZENTEZO.Structures.Modeler;
 using ZENTEZO.Structures.Shapes;
-using ZENTEZO.Structures.StiffnessMatrix;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Joints;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.StructureGroups.TowerGroups;
+using SectionDesigner;
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
+using System.Runtime;
 
-namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses;
-
-/// <summary>
-/// Beam group built from the first region only: a triangle, one extra edge and two members from the
-/// region centre.
-/// </summary>
-[Serializable]
-public class SpaceBeamer : SpaceShapeBase
+namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 {
-    #region Constructors
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public SpaceBeamer()
+    public partial class SpaceBeamer : SpaceShapeBase
     {
-    }
+        public override string MenuGroupType => TreeElementOrder.Trusses;
+        protected static string FrameKey = "Frames";
+        protected static string SheetingKey = "Sheetings";
 
-    public override string MenuGroupType => "SPACE-BEAMER";
+        #region Constructors
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    internal override void CreateSampleElement()
-    {
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public SpaceBeamer(params Surface4Edge[] regions)
-    {
-    }
-
-    #endregion Constructors
-
-    #region Public Properties
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public void CreateTruss(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
-    {
-        CreateTruss(
-            new Surface4Edge(p1, p2, p3, p4)
-        );
-    }
-
-    /// <summary>
-    /// Replaces the regions and mesh, then adds members. Each call adds a further set of members.
-    /// </summary>
-    public new void CreateTruss(params Surface4Edge[] regions)
-    {
-        Regions = regions;
-        Mesh = Surface4Edge.CreateMesh(Scale, regions);
-        CreateFrames();
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    protected override void UpdateStructureGroupsInner()
-    {
-    }
-
-    /// <summary>
-    /// Given to every beam as is; a null value reaches the SteelBeam constructor unchanged.
-    /// </summary>
-    public GeometricSection? Section { get; set; }
-
-    public Frame[] Frames
-    {
-        get => Structs.GetStructureElements<Frame>().ToArray();
-    }
-
-    public Sheeting[] Sheetings
-    {
-        get => Structs.GetStructureElements<Sheeting>().ToArray();
-    }
-
-    /// <summary>
-    /// Reads only Regions[0] and needs at least one region with four corners, indexed 0 to 3.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private void CreateFrames()
-    {
-        CreateBeam(Regions[0][0], Regions[0][1]);
-        CreateBeam(Regions[0][0], Regions[0][2]);
-        CreateBeam(Regions[0][1], Regions[0][2]);
-
-        CreateBeam(Regions[0][3], Regions[0][1]);
-
-        // Both centre members start at the region centre, which becomes an extra joint.
-        CreateBeam(Regions[0].Center, Regions[0][3]);
-        CreateBeam(Regions[0].Center, Regions[0][2]);
-    }
-
-    #endregion Public Properties
-
-    #region Private Methods
-
-    /// <summary>
-    /// Joints are added first. If the group is Imbedded they are removed after the beam, leaving
-    /// only the beam in the group.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private SteelBeam CreateBeam(Vector3d p1, Vector3d p2)
-    {
-        Structs.AddStructureElement(p1);
-        Structs.AddStructureElement(p2);
-
-        SteelBeam beam = new(p1, p2, Section);
-        beam.AddKeyWord(KeyWords.TrussElement);
-        Structs.AddStructureElement(beam);
-
-        if (Imbedded)
+        public SpaceBeamer():base()
         {
-            Structs.RemoveStructureElement(p1);
-            Structs.RemoveStructureElement(p2);
         }
-        return beam;
-    }
 
-    /// <summary>
-    /// Copies the surface shifted by the offset while updates are suspended, so it rebuilds once.
-    /// No section is copied here, so the result's Section stays null unless CopyProps sets it.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public override StructureGroup CreateCopy(CopyData data)
-    {
-        SpaceBeamer result = new();
-        result.CopyProps(this);
-
-        result.SuspendUpdate();
-
-        if (null != Surface)
-            result.Surface = new Surface4Edge(Surface.P1 + data.Offset,
-                Surface.P2 + data.Offset, Surface.P3 + data.Offset, Surface.P4 + data.Offset);
-
-        result.ResumeUpdate();
-
-        result.Imbedded = Imbedded;
-        result.Auto = Auto;
-
-        return result;
-    }
-
-    /// <summary>
-    /// Same as CreateCopy but keeps the surface in place.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public override StructureGroup CreateCopyProperties()
-    {
-        SpaceBeamer result = new();
-        result.CopyProps(this);
-
-        result.SuspendUpdate();
-
-        if (null != Surface)
-            result.Surface = new Surface4Edge(Surface.P1,
-                Surface.P2, Surface.P3, Surface.P4);
-
-        result.ResumeUpdate();
-
-        result.Imbedded = Imbedded;
-        result.Auto = Auto;
-
-        return result;
-    }
-
-    /// <summary>
-    /// After the surface moves, dependents are loaded, spanned and then cleared, in that order.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public override void Move(CopyData data)
-    {
-        if (null != Surface)
-            Surface = new Surface4Edge(Surface.P1 + data.Offset,
-                Surface.P2 + data.Offset, Surface.P3 + data.Offset, Surface.P4 + data.Offset);
-
-        Dependable.Load();
-        Dependable.Span();
-        Dependable.Clear();
-    }
-
-    /// <summary>
-    /// Same move modes and point prompts as SpaceTruss; the count of prompts sets how many points
-    /// are picked.
-    /// </summary>
-    public override MoveInfo MoveInfo => new()
-    {
+        public SpaceBeamer(params Surface4Edge[] regions):base()
         {
-            "Cord to Cord",
-            new()
+            Regions = regions;
+        }
+
+      
+
+        #endregion
+
+
+        internal override void CreateSampleElement()
+        {
+            this.CreateTruss(new Vector3d(), new Vector3d(0, 3000, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 0)); 
+        }
+
+        #region Methods
+
+        #region CreateTruss
+        public void CreateTruss(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            CNC.Lofts.Surface4PointLoft loft = new CNC.Lofts.Surface4PointLoft(p1, p2, p3, p4, null);
+
+            CreateTruss(loft);
+        }
+
+        public void CreateTruss(params Surface4Edge[] regions)
+        {
+            Regions = regions;
+            this.Update();
+        }
+        #endregion
+
+        /// <summary>
+        /// Walks every region's triangulation and creates one beam per distinct index pair. Regions
+        /// that return no compute data are skipped.
+        /// </summary>
+        protected override void UpdateStructureGroupsInner()
+        {
+            base.UpdateStructureGroupsInner();
+            var Surface= Regions.Select(p => p as SurfaceBase).ToArray();
+
+
+            // The cast throws when the selected design is not a Section. A null Section property
+            // leaves sec null, and CreateBeam's own null check handles it.
+            Section sec = (Section)Section?.SectionDesign;
+
+            sec?.CalculateCentroid();
+
+            for (int i = 0; i < Surface.Length; i++)
             {
-                "Select the origin point on the source element...",
-                "Select the destination point on the target element...",
-                "Select any point to specify the rotation angle about the X-axis of the truss element...",
-                "Select the second point to define the rotation angle about the X-axis of the truss element..."
+                ComputeData result = Surface[i].GetComputeData();
+
+
+                if (result == null)
+                {
+                    continue;
+                }
+
+                var uvnodes = result.UVNodes;
+                var nodes = result.Nodes;
+                var triangles = result.Triangles;
+
+                HashSet<Edge> edge_list= new HashSet<Edge>(new Edge.IEqualtyEdge());
+                List<Tuple<double, double, Vector2d, IFiniteElement>> ls = new List<Tuple<double, double, Vector2d, IFiniteElement>>();
+
+
+                for (int j = 0; j < triangles.Count(); j++)
+                {
+                    // Each entry is read as a pair of node indices (X, Y), and not as three
+                    // triangle corners.
+                    Vector2d item = triangles[j];
+
+                    var basestartnode = nodes[(int)item.X];
+                    var basestopnode = nodes[(int)item.Y];
+
+                    var startkeynode = uvnodes[(int)item.X];
+                    var stopkeynode = uvnodes[(int)item.Y];
+
+                    // The edge comparer decides whether a reversed pair counts as the same edge,
+                    // and so whether one beam or two are made.
+                    Edge edge = new Edge((int)item.X,(int)item.Y);
+
+                    if (edge_list.Contains(edge))
+                    {
+                        continue;
+                    }
+                    else
+                    {
+                        edge_list.Add(edge);
+                    }
+
+                    SteelBeam beam = CreateBeam(basestartnode, basestopnode);
+                    ls.Add(new Tuple<double, double, Vector2d, IFiniteElement>(startkeynode.X, stopkeynode.X,item, beam));
+                }
+                ElementList.AddElements(ls.Select(t => (StructureElement)t.Item4).ToArray(), FrameKey);
+
             }
-        },
+
+        }
+
+        private void UpdateElements()
         {
-            "Point to Point",
-            new()
+        }
+
+        private SteelBeam CreateBeam(Vector3d a, Vector3d b)
+        {
+            SteelBeam beam = new SteelBeam { Material = DefaultMaterials.defaultsteelmaterial };
+
+            if (Section != null)
             {
-                "Select the origin point on the source element...",
-                "Select the destination point on the target element..."
+                beam.Section = (GeometricSection)Section.SectionDesign;
             }
-        },
+
+            beam.Start = beam.CreateGlobalPointInside(new Structures.Structure3DPoint(a,false));
+            beam.End = beam.CreateGlobalPointInside(new Structures.Structure3DPoint(b, false));
+
+            return beam;
+        }
+
+        #endregion
+
+
+        #region Properties
+
+        public GeometricSection Section
         {
-            "Cord",
-            new()
-            {
-                "Select the origin point on the source element...",
-                "Select any point to specify the rotation angle about the X-axis of the truss element...",
-                "Select the second point to define the rotation angle about the X-axis of the truss element..."
+            get {
+              // The selector starts with the project's default hollow section.
+              return  sectionselector.Section;
             }
-        },
-        {
-            "Point",
-            new()
-            {
-                "Select the origin point on the source element."
+            set {
+                sectionselector.Section = value;
             }
         }
-    };
 
-    #endregion Private Methods
+        public ZENTEZO.Structures.StructureElements.Frames.Frame[] Frames
+        {
+            get
+            {
+                var result = allelements.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().ToArray();
 
-    #region Public Fields
+                if (result is ZENTEZO.Structures.StructureElements.Frames.Frame[] results)
+                {
+                    return results;
+                }
 
-    public static readonly string FrameKey;
-    public static readonly string SheetingKey;
+                return new Structures.StructureElements.Frames.Frame[0];
+            }
+        }
 
-    #endregion Public Fields
+
+        public Sheeting[] Sheetings
+        {
+            get
+            {
+                var result = allelements.OfType<ZENTEZO.Structures.StructureElements.Sheetings.Sheeting>().ToArray();
+
+                if (result is ZENTEZO.Structures.StructureElements.Sheetings.Sheeting[] results)
+                {
+                    return results;
+                }
+
+                return new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting[0];
+            }
+        }
+
+
+        #endregion
+
+
+        #region Copies / Move
+
+
+        public override void Move(CopyData data)
+        {
+        }
+
+        /// <summary>
+        /// The beamer with this one's section on copies of its regions moved by the copy; the
+        /// copier fills it with the copies of its members.
+        /// </summary>
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            var g = (SpaceBeamer)CreateCopyProperties();
+            g.Regions = Array.ConvertAll(Regions, r => (Surface4Edge)r.CreateCopy());
+            foreach (var region in g.Regions)
+            {
+                foreach (var point in region.GetEdges().SelectMany(e => e.GetEdgePoints()))
+                    point.pos = data.TransformVector(point.pos);
+                region.CreateCurves();
+            }
+            data.SetNewGroup(g);
+            return g;
+        }
+
+        public override StructureGroup CreateCopyProperties()
+        {
+            return new SpaceBeamer()
+            {
+                sectionselector = (FrameSections.SectionSelector)sectionselector.Clone(),
+                Regions = Regions,
+            };
+        }
+        #endregion
+
+        #region MoveInfo
+
+        public override MoveInfo MoveInfo => base.MoveInfo;
+        #endregion
+    }
+
+    public abstract partial class SpaceShapeBase : StructureGroup, IcontainShapes
+    {
+        public  Surface4Edge[] Regions=new Surface4Edge[0];
+
+        #region IcontainShapes
+        public EdgeBase[] getedges()
+        {
+            return Regions.SelectMany(p => p.GetEdges()).ToArray();
+        }
+
+        public void calculateboundinfo()
+        {
+        }
+
+        public ShapeBase[] GetShapes()
+        {
+            // Only the first region is returned, and an empty Regions array throws here.
+            return new ShapeBase[1] { Regions[0] };
+        }
+        #endregion
+
+        #region Constructor
+        protected SpaceShapeBase()
+        {
+            
+        }
+        #endregion
+
+        
+    }
+
+
 }

@@ -1,460 +1,659 @@
-using System.Collections.Generic;
+using Microsoft.Win32;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SectionDesigner;
+using ZENTEZO.SolidL;
+
 
 namespace ZENTEZO.Structures.StructureGroups.Stairs
 {
-    public partial class Stair : StructureGroups.StructureGroup
+    public partial class Stair : StructureGroup
     {
-        /// <summary>
-        /// Keys are resolved once per type from SKeyStore; instances only compare or assign these
-        /// cached integers.
-        /// </summary>
-        static int mainkey, sahanlıkfirst, sahanlıkend, basamakkey, steelplatekey;
-        static Stair()
-        {
-            mainkey = SKeyStore.GetKey(43612);
-            sahanlıkfirst = SKeyStore.GetKey(43640);
-            sahanlıkend = SKeyStore.GetKey(43670);
-            basamakkey = SKeyStore.GetKey(43696);
-            steelplatekey = SKeyStore.GetKey(43720);
-        }
+        // The supports of its foot and its head, free until its editor's panels hold them.
+        internal NodeRestraint bottomrestraint = new NodeRestraint(false, false, false, false, false, false);
+        internal NodeRestraint toprestraint = new NodeRestraint(false, false, false, false, false, false);
+
+        #region Fields
+
+        private float deadload = 0.0f;
+        private float liveload = 0;
+        private float h = 3.0f;
+
+        private bool l1visible = true;
+        private float l1 = 3.0f;
+
+        private bool l2visible = true;
+        private float l2 = 4.0f;
+        private float witdh = 1.3f;
+
+        private float stepheight = 0.16f;
+        private float firststepofset = 0.2f;
+        private float laststepofset = 0.2f;
+
+        internal SectionSelector basamaksectionselector = SectionSelector.FromCatalogue("Angle", "L50X5");
+        internal SectionSelector sectionselector = SectionSelector.FromCatalogue("Tapper_Channel", "UPN200");
+        private static string mainkey = "mainprofiles";
+        internal static string sahanlıkfirst = "sahanlıkfirst";
+        internal static string sahanlıkend = "sahanlıkend";
+        private static string basamakkey = "basamaklar";
+
+        private static string steelplatekey = "steelplates";
+
+        internal bool ischangedirout;
+
+        private Vector3d p1, p2;
+
+        #endregion
+
+
+
+        #region Constructors
+
         public Stair()
         {
-
         }
-        /// <summary>
-        /// Builds the whole stair at once from two plan points and a height, the same path the
-        /// update and copy methods take.
-        /// </summary>
-        public Stair(Graphics.Vector3d p1, Graphics.Vector3d p2, float h)
+
+        public Stair(Vector3d p1,Vector3d p2,float h)
         {
             CreateStair(p1, p2, h);
         }
-        /// <summary>
-        /// Sample preview: places a stair 3000 long and 1500 high, lifted 3000 in Z, then forces 3D
-        /// parts visible while it updates.
-        /// </summary>
+
+
         internal override void CreateSampleElement()
         {
-            SetSampleElementTransform(new Graphics.Vector3d(0, 0, 3000));
-            CreateStair(new Graphics.Vector3d(), new Graphics.Vector3d(3000, 0, 0), 1500);
-            // The previous visibility flag is restored on both the normal and the exception path,
-            // so a failed sample build does not leave 3D parts switched on.
-            bool old = ModelObjectsManager.Is3dPartsVisible;
-            try
-            {
-                ModelObjectsManager.Is3dPartsVisible = true;
-                UpdateStructureGroups();
-                GetCalculationModel();
-                ModelObjectsManager.Is3dPartsVisible = old;
-            }
-            catch (System.Exception ex)
-            {
-                // Exceptions are passed to the environment handler and not rethrown, so a failed
-                // sample leaves the stair partly built.
-                Gui.ZentezoEnvironment.Exceptionhandler(ex);
-                ModelObjectsManager.Is3dPartsVisible = old;
-            }
+            CreateStair(new Vector3d(), new Vector3d(4, 3, 0), 3);
+            DeadLoad = 4;
         }
-        /// <summary>
-        /// Menü itemi tipi
-        /// </summary>
+
+        #endregion
+
+
+
+        #region Properties
+
+
         public override string MenuGroupType
         {
             get
             {
-                return Localization.ZENTEZOStrings.GetString(SKeyStore.GetKey(1502), Language.LocalizationManager.CurrentLanguage);
+                return TreeElementOrder.Mainprofiles;
             }
         }
-        public FiniteElements.NodeRestraint BottomRestraint { get; set; }
-        public FiniteElements.NodeRestraint TopRestraint { get; set; }
-        /// <summary>
-        /// Tapered step section: 80 deep at the start and 5 deep at the far end, over the given
-        /// step width. For example, a width of 300 gives points at y = ±40 at z = 0 and y = ±2.5 at
-        /// z = 300.
-        /// </summary>
-        private SectionDesigner.GeometricSection getbasamaksection(float basamakgeneişliği)
+
+        public NodeRestraint BottomRestraint
         {
-            float bt = 80, bb = 5;
-            SectionDesigner.SectionPoint p1 = new SectionDesigner.SectionPoint(
-                new Graphics.Vector3d(0, bt / 2, 0), Graphics.Vector3d.Zero);
-            SectionDesigner.SectionPoint p2 = new SectionDesigner.SectionPoint(
-                new Graphics.Vector3d(0, bb / 2, basamakgeneişliği), new Graphics.Vector3d(0, 0, basamakgeneişliği));
-            SectionDesigner.SectionPoint p3 = new SectionDesigner.SectionPoint(
-                new Graphics.Vector3d(0, bb / -2, basamakgeneişliği), new Graphics.Vector3d(0, 0, basamakgeneişliği));
-            SectionDesigner.SectionPoint p4 = new SectionDesigner.SectionPoint(
-                new Graphics.Vector3d(0, bt / -2, 0), Graphics.Vector3d.Zero);
-            SectionDesigner.SectionContainerContur con =
-                new SectionDesigner.SectionContainerContur("BasamakSection", p1, p2, p3, p4);
-            return con;
-        }
-        #region properties
-        public float BaseLevel { get; set; }
-        public float DeadLoad { get; set; }
-        public float LiveLoad { get; set; }
-        public float H { get; set; }
-        /// <summary>
-        /// The setter ignores its value; visibility is always derived from L1 being non-zero.
-        /// </summary>
-        public bool L1Visible { get { return L1 != 0; } set { } }
-        public float L1 { get; set; }
-        /// <summary>
-        /// The setter ignores its value; visibility is always derived from L2 being non-zero.
-        /// </summary>
-        public bool L2Visible { get { return L2 != 0; } set { } }
-        public float L2 { get; set; }
-        public float Witdh { get; set; }
-        public float StepHeight { get; set; }
-        public float FirstStepOfset { get; set; }
-        public float LastStepOfset { get; set; }
-        public FrameSections.SectionSelector BasamakSectionSelector { get; set; }
-        public FrameSections.SectionSelector SectionSelector { get; set; }
-        #endregion
-        /// <summary>
-        /// The order matters: lines come first, then step line info, step info, step lines, step
-        /// points, landings and finally the parts, because each stage reads the fields the one
-        /// before it filled.
-        /// </summary>
-        public void CreateStair(Graphics.Vector3d p1, Graphics.Vector3d p2, float h)
-        {
-            H = h;
-            CreateLines(p1, p2);
-            CalculateBasamakLineInfo();
-            CalculateBasamakInfo();
-            CreateBasamakLine();
-            CreateBasmakPoints();
-            CreateSahanlıks();
-            createparts();
+            get { return bottomrestraint; }
+            set { bottomrestraint = value; }
         }
 
+        public NodeRestraint TopRestraint
+        {
+            get { return toprestraint; }
+            set { toprestraint = value; }
+        }
+
+        private GeometricSection GetSectionByHeight(float height)
+        {
+            return null;
+        }
+
+
+
+        public float BaseLevel { get; set; } = 0;
+        public float DeadLoad { get => deadload; set => deadload = value; }
+        public float LiveLoad { get => liveload; set => liveload = value; }
+    
+
+        public float H { get => h; set => h = value; }
+
+        public bool L1Visible
+        {
+            get
+            {
+                return l1visible;
+            }
+            set
+            {
+                l1visible = value;
+            }
+        }
+        public float L1
+        {
+            get
+            {
+                return l1;
+            }
+            set
+            {
+                l1 = value;
+            }
+        }
+
+        public bool L2Visible
+        {
+            get
+            {
+                return l2visible;
+            }
+            set
+            {
+                l2visible = value;
+            }
+        }
+        public float L2
+        {
+            get
+            {
+                return l2;
+            }
+            set
+            {
+                l2 = value;
+            }
+        }
+
+        public float Witdh { get => witdh; set => witdh = value; }
+        public float StepHeight { get => stepheight; set => stepheight = value; }
+        public float FirstStepOfset { get => firststepofset; set => firststepofset = value; }
+        public float LastStepOfset { get => laststepofset; set => laststepofset = value; }
+        public SectionSelector BasamakSectionSelector { get => basamaksectionselector; set => basamaksectionselector = value; }
+        public SectionSelector SectionSelector { get => sectionselector; set => sectionselector = value; }
+        #endregion
+
+        #region Methods
+
+
         /// <summary>
-        /// Updating rebuilds everything from the stored P1, P2 and H instead of patching the
-        /// existing parts.
+        /// The flight climbs from p1 to p2 raised by h: two main profiles Witdh apart, one step
+        /// between them on them at each rise of about StepHeight (equally spaced between the step
+        /// offsets), and the landings L1 before the flight and L2 after it.
         /// </summary>
+        public void CreateStair(Vector3d p1, Vector3d p2, float h)
+        {
+            this.p1 = p1;
+            this.p2 = p2;
+            this.h = h;
+            UpdateStructureGroups();
+        }
+
         protected override void UpdateStructureGroupsInner()
         {
-            CreateStair(P1, P2, H);
-           
-        }
-        /// <summary>
-        /// Both landings have to exist before the finite elements and plates are built, which read
-        /// them.
-        /// </summary>
-        private void createparts()
-        {
-            CreateFirstsahanlık(Sahanlık1Point, dirout, dir);
-
-            Createendsahanlık(Sahanlık2Point, dirout, dir);
-            CreateFiniteElements();
-            CreateSteelPlates();
-        }
-        public override void CreateFiniteElement()
-        {
-            CreateStair(P1, P2, H);
+            base.UpdateStructureGroupsInner();
+            UpdateSteps();
+            UpdateLandings();
+            CreateLoads();
         }
 
         /// <summary>
-        /// Step restraints come from BottomRestraint when BasamakRestraint is set, and otherwise
-        /// from the model's base restraint. Nothing is applied to the steps when BottomRestraint is
-        /// null.
+        /// The flight's plan direction and the half-width vector to its left side.
         /// </summary>
-        private void SetRestraint()
+        private void GetAxes(out Vector3d dir, out Vector3d side)
         {
-            if (BottomRestraint != null)
+            dir = new Vector3d(p2.X - p1.X, p2.Y - p1.Y, 0).Normalize();
+            side = new Vector3d(0, 0, 1).Cross(dir).Normalize() * (witdh * Metre / 2);
+        }
+
+        private static SteelBeam CreateBeam(Vector3d start, Vector3d end, SectionSelector selector)
+        {
+            return new SteelBeam(start, end, selector?.Section, DefaultMaterials.defaultsteelmaterial);
+        }
+
+        /// <summary>
+        /// The steps are laid in plan from FirstStepOfset after the flight's foot to LastStepOfset
+        /// before its head, equally spaced, each on the main profiles: with h = 3 and StepHeight
+        /// 0.16 the run between the offsets is split in 19 and there are 18 steps.
+        /// </summary>
+        private void UpdateSteps()
+        {
+            GetAxes(out Vector3d dir, out Vector3d side);
+            var top = p2 + new Vector3d(0, 0, h);
+            ElementList.AddElements(new StructureElement[] { CreateBeam(p1 + side, top + side, sectionselector), CreateBeam(p1 - side, top - side, sectionselector) }, mainkey);
+
+            int rises = Math.Max(1, (int)Math.Round(h / (stepheight * Metre)));
+            double run = new Vector3d(p2.X - p1.X, p2.Y - p1.Y, 0).Length - (firststepofset + laststepofset) * Metre;
+            var steps = new StructureElement[rises - 1];
+            for (int i = 1; i < rises; i++)
             {
-                foreach (var item in basamaklist)
+                var along = firststepofset * Metre + run * i / rises;
+                var p = p1 + dir * along + new Vector3d(0, 0, h * along / (run + (firststepofset + laststepofset) * Metre));
+                steps[i - 1] = CreateBeam(p + side, p - side, basamaksectionselector);
+            }
+            ElementList.AddElements(steps, basamakkey);
+        }
+
+        /// <summary>
+        /// Each landing is two side beams along the flight's direction: L1 long before its foot,
+        /// L2 long after its head at the top.
+        /// </summary>
+        private void UpdateLandings()
+        {
+            GetAxes(out Vector3d dir, out Vector3d side);
+            var top = p2 + new Vector3d(0, 0, h);
+            if (L1Visible && l1 > 0)
+                ElementList.AddElements(new StructureElement[] { CreateBeam(p1 - dir * (l1 * Metre) + side, p1 + side, sectionselector), CreateBeam(p1 - dir * (l1 * Metre) - side, p1 - side, sectionselector) }, sahanlıkfirst);
+            if (L2Visible && l2 > 0)
+                ElementList.AddElements(new StructureElement[] { CreateBeam(top + side, top + dir * (l2 * Metre) + side, sectionselector), CreateBeam(top - side, top + dir * (l2 * Metre) - side, sectionselector) }, sahanlıkend);
+        }
+
+        private void CopySection(Frame source, Frame target, PlaneD plane)
+        {
+        }
+
+        private void CopyFrame(Frame source, Frame target)
+        {
+
+        }
+
+        private void CreateLabels(Vector3d p1, Vector3d p2, Vector3d p3)
+        {
+        }
+
+        private void CreateLoft(Vector3d p1, Vector3d p2, Vector3d p3)
+        {
+        }
+
+
+
+        public override void Move(ZENTEZO.Structures.CopyOperations.CopyData data)
+        {
+            CreateStair(data.Matrix.Transform(p1), data.Matrix.Transform(p2), h);
+        }
+
+        public override Structures.MoveInfo MoveInfo
+        {
+            get
+            {
+                return new Structures.MoveInfo();
+            }
+        }
+
+        /// <summary>
+        /// Deep-copies every frame, optionally transforms it, and then rebuilds the rigid links so
+        /// they point at the cloned frames rather than the originals.
+        /// </summary>
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            Stair clone = new Stair();
+
+
+            try
+            {
+                for (int i = 0; i < Beams.Count; i++)
                 {
-                    if (BasamakRestraint)
+                    var Beam = ObjectCopier.Copy<SteelBeam>(Beams[i]);
+
+                    if (data.TranformationMatrix != null)
                     {
-                        NodeRestraint temp = new NodeRestraint(IsGlobal, BottomRestraint.LocalMatrice.Clone());
-                        item.SetRestraint(temp);
-                    }
-                    else
-                    {
-                        NodeRestraint temp = ModelObjectsManager.BaseRestraint.Clone();
-                        item.SetRestraint(temp);
-                    }
-                }
-            }
-            // Throws if basamaklist is empty; it needs at least one step and one landing.
-            Basamak sonbasamak = basamaklist[basamaklist.Count - 1];
-            var sondugum = sonbasamak.Nodes[1];
-            var transylist = sahanlıklist[0].GetNodes();
-            // An extra member 2 units long, pointing down from the last step's end node, carries
-            // the support restraint.
-            Basamak novabasamak = new Basamak(sondugum, new Graphics.Vector3d(0, 0, -2));
-            novabasamak.Beam.Section = basamaklist[0].Beam.Section;
-            novabasamak.Material = basamaklist[0].Material;
-            sonbasamak.AddConnectedElement(novabasamak);
 
-            // Only the translation directions restrained at the last step's node are copied from
-            // BottomRestraint. Nothing is copied when BottomRestraint is null.
-            var trnsy = sondugum.GetTranslationRestraints();
-            foreach (int item in trnsy)
-            {
-                if (BottomRestraint == null)
-                    break;
-                FiniteElements.NodeRestraint nr = new NodeRestraint(IsGlobal);
-                nr.SetRestraint(item, BottomRestraint.GetRestraint(item));
-                novabasamak.Nodes[0].SetRestraints(nr);
-            }
-            // The supporting node ends with its translation restraints filled depending on how
-            // many were copied: one adds the landing's translations, none calls greaterthenone
-            // with 2, and more than two calls it with 1. Rotations come from the base restraint in
-            // the first two cases.
-            if (novabasamak.Nodes[0].TranslationRestraintCount() == 1)
-            {
-                novabasamak.Nodes[0].SetRestraints(transylist[0].TranslationRestraintInfo);
-                novabasamak.Nodes[0].SetRestraints(ModelObjectsManager.BaseRestraint.Rx, ModelObjectsManager.BaseRestraint.Ry, ModelObjectsManager.BaseRestraint.Rz);
-            }
-            if (novabasamak.Nodes[0].TranslationRestraintCount() == 0)
-            {
+                        // The work plane and the transform are rebuilt for every frame. If the
+                        // plane yields no coordinate system, the frame is copied untransformed.
+                        CoordinateSystem2d worldcoordinatesystem = data.Work.WorkplainGeometricPlane.ToCoordinateSystem2d();
 
-                greaterthenone(novabasamak, transylist, 2);
-                novabasamak.Nodes[0].SetRestraints(ModelObjectsManager.BaseRestraint.Rx, ModelObjectsManager.BaseRestraint.Ry, ModelObjectsManager.BaseRestraint.Rz);
-            }
-            if (novabasamak.Nodes[0].TranslationRestraintCount() > 2)
-            {
-                greaterthenone(novabasamak, transylist, 1);
+                        ZENTEZO.Structures.Structure3DTransform copyOperationMatrix = new ZENTEZO.Structures.Structure3DTransform(data.TranformationMatrix);
 
-            }
-        }
-        /// <summary>
-        /// Plates sit 15 units off the step nodes along Y, one pair per step of the first band,
-        /// each pair making two triangles (a repeated corner) between consecutive steps.
-        /// </summary>
-        private void CreateSteelPlates()
-        {
-            float thickness = 15;
-            Basamak fbasamak = BasamakLines_Table[0][0, 0];
-            Graphics.Vector3d oldpoint = fbasamak.Nodes[1].Location - new Graphics.Vector3d(0, thickness, 0);
-            for (int i = 0; i < FirstBands[0]; i++)
-            {
-                Graphics.Vector3d point1 = BasamakLines_Table[0][i, 0].Nodes[1].Location -
-                     new Graphics.Vector3d(0, thickness, 0);
-
-                Graphics.Vector3d point2 = BasamakLines_Table[0][i, 0].Nodes[0].Location -
-                     new Graphics.Vector3d(0, thickness, 0);
-
-                SteelPlate sp = new SteelPlate(point2, point1, oldpoint, oldpoint);
-                sp.CreateFiniteElement();
-                sp.IsVisibleFiniteElementOnTheScene = false;
-                Structure.AddStructureGroup(sp);
-                sp = new SteelPlate(oldpoint, point1, point2, point2);
-                sp.CreateFiniteElement();
-                sp.IsVisibleFiniteElementOnTheScene = false;
-                Structure.AddStructureGroup(sp);
-                // oldpoint moves to this step's start node so the next step's plate joins up with
-                // this one.
-                oldpoint = BasamakLines_Table[0][i, 0].Nodes[0].Location + new Graphics.Vector3d(0, -thickness, 0);
-            }
-
-            // Closes the flight against the first landing point with two triangles, one on each
-            // side at +15 and −15 in Y.
-            Basamak son = BasamakLines_Table[FirstBands.Length - 1][FirstBands[FirstBands.Length - 1] - 1, 0];
-
-            SteelPlate spp = new SteelPlate
-                (son.Nodes[1].Location + new Graphics.Vector3d(0, thickness, 0),
-                son.Nodes[0].Location + new Graphics.Vector3d(0, thickness, 0),
-                Sahanlık1Point + new Graphics.Vector3d(0, thickness, 0), Sahanlık1Point + new Graphics.Vector3d(0, thickness, 0));
-            spp.CreateFiniteElement();
-            spp.IsVisibleFiniteElementOnTheScene = false;
-            Structure.AddStructureGroup(spp);
-            SteelPlate sppp = new SteelPlate
-                (son.Nodes[1].Location - new Graphics.Vector3d(0, thickness, 0),
-                son.Nodes[0].Location - new Graphics.Vector3d(0, thickness, 0),
-                Sahanlık1Point - new Graphics.Vector3d(0, thickness, 0), Sahanlık1Point - new Graphics.Vector3d(0, thickness, 0));
-            sppp.CreateFiniteElement();
-            sppp.IsVisibleFiniteElementOnTheScene = false;
-            Structure.AddStructureGroup(sppp);
-        }
-        /// <summary>
-        /// The left and right main beams are aligned to the same plane in opposite directions so
-        /// the steps meet both of them.
-        /// </summary>
-        private void AlingMainFrames(StructureElements.Frames.Frame frameleft, StructureElements.Frames.Frame framerigh, Graphics.PlaneD alingplane)
-        {
-            frameleft.Align = new FrameAlingers.CurvatureAlingment_Rft(alingplane, FrameAlingers.AlingmentDirection.Left, true);
-
-            frameleft.Align.ApplyAlignToFrame();
-
-            framerigh.Align = new FrameAlingers.CurvatureAlingment_Rft(alingplane, FrameAlingers.AlingmentDirection.Right, true);
-            framerigh.Align.ApplyAlignToFrame();
-        }
-        private void createbasamak(StructureElements.Frames.Frame beam1, StructureElements.Frames.Frame beam2)
-        {
-
-            basamaklist = new List<Basamak>();
-
-            Graphics.Vector3d dirup = new Graphics.Vector3d(0, 0, 1);
-            // The alignment plane sits at half the Z of the first node of the top step line.
-            float hupper = BasamakLines_Table[BasamakLines_Table.Length - 1][0, 0].Nodes[0].Z / 2;
-
-            // The alignment plane is built as horizontal at height hupper from an up normal.
-            AlingMainFrames(beam1, beam2, new Graphics.PlaneD(dirup, dirup, dirup, new Graphics.Vector3d(0, 0, hupper)));
-
-            for (int i = 0; i < BasamakLines_Table.Length; i++)
-            {
-                for (int h = 0; h < FirstBands[i]; h++)
-                {
-                    // On the first step line, the first step is embedded and aligned onto the two
-                    // main beams. Later steps are made through CreatePlates.
-                    if (i == 0)
-                    {
-                        if (h > 0)
+                        if (worldcoordinatesystem != null)
                         {
-                            CreatePlates(BasamakLines_Table[i], h, beam1, beam2);
-                        }
-                        else
-                        {
-                            Basamak bsm = BasamakLines_Table[i][h, 0];
-                            bsm.IsEmbeded = true;
-                            bsm.Material = BasamakSectionSelector.Material;
-                            bsm.Beam.Section = (SectionDesigner.GeometricSection)BasamakSectionSelector.Section.Clone();
-                            AlingmentParameter[] aps = bsm.Align.GetAlingInfos(false);
-                            aps[0].To = beam1;
-                            aps[1].To = beam2;
-                            bsm.Align.AlingParameters = aps;
+                            var point3d = Beam.Start.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.Start = Beam.CreateGlobalPointInside(point3d);
+
+                            point3d = Beam.End.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.End = Beam.CreateGlobalPointInside(point3d);
                         }
                     }
-                    else
+
+                    clone.Beams.Add(Beam);
+
+                    // Each copied frame is chained to the one before it in the same list. A
+                    // failure to link is ignored and the copy carries on.
+                    if (i - 1 >= 0)
                     {
-                        // On later lines, the first step aligns its Up points to the upper plane
-                        // of the last step pair of the line before, which chains the flights
-                        // together.
-                        if (h > 0)
-                        {
-                            CreatePlates(BasamakLines_Table[i], h, BasamakLines_Table[i - 1][BasamakLines_Table[i - 1].Length - 1, 0], BasamakLines_Table[i - 1][BasamakLines_Table[i - 1].Length - 1, 1]);
-                        }
-                        else
-                        {
-                            Basamak bsm = BasamakLines_Table[i][h, 0];
-                            bsm.IsEmbeded = true;
-                            bsm.Material = BasamakSectionSelector.Material;
-                            bsm.Beam.Section = (SectionDesigner.GeometricSection)BasamakSectionSelector.Section.Clone();
-                            AlingmentParameter[] aps = bsm.Align.GetAlingInfos(false);
-                            aps[0].To = BasamakLines_Table[i - 1][BasamakLines_Table[i - 1].Length - 1, 0];
-                            aps[0].From = Basamak.AlingPoints.Up1;
-                            aps[0].ToPlaneInfo = PlaneInfo.Up;
-                            aps[1].To = BasamakLines_Table[i - 1][BasamakLines_Table[i - 1].Length - 1, 1];
-                            aps[1].From = Basamak.AlingPoints.Up2;
-                            aps[1].ToPlaneInfo = PlaneInfo.Up;
-                            bsm.Align.AlingParameters = aps;
-                        }
+
+
+                            try
+                            {
+                                Beam.AddPredecessor(clone.Beams[i - 1]);
+                            }
+                            catch (Exception e)
+                            {
+
+                            }
                     }
                 }
-                // basamaklist collects both members of every step pair, two entries for each step.
-                for (int h = 0; h < BasamakLines_Table[i].Count; h++)
+
+
+                for (int i = 0; i < Sahanlık2.Count; i++)
                 {
-                    basamaklist.Add(BasamakLines_Table[i][h, 0]);
-                    basamaklist.Add(BasamakLines_Table[i][h, 1]);
+                    var Beam = ObjectCopier.Copy<SteelBeam>(Sahanlık2[i]);
+
+                    if (data.TranformationMatrix != null)
+                    {
+
+                        CoordinateSystem2d worldcoordinatesystem = data.Work.WorkplainGeometricPlane.ToCoordinateSystem2d();
+
+                        ZENTEZO.Structures.Structure3DTransform copyOperationMatrix = new ZENTEZO.Structures.Structure3DTransform(data.TranformationMatrix);
+
+                        if (worldcoordinatesystem != null)
+                        {
+                            var point3d = Beam.Start.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.Start = Beam.CreateGlobalPointInside(point3d);
+
+                            point3d = Beam.End.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.End = Beam.CreateGlobalPointInside(point3d);
+                        }
+                    }
+
+                    clone.Sahanlık2.Add(Beam);
+
+                    if (i - 1 >= 0)
+                    {
+
+                            try
+                            {
+                                Beam.AddPredecessor(clone.Sahanlık2[i - 1]);
+
+
+
+                            }
+                            catch (Exception e)
+                            {
+
+                            }
+                        
+
+                    }
                 }
+
+
+                for (int i = 0; i < Sahanlık1.Count; i++)
+                {
+                    var Beam = ObjectCopier.Copy<SteelBeam>(Sahanlık1[i]);
+
+                    if (data.TranformationMatrix != null)
+                    {
+
+                        CoordinateSystem2d worldcoordinatesystem = data.Work.WorkplainGeometricPlane.ToCoordinateSystem2d();
+
+                        ZENTEZO.Structures.Structure3DTransform copyOperationMatrix = new ZENTEZO.Structures.Structure3DTransform(data.TranformationMatrix);
+
+                        if (worldcoordinatesystem != null)
+                        {
+                            var point3d = Beam.Start.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.Start = Beam.CreateGlobalPointInside(point3d);
+
+                            point3d = Beam.End.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.End = Beam.CreateGlobalPointInside(point3d);
+                        }
+                    }
+
+                    clone.Sahanlık1.Add(Beam);
+
+                    if (i - 1 >= 0)
+                    {
+                            try
+                            {
+                                Beam.AddPredecessor(clone.Sahanlık1[i - 1]);
+
+
+                            }
+                            catch (Exception e)
+                            {
+
+                            }
+
+                    }
+                }
+
             }
-            // After alignment, the connections on the two main beams are cleared so the beams keep
-            // no links to the old step elements.
-            foreach (var item in Structure.StructureGroups)
+            catch (Exception ee)
             {
-                if (item.KeyID == beam1.KeyID)
-                {
-                    item.RemoveAllConnectedElements();
-                }
-                if (item.KeyID == beam2.KeyID)
-                {
-                    item.RemoveAllConnectedElements();
-                }
+                throw;
             }
+
+            // Rigid links are remapped by index. Each end is found in the original list and the
+            // frame at the same position in the clone is used. If a reference is in none of the
+            // three lists, that end stays null. An exception earlier in the try block is passed on
+            // to the caller.
+            foreach (var rigidlink in FinElements.Rigids)
+            {
+                var a = ((ZENTEZO.Structures.StructureElements.Frames.Frame)rigidlink.StartReference);
+                var b = ((ZENTEZO.Structures.StructureElements.Frames.Frame)rigidlink.EndReference);
+
+                ZENTEZO.Structures.StructureElements.Frames.Frame st = null;
+                ZENTEZO.Structures.StructureElements.Frames.Frame en = null;
+
+                if (Beams.Contains(a))
+                {
+                    st = clone.Beams[Beams.IndexOf(a)];
+                }
+                else if (Sahanlık1.Contains(a))
+                {
+                    st = clone.Sahanlık1[Sahanlık1.IndexOf(a)];
+                }
+                else if (Sahanlık2.Contains(a))
+                {
+                    st = clone.Sahanlık2[Sahanlık2.IndexOf(a)];
+                }
+
+
+                if (Beams.Contains(b))
+                {
+                    en = clone.Beams[Beams.IndexOf(b)];
+                }
+                else if (Sahanlık1.Contains(b))
+                {
+                    en = clone.Sahanlık1[Sahanlık1.IndexOf(b)];
+                }
+                else if (Sahanlık2.Contains(b))
+                {
+                    en = clone.Sahanlık2[Sahanlık2.IndexOf(b)];
+                }
+
+
+                clone.FinElements.Rigids.Add(new ZENTEZO.FiniteElements.RigidLink(st, en, false));
+            }
+
+
+
+            // The loads are a shallow list copy, so the clone shares the same LinearLoad objects
+            // with the source.
+            clone.FinElements.Loads = FinElements.Loads.ToList();
+            // This rebuild clears and reassigns the clone's element data, including the rigid
+            // links added just above.
+            clone.CreateFiniteElement();
+
+            return clone;
         }
-        /// <summary>
-        /// A landing is two frames running from the center point outward to each side, over the
-        /// step width plus the first offset. The sides are projected onto a vertical plane through
-        /// the center.
-        /// </summary>
-        private void CreateFirstsahanlık(Graphics.Vector3d stairfirst, Graphics.Vector3d dirout, Graphics.Vector3d dir)
-        {
 
-            Graphics.Vector3d left = stairfirst + dirout * H + dir * (StepWidth + FirstStepOfset),
-                right = stairfirst + dirout * H - dir * (StepWidth + FirstStepOfset),
-                dirup1 = new Graphics.Vector3d(0, 0, 1),
-                point = stairfirst + dirout * H;
-
-            Graphics.PlaneD plane = new Graphics.PlaneD(stairfirst + dirout * H, stairfirst + dirout * H + dir * (StepWidth + FirstStepOfset), dirup1);
-            plane.IntersectLine(left - dirup1, left + dirup1, out left);
-            plane.IntersectLine(right - dirup1, right + dirup1, out right);
-
-            sahanlıklist.Add(new StructureElements.Frames.Frame(left, point, FrameSections.SectionSelector.SampleSelectorSquarBig));
-            sahanlıklist.Add(new StructureElements.Frames.Frame(point, right, FrameSections.SectionSelector.SampleSelectorSquarBig));
-        }
-        /// <summary>
-        /// Same as the first landing, but it uses LastStepOfset.
-        /// </summary>
-        private void Createendsahanlık(Graphics.Vector3d stairend, Graphics.Vector3d dirout, Graphics.Vector3d dir)
-        {
-            Graphics.Vector3d left = stairend + dirout * H + dir * (StepWidth + LastStepOfset),
-                  right = stairend + dirout * H - dir * (StepWidth + LastStepOfset),
-                  dirup1 = new Graphics.Vector3d(0, 0, 1),
-                  point = stairend + dirout * H;
-
-            Graphics.PlaneD plane = new Graphics.PlaneD(stairend + dirout * H, stairend + dirout * H + dir * (StepWidth + LastStepOfset), dirup1);
-            plane.IntersectLine(left - dirup1, left + dirup1, out left);
-            plane.IntersectLine(right - dirup1, right + dirup1, out right);
-
-            sahanlıklist.Add(new StructureElements.Frames.Frame(left, point, FrameSections.SectionSelector.SampleSelectorSquarBig));
-            sahanlıklist.Add(new StructureElements.Frames.Frame(point, right, FrameSections.SectionSelector.SampleSelectorSquarBig));
-        }
-        /// <summary>
-        /// The copy is rebuilt from the transformed P1 and P2 with the same H; other properties are
-        /// not copied here.
-        /// </summary>
-        public override StructureGroup CreateCopy(CopyOperations.CopyData data)
-        {
-            Stair str = new Stair();
-            Graphics.Vector3d p1 = P1.Clone();
-            Graphics.Vector3d p2 = P2.Clone();
-            Graphics.Vector3d.Transform(ref p1, data.Matrix);
-            Graphics.Vector3d.Transform(ref p2, data.Matrix);
-            str.CreateStair(p1, p2, H);
-            return str;
-        }
-        /// <summary>
-        /// Copies parameters only and builds no geometry; selectors and restraints are left unset.
-        /// </summary>
         public override StructureGroup CreateCopyProperties()
         {
-            Stair xx = new Stair();
-            xx.ReferancePoint = ReferancePoint;
-            xx.DeadLoad = DeadLoad;
-            xx.LiveLoad = LiveLoad;
-            xx.BaseLevel = BaseLevel;
-            xx.L1 = L1;
-            xx.L2 = L2;
-            xx.H = H;
-            xx.Witdh = Witdh;
-            xx.LengthSegment = LengthSegment;
-            xx.StepWidth = StepWidth;
-            xx.StepHeight = StepHeight;
-            xx.FirstStepOfset = FirstStepOfset;
-            xx.LastStepOfset = LastStepOfset;
-            return xx;
-        }
-        /// <summary>
-        /// After rebuilding at the new place, each step's alignment is checked again against the
-        /// new beams.
-        /// </summary>
-        public override void Move(CopyOperations.CopyData data)
-        {
-            Graphics.Vector3d p1 = P1.Clone();
-            Graphics.Vector3d p2 = P2.Clone();
-            Graphics.Vector3d.Transform(ref p1, data.Matrix);
-            Graphics.Vector3d.Transform(ref p2, data.Matrix);
+           // After the object copy, the scalar settings are assigned again explicitly. The section
+           // selectors are copied separately, so the clone does not share them with the source.
+           Stair clone= ObjectCopier.Copy<Stair>(this);
 
-            CreateStair(p1, p2, H);
-            UpdateStructureGroups();
-            foreach (var item in basamaklist)
-            {
-                item.Align.CheckAligmentStatus(false);
-            }
+            clone.DeadLoad = deadload;
+            clone.LiveLoad = liveload;
+            clone.H = h;
+
+            clone.L1Visible = l1visible;
+            clone.L1 = l1;
+
+            clone.L2Visible = l2visible;
+            clone.L2 = l2;
+            clone.Witdh = witdh;
+
+            clone.StepHeight = stepheight;
+            clone.FirstStepOfset = firststepofset;
+            clone.LastStepOfset = laststepofset;
+
+            clone.BasamakSectionSelector = ObjectCopier.Copy(basamaksectionselector);
+            clone.SectionSelector = ObjectCopier.Copy(sectionselector);
+
+
+
+
+
+            return clone;
         }
-        public override ZENTEZO.Structures.MoveInfo MoveInfo =>
-                            new MoveCalculateStairInfo(P1, P2, H);
+        #endregion
+
+        /// <summary>
+        /// The structure the stair stands in (null while it is in none).
+        /// </summary>
+        public Structure Parent => Structure;
+
+        /// <summary>
+        /// The stair's analysis model, made by CreateFiniteElement.
+        /// </summary>
+        public FiniteElementData FinElements { get; set; } = new FiniteElementData();
+
+        /// <summary>
+        /// The flight's two main profiles, and the side beams of the landing before it
+        /// (Sahanlık1) and after it (Sahanlık2).
+        /// </summary>
+        public GroupElementKeyList<SteelBeam> Beams => new GroupElementKeyList<SteelBeam>(ElementList, mainkey);
+
+        public GroupElementKeyList<SteelBeam> Sahanlık1 => new GroupElementKeyList<SteelBeam>(ElementList, sahanlıkfirst);
+
+        public GroupElementKeyList<SteelBeam> Sahanlık2 => new GroupElementKeyList<SteelBeam>(ElementList, sahanlıkend);
+
+        /// <summary>
+        /// The nodes at the top of the flight's two main profiles.
+        /// </summary>
+        public NodeSt[] topnodeschanels => Beams.Select(b => b.EndNode).Where(n => n != null).ToArray();
+
+        public override void CreateFiniteElement()
+        {
+            BuildFiniteElements();
+        }
+
+        /// <summary>
+        /// Builds the analysis model from the stair's own beam lists. It does nothing while the
+        /// group has no parent or no selected main section. Beams, Sahanlık1 and Sahanlık2 must
+        /// each hold at least one element, because the [0] and [^1] lookups below throw on an empty
+        /// list.
+        /// </summary>
+        private void BuildFiniteElements()
+        {
+            if (Parent == null)
+            {
+                return;
+            }
+
+            // A null sectionselector throws here rather than returning, so the selector has to be
+            // assigned before finite elements are built.
+            if (sectionselector.SelectedSection == null)
+            {
+                return;
+            }
+
+            if (FinElements == null)
+            {
+                FinElements = new FiniteElementData();
+            }
+
+            // The element data is reused between calls, so it is cleared first to stop a rebuild
+            // from doubling the frames, rigids and loads.
+            FinElements.Clear();
+
+
+            FinElements.FiniteElements.AddRange(Beams);
+            FinElements.FiniteElements.AddRange(Sahanlık2);
+            FinElements.FiniteElements.AddRange(Sahanlık1);
+
+
+            for (int i = 0; i < Beams.Count; i++)
+            {
+                Beams[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
+            }
+
+            // The Sahanlık2 index follows the Sahanlık1 count. Both landing lists must be the same
+            // length, or this loop throws or skips frames.
+            for (int i = 0; i < Sahanlık1.Count; i++)
+            {
+                Sahanlık1[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
+                Sahanlık2[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
+            }
+
+            LinearLoad loadobj = new LinearLoad();
+            // The dead load is applied as a downward value in the f2 direction and is tagged with
+            // the combination group that is active at build time.
+            loadobj.f2 = -deadload;
+            loadobj.LoadProvision = (int)GlobalStatic.ActiveCombinationGroup;
+
+
+            // The first and last frames of each list supply the end nodes. AddUnique collapses
+            // shared joints, so nodes[0] is always the start of the first stair beam.
+            List<Statik3DNode> nodes = new List<Statik3DNode>();
+            nodes.AddUnique(Beams[0].Start);
+            nodes.AddUnique(Beams[0].End);
+            nodes.AddUnique(Beams[^1].Start);
+            nodes.AddUnique(Beams[^1].End);
+            nodes.AddUnique(Sahanlık2[0].Start);
+            nodes.AddUnique(Sahanlık2[0].End);
+            nodes.AddUnique(Sahanlık2[^1].Start);
+            nodes.AddUnique(Sahanlık2[^1].End);
+            nodes.AddUnique(Sahanlık1[0].Start);
+            nodes.AddUnique(Sahanlık1[0].End);
+            nodes.AddUnique(Sahanlık1[^1].Start);
+            nodes.AddUnique(Sahanlık1[^1].End);
+
+            // The first node is reset to the origin even when no bottom restraint is set.
+            nodes[0].LocalPosition = new Vector3d();
+
+
+            if (bottomrestraint != null && !bottomrestraint.IsFree)
+            {
+                // The restraint settings are copied onto the node itself, so the node is added as
+                // the support element. Its original position is then restored, which undoes the
+                // reset to the origin made just above.
+                ObjectCopier.Copy(bottomrestraint, nodes[0]);
+                nodes[0].LocalPosition = nodes[0].OriginalLocalPosition;
+                FinElements.FiniteElements.Add(nodes[0]);
+            }
+
+
+
+            // This assignment replaces the rigid list instead of appending to it. Only the outer
+            // landing frames (first and last of each landing) contribute rigid links.
+            FinElements.Rigids = Sahanlık1[0].GetBuckles();
+            FinElements.Rigids.AddRange(Sahanlık2[0].GetBuckles());
+
+            FinElements.Rigids.AddRange(Sahanlık1[^1].GetBuckles());
+            FinElements.Rigids.AddRange(Sahanlık2[^1].GetBuckles());
+
+            FinElements.Loads.Add(loadobj);
+        }
+
+        /// <summary>
+        /// The flight's main profiles and the landings' beams carry the stair's dead and live loads
+        /// (DeadLoad, LiveLoad, kN/m along each), down, in the structure's first dead and live cases.
+        /// </summary>
+        void CreateLoads()
+        {
+            var cases = Structure?.LoadManager.LoadCases.OfType<LoadCaseStatic>().ToArray() ?? new LoadCaseStatic[0];
+            foreach (var (pattern, load) in new[] { (cases.FirstOrDefault(c => c.CaseType == LoadCaseType.Dead), deadload), (cases.FirstOrDefault(c => c.CaseType == LoadCaseType.Live), liveload) })
+                if (pattern != null && load > 0)
+                    foreach (var beam in Beams.Concat(Sahanlık1).Concat(Sahanlık2))
+                        Structure.Loads.AddLoad(beam, new YayılıLoadsFrame(pattern, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = load, LoadValue2 = load, LoadDistance2 = 1 });
+        }
+
     }
 }

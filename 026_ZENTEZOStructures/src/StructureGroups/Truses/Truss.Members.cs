@@ -6,7 +6,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {
-    // Members Truss.2.cs and the truss families call on Truss that no file declared.
+    // Members Truss.cs and the truss families call on Truss that no file declared.
     public partial class Truss : IStructureGroup
     {
         Vector3d start, end;

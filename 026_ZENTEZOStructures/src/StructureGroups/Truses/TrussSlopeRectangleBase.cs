@@ -1,110 +1,110 @@
-using ZENTEZO.Geometry;
+using UnitConversionLib;
 using ZENTEZO.Graphics;
-using System.Runtime.CompilerServices;
+using System.Windows;
+using ZENTEZO.FiniteElements;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {
-    /// <summary>
-    /// Base for the sloped rectangle family. Unlike the other bases it has three heights: Hside,
-    /// Hmid and H_Bottom.
-    /// </summary>
-    public abstract class TrussSlopeRectangleBase : Truss
-    {
-
-        /// <summary>
-        /// NoInlining keeps each member its own call frame, so it stays visible in stack traces and
-        /// profilers.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public TrussSlopeRectangleBase()
-        {
-
-        }
-   
-
-        /// <summary>
-        /// One type name is shared by every sloped-rectangle variant, so TrussType cannot tell the
-        /// numbered variants apart.
-        /// </summary>
-        public override string TrussType
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-        }
-        /// <summary>
-        /// The heights are float, while the constructors take heights as double.
-        /// </summary>
-        public float Hside
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
-
-            }
-        }
-
-        public float Hmid
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
-
-            }
-        }
-        public float H_Bottom
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
-
-            }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void SetSlope(double slopeangle)
-        {
-
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void CreteAndUpdateChord()
-        {
-
-        }
+	/// <summary>
+	/// Represents a base class for sloped rectangle truss elements.
+	/// </summary>
+	public abstract partial class TrussSlopeRectangleBase : Truss
+	{
+		/// <summary>
+		/// Creates a truss slope rectangle base element.
+		/// </summary>
+		public TrussSlopeRectangleBase() { }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
-        {
-            return true;
-        }
+		/// <inheritdoc/>
+		public override string TrussType => "Eğimli Dikdörtgen";
 
-        /// <summary>
-        /// Both the first and last verticals are reported visible. No variant of this family
-        /// overrides this.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void GetVerticalVisibltity(out bool firsttvisible, out bool lastvisible)
-        {
-            firsttvisible = true;
-            lastvisible = true;
-        }
-    }
+		/// <summary>
+		/// Defaults are 60 for the side, 100 for the middle and 70 for the bottom. Each setter
+		/// below rebuilds the truss when its value changes.
+		/// </summary>
+		protected float hside = 60;
+		protected float hmid = 100;
+		protected float h_bottom = 70;
+
+		[Category("01.Structure")]
+		[Description("Kirişin yan yüksekliğini temsil eder (m)")]
+		[DisplayName("Yan Yükseklik(Hside)")]
+		[UnitType(UnitTypes.Length)]
+		public float Hside
+		{
+			get { return hside; }
+			set
+			{
+				// The rebuild runs only when SetAndUpdateIfValueChange reports a new value. The
+				// same rule applies to Hmid and H_Bottom.
+				if (SetAndUpdateIfValueChange(ref hside, value))
+				{
+					CreateAndJoinTruss();
+				}
+			}
+		}
+
+		[Category("01.Structure")]
+		[Description("Kirişin orta yüksekliğini temsil eder (m)")]
+		[DisplayName("Orta Yükseklik(Hside)")]
+		[UnitType(UnitTypes.Length)]
+		public float Hmid
+		{
+			get { return hmid; }
+			set
+			{
+				if (SetAndUpdateIfValueChange(ref hmid, value))
+				{
+					CreateAndJoinTruss();
+				}
+			}
+		}
+
+		[Category("01.Structure")]
+		[Description("Kirişin alt yüksekliğini temsil eder (m)")]
+		[DisplayName("(H_bottom)")]
+		[UnitType(UnitTypes.Length)]
+		public float H_Bottom
+		{
+			get { return h_bottom; }
+			set
+			{
+				if (SetAndUpdateIfValueChange(ref h_bottom, value))
+				{
+					CreateAndJoinTruss();
+				}
+			}
+		}
+
+		/// <inheritdoc/>
+		protected override void SetSlope(double slopeangle)
+		{
+
+		}
+
+		protected override void CreteAndUpdateChord()
+		{
+			// Both chords get the same rectangular section, 0.3 by hside. Hmid and H_Bottom have
+			// no effect on chord shape here.
+			chord1.CreateRectangular(.3, hside);
+			chord2.CreateRectangular(.3, hside);
+		}
+
+		/// <inheritdoc/>
+		public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
+		{
+			// Every element is treated as congruent, regardless of mode.
+			return true;
+		}
+
+		protected override void GetVerticalVisibltity(out bool firsttvisible, out bool lastvisible)
+		{
+			// Both end verticals are always reported as shown.
+			firsttvisible = true;
+			lastvisible = true;
+		}
+	}
 }

@@ -1,35 +1,31 @@
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
-using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {
-    /// <summary>
-    /// Fourth half-trapezoid variant. Heights, slope and chord handling come from
-    /// TrussTrapezHalfBase.
-    /// </summary>
-    public class TrussTrapezHalf4 : TrussTrapezHalfBase
-    {
+	/// <summary>
+	/// Represents a half trapezium truss element.
+	/// </summary>
+	public class TrussTrapezHalf4 : TrussTrapezHalfBase
+	{
+		/// <summary>
+		/// Creates a half trapezium truss element.
+		/// </summary>
+		public TrussTrapezHalf4(Vector3d node1, Vector3d node2, int bölümsayısı, double yanyükseklik, double ortayükseklik, double sehimyüksekligi, double olukmesafesi, Vector3d updirection) : base()
+		{
+		}
 
-        /// <summary>
-        /// Takes end nodes, panel count bölümsayısı, the heights yanyükseklik, ortayükseklik and
-        /// sehimyüksekligi, then olukmesafesi and the up direction.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public TrussTrapezHalf4(Vector3d node1, Vector3d node2, int bölümsayısı, double yanyükseklik, double ortayükseklik, double sehimyüksekligi, double olukmesafesi, Vector3d updirection)
-        {
+		/// <summary>
+		/// Creates a half trapezium truss element.
+		/// </summary>
+		public TrussTrapezHalf4() : base()
+		{
+		}
 
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public TrussTrapezHalf4() : base()
-        {
-        }
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected internal override void CreateTrussPartInner()
-        {
-        }
-    }
+		/// <inheritdoc/>
+		protected internal override void CreateTrussPartInner()
+		{
+			// Defers fully to the base build. This subclass adds no members of its own.
+			base.CreateTrussPartInner();
+		}
+	}
 }

@@ -1,90 +1,95 @@
-using ZENTEZO.Geometry;
+using UnitConversionLib;
 using ZENTEZO.Graphics;
-using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.FrameArray;
+using System.Windows;
+using ZENTEZO.FiniteElements;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {
-    /// <summary>
-    /// Base for the full-triangle family, with a side height Hside and a height H.
-    /// </summary>
-    public abstract class TrussTriangleBase : Truss
-    {
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public TrussTriangleBase()
-        {
-
-        }
+	/// <summary>
+	/// Represents a base class for triangle truss elements.
+	/// </summary>
+	public abstract partial class TrussTriangleBase : Truss
+	{
+		/// <summary>
+		/// Creates a truss triangle base element.
+		/// </summary>
+		public TrussTriangleBase() { }
 
 
+		/// <inheritdoc/>
+		public override string TrussType => "Üçgen";
 
-        /// <summary>
-        /// One type name is shared by every full-triangle variant, so TrussType cannot tell the
-        /// numbered variants apart.
-        /// </summary>
-        public override string TrussType
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default; }
-        }
-        /// <summary>
-        /// Hside and H are float, while the constructors take heights as double.
-        /// </summary>
-        public float Hside
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
+		/// <summary>
+		/// Defaults are 60 for the side height and 90 for H. Each setter rebuilds the truss on
+		/// change.
+		/// </summary>
+		protected float hside = 60;
+		protected float h = 90;
 
-            }
-        }
-        public float H
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
+		[Category("01.Structure")]
+		[Description("Kirişin yan yüksekliğini temsil eder (m)")]
+		[DisplayName("Yan Yükseklik(Hside)")]
+		[UnitType(UnitTypes.Length)]
+		public float Hside
+		{
+			get { return hside; }
+			set
+			{
+				// The rebuild runs only when SetAndUpdateIfValueChange reports a change. H follows
+				// the same rule.
+				if (SetAndUpdateIfValueChange(ref hside, value))
+				{
+					CreateAndJoinTruss();
+				}
+			}
+		}
 
-            }
-        }
+		[Category("01.Structure")]
+		[Description("Kirişin yüksekliğini temsil eder (m)")]
+		[DisplayName("Yükseklik(H)")]
+		[UnitType(UnitTypes.Length)]
+		public float H
+		{
+			get { return h; }
+			set
+			{
+				if (SetAndUpdateIfValueChange(ref h, value))
+				{
+					CreateAndJoinTruss();
+				}
+			}
+		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void SetSlope(double slopeangle)
-        {
+		/// <inheritdoc/>
+		protected override void SetSlope(double slopeangle)
+		{
 
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void CreteAndUpdateChord()
-        {
+		}
 
-        }
-   
+		protected override void CreteAndUpdateChord()
+		{
+			// The bottom chord lies on the truss axis; the top chord rises from its ends to H over
+			// its middle (straight up along Z, as the rectangle family lays its height).
+			var axis = TrussCurve;
+			SetChord(Chord.CreateTriangleChord(axis.StartPoint, axis.EndPoint, h, TrussUpDirection(axis.StartPoint, axis.EndPoint)), Chord.CreateDuzChord(axis.StartPoint, axis.EndPoint));
+			CreateTrussPart();
+		}
 
+		/// <inheritdoc/>
+		public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
+		{
+			// Any element is treated as congruent, whatever the mode.
+			return true;
+		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
-        {
-            return true;
-        }
-
-        /// <summary>
-        /// Both the first and last verticals are reported visible. No variant of this family
-        /// overrides this.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void GetVerticalVisibltity(out bool firsttvisible, out bool lastvisible)
-        {
-            firsttvisible = true;
-            lastvisible = true;
-        }
-    }
+		protected override void GetVerticalVisibltity(out bool firsttvisible, out bool lastvisible)
+		{
+			// Both end verticals are always reported as shown.
+			firsttvisible = true;
+			lastvisible = true;
+		}
+	}
 }

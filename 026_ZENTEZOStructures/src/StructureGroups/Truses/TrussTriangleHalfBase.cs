@@ -1,89 +1,93 @@
-using ZENTEZO.Geometry;
+using UnitConversionLib;
 using ZENTEZO.Graphics;
-using System.Runtime.CompilerServices;
+using System.Windows;
+using ZENTEZO.FiniteElements;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {
-    /// <summary>
-    /// Base for the half-triangle family, with a side height Hside and a height H.
-    /// </summary>
-    public abstract class TrussTriangleHalfBase : Truss
-    {
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public TrussTriangleHalfBase()
-        {
-
-        }
+	/// <summary>
+	/// Represents a base class for half triangle truss elements.
+	/// </summary>
+	public abstract partial class TrussTriangleHalfBase : Truss
+	{
+		/// <summary>
+		/// Creates a truss triangle half base element.
+		/// </summary>
+		public TrussTriangleHalfBase() { }
 
 
-        /// <summary>
-        /// One type name is shared by every half-triangle variant, so TrussType cannot tell the
-        /// numbered variants apart.
-        /// </summary>
-        public override string TrussType
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get{ return default; }
-        }
-        /// <summary>
-        /// Hside and H are float, while the constructors take yükseklik as double.
-        /// </summary>
-        public float Hside
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
+		/// <inheritdoc/>
+		public override string TrussType => "Yarım Üçgen";
 
-            }
-        }
-        public float H
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
+		/// <summary>
+		/// Defaults are 60 for the side height and 90 for H. Changing either through its property
+		/// rebuilds the truss.
+		/// </summary>
+		protected float hside = 60;
+		protected float h = 90;
 
-            }
-        }
+		[Category("01.Structure")]
+		[Description("Kirişin yan yüksekliğini temsil eder (m)")]
+		[DisplayName("Yan Yükseklik(Hside)")]
+		[UnitType(UnitTypes.Length)]
+		public float Hside
+		{
+			get { return hside; }
+			set
+			{
+				// The rebuild runs only when SetAndUpdateIfValueChange reports a change, so
+				// repeating the current value does not rebuild.
+				if (SetAndUpdateIfValueChange(ref hside, value))
+				{
+					CreateAndJoinTruss();
+				}
+			}
+		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void SetSlope(double slopeangle)
-        {
+		[Category("01.Structure")]
+		[Description("Kirişin yüksekliğini temsil eder (m)")]
+		[DisplayName("Yükseklik(H)")]
+		[UnitType(UnitTypes.Length)]
+		public float H
+		{
+			get { return h; }
+			set
+			{
+				if (SetAndUpdateIfValueChange(ref h, value))
+				{
+					CreateAndJoinTruss();
+				}
+			}
+		}
 
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void CreteAndUpdateChord()
-        {
+		/// <inheritdoc/>
+		protected override void SetSlope(double slopeangle)
+		{
 
-        }
-   
+		}
 
+		protected override void CreteAndUpdateChord()
+		{
+			// Both chords use a 0.3 by h rectangular section. Hside does not enter the chord
+			// shape.
+			chord1.CreateRectangular(.3, h);
+			chord2.CreateRectangular(.3, h);
+		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
-        {
-            return true;
-        }
+		/// <inheritdoc/>
+		public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
+		{
+			// Congruence is reported as true for any element and any mode.
+			return true;
+		}
 
-        /// <summary>
-        /// Both the first and last verticals are reported visible. No variant of this family
-        /// overrides this.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void GetVerticalVisibltity(out bool firsttvisible, out bool lastvisible)
-        {
-            firsttvisible = true;
-            lastvisible = true;
-        }
-    }
+		protected override void GetVerticalVisibltity(out bool firsttvisible, out bool lastvisible)
+		{
+			// Both end verticals are always reported as shown.
+			firsttvisible = true;
+			lastvisible = true;
+		}
+	}
 }

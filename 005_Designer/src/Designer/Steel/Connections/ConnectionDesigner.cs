@@ -1,52 +1,16 @@
-using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.Structures;
-using ZENTEZO.FiniteElements.Analysis;
-using ZENTEZO.FiniteElements.Elements;
-using ZENTEZO.FiniteElements.Sections;
-using ZENTEZO.Graphics;
-using STA.AISC.Checking;
-using ZENTEZO.FiniteElements.Analysis.DataExchange;
-using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.Bolts;
-using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using STA.Sections.SteelSections;
-using ZENTEZO.Structures.StructureElements.Bars;
-using ZENTEZO.FiniteElements.Loads.Results;
-using STA.AISC;
+using ZENTEZO.Structures.DesingCodes.ResultBases;
 using ZENTEZO.Structures.DesingCodes;
-using STA.AISC.Connections;
-using ZENTEZO.Structures.DesingCodes.AiscBases;
 
-
-namespace Designer.Steel.Connections
+namespace Designer.Steel.Connections;
+public class ConnectionDesigner : DesignResultContainer
 {
     /// <summary>
-    /// Class that used by designop for body connection checkings
+    /// Returns true for every detail; the constructor does not read it.
     /// </summary>
-    public class ConnectionDesigner : DesignResultContainer
+    public override bool IsYeterli => true;
+    public ConnectionDesigner(DetailBase detail)
     {
-
-        /// <summary>
-        /// The detail is not kept, so after construction the instance holds no reference to it or
-        /// to anything read from it.
-        /// </summary>
-        public ConnectionDesigner(DetailBase detail)
-        {
-
-
-
-        }
-
-
-
-
-
-
-
 
     }
 }

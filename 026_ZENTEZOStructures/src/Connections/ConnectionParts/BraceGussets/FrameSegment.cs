@@ -1,152 +1,164 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Joints.FrameJoints;
-using System;
-using System.Linq;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 {
-    /// <summary>
-    /// Projeden gelen joint nesnelerinin işlenmiş halidir.
-    /// </summary>
     public partial struct FrameSegment
     {
         public FrameSegment(Vector3d p1, Vector3d p2, Vector3d dir)
         {
-            point1 = p1;
-            point2 = p2;
-            direction = dir;
-        }
-
-        public void Translete(double amount)
-        {
-            start += direction * amount;
-            end += direction * amount;
+            P1 = p1;
+            P2 = p2;
+            Dir = dir;
         }
 
         /// <summary>
-        /// Left and right come from projecting each segment with v1 and v2. Bottom and top use the
-        /// segment's own direction in place of v1, so each segment adds its extent along its own
-        /// line. An empty array leaves all four at 0.
+        /// The segment's ends and the direction it is moved along.
         /// </summary>
-        public static void CalculateBound(FrameSegment[] segments, Vector3d v1, Vector3d v2, Vector3d origin, out double left, out double right, out double bottom, out double top)
-        {
-            left = 0;
-            right = 0;
-            bottom = 0;
-            top = 0;
-            for (int i = 0; i < segments.Count(); i++)
-            {
-                var segment = segments[i];
-                double l1, l2;
-                // The first segment seeds all four limits. Comparing against the starting zeros
-                // instead would widen a bound lying wholly on one side of origin to include 0.
-                if (i == 0)
-                {
-                    GetProjectionLimits(segment.start, segment.end, origin, v1, v2, out l1, out l2);
-                    left = l1;
-                    right = l2;
-                    GetProjectionLimits(segment.start, segment.end, origin, segment.direction, v2, out l1, out l2);
-                    bottom = l1;
-                    top = l2;
+        public Vector3d P1 { get; set; }
+        public Vector3d P2 { get; set; }
+        public Vector3d Dir { get; set; }
 
+        /// <summary>
+        /// Both ends move by Dir * amount, so the distance travelled is amount times the length of
+        /// Dir. The segment's length and direction stay the same.
+        /// </summary>
+        public void Translete(double amount)
+        {
+            P1 += Dir * amount;
+            P2 += Dir * amount;
+        }
+
+        public static void CalculateBound(FrameSegment[] segments, Vector3d v1, Vector3d v2, Vector3d origin,
+            out double left, out double right, out double bottom, out double top)
+        {
+            // With no segments, the bounds stay at these extremes, with left greater than right.
+            left = double.MaxValue;
+            bottom = double.MaxValue;
+            right = double.MinValue;
+            top = double.MinValue;
+            foreach (FrameSegment segment in segments)
+            {
+                Vector3d p1 = segment.P1 - origin, p2 = segment.P2 - origin;
+                double u1 = 0.0, u2 = 0.0, w1 = 0.0, w2 = 0.0;
+                if (!Vector3d.AreParallel(v1, v2))
+                {
+                    u1 = Vector3d.Dot(p1, v1);
+                    u2 = Vector3d.Dot(p2, v1);
+                    w1 = Vector3d.Dot(p1, v2);
+                    w2 = Vector3d.Dot(p2, v2);
                 }
                 else
                 {
-                    double d1, d2;
-                    GetProjectionLimits(segment.start, segment.end, origin, v1, v2, out l1, out l2);
-                    d1 = l1;
-                    d2 = l2;
-                    if (d1 < left)
+                    // When the axes are parallel, an axis is first reduced to its part
+                    // perpendicular to the other axis or to the segment direction.
+                    if (!segment.Dir.IsParallel(v1))
                     {
-                        left = d1;
+                        u1 = Vector3d.Dot(p1, v1);
+                        u2 = Vector3d.Dot(p2, v1);
+                        w1 = Vector3d.Dot(p1, v2 - Vector3d.ProjectAOnB(v2, v1));
+                        w2 = Vector3d.Dot(p2, v2 - Vector3d.ProjectAOnB(v2, v1));
                     }
-                    if (d2 > right)
+                    else if (!segment.Dir.IsParallel(v2))
                     {
-                        right = d2;
+                        u1 = Vector3d.Dot(p1, v1 - Vector3d.ProjectAOnB(v1, v2));
+                        u2 = Vector3d.Dot(p2, v1 - Vector3d.ProjectAOnB(v1, v2));
+                        w1 = Vector3d.Dot(p1, v2);
+                        w2 = Vector3d.Dot(p2, v2);
                     }
-                    GetProjectionLimits(segment.start, segment.end, origin, segment.direction, v2, out l1, out l2);
-                    d1 = l1;
-                    d2 = l2;
-                    if (d1 < bottom)
+                    else
                     {
-                        bottom = d1;
-                    }
-                    if (d2 > top)
-                    {
-                        top = d2;
+                        u1 = Vector3d.Dot(p1, v1 - Vector3d.ProjectAOnB(v1, segment.Dir));
+                        u2 = Vector3d.Dot(p2, v1 - Vector3d.ProjectAOnB(v1, segment.Dir));
+                        w1 = Vector3d.Dot(p1, v2 - Vector3d.ProjectAOnB(v2, segment.Dir));
+                        w2 = Vector3d.Dot(p2, v2 - Vector3d.ProjectAOnB(v2, segment.Dir));
                     }
                 }
-            }
 
-        }
-
-        public static void TranslateForEquality(ref FrameSegment segment1, ref FrameSegment segment2, Vector3d position, Vector3d dir, SegmentAlingMode mode = SegmentAlingMode.All)
-        {
-            if (mode != SegmentAlingMode.All)
-            {
-                // Any mode other than All is handed entirely to AlignSegments.
-                AlignSegments(ref segment1, ref segment2, position, dir, mode);
-            }
-            else
-			{
-                Vector3d point;
-                double dist;
-                GetClosestPoints(segment1.start, segment1.end, segment2.start, segment2.end, out _, out _, out point, out dist);
-                var dist1 = (point - position) * dir;
-                // Very long ends on the line through position along dir let GetClosestPoints treat
-                // that line as a segment.
-                GetClosestPoints(segment1.start, segment1.end, position - dir * 100000000, position + dir * 10000000, out _, out _, out point, out dist);
-                var dist2 = (point - position) * dir;
-                double n;
-                // The smaller offset along dir wins, whether it comes from the segment-to-segment
-                // closest point or from segment1 against the line.
-                if (Math.Abs(dist1) < Math.Abs(dist2))
+                // The ends are ordered here because P1 need not lie on the lower side along either
+                // axis.
+                if (u1 < u2)
                 {
-                    n = dist1;
+                    if (u1 < left)
+                        left = u1;
+                    if (u2 > right)
+                        right = u2;
                 }
                 else
                 {
-                    n = dist2;
+                    if (u2 < left)
+                        left = u2;
+                    if (u1 > right)
+                        right = u1;
                 }
-                // This keeps dir's length but gives it the sign of n. For example, n = -3 turns
-                // dir into -dir.
-                if (n != 0) dir *= n / Math.Abs(n);
-                var diff1 = position - segment1.start;
-				var diff2 = position - segment1.end;
-				var diff3 = position - segment2.start;
-				var diff4 = position - segment2.end;
-				var dot1 = diff1 * dir;
-				var dot2 = diff2 * dir;
-				var dot3 = diff3 * dir;
-				var dot4 = diff4 * dir;
-                var pdot1 = Math.Abs(dot1);
-				var pdot2 = Math.Abs(dot2);
-				var pdot3 = Math.Abs(dot3);
-				var pdot4 = Math.Abs(dot4);
-				// This search finds the endpoint of either segment nearest position along dir, by
-				// absolute distance. Because the test is strict, a tie keeps the earlier endpoint.
-				double min = double.MaxValue;
-                double selected = 0;
-                if (pdot1 < min)
+
+                if (w1 < w2)
                 {
-                    min = pdot1;
-                    selected = dot1;
+                    if (w1 < bottom)
+                        bottom = w1;
+                    if (w2 > top)
+                        top = w2;
                 }
-                if (pdot2 < min)
+                else
                 {
-                    min = pdot2;
-                    selected = dot2;
-                }
-                if (pdot3 < min)
-                {
-                    min = pdot3;
-                    selected = dot3;
-                }
-                if (pdot4 < min)
-                {
-                    min = pdot4;
+                    if (w2 < bottom)
+                        bottom = w2;
+                    if (w1 > top)
+                        top = w1;
                 }
             }
         }
-	}
+
+        /// <summary>
+        /// Both segments are passed by ref because FrameSegment is a struct, so Translete on a copy
+        /// would not reach the caller.
+        /// </summary>
+        public static void TranslateForEquality(ref FrameSegment segment1, ref FrameSegment segment2,
+            Vector3d position, Vector3d dir,
+            SegmentAlingMode mode = SegmentAlingMode.All)
+        {
+            double amount1, amount2;
+            // Any masked value other than Left or Right lines up the midpoints.
+            switch (mode & SegmentAlingMode.XAxis)
+            {
+                case SegmentAlingMode.Left:
+                    // The shift makes the chosen point project onto position along Dir. For
+                    // example, if P1 lies 2 along Dir and position lies 5, the amount is 3.
+                    amount1 = Vector3d.Dot(position - segment1.P1, segment1.Dir);
+                    amount2 = Vector3d.Dot(position - segment2.P1, segment2.Dir);
+                    break;
+                case SegmentAlingMode.Right:
+                    amount1 = Vector3d.Dot(position - segment1.P2, segment1.Dir);
+                    amount2 = Vector3d.Dot(position - segment2.P2, segment2.Dir);
+                    break;
+                default:
+                    amount1 = Vector3d.Dot(position - (segment1.P1 + segment1.P2) * 0.5, segment1.Dir);
+                    amount2 = Vector3d.Dot(position - (segment2.P1 + segment2.P2) * 0.5, segment2.Dir);
+                    break;
+            }
+
+            segment1.Translete(amount1);
+            segment2.Translete(amount2);
+            // Bottom and Top move only segment1 by the full offset along dir. Any other value
+            // splits it, with segment2 moved by the negated amount. For example, an offset of 4
+            // gives 2 and -2.
+            switch (mode & SegmentAlingMode.YAxis)
+            {
+                case SegmentAlingMode.Bottom:
+                    amount1 = Vector3d.Dot(dir, segment1.P1 - segment2.P1);
+                    amount2 = 0.0;
+                    break;
+                case SegmentAlingMode.Top:
+                    amount1 = Vector3d.Dot(dir, segment1.P2 - segment2.P2);
+                    amount2 = 0.0;
+                    break;
+                default:
+                    amount1 = Vector3d.Dot(dir, segment1.P1 - segment2.P1) * 0.5;
+                    amount2 = -amount1;
+                    break;
+            }
+
+            segment1.Translete(amount1);
+            segment2.Translete(amount2);
+        }
+    }
 }

@@ -1,45 +1,51 @@
 using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.IO.Ifc;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.FrameOnParts
 {
-   /// <summary>
-   /// Plate tied to one main frame and any number of other frames.
-   /// </summary>
-   public class ScaffoldPlate : PartPlate
-   {
-      /// <summary>
-      /// params allows zero other frames.
-      /// </summary>
-      public ScaffoldPlate(Frame mainframe, params Frame[] otherframes) 
-         : base(mainframe, otherframes)
-      {
+    public class ScaffoldPlate : PartPlate
+    {
 
-      }
-      protected override Vector3d BaseMidPlanePosition
-      {
-         get
-         {           
-            return new Vector3d();
-         }
-      }
-      /// <summary>
-      /// Neither create nor update calls the base, so SetupPlate alone prepares the plate.
-      /// </summary>
-      protected override void CreateInner()
-      {
-         SetupPlate();
-      }
-      protected override void UpdateInner()
-      {
-         SetupPlate();
-      }
-      public float Rout { get; set; }
-      protected virtual void SetupPlate()
-      {
-       
-     }
-   }
+        public Frame MainFrame = null;
+        public Frame[] OtherFrames = null;
+        internal float r_out = 500;
+        /// <summary>
+        /// With no extra frames passed, OtherFrames is an empty array, not null.
+        /// </summary>
+        public ScaffoldPlate(Frame mainframe, params Frame[] otherframes) 
+        {
+            this.MainFrame =mainframe;
+            this.OtherFrames = otherframes;
+        }
+
+        /// <summary>
+        /// The mid-plane is always placed at the origin.
+        /// </summary>
+        protected override Vector3d BaseMidPlanePosition
+        {
+            get
+            {
+                return new Vector3d();
+            }
+        }
+
+        protected override void CreateInner()
+        {
+            base.CreateInner();
+        }
+
+        protected override void UpdateInner()
+        {
+            base.UpdateInner();
+
+        }
+
+        public float Rout { get => r_out; set => r_out = value; }
+
+        protected virtual void SetupPlate()
+        {
+        }
+    }
 }

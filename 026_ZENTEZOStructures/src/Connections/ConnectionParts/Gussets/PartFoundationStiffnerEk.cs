@@ -8,7 +8,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
     /// <summary>
-    /// Short foundation stiffener (its fuller copy, PartFoundationStiffnerEk.2.cs, is written
+    /// Short foundation stiffener (its fuller copy, PartFoundationStiffnerEk.Repeat.cs, is written
     /// against another part-axis and chamfer model): a plate standing on the base plate at the
     /// foot of its column, along its dock's direction in the plate's plane, from Ofset off the
     /// column axis B out and H up, NormalOfset toward the next quarter turn of that direction.

@@ -1,87 +1,142 @@
-using System;
-using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using SectionDesigner;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.MeshEntities;
-using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-using ZENTEZO.Graphics.Drawing.Module;
-using ZENTEZO.Structures.CalculationOptions;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Definition.ListContainer;
-using ZENTEZO.Structures.Definition.Sections;
-using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Namings;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 {
-    public class TwoGussetBottomPlatePlate : PartPlate
+    /// <summary>   
+    /// Diğer plakalar sayesinde oluşturulan parçaların kendisini referans almasını engeller
+    /// </summary>
+    public partial class TwoGussetBottomPlatePlate : BaseParts.PartPlate
     {
-        internal TwoGussetBottomPlatePlate()
-        {
-                
-        }
-        public TwoGussetBottomPlatePlate(PartGussetTriangleBottom plate1, PartGussetTriangleBottom plate2)
-        {
-
-        }
-        public PartGussetTriangleBottom Plate1 { get; set; }
-        public PartGussetTriangleBottom Plate2 { get; set; }
         /// <summary>
-        /// Both gussets are reported as dependencies, so they must be set before this is queried.
+        /// The haunch plates the plate lies between: Plate1, then Plate2.
         /// </summary>
-        internal override ConnectionElement[] GetDependedElements()
+        public JoinedParts Gussets => new JoinedParts(() => Plate1 = Plate2 = null, x =>
         {
-            return new List<ConnectionElement>() { Plate1, Plate2 }.ToArray();
-        }
-        protected override void CreateInner()
-        {
+            if (Plate1 == null)
+                Plate1 = (PartGussetTriangleBottom)x;
+            else
+                Plate2 = (PartGussetTriangleBottom)x;
+        });
 
-        }
+        PartGussetTriangleBottom plate1 = new();
+        PartGussetTriangleBottom plate2 = new();
 
-        protected override void UpdateInner()
-        {
+        float b;
+        float h;
 
-        }
+        internal TwoGussetBottomPlatePlate() : base() { }
 
-        public float B { get; set; }
-        public float H { get; set; }
-
-        void setup()
-        { 
-
-
-        }
         /// <summary>
-        /// Midpoint of the To ends of each gusset's last section part. Each gusset needs at least
-        /// one entry in SectionPArts. For example, ends at (0,0,0) and (200,0,0) give (100,0,0).
+        /// Both gussets must be set before UpdateInner, which reads their positions and Plate1's
+        /// thickness.
         /// </summary>
-        protected override Vector3d BaseMidPlanePosition
+        public TwoGussetBottomPlatePlate(PartGussetTriangleBottom plate1, PartGussetTriangleBottom plate2) : base()
+        {
+            Plate1 = plate1;
+            Plate2 = plate2;
+        }
+
+        public PartGussetTriangleBottom Plate1
         {
             get
             {
-                return (Plate1.SectionPArts[Plate1.SectionPArts.Length-1].TryGetSolid.To + Plate2.SectionPArts[Plate2.SectionPArts.Length - 1].TryGetSolid.To) / 2;
+                return plate1;
+            }
+
+            set
+            {
+                plate1 = value;
             }
         }
+        public PartGussetTriangleBottom Plate2
+        {
+            get
+            {
+                return plate2;
+            }
+
+            set
+            {
+                plate2 = value;
+            }
+        }
+
+        internal override ConnectionElement[] GetDependedElements()
+        {
+            // Exactly these two gussets are the inputs that UpdateInner measures.
+            return new ConnectionElement[2] { Plate1, Plate2 };
+        }
+
+        protected override void CreateInner()
+        {
+            // This 10 x 10 placeholder holds until UpdateInner sizes the plate from the gussets.
+            B = 10; H = 10;
+        }
+        protected override void UpdateInner()
+        {
+            // The plate axis sits at the midpoint of the two gusset axes.
+            SetAxisPositionBetweenPlates();
+            var elems = new[] { Plate1, Plate2 };
+            // H is the Y spread and B the X spread of the gusset mid-planes. Mid-planes at (0,0)
+            // and (300,150) give B = 300 and H = 150, and gussets at the same X give B = 0.
+            var maxh = (elems.Max(x => x.MidPlanePosition.Y) - elems.Min(y => y.MidPlanePosition.Y));
+            var maxx = (elems.Max(x => x.MidPlanePosition.X) - elems.Min(y => y.MidPlanePosition.X));
+            B = (float)maxx;
+            H = (float)maxh;
+            // Thickness follows Plate1 only.
+            Thickness = Plate1.Thickness;
+        }
+
+
+        /// <summary>
+        /// Plakanın En
+        /// </summary>
+        public float B
+        {
+            get
+            {
+                return b;
+            }
+
+            set
+            {
+                b = value;
+            }
+        }
+        /// <summary>
+        /// Plakanın Boy
+        /// </summary>
+        public float H
+        {
+            get
+            {
+                return h;
+            }
+
+            set
+            {
+                h = value;
+            }
+        }
+
+        private void SetAxisPositionBetweenPlates()
+        {
+            this.Position = (Plate1.Position + Plate2.Position) * 0.5;
+        }
+
+        protected override Vector3d BaseMidPlanePosition => Position;
 
         protected override void SetAutoSize(BoltPartAutoSizerInfo info)
         {
         }
-  
-        /// <summary>
-        /// The gussets are shared by reference and SectionCreator is copied as a THF. Only B and H
-        /// carry over as sizes.
-        /// </summary>
+
         public override ConnectionElement CreateCopy()
         {
-            TwoGussetBottomPlatePlate PartPlate = Activator.CreateInstance(GetType(), true) as TwoGussetBottomPlatePlate;
-            PartPlate.SectionCreator = SectionCreator.Copy() as THF;
-            PartPlate.Plate1 = Plate1;
-            PartPlate.Plate2 = Plate2;
-            PartPlate.B = B;
-            PartPlate.H = H;
-            return PartPlate;
+            // This returns a shallow copy that refers to the same two gussets as this plate.
+            return (ConnectionElement)MemberwiseClone();
         }
     }
 }

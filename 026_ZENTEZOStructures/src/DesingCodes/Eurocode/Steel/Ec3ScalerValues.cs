@@ -3,58 +3,19 @@ using CoreApi.AutoSaving;
 namespace ZENTEZO.Structures.DesingCodes.Eurocode.Steel
 {
     /// <summary>
-    /// EC3 kat sabitlerini tanımlar.
+    /// Auto-saved Eurocode 3 factors. CurrentValues is one shared static instance, so a change
+    /// through it is seen by every user.
     /// </summary>
-    public class Ec3ScalerValues : AutoSavable
+    public class Ec3ScalerValues:AutoSavable
     {
-        #region Properties
-
-
-
-
+        public static Ec3ScalerValues CurrentValues=new Ec3ScalerValues();
         /// <summary>
-        /// İmperfection Value
+        /// Defaults: imperfection 0.005, gama0 1.0, gama1 and gama2 1.35.
         /// </summary>
-        public float ImperfectionValue
-        {
-            get; set;
-        }
-        /// <summary>
-        /// Gama 0
-        /// </summary>
-        public float gama0
-        {
-            get; set;
-        }
-        /// <summary>
-        /// Gama 1
-        /// </summary>
-        public float gama1
-        {
-            get; set;
-        }
-        /// <summary>
-        /// Gama 2
-        /// </summary>
-        public float gama2
-        {
-            get; set;
-        }
-
-        #endregion
-
-        /// <summary>
-        /// The imperfection value and all gamma factors start at 0 until they are set.
-        /// </summary>
-        public Ec3ScalerValues()
-        {
-
-        }
-
-        /// <summary>
-        /// One shared instance, so a change made through it is seen by every reader.
-        /// </summary>
-        public static Ec3ScalerValues CurrentValues = new();
-
+        private float _ImperfectionValue = 0.005f, _gama0 = 1, _gama1 = 1.35f, _gama2 = 1.35f;
+        public float ImperfectionValue { get => _ImperfectionValue; set => _ImperfectionValue = value; }
+        public float gama0 { get => _gama0; set => _gama0 = value; }
+        public float gama1 { get => _gama1; set => _gama1 = value; }
+        public float gama2 { get => _gama2; set => _gama2 = value; }
     }
 }

@@ -1,54 +1,110 @@
+using CoreApi.AutoSaving;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Numerics;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Structures.StructureElements;
-
 
 namespace ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake
 {
-    public class StoryHDefRes : DesignResult
+    /// <summary>
+    /// One storey's drift result per direction and block. Every value is stored as given and
+    /// nothing is computed or checked here, so callers must keep units consistent.
+    /// </summary>
+    public class StoryHDefRes : ResultBase      
     {
-        public StoryHDefRes() : base() { }
+        Story mKat;
+        float mH;
+        double mDeltaDisp, mTotalStoryShear, mStoryShear, mEşdeğerShear, mStoryWeight, mTotalStoryWeight, mMaxLimit, mTheta;
+        BuildingBlock mBlock;
+        CaseDirection mDirection;
 
-        public StoryHDefRes(FiniteElements.Loads.LoadCases.LoadCaseResponseSpectrumBZ load, FiniteElements.Loads.LoadCases.CaseDirection dir) : base(load, dir)
+        /// <summary>
+        /// All values start as zero or null until they are set through the properties.
+        /// </summary>
+        public StoryHDefRes() { }
+        public StoryHDefRes(LoadCaseResponseSpectrum load,CaseDirection dir)
         {
+
         }
-        public Story Kat { get; set; }
-        public float H { get; set; }
-        public double DeltaDisp { get; set; }
-        public double TotalStoryShear { get; set; }
-        public double StoryShear { get; set; }
-        public double EşdeğerShear { get; set; }
-        public double StoryWeight { get; set; }
-        public double TotalStoryWeight { get; set; }
+        public Story Kat 
+        { 
+            get { return mKat; } 
+            set { mKat = value;} 
+        }
         /// <summary>
-        /// Kat ötelemesi hesabında kullanılan blok
+        /// H is a float while the other quantities are double, so heights keep only about seven
+        /// significant digits.
         /// </summary>
-        public BuildingBlock Block { get; set; }
-        public FiniteElements.Loads.LoadCases.CaseDirection Direction { get; set; }
-        public double MaxLimit { get; set; }
+        public float H 
+        { 
+            get { return mH; } 
+            set { mH = value;} 
+
+        }
+        public double DeltaDisp
+        {
+            get { return mDeltaDisp;}
+            set { mDeltaDisp = value; }
+        }
+        public double TotalStoryShear 
+        { 
+            get { return mTotalStoryShear; } 
+            set { mTotalStoryShear = value; } 
+
+        }
+        public double StoryShear 
+        { 
+            get { return mStoryShear;} 
+            set { mStoryShear = value; } 
+        }
+        public double EşdeğerShear 
+        { 
+            get { return mEşdeğerShear; } 
+            set { mEşdeğerShear = value; } 
+        }
+        public double StoryWeight 
+        {
+            get { return mStoryWeight; }
+            set { mStoryWeight = value; } 
+
+        }
+        public double TotalStoryWeight 
+        { 
+            get { return mTotalStoryWeight; } 
+            set { mTotalStoryWeight = value; } 
+        }
+        public BuildingBlock Block 
+        { 
+            get { return mBlock; } 
+            set { mBlock = value; } 
+        }
+        public CaseDirection Direction 
+        { 
+            get { return mDirection; } 
+            set { mDirection = value; } 
+        }
+        public double MaxLimit 
+        { 
+            get { return mMaxLimit; } 
+            set { mMaxLimit = value; } 
+        }
+
+        public double Theta 
+        { 
+            get { return mTheta; } 
+            set { mTheta = value; }
+        }
 
         /// <summary>
-        /// Theta is stored as given, not computed here from shear, weight or displacement.
-        /// </summary>
-        public double Theta { get; set; }
-
-
-        /// <summary>
-        /// Throws NullReferenceException if Kat or Block is still null, as after the parameterless
-        /// constructor.
+        /// A missing storey prints an empty name instead of throwing. Result comes from the base
+        /// class and is shown with three decimals.
         /// </summary>
         public override string ToString()
         {
-            string str = "";
-            str += Kat.Name + " " + Direction;
-            // Doubles are formatted with the current culture, so the decimal separator can differ
-            // between machines.
-            str += " MDX = " + DeltaDisp;
-            str += " Fe = " + EşdeğerShear;
-            str += " W = " + TotalStoryWeight;
-            str += " Teta = " + Theta;
-            str += " s = " + Block.Id;
-            return str;
+            return $"{Text.Kat}:{mKat?.DisplayName} | {Direction.Translate()}| {Text.Result}: {SafeFactor:F3}" ;
         }
+
+       
     }
 }

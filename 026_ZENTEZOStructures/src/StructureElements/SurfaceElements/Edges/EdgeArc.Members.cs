@@ -5,7 +5,7 @@ using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {
-    // EdgeArc.2.cs's member that EdgeArc.cs (the fuller copy, built) lacks.
+    // EdgeArc.Repeat.cs's member that EdgeArc.cs (the fuller copy, built) lacks.
     public partial class EdgeArc
     {
         internal override Edge CreateCopy()

@@ -2,7 +2,7 @@ using System;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {
-    // EdgeLine.2.cs's member that EdgeLine.cs (the fuller copy, built) lacks.
+    // EdgeLine.Repeat.cs's member that EdgeLine.cs (the fuller copy, built) lacks.
     public partial class EdgeLine
     {
         internal override Edge CreateCopy()

@@ -1,70 +1,61 @@
+using Drawing.Entities;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.ConnectionParts;
-using STA.AISC.Checking;
-using STA.AISC;
-using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Enums;
+using ZENTEZO.Numerics;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using static System.Runtime.CompilerServices.MethodImplOptions;
+using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Graphics.Drawing;
-using STA.EC3.Connections;
 
 namespace Designer.Steel.Connections.Cuts
 {
     /// <summary>
-    /// Class that identify critical rupture cut line
+    /// A cut segment between two points with a plate thickness, through Holes holes of diameter
+    /// D0 (a hole at an end of the cut counts half). Length and areas on the cut come from it.
     /// </summary>
     public struct CutLine
     {
+        public Vector2f P1, P2;
+        public float Thickness;
+        public double Holes, D0;
 
-
+        [MethodImpl(NoInlining)]
         public CutLine(Vector2f p1, Vector2f p2, float thickness)
         {
-           
+            P1 = p1;
+            P2 = p2;
+            Thickness = thickness;
+            Holes = D0 = 0;
         }
-
-       
-       
         /// <summary>
-        /// Always returns null, so callers get no drawing entity to add.
+        /// The entity is placed from origin along v1 and v2 and drawn in the given color.
         /// </summary>
-        public Entity createentity(Vector3f origin, Vector3f v1, Vector3f v2, System.Drawing.Color renk)
+        [MethodImpl(NoInlining)]
+        public Entity createentity(Vector3f origin, Vector3f v1, Vector3f v2, Color renk)
         {
-            return null; }
-
-        /// <summary>
-        /// Always 0, whatever points the line was built from.
-        /// </summary>
+            return new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LineEntity(origin + v1 * P1.x + v2 * P1.y, origin + v1 * P2.x + v2 * P2.y, renk);
+        }
+        [MethodImpl(NoInlining)]
         public float GetLength()
         {
-            return 0f;
+			return (P2 - P1).Length;
         }
-
         /// <summary>
-        /// Net cekme alani hesabi (aisc)  (vida delik toplamý boþluk sayýsý aksi tyarafta vida sayýsýsndan fazla mý dikkat)
+        /// The net area on the cut, the holes taken off: Ant on a cut pulled apart, Anv on one
+        /// sheared.
         /// </summary>
-        /// <returns></returns>
+        [MethodImpl(NoInlining)]
         public double calculate_Ant()
         {
-            // Always 0, so any ratio that divides by this net tension area would divide by zero.
-            return 0;
+            return System.Math.Max(0, GetLength() - Holes * D0) * Thickness;
         }
-
-     
-
-
-        /// <summary>
-        /// Blok kesmede kesit alani
-        /// </summary>
-        /// <returns></returns>
+        [MethodImpl(NoInlining)]
         public double calculate_Agv()
         {
-            // Always 0, so any ratio that divides by this area would divide by zero.
-            return 0;
+            // Agv is the gross area in shear along this line.
+            return GetLength() * Thickness;
         }
-
-     
-
-
     }
 }

@@ -1,32 +1,27 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.ConnectionParts;
-using STA.AISC.Checking;
-using STA.AISC;
-using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Enums;
+using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using STA.EC3.Connections;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using System.Runtime.CompilerServices;
+using static System.Runtime.CompilerServices.MethodImplOptions;
 
 namespace Designer.Steel.Connections.Cuts
 {
     /// <summary>
-    /// Eksik kesit,net an, net vn, eksik kesit ve alan orani
+    /// Rupture data for a cut across a plate: its gross area Ag and its net area An (the holes
+    /// on the cut taken off), mm². This is a struct, so copies never share state.
     /// </summary>
     public struct RuptureInfo
     {
+        public double Ag, An;
 
         /// <summary>
-        /// Always 0, whatever values the struct holds.
+        /// Lini kesimi üzerindeki alanı verir: the net area on the cut.
         /// </summary>
+        [MethodImpl(NoInlining)]
         public float CalculateArea()
         {
-            return 0;
+            return (float)An;
         }
-
-     
-
-
-
-
     }
 }
