@@ -10,7 +10,7 @@ using ZENTEZO.Structures.ConcreteRebar.RebarInfos;
 namespace Tests
 {
     /// <summary>
-    /// 004 CoreApi: the licence forms on the lock (the dongle is not there, so it refuses) and the
+    /// CoreApi CoreApi: the licence forms on the lock (the dongle is not there, so it refuses) and the
     /// rebar data of a section cut.
     /// </summary>
     public class CoreApiTests

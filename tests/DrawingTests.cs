@@ -15,7 +15,7 @@ using ZENTEZO.Graphics.Drawing.Gl4;
 namespace Tests
 {
     /// <summary>
-    /// 008/022: 3D entities to DXF entities, the clip manipulator's axes, triangle adjacency.
+    /// Drawing/ZENTEZO.Graphics.Drawing: 3D entities to DXF entities, the clip manipulator's axes, triangle adjacency.
     /// </summary>
     public class DrawingTests
     {

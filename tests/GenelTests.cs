@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 010 Genel: the expression calculator, the updater, the multi-thread progress form and the
+    /// Genel Genel: the expression calculator, the updater, the multi-thread progress form and the
     /// input box. The WinForms jobs run on the test thread, pumping messages while they wait.
     /// </summary>
     public class GenelTests

@@ -744,7 +744,7 @@ namespace Tests
         // A 6 m beam (240 x 120, tw 6.2) of S235, pinned at both ends, on a HEA 200 column's flange
         // (tf 10) by a ConnectionAngel: angles L 90 x 90 x 10, 200 high, 3 M20 (8.8) through the
         // web and 3 on each angle on the column, e1 = e2 = 30, p1 = 70 mm, d0 = 22 (the parts set
-        // here: 026 makes none yet). 60 kN at its middle, G: 1.35 G gives V = 40.5 kN at its end,
+        // here: ZENTEZO.Structures makes none yet). 60 kN at its middle, G: 1.35 G gives V = 40.5 kN at its end,
         // M = V e = 1.215 kNm on the web bolts (Σr² = 2 · 70² mm²): the end bolt √((1.215 · 70 /
         // 9800)² + 13.5²) = 16.05 kN against Fb,Rd = 34.38 kN on the web: 2.142; the 6 on the
         // column 6.75 kN each against 55.46 kN: 8.216; the two angles' blocks (EN 1993-1-8

@@ -1,4 +1,4 @@
-// SectionDesigner.Clipper: the Clipper 1 polygon-clipping names that 014's AlanKesisim was
+// SectionDesigner.Clipper: the Clipper 1 polygon-clipping names that Metraj's AlanKesisim was
 // written against (SectionDesigner's copy of the library is not in the project). Only the members
 // it calls, handed on to the Clipper2 package; points keep the caller's units (Clipper2's ClipperD
 // rounds them to 6 decimals), so Area is in the caller's square units.

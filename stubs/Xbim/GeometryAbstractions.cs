@@ -1,4 +1,4 @@
-// Small stand-in for the Xbim IFC toolkit, written for this program: the direction that 026's
+// Small stand-in for the Xbim IFC toolkit, written for this program: the direction that ZENTEZO.Structures's
 // bolt connectors name as xbim.Geometry.Abstractions.IfcDirection, built from three components
 // and read back through X, Y and Z.
 namespace xbim.Geometry.Abstractions

@@ -1,5 +1,5 @@
 // Small stand-in for the Xbim IFC toolkit, written for this program: the IFC2x3 entities that
-// 026's IFC export makes and its import reads, each with its attributes in the schema's order
+// ZENTEZO.Structures's IFC export makes and its import reads, each with its attributes in the schema's order
 // (the number passed to the base is the entity's attribute count in IFC2x3).
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Small stand-in for the Xbim IFC toolkit, written for this program: an IFC model held in memory
 // (IfcStore with its Instances), written as an IFC file in STEP physical file text (ISO 10303-21)
-// and read back from such a file. Only the members that 026's IFC export and import call.
+// and read back from such a file. Only the members that ZENTEZO.Structures's IFC export and import call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
