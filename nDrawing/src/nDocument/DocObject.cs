@@ -4385,7 +4385,7 @@ namespace nDocument
 
                 public override void Move(Vec2f Kayd)
                 {
-                    Entities[0] = (Vec2f)((Vec2f)Entities[0] + Kayd);
+                    Entities[0] = (Vec2f)Entities[0] + Kayd;
                 }
 
                 public override void Move(double X, double Y)
@@ -4476,7 +4476,7 @@ namespace nDocument
 
                 public override void Move(Vec2f Kayd)
                 {
-                    Entities[0] = (Vec2f)((Vec2f)Entities[0] + Kayd);
+                    Entities[0] = (Vec2f)Entities[0] + Kayd;
                 }
 
                 public override void Move(Vec2 Kayd)
