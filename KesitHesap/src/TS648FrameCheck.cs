@@ -53,13 +53,13 @@ namespace KesitHesap
                         oran = r <= 0.15 ? r + sbx / sBx + sby / sBy
                             : Math.Max(r + Cm(t, y => y.M2) * sbx / ((1 - seb / (SigE(lx) * art)) * sBx) + Cm(t, y => y.M3) * sby / ((1 - seb / (SigE(ly) * art)) * sBy),
                                 seb / sem + sbx / sBx + sby / sBy);
-                        bd.NBas = (float)Math.Max(bd.NBas, -x.N);
+                        bd.NBas = Math.Max(bd.NBas, -x.N);
                         bd.GuvKats = (float)Math.Min(bd.GuvKats, sb / seb);
                     }
                     else
                     {
                         oran = -seb / sem + sbx / sBx + sby / sBy;
-                        bd.NCek = (float)Math.Max(bd.NCek, x.N);
+                        bd.NCek = Math.Max(bd.NCek, x.N);
                         if (seb < 0) bd.GuvKats = (float)Math.Min(bd.GuvKats, sem / -seb);
                     }
                     if (sbx / sBx > eg.M_EdSig_B) { eg.M_EdSig_B = (float)(sbx / sBx); eg.SigD = (float)sbx; }
