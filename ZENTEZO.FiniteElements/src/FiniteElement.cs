@@ -169,7 +169,7 @@ namespace ZENTEZO.FiniteElements
 
 		public virtual void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
 		{
-			var su = loadcase as LoadCase;
+			var su = loadcase;
 
 			var so = this.Parent;
 			Debug.Assert(so != null);
@@ -189,7 +189,7 @@ namespace ZENTEZO.FiniteElements
 		/// <returns>Force in the global axis</returns>
 		public void CalculateEndForcesGlobal(LoadCase loadcase, Vector result)
 		{
-			var su = loadcase as LoadCase;
+			var su = loadcase;
 			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
 			var disp = new Vector(this.NodeCount * 6);
 			var dmi = this.GetDisplacementIndex();
@@ -218,7 +218,7 @@ namespace ZENTEZO.FiniteElements
 		/// <returns>Force in the global axis</returns>
 		public void CalculateEndForcesGlobal(LoadCase loadcase, Matrix globalelementmatrix, Vector result)
 		{
-			var su = loadcase as LoadCase;
+			var su = loadcase;
 			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
 			var disp = new Vector(this.NodeCount * 6);
 			var dmi = this.GetDisplacementIndex();

@@ -57,7 +57,7 @@ namespace ZENTEZO.FiniteElements
 
 		public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
 		{
-			var lc = loadcase as LoadCase;
+			var lc = loadcase;
 			Debug.Assert(lc != null);
 			var t = this.Parent;
 			Debug.Assert(t != null);
