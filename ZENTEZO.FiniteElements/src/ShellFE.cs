@@ -38,8 +38,7 @@ namespace ZENTEZO.FiniteElements
                     return;
                 if (lcase.ContainingFeaState == null)
                     return;
-                var state = lcase.ContainingFeaState as FeaState;
-                // A null cast to FeaState throws here when LoadState is of another type.
+                var state = lcase.ContainingFeaState;
                 switch (state.State)
                 {
                     case LoadStateTipi.Normal:
