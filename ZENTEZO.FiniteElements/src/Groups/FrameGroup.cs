@@ -383,8 +383,8 @@ namespace ZENTEZO.FiniteElements.Groups
             // The result is (ID - 1) / (node count - 1), since Length cancels out. It matches the
             // position only when IDs count from 1 along the group. With 5 nodes, IDs 2 and 3 give
             // 0.25 and 0.5, and a zero Length gives NaN.
-            startrelativedistance = ((int)frame.Node1.NodeId - 1) * Length / (lastindextool) / (Length);
-            var endrel = ((int)frame.Node2.NodeId - 1) * (Length) / (lastindextool);
+            startrelativedistance = (frame.Node1.NodeId - 1) * Length / (lastindextool) / (Length);
+            var endrel = (frame.Node2.NodeId - 1) * (Length) / (lastindextool);
             endrelativedistance = endrel / (Length);
             var ordered = GetSortedNodes(true);
             // When the element starts at the other end from the first sorted node, both values are
@@ -491,7 +491,7 @@ namespace ZENTEZO.FiniteElements.Groups
         /// <returns>Result of member ,null template</returns>
         public FrameResult GetResult(LoadCase loadcase, float bendscale)
         {
-            var _pointnodes = GroupElements[0].Nodes.Select(x => new NodeFE(x.Position + this.StartGraphicPoint, (IPhysicalElement)x.OwnerElement)
+            var _pointnodes = GroupElements[0].Nodes.Select(x => new NodeFE(x.Position + this.StartGraphicPoint, x.OwnerElement)
             {
                 index = x.index
             }).ToArray();
