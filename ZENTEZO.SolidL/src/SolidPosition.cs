@@ -123,7 +123,7 @@ namespace ZENTEZO.SolidL
         /// </summary>
         public IEnumerable<SolidBrep> CutFromThis(List<SolidBrep> tools)
         {
-            var rest = tools.Aggregate((Solid)this, (solid, tool) => solid.SplitSolid(tool));
+            var rest = tools.Aggregate(this, (solid, tool) => solid.SplitSolid(tool));
             return rest.Faces?.Length > 0 ? new[] { rest.SolidBrep } : new SolidBrep[0];
         }
     }
