@@ -33,7 +33,7 @@ namespace ZENTEZO.Structures.Connections
                 var box = CalculateBoundingBox();
                 if (box != null)
                     return box.Value;
-                var points = ((Namings.IDrawingPart)DrawingPart).GetTechDrawingSolid(Namings.DrawingSolidOption.TechDrawing)
+                var points = DrawingPart.GetTechDrawingSolid(Namings.DrawingSolidOption.TechDrawing)
                     .Where(s => s.Faces != null).SelectMany(s => s.Faces).SelectMany(f => f.Bound.Points).ToArray();
                 if (points.Length == 0)
                     return default;

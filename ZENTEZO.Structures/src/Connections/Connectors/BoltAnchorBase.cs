@@ -206,7 +206,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
         {
             var axis = CalculateNormal();
             if (!(axis.Length >= 1e-9))
-                axis = ConnectedPart?.OfType<PartPlate>().Select(p => (Vector3d)p.Normal).FirstOrDefault(n => n.Length >= 1e-9) ?? default;
+                axis = ConnectedPart?.OfType<PartPlate>().Select(p => p.Normal).FirstOrDefault(n => n.Length >= 1e-9) ?? default;
             var laid = (this as BoltLinear)?.AllBolts?.Select(b => b.Direction1).FirstOrDefault(d => d != null);
             return axis.Length >= 1e-9 || laid == null ? axis : new Vector3d(laid.X, laid.Y, laid.Z);
         }

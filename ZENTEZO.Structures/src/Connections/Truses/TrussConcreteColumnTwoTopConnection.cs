@@ -80,7 +80,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             // A truss with no sub frame at the joint has nothing to size it on: its plate is left bare.
             if (subframes.Length == 0)
                 return new TrussColumnTopBracePlate();
-            var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(subframes[0].ActualSection as SectionDesigner.GeometricSection);
+            var (_, height, thickness, _) = BraceConnectionEnd.SocketSizes(subframes[0].ActualSection);
             var brace = new TrussColumnTopBracePlate(chord, subframes, plate) { Thickness = thickness, FrameLenght = height, BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(subframes.Max(sub => ConnectionBraceBase.FaceClearance(new[] { chord }, sub, sub.Width / 2))) };
             connection.AddConnectionElementsInner(brace);
             return brace;

@@ -324,7 +324,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		{
 			get
 			{
-				return _platematerial as FrameSteelMaterial ?? SteelOfMember(ReferenceFrame ?? MainStructureElement as Frame);
+				return _platematerial ?? SteelOfMember(ReferenceFrame ?? MainStructureElement as Frame);
 			}
 			set
 			{
