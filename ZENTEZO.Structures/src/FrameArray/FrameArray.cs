@@ -66,15 +66,15 @@ namespace ZENTEZO.Structures.FrameArray
             }
 
             Vector3d[] points1 = new Vector3d[Points.Length + 1];
-            points1[0] = (Vector3d)Points.First().Clone();
+            points1[0] = Points.First().Clone();
             pointdistances = new double[points1.Length];
             for (int i = 1; i < points1.Length - 1; i++)
             {
-                points1[i] = (Vector3d)Points[i - 1].Clone();
+                points1[i] = Points[i - 1].Clone();
                 pointdistances[i] = pointdistances[i - 1] + points1[i - 1].Distance(points1[i]);
             }
 
-            points1[points1.Length - 1] = (Vector3d)Points.Last().Clone();
+            points1[points1.Length - 1] = Points.Last().Clone();
             pointdistances[points1.Length - 1] = pointdistances[points1.Length - 2] + points1[points1.Length - 2].Distance(points1[points1.Length - 1]);
             Length = pointdistances.Last();
         }
@@ -134,7 +134,7 @@ namespace ZENTEZO.Structures.FrameArray
                 {
                     if (distance == pointdistances[i])
                     {
-                        return (Vector3d)Points.Last().Clone();
+                        return Points.Last().Clone();
                     }
                     return this.start.Clone(new Vector3d((float)Start.X + (float)distance, (float)Start.Y, (float)Start.Z));
                 }
