@@ -39,7 +39,7 @@ namespace ZENTEZO.Structures.Models
         {
             P1 = p1;
             P2 = p2;
-            t = (float)plate.Thickness;
+            t = plate.Thickness;
             EdgesType = tip;
         }
 

@@ -316,7 +316,7 @@ namespace ZENTEZO.Structures.StructureGroups
             /// The wide flange with the channel at its side (the catalogues' fifth wide flange and
             /// ninth channel rows, as the double sections take them), from the base point up H.
             /// </summary>
-            GeometricSection columnsection = new FrameSections.GroupSections.SectionChannelWideFlange(FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD(4, FrameSections.SingleSections.ASectionProperty.SteelCode, true) as FrameSections.SingleSections.WideFlangeSection, FrameSections.SingleSections.ChannelSectionStd.ChannelSectionD(8, FrameSections.SingleSections.ASectionProperty.SteelCode, true) as FrameSections.SingleSections.ChannelSection);
+            GeometricSection columnsection = new FrameSections.GroupSections.SectionChannelWideFlange(FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD(4, FrameSections.SingleSections.ASectionProperty.SteelCode, true), FrameSections.SingleSections.ChannelSectionStd.ChannelSectionD(8, FrameSections.SingleSections.ASectionProperty.SteelCode, true));
             protected override void CreateParts()
             {
                 AddPartColumn(new PartColumnDüz((float)P1.Z, H, new Vector2f((float)P1.X, (float)P1.Y), columnsection));

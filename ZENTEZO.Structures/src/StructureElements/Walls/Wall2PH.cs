@@ -568,7 +568,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
                     // In other modes the opening is cut and its section with the wall face,
                     // lowered by 0.1 in z, is added back.
                     var brepface1 = MoveFace(brepface, new Vector3d(0, 0, -0.1));
-                    solid = Subtract(solid, brep) as SolidBrep;
+                    solid = Subtract(solid, brep);
 
 
                     solid = Add(solid, InterSectionSection(brep, brepface1));
