@@ -561,7 +561,7 @@ namespace KesitHesap.Conn
                 if (dbase != null)
                 {
                     if (LevDay == null) dbase.Add(Localize("Korniyerin kesiti yok: kolları denetlenmedi", "The angle has no section: its legs are not checked"));
-                    else { LevDay.CiktiOlustur(dbase, null, cmb as CombEk, 0, tho); FuncConn.BoltAraChck.TearingResistance(dbase, false, Yirtilma); }
+                    else { LevDay.CiktiOlustur(dbase, null, cmb, 0, tho); FuncConn.BoltAraChck.TearingResistance(dbase, false, Yirtilma); }
                 }
                 if (enk == null || ob.GuvenlikKats < enk.GuvenlikKats) enk = ob;
             }

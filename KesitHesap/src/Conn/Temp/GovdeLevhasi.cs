@@ -165,7 +165,7 @@ namespace KesitHesap.Conn.Temp
                     dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, V = {2:0.##} kN, M = {3:0.###} kNm", "{0}: N = {1:0.##} kN, V = {2:0.##} kN, M = {3:0.###} kNm", ob.Komb, N, V, M));
                     BulDay.CiktiOlus(null, dbase, 0, ob.FBulon, ob.GKBulon);
                     KayDay.CiktiOlus(null, dbase, cmb, qPar / a, qDik / a / Math.Sqrt(2), qDik / a / Math.Sqrt(2));
-                    LevDay.CiktiOlustur(dbase, null, cmb as CombEk, sig, tho);
+                    LevDay.CiktiOlustur(dbase, null, cmb, sig, tho);
                     FuncConn.BoltAraChck.TearingResistance(dbase, false, Yirtilma);
                 }
                 if (enk == null || ob.GuvenlikKats < enk.GuvenlikKats) enk = ob;

@@ -1417,7 +1417,7 @@ namespace KesitHesap.Conn.Temp
                 var kolon = Column == null ? null : T(mk, Column.Width / 2000 - v, 2 * Math.PI * mk, 4 * mk + 1.25 * (Column.Width / 2000 - v), mplKolon);
                 // Lb (Table 6.11): the grip, the plate and the column's flange (else a plate of its
                 // own thickness, as a splice's), and half the head and nut.
-                var bulonlar = no.Select(i => new SingleBoltInfo(BulonYer[i].X, BulonYer[i].Y, default, null, true) { Comp5AlinEgil = alin, Comp4KolBasEgil = kolon, Alan = (float)(bulday?.ShowTensionArea() ?? 0), BoltLength = (float)(tLevha + (Column == null ? tLevha : tfc) + BasSomunYari) }).ToList();
+                var bulonlar = no.Select(i => new SingleBoltInfo(BulonYer[i].X, BulonYer[i].Y, default, null, true) { Comp5AlinEgil = alin, Comp4KolBasEgil = kolon, Alan = bulday?.ShowTensionArea() ?? 0, BoltLength = (float)(tLevha + (Column == null ? tLevha : tfc) + BasSomunYari) }).ToList();
                 foreach (var b in bulonlar) b.Comp10BulUza = new SingleBoltInfo.Comp10(new Dictionary<object, double> { { b, FtRd } }, b);
                 KolonSis?.CalcComp123(Column, Kiris, Alinlevha, bulonlar, null, KarsiKirisVar);
                 Siralar.Add((bulonlar, KolonSis?.Comp3KolGovCek));
