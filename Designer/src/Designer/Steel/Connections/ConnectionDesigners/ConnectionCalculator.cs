@@ -249,7 +249,7 @@ public static class ConnectionCalculator
 			info.CreateWeldDesignData(detail.Web, item2 as Frame, detail.ColumnWebPlate);
 		}
 		// The beam's plate welded on the column's face takes the beam's forces to the column.
-		item.WeldTarget(detail.Web, detail.FlangeColumn as Frame, detail.ColumnWebPlate);
+		item.WeldTarget(detail.Web, detail.FlangeColumn, detail.ColumnWebPlate);
 		info.CreateWeldDesignData(detail.FlangeBeamLeft as Frame, detail.StiffenerLeft, detail.BeamWebPlate);
 		info.CreateWeldDesignData(detail.FlangeBeamLeft as Frame, detail.StiffenerRight, detail.BeamWebPlate);
 		info.CreateWeldDesignData(detail.FlangeBeamLeft as Frame, detail.StiffenerDiagonalLeft, detail.BeamWebPlate);
