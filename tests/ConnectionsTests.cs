@@ -1171,7 +1171,7 @@ namespace Tests
         {
             var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn();
             joint.CreateSampleConnection();
-            Assert.Equal((500d, 300d), (((Frame)joint.Beam1).Height, ((Frame)joint.Column).Height));
+            Assert.Equal((500d, 300d), (((Frame)joint.Beam1).Height, joint.Column.Height));
             Assert.Equal(new Vector3d(-300, 0, -140), joint.Beam1.End);
             Assert.Equal("PL25x150x400", joint.EndPlate1.GetSectionString());
         }
