@@ -44,8 +44,7 @@ namespace ZENTEZO.Structures.Constarints
         {
 
             UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = false;
-            var x = new ConstraintProperty(propertyNames, elements);
-            AddConstaint(x);
+            AddConstaint(new ConstraintProperty(propertyNames, elements));
 
             UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = true;
         }

@@ -40,8 +40,7 @@ namespace ZENTEZO.Structures.StructureElements.Isalators
         public override void CreateEntity()
         {
             base.CreateEntity();
-            var c = new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntity(new[] { DrawStart, DrawEnd });
-            SetEnts(c);
+            SetEnts(new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntity(new[] { DrawStart, DrawEnd }));
 
             updatesection();
         }

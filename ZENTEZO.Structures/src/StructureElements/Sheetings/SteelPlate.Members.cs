@@ -172,8 +172,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
             {
                 var loops = new[] { bound }.Concat(holes).Select(w => (Curves3dBase)new CurveBrep(Corners(w).Concat(Corners(w).Take(1)).ToArray())).ToArray();
                 var face = new SolidFaceBrep(loops);
-                var entity = new ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity(face) { Tag = tag ?? material };
-                return entity;
+                return new ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity(face) { Tag = tag ?? material };
             }
         }
     }
