@@ -41,8 +41,7 @@ public partial class SurfaceShape : Shape
     /// going on past its corners, whose part under it carries it): the frames its loads go to.
     /// </summary>
     void CollectSurfaceFrames() {
-        var plane = BestFitPlane;
-        var normal = plane.Normal;
+        var normal = BestFitPlane.Normal;
         var size = BoundPoints.Max(p => (p - BoundPoints[0]).Length);
         bool inplane(Vector3d p) => Math.Abs((p - BoundPoints[0]).Dot(normal)) < size * 1e-3;
         bool on(Vector3d p) => inplane(p)
