@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.Errors.Solveaction
     public class LevhaKalınlığıSolve : SolveActionBase
     {
         /// <summary>
-        /// The plate whose thickness is mended.
+        /// The plate whose thickness Solve sets.
         /// </summary>
         public PartPlate Plate { get; set; }
 
