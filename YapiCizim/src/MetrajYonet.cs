@@ -115,7 +115,7 @@ namespace Metraj
                             double a1 = (alt[1] - alt[0]).Length, b1 = (alt[3] - alt[0]).Length, a2 = (ust[1] - ust[0]).Length, b2 = (ust[3] - ust[0]).Length;
                             hacim += (ust[0].Z - alt[0].Z) / 6 * (a1 * b1 + a2 * b2 + (a1 + a2) * (b1 + b2));
                         }
-                        return (PozIsim(t), Math.Round(t.Bx * s * 1000) + "x" + Math.Round(t.By * s * 1000) + "x" + Math.Round(t.H * s * 1000), 0, hacim * s * s * s * t.Material.BirimHacimAgırlık / 9.81 * 1000);
+                        return (PozIsim(t), Math.Round(t.Bx * s * 1000) + "x" + Math.Round(t.By * s * 1000) + "x" + Math.Round(t.H * s * 1000), 0, hacim * s * s * s * t.Material.BirimHacimAgırlık / ZENTEZO.FiniteElements.Calculate.Gravity * 1000);
                     default:
                         return (PozIsim(eleman), "", 0, double.NaN);
                 }

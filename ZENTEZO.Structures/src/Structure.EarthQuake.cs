@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures
         /// </summary>
         public double GetTotalGravityWeight(EartQuakeCodeBase code)
         {
-            return new Metraj.StructureWeightCalculater(this).CalculateSteelFrameWeight() * 9.81;
+            return new Metraj.StructureWeightCalculater(this).CalculateSteelFrameWeight() * ZENTEZO.FiniteElements.Calculate.Gravity;
         }
     }
 

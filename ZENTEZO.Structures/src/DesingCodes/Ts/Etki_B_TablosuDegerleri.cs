@@ -36,7 +36,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         {
             double tA = ta == 0 ? TA[(int)zemin] : ta;
             double ra = T <= tA ? 1.5 + (R - 1.5) * T / tA : R;
-            return a0 * I * S(zemin, T, ta, tb) * 9.81 / ra;
+            return a0 * I * S(zemin, T, ta, tb) * ZENTEZO.FiniteElements.Calculate.Gravity / ra;
         }
     }
 }

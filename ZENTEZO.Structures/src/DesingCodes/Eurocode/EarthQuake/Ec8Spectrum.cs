@@ -22,7 +22,7 @@ namespace ZENTEZO.Structures.DesingCodes
             var R = info.calculate_Ra(T, xdirection, userR);
             if (T > info.Tb)
             {
-                double ag = info.A0 * info.I * 9.81, TD = 2.0;
+                double ag = info.A0 * info.I * ZENTEZO.FiniteElements.Calculate.Gravity, TD = 2.0;
                 return Math.Max(ag * 2.5 / R * info.Tb / T * Math.Min(1, TD / T), 0.2 * ag);
             }
             return Etki_B_TablosuDegerleri.InterpolateSar(ZeminSınıfı.ZA, R, T, info.Ta, info.Tb, info.ye, info.A0, info.I, info.Cz, info.DepremZeminGerilmeArttırım);
