@@ -18,7 +18,7 @@ public class Sphere : SurfaceEntity
     /// </summary>
     public void Update(float r, Vector3f origin, int mcount = 3)
     {
-        var rd = ZENTEZO.Graphics.CNEOxqywL2u.CreateSphereP_1(out IndexTriangle, 40, r);
+        var rd = ZENTEZO.Graphics.SphereMesh.CreateSphere(out IndexTriangle, 40, r);
         var pt = rd.Select(x => x + origin).ToArray();
         // Normals are taken from the points before the origin shift, so each one points out from
         // the centre. For example, r = 2 gives (0,0,2), which normalizes to (0,0,1).

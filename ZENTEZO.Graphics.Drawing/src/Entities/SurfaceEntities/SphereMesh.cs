@@ -3,14 +3,14 @@ using System.Collections.Generic;
 
 namespace ZENTEZO.Graphics
 {
-    internal static class CNEOxqywL2u
+    internal static class SphereMesh
     {
         /// <summary>
         /// The points of a sphere of radius r about the origin, count slices round the z axis and
         /// count / 2 stacks from pole to pole, and its triangles (three indices each): one
         /// triangle a slice at each pole, two in every other stack.
         /// </summary>
-        internal static Vector3f[] CreateSphereP_1(out int[] index, int count, float r)
+        internal static Vector3f[] CreateSphere(out int[] index, int count, float r)
         {
             int stacks = Math.Max(2, count / 2);
             var points = new Vector3f[(count + 1) * (stacks + 1)];
