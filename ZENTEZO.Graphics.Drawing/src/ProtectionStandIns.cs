@@ -1,7 +1,7 @@
 // Plain stand-ins for the calls into random-named classes that no file defines: they belong to the
 // protection tool the product was shipped through. Nothing is decoded; each does nothing. (The
 // surface and mesh makers under random names are the program's geometry, written in files of their
-// own: GraphicsExtentions.cs, SphereMesh.cs, MN8gC1hY4S9vMvXZY30.cs.)
+// own: GraphicsExtentions.cs, SphereMesh.cs, RingMesh.cs.)
 namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
 {
     internal static class Time0t7sHBIV9qCercdPW5dEfNCMO

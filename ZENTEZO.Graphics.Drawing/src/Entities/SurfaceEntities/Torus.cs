@@ -18,7 +18,7 @@ public class Torus : SurfaceEntity
     public void Update(float r, float innerr, Vector3f origin, Vector3f normal)
     {
         // The helper gets a fixed 1000, and it fills IndexTriangle through the out argument.
-        var rd = MN8gC1hY4S9vMvXZY30.CreateWreathP1(out IndexTriangle, 1000, r, innerr);
+        var rd = RingMesh.CreateRing(out IndexTriangle, 1000, r, innerr);
 
         var rdd = rd.Select(x => x + origin).ToArray();
 

@@ -2,14 +2,14 @@ using System;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities
 {
-    internal static class MN8gC1hY4S9vMvXZY30
+    internal static class RingMesh
     {
         /// <summary>
         /// The points of a ring (torus) about the origin in the xy plane: a tube of radius innerr
         /// round a circle of radius r, count segments along the circle and as many round the tube
         /// as keep the segments as long (at least 3); and its triangles, two a segment.
         /// </summary>
-        internal static Vector3f[] CreateWreathP1(out int[] index, int count, float r, float innerr)
+        internal static Vector3f[] CreateRing(out int[] index, int count, float r, float innerr)
         {
             int tube = Math.Max(3, (int)Math.Round(count * innerr / r));
             var points = new Vector3f[count * tube];
