@@ -11,7 +11,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities
         /// edge ending where the next begins: the joined outline triangulated in its plane, every
         /// corner carrying the face normal.
         /// </summary>
-        internal static SurfaceEntity[] SU00saKK34(IEnumerable<Vector3d[]> loops)
+        internal static SurfaceEntity[] TriangulateLoop(IEnumerable<Vector3d[]> loops)
         {
             var outline = new List<Vector3d>();
             foreach (var points in loops)

@@ -195,7 +195,7 @@ public class SurfaceEntity : Entity
     /// </summary>
     public SurfaceEntity(SolidFaceBrep brepface, bool addtriedge = false)
     {
-        var se = GraphicsExtentions.SU00saKK34(brepface.Loops[0].Edges.Select(x => x.Points));
+        var se = GraphicsExtentions.TriangulateLoop(brepface.Loops[0].Edges.Select(x => x.Points));
 
         foreach (var item in brepface.Loops)
         {
