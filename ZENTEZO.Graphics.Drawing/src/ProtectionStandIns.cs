@@ -1,7 +1,7 @@
 // Plain stand-ins for the calls into random-named classes that no file defines: they belong to the
 // protection tool the product was shipped through. Nothing is decoded; each does nothing. (The
-// surface and mesh makers under random names are the program's geometry, written in files of their
-// own: GraphicsExtentions.cs, SphereMesh.cs, RingMesh.cs.)
+// surface and mesh makers once under random names are the program's geometry, written in files of
+// their own: GraphicsExtentions.cs, SphereMesh.cs, RingMesh.cs.)
 namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
 {
     internal static class Time0t7sHBIV9qCercdPW5dEfNCMO

@@ -177,12 +177,12 @@ public class SurfaceEntity : Entity
 
     public SurfaceEntity(Solid solid, object faceedgetag = null)
     {
-        SURFCC0jb(solid, faceedgetag);
+        BuildSurface(solid, faceedgetag);
     }
 
     public SurfaceEntity(SolidFace solid)
     {
-        SURFCC0jb(solid);
+        BuildSurface(solid);
     }
 
     public static SurfaceEntity CreateBrepSolidEntity(SolidBrep solid, bool addtriedge = false)
@@ -466,7 +466,7 @@ public class SurfaceEntity : Entity
     /// The surface of a solid: the triangles of all its faces, every corner carrying its face's
     /// normal; faceedgetag, when given, tags the entity.
     /// </summary>
-    void SURFCC0jb(Solid solid, object faceedgetag = null)
+    void BuildSurface(Solid solid, object faceedgetag = null)
     {
         AddSurfeceEntity(solid.Faces.Select(x => new SurfaceEntity(x)).ToArray());
         if (faceedgetag != null)
@@ -476,7 +476,7 @@ public class SurfaceEntity : Entity
     /// <summary>
     /// The surface of a face: its bound less its holes, triangulated in its plane.
     /// </summary>
-    void SURFCC0jb(SolidFace solid)
+    void BuildSurface(SolidFace solid)
     {
         var triangles = solid.Triangles;
         IndexTriangle = triangles.Indices;
