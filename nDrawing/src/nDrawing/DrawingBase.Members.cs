@@ -223,7 +223,7 @@ namespace nDrawing
         {
             DXFSaveVer = SupportedDxfSave.DXF2000v3;
             using (StreamReader sr = new StreamReader(DosyaYol))
-                gxB6(sr, Result);
+                ReadDxfBody(sr, Result);
         }
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace nDrawing
         /// group code that is no whole number, a code without its value, or a number that can not
         /// be read.
         /// </summary>
-        static string gxB6(StreamReader sr, DrawingBase Result)
+        static string ReadDxfBody(StreamReader sr, DrawingBase Result)
         {
             List<DxfPair> pairs = new List<DxfPair>();
             int lineNo = 0;

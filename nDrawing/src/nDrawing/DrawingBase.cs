@@ -863,9 +863,9 @@ namespace nDrawing
                         return "Non compatibile, please save the file in .dxf version ACAD 2000 or higher";
                     case "AC1015":
                         DXFSaveVer=SupportedDxfSave.DXF2000v3;
-                        // The reader is still just past the version line, so gxB6 goes on reading
+                        // The reader is still just past the version line, so ReadDxfBody goes on reading
                         // from there.
-                        return gxB6(sw1,Result);
+                        return ReadDxfBody(sw1,Result);
                     case "AC1018":
                     case "AC1021":
                     case "AC1024":
@@ -876,7 +876,7 @@ namespace nDrawing
                         if (VersionInNoRead!=null && VersionInNoRead.EndsWith("1"))
 		{
                             DXFSaveVer=SupportedDxfSave.DXF2000v1;
-                            return gxB6(sw1,Result);
+                            return ReadDxfBody(sw1,Result);
 		}
 		else
 		{
@@ -888,7 +888,7 @@ namespace nDrawing
                             sw1.DiscardBufferedData();
                             Result.NewDrawing();
                             Result.ArkaFon=null;
-                            return gxB6(sw1,Result);
+                            return ReadDxfBody(sw1,Result);
 		}
                 }
             }
@@ -1028,21 +1028,21 @@ namespace nDrawing
                 {
                     case "“1”":
                         DXFSaveVer=SupportedDxfSave.DXF2000v1;
-                        gxB6(sw1,drawing);
+                        ReadDxfBody(sw1,drawing);
                         return;
                     case "AC1006":
                     case "AC1009":
                         DXFSaveVer=SupportedDxfSave.DXF2k_v0;
-                        gxB6(sw1,drawing);
+                        ReadDxfBody(sw1,drawing);
                         return;
                     case "AC1012":
                         DXFSaveVer=SupportedDxfSave.DXF2k_v2;
-                        gxB6(sw1,drawing);
+                        ReadDxfBody(sw1,drawing);
                         return;
                     case "AC1014":
                     case "AC1015":
                         DXFSaveVer=SupportedDxfSave.DXF2000v3;
-                        gxB6(sw1,drawing);
+                        ReadDxfBody(sw1,drawing);
                         return;
                     case "AC1018":
                     case "AC1021":
