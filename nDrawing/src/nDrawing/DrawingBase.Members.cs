@@ -202,7 +202,7 @@ namespace nDrawing
         /// <summary>
         /// The DXF lines joined by line feeds, as bytes.
         /// </summary>
-        static byte[] n8DA(string[] lines) => Encoding.UTF8.GetBytes(string.Join("\n", lines ?? new string[0]));
+        static byte[] JoinLinesAsBytes(string[] lines) => Encoding.UTF8.GetBytes(string.Join("\n", lines ?? new string[0]));
 
         /// <summary>
         /// DPF and CLP pattern files are not written by this drawing; the message says so.

@@ -681,7 +681,7 @@ namespace nDrawing
             return sss;
         }
         /// <summary>
-        /// Writes the drawing as 2000v3 DXF into memory, splits the text, encodes it with n8DA and
+        /// Writes the drawing as 2000v3 DXF into memory, splits the text, encodes it with JoinLinesAsBytes and
         /// returns it in Base64 as a DocCode attribute. The StreamWriter is disposed before
         /// ms.ToArray, so all the text has reached the stream by then.
         /// </summary>
@@ -696,7 +696,7 @@ namespace nDrawing
             using(Graphics g=Graphics.FromImage(new Bitmap(sWd,sHg)))
             {
                 FillDrawing(g);
-                return " DocCode=\""+Convert.ToBase64String(n8DA(dxf))+"\" ";
+                return " DocCode=\""+Convert.ToBase64String(JoinLinesAsBytes(dxf))+"\" ";
             }
         }
         #region ToGraphics
@@ -1794,7 +1794,7 @@ namespace nDrawing
                         break;
                     case SupportedDxfSave.DXF2k_v0:
                         string[] splitOnPointCharDS=SaveDXF_2k_v0().Split(Pvt.SpaceN.iK6,StringSplitOptions.RemoveEmptyEntries);
-                        sw1.Write("  0"+n8DA(splitOnPointCharDS));
+                        sw1.Write("  0"+JoinLinesAsBytes(splitOnPointCharDS));
                         break;
                     default:
                         nLine.Fc7("\r\nThis file format named '"+DXFSaveVer+"' is not ready yet please choose another one\r\n");
