@@ -189,7 +189,7 @@ namespace nDrawing
         /// <summary>
         /// Writes the drawing as DXF text (the ToString of the drawing).
         /// </summary>
-        void tqllz9ymfy(StringWriter sw)
+        void WriteDxfText(StringWriter sw)
         {
             using (MemoryStream ms = new MemoryStream())
             {

@@ -790,7 +790,7 @@ namespace nDrawing
         public override string ToString()
         {
             StringWriter sw=new StringWriter();
-            tqllz9ymfy(sw);
+            WriteDxfText(sw);
             return sw.ToString();
         }
         #region Loading File
