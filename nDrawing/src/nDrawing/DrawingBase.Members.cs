@@ -229,7 +229,7 @@ namespace nDrawing
         /// <summary>
         /// .exp exchange files are not read by this drawing.
         /// </summary>
-        static void MlCLyTqbdHN(StreamReader sr)
+        static void LoadExp(StreamReader sr)
         {
         }
 

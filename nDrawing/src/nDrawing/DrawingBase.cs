@@ -980,7 +980,7 @@ namespace nDrawing
             }
         }
         /// <summary>
-        /// .exp files (any case) go to MlCLyTqbdHN, while DXF versions choose the static save
+        /// .exp files (any case) go to LoadExp, while DXF versions choose the static save
         /// format. An unknown version or a read error returns without a message.
         /// </summary>
         static void LoadFile(string fileName,DrawingBase drawing)
@@ -989,7 +989,7 @@ namespace nDrawing
             {
                 if(new FileInfo(fileName).Extension.Equals(".exp",StringComparison.CurrentCultureIgnoreCase))
                 {
-                    MlCLyTqbdHN(sw1);
+                    LoadExp(sw1);
                     return;
                 }
                 string VersionInNoRead=null;
