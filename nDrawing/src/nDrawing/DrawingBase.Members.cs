@@ -177,7 +177,7 @@ namespace nDrawing
         /// <summary>
         /// Point from model to screen coordinates, or back with ToScreen false.
         /// </summary>
-        Vec2 dmpa(Vec2 Point, bool ToScreen) => ToScreen ? Transform.CadSpc2WndSpc(Point) : Transform.WndSpc2CadSpc(Point);
+        Vec2 ConvertPoint(Vec2 Point, bool ToScreen) => ToScreen ? Transform.CadSpc2WndSpc(Point) : Transform.WndSpc2CadSpc(Point);
 
         /// <summary>
         /// True when the drawing is at its original scale (no DPF/CLP halving needed).

@@ -494,15 +494,15 @@ namespace nDrawing
 
         public Vec2 Cad2Screen(Vec2 Point,bool ToScreen)
         {
-            return dmpa(Point,ToScreen);
+            return ConvertPoint(Point,ToScreen);
         }
         public System.Drawing.PointF Cad2Screen(System.Drawing.PointF Point,bool ToScreen)
         {
-            return dmpa(new Vec2(Point.X,Point.Y),ToScreen).ToPointF;
+            return ConvertPoint(new Vec2(Point.X,Point.Y),ToScreen).ToPointF;
         }
         public System.Drawing.PointF Cad2Screen(System.Drawing.Point Point,bool ToScreen)
         {
-            return dmpa(new Vec2(Point.X,Point.Y),ToScreen).ToPointF;
+            return ConvertPoint(new Vec2(Point.X,Point.Y),ToScreen).ToPointF;
         }
 
         /// <summary>
