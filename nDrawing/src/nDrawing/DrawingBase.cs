@@ -246,7 +246,7 @@ namespace nDrawing
         public void NewDrawing()
         {
             Entities.Clear();
-            Entities.AddEntityList(LayerZero.xp9CL8HLkoN());
+            Entities.AddEntityList(LayerZero.EntitiesOnLayer());
             Entities.AddEntityList(LayerZero.Sline());
             Layers = new Layers();
             Corners = new Corners();

@@ -12,7 +12,7 @@ namespace nDrawing
         /// <summary>
         /// The entities of the layer's drawing that lie on this layer.
         /// </summary>
-        internal List<Entity> xp9CL8HLkoN()
+        internal List<Entity> EntitiesOnLayer()
         {
             DrawingBase d = drawingFormat as DrawingBase;
             return d?.Entities == null ? new List<Entity>() : d.Entities.Where(e => e.Layer == this).ToList();
