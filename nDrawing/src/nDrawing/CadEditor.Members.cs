@@ -85,7 +85,7 @@ namespace nDrawing
                 /// <summary>
                 /// Length of the weld symbol's side stroke against the arrow's length.
                 /// </summary>
-                internal static double QC5Mk0LOoao() => 0.25;
+                internal static double SideStrokeRatio() => 0.25;
             }
 
             public partial class YapiElemaniKaynak

@@ -1029,7 +1029,7 @@ namespace nDrawing
 						{
 							// For non-Dirsek welds, vertex 2 is rebuilt perpendicular to the new
 							// direction from KayNok1.
-							Ok.Vertices[2].Point = KayNok1 + vec3.Ccw90() * KaynakBil.QC5Mk0LOoao();
+							Ok.Vertices[2].Point = KayNok1 + vec3.Ccw90() * KaynakBil.SideStrokeRatio();
 						}
 					}
 				}
@@ -1051,7 +1051,7 @@ namespace nDrawing
 						DirsekNoktasi = KayNok1 - value;
 						if (pt != WeldPositionType.Dirsek)
 						{
-							Ok.Vertices[2].Point = KayNok0 + vec.Ccw90() * KaynakBil.QC5Mk0LOoao();
+							Ok.Vertices[2].Point = KayNok0 + vec.Ccw90() * KaynakBil.SideStrokeRatio();
 						}
 					}
 				}
@@ -1071,7 +1071,7 @@ namespace nDrawing
 						Ok.Vertices[1].Point = value;
 						if (pt != WeldPositionType.Dirsek)
 						{
-							Ok.Vertices[2].Point = KayNok0 + (value - KayNok0).Ccw90() * KaynakBil.QC5Mk0LOoao();
+							Ok.Vertices[2].Point = KayNok0 + (value - KayNok0).Ccw90() * KaynakBil.SideStrokeRatio();
 						}
 						else
 						{
