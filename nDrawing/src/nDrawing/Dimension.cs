@@ -620,7 +620,7 @@ namespace nDrawing
 
       // A style is matched by name. When none is found, a new DimStyle(true) is made that is not
       // added to the target's style list.
-      if (targetdrawing.DimStyles.HnO1i5xbC1(DimStyle.Name))
+      if (targetdrawing.DimStyles.ContainsName(DimStyle.Name))
         bfr1.DimStyle = targetdrawing.DimStyles[DimStyle.Name];
       else
         bfr1.DimStyle = new DimStyle(true);

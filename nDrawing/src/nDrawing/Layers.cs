@@ -68,7 +68,7 @@ namespace nDrawing
         /// <summary>
         /// True when a style of that name is in the list.
         /// </summary>
-        public bool HnO1i5xbC1(string Name) => this[Name] != null;
+        public bool ContainsName(string Name) => this[Name] != null;
 
         /// <summary>
         /// Adds a style of that face name and height, whose dimension values round up to Adi.
@@ -99,6 +99,6 @@ namespace nDrawing
         /// <summary>
         /// True when a style of that name is in the list.
         /// </summary>
-        public bool HnO1i5xbC1(string Name) => this[Name] != null;
+        public bool ContainsName(string Name) => this[Name] != null;
     }
 }

@@ -495,7 +495,7 @@ namespace nDrawing
     private TextStyle FindOrCreateTextStyle(DrawingFormats drawing)
     {
       // The lookup key is the TypeFace. A new style is given this style's height and Adi.
-      if (drawing.TextStyles.HnO1i5xbC1(this.TextStyle.TypeFace))
+      if (drawing.TextStyles.ContainsName(this.TextStyle.TypeFace))
       {
         return drawing.TextStyles[this.TextStyle.TypeFace];
       }
