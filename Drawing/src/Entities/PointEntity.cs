@@ -25,7 +25,7 @@ namespace Drawing.Entities
         /// <summary>
         /// Always returns null, so no vertex buffer is built for a point.
         /// </summary>
-        internal override VertexFloatBuffer lHXH2xtLxKb()
+        internal override VertexFloatBuffer GetAllVertexBuffer()
         {
             return null;
         }

@@ -165,7 +165,7 @@ namespace Drawing.Entities.TextureEntities
             return null;
         }
 
-        internal override VertexFloatBuffer lHXH2xtLxKb()
+        internal override VertexFloatBuffer GetAllVertexBuffer()
         {
             return null;
         }
