@@ -16,7 +16,7 @@ namespace YapiCizim {
             /// <summary>
             /// Static factory: the plate's surfaces, none when it has no outline.
             /// </summary>
-            internal static GenelCizim.LevhaCizimYN UbvQ7eFB0O2(
+            internal static GenelCizim.LevhaCizimYN FromPlate(
                 YapiCizim.Forms.StrctDataHolder mc, 
                 ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate th, 
                 bool ekm) {

@@ -492,7 +492,7 @@ namespace YapiCizim
             // its width and height dimensioned.
             GenelCizimYonet yonet = new GenelCizimYonet(-plt.Normal, plt.TopDirection) { Origin = plt.Position };
             yonet.SetPaper(Olcek * strHld.Yapi.LengthScale);
-            yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blok.AEC, o.ds.LayLevDet, new HashSet<string>());
+            yonet.GorunenKenarlariCiz(LevhaCizimYN.FromPlate(null, plt, false), blok.AEC, o.ds.LayLevDet, new HashSet<string>());
             Vec2[] bnd = blok.CalcBounds();
             if (OlcuVer && bnd[1].X > bnd[0].X)
             {
@@ -650,7 +650,7 @@ namespace YapiCizim
                 {
                     em.AddMetrEski(p);
                     if (p is PartPlate plt)
-                        yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), new HashSet<string>());
+                        yonet.GorunenKenarlariCiz(LevhaCizimYN.FromPlate(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), new HashSet<string>());
                 }
             // A connection's anchors: each one's axis down its shape's length L from the top of
             // the plate it holds (the plate's normal points down).
@@ -926,7 +926,7 @@ namespace YapiCizim
             }
             foreach (Part p in parcalar)
                 if (p is PartPlate plt)
-                    yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), cizilen);
+                    yonet.GorunenKenarlariCiz(LevhaCizimYN.FromPlate(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), cizilen);
         }
         #endregion
 
@@ -1029,7 +1029,7 @@ namespace YapiCizim
                 foreach (Part p in AddParts(f))
                     if (p is PartPlate plt)
                     {
-                        LevhaCizimYN lev = LevhaCizimYN.UbvQ7eFB0O2(null, plt, false);
+                        LevhaCizimYN lev = LevhaCizimYN.FromPlate(null, plt, false);
                         ButunNesneler.Add(lev);
                         nesneler[plt] = lev.AllPoints3D;
                     }
