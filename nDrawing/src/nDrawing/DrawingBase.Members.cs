@@ -118,12 +118,12 @@ namespace nDrawing
         /// <summary>
         /// Reports the selection state of the entities; true when one of them is selected.
         /// </summary>
-        bool lpRedu(List<Entity> ents) => lpRedu(ents, Entity.SelectCommand.CommandNoAction);
+        bool SelectEntities(List<Entity> ents) => SelectEntities(ents, Entity.SelectCommand.CommandNoAction);
         /// <summary>
         /// Selects (or, with CommandUnSelect, unselects) the entities; Replace first clears the
         /// selection of every other entity. True when one of them changed.
         /// </summary>
-        bool lpRedu(List<Entity> ents, Entity.SelectCommand Select)
+        bool SelectEntities(List<Entity> ents, Entity.SelectCommand Select)
         {
             bool changed = false;
             if (Select == Entity.SelectCommand.Replace)
