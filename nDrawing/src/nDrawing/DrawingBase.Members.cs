@@ -113,7 +113,7 @@ namespace nDrawing
         /// <summary>
         /// The store of this drawing's entities.
         /// </summary>
-        AllEntityCollections Splnmj() => AEC;
+        AllEntityCollections EntityCollections() => AEC;
 
         /// <summary>
         /// Reports the selection state of the entities; true when one of them is selected.

@@ -725,16 +725,16 @@ namespace nDrawing
         {
             // A fixed scale is passed to the point selection; this overload always returns false.
             double Scale=32000000;
-            SelectEntities(AllEntityCollections.ZmzoimrfCaf(Scale,Splnmj()));
+            SelectEntities(AllEntityCollections.ZmzoimrfCaf(Scale,EntityCollections()));
             return false;
         }
         public bool Select(double X1,double Y1,double X2,double Y2,Entity.SelectCommand Select)
         {
-            return SelectEntities(AllEntityCollections.xSmo(X1,Y1,X2,Y2,Splnmj(),false),Select);
+            return SelectEntities(AllEntityCollections.xSmo(X1,Y1,X2,Y2,EntityCollections(),false),Select);
         }
         public bool SelectAll(bool Select)
         {
-            return SelectEntities(AllEntityCollections.AllSelect(Splnmj(),Select),Entity.SelectCommand.Replace);
+            return SelectEntities(AllEntityCollections.AllSelect(EntityCollections(),Select),Entity.SelectCommand.Replace);
         }
         public int SelectPixel
         {
