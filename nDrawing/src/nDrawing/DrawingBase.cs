@@ -730,7 +730,7 @@ namespace nDrawing
         }
         public bool Select(double X1,double Y1,double X2,double Y2,Entity.SelectCommand Select)
         {
-            return SelectEntities(AllEntityCollections.xSmo(X1,Y1,X2,Y2,EntityCollections(),false),Select);
+            return SelectEntities(AllEntityCollections.WindowSelect(X1,Y1,X2,Y2,EntityCollections(),false),Select);
         }
         public bool SelectAll(bool Select)
         {

@@ -263,7 +263,7 @@ namespace nDrawing
         /// The entities of the store inside the window (X1, Y1)-(X2, Y2), or crossing it with
         /// Crossing.
         /// </summary>
-        public static List<Entity> xSmo(double X1, double Y1, double X2, double Y2, AllEntityCollections aec, bool Crossing)
+        public static List<Entity> WindowSelect(double X1, double Y1, double X2, double Y2, AllEntityCollections aec, bool Crossing)
         {
             Vec2[] win = { new Vec2(X1, Y1), new Vec2(X2, Y1), new Vec2(X2, Y2), new Vec2(X1, Y2) };
             return aec.Entities.Where(e => e.SelectWin(win, !Crossing)).ToList();
