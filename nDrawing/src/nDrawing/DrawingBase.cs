@@ -725,7 +725,7 @@ namespace nDrawing
         {
             // A fixed scale is passed to the point selection; this overload always returns false.
             double Scale=32000000;
-            SelectEntities(AllEntityCollections.ZmzoimrfCaf(Scale,EntityCollections()));
+            SelectEntities(AllEntityCollections.PointSelect(Scale,EntityCollections()));
             return false;
         }
         public bool Select(double X1,double Y1,double X2,double Y2,Entity.SelectCommand Select)

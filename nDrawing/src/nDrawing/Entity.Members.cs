@@ -258,7 +258,7 @@ namespace nDrawing
         /// <summary>
         /// The entities of the store that can be picked at the given scale: all of them.
         /// </summary>
-        public static List<Entity> ZmzoimrfCaf(double Scale, AllEntityCollections aec) => aec.Entities.ToList();
+        public static List<Entity> PointSelect(double Scale, AllEntityCollections aec) => aec.Entities.ToList();
         /// <summary>
         /// The entities of the store inside the window (X1, Y1)-(X2, Y2), or crossing it with
         /// Crossing.
