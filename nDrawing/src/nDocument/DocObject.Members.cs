@@ -293,7 +293,7 @@ namespace nDocument
         /// <summary>
         /// Sets the limit mark (within Low and High) and the decimals of the texts.
         /// </summary>
-        public void paiyvue(double Low, double High, int Decimals, bool Exact)
+        public void SetLimit(double Low, double High, int Decimals, bool Exact)
         {
             Limit = Math.Max(Low, Math.Min(High, Limit ?? Low));
             this.Decimals = Decimals;

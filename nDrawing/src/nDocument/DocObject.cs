@@ -3436,7 +3436,7 @@ namespace nDocument
                 CicekIMGBar cb = new CicekIMGBar(r.Data, r.iMin, r.iMax, r.LimitUst, 550, 30, DegerVer);
                 if (r.LimitUst is double v)
                 {
-                    cb.paiyvue(v, v, r.Decimal.Value, false);
+                    cb.SetLimit(v, v, r.Decimal.Value, false);
                     cb.UTdss(null);
                 }
 
