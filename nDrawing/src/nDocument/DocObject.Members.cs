@@ -287,7 +287,7 @@ namespace nDocument
             SW1 = Width;
             SH1 = Height;
             this.DegerVer = DegerVer;
-            UTdss(null);
+            UpdateTexts(null);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace nDocument
         /// <summary>
         /// Writes the texts of the smallest and the largest value again.
         /// </summary>
-        public void UTdss(object Format)
+        public void UpdateTexts(object Format)
         {
             txtMaxC = Math.Round(Max, Decimals).ToString();
             txtMinC = Math.Round(Min, Decimals).ToString();

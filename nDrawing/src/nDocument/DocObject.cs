@@ -3437,7 +3437,7 @@ namespace nDocument
                 if (r.LimitUst is double v)
                 {
                     cb.SetLimit(v, v, r.Decimal.Value, false);
-                    cb.UTdss(null);
+                    cb.UpdateTexts(null);
                 }
 
                 cb.DrawOn2D(this, 25, 25, CicekIMGBar.TypeDir.SolAlt2Saga, 20);
