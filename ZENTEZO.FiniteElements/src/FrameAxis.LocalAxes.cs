@@ -54,7 +54,7 @@ namespace ZENTEZO.FiniteElements
         /// <summary>
         /// Turns axes 2 and 3 by the matrix (or by its inverse when not forward).
         /// </summary>
-        public void gro(MatrixDG matrix, bool forward)
+        public void TurnAxes(MatrixDG matrix, bool forward)
         {
             var m = forward ? matrix : matrix.Invert();
             axis2_Up = TurnDirection(m, axis2_Up).Normalize();
@@ -83,7 +83,7 @@ namespace ZENTEZO.FiniteElements
             var m = MatrixDG.CreateTranslateMatrix(-center) * MatrixDG.CreateRotation(axis1_Forward, angle) * MatrixDG.CreateTranslateMatrix(center);
             P1 = m.Transform(P1);
             P2 = m.Transform(P2);
-            gro(m, true);
+            TurnAxes(m, true);
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace ZENTEZO.FiniteElements
             var axis = CreateCopy();
             axis.P1 = matrix.Transform(P1);
             axis.P2 = matrix.Transform(P2);
-            axis.gro(matrix, true);
+            axis.TurnAxes(matrix, true);
             return axis;
         }
 

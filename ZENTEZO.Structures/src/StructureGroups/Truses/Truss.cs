@@ -583,7 +583,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         {
         }
         /// <summary>
-        /// Applies RotationAngle about X to every frame axis. The bool passed to gro is true only
+        /// Applies RotationAngle about X to every frame axis. The bool passed to TurnAxes is true only
         /// when StartPoint is strictly lower than EndPoint; equal heights count as descending.
         /// </summary>
         protected virtual void setmeshdirection()
@@ -597,7 +597,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                 foreach (var item in GetAllFrames())
                 {
 
-                    item.Axis.gro(matrix, islemreferance > 0);
+                    item.Axis.TurnAxes(matrix, islemreferance > 0);
                     // Turns both axis vectors a half turn about Z for every frame, not only the
                     // diagonals, whenever the left/right flag is set.
                     if (ischangedigonalframedirleftright)
