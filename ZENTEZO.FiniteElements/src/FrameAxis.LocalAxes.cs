@@ -66,7 +66,7 @@ namespace ZENTEZO.FiniteElements
         /// Sets axes 2 and 3 to the given vectors (axis 1 stays when kept, else it is their cross
         /// product).
         /// </summary>
-        public void dfg(Vector3d axis2, Vector3d axis3, bool keepaxis1)
+        public void SetAxes(Vector3d axis2, Vector3d axis3, bool keepaxis1)
         {
             axis2_Up = axis2.Normalize();
             axis3_Side = axis3.Normalize();

@@ -607,7 +607,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                         a1 *= m;
                         var a2 = item.Axis.Vektor2;
                         a2 *= m;
-                        item.Axis.dfg(a1, a2, true);
+                        item.Axis.SetAxes(a1, a2, true);
 
                     }
 
