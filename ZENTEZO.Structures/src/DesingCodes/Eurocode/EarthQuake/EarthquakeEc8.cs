@@ -640,7 +640,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             var code = GetEaCodeInfo();
             if (code is null) return -1;
             double el;
-            el = using1(xdirection, T, userR);
+            el = CalculateEc8Sar(xdirection, T, userR);
             return el;
         }
 

@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.DesingCodes
         /// direction. Past TC, EN 1998-1 3.2.2.5 (4): ag 2.5 / q TC / T up to TD, ag 2.5 / q
         /// TC TD / T² beyond, not under β ag (TD 2.0 s of Table 3.2's type 1 spectrum, β 0.2).
         /// </summary>
-        protected double using1(bool xdirection, double T, double? userR)
+        protected double CalculateEc8Sar(bool xdirection, double T, double? userR)
         {
             var info = Ec8Info;
             var R = info.calculate_Ra(T, xdirection, userR);

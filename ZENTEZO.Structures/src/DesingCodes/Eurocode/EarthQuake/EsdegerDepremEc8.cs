@@ -276,7 +276,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
 
             double el;
-            el = using1(xdirection, T, userR);
+            el = CalculateEc8Sar(xdirection, T, userR);
 
 
             return el;
