@@ -159,7 +159,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         /// <summary>
         /// The plate's centre on its mid plane.
         /// </summary>
-        protected Vector3d vphf => MidPlanePosition;
+        protected Vector3d PlateCentre => MidPlanePosition;
 
         /// <summary>
         /// Whether the second member's axis runs into the first's: not along it, and crossing it.

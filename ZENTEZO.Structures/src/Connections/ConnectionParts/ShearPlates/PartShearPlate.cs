@@ -128,30 +128,30 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
                     // is applied in the return instead.
                     vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, Vector3d.ProjectionPointPlane(WorkPlane.XVec, rotationPlane)).Unit * (htempalate);
 
-                    var pl = new Plane(vphf, WorkPlane.XVec);
+                    var pl = new Plane(PlateCentre, WorkPlane.XVec);
                     Angle.FromDegrees(180, out a);
-                    // The plane through vphf normal to the work X direction is turned 180 degrees
+                    // The plane through PlateCentre normal to the work X direction is turned 180 degrees
                     // before it is intersected with Line.
                     pl = ZENTEZO.Geometries.Plane.Rotate(pl, a);
                     Vector3d vrc = Vector3d.Intersection(pl, Line);
-                    // Step back by half the plate height plus the distance from vphf to that
+                    // Step back by half the plate height plus the distance from PlateCentre to that
                     // intersection. For example, with flmax 100 and a distance of 30, the point
                     // moves 130 against the projected tangent.
-                    return vec - Vector3d.ProjectionPoint(framecuhoriz.LastTangent.Unit, WorkPlane.XVec)  * (flmax+ vrc .Distance(vphf));
+                    return vec - Vector3d.ProjectionPoint(framecuhoriz.LastTangent.Unit, WorkPlane.XVec)  * (flmax+ vrc .Distance(PlateCentre));
 
                 }
                 else if (hbottom != 0)
                 {
                     vec = vframe + (-(Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     // Bottom case: flmax - d shifts the point so it sits half a plate height from
-                    // the line through the projected vphf.
+                    // the line through the projected PlateCentre.
                     return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
                 }
                 else
                 {
                     vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (-d);
 
                 }
@@ -179,24 +179,24 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
                     vec = vframe + Vector3d.ProjectionPoint(framezvector, Vector3d.ProjectionPointPlane(WorkPlane.XVec, rotationPlane)).Unit * (htempalate);
 
-                    var pl = new Plane(vphf, WorkPlane.XVec);
+                    var pl = new Plane(PlateCentre, WorkPlane.XVec);
                     Angle.FromDegrees(180, out a);
                     pl = ZENTEZO.Geometries.Plane.Rotate(pl, a);
                     Vector3d vrc = Vector3d.Intersection(pl, Line);
-                    return vec - Vector3d.ProjectionPoint(framezvector.Unit, WorkPlane.XVec) * (flmax + vrc.Distance(vphf));
+                    return vec - Vector3d.ProjectionPoint(framezvector.Unit, WorkPlane.XVec) * (flmax + vrc.Distance(PlateCentre));
 
                 }
                 else if (hbottom != 0)
                 {
                     vec = vframe + (-(Vector3d.ProjectionPointPlane(framezvector, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * (htempalate);
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     // Unlike the Frame branch, this branch moves by +d, away from the start point.
                     return vec + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * (d);
                 }
                 else
                 {
                     vec = vframe + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * (htempalate);
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     return vec + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * (d);
 
                 }
@@ -264,23 +264,23 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
                     vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, Vector3d.ProjectionPointPlane(WorkPlane.XVec, rotationPlane)).Unit * htempalate;
 
-                    var pl = new Plane(vphf, WorkPlane.XVec);
+                    var pl = new Plane(PlateCentre, WorkPlane.XVec);
                     Angle.FromDegrees(180, out a);
                     pl = ZENTEZO.Geometries.Plane.Rotate(pl, a);
                     Vector3d vrc = Vector3d.Intersection(pl, Line);
-                    return vec - Vector3d.ProjectionPoint(framecuhoriz.LastTangent.Unit, WorkPlane.XVec) * (flmax + vrc.Distance(vphf));
+                    return vec - Vector3d.ProjectionPoint(framecuhoriz.LastTangent.Unit, WorkPlane.XVec) * (flmax + vrc.Distance(PlateCentre));
 
                 }
                 else if (hbottom != 0)
                 {
                     vec = vframe + (-(Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
                 }
                 else
                 {
                     vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * htempalate;
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     // In this variant the no-offset case moves by +d, where FindCenter moves by
                     // -d.
                     return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (d);
@@ -307,24 +307,24 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
                     vec = vframe + Vector3d.ProjectionPoint(framezvector, Vector3d.ProjectionPointPlane(WorkPlane.XVec, rotationPlane)).Unit * (htempalate);
 
-                    var pl = new Plane(vphf, WorkPlane.XVec);
+                    var pl = new Plane(PlateCentre, WorkPlane.XVec);
                     Angle.FromDegrees(180, out a);
                     pl = ZENTEZO.Geometries.Plane.Rotate(pl, a);
                     Vector3d vrc = Vector3d.Intersection(pl, Line);
                    
-                    return vec - Vector3d.ProjectionPoint(framezvector.Unit, WorkPlane.XVec) * (flmax + vrc.Distance(vphf));
+                    return vec - Vector3d.ProjectionPoint(framezvector.Unit, WorkPlane.XVec) * (flmax + vrc.Distance(PlateCentre));
 
                 }
                 else if (hbottom != 0)
                 {
                     vec = vframe + (-(Vector3d.ProjectionPointPlane(framezvector, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * (htempalate);
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     return vec + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * d;
                 }
                 else
                 {
                     vec = vframe + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * (htempalate);
-                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), Line).Distance(vec);
+                    d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), Line).Distance(vec);
                     return vec + Vector3d.ProjectionPoint(framezvector, WorkPlane.XVec).Unit * d;
 
                 }

@@ -91,22 +91,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
                 // projected into the plane, then by half the section height Hb along the work
                 // plane X direction.
                 vec = vframe + (Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), this.LocalLine).Distance(vec);
                 // Move by flmax - d so the centre lands half a plate height from the line through
-                // the projected vphf; when d equals flmax the point is unchanged.
+                // the projected PlateCentre; when d equals flmax the point is unchanged.
                 return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
 
             }
             else if (hbottom != 0)
             {
                 vec = vframe + (-(Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), this.LocalLine).Distance(vec);
                 return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
             }
             else
             {
                 vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), this.LocalLine).Distance(vec);
                 // With no offset the point is pulled back by the whole distance d, which puts it
                 // on the local line.
                 return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (-d);
@@ -192,20 +192,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
             {
 
                 vec = vframe + (Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), this.LocalLine).Distance(vec);
                 return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
 
             }
             else if (hbottom != 0)
             {
                 vec = vframe + (-(Vector3d.ProjectionPointPlane(framecuhoriz.LastTangent, rotationPlane) * flmax)) + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), this.LocalLine).Distance(vec);
                 return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (flmax - d);
             }
             else
             {
                 vec = vframe + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (htempalate);
-                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(vphf, rotationPlane), this.LocalLine).Distance(vec);
+                d = Vector3d.ProjectionPointLine(Vector3d.ProjectionPointPlane(PlateCentre, rotationPlane), this.LocalLine).Distance(vec);
                 return vec + Vector3d.ProjectionPoint(framecuhoriz.LastTangent, WorkPlane.XVec).Unit * (-d);
             }
         }
