@@ -169,7 +169,6 @@ namespace ZENTEZO.FiniteElements
 
 		public virtual void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
 		{
-			var su = loadcase;
 
 			var so = this.Parent;
 			Debug.Assert(so != null);
@@ -178,7 +177,7 @@ namespace ZENTEZO.FiniteElements
 			{
 				// The index map from GetDisplacementIndex sets both the length read and the rows
 				// of the global displacement vector.
-				disp[j] = this.Parent.DisplacementVector[doff[j], su.CalculatedCombinationNumber - 1];
+				disp[j] = this.Parent.DisplacementVector[doff[j], loadcase.CalculatedCombinationNumber - 1];
 			}
 		}
 
@@ -189,7 +188,6 @@ namespace ZENTEZO.FiniteElements
 		/// <returns>Force in the global axis</returns>
 		public void CalculateEndForcesGlobal(LoadCase loadcase, Vector result)
 		{
-			var su = loadcase;
 			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
 			var disp = new Vector(this.NodeCount * 6);
 			var dmi = this.GetDisplacementIndex();
@@ -197,7 +195,7 @@ namespace ZENTEZO.FiniteElements
 			// throws here.
 			for (int j = 0; j < this.NodeCount * 6; j++)
 			{
-				disp[j] = this.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
+				disp[j] = this.Parent.DisplacementVector[dmi[j], loadcase.CalculatedCombinationNumber - 1];
 			}
 			Vector force;
 			// The stiffness is taken in local axes, so the force is local until it is converted on
@@ -218,13 +216,12 @@ namespace ZENTEZO.FiniteElements
 		/// <returns>Force in the global axis</returns>
 		public void CalculateEndForcesGlobal(LoadCase loadcase, Matrix globalelementmatrix, Vector result)
 		{
-			var su = loadcase;
 			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
 			var disp = new Vector(this.NodeCount * 6);
 			var dmi = this.GetDisplacementIndex();
 			for (int j = 0; j < this.NodeCount * 6; j++)
 			{
-				disp[j] = this.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
+				disp[j] = this.Parent.DisplacementVector[dmi[j], loadcase.CalculatedCombinationNumber - 1];
 			}
 			Vector force;
 			force = stiffnessmatrixglobal.MultiplyReal(this.GetLocalDisplacement(loadcase) ?? disp, false);

@@ -57,14 +57,13 @@ namespace ZENTEZO.FiniteElements
 
 		public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
 		{
-			var lc = loadcase;
-			Debug.Assert(lc != null);
+			Debug.Assert(loadcase != null);
 			var t = this.Parent;
 			Debug.Assert(t != null);
 
 			for (int i = 0; i < this._nodes.Length; i++)
 			{
-				var disp1 = this._nodes[i].GetDisplacement(lc);
+				var disp1 = this._nodes[i].GetDisplacement(loadcase);
 				// Each node takes six consecutive slots, so node i starts at offset i * 6 and the
 				// vector must hold at least 18 entries.
 				disp.Add(disp1, i * 6);
