@@ -23,7 +23,7 @@ namespace updatelibrary
 
         public string[] DeleteFileList;
 
-        public string webfolder = "http://updates.example/app/update46/";
+        public string webfolder = "https://updates.example/app/update46/";
 
         public string[] ApplicationControlname = new string[] { "stasteel"};
 
