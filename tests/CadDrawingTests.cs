@@ -331,5 +331,18 @@ namespace Tests
             CadDrawing.Helper.SortListVector(points, vectorsorttype.ascx);
             Assert.Equal(new[] { 0, 0.8, 1.6, 2.4 }, points.Select(p => p.y));
         }
+
+        // A detail clips the results to its bound: an edge from x 0 to 20 in a bound from 0 to
+        // 10 comes back as the one piece from 0 to 10, the original not added beside it.
+        [Fact]
+        public void DetailClipsResultsToItsBound()
+        {
+            var detail = new DetailScaleViewDrawing(new AssemblyDrawing(ColumnWithBasePlate(), DrawViewType.Front), new CadDrawing.HiddenLines.DrawingBound());
+            var edge = new CadDrawing.EdgeResults.Edge(new Vector3d(0, 0, 0), new Vector3d(20, 0, 0), new Vector3d(0, 0, 0), new Vector3d(20, 0, 0), CadDrawing.HiddenLines.LineType.Visible, null, null, null);
+            var result = new CadDrawing.EdgeResults.PartResult(new CadDrawing.HiddenLines.EdgeResultsGroup { Results = new System.Collections.Generic.List<CadDrawing.EdgeResults.Edge> { edge } });
+            var clipped = detail.ClipResult(new CadDrawing.HiddenLines.DrawingBound { Left = 0, Right = 10, Bottom = -1, Top = 1 }, result);
+            var piece = Assert.Single(Assert.Single(clipped).Edges);
+            Assert.Equal(new[] { 0.0, 10 }, new[] { piece.P1.x, piece.P2.x });
+        }
     }
 }

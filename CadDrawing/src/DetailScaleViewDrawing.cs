@@ -94,8 +94,7 @@ namespace CadDrawing
 
         }
         /// <summary>
-        /// Clipped pieces come first, then every original result unchanged, so the output holds
-        /// between n and 2n items. A piece whose Clip returns null is dropped.
+        /// The results clipped to the bound. A result whose Clip returns null is dropped.
         /// </summary>
         public PartResult[] ClipResult(DrawingBound boundcurrent,params PartResult[] results)
         {
@@ -109,7 +108,6 @@ namespace CadDrawing
                 }
 
             }
-            al.AddRange(results);
             return al.ToArray();
         }
 
