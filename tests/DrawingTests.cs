@@ -171,5 +171,15 @@ namespace Tests
 
             Assert.ThrowsAny<Exception>(() => buffer.CreateNormalTriangleData());
         }
+
+        // Two quads 0,1,2,3 and 3,2,4,5 sharing the edge 2-3: each gives six indices, the
+        // second (2, 3,2, 4,5, 4) as well as the first (0, 0,1, 2,3, 2).
+        [Fact]
+        public void EveryQuadIsConvertedToTriangleIndices()
+        {
+            var convert = typeof(TriangleBuffer).Assembly.GetType("ZENTEZO.Graphics.Drawing.Gl4.TriangleConverter").GetMethod("ConvertQuadToTriangle");
+            var result = (int[])convert.Invoke(null, new object[] { new[] { 0, 1, 2, 3, 3, 2, 4, 5 } });
+            Assert.Equal(new[] { 0, 0, 1, 2, 3, 2, 2, 3, 2, 4, 5, 4 }, result);
+        }
     }
 }

@@ -43,9 +43,8 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
             }
 
 
-            // Only the first quad is converted. Slots for later quads stay 0, so for N quads the
-            // output has 6N entries, of which only the first 6 are filled.
-            for (int i = 0; i < 1; i++)
+            // Each quad fills its own 6 of the 6N entries.
+            for (int i = 0; i < nquads; i++)
             {
                 // For quad (a,b,c,d), the first triangle is (x,a,b), where x is a start vertex
                 // recorded for edge a-b that is not c. Example: for a single quad 0,1,2,3, edge
