@@ -422,5 +422,14 @@ namespace Tests
             Assert.Equal((20f, 22f, 55f), (bolts.Bolt.Diameter, bolts.CutDiameter, bolts.Get_pmin()));
             Assert.Equal((18f, 3f, "8.8"), (bolts.Nut1.Height, bolts.WasherBolt.Thickness, bolts.BoltAssembly.BoltMaterials[5].Name));
         }
+
+        // A line edge from (0, 0) to (3, 4) inverted runs from (3, 4) to (0, 0).
+        [Fact]
+        public void InvertedLineEdgeRunsFromItsEndToItsStart()
+        {
+            var edge = new SectionDesigner.SectionRegions.RegionEdgeLine(new Vector2d(0, 0), new Vector2d(3, 4), 1);
+            edge.Invert();
+            Assert.Equal(new[] { new Vector2d(3, 4), new Vector2d(0, 0) }, edge.Points);
+        }
     }
 }

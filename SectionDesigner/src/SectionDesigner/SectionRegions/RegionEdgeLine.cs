@@ -63,16 +63,9 @@ namespace SectionDesigner.SectionRegions
         {
 
 
-            double angle = Math.PI / 2;
-
-            double centerX = (Points[2].X + ((Points[0].X * Math.Cos(angle)) - (Points[0].Y * Math.Sin(angle))));
-            double centerY = (Points[2].Y + ((Points[0].X * Math.Sin(angle)) + (Points[0].Y * Math.Cos(angle))));
-
-            double endX = (centerX + ((Points[1].X * Math.Cos(angle)) - (Points[1].Y * Math.Sin(angle))));
-            double endY = (centerY + ((Points[1].X * Math.Sin(angle)) + (Points[1].Y * Math.Cos(angle))));
-
-            Points[0] = new Vector2d(centerX, centerY);
-            Points[1] = new Vector2d(endX, endY);
+            Vector2d start = Points[0];
+            Points[0] = Points[1];
+            Points[1] = start;
 
         }
 
