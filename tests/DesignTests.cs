@@ -180,6 +180,23 @@ namespace Tests
         }
     }
 
+    public class LinkBeamRegionTests
+    {
+        // A link region from x = 1000 to 2000 on a beam drawn from x = 6000 back to 0 at 3000:
+        // its end at x = 0 is the nearer, so the region lies 1000 and 2000 from it.
+        [Fact]
+        public void RegionOnAReversedBeamIsMeasuredFromItsNearerEnd()
+        {
+            var beam = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(0, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235")) { IsBeam = true };
+            var region = new Designer.EarthQuake.Braces.BagKirisRegion(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 3000));
+
+            region.CalculateRelativedist(beam, out var startrel, out var endrel);
+
+            Assert.Equal(1000, startrel, 6);
+            Assert.Equal(2000, endrel, 6);
+        }
+    }
+
     public class AiscLrfdTests
     {
         // The LRFD code's combinations after the analysis: 1.4D, 1.2D + 1.6L, 1.2D + 1.0W + L and

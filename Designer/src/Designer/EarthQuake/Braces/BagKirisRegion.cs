@@ -66,10 +66,10 @@ namespace Designer.EarthQuake.Braces
                 Vector3d align;
 
                 // When the frame's start is farther from this region's start, its end becomes the
-                // origin and the region's end is the alignment target.
+                // origin; the region's start is the alignment target either way.
                 if (frame.Start.DistanceToXZ(start)> frame.End.DistanceToXZ(start)) {
                     start0 = frame.End;
-                    align = this.end;
+                    align = this.start;
                 }
                 else
                 {
