@@ -45,8 +45,9 @@ namespace Designer.EarthQuake.Braces.Classifiers
                 var dir = item.DirectionXY();
                 var dirbeam = allbeams.FirstOrDefault(p => p.DirectionXY().IsColinearTo(dir));
 
-                // Throws NullReferenceException when no connected beam is colinear with the
-                // column.
+                // A column with no colinear connected beam goes to neither side.
+                if (dirbeam == null)
+                    continue;
                 if (dirbeam.Start.DistanceToXZ(beam.Start) > dirbeam.End.DistanceToXZ(beam.Start))
                     leftcol.Add(item);
                 else
