@@ -562,8 +562,8 @@ namespace Designer.EarthQuake.ColumnBeamZone
             }
             else
             {
-                Mps = [
-                    (0.7 * Droprations.LifeEndSubtraction(Droprations.SafetyCalculater(frame.A2Properties.Fu, 1.0 , frame.A2Properties.GammaM0)) * frame.A2Properties.CrossSection.GetWx(Global.Dir3) * 100), double.MaxValue];
+                // Without a frame there is no section, so no moment capacity.
+                Mps = [];
             }
 
             foreach (var item in Mps)
