@@ -91,11 +91,11 @@ namespace ZENTEZO.Editor.Connections.Bolts
             // The direction picks which start alignment the combo binds to (X or Y) and which
             // offset GetDistances reads. The binding reads only the first bolt.
             this._direction = direction;
+            // The bolts are set first: the binding reads them once, as it is made.
+            BoltLinears = bolts;
             //Bind
             aling_combo.SetBinding(ComboBox.SelectedValueProperty,
              new Binding(direction == Direction.X ? "BoltLinears[0].StartOffset_AlingX" : "BoltLinears[0].StartOffset_AlingY") { Source = this });
-
-            BoltLinears = bolts;
         }
 
         private void _OnUserEditorDataChanged(PropertyCahngedInfo o)
