@@ -56,11 +56,10 @@ public partial class FoundationBEditor : UserControl
         // IsChecked is a nullable bool, so an indeterminate box counts as off.
         if (this.checkbıx_enableautosize.IsChecked == true)
         {
-            // A zero OffsetXTarget divides by zero in double arithmetic, which gives Infinity or
-            // NaN, not an exception. Only a changed size is written, so the two sizes do not set
-            // each other again.
+            // A zero target (a new footing's) gives no ratio, so OffsetY is left as it is. Only a
+            // changed size is written, so the two sizes do not set each other again.
             var y = Convert.ToDouble(this.OffsetX.Values[0]) / Convert.ToDouble(this.OffsetXTarget.Values[0]) * Convert.ToDouble(this.OffsetYTarget.Values[0]);
-            if (Math.Abs(Convert.ToDouble(this.OffsetY.Values[0]) - y) > 1e-6)
+            if (Convert.ToDouble(this.OffsetXTarget.Values[0]) != 0 && Convert.ToDouble(this.OffsetYTarget.Values[0]) != 0 && Math.Abs(Convert.ToDouble(this.OffsetY.Values[0]) - y) > 1e-6)
                 this.OffsetY.Value = y;
         }
     }
@@ -70,7 +69,7 @@ public partial class FoundationBEditor : UserControl
         {
             // Mirror of bxChanged: X = Y / YTarget * XTarget.
             var x = Convert.ToDouble(this.OffsetY.Values[0]) / Convert.ToDouble(this.OffsetYTarget.Values[0]) * Convert.ToDouble(this.OffsetXTarget.Values[0]);
-            if (Math.Abs(Convert.ToDouble(this.OffsetX.Values[0]) - x) > 1e-6)
+            if (Convert.ToDouble(this.OffsetXTarget.Values[0]) != 0 && Convert.ToDouble(this.OffsetYTarget.Values[0]) != 0 && Math.Abs(Convert.ToDouble(this.OffsetX.Values[0]) - x) > 1e-6)
                 this.OffsetX.Value = x;
         }
     }
