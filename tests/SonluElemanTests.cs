@@ -497,6 +497,25 @@ namespace Tests
             Assert.Equal(FEModel.cl("Mekanizma oluştu", "Mechanism formed"), cozum.Result);
         }
 
+        [Fact]
+        public void StirrupRatiosFromABarDiameterInMillimetres()
+        {
+            // A Ø10 bar has π·0.01²/4 = 78.54e-6 m², against spacing and core sizes in metres.
+            double a = System.Math.PI * 0.25 * 1e-4;
+            var celik = new MaterialSTL("S420", 2e8, 0.3);
+
+            // Hoop: 4A / (s·D) with s = 0.1, D = 0.4.
+            var daire = new DesignBase.EtriyeOzDaire(10, celik) { EtrAra = 0.1f, D = 0.4f };
+            Assert.Equal(4 * a / (0.1 * 0.4), daire.RhoSH(), 6);
+
+            // 0.4 x 0.6 with 0.03 cover: core 0.34 x 0.54, (5.4 + 1)(3.4 + 1)·A in all, shared
+            // 0.54 : 0.34 between the two directions over the core area 0.1836.
+            var dikd = new DesignBase.EtriyeOzDikd(10, celik, 0.4f, 0.6f, 0.1f, 0.03f);
+            var rho = dikd.RhoSH();
+            Assert.Equal(6.4 * 4.4 * a * 0.54 / 0.88 / 0.1836, rho.X, 6);
+            Assert.Equal(6.4 * 4.4 * a * 0.34 / 0.88 / 0.1836, rho.Y, 6);
+        }
+
         private static DesignNM2M3 RectangleDesign(params double[] bars)
         {
             var beton = new MaterialCON("C25", 3e7, 0.2);

@@ -102,10 +102,10 @@ namespace SonluEleman
       }
 
       /// <summary>
-      /// Converts a diameter in millimetres to a bar area of π·d²/4 without changing units, so a 10
-      /// mm bar is stored as about 78.54 mm².
+      /// Converts a diameter in millimetres to a bar area of π·d²/4 in square metres, so a 10 mm bar
+      /// is stored as about 78.54e-6 m².
       /// </summary>
-      protected void NewFromDiameter(byte DiaMM, MaterialSTL Malzeme) => NewFromArea((float)(Math.PI * 0.25 * DiaMM * DiaMM), Malzeme);
+      protected void NewFromDiameter(byte DiaMM, MaterialSTL Malzeme) => NewFromArea((float)(Math.PI * 0.25 * DiaMM * DiaMM * 1E-6), Malzeme);
 
       public string Tanim
       {
@@ -203,8 +203,8 @@ namespace SonluEleman
         CubSaV2 = (short)(Math.Floor(h0 / EtrAra) + 1);
         CubSaV3 = (short)(Math.Floor(b0 / EtrAra) + 1);
       }
-      public EtriyeOzDikd(byte CapMM, MaterialSTL Malzeme, float b, float h, float EtrAra, float paspay) : this(Malzeme, (float)(Math.PI * 0.25 * CapMM * CapMM), b, h, EtrAra, paspay) { }
-      public EtriyeOzDikd(byte CapMM, MaterialSTL Malzeme, SectRect dikd, float EtrAra, float paspay) : this(Malzeme, (float)(Math.PI * 0.25 * CapMM * CapMM), dikd.b, dikd.h, EtrAra, paspay) { }
+      public EtriyeOzDikd(byte CapMM, MaterialSTL Malzeme, float b, float h, float EtrAra, float paspay) : this(Malzeme, (float)(Math.PI * 0.25 * CapMM * CapMM * 1E-6), b, h, EtrAra, paspay) { }
+      public EtriyeOzDikd(byte CapMM, MaterialSTL Malzeme, SectRect dikd, float EtrAra, float paspay) : this(Malzeme, (float)(Math.PI * 0.25 * CapMM * CapMM * 1E-6), dikd.b, dikd.h, EtrAra, paspay) { }
 
       public short CubSaV2ForCalc(bool zero) => zero ? (short)0 : CubSaV2;
       public short CubSaV3ForCalc(bool zero) => zero ? (short)0 : CubSaV3;
