@@ -182,7 +182,7 @@ namespace SonluEleman
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void ComplexSqrt(double xReal, double xImag, double yReal, double yImag)
+        static void ComplexSqrt(double xReal, double xImag, ref double yReal, ref double yImag)
         {
         }
 
