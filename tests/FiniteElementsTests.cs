@@ -177,5 +177,20 @@ namespace Tests
             Assert.All(areas, a => Assert.InRange(a, 1e-9, 0.05));
             Assert.True(areas.Length >= 15);
         }
+
+        // A link 2 long along X with section area 0.01, of steel E = 2e11: its first stiffness term
+        // is the axial EA / L = 1e9.
+        [Fact]
+        public void LinkStiffValuesHoldTheAxialTerm()
+        {
+            var area = LinkFE.sec.A;
+            LinkFE.sec.A = 0.01;
+            try
+            {
+                var link = new LinkFE { Node1 = new NodeFE(new Vector3d(0, 0, 0)), Node2 = new NodeFE(new Vector3d(2, 0, 0)) };
+                Assert.Equal(1e9, link.GetStiffValues(2)[0], 3);
+            }
+            finally { LinkFE.sec.A = area; }
+        }
     }
 }

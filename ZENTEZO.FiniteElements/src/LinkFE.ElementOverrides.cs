@@ -263,7 +263,7 @@ namespace ZENTEZO.FiniteElements
             k[8] = k[2] * length;
             k[18] = PassValue(-k[2] * length, 0);
             k[7] = PassValue(-k[1] * length, 0);
-            return new double[12];
+            return k.Data.Cast<double>().ToArray();
         }
         double PassValue(double a, double b)
         {
