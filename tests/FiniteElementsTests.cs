@@ -84,6 +84,22 @@ namespace Tests
                 ModalCaseResult.CalculateMassRatio(null, new[] { mode }, 1, 1, 0, 2, XThenY, TwoDofMass()));
         }
 
+        // Modes φ = [1, 0] and [0, 1] over the mass matrix above have Y ratios 1² / 4 / 9 = 0.028
+        // and 9² / 9 / 9 = 1, as the analysis left them. Sorted by Y the second comes first, both
+        // carry mass in Y, so the summed mode is "0-2 Y" with φ = [1, 1].
+        [Fact]
+        public void MaxMassRatioResultOfAnAnalysedCaseSumsItsModesByTheirOwnRatios()
+        {
+            var first = new ModalCaseResult { e_vectors = new[] { 1.0, 0 } };
+            var second = new ModalCaseResult { e_vectors = new[] { 0, 1.0 } };
+            ModalCaseResult.CalculateMassRatio(null, new[] { first, second }, 4, 9, 1, 2, XThenY, TwoDofMass());
+            var modal = new LoadCaseModal { Name = "MODAL", Results = new[] { first, second } };
+            var sum = modal.GetMaxMassratioResult(SpectrumDirection.Y);
+            Assert.Equal(new[] { 1.0, 1.0 }, sum.e_vectors);
+            Assert.Equal(new[] { second, first }, modal.Results);
+            Assert.Equal(1, second.MassRatioY, 12);
+        }
+
         // A plate strip 2 m x 1 m, 0.1 m thick (E = 30000 MPa, ν = 0) of triangles (DKT plate,
         // CST membrane), clamped along x = 0 and bent by m = 10 kN·m/m along its free edge: the
         // curvature m / D is constant (D = E h³/12), so its edge turns up by m L² / 2D and every

@@ -199,7 +199,8 @@ public ModalCaseResult GetMaxMassratioResult(FeStructure yapı, SpectrumDirectio
 public ModalCaseResult GetMaxMassratioResult(SpectrumDirection dir)
         {
             var modaplerim = Results;
-            return GetMaxMassratioResult(new FeStructure(), modaplerim, dir);
+            // A block list, even an empty one, keeps the ratios the analysis left on the modes.
+            return GetMaxMassratioResult(new FeStructure { BuildingBlocks = new BuildingBlockFea[0] }, modaplerim, dir);
         }
 
 
