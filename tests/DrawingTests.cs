@@ -139,6 +139,14 @@ namespace Tests
         }
 
         [Fact]
+        public void IndexedSurfaceNormalsLookToTheCounterClockwiseSide()
+        {
+            var surface = new ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity(Square, SquareTriangles, null);
+
+            Assert.All(surface.GetNormalBufer(), n => Assert.Equal(new Vector3f(0, 0, 1), n));
+        }
+
+        [Fact]
         public void EdgePickWeighsTheNearestSegmentByItsLongerSide()
         {
             // Segment 0 passes 1 below the ray at (5, 0, 0), 5 from both ends; segment 1 is 19 away,

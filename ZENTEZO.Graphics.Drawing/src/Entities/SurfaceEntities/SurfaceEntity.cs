@@ -63,9 +63,9 @@ public class SurfaceEntity : Entity
             var p1 = Vertexs[IndexTriangle[i + 0]];
             var p2 = Vertexs[IndexTriangle[i + 1]];
             var p3 = Vertexs[IndexTriangle[i + 2]];
-            // Corners are passed in reverse order, p3, p2, p1. Swapping them flips every normal
-            // and so changes which side is lit.
-            var normal = Vector3f.CalculatetriangleNormal(p3, p2, p1);
+            // Corners are passed in order, p1, p2, p3, as in the branch without indices. Swapping
+            // them flips every normal and so changes which side is lit.
+            var normal = Vector3f.CalculatetriangleNormal(p1, p2, p3);
             normals1[IndexTriangle[i + 0]] = normal;
             normals1[IndexTriangle[i + 1]] = normal;
             normals1[IndexTriangle[i + 2]] = normal;
