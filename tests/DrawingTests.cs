@@ -147,6 +147,17 @@ namespace Tests
         }
 
         [Fact]
+        public void TextureEntityOfASolidGivesEachCopyOfItsVerticesTheSolidsNormals()
+        {
+            var box = ZENTEZO.SolidL.Solid.CreateExtrudeSolid(new[] { new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), new Vector3d(2, 1, 0), new Vector3d(0, 1, 0) }, new Vector3d(0, 0, 1), 3);
+
+            var entity = new ZENTEZO.Graphics.Drawing.Entities.TextureEntities.TextureEntity(box, null, 1, 1);
+            var normals = (Vector3f[])entity.GetType().GetField("NormalVertexs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(entity);
+
+            Assert.Equal(box.VertexNormals.Concat(box.VertexNormals).Concat(box.VertexNormals), normals);
+        }
+
+        [Fact]
         public void EdgePickWeighsTheNearestSegmentByItsLongerSide()
         {
             // Segment 0 passes 1 below the ray at (5, 0, 0), 5 from both ends; segment 1 is 19 away,

@@ -383,9 +383,9 @@ namespace ZENTEZO.Graphics.Drawing.Entities.TextureEntities
 
 
 
-            arrayup = 0;
-            // Normals are copied from the solid's VertexNormals into the first Vertexs.Length
-            // entries. VertexNormals needs at least as many entries as there are vertices.
+            // Normals are copied from the solid's VertexNormals into each of the three copies, like
+            // the texture buffer. VertexNormals needs at least as many entries as there are vertices.
+            for (arrayup = 0; arrayup < pointcount; arrayup += solid.Vertexs.Length)
             for (int x = 0; x < solid.Vertexs.Length; x++)
             {
 
