@@ -30,6 +30,6 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
         /// <summary>
         /// Reads Shape across the stored gussets, so SetData must run first or gusset is null.
         /// </summary>
-        public MultiValueProperty GussetShapeProperty { get => this.GetPropertyValue<BraceGusset, double>(gusset, a => a.Shape); set => this.GetPropertyValue<BraceGusset, double>(gusset, a => a.Shape); }
+        public MultiValueProperty GussetShapeProperty { get => this.GetPropertyValue<BraceGusset, double>(gusset, a => a.Shape); set => this.GetPropertyValue<BraceGusset, double>(gusset, a => a.Shape).Value = value.Value; }
     }
 }
