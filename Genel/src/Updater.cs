@@ -59,7 +59,7 @@ namespace Genel
             /// <summary>
             /// Address of the update server, from the setting Genel/Updater/WebDomain.
             /// </summary>
-            public static string WebDomain => GenelMain.Ayar( "Updater", "WebDomain", "http://www.tortevo.example/" );
+            public static string WebDomain => GenelMain.Ayar( "Updater", "WebDomain", "https://www.tortevo.example/" );
 
             public static string UpdaterFolderWeb => WebDomain + @"lantavia/ekuygulamalar/";
             public static string DocumentFolderWeb => WebDomain + @"lantavia/dokuman/";
