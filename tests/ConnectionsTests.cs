@@ -3865,5 +3865,32 @@ namespace Tests
             Assert.Equal(20, anchors.Length);
             Assert.Equal((128d, 133d, -10d, -10d), (System.Math.Round(anchors.Max(a => System.Math.Abs(a.X - 3000)), 3), System.Math.Round(anchors.Max(a => System.Math.Abs(a.Y)), 3), System.Math.Round(anchors.Min(a => a.Z), 3), System.Math.Round(anchors.Max(a => a.Z), 3)));
         }
+
+        // The double beam joint from the family chooser on a HEA200 column (190 deep) and two IPE240
+        // beams at 3000 on either side of it, each ending 20 off its face: Beam1's end plate (300 long) laid again stays centred on the beam's axis, from
+        // 3000 - 150 = 2850 to 3150, and with its offset from the beam set to 50 it stands 50
+        // higher, from 2900 to 3200 (its bottom difference 20 - 2 x 50 = -80).
+        [Fact]
+        public void DoubleBeamJointsEndPlateFollowsItsOffsetFromTheBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = Assert.IsType<ConnectionColumnToBeamDouble1>(ZENTEZO.Structures.Connections.ConnectionCreateHelper.CreateWithElements(typeof(ConnectionColumnToBeamDouble1), structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column, beam1, beam2 }));
+            (double, double) Laid()
+            {
+                joint.EndPlate.Update();
+                var z = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => p.Z).ToArray();
+                return (System.Math.Round(z.Min(), 3), System.Math.Round(z.Max(), 3));
+            }
+            Assert.Equal((2850d, 3150d), Laid());
+            Assert.True(joint.SetEndPlateBeamOfset(50, false));
+            Assert.Equal((2900d, 3200d), Laid());
+            Assert.Equal(-80f, joint.EndPlate.BottomDifference);
+        }
     }
 }

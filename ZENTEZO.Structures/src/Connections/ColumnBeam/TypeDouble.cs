@@ -143,7 +143,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
-            EndPlate.BottomDifference = (float)(EndPlate.Location.Y - float.MinValue);
+            EndPlate.BottomDifference = (float)(EndPlate.TopDifference - 2 * EndPlateBeamOfset);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
