@@ -149,6 +149,14 @@ namespace Tests
             var copy = (AnchorFoundBasePlateBox)columnbase.Anchor.CreateCopy();
             Assert.Equal(new[] { 0f, 150f, 0f, 120f }, copy.getX().Concat(copy.getY()));
         }
+
+        // A plate's move offset helper on a plate no move has offset: the zero vector.
+        class OffsetPlate : ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle { public Vector3d Offset => GetMoveOfset(); }
+        [Fact]
+        public void UnmovedPlateHasNoMoveOffset()
+        {
+            Assert.Equal(new Vector3d(0, 0, 0), new OffsetPlate().Offset);
+        }
     }
 }
 

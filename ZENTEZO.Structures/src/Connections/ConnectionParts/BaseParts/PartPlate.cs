@@ -682,7 +682,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			// The stored 2d move offset is expressed in plate axes.
 			return ConvertPoint_2d_to_3d(((IMoveObject)this).MoveInfo.Moveoffset);
 		}
-		MoveInfo IMoveObject.MoveInfo { get; }
+		MoveInfo IMoveObject.MoveInfo { get; } = new MoveInfo();
 		/// <summary>
 		///  Gets the parent object, in some elements the parent of the move vector is not in this object.
 		///  Example in chord buttons.
