@@ -238,6 +238,18 @@ namespace Tests
                 .SelectMany(g => new object[] { System.Math.Round((double)g.Height, 1) }.Concat(g.PlatePoints.Select(p => (object)(System.Math.Round(p.X, 1), System.Math.Round(p.Y, 1)))).Concat(new object[] { (System.Math.Round(Box(g)[2].Item1, 1), System.Math.Round(Box(g)[2].Item2, 1)), g.Thickness })));
         }
 
+        // A gusset on a chord (100 x 100, x 0 to 6000 at z 4000) for two diagonals from x 3000 on
+        // it, one to (4000, 5000), one to (2000, 5000): its two main axes run along the two
+        // diagonals, (1, 0, 1) and (-1, 0, 1) over √2 = 0.7071.
+        [Fact]
+        public void BraceGussetMainAxesRunAlongItsDiagonals()
+        {
+            Frame Member(double x1, double z1, double x2, double z2) => new SteelBeam(new Vector3d(x1, 0, z1), new Vector3d(x2, 0, z2), Chord, Steel);
+            var gusset = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset(Member(0, 4000, 6000, 4000), new[] { Member(3000, 4000, 4000, 5000), Member(3000, 4000, 2000, 5000) });
+            gusset.Create();
+            Assert.Equal(new[] { (-0.7071, 0d, 0.7071), (0.7071, 0d, 0.7071) }, gusset.mainaxes.Select(a => a.Direction.Normalize()).Select(d => (System.Math.Round(d.X, 4), System.Math.Round(d.Y, 4), System.Math.Round(d.Z, 4))).OrderBy(d => d));
+        }
+
         // A truss's chord (100 x 100, x 0 to 4000 at z 4000) and a vertical on it at x 2000:
         // the pipe and the bolted truss joints made on them and then made again (as an update
         // does) keep their one brace plate among their parts.

@@ -477,7 +477,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
         public RayD GetAsalRay(Frame asalframe)
         {
-            return RayD.FromPoints(this.GetWebSubPlate().vertices[0], this.GetWebSubPlate().vertices[1]);
+            return RayD.FromPoints(new WebSubPlate(asalframe).vertices[0], new WebSubPlate(asalframe).vertices[1]);
         }
 
         private void findtwomainray(out RayD ray1, out RayD ray2)
