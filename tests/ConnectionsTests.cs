@@ -2699,6 +2699,25 @@ namespace Tests
             Assert.Equal((95d, 0d, 3000d, 20f, 65f), (bolt.Point.X, bolt.Point.Y, bolt.Point.Z, bolt.BoltDiameter, bolt.Length));
         }
 
+        // The same joint made from its construction parameters (as the menu makes a family on
+        // them): its members given, it holds the same edge plate on the column's flange face (x 95,
+        // z 3000), a gusset and one bolt group.
+        [Fact]
+        public void ColumnSideBoltedJointMadeFromItsParametersHoldsEdgePlateGussetAndBolts()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chord = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var diagonal = new SteelBeam(new Vector3d(1000, 0, 3000), new Vector3d(2000, 0, 2000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussColumnSideConnectionBolted { Structure = new Structure(false, true), Column = column, Chord = chord, SubFrames = new Frame[] { diagonal, diagonal } };
+
+            Assert.True(joint.CreateWithConcturcutionparameters(joint.GetConstructorparameter()));
+            var edge = Assert.Single(joint.GetPropertyElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlatePlateEdgeRectanglePlate>());
+            Assert.Single(joint.GetPropertyElements().OfType<ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset>());
+            Assert.Single(joint.GetPropertyElements().OfType<BoltFramePlate>());
+            Assert.Equal((95d, 3000d), (edge.Position.X, edge.Position.Z));
+        }
+
         // A sloping HEA100 chord meeting the HEA200 column's axis at z 3000 and rising 400 over
         // 4000 away from it, drawn from the column and towards it: either way its edge plate
         // stands on the flange face (x 190 / 2 = 95) where the chord meets the column, z 3000

@@ -318,8 +318,6 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.EdgePlate = edit;
             this.Bolt = bolt;
 
-            this.m_StructureElements.Clear();
-            this.m_Structures.Clear();
             this.CreateCut();
 
             gg.WeldFillet(this.Chord.CreateWeldAuto(2), this.BracePlate.GetStructuralControllPlate().CreateWeldAuto(2));
@@ -339,6 +337,8 @@ namespace ZENTEZO.Structures.Connections.Truses
 
             PartStructure gg2 = new PartStructure(all.ToArray(), allss.ToArray());
 
+            this.m_StructureElements.Clear();
+            this.m_Structures.Clear();
             this.m_StructureElements.Add(gg2);
 
             // Always returns true.

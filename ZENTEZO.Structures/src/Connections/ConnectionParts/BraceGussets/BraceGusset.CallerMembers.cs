@@ -17,11 +17,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
         public Vector3d ChordWorldFaceNormal { get; set; }
 
-        public Interval FirstSideTopDistance { get; set; }
+        public Interval FirstSideTopDistance { get; set; } = new Interval(0);
 
         public int RotationAngleByWorldFaceNormal { get; set; }
 
-        public Interval SecondSideTopDistance { get; set; }
+        public Interval SecondSideTopDistance { get; set; } = new Interval(0);
 
         public double Width { get; set; }
 
