@@ -64,7 +64,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 			this.TrussBottomPlate.AckPlatedirectionMax();
 			// From the beam's end on the column.
 			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value,this.Column.DistanceToAxis(this.BottomFrame.DrawEnd) < this.Column.DistanceToAxis(this.BottomFrame.DrawStart));
-			// BottomFrame.Tag must be a Frame. The cut spans the plate tolerance along Y.
+			// The cut spans the bottom frame's own plate tolerance along Y.
 			this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * this.BottomFrame.PlateTolerans.Value));
 			// The anchors hold the bottom plate and the top plate to the column: M20, 2 by 2 until
 			// set, laid out on the top plate as a column base's (AnchorFoundBasePlateBox).
