@@ -89,11 +89,10 @@ namespace ZENTEZO.Structures.DesingCodes
 
                 var temploads= load.Loads;
 
-                // Declared outside the inner loop and never reset. Once one load is flagged, that
-                // load and every later load of the same case are skipped.
-                bool is_uzaklaştır = false;
+                // Set anew for each load, so only a flagged load is skipped.
                 foreach (var l in temploads)
                 {
+                    bool is_uzaklaştır = false;
                     if (l is PointLoad)
                     {
                         // The scaled value is written back onto the case's own load objects, so
