@@ -178,6 +178,28 @@ namespace Tests
             Assert.Equal(4.905, state.StaticX.Sar, 3);
             Assert.Equal(0.6f, state.DynamicX.Tcx);
         }
+
+        // The drift limit of a storey is 0.005 times its height (no 50 % increase): with storeys
+        // at 0, 3 and 6 m, the 6 m level (X) and the 3 m level (Y) are each 3000 mm above the
+        // level below, so both allow 0.005 × 3000 = 15 mm, and a drift of 10 mm passes.
+        [Fact]
+        public void DriftLimitIsTheRatioTimesTheStoreyHeight()
+        {
+            var structure = new Structure(false, true);
+            structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(0f), new ZENTEZO.Structures.Grids.Story(3000f), new ZENTEZO.Structures.Grids.Story(6000f));
+            var code = new EarthquakeEc8(structure, new CodeGroup(), new TsEarthquakeInfoEc8 { ÖtelemeSınırYüzde50Arttır = false });
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X);
+            var levels = structure.LevelData.Level.ToArray();
+            spectrum.AnlysisिDataX.Add(new EarthQuakeAnalysisData { Level = levels[2], MaxNodeDeltaX = 10 });
+            spectrum.AnlysisिDataY.Add(new EarthQuakeAnalysisData { Level = levels[1], MaxNodeDeltaY = 10 });
+
+            code.ControlDeflection(spectrum);
+
+            var checks = structure.State.DepremState.depremTeleme;
+            Assert.Equal(new[] { 0f, 3000f, 6000f }, levels.Select(l => l.Elevation));
+            Assert.Equal(new[] { 15.0, 15.0 }, checks.Select(c => System.Math.Round(c.Limit, 6)));
+            Assert.All(checks, c => Assert.True(c.IsSafe));
+        }
     }
 
     public class LinkBeamRegionTests

@@ -120,10 +120,10 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             foreach (var itemx in a.AnlysisिDataX)
             {
                 // The levels up to and including the checked one. The height hi is measured from
-                // the last master level inside that range.
+                // the nearest master level below the checked one (the last in that range if none).
                 var lns = Yapı.LevelData.Level.TakeUntil(c => c != itemx.Level).Append(itemx.Level);
                 var bolge = lns.TakeWhileInRange<MasterLevel>(yer).Last();
-                var hi = lns.Select(c => c.Elevation - bolge.Elevation).MinOrNull() ?? itemx.Level.Elevation - bolge.Elevation;
+                var hi = yer.Select(c => itemx.Level.Elevation - c.Elevation).Where(d => d > 0).MinOrNull() ?? itemx.Level.Elevation - bolge.Elevation;
 
                 // Drift ratio is 0.005 by default. It rises to 0.0075 only when the 50% increase
                 // is enabled and the X type is sbuduvar or ssüneklik, or when eccentricity is set
@@ -145,7 +145,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
                 // Same as the X loop, but it uses StructureTypeY and the forward direction.
                 var lns = Yapı.LevelData.Level.TakeUntil(c => c != itemx.Level).Append(itemx.Level);
                 var bolge = lns.TakeWhileInRange<MasterLevel>(yer).Last();
-                var hi = lns.Select(c => c.Elevation - bolge.Elevation).MinOrNull() ?? itemx.Level.Elevation - bolge.Elevation;
+                var hi = yer.Select(c => itemx.Level.Elevation - c.Elevation).Where(d => d > 0).MinOrNull() ?? itemx.Level.Elevation - bolge.Elevation;
 
                 if (Info.ÖtelemeSınırYüzde50Arttır == false)
                     limitoteleme = 0.005f;
