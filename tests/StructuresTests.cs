@@ -2336,6 +2336,10 @@ namespace Tests
             // Its top and bottom planes moved 5 out along their normals lie 20 + 2 x 5 = 30 apart.
             var moved = endplate.EndPlate.GetModel().GetConectionPlanes(5f);
             Assert.Equal(30, System.Math.Abs((moved[0].Points[0] - moved[9].Points[0]).Dot(moved[0].Normal)), 3);
+            // Its six bounding faces all face out: each normal points from the plate's middle to the face.
+            var faces = endplate.EndPlate.GetModel().GetBoundingPlanes();
+            var middle = faces.SelectMany(f => f.Points).Aggregate((a, b) => a + b) / 24;
+            Assert.All(faces, f => Assert.True((f.Points.Aggregate((a, b) => a + b) / 4 - middle).Dot(f.Normal) > 0));
         }
 
         // A model cut takes its tool's solid out of the member: the end plate joining an IPE240

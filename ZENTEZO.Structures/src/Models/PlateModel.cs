@@ -166,9 +166,9 @@ namespace ZENTEZO.Structures.Models
                 new ConnectionSurface(new[] { TopPoints[0],BottomPoints[0],BottomPoints[1],TopPoints[1] }),
                 new ConnectionSurface(new[] { TopPoints[0],TopPoints[3],BottomPoints[3],BottomPoints[0] }),
                 new ConnectionSurface(new[] { TopPoints[2],TopPoints[1],BottomPoints[1],BottomPoints[2] }),
-                new ConnectionSurface(new[] { TopPoints[2],TopPoints[3],BottomPoints[3],BottomPoints[2] }),
+                new ConnectionSurface(new[] { TopPoints[2],BottomPoints[2],BottomPoints[3],TopPoints[3] }),
 
-                new ConnectionSurface(new[] { BottomPoints[0],BottomPoints[1],BottomPoints[2],BottomPoints[3] })
+                new ConnectionSurface(new[] { BottomPoints[0],BottomPoints[3],BottomPoints[2],BottomPoints[1] })
             };
     }
     /// <summary>
