@@ -2342,6 +2342,18 @@ namespace Tests
             Assert.All(faces, f => Assert.True((f.Points.Aggregate((a, b) => a + b) / 4 - middle).Dot(f.Normal) > 0));
         }
 
+        // A plate's bolt surface stands across it, through its thickness along its length: a plate
+        // 200 long along X from (0, 0, 0), 100 wide along Y, 10 thick (faces at z -5 and 5) has its
+        // corners 200 / 2 + 10 = 110 either side of its reference point along X, on both faces.
+        [Fact]
+        public void PlateBoltSurfaceStandsAlongThePlateThroughItsThickness()
+        {
+            var plate = new ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.Plate(new System.Numerics.Vector3(0, 0, 0), new System.Numerics.Vector3(0, 100, 0), new System.Numerics.Vector3(200, 100, 0), new System.Numerics.Vector3(200, 0, 0), 10);
+            var surface = new BoltConnectionSurface(plate);
+
+            Assert.Equal(new[] { (110d, 0d, -5d), (-110d, 0d, -5d), (-110d, 0d, 5d), (110d, 0d, 5d) }, surface.Points.Select(p => (System.Math.Round(p.X, 6), System.Math.Round(p.Y, 6), System.Math.Round(p.Z, 6))));
+        }
+
         // A model cut takes its tool's solid out of the member: the end plate joining an IPE240
         // beam to its column, laid on the beam's end on the column's axis (x -20 to 0, z 2860 to 3140, 120 wide) cutting the column (190 deep
         // along x, web 6.5 on its axis, A = 2 x 200 x 10 + 170 x 6.5 = 5105 mm², up to z 3000)

@@ -90,15 +90,15 @@ namespace ZENTEZO.Structures.Models
       this.StructuralElement = structralelement;
     }
     /// <summary>
-    /// Center2 lies one thickness from BottomRefPoint along the normal. The corner offsets are also
-    /// taken along the normal, by half the length plus the thickness.
+    /// Center2 lies one thickness from BottomRefPoint along the normal. The corner offsets are
+    /// taken along the plate's length (MainDirection), by half the length plus the thickness.
     /// </summary>
     public BoltConnectionSurface(PartPlate plate) : base()
     {
       this.Center1 = plate.BottomRefPoint;
       var normal = plate.Normal;
       Center2 = Center1 + normal * plate.Thicknes;
-      var org1 = (plate.Length / 2F + plate.Thicknes) * plate.Normal;
+      var org1 = (plate.Length / 2F + plate.Thicknes) * plate.MainDirection;
       var org2 = -org1;
       Points = new Vector3d[4] {
 Center1+org1,Center1+org2,Center2+org2,Center2+org1
