@@ -1895,6 +1895,20 @@ namespace Tests
             Assert.False(cut.IsMulti);
         }
 
+        // The selected objects' numbers compare by value whatever their types: 10 and 12L (2 apart,
+        // under the tolerance of 4) are the same, 10 and 14.0 are not; 2.5f and 2.5 are the same
+        // either way round.
+        [Fact]
+        public void NumbersOfDifferentTypesCompareByValue()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), new FrameSteelMaterial("S235"));
+            var property = new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(Frame.StartPointCut), beam);
+            var same = property.GetType().GetMethod("IsSameobjct", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(object), typeof(object), typeof(bool) }, null);
+            bool Same(object a, object b) => (bool)same.Invoke(property, new[] { a, b, true });
+
+            Assert.Equal(new[] { true, false, true, true }, new[] { Same(10, 12L), Same(10, 14.0), Same(2.5f, 2.5), Same(2.5, 2.5f) });
+        }
+
         // A footing 2000 x 1000 at its base, 500 deep, at (1000, 2000), its turn typed as 30° in
         // its editor: its corner (1000, 500) from the middle lies at (1000 cos 30° - 500 sin 30°,
         // 1000 sin 30° + 500 cos 30°) = (616.025, 933.013) from it, and its plan reaches

@@ -1263,7 +1263,7 @@ namespace ZENTEZO.Structures
             [MethodImpl(MethodImplOptions.NoInlining)]
             private bool IsSameobjct(int obje1, Object obje2)
             {
-                if (Math.Abs(obje1 - (int)obje2) < 4)
+                if (Math.Abs(obje1 - Convert.ToDouble(obje2)) < 4)
                 {
                     return true;
                 }
@@ -1277,7 +1277,7 @@ namespace ZENTEZO.Structures
             {
                 // float.Epsilon is the smallest positive float, so only values that are exactly
                 // equal, or differ by no more than a subnormal amount, match.
-                if (Math.Abs(obje1 - (float)obje2) < float.Epsilon)
+                if (Math.Abs(obje1 - Convert.ToSingle(obje2)) < float.Epsilon)
                 {
                     return true;
                 }
@@ -1289,7 +1289,7 @@ namespace ZENTEZO.Structures
             [MethodImpl(MethodImplOptions.NoInlining)]
             private bool IsSameobjct(double obje1, Object obje2)
             {
-                if (Math.Abs(obje1 - (double)obje2) < double.Epsilon)
+                if (Math.Abs(obje1 - Convert.ToDouble(obje2)) < double.Epsilon)
                 {
                     return true;
                 }
