@@ -449,5 +449,25 @@ namespace Tests
             NamingSaver.ReadAssemblies(file, opened);
             Assert.Equal(assemblies.Select(a => (a.Name, a.UniqueName)), opened.Assemblies.Select(a => (a.Name, a.UniqueName)));
         }
+
+        // The one field the string writer puts between its separators.
+        static string WrittenField(System.Action<StringDataWriter> write)
+        {
+            var stream = new MemoryStream();
+            var writer = new StringDataWriter(stream);
+            write(writer);
+            writer.Flush();
+            stream.Position = 0;
+            return new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.SeperatorString }, System.StringSplitOptions.RemoveEmptyEntries).Single();
+        }
+
+        // A float vector (1.5, -2.25, 3) written by the string writer reads back as the same three
+        // components through the reader's vector parser.
+        [Fact]
+        public void StringWriterFloatVectorReadsBackItsComponents()
+        {
+            var v = StringDataReader.ReadVector3f(WrittenField(w => w.WriteVector(new Vector3f(1.5f, -2.25f, 3f))));
+            Assert.Equal((1.5f, -2.25f, 3f), (v.x, v.y, v.z));
+        }
     }
 }

@@ -317,7 +317,9 @@ namespace ZENTEZO.Structures.Saving
         {
             WriteSeperator();
             Write(v.x);
+            Write("_");
             Write(v.y);
+            Write("_");
             Write(v.z);
             WriteSeperator();
         }
@@ -413,16 +415,16 @@ namespace ZENTEZO.Structures.Saving
 
         /// <summary>
         /// The components are wrapped as a group by one leading and one trailing separator, with
-        /// none between x, y and z.
+        /// '_' between x, y and z, where StringDataReader.ReadVector3f splits them.
         /// </summary>
         public void WriteVector(Vector3f v)
         {
             WriteSeperator();
     
             Write(v.x);
-    
+            Write("_");
             Write(v.y);
-    
+            Write("_");
             Write(v.z);
             WriteSeperator();
         }
@@ -432,7 +434,7 @@ namespace ZENTEZO.Structures.Saving
             WriteSeperator();
     
             Write(v.x);
-    
+            Write("_");
             Write(v.y);
             WriteSeperator();
         }
@@ -442,7 +444,7 @@ namespace ZENTEZO.Structures.Saving
             WriteSeperator();
     
             Write(v.x);
-    
+            Write("_");
             Write(v.y);
             WriteSeperator();
         }
