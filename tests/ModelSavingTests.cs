@@ -469,5 +469,15 @@ namespace Tests
             var v = StringDataReader.ReadVector3f(WrittenField(w => w.WriteVector(new Vector3f(1.5f, -2.25f, 3f))));
             Assert.Equal((1.5f, -2.25f, 3f), (v.x, v.y, v.z));
         }
+
+        // A plane through (0.5, 1.25, -2) with the normal (0, 0.6, 0.8) written by the string
+        // writer reads back with that origin and normal.
+        [Fact]
+        public void StringWriterPlaneReadsBackItsOriginAndNormal()
+        {
+            var plane = StringDataReader.ReadPlane3d(WrittenField(w => w.WritePlane(new PlaneD(new Vector3d(0.5, 1.25, -2), new Vector3d(0, 0.6, 0.8)))));
+            Assert.Equal((0.5, 1.25, -2.0), (plane.Origin.x, plane.Origin.y, plane.Origin.z));
+            Assert.Equal((0.0, 0.6, 0.8), (System.Math.Round(plane.Normal.x, 9), System.Math.Round(plane.Normal.y, 9), System.Math.Round(plane.Normal.z, 9)));
+        }
     }
 }

@@ -341,7 +341,7 @@ namespace ZENTEZO.Structures.Saving
 
     public static PlaneD ReadPlane3d(string str)
     {
-      string[] strArray1 = str.StartsWith("!") ? str.Substring(1).Split('.') : str.Split('.');
+      string[] strArray1 = str.StartsWith("!") ? str.Substring(1).Split('*') : str.Split('*');
       string[] strArray2 = strArray1[0].Split('_');
       string[] strArray3 = strArray1[1].Split('_');
       return new PlaneD(new Vector3d(StringDataReader.ReadDouble(strArray2[0]), StringDataReader.ReadDouble(strArray2[1]), StringDataReader.ReadDouble(strArray2[2])), new Vector3d(StringDataReader.ReadDouble(strArray3[0]), StringDataReader.ReadDouble(strArray3[1]), StringDataReader.ReadDouble(strArray3[2])));

@@ -340,18 +340,18 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
-        /// Two separators lead, then dA, dC, dB in that order. C comes before B. A closing
-        /// separator follows. Each coefficient also carries its own pair of separators.
+        /// Between two separators, the origin's x, y, z, then '*', then the normal's dA, dB, dC,
+        /// each joined by '_': the form StringDataReader.ReadPlane3d reads.
         /// </summary>
         public void WritePlane(in PlaneD v)
         {
             WriteSeperator();
-            WriteSeperator();
-            WriteNullableDouble(v.dA);
-    
-            WriteNullableDouble(v.dC);
-    
-            WriteNullableDouble(v.dB);
+            Write(v.Origin.x + "_" + v.Origin.y + "_" + v.Origin.z + "*");
+            Write(v.dA);
+            Write("_");
+            Write(v.dB);
+            Write("_");
+            Write(v.dC);
             WriteSeperator();
         }
 
