@@ -1071,6 +1071,20 @@ namespace Tests
             Assert.All(brace.Frames, f => Assert.Equal(System.Math.Sqrt(45), f.Length, 6));
         }
 
+        // Aligning that brace's two members (no splits) gives each its axis and plane
+        // constraints and hands both, in order, to the section selector's first set.
+        [Fact]
+        public void TopSlopeBraceAlignsItsMembersIntoTheSelector()
+        {
+            var brace = new ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroupTopSlope(new SteelColumn(new Vector3d(0, 0, 0), 6f), new SteelColumn(new Vector3d(6, 0, 0), 6f));
+            brace.SplitInfo = new ZENTEZO.Structures.FrameArray.SplitInfo();
+            var frames = brace.Frames;
+
+            typeof(ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroup).GetMethod("Aling", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(brace, new object[] { frames });
+
+            Assert.Equal(frames, brace.SectionSelector.Frames1);
+        }
+
         // The braced bays of a V brace between two columns, its hollow-section (RCHS) members read
         // from Tekla as "Brace": only a column meets each brace's foot, so each bay's braces are
         // those at its main brace's apex: brace a's bay holds b, b's holds a.

@@ -310,7 +310,7 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
         private FrameAlinger createframeaxisconstraint(Vector3d[] userpoints=null)
         {
-            return null;
+            return new FrameAlinger();
         }
 
         public float PlateThickness
