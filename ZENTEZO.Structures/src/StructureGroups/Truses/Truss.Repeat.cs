@@ -212,8 +212,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// Get-only, so outside code cannot replace the array, though it can still change the beams
         /// it holds.
         /// </summary>
-        public Frame[] TopChordBeams { [DebuggerStepThrough] get; }
-        public Frame[] BottomChordBeams { [DebuggerStepThrough] get; }
+        public Frame[] TopChordBeams { [DebuggerStepThrough] get => TopChord.GetAllFrames(); }
+        public Frame[] BottomChordBeams { [DebuggerStepThrough] get => BottomChord.GetAllFrames(); }
 
         [DebuggerStepThrough]
         public Frame[] GetAllChordBeams()
@@ -346,7 +346,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
         /// <summary>
         /// Sets the chord end offsets so each top chord beam meets the face of its supporting
-        /// column instead of the column's axis. It needs Column1, Column2 and TopChordBeams all
+        /// column instead of the column's axis. It needs Column1, Column2 and TopChord all
         /// non-null, or it throws NullReferenceException. An empty TopChordBeams leaves every
         /// offset unchanged.
         /// </summary>
