@@ -418,11 +418,13 @@ namespace Genel
             // circles.
             if (((int)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds % 2) > 0)
             {
-                Animation.Paint(this.CreateGraphics(), new Point((Width - texting.Width) / 2, texting.Bounds.Bottom + 10), new Size(texting.Width, 8), TimerCnt, Animations.Arc, null, 10);
+                using (Graphics cg = this.CreateGraphics())
+                    Animation.Paint(cg, new Point((Width - texting.Width) / 2, texting.Bounds.Bottom + 10), new Size(texting.Width, 8), TimerCnt, Animations.Arc, null, 10);
             }
             else
             {
-                Animation.Paint(this.CreateGraphics(), new Point((Width - texting.Width) / 2, texting.Bounds.Bottom + 10), new Size(texting.Width, 8), TimerCnt, Animations.Circles, null, 1);
+                using (Graphics cg = this.CreateGraphics())
+                    Animation.Paint(cg, new Point((Width - texting.Width) / 2, texting.Bounds.Bottom + 10), new Size(texting.Width, 8), TimerCnt, Animations.Circles, null, 1);
             }
             // TimerCnt is the animation clock in milliseconds of interval, not a tick count.
             TimerCnt += LoadingTmr.Interval;
