@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using Designer;
+using Designer.EarthQuake.Braces;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements.Loads;
@@ -216,6 +217,28 @@ namespace Tests
 
             Assert.Equal(1000, startrel, 6);
             Assert.Equal(2000, endrel, 6);
+        }
+
+        // A one-brace (king) bay under TBDY 2018 drifting 0.012 (X+) and -0.01 (X-): past
+        // Ycr = 0.01006614 but short of Ypl = 0.5 x 0.03177551 = 0.015887755, so it takes the limits
+        // of the band between them, (0.012 - 0.01006614) / (0.015887755 - 0.01006614) = 0.33219 of
+        // the way, signed by each direction's drift.
+        [Fact]
+        public void OneBraceBayDriftingBetweenItsLimitsTakesTheirBand()
+        {
+            var code = new TsEarthQuake2018(new Structure(false, true), new CodeGroup(), new TsEarthquakeInfo2018());
+            code.LoadCases.Add(new LoadCasesCalculations { N = 100, M = 0, V = 0 });
+            code.LoadCases.EarthquakeLoadCaseXpos = new EarthQuakeLoadCases { LoadCase = { Y = 36, Ya = 0.012f } };
+            code.LoadCases.EarthquakeLoadCaseXneg = new EarthQuakeLoadCases { LoadCase = { Y = -30, Ya = -0.01f } };
+            var brace = new BraceMerkezi { HasOneBraceKral = true, Profile = new BraceProfile(new WideFlangeSection(200, 5.6f, 8.5f, 100)) };
+            brace.Brace.BaseSettings = code;
+
+            brace.Calculate();
+
+            var limits = code.RijitlikControl;
+            Assert.Equal(new[] { 0.01006614f, 0.015887755f }, new[] { limits.Ycr, limits.Ypl });
+            Assert.Equal(0.33219, limits.Factor1, 4);
+            Assert.Equal(-0.33219, limits.Factor2, 4);
         }
     }
 

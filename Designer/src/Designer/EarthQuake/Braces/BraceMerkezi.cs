@@ -142,12 +142,12 @@ namespace Designer.EarthQuake.Braces
             float Ycr = 0,
                    Ypl = 0,
                   Ym = 0;
-            // For the one-brace layout Ypl (about 0.00159) is below Ycr (about 0.0101), so the
-            // middle band can never be entered and the factor denominators turn negative.
+            // For the one-brace layout the limits are tighter: Ycr about 0.0101, Ypl about 0.0159
+            // (half of Ym, as in the other layout) and Ym about 0.0318.
             if (HasOneBraceKral) //kral a frenler için sonuçları sınırla
             {
                 Ycr = (float)(1.0 * 1.006614E-02);
-                Ypl = (float)(0.5 * 3.177551E-03);
+                Ypl = (float)(0.5 * 3.177551E-02);
                 Ym = (float)(1.0 * 3.177551E-02);
             }
             else
@@ -210,7 +210,7 @@ namespace Designer.EarthQuake.Braces
             if (HasOneBraceKral) //kral a frenler için sonuçları sınırla
             {
                 Ycr = (float)(1.0 * 1.006614E-02);
-                Ypl = (float)(0.5 * 3.177551E-03);
+                Ypl = (float)(0.5 * 3.177551E-02);
                 Ym = (float)(1.0 * 3.177551E-02);
             }
             else
@@ -270,7 +270,7 @@ namespace Designer.EarthQuake.Braces
             if (HasOneBraceKral) //kral a frenler için sonuçları sınırla
             {
                 Ycr = (float)(1.0 * 1.006614E-02);
-                Ypl = (float)(0.5 * 3.177551E-03);
+                Ypl = (float)(0.5 * 3.177551E-02);
                 Ym = (float)(1.0 * 3.177551E-02);
             }
             else
@@ -401,7 +401,7 @@ namespace Designer.EarthQuake.Braces
                 if (HasOneBraceKral) //kral a frenler için sonuçları sınırla
                 {
                     Ycr = (float)(1.0 * 1.006614E-02);
-                    Ypl = (float)(0.5 * 3.177551E-03);
+                    Ypl = (float)(0.5 * 3.177551E-02);
                     Ym = (float)(1.0 * 3.177551E-02);
                 }
                 else
