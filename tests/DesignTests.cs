@@ -219,6 +219,23 @@ namespace Tests
             Assert.Equal(2000, endrel, 6);
         }
 
+        // An X brace in one 3 m storey between two columns 6 m apart: both diagonals meet a
+        // column at each end and start at the storey floor, so both make the one eccentric group.
+        [Fact]
+        public void BothBracesOfAStoreyMakeItsEccentricGroup()
+        {
+            var structure = new Structure(false, true);
+            structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(0f), new ZENTEZO.Structures.Grids.Story(3000f));
+            var section = new WideFlangeSection(200, 5.6f, 8.5f, 100);
+            var a = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 3000), section, MemberModels.Steel());
+            var b = new SteelBeam(new Vector3d(6000, 0, 0), new Vector3d(0, 0, 3000), section, MemberModels.Steel());
+            structure.AddElements(new StructureBaseElement[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), section, MemberModels.Steel()), new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), section, MemberModels.Steel()), a, b });
+
+            var groups = Designer.EarthQuake.Braces.Classifiers.BraceClassifier.calculatedışmerkez(structure);
+
+            Assert.Equal(new[] { a, b }, groups.Single().braces);
+        }
+
         // A one-brace (king) bay under TBDY 2018 drifting 0.012 (X+) and -0.01 (X-): past
         // Ycr = 0.01006614 but short of Ypl = 0.5 x 0.03177551 = 0.015887755, so it takes the limits
         // of the band between them, (0.012 - 0.01006614) / (0.015887755 - 0.01006614) = 0.33219 of

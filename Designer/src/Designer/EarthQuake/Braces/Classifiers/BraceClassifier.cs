@@ -108,6 +108,7 @@ namespace Designer.EarthQuake.Braces.Classifiers
                 if (lastbeam == null)
                 {
                     lastbeam = beam;
+                    beamsegments[^1].Add(beam);
                     continue;
                 }
 
