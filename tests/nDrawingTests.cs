@@ -151,6 +151,17 @@ namespace Tests
             Assert.False(t.Selected);
         }
 
+        // Moving both definition points and the text position of a dimension in one call sets
+        // the two definition points to the new places.
+        [Fact]
+        public void DimensionPointsChangedWithItsTextPosition()
+        {
+            Dimension dim = new DrawingBase().Dimensions.AddAligned(new Vec2(0, 0), new Vec2(10, 0), new Vec2(5, 2));
+            dim.ChangePoint(Dimension.Points.Def1, new Vec2(1, 1), Dimension.Points.Def2, new Vec2(12, 1), Dimension.Points.TextPos, new Vec2(6, 4));
+            Assert.Equal(new Vec2(1, 1), dim.DefPoint1);
+            Assert.Equal(new Vec2(12, 1), dim.DefPoint2);
+        }
+
         [Fact]
         public void TextsAndCirclesOfADrawingWithLinesCountAndIndexOnlyTheirOwn()
         {

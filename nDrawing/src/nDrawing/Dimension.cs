@@ -67,7 +67,7 @@ namespace nDrawing
     public enum Points
     {
       /// <summary>
-      /// Apart from RecalcOnly, the values 1 to 6 line up with the slots of the six-slot array
+      /// Apart from RecalcOnly, the values 1 to 6 line up with the slots of the seven-slot array
       /// built by the three-point ChangePoint.
       /// </summary>
       RecalcOnly, Def1, Def2, Def3, Def4, LinePos, TextPos
@@ -416,9 +416,9 @@ namespace nDrawing
     /// <returns></returns>
     public bool ChangePoint(Points Point1, Vec2 NewVal1, Points Point2, Vec2 NewVal2, Points Point3, Vec2 NewVal3)
     {
-      // The six slots are filled by enum value, so Def1 to TextPos map to slots 1 to 6. Any point
-      // enum equal to 0 or 7 or more goes out of range. Unnamed slots keep NewVal1 or Origo.
-      Vec2[] bfrPoints = new Vec2[] { NewVal1, Origo, NewVal2, Origo, NewVal3, Origo };
+      // The seven slots are filled by enum value, so Def1 to TextPos map to slots 1 to 6. Any point
+      // enum of 7 or more goes out of range. Unnamed slots keep NewVal1 or Origo.
+      Vec2[] bfrPoints = new Vec2[] { NewVal1, Origo, NewVal2, Origo, NewVal3, Origo, Origo };
       bfrPoints[(int)Point1] = NewVal1;
       bfrPoints[(int)Point2] = NewVal2;
       bfrPoints[(int)Point3] = NewVal3;
