@@ -103,6 +103,27 @@ namespace Tests
             }
         }
 
+        // An open polyline (0,0)-(10,0)-(10,5) saved as DXF and read back keeps all three
+        // vertices, its last one included.
+        [Fact]
+        public void OpenPolylineSavedAsDxfKeepsItsLastVertex()
+        {
+            DrawingBase d = new DrawingBase();
+            d.PoliLines.Add(false, new Vec2(0, 0), new Vec2(10, 0), new Vec2(10, 5));
+            string path = Path.Combine(Path.GetTempPath(), "ndrawing_" + Guid.NewGuid().ToString("N") + ".dxf");
+            try
+            {
+                Assert.True(d.SaveDXF(path, SupportedDxfSave.DXF2000v3));
+                DrawingBase again = new DrawingBase();
+                Assert.Null(DrawingBase.LoadDXF(path, again));
+                Assert.Equal(new[] { new Vec2(0, 0), new Vec2(10, 0), new Vec2(10, 5) }, again.Entities.OfType<PoliLine>().Single().Points);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         [Fact]
         public void MalformedOrTooOldDxfIsReportedNotLoaded()
         {

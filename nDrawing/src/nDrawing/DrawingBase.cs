@@ -1105,7 +1105,7 @@ namespace nDrawing
             {
                 lastIndex++;
             }
-            for(int Ints2=1;Ints2<lastIndex;Ints2++)
+            for(int Ints2=1;Ints2<=lastIndex;Ints2++)
             {
                 sw1.WriteLine("42");sw1.WriteLine(FormatDouble(plin.Bulges[Ints2-1]));
                 int Ints3=Ints2;
@@ -1550,7 +1550,7 @@ namespace nDrawing
             {
                 lastIndex++;
             }
-            for(int Ints2=1;Ints2<lastIndex;Ints2++)
+            for(int Ints2=1;Ints2<=lastIndex;Ints2++)
             {
                 CodAndVa[VerCurNum++]="42";CodAndVa[VerCurNum++]=FormatDouble(plin.Bulges[Ints2-1]);
                 int Ints3=Ints2;
