@@ -104,7 +104,7 @@ namespace Tests
         }
 
         // An open polyline (0,0)-(10,0)-(10,5) saved as DXF and read back keeps all three
-        // vertices, its last one included.
+        // vertices, its last one included, and stays open.
         [Fact]
         public void OpenPolylineSavedAsDxfKeepsItsLastVertex()
         {
@@ -117,6 +117,7 @@ namespace Tests
                 DrawingBase again = new DrawingBase();
                 Assert.Null(DrawingBase.LoadDXF(path, again));
                 Assert.Equal(new[] { new Vec2(0, 0), new Vec2(10, 0), new Vec2(10, 5) }, again.Entities.OfType<PoliLine>().Single().Points);
+                Assert.False(again.Entities.OfType<PoliLine>().Single().Closed);
             }
             finally
             {

@@ -1085,7 +1085,7 @@ namespace nDrawing
             sw1.WriteLine("31");sw1.WriteLine("0");
         }
         /// <summary>
-        /// The closed flag (70 = 1) is always written, and the count is written with a leading
+        /// The closed flag (70) is 1 for a closed polyline, and the count is written with a leading
         /// minus. For a closed polyline the loop runs one more step and wraps the index, so point 0
         /// is repeated at the end; for example KoordCount 4 writes points 0, 1, 2, 3, 0.
         /// </summary>
@@ -1094,7 +1094,7 @@ namespace nDrawing
             sw1.WriteLine("0");sw1.WriteLine("LWPOLYLINE");
             WriteCommon(sw1,plin,block);
             sw1.WriteLine("90");sw1.WriteLine("-"+plin.KoordCount);
-            sw1.WriteLine("70");sw1.WriteLine("1");
+            sw1.WriteLine("70");sw1.WriteLine((plin.Attributes&PoliFlags.Closedm)!=0?"1":"0");
             sw1.WriteLine("38");sw1.WriteLine("0");
             sw1.WriteLine("39");sw1.WriteLine("0");
             sw1.WriteLine("10");sw1.WriteLine(FormatDouble(plin.Points[0].X));
@@ -1539,7 +1539,7 @@ namespace nDrawing
             CodAndVa[VerCurNum++]="0";CodAndVa[VerCurNum++]="LWPOLYLINE";
             AppendCommon(CodAndVa,plin,block,ref VerCurNum);
             CodAndVa[VerCurNum++]="90";CodAndVa[VerCurNum++]="-"+plin.KoordCount;
-            CodAndVa[VerCurNum++]="70";CodAndVa[VerCurNum++]="1";
+            CodAndVa[VerCurNum++]="70";CodAndVa[VerCurNum++]=(plin.Attributes&PoliFlags.Closedm)!=0?"1":"0";
             CodAndVa[VerCurNum++]="38";CodAndVa[VerCurNum++]="0";
             CodAndVa[VerCurNum++]="39";CodAndVa[VerCurNum++]="0";
             CodAndVa[VerCurNum++]="10";CodAndVa[VerCurNum++]=FormatDouble(plin.Points[0].X);
