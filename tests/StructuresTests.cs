@@ -2098,6 +2098,17 @@ namespace Tests
             Assert.True(arc.EdgeCurve.Evaluate(0.5).DistanceTo(new Vector3d(1.5, 3.5, 0)) < 1e-9);
         }
 
+        // An edge line divided in 3, copied, its copy then divided in 5: the source stays in 3.
+        [Fact]
+        public void CopiedEdgeLineKeepsItsOwnDivision()
+        {
+            var edge = new EdgeLine(new ShapePoint(new Vector3d(0, 0, 0)), new ShapePoint(new Vector3d(6, 0, 0)));
+            edge.Split.N = 3;
+            var copy = (EdgeLine)edge.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData());
+            copy.Split.N = 5;
+            Assert.Equal((3, 5), (edge.Split.N, copy.Split.N));
+        }
+
         // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
         // column-beam connector makes the column's top node, (3000, 0, 3000), a node on the
         // beam's span.

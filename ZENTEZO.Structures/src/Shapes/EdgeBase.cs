@@ -42,9 +42,8 @@ namespace ZENTEZO.Structures.Shapes
                 newobj = newedge;
                 newedge.paraminfo = edge.paraminfo;
                 newedge.samepoint = edge.samepoint;
-                // Split is shared by reference, not cloned, so changing the copy's division info
-                // also changes the source's.
-                newedge.Split = this.Split;
+                // Split is cloned, so changing the copy's division info leaves the source's as it is.
+                newedge.Split = (SplitInfo)this.Split.Clone();
 
                 // Recomputes the copy's derived geometry from the freshly copied end points.
                 newedge.RefreshPosition();
