@@ -2109,6 +2109,20 @@ namespace Tests
             Assert.Equal((3, 5), (edge.Split.N, copy.Split.N));
         }
 
+        // A 3 m square surface in a model, carrying a 2 kN/m² surface load, moved 1 m up: its
+        // corners stand at z 1 and it still carries the one load of 2.
+        [Fact]
+        public void MovedSurfaceKeepsItsSurfaceLoad()
+        {
+            var surface = new Surface4Edge(new Vector3d(0, 0, 0), new Vector3d(3, 0, 0), new Vector3d(3, 3, 0), new Vector3d(0, 3, 0));
+            new Structure(false, true).AddShapes(surface);
+            surface.Structure.Loads.AddLoad(surface, new ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad(new LoadCaseStatic("Q"), 2, ZENTEZO.FiniteElements.Loads.LoadAddType.User, ZENTEZO.FiniteElements.Loads.YayılıLoadDirection.Gravity));
+            surface.Move(new ZENTEZO.Structures.CopyOperations.CopyData { OffsetVector = new Vector3d(0, 0, 1) });
+
+            Assert.All(surface.GetEdges().SelectMany(e => e.GetEdgePoints()), p => Assert.Equal(1, p.pos.Z));
+            Assert.Equal(2, Assert.IsType<ZENTEZO.FiniteElements.Loads.ShellLoads.SurfaceLoad>(Assert.Single(surface.Structure.GetLoadsOfObject(surface))).Load);
+        }
+
         // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
         // column-beam connector makes the column's top node, (3000, 0, 3000), a node on the
         // beam's span.

@@ -558,6 +558,7 @@ namespace ZENTEZO.Structures
 			foreach (ShapeBase item in shapes)
 			{
 				this.shapes.Add(item);
+				item.Structure = this;
 			}
 		}
 

@@ -88,8 +88,8 @@ namespace ZENTEZO.Structures.Shapes
                 {
                     obj.pos = data.MovePoint(obj.pos);
                 }
-                // Loads are re-created through the copy data for every edge, so this block runs
-                // four times on a four-edged surface.
+                // The loads are taken off and put back (a surface load as its copy) for every edge,
+                // so this block runs four times on a four-edged surface.
                 if (this is Surface4Edge surface4Edge)
                 {
                     foreach (var item in surface4Edge.Structure!.GetLoadsOfObject(surface4Edge))
@@ -97,12 +97,12 @@ namespace ZENTEZO.Structures.Shapes
                         if (item is SurfaceLoad surfaceLoad)
                         {
                             surface4Edge.Structure.Loads.RemoveLoad(surfaceLoad);
-                            _ = surfaceLoad.CreateCopy(1);
+                            surface4Edge.Structure.Loads.AddLoad(surface4Edge, surfaceLoad.CreateCopy(1));
                         }
                         else if (item is TemperatureLoadSurface surfaceThermalLoad)
                         {
                             surface4Edge.Structure.Loads.RemoveLoad(surfaceThermalLoad);
-                            _ = surfaceThermalLoad.CreateCopy(1);
+                            surface4Edge.Structure.Loads.AddLoad(surface4Edge, surfaceThermalLoad);
 
                         }
                     }
