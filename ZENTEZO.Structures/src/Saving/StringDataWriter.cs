@@ -346,12 +346,7 @@ namespace ZENTEZO.Structures.Saving
         public void WritePlane(in PlaneD v)
         {
             WriteSeperator();
-            Write(v.Origin.x + "_" + v.Origin.y + "_" + v.Origin.z + "*");
-            Write(v.dA);
-            Write("_");
-            Write(v.dB);
-            Write("_");
-            Write(v.dC);
+            Write(v.Origin.x + "_" + v.Origin.y + "_" + v.Origin.z + "*" + v.dA + "_" + v.dB + "_" + v.dC);
             WriteSeperator();
         }
 
